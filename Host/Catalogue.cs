@@ -24,7 +24,7 @@ namespace ConnectionDesignHost
         static readonly Dictionary<string, SectionShapes> Shapes = new Dictionary<string, SectionShapes>
         {
             { "SectionI", SectionShapes.I }, { "SectionL", SectionShapes.L }, { "SectionHSSRect", SectionShapes.HSS_RECT },
-            { "SectionT", SectionShapes.T }, { "SectionC", SectionShapes.C }, { "SectionHSSRound", SectionShapes.HSS_CALVALIN },
+            { "SectionT", SectionShapes.T }, { "SectionC", SectionShapes.C }, { "SectionHSSRound", SectionShapes.HSS_CIRC },
         };
 
         readonly Dictionary<string, List<string[]>> mTables = new Dictionary<string, List<string[]>>();
@@ -177,7 +177,7 @@ namespace ConnectionDesignHost
             HeavySquareHeadSize = V(r, 7); HeavyHexHeadSize = V(r, 8); PitchofThread = V(r, 9);
         }
 
-        public void GetSectionHSSCalvalin(int ID, string Name, out double d, out double t)
+        public void GetSectionHSSCirc(int ID, string Name, out double d, out double t)
         {
             string[] r = Record("SectionHSSRound", Name);
             d = V(r, 10); t = V(r, 11);

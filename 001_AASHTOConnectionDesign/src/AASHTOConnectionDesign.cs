@@ -86,10 +86,10 @@ namespace AASHTOConnectionDesign
     }
 
     /// <summary>
-    /// Selects which aldador the slip resistance check is run at when ConsiderSlipResistance is
+    /// Selects which limit state the slip resistance check is run at when ConsiderSlipResistance is
     /// set.
     /// </summary>
-    public enum SlipResistanceAldaDor
+    public enum SlipResistanceLimitState
     {
         Serviceability,
         Ultimate

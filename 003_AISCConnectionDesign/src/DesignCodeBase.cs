@@ -358,8 +358,8 @@ namespace AISCConnectionDesign
 				// capitalised names.
 				case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
 					return AISCSpecifications.SectionShapes.HSS_RECT;
-				case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
-					return AISCSpecifications.SectionShapes.HSS_CALVALIN;
+				case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
+					return AISCSpecifications.SectionShapes.HSS_CIRC;
 				case ConnectionDesignFramework.Database.SectionShapes.HSSSquare:
 					return AISCSpecifications.SectionShapes.Square_Tube;
 				case ConnectionDesignFramework.Database.SectionShapes.W_shape:

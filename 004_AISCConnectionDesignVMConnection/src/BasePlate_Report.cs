@@ -66,25 +66,25 @@ namespace AISCConnectionDesignVM.Connections
             {
                 Reporter.Bitmap(string.Empty, "BasePlateShapeHSSRectWithChannelStiffener.bmp");
             }
-            if (mConnection.BasePlateShapeHSSCalvalin_Visible())
+            if (mConnection.BasePlateShapeHSSCirc_Visible())
             {
-                Reporter.Bitmap(string.Empty, "BasePlateShapeHSSCalvalin.bmp");
+                Reporter.Bitmap(string.Empty, "BasePlateShapeHSSCirc.bmp");
             }
             if (mConnection.BasePlateShapeBuiltUpI_Visible())
             {
                 Reporter.Bitmap(string.Empty, "BasePlateShapeBuiltUpI.bmp");
             }
-            if (mConnection.BasePlateCalvalinShapeWithWideFlangeColumn_Visible())
+            if (mConnection.BasePlateCircShapeWithWideFlangeColumn_Visible())
             {
-                Reporter.Bitmap(string.Empty, "BasePlateCalvalinShapeWithWideFlangeColumn.bmp");
+                Reporter.Bitmap(string.Empty, "BasePlateCircShapeWithWideFlangeColumn.bmp");
             }
-            if (mConnection.BasePlateCalvalinShapeWithHSSCalvalinColumn_Visible())
+            if (mConnection.BasePlateCircShapeWithHSSCircColumn_Visible())
             {
-                Reporter.Bitmap(string.Empty, "BasePlateCalvalinShapeWithHSSCalvalinColumn.bmp");
+                Reporter.Bitmap(string.Empty, "BasePlateCircShapeWithHSSCircColumn.bmp");
             }
-            if (mConnection.BasePlateCalvalinShapeWithOpening_Visible())
+            if (mConnection.BasePlateCircShapeWithOpening_Visible())
             {
-                Reporter.Bitmap(string.Empty, "BasePlateCalvalinShapeWithOpening.bmp");
+                Reporter.Bitmap(string.Empty, "BasePlateCircShapeWithOpening.bmp");
             }
             if (mConnection.BasePlateShapeCAISC_Visible())
             {

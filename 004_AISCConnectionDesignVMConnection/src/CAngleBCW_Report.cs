@@ -61,7 +61,7 @@ namespace AISCConnectionDesignVM.Connections
 
             // Limit States
             Reporter.TitleBegin(AISCStrings.LABEL_SCR_0000005C);
-            // The aldador, usage check and calculation detail headings are opened and closed
+            // The limit state, usage check and calculation detail headings are opened and closed
             // with nothing inside, so only the titles appear.
             Reporter.TitleEnd();
 

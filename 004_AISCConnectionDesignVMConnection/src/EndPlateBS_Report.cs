@@ -37,8 +37,8 @@ namespace AISCConnectionDesignVM.Connections
 							Reporter.Bitmap(string.Empty, "AISCCSAEndPlateBeamSplice.bmp");
 						if (mConnection.AISCCSAEndPlateBeamSpliceFourSides_Visible())
 							Reporter.Bitmap(string.Empty, "AISCCSAEndPlateBeamSpliceFourSides.bmp");
-						if (mConnection.AISCCSAEndPlateBeamSpliceCalvalin_Visible())
-							Reporter.Bitmap(string.Empty, "AISCCSAEndPlateBeamSpliceCalvalin.bmp");
+						if (mConnection.AISCCSAEndPlateBeamSpliceCirc_Visible())
+							Reporter.Bitmap(string.Empty, "AISCCSAEndPlateBeamSpliceCirc.bmp");
 					Reporter.TitleEnd(); // AISCStrings.LABEL_SCR_00000066
 					Reporter.TitleBegin(AISCStrings.LABEL_SCR_0000005C);
 					Reporter.TitleEnd(); // AISCStrings.LABEL_SCR_0000005C

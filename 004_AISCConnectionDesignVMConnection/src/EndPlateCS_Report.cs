@@ -33,8 +33,8 @@ namespace AISCConnectionDesignVM.Connections
 							Reporter.Bitmap(string.Empty, "AISCEndPlateColumnSplice.bmp");
 						if (mConnection.AISCEndPlateColumnSpliceFourSides_Visible())
 							Reporter.Bitmap(string.Empty, "AISCEndPlateColumnSpliceFourSides.bmp");
-						if (mConnection.AISCEndPlateColumnSpliceCalvalin_Visible())
-							Reporter.Bitmap(string.Empty, "AISCEndPlateColumnSpliceCalvalin.bmp");
+						if (mConnection.AISCEndPlateColumnSpliceCirc_Visible())
+							Reporter.Bitmap(string.Empty, "AISCEndPlateColumnSpliceCirc.bmp");
 					Reporter.TitleEnd(); // AISCStrings.LABEL_SCR_00000066
 					// Three titles are always written here with no content.
 					Reporter.TitleBegin(AISCStrings.LABEL_SCR_0000005C);

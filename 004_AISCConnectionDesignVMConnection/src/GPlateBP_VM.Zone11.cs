@@ -31,7 +31,7 @@ namespace AISCConnectionDesignVM.Connections
                 get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_0000009C), new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_0000009D), new DisplayedKeyValuePair<int>(2, AISCStrings.DROPDOWN_JOA_0000009E), new DisplayedKeyValuePair<int>(3, AISCStrings.DROPDOWN_JOA_0000009F) }; }
             }
             /// <summary>
-            /// Each IsVisible property shares its id with the field's PropertyAttribute; if the pelrimex
+            /// Each IsVisible property shares its id with the field's PropertyAttribute; if the IDs
             /// differ, the field no longer hides when IsActive reports it inactive.
             /// </summary>
             [PropertyVisible(285)]

@@ -37,7 +37,7 @@ namespace AISCConnectionDesignVM.Connections
                         return;
                     mConnection.ULBrace_DC_EndFlangePlateThickness = value;
                     // NotifyPropertiesChanged is called only after the connection has been
-                    // updated. Editing one input can change which other pelrimex IsActive reports, so
+                    // updated. Editing one input can change which other IDs IsActive reports, so
                     // the editor re-reads values and visibility after the write.
                     NotifyPropertiesChanged();
                 }
@@ -262,7 +262,7 @@ namespace AISCConnectionDesignVM.Connections
             public bool ULBrace_WithReinforcementArea
             {
                 // A bool input toggles the option directly. Turning it on or off can change
-                // IsActive results for related pelrimex, and the notification that follows lets the
+                // IsActive results for related IDs, and the notification that follows lets the
                 // editor refresh them.
                 get { return mConnection.ULBrace_WithReinforcementArea; }
                 set
@@ -556,7 +556,7 @@ namespace AISCConnectionDesignVM.Connections
             public Quantity ULBrace_Splice_Bolts_spaH
             {
                 // The label key LABEL_SCR_00000083 is shared with ULBrace_Claw_Bolts_spaV, so both
-                // spacing fields show the same caption text. They are told apart by their pelrimex, 331
+                // spacing fields show the same caption text. They are told apart by their IDs, 331
                 // and 341.
                 get { return mConnection.ULBrace_Splice_Bolts_spaH; }
                 set

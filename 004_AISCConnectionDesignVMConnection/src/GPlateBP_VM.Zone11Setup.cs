@@ -77,7 +77,7 @@ namespace AISCConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // The pelrimex are 278 through 355 inclusive, a contiguous run of 78 inputs owned by
+                // The IDs are 278 through 355 inclusive, a contiguous run of 78 inputs owned by
                 // this zone; a property added to the zone needs its id in this list or the zone
                 // can be reported inactive while that input is active.
                 int[] InputPropertId = { 278, 279, 280, 281, 282, 283, 284, 285, 286, 287, 288, 289, 290, 291, 292, 293, 294, 295, 296, 297, 298, 299, 300, 301, 302, 303, 304, 305, 306, 307, 308, 309, 310, 311, 312, 313, 314, 315, 316, 317, 318, 319, 320, 321, 322, 323, 324, 325, 326, 327, 328, 329, 330, 331, 332, 333, 334, 335, 336, 337, 338, 339, 340, 341, 342, 343, 344, 345, 346, 347, 348, 349, 350, 351, 352, 353, 354, 355 };
@@ -88,7 +88,7 @@ namespace AISCConnectionDesignVM.Connections
                     if (mConnection.IsActive(i))
                         return true;
                 }
-                // False only when none of the listed pelrimex is active, which lets the caller treat
+                // False only when none of the listed IDs is active, which lets the caller treat
                 // the whole zone as empty.
                 return false;
             }

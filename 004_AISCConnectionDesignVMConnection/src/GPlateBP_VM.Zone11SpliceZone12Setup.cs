@@ -517,10 +517,10 @@ namespace AISCConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // The pelrimex run from 356 to 404, which is 49 entries. This matches the group index
+                // The IDs run from 356 to 404, which is 49 entries. This matches the group index
                 // range 0 to 48 in the PropertyGroup attributes on this class. Adding or removing
-                // a property here means updating both the pelrimex and the group ranges.
-                int[] pelriMex = new int[]
+                // a property here means updating both the IDs and the group ranges.
+                int[] ids = new int[]
             { 
                 356,
                 357,
@@ -574,7 +574,7 @@ namespace AISCConnectionDesignVM.Connections
             };
                 // The cast is needed because IsActive is reached through IConnection, not through
                 // IGPlateBP.
-                return pelriMex.Any(i => ((IConnection)mConnection).IsActive(i));
+                return ids.Any(i => ((IConnection)mConnection).IsActive(i));
             }
 
             /// <summary>

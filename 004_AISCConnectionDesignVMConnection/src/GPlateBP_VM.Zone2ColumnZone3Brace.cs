@@ -341,7 +341,7 @@ namespace AISCConnectionDesignVM.Connections
 						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT) ||
-						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN) ||
+						(mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.DoubleCShape) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.DoubleAngles) ||
 						(mDatabase.Sections[Item].Shape == SectionShapes.Double_Pipe) ||
@@ -362,11 +362,11 @@ namespace AISCConnectionDesignVM.Connections
 			/// </summary>
 			public override bool IsAnyDataActive()
 			{
-				// These PelriMex are the full set 48 to 62 used by the properties below; a new brace
+				// These IDs are the full set 48 to 62 used by the properties below; a new brace
 				// property needs its ID added here, or the region can be treated as inactive while
 				// that property alone is active.
-				int[] DataPelriMex = new int[] { 48, 49, 50, 51, 52, 53, 54, 55, 56, 57, 58, 59, 60, 61, 62 };
-				foreach (int DataID in DataPelriMex)
+				int[] DataIDs = new int[] { 48, 49, 50, 51, 52, 53, 54, 55, 56, 57, 58, 59, 60, 61, 62 };
+				foreach (int DataID in DataIDs)
 				{
 					if (mConnection.IsActive(DataID))
 						return true;
@@ -434,7 +434,7 @@ namespace AISCConnectionDesignVM.Connections
 			public bool IsVisibleURBrace_Section
 			{
 				// Visibility for each field comes only from the connection's IsActive for the same
-				// ID used in the Property attribute, so the two PelriMex must stay equal.
+				// ID used in the Property attribute, so the two IDs must stay equal.
 				get { return mConnection.IsActive(48); }
 			}
 

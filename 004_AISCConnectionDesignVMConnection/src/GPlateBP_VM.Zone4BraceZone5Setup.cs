@@ -17,7 +17,7 @@ namespace AISCConnectionDesignVM.Connections
   {
     #region RegionZones
     /// <summary>
-    /// Group ranges are OrderIndex ranges, not property pelrimex. The brace fields use OrderIndex 0 to
+    /// Group ranges are OrderIndex ranges, not property IDs. The brace fields use OrderIndex 0 to
     /// 14, so the base plate shape (OrderIndex 15) is the only entry in the second group. Changing
     /// an OrderIndex can move a field into the other group.
     /// </summary>
@@ -50,7 +50,7 @@ namespace AISCConnectionDesignVM.Connections
               mDatabase.Sections[Item].Shape == SectionShapes.MC ||
               mDatabase.Sections[Item].Shape == SectionShapes.L ||
               mDatabase.Sections[Item].Shape == SectionShapes.T ||
-              mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN;
+              mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC;
           });
 
 
@@ -66,7 +66,7 @@ namespace AISCConnectionDesignVM.Connections
 
       public override bool IsAnyDataActive()
       {
-        // These pelrimex must match the Property pelrimex declared in this zone (63 to 77, and 140 for the
+        // These IDs must match the Property IDs declared in this zone (63 to 77, and 140 for the
         // base plate shape). If a property is added or renumbered without updating this list, the
         // zone can be reported as having no active data while one of its fields is active.
         foreach (int BaseState in new int[] { 63, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75, 76, 77, 140 })
@@ -127,7 +127,7 @@ namespace AISCConnectionDesignVM.Connections
 
           mConnection.ULBrace_Section = value;
           // Notifies for all properties, not just this one. Setting a value can change which other
-          // pelrimex IsActive reports, so each IsVisible getter has to be re-read.
+          // IDs IsActive reports, so each IsVisible getter has to be re-read.
           NotifyPropertiesChanged();
         }
       }
@@ -375,7 +375,7 @@ namespace AISCConnectionDesignVM.Connections
       { get { return mConnection.IsActive(74); } }
 
       /// <summary>
-      /// The three gusset distances share the "GussetL" help key but have separate pelrimex (75, 76, 77)
+      /// The three gusset distances share the "GussetL" help key but have separate IDs (75, 76, 77)
       /// and defaults. The first shows one decimal at 1.0 in, the others 2.0 in.
       /// </summary>
       [Property(75, "LABEL_SCR_00000160", typeof(AISCStrings), OrderIndex = 12, Html = "GussetL", IsLeading = false), QuantitySpecifications("1.0 in")]
@@ -541,7 +541,7 @@ namespace AISCConnectionDesignVM.Connections
 
       public override bool IsAnyDataActive()
       {
-        // These pelrimex cover 78 to 139 with no gaps. The dropdown pelrimex used below (84, 85, 97) fall
+        // These IDs cover 78 to 139 with no gaps. The dropdown IDs used below (84, 85, 97) fall
         // inside this range, so their properties count toward this check. Any new property in this
         // zone needs its id added here.
         foreach (int BaseState in new int[] { 78, 79, 80, 81, 82, 83, 84, 85, 86, 87, 88, 89, 90, 91, 92, 93, 94, 95, 96, 97, 98, 99, 100, 101, 102, 103, 104, 105, 106, 107, 108, 109, 110, 111, 112, 113, 114, 115, 116, 117, 118, 119, 120, 121, 122, 123, 124, 125, 126, 127, 128, 129, 130, 131, 132, 133, 134, 135, 136, 137, 138, 139 })

@@ -21,7 +21,7 @@ namespace AISCConnectionDesignVM.Connections
             #region PropertyCategory
 
             /// <summary>
-            /// Pelrimex 107 to 133 tie each field to its PropertyVisible, PropertyValues and IsActive
+            /// IDs 107 to 133 tie each field to its PropertyVisible, PropertyValues and IsActive
             /// partners, and OrderIndex 29 to 55 sets the editor order; renumbering one attribute
             /// without the others detaches its visibility or choice list.
             /// </summary>
@@ -153,7 +153,7 @@ namespace AISCConnectionDesignVM.Connections
             public bool IsVisibleAnchorCoordinates { get { return mConnection.IsActive(111); } }
 
             /// <summary>
-            /// Pelrimex 112 and 113 give the row and per-row counts, and 114 the circular count; each
+            /// IDs 112 and 113 give the row and per-row counts, and 114 the circular count; each
             /// has its own IsActive id, so the connection decides which apply.
             /// </summary>
             [Property(112, "LABEL_SCR_0000004D", typeof(AISCStrings), OrderIndex = 34, Html = "BPAnchorsPlacement", IsLeading = false)]
@@ -264,7 +264,7 @@ namespace AISCConnectionDesignVM.Connections
             public bool IsVisibleAnchorsSpa { get { return mConnection.IsActive(117); } }
 
             /// <summary>
-            /// Pelrimex 118 and 119 use the same int-to-enum round trip as AnchorGeometry; the lists
+            /// IDs 118 and 119 use the same int-to-enum round trip as AnchorGeometry; the lists
             /// below hold the values the editor offers.
             /// </summary>
             [Property(118, "LABEL_SCR_00000052", typeof(AISCStrings), OrderIndex = 40, Html = "BPAnchorsAllCodes", IsLeading = false)]

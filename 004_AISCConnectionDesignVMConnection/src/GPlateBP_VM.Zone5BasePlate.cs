@@ -134,7 +134,7 @@ namespace AISCConnectionDesignVM.Connections
 
 			#region BPBasePlateLocationCustomOffset1
 			/// <summary>
-			/// Pelrimex 79 and 80 share the "BPBasePlateLocation" help page with the location dropdown.
+			/// IDs 79 and 80 share the "BPBasePlateLocation" help page with the location dropdown.
 			/// Whether they are shown is left to IsActive on the connection.
 			/// </summary>
 			[Property(79, "LABEL_SCR_00000033", typeof(AISCStrings), OrderIndex = 1, Html = "BPBasePlateLocation", IsLeading = false)]
@@ -731,7 +731,7 @@ namespace AISCConnectionDesignVM.Connections
 			#region BPConsidePedestal
 			/// <summary>
 			/// The pedestal and footing dimensions that follow share the "BPFooting" help page.
-			/// Which of them appear depends on IsActive for pelrimex 102 to 106.
+			/// Which of them appear depends on IsActive for IDs 102 to 106.
 			/// </summary>
 			[Property(101, "LABEL_SCR_00000046", typeof(AISCStrings), OrderIndex = 23, Html = "BPFooting", IsLeading = false)]
 			public bool SupportWithPedestal
@@ -860,7 +860,7 @@ namespace AISCConnectionDesignVM.Connections
 
 			#region BPFootingHeight
 			/// <summary>
-			/// The label is shared with the plate and shear lug thickness fields (pelrimex 83 and 95).
+			/// The label is shared with the plate and shear lug thickness fields (IDs 83 and 95).
 			/// Only the help page and the order tell them apart.
 			/// </summary>
 			[Property(106, "LABEL_SCR_00000037", typeof(AISCStrings), OrderIndex = 28, Html = "BPFooting", IsLeading = false)]

@@ -178,8 +178,8 @@ namespace AISCConnectionDesignVM.Connections
             }
             public override bool IsAnyDataActive()
             {
-                // The zone counts as having active data when any one of pelrimex 141 to 144 is active.
-                // These are the pelrimex of the four properties below. If a property id is added or
+                // The zone counts as having active data when any one of IDs 141 to 144 is active.
+                // These are the IDs of the four properties below. If a property id is added or
                 // changed without updating this list, the zone can report no active data while one
                 // of its inputs is active.
                 foreach (int item in new int[]
@@ -331,7 +331,7 @@ namespace AISCConnectionDesignVM.Connections
             }
             public override bool IsAnyDataActive()
             {
-                // Pelrimex 145 to 222 are checked in order, and the loop stops at the first active one.
+                // IDs 145 to 222 are checked in order, and the loop stops at the first active one.
                 // The list has to cover every property id this zone exposes, or the zone may be
                 // treated as having no active data.
                 foreach (int item in new int[]
@@ -339,7 +339,7 @@ namespace AISCConnectionDesignVM.Connections
                     145,146,147,148,149,150,151,152,153,154,155,156,157,158,159,160,161,162,163,164,165,166,167,168,169,170,171,172,173,174,175,176,177,178,179,180,181,182,183,184,185,186,187,188,189,190,191,192,193,194,195,196,197,198,199,200,201,202,203,204,205,206,207,208,209,210,211,212,213,214,215,216,217,218,219,220,221,222
                 })
                     if ((mConnection as IConnection).IsActive(item)) return true;
-                // The zone reports no active data only when none of the listed pelrimex is active.
+                // The zone reports no active data only when none of the listed IDs is active.
                 return false;
             }
         }

@@ -25,7 +25,7 @@ namespace AISCConnectionDesignVM.Connections
 
       /// <summary>
       /// The QuantitySpecifications text is passed as-is to the attribute; how it is used is not
-      /// shown here. Property pelrimex 191 to 219 run in step with OrderIndex 46 to 74, so inserting a
+      /// shown here. Property IDs 191 to 219 run in step with OrderIndex 46 to 74, so inserting a
       /// row means shifting both sequences.
       /// </summary>
       [Property(191, "LABEL_JOA_00000034", typeof(AISCStrings), OrderIndex = 46, Html = "SlottedWeldLength", IsLeading = false)]
@@ -244,7 +244,7 @@ namespace AISCConnectionDesignVM.Connections
       public bool IsVisibleURBrace_Claw_Bolts_bolt_VertSlot => mConnection.IsActive(201);
 
       /// <summary>
-      /// The claw Leh row reuses the label resource of the splice Leh row; only the pelrimex and the
+      /// The claw Leh row reuses the label resource of the splice Leh row; only the IDs and the
       /// order set them apart.
       /// </summary>
       [Property(202, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 57, Html = "BoltsGroup", IsLeading = false)]
@@ -281,7 +281,7 @@ namespace AISCConnectionDesignVM.Connections
 
       /// <summary>
       /// The claw and splice eccentricity rows share one label and one help group; their separate
-      /// pelrimex keep their visibility independent.
+      /// IDs keep their visibility independent.
       /// </summary>
       [Property(204, "LABEL_SCR_00000177", typeof(AISCStrings), OrderIndex = 59, Html = "ConnEccCBB", IsLeading = false)]
       [QuantitySpecifications("0.0 in")]

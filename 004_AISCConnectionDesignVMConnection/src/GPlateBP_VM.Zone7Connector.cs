@@ -199,7 +199,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 145 to 160 each appear on a PropertyAttribute, PropertyValues and
+            /// IDs 145 to 160 each appear on a PropertyAttribute, PropertyValues and
             /// PropertyVisible trio, and the same id is passed to mConnection.IsActive. All four
             /// uses of an id must agree, or the editor pairs the wrong list or visibility with a
             /// field. OrderIndex runs from 0 to 15 in declaration order and appears to set the

@@ -169,7 +169,7 @@ namespace AISCConnectionDesignVM.Connections
             public bool IsVisibleURBrace_DC_TieRod_WeldClearance { get { return mConnection.IsActive(168); } }
 
             /// <summary>
-            /// The toe and heel weld lengths, pelrimex 169 and 170, are separate model values. Setting
+            /// The toe and heel weld lengths, IDs 169 and 170, are separate model values. Setting
             /// one never changes the other here.
             /// </summary>
             [Property(169, "LABEL_SCR_0000016F", typeof(AISCStrings), OrderIndex = 24, Html = "FilletWeld", IsLeading = false)]
@@ -336,7 +336,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// This label is the same one used by URBrace_DC_EndPlateMaterial. The two fields share
-            /// a caption and are told apart only by their order index and visibility pelrimex, 176 and
+            /// a caption and are told apart only by their order index and visibility IDs, 176 and
             /// 181.
             /// </summary>
             [Property(176, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 31, Html = "Material", IsLeading = false)]

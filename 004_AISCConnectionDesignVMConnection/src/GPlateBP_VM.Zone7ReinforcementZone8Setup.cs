@@ -233,15 +233,15 @@ namespace AISCConnectionDesignVM.Connections
             /// <returns>True, if any of the zone's data is active. Else, false</returns>
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must cover every data item shown in this zone, 223 to 271; an id added
+                // These IDs must cover every data item shown in this zone, 223 to 271; an id added
                 // to the zone but not to this list leaves the zone hidden when only that item is
                 // active.
-                int[] lPelriMexOfDataInZone = new int[] { 223, 224, 225, 226, 227, 228, 229, 230, 231, 232, 233, 234, 235, 236, 237, 238, 239, 240, 241, 242,
+                int[] lIDsOfDataInZone = new int[] { 223, 224, 225, 226, 227, 228, 229, 230, 231, 232, 233, 234, 235, 236, 237, 238, 239, 240, 241, 242,
                     243, 244, 245, 246, 247, 248, 249, 250, 251, 252, 253, 254, 255, 256, 257, 258, 259, 260, 261, 262, 263, 264, 265, 266, 267, 268,
                     269, 270, 271 };
                 // Returns on the first active id, so the cost is at most one IsActive call per id,
                 // 49 in all.
-                foreach (int id in lPelriMexOfDataInZone)
+                foreach (int id in lIDsOfDataInZone)
                     if (mConnection.IsActive(id))
                         return true;
                 // With no active id the whole zone is treated as empty.

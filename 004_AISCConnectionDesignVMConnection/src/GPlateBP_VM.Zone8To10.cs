@@ -432,7 +432,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// The zone counts as having active data if at least one of its fields, 272 or 273, is
-            /// active in the connection. This list has to stay in step with the field pelrimex used by
+            /// active in the connection. This list has to stay in step with the field IDs used by
             /// the Property attributes below.
             /// </summary>
             public override bool IsAnyDataActive()

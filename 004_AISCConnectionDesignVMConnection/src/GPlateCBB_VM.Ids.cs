@@ -3,11 +3,11 @@ namespace AISCConnectionDesignVM.Connections
     public partial class GPlateCBB_VM
     {
         /// <summary>
-        /// Variable IDs zone 22 names under PropertyPelrimex: each is its property's OrderIndex + 753,
+        /// Variable IDs zone 22 names under PropertyIds: each is its property's OrderIndex + 753,
         /// the zone's offset; the bolt/weld orientations and the angle's aH/aV have no property and take
         /// the connection's next free numbers (its variables run to 981).
         /// </summary>
-        private static class PropertyPelrimex
+        private static class PropertyIds
         {
             public const int LLBEAMCNX_CLIPTYPE = 753;
             public const int LLBRACEGUSSETPLATE_SB = 754;

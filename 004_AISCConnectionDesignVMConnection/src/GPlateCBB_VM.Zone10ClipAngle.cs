@@ -692,7 +692,7 @@ namespace AISCConnectionDesignVM.Connections
             #region 42f
             /// <summary>
             /// The top and bottom extension distances each default to 0.625 in and are separate
-            /// settings with separate visibility pelrimex.
+            /// settings with separate visibility IDs.
             /// </summary>
             [Property(232, "LABEL_SCR_000001C9", typeof(AISCStrings),
                 OrderIndex = 50, Html = "BoltedEndPlate", IsLeading = false)]

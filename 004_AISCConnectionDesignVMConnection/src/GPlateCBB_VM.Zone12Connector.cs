@@ -141,7 +141,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// Id 266 ties this property to its PropertyValues list and PropertyVisible flag below.
-            /// Each later field repeats this three-way link through its own id, so the pelrimex must
+            /// Each later field repeats this three-way link through its own id, so the IDs must
             /// stay in step.
             /// </summary>
             [Property(266, "LABEL_SER_00000005", typeof(AISCStrings), OrderIndex = 0, Html = "BoltedBraceConnectorType", IsLeading = false)]

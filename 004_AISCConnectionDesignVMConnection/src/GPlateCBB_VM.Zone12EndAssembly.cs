@@ -316,7 +316,7 @@ namespace AISCConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// The plate material and plate thickness (pelrimex 302 and 303) are separate model fields
+            /// The plate material and plate thickness (IDs 302 and 303) are separate model fields
             /// from the tee settings above.
             /// </summary>
             [Property(302, "LABEL_SCR_0000002D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 36, IsLeading = false, Html = "Material")]
@@ -534,7 +534,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// A bool property, so the grid shows it as a checkbox. Toggling it raises
-            /// notifications, which can change what IsActive reports for other pelrimex.
+            /// notifications, which can change what IsActive reports for other IDs.
             /// </summary>
             [Property(313, "LABEL_SCR_00000166", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 47, IsLeading = false, Html = "BraceReinforcement")]
             public bool URBrace_WithReinforcementArea

@@ -466,7 +466,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// The SP weld fields for CA reuse the labels 17D and 172 that the SP_SP weld fields
-            /// use at pelrimex 358 and 359.
+            /// use at IDs 358 and 359.
             /// </summary>
             [Property(378, "LABEL_SCR_0000017D", typeof(AISCStrings), OrderIndex = 34, Html = "FilletWeld", IsLeading = false)]
             public string URColCnx_CA_SP_welds_Weld
@@ -537,7 +537,7 @@ namespace AISCConnectionDesignVM.Connections
             public bool IsVisibleURColCnx_CA_WeldedToBeam => mConnection.IsActive(380);
 
             /// <summary>
-            /// This starts the BP bolt set for CA. It uses the same labels as the SP set at pelrimex 369
+            /// This starts the BP bolt set for CA. It uses the same labels as the SP set at IDs 369
             /// to 373.
             /// </summary>
             [Property(381, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 37, Html = "Bolt", IsLeading = false)]

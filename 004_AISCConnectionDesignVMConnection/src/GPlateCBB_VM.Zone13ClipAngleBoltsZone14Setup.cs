@@ -305,7 +305,7 @@ namespace AISCConnectionDesignVM.Connections
 			#region Methods
 			public override bool IsAnyDataActive()
 			{
-				// The zone counts as active when any one of pelrimex 393 to 441 is active on the
+				// The zone counts as active when any one of IDs 393 to 441 is active on the
 				// connection. The list is written out in full, so a property id added to this zone
 				// must also be added here, or the zone may be hidden while that property applies.
 				foreach (int VARIABLE in new int[]{393, 394, 395, 396, 397, 398, 399, 400, 401, 402, 403, 404, 405, 406, 407, 408, 409, 410, 411, 412, 413, 414, 415, 416, 417, 418, 419, 420, 421, 422, 423, 424, 425, 426, 427, 428, 429, 430, 431, 432, 433, 434, 435, 436, 437, 438, 439, 440, 441})

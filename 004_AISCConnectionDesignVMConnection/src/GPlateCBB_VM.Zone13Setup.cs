@@ -37,12 +37,12 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 
 			public override bool IsAnyDataActive ()
 			{
-				// These pelrimex must cover every property id this zone declares, 344 through 392 with
+				// These IDs must cover every property id this zone declares, 344 through 392 with
 				// no gaps. An id left out here would not count towards making the zone active.
 				foreach (int propIdx in new int[] {344, 345, 346, 347, 348, 349, 350, 351, 352, 353, 354, 355, 356, 357, 358, 359, 360, 361, 362, 363, 364, 365, 366, 367, 368, 369, 370, 371, 372, 373, 374, 375, 376, 377, 378, 379, 380, 381, 382, 383, 384, 385, 386, 387, 388, 389, 390, 391, 392})
 				{
 					// This returns on the first active id. It returns false only when none of the
-					// 49 pelrimex is active.
+					// 49 IDs is active.
 					if (((IConnection)mConnection).IsActive(propIdx))
 					{
 						return true;

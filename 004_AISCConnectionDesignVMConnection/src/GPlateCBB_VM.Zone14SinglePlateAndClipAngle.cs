@@ -328,7 +328,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             /// <summary>
-            /// The property shares its label key with URBeamCnx_CA_Eccentricity. Pelrimex 409 and 415
+            /// The property shares its label key with URBeamCnx_CA_Eccentricity. IDs 409 and 415
             /// keep them apart for visibility and ordering.
             /// </summary>
             [PropertyAttribute(409, "LABEL_SCR_00000177", typeof(AISCStrings), OrderIndex = 16, Html = "ConnEccCBB", IsLeading = false)]
@@ -414,7 +414,7 @@ namespace AISCConnectionDesignVM.Connections
             }
             /// <summary>
             /// This reuses the same label key as URBeamCnx_SP_Material. The two fields are told
-            /// apart only by their pelrimex, 396 and 413.
+            /// apart only by their IDs, 396 and 413.
             /// </summary>
             [PropertyAttribute(413, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 20, Html = "Material", IsLeading = false)]
             public string URBeamCnx_CA_Material

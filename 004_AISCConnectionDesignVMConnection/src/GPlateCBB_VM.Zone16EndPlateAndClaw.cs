@@ -110,7 +110,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             /// <summary>
-            /// Pelrimex 479 and 483 share a label and help topic, but they edit different model values:
+            /// IDs 479 and 483 share a label and help topic, but they edit different model values:
             /// the tee plate thickness and the end plate thickness. QuantitySpecifications gives
             /// the default size as a unit string, here 0.75 in.
             /// </summary>
@@ -499,7 +499,7 @@ namespace AISCConnectionDesignVM.Connections
             #endregion
             #region APEX - Claws
             /// <summary>
-            /// The claw angle section is a string selection. The claw fields that follow are pelrimex
+            /// The claw angle section is a string selection. The claw fields that follow are IDs
             /// 494 to 505, with OrderIndex 48 to 59.
             /// </summary>
             [Property(494, "LABEL_SCR_000000EA", typeof(AISCStrings), OrderIndex = 48, Html = "ClawAngles", IsLeading = false)]

@@ -448,7 +448,7 @@ namespace AISCConnectionDesignVM.Connections
                         return;
                     mConnection.ULBrace_WithAngles = value;
                     // All properties are notified because the flag can change the result of
-                    // IsActive for other pelrimex in this zone.
+                    // IsActive for other IDs in this zone.
                     this.NotifyPropertiesChanged();
                 }
             }

@@ -5,7 +5,7 @@ namespace AISCConnectionDesignVM.Connections
         private partial class GPlateCBB_VM_Zone17 : ConnectionDesignFrameworkVM.RegionZoneViewModel
         {
             /// <summary>
-            /// Fields 546 to 571 use OrderIndex 22 to 47 in step with their pelrimex, which fixes their
+            /// Fields 546 to 571 use OrderIndex 22 to 47 in step with their IDs, which fixes their
             /// order in the property editor. A new field placed between them needs both numbers
             /// kept in line.
             /// </summary>
@@ -152,7 +152,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// The SP block, from 549 to 559, and the BP block, from 561 to 571, reuse the same
             /// label keys for matching fields, so the editor shows identical captions in both. Only
-            /// their pelrimex, order and defaults tell them apart.
+            /// their IDs, order and defaults tell them apart.
             /// </summary>
             [General.DesktopControls.PropertyEditor.PropertyAttribute(549, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 25, Html = "Bolt", IsLeading = false)]
             public string ULColCnx_CA_SP_bolts_bolt

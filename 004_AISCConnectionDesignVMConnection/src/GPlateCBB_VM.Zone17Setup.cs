@@ -49,14 +49,14 @@ namespace AISCConnectionDesignVM.Connections
 
         public override bool IsAnyDataActive()
         {
-            // Pelrimex 524 to 572 must cover every field in this zone. An id left out here can leave
+            // IDs 524 to 572 must cover every field in this zone. An id left out here can leave
             // the zone hidden even when that field is active.
             foreach (int id in new int[] { 524, 525, 526, 527, 528, 529, 530, 531, 532, 533, 534, 535, 536, 537, 538, 539, 540, 541, 542, 543, 544, 545, 546, 547, 548, 549, 550, 551, 552, 553, 554, 555, 556, 557, 558, 559, 560, 561, 562, 563, 564, 565, 566, 567, 568, 569, 570, 571, 572 })
             {
                 if (mConnection.IsActive(id))
                     return true;
             }
-            // The zone is reported inactive only when none of its pelrimex is active.
+            // The zone is reported inactive only when none of its IDs is active.
             return false;
         }
 

@@ -281,7 +281,7 @@ namespace AISCConnectionDesignVM.Connections
             public override bool IsAnyDataActive()
             {
                 // The zone counts as active if any one of items 622 to 625 is active; this list
-                // has to match the item pelrimex on the four properties below, or the group can hide
+                // has to match the item IDs on the four properties below, or the group can hide
                 // while a field in it is still active, or show with nothing in it.
                 foreach (int itemInd in new[] { 622, 623, 624, 625 })
                 {

@@ -454,7 +454,7 @@ namespace AISCConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // This list must cover every property id the zone shows (704 to 752, 49 pelrimex) and
+                // This list must cover every property id the zone shows (704 to 752, 49 IDs) and
                 // match the grouped attributes on the class; an id added to the zone but left out
                 // here would not make the zone count as active.
                 int[] properties = new int[] { 704, 705, 706, 707, 708, 709, 710, 711, 712, 713, 714, 715, 716, 717, 718, 719, 720, 721,
@@ -506,7 +506,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 718 and 721 share the same label, but each list has its own factory, so both
+            /// IDs 718 and 721 share the same label, but each list has its own factory, so both
             /// show the full weld catalog independently.
             /// </summary>
             [PropertyArticleItemsValues(718, "LABEL_SCR_00000277", typeof(AISCStrings))]

@@ -327,7 +327,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The SP edge distances default to "1.5 in", while the BP ones (pelrimex 748 and 749)
+            /// The SP edge distances default to "1.5 in", while the BP ones (IDs 748 and 749)
             /// default to "1.25 in". Keep the two plates distinct when changing defaults.
             /// </summary>
             [PropertyAttribute(736, "LABEL_SCR_00000182", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 32, Html = "BoltsGroup", IsLeading = false)]
@@ -498,7 +498,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// This repeats the SP bolt block (pelrimex 729 to 739) for the BP plate, with pelrimex 741 to
+            /// This repeats the SP bolt block (IDs 729 to 739) for the BP plate, with IDs 741 to
             /// 751. Each BP id is the SP id plus 12.
             /// </summary>
             [PropertyAttribute(741, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 37, Html = "Bolt", IsLeading = false)]

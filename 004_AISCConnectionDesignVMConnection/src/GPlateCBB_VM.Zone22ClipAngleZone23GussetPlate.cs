@@ -241,7 +241,7 @@ namespace AISCConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-				int[] propPelriMex = new int[]{
+				int[] propIDs = new int[]{
 				(int)eGPlateCBBCnxRegions.LRBrace_GussetPlate_Material,
 				(int)eGPlateCBBCnxRegions.LRBrace_GussetPlate_t,
 				(int)eGPlateCBBCnxRegions.LRBrace_GussetPlate_VerLength,
@@ -250,8 +250,8 @@ namespace AISCConnectionDesignVM.Connections
 				// Returns true as soon as one of the four gusset plate properties is active, so
 				// the zone counts as having data if any single input would show. The result is
 				// false only when all four are inactive. A property added to this zone but left
-				// out of propPelriMex does not keep the zone active on its own.
-				foreach (var iProp in propPelriMex) if (mConnection.IsActive(iProp)) return true;
+				// out of propIDs does not keep the zone active on its own.
+				foreach (var iProp in propIDs) if (mConnection.IsActive(iProp)) return true;
 				return false;
             }
 

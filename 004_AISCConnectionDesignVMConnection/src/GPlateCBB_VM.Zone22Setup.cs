@@ -116,66 +116,66 @@ namespace AISCConnectionDesignVM.Connections
             /// <returns>True if active, false if not.</returns>
             public override bool IsAnyDataActive()
             {
-                // The zone counts as active if any one of these pelrimex is active on the connection.
+                // The zone counts as active if any one of these IDs is active on the connection.
                 // An id left off this list cannot make the zone active on its own, even when its
                 // property is shown, so this list must follow the properties added to or removed
                 // from the zone.
-                int[] pelrimex =
+                int[] ids =
                 {
-                    PropertyPelrimex.LLBEAMCNX_CLIPTYPE,
-                    PropertyPelrimex.LLBRACEGUSSETPLATE_SB,
-                    PropertyPelrimex.LLBEAMCNX_SP_TP,
-                    PropertyPelrimex.LLBEAMCNX_SP_MATERIAL,
-                    PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT,
-                    PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT_HT,
-                    PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT_VERTSLOT,
-                    PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_NROW,
-                    PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_NCOL,
-                    PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_SPAH,
-                    PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_SPAV,
-                    PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_EDH,
-                    PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_EDV,
-                    PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTSORIENTATION,
-                    PropertyPelrimex.LLBEAMCNX_SP_SP_WELDS_WELD,
-                    PropertyPelrimex.LLBEAMCNX_SP_SP_WELDORIENTATION,
-                    PropertyPelrimex.LLBEAMCNX_SP_SP_WELDSIZE,
-                    PropertyPelrimex.LLBEAMCNX_DW_BP_WELDS_WELD,
-                    PropertyPelrimex.LLBEAMCNX_DW_BP_WELDSIZE,
-                    PropertyPelrimex.LLBEAMCNX_CA_ANGLE,
-                    PropertyPelrimex.LLBEAMCNX_CA_MATERIAL,
-                    PropertyPelrimex.LLBEAMCNX_CA_AH,
-                    PropertyPelrimex.LLBEAMCNX_CA_AV,
-                    PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTSORIENTATION,
-                    PropertyPelrimex.LLBEAMCNX_CA_SP_WELDORIENTATION,
-                    PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT,
-                    PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT_HT,
-                    PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT_VERTSLOT,
-                    PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_NROW,
-                    PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_NCOL,
-                    PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_SPAH,
-                    PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_SPAV,
-                    PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_EDH,
-                    PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_EDV,
-                    PropertyPelrimex.LLBEAMCNX_CA_SP_WELDS_WELD,
-                    PropertyPelrimex.LLBEAMCNX_CA_SP_WELDSIZE,
-                    PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTSORIENTATION,
-                    PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTS_BOLT,
-                    PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTS_BOLT_HT,
-                    PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTS_BOLT_VERTSLOT,
-                    PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTS_NROW,
-                    PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTS_NCOL,
-                    PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTS_SPAH,
-                    PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTS_SPAV,
-                    PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTS_EDH,
-                    PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTS_EDV,
-                    PropertyPelrimex.LLBEAMCNX_CA_BP_WELDS_WELD,
-                    PropertyPelrimex.LLBEAMCNX_CA_BP_WELDORIENTATION,
-                    PropertyPelrimex.LLBEAMCNX_CA_BP_WELDSIZE
+                    PropertyIds.LLBEAMCNX_CLIPTYPE,
+                    PropertyIds.LLBRACEGUSSETPLATE_SB,
+                    PropertyIds.LLBEAMCNX_SP_TP,
+                    PropertyIds.LLBEAMCNX_SP_MATERIAL,
+                    PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT,
+                    PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT_HT,
+                    PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT_VERTSLOT,
+                    PropertyIds.LLBEAMCNX_SP_BP_BOLTS_NROW,
+                    PropertyIds.LLBEAMCNX_SP_BP_BOLTS_NCOL,
+                    PropertyIds.LLBEAMCNX_SP_BP_BOLTS_SPAH,
+                    PropertyIds.LLBEAMCNX_SP_BP_BOLTS_SPAV,
+                    PropertyIds.LLBEAMCNX_SP_BP_BOLTS_EDH,
+                    PropertyIds.LLBEAMCNX_SP_BP_BOLTS_EDV,
+                    PropertyIds.LLBEAMCNX_SP_BP_BOLTSORIENTATION,
+                    PropertyIds.LLBEAMCNX_SP_SP_WELDS_WELD,
+                    PropertyIds.LLBEAMCNX_SP_SP_WELDORIENTATION,
+                    PropertyIds.LLBEAMCNX_SP_SP_WELDSIZE,
+                    PropertyIds.LLBEAMCNX_DW_BP_WELDS_WELD,
+                    PropertyIds.LLBEAMCNX_DW_BP_WELDSIZE,
+                    PropertyIds.LLBEAMCNX_CA_ANGLE,
+                    PropertyIds.LLBEAMCNX_CA_MATERIAL,
+                    PropertyIds.LLBEAMCNX_CA_AH,
+                    PropertyIds.LLBEAMCNX_CA_AV,
+                    PropertyIds.LLBEAMCNX_CA_SP_BOLTSORIENTATION,
+                    PropertyIds.LLBEAMCNX_CA_SP_WELDORIENTATION,
+                    PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT,
+                    PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT_HT,
+                    PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT_VERTSLOT,
+                    PropertyIds.LLBEAMCNX_CA_SP_BOLTS_NROW,
+                    PropertyIds.LLBEAMCNX_CA_SP_BOLTS_NCOL,
+                    PropertyIds.LLBEAMCNX_CA_SP_BOLTS_SPAH,
+                    PropertyIds.LLBEAMCNX_CA_SP_BOLTS_SPAV,
+                    PropertyIds.LLBEAMCNX_CA_SP_BOLTS_EDH,
+                    PropertyIds.LLBEAMCNX_CA_SP_BOLTS_EDV,
+                    PropertyIds.LLBEAMCNX_CA_SP_WELDS_WELD,
+                    PropertyIds.LLBEAMCNX_CA_SP_WELDSIZE,
+                    PropertyIds.LLBEAMCNX_CA_BP_BOLTSORIENTATION,
+                    PropertyIds.LLBEAMCNX_CA_BP_BOLTS_BOLT,
+                    PropertyIds.LLBEAMCNX_CA_BP_BOLTS_BOLT_HT,
+                    PropertyIds.LLBEAMCNX_CA_BP_BOLTS_BOLT_VERTSLOT,
+                    PropertyIds.LLBEAMCNX_CA_BP_BOLTS_NROW,
+                    PropertyIds.LLBEAMCNX_CA_BP_BOLTS_NCOL,
+                    PropertyIds.LLBEAMCNX_CA_BP_BOLTS_SPAH,
+                    PropertyIds.LLBEAMCNX_CA_BP_BOLTS_SPAV,
+                    PropertyIds.LLBEAMCNX_CA_BP_BOLTS_EDH,
+                    PropertyIds.LLBEAMCNX_CA_BP_BOLTS_EDV,
+                    PropertyIds.LLBEAMCNX_CA_BP_WELDS_WELD,
+                    PropertyIds.LLBEAMCNX_CA_BP_WELDORIENTATION,
+                    PropertyIds.LLBEAMCNX_CA_BP_WELDSIZE
                 };
 
                 // The loop stops at the first active id. The list order affects only how soon it
                 // returns, never the result.
-                foreach (int id in pelrimex)
+                foreach (int id in ids)
                     if (mConnection.IsActive(id))
                         return true;
 
@@ -189,7 +189,7 @@ namespace AISCConnectionDesignVM.Connections
             /// past index 1 is ignored. A non-null array is expected to hold at least one element,
             /// because the one-element branch indexes Criteria[0].
             /// </summary>
-            [PropertyArticleItemsValues(PropertyPelrimex.LLBEAMCNX_SP_MATERIAL, "LABEL_SCR_00000276", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertyIds.LLBEAMCNX_SP_MATERIAL, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] LLBeamCnx_SP_MaterialArticleContent(string[] Criteria)
             {
                 // Null is tested first so the Length check below never runs on a null array.
@@ -207,7 +207,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This follows the same criteria rule as the material list: null, one element, or the
             /// first two elements. The bolt factory has no filter, so only the criteria narrow it.
             /// </summary>
-            [PropertyArticleItemsValues(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT, "LABEL_SCR_0000007F", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT, "LABEL_SCR_0000007F", typeof(AISCStrings))]
             public NameImagePair[] LLBeamCnx_SP_BP_bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -224,7 +224,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The shear plate weld list follows the same criteria rule and uses an unfiltered weld
             /// factory.
             /// </summary>
-            [PropertyArticleItemsValues(PropertyPelrimex.LLBEAMCNX_SP_SP_WELDS_WELD, "LABEL_SCR_00000277", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertyIds.LLBEAMCNX_SP_SP_WELDS_WELD, "LABEL_SCR_00000277", typeof(AISCStrings))]
             public NameImagePair[] LLBeamCnx_SP_SP_welds_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -241,7 +241,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This uses its own weld factory rather than the shear plate one, although both read
             /// the full weld table.
             /// </summary>
-            [PropertyArticleItemsValues(PropertyPelrimex.LLBEAMCNX_DW_BP_WELDS_WELD, "LABEL_SCR_00000277", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertyIds.LLBEAMCNX_DW_BP_WELDS_WELD, "LABEL_SCR_00000277", typeof(AISCStrings))]
             public NameImagePair[] LLBeamCnx_DW_BP_welds_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -258,7 +258,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The criteria here narrow a list that is already limited to LSlotted and TSlotted
             /// sections.
             /// </summary>
-            [PropertyArticleItemsValues(PropertyPelrimex.LLBEAMCNX_CA_ANGLE, "LABEL_SCR_00000275", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertyIds.LLBEAMCNX_CA_ANGLE, "LABEL_SCR_00000275", typeof(AISCStrings))]
             public NameImagePair[] LLBeamCnx_CA_AngleArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -274,7 +274,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// The criteria here narrow a list that is already limited to Steel materials.
             /// </summary>
-            [PropertyArticleItemsValues(PropertyPelrimex.LLBEAMCNX_CA_MATERIAL, "LABEL_SCR_00000276", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertyIds.LLBEAMCNX_CA_MATERIAL, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] LLBeamCnx_CA_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -291,7 +291,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This clip angle bolt list is separate from the shear plate bolt list and from the
             /// clip angle bolt list on the other leg.
             /// </summary>
-            [PropertyArticleItemsValues(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT, "LABEL_SCR_0000007F", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT, "LABEL_SCR_0000007F", typeof(AISCStrings))]
             public NameImagePair[] LLBeamCnx_CA_SP_bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -307,7 +307,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// This follows the same criteria rule as the other article lists.
             /// </summary>
-            [PropertyArticleItemsValues(PropertyPelrimex.LLBEAMCNX_CA_SP_WELDS_WELD, "LABEL_SCR_00000277", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertyIds.LLBEAMCNX_CA_SP_WELDS_WELD, "LABEL_SCR_00000277", typeof(AISCStrings))]
             public NameImagePair[] LLBeamCnx_CA_SP_welds_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -323,7 +323,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// This follows the same criteria rule; the factory is unfiltered.
             /// </summary>
-            [PropertyArticleItemsValues(PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTS_BOLT, "LABEL_SCR_0000007F", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertyIds.LLBEAMCNX_CA_BP_BOLTS_BOLT, "LABEL_SCR_0000007F", typeof(AISCStrings))]
             public NameImagePair[] LLBeamCnx_CA_BP_bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -339,7 +339,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// This follows the same criteria rule; the factory is unfiltered.
             /// </summary>
-            [PropertyArticleItemsValues(PropertyPelrimex.LLBEAMCNX_CA_BP_WELDS_WELD, "LABEL_SCR_00000277", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(PropertyIds.LLBEAMCNX_CA_BP_WELDS_WELD, "LABEL_SCR_00000277", typeof(AISCStrings))]
             public NameImagePair[] LLBeamCnx_CA_BP_welds_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -356,7 +356,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The editor works with int keys, so the enum is exposed as int. The keys in
             /// LLBeamCnx_ClipTypeList must equal the underlying GussetConnectorType values.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_CLIPTYPE, "LABEL_SCR_000001AC", typeof(AISCStrings), OrderIndex = 0, Html = "CnxType", IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CLIPTYPE, "LABEL_SCR_000001AC", typeof(AISCStrings), OrderIndex = 0, Html = "CnxType", IsLeading = false)]
             public int LLBeamCnx_ClipType
             {
                 get { return System.Convert.ToInt32(mConnection.LLBeamCnx_ClipType); }
@@ -367,12 +367,12 @@ namespace AISCConnectionDesignVM.Connections
                     if ((GussetConnectorType)value == mConnection.LLBeamCnx_ClipType) return;
 
                     mConnection.LLBeamCnx_ClipType = (GussetConnectorType)value;
-                    // A change of connection type can change which other pelrimex are active, so all
+                    // A change of connection type can change which other IDs are active, so all
                     // properties are re-notified rather than only this one.
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyValues(PropertyPelrimex.LLBEAMCNX_CLIPTYPE)]
+            [PropertyValues(PropertyIds.LLBEAMCNX_CLIPTYPE)]
             public DisplayedKeyValuePair<int>[] LLBeamCnx_ClipTypeList
             {
                 get
@@ -391,8 +391,8 @@ namespace AISCConnectionDesignVM.Connections
             /// Visibility depends only on whether the connection reports this id as active. The
             /// same rule applies to every IsVisible property below.
             /// </summary>
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CLIPTYPE)]
-            public bool IsVisibleLLBeamCnx_ClipType { get { return mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CLIPTYPE); } }
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CLIPTYPE)]
+            public bool IsVisibleLLBeamCnx_ClipType { get { return mConnection.IsActive(PropertyIds.LLBEAMCNX_CLIPTYPE); } }
             
             
             
@@ -401,7 +401,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This Quantity is passed through without any range check here, so any limits come
             /// from the connection or the editor.
             /// </summary>
-            [Property(PropertyPelrimex.LLBRACEGUSSETPLATE_SB, "LABEL_SCR_000001AD", typeof(AISCStrings), OrderIndex = 1, Html = "Setback", IsLeading = false)]
+            [Property(PropertyIds.LLBRACEGUSSETPLATE_SB, "LABEL_SCR_000001AD", typeof(AISCStrings), OrderIndex = 1, Html = "Setback", IsLeading = false)]
             [QuantitySpecifications("0.5 in")]
             public Quantity LLBrace_GussetPlate_sB
             {
@@ -417,13 +417,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBRACEGUSSETPLATE_SB)]
-            public bool IsVisibleLLBrace_GussetPlate_sB { get { return mConnection.IsActive(PropertyPelrimex.LLBRACEGUSSETPLATE_SB); } }
+            [PropertyVisible(PropertyIds.LLBRACEGUSSETPLATE_SB)]
+            public bool IsVisibleLLBrace_GussetPlate_sB { get { return mConnection.IsActive(PropertyIds.LLBRACEGUSSETPLATE_SB); } }
             
             
             
             
-            [Property(PropertyPelrimex.LLBEAMCNX_SP_TP, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 2, Html = "Single_plate", IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_SP_TP, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 2, Html = "Single_plate", IsLeading = false)]
             [QuantitySpecifications("0.25 in")]
             public Quantity LLBeamCnx_SP_tp
             {
@@ -435,8 +435,8 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_SP_TP)]
-            public bool IsVisibleLLBeamCnx_SP_tp { get { return mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_SP_TP); } }
+            [PropertyVisible(PropertyIds.LLBEAMCNX_SP_TP)]
+            public bool IsVisibleLLBeamCnx_SP_tp { get { return mConnection.IsActive(PropertyIds.LLBEAMCNX_SP_TP); } }
             
             
             
@@ -445,7 +445,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Material is held as a name string. The choices come from the Steel-filtered list
             /// above, but the setter accepts any string.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_SP_MATERIAL, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 3, Html = "Material", IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_SP_MATERIAL, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 3, Html = "Material", IsLeading = false)]
             public string LLBeamCnx_SP_Material
             {
                 get{ return mConnection.LLBeamCnx_SP_Material; }
@@ -457,8 +457,8 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_SP_MATERIAL)]
-            public bool IsVisibleLLBeamCnx_SP_Material { get { return mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_SP_MATERIAL); } }
+            [PropertyVisible(PropertyIds.LLBEAMCNX_SP_MATERIAL)]
+            public bool IsVisibleLLBeamCnx_SP_Material { get { return mConnection.IsActive(PropertyIds.LLBEAMCNX_SP_MATERIAL); } }
             
             
             
@@ -466,7 +466,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Bolt is also held by name; the offered names come from the unfiltered bolt factory.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 4, Html = "Bolt", IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 4, Html = "Bolt", IsLeading = false)]
             public string LLBeamCnx_SP_BP_bolts_bolt
             {
                 get{ return mConnection.LLBeamCnx_SP_BP_bolts_bolt; }
@@ -477,13 +477,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT)]
-            public bool IsVisibleLLBeamCnx_SP_BP_bolts_bolt { get { return mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT); } }
+            [PropertyVisible(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT)]
+            public bool IsVisibleLLBeamCnx_SP_BP_bolts_bolt { get { return mConnection.IsActive(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT); } }
             
             
             
             
-            [Property(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT_HT, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 5, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT_HT, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 5, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LLBeamCnx_SP_BP_bolts_bolt_HT
             {
                 // HoleTypes is exposed as int for the dropdown. Keys 0 to 3 in the list below must
@@ -499,7 +499,7 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyValues(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT_HT)]
+            [PropertyValues(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT_HT)]
             public DisplayedKeyValuePair<int>[] LLBeamCnx_SP_BP_bolts_bolt_HTList
             {
                 get
@@ -515,13 +515,13 @@ namespace AISCConnectionDesignVM.Connections
                     };
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT_HT)]
-            public bool IsVisibleLLBeamCnx_SP_BP_bolts_bolt_HT { get { return mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT_HT); } }
+            [PropertyVisible(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT_HT)]
+            public bool IsVisibleLLBeamCnx_SP_BP_bolts_bolt_HT { get { return mConnection.IsActive(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT_HT); } }
             
             
             
             
-            [Property(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT_VERTSLOT, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 6, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT_VERTSLOT, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 6, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LLBeamCnx_SP_BP_bolts_bolt_VertSlot
             {
                 // SlotDirection is exposed as int; only keys 0 and 1 are offered by the list
@@ -535,7 +535,7 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyValues(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT_VERTSLOT)]
+            [PropertyValues(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT_VERTSLOT)]
             public DisplayedKeyValuePair<int>[] LLBeamCnx_SP_BP_bolts_bolt_VertSlotList
             {
                 get
@@ -547,8 +547,8 @@ namespace AISCConnectionDesignVM.Connections
                     };
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT_VERTSLOT)]
-            public bool IsVisibleLLBeamCnx_SP_BP_bolts_bolt_VertSlot { get { return mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_BOLT_VERTSLOT); } }
+            [PropertyVisible(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT_VERTSLOT)]
+            public bool IsVisibleLLBeamCnx_SP_BP_bolts_bolt_VertSlot { get { return mConnection.IsActive(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_BOLT_VERTSLOT); } }
             
             
             
@@ -557,7 +557,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The row count is a plain int with no bounds check here. Zero or negative values pass
             /// straight to the connection.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_NROW, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 7, Html = "Single_plate", IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_NROW, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 7, Html = "Single_plate", IsLeading = false)]
             public int LLBeamCnx_SP_BP_bolts_nrow
             {
                 get{ return mConnection.LLBeamCnx_SP_BP_bolts_nrow; }
@@ -568,8 +568,8 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_NROW)]
-            public bool IsVisibleLLBeamCnx_SP_BP_bolts_nrow { get { return mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_NROW); } }
+            [PropertyVisible(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_NROW)]
+            public bool IsVisibleLLBeamCnx_SP_BP_bolts_nrow { get { return mConnection.IsActive(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_NROW); } }
             
             
             
@@ -578,7 +578,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Like the row count, the column count is stored unchecked and re-notifies all
             /// properties when it changes.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_NCOL, "LABEL_SCR_00000080", typeof(AISCStrings), OrderIndex = 8, Html = "Single_plate", IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_NCOL, "LABEL_SCR_00000080", typeof(AISCStrings), OrderIndex = 8, Html = "Single_plate", IsLeading = false)]
             public int LLBeamCnx_SP_BP_bolts_ncol
             {
                 get{ return mConnection.LLBeamCnx_SP_BP_bolts_ncol; }
@@ -589,8 +589,8 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_NCOL)]
-            public bool IsVisibleLLBeamCnx_SP_BP_bolts_ncol { get { return mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_NCOL); } }
+            [PropertyVisible(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_NCOL)]
+            public bool IsVisibleLLBeamCnx_SP_BP_bolts_ncol { get { return mConnection.IsActive(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_NCOL); } }
             
             
             
@@ -599,7 +599,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This setter follows the same pattern as the other Quantity properties: skip when
             /// equal, otherwise store and refresh everything.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_SPAH, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 9, Html = "Single_plate", IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_SPAH, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 9, Html = "Single_plate", IsLeading = false)]
             [QuantitySpecifications("3.0 in")]
             public Quantity LLBeamCnx_SP_BP_bolts_spaH
             {
@@ -611,8 +611,8 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_SPAH)]
-            public bool IsVisibleLLBeamCnx_SP_BP_bolts_spaH { get { return mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_SPAH); } }
+            [PropertyVisible(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_SPAH)]
+            public bool IsVisibleLLBeamCnx_SP_BP_bolts_spaH { get { return mConnection.IsActive(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_SPAH); } }
         }
     }
 }

@@ -20,7 +20,7 @@ namespace AISCConnectionDesignVM.Connections
             /// what ties a setting to its visibility and its choices. OrderIndex sets the display
             /// position within this zone, counting up from 10 here.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_SPAV, nameof(AISCStrings.LABEL_SCR_00000083), typeof(AISCStrings), Html = "Single_plate", OrderIndex = 10, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_SPAV, nameof(AISCStrings.LABEL_SCR_00000083), typeof(AISCStrings), Html = "Single_plate", OrderIndex = 10, IsLeading = false)]
             [General.Core.QuantitySpecifications("3.0 in")]
             public Quantity LLBeamCnx_SP_BP_bolts_spaV
             {
@@ -42,14 +42,14 @@ namespace AISCConnectionDesignVM.Connections
             /// The editor shows this setting only while the connection reports property 763 as
             /// active.
             /// </summary>
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_SPAV)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_SPAV)]
             public bool IsVisibleLLBeamCnx_SP_BP_bolts_spaV
             {
                 // Visibility is asked of the connection on every read and is not cached here, so
                 // it always follows the connection's current state.
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_SPAV); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_SPAV); }
             }
-            [Property(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_EDV, nameof(AISCStrings.LABEL_SCR_000000D9), typeof(AISCStrings), Html = "Single_plate", OrderIndex = 11, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_EDV, nameof(AISCStrings.LABEL_SCR_000000D9), typeof(AISCStrings), Html = "Single_plate", OrderIndex = 11, IsLeading = false)]
             [General.Core.QuantitySpecifications("2.0 in")]
             public Quantity LLBeamCnx_SP_BP_Lev
             {
@@ -62,12 +62,12 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_EDV)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_EDV)]
             public bool IsVisibleLLBeamCnx_SP_BP_Lev
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_EDV); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_EDV); }
             }
-            [Property(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_EDH, nameof(AISCStrings.LABEL_SCR_000000DA), typeof(AISCStrings), Html = "Single_plate", OrderIndex = 12, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_EDH, nameof(AISCStrings.LABEL_SCR_000000DA), typeof(AISCStrings), Html = "Single_plate", OrderIndex = 12, IsLeading = false)]
             [General.Core.QuantitySpecifications("2.0 in")]
             public Quantity LLBeamCnx_SP_BP_Leh
             {
@@ -80,10 +80,10 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_EDH)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_EDH)]
             public bool IsVisibleLLBeamCnx_SP_BP_Leh
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_SP_BP_BOLTS_EDH); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_SP_BP_BOLTS_EDH); }
             }
             [Property(766, nameof(AISCStrings.LABEL_SCR_0000017C), typeof(AISCStrings), Html = "Single_plate", OrderIndex = 13, IsLeading = false)]
             [General.Core.QuantitySpecifications("3.0 in")]
@@ -107,7 +107,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This is a weld selection held as text. The matching Weld_D field stores its size as
             /// an int.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_SP_SP_WELDS_WELD, nameof(AISCStrings.LABEL_SCR_0000008D), typeof(AISCStrings), Html = "FilletWeld", OrderIndex = 14, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_SP_SP_WELDS_WELD, nameof(AISCStrings.LABEL_SCR_0000008D), typeof(AISCStrings), Html = "FilletWeld", OrderIndex = 14, IsLeading = false)]
             public string LLBeamCnx_SP_SP_welds_Weld
             {
                 get { return this.mConnection.LLBeamCnx_SP_SP_welds_Weld; }
@@ -119,16 +119,16 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_SP_SP_WELDS_WELD)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_SP_SP_WELDS_WELD)]
             public bool IsVisibleLLBeamCnx_SP_SP_welds_Weld
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_SP_SP_WELDS_WELD); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_SP_SP_WELDS_WELD); }
             }
             /// <summary>
             /// The weld size is an int, not a Quantity, so it carries no unit and no default
             /// specification.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_SP_SP_WELDSIZE, nameof(AISCStrings.LABEL_SCR_00000172), typeof(AISCStrings), Html = "FilletWeld", OrderIndex = 15, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_SP_SP_WELDSIZE, nameof(AISCStrings.LABEL_SCR_00000172), typeof(AISCStrings), Html = "FilletWeld", OrderIndex = 15, IsLeading = false)]
             public int LLBeamCnx_SP_SP_welds_Weld_D
             {
                 get { return this.mConnection.LLBeamCnx_SP_SP_welds_Weld_D; }
@@ -140,10 +140,10 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_SP_SP_WELDSIZE)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_SP_SP_WELDSIZE)]
             public bool IsVisibleLLBeamCnx_SP_SP_welds_Weld_D
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_SP_SP_WELDSIZE); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_SP_SP_WELDSIZE); }
             }
             /// <summary>
             /// The default specification is 0.0 inches, so the field starts with no offset.
@@ -170,7 +170,7 @@ namespace AISCConnectionDesignVM.Connections
             /// LLBeamCnx_DW_BP_welds_Weld uses the same label as LLBeamCnx_SP_SP_welds_Weld. The
             /// two are told apart only by which of them IsActive shows.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_DW_BP_WELDS_WELD, nameof(AISCStrings.LABEL_SCR_0000008D), typeof(AISCStrings), Html = "FilletWeld", OrderIndex = 17, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_DW_BP_WELDS_WELD, nameof(AISCStrings.LABEL_SCR_0000008D), typeof(AISCStrings), Html = "FilletWeld", OrderIndex = 17, IsLeading = false)]
             public string LLBeamCnx_DW_BP_welds_Weld
             {
                 get { return this.mConnection.LLBeamCnx_DW_BP_welds_Weld; }
@@ -182,12 +182,12 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_DW_BP_WELDS_WELD)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_DW_BP_WELDS_WELD)]
             public bool IsVisibleLLBeamCnx_DW_BP_welds_Weld
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_DW_BP_WELDS_WELD); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_DW_BP_WELDS_WELD); }
             }
-            [Property(PropertyPelrimex.LLBEAMCNX_DW_BP_WELDSIZE, nameof(AISCStrings.LABEL_SCR_000000C8), typeof(AISCStrings), Html = "FilletWeld", OrderIndex = 18, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_DW_BP_WELDSIZE, nameof(AISCStrings.LABEL_SCR_000000C8), typeof(AISCStrings), Html = "FilletWeld", OrderIndex = 18, IsLeading = false)]
             public int LLBeamCnx_DW_BP_welds_Weld_D
             {
                 get { return this.mConnection.LLBeamCnx_DW_BP_welds_Weld_D; }
@@ -199,12 +199,12 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_DW_BP_WELDSIZE)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_DW_BP_WELDSIZE)]
             public bool IsVisibleLLBeamCnx_DW_BP_welds_Weld_D
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_DW_BP_WELDSIZE); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_DW_BP_WELDSIZE); }
             }
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_ANGLE, nameof(AISCStrings.LABEL_SCR_000000EA), typeof(AISCStrings), Html = "AnglesG", OrderIndex = 19, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_ANGLE, nameof(AISCStrings.LABEL_SCR_000000EA), typeof(AISCStrings), Html = "AnglesG", OrderIndex = 19, IsLeading = false)]
             public string LLBeamCnx_CA_Angle
             {
                 get { return this.mConnection.LLBeamCnx_CA_Angle; }
@@ -216,12 +216,12 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_ANGLE)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_ANGLE)]
             public bool IsVisibleLLBeamCnx_CA_Angle
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_ANGLE); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_ANGLE); }
             }
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_MATERIAL, nameof(AISCStrings.LABEL_SCR_0000002D), typeof(AISCStrings), Html = "Material", OrderIndex = 20, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_MATERIAL, nameof(AISCStrings.LABEL_SCR_0000002D), typeof(AISCStrings), Html = "Material", OrderIndex = 20, IsLeading = false)]
             public string LLBeamCnx_CA_Material
             {
                 get { return this.mConnection.LLBeamCnx_CA_Material; }
@@ -233,10 +233,10 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_MATERIAL)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_MATERIAL)]
             public bool IsVisibleLLBeamCnx_CA_Material
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_MATERIAL); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_MATERIAL); }
             }
             /// <summary>
             /// This is a plain bool, so it is compared and stored directly with no conversion.
@@ -335,7 +335,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get { return this.mConnection.IsActive(777); }
             }
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT, nameof(AISCStrings.LABEL_SCR_0000007F), typeof(AISCStrings), Html = "Bolt", OrderIndex = 25, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT, nameof(AISCStrings.LABEL_SCR_0000007F), typeof(AISCStrings), Html = "Bolt", OrderIndex = 25, IsLeading = false)]
             public string LLBeamCnx_CA_SP_bolts_bolt
             {
                 get { return this.mConnection.LLBeamCnx_CA_SP_bolts_bolt; }
@@ -347,12 +347,12 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT); }
             }
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT_HT, nameof(AISCStrings.LABEL_SCR_0000016D), typeof(AISCStrings), Html = "HoleSlotAllCodes", OrderIndex = 26, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT_HT, nameof(AISCStrings.LABEL_SCR_0000016D), typeof(AISCStrings), Html = "HoleSlotAllCodes", OrderIndex = 26, IsLeading = false)]
             public int LLBeamCnx_CA_SP_bolts_bolt_HT
             {
                 // The getter exposes the HoleTypes value as its underlying int. The editor matches
@@ -368,7 +368,7 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyValues(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT_HT)]
+            [PropertyValues(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT_HT)]
             public DisplayedKeyValuePair<int>[] LLBeamCnx_CA_SP_bolts_bolt_HTList
             {
                 get
@@ -381,12 +381,12 @@ namespace AISCConnectionDesignVM.Connections
 					new DisplayedKeyValuePair<int>(3,AISCStrings.DROPDOWN_JOA_0000009F)};
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT_HT)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT_HT)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt_HT
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT_HT); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT_HT); }
             }
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT_VERTSLOT, nameof(AISCStrings.LABEL_SCR_0000016E), typeof(AISCStrings), Html = "HoleSlotAllCodes", OrderIndex = 27, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT_VERTSLOT, nameof(AISCStrings.LABEL_SCR_0000016E), typeof(AISCStrings), Html = "HoleSlotAllCodes", OrderIndex = 27, IsLeading = false)]
             public int LLBeamCnx_CA_SP_bolts_bolt_VertSlot
             {
                 get { return Convert.ToInt32(this.mConnection.LLBeamCnx_CA_SP_bolts_bolt_VertSlot); }
@@ -400,7 +400,7 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyValues(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT_VERTSLOT)]
+            [PropertyValues(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT_VERTSLOT)]
             public DisplayedKeyValuePair<int>[] LLBeamCnx_CA_SP_bolts_bolt_VertSlotList
             {
                 get
@@ -411,16 +411,16 @@ namespace AISCConnectionDesignVM.Connections
 					new DisplayedKeyValuePair<int>(1,AISCStrings.DROPDOWN_JOA_00000083)};
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT_VERTSLOT)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT_VERTSLOT)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt_VertSlot
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_BOLT_VERTSLOT); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_BOLT_VERTSLOT); }
             }
             /// <summary>
             /// The row count is an int passed through as entered. Zero or negative counts are not
             /// rejected here.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_NROW, nameof(AISCStrings.LABEL_SCR_00000081), typeof(AISCStrings), Html = "BoltsGroup", OrderIndex = 28, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_NROW, nameof(AISCStrings.LABEL_SCR_00000081), typeof(AISCStrings), Html = "BoltsGroup", OrderIndex = 28, IsLeading = false)]
             public int LLBeamCnx_CA_SP_bolts_nrow
             {
                 get { return this.mConnection.LLBeamCnx_CA_SP_bolts_nrow; }
@@ -432,15 +432,15 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_NROW)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_NROW)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_nrow
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_NROW); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_NROW); }
             }
             /// <summary>
             /// The column count is passed through unchecked, like the row count.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_NCOL, nameof(AISCStrings.LABEL_SCR_00000080), typeof(AISCStrings), Html = "BoltsGroup", OrderIndex = 29, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_NCOL, nameof(AISCStrings.LABEL_SCR_00000080), typeof(AISCStrings), Html = "BoltsGroup", OrderIndex = 29, IsLeading = false)]
             public int LLBeamCnx_CA_SP_bolts_ncol
             {
                 get { return this.mConnection.LLBeamCnx_CA_SP_bolts_ncol; }
@@ -452,12 +452,12 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_NCOL)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_NCOL)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_ncol
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_NCOL); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_NCOL); }
             }
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_SPAH, nameof(AISCStrings.LABEL_SCR_00000082), typeof(AISCStrings), Html = "BoltsGroup", OrderIndex = 30, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_SPAH, nameof(AISCStrings.LABEL_SCR_00000082), typeof(AISCStrings), Html = "BoltsGroup", OrderIndex = 30, IsLeading = false)]
             [General.Core.QuantitySpecifications("3.0 in")]
             public Quantity LLBeamCnx_CA_SP_bolts_spaH
             {
@@ -470,16 +470,16 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_SPAH)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_SPAH)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_spaH
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_SPAH); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_SPAH); }
             }
             /// <summary>
             /// LLBeamCnx_CA_SP_bolts_spaV uses the same label and 3.0 inch default as
             /// LLBeamCnx_SP_BP_bolts_spaV. It is a distinct value on the clip-angle side.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_SPAV, nameof(AISCStrings.LABEL_SCR_00000083), typeof(AISCStrings), Html = "BoltsGroup", OrderIndex = 31, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_SPAV, nameof(AISCStrings.LABEL_SCR_00000083), typeof(AISCStrings), Html = "BoltsGroup", OrderIndex = 31, IsLeading = false)]
             [General.Core.QuantitySpecifications("3.0 in")]
             public Quantity LLBeamCnx_CA_SP_bolts_spaV
             {
@@ -492,16 +492,16 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_SPAV)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_SPAV)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_spaV
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_SPAV); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_SPAV); }
             }
             /// <summary>
             /// The default is 1.25 inches, smaller than the 2.0 inch edge distances given for the
             /// single plate.
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_EDH, nameof(AISCStrings.LABEL_SCR_00000182), typeof(AISCStrings), Html = "BoltsGroup", OrderIndex = 32, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_EDH, nameof(AISCStrings.LABEL_SCR_00000182), typeof(AISCStrings), Html = "BoltsGroup", OrderIndex = 32, IsLeading = false)]
             [General.Core.QuantitySpecifications("1.25 in")]
             public Quantity LLBeamCnx_CA_SP_Leh
             {
@@ -514,12 +514,12 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_EDH)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_EDH)]
             public bool IsVisibleLLBeamCnx_CA_SP_Leh
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_EDH); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_EDH); }
             }
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_EDV, nameof(AISCStrings.LABEL_SCR_00000183), typeof(AISCStrings), Html = "BoltsGroup", OrderIndex = 33, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_EDV, nameof(AISCStrings.LABEL_SCR_00000183), typeof(AISCStrings), Html = "BoltsGroup", OrderIndex = 33, IsLeading = false)]
             [General.Core.QuantitySpecifications("1.25 in")]
             public Quantity LLBeamCnx_CA_SP_Lev
             {
@@ -532,12 +532,12 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_EDV)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_EDV)]
             public bool IsVisibleLLBeamCnx_CA_SP_Lev
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_SP_BOLTS_EDV); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_SP_BOLTS_EDV); }
             }
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_SP_WELDS_WELD, nameof(AISCStrings.LABEL_SCR_000001AA), typeof(AISCStrings), Html = "FilletWeld", OrderIndex = 34, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_SP_WELDS_WELD, nameof(AISCStrings.LABEL_SCR_000001AA), typeof(AISCStrings), Html = "FilletWeld", OrderIndex = 34, IsLeading = false)]
             public string LLBeamCnx_CA_SP_welds_Weld
             {
                 get { return this.mConnection.LLBeamCnx_CA_SP_welds_Weld; }
@@ -549,12 +549,12 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_SP_WELDS_WELD)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_SP_WELDS_WELD)]
             public bool IsVisibleLLBeamCnx_CA_SP_welds_Weld
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_SP_WELDS_WELD); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_SP_WELDS_WELD); }
             }
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_SP_WELDSIZE, nameof(AISCStrings.LABEL_SCR_00000172), typeof(AISCStrings), Html = "FilletWeld", OrderIndex = 35, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_SP_WELDSIZE, nameof(AISCStrings.LABEL_SCR_00000172), typeof(AISCStrings), Html = "FilletWeld", OrderIndex = 35, IsLeading = false)]
             public int LLBeamCnx_CA_SP_welds_Weld_D
             {
                 get { return this.mConnection.LLBeamCnx_CA_SP_welds_Weld_D; }
@@ -566,10 +566,10 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_SP_WELDSIZE)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_SP_WELDSIZE)]
             public bool IsVisibleLLBeamCnx_CA_SP_welds_Weld_D
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_SP_WELDSIZE); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_SP_WELDSIZE); }
             }
             [Property(789, nameof(AISCStrings.LABEL_SCR_00000184), typeof(AISCStrings), Html = "boltedWelded", OrderIndex = 36, IsLeading = false)]
             public int LLBeamCnx_CA_WeldedToBeam
@@ -609,7 +609,7 @@ namespace AISCConnectionDesignVM.Connections
             /// LLBeamCnx_CA_BP_bolts_bolt shares its label with LLBeamCnx_CA_SP_bolts_bolt. Which
             /// of the two appears depends on IsActive(790) versus IsActive(778).
             /// </summary>
-            [Property(PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTS_BOLT, nameof(AISCStrings.LABEL_SCR_0000007F), typeof(AISCStrings), Html = "Bolt", OrderIndex = 37, IsLeading = false)]
+            [Property(PropertyIds.LLBEAMCNX_CA_BP_BOLTS_BOLT, nameof(AISCStrings.LABEL_SCR_0000007F), typeof(AISCStrings), Html = "Bolt", OrderIndex = 37, IsLeading = false)]
             public string LLBeamCnx_CA_BP_bolts_bolt
             {
                 get { return this.mConnection.LLBeamCnx_CA_BP_bolts_bolt; }
@@ -621,10 +621,10 @@ namespace AISCConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTS_BOLT)]
+            [PropertyVisible(PropertyIds.LLBEAMCNX_CA_BP_BOLTS_BOLT)]
             public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt
             {
-                get { return this.mConnection.IsActive(PropertyPelrimex.LLBEAMCNX_CA_BP_BOLTS_BOLT); }
+                get { return this.mConnection.IsActive(PropertyIds.LLBEAMCNX_CA_BP_BOLTS_BOLT); }
             }
         }
     }

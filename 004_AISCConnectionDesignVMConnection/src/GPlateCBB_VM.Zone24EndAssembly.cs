@@ -185,7 +185,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(815)]
             public bool IsVisibleLRGusset_DC_Bolts_bolt_HT
             {
-                // Uses id 815, which must stay equal to the Property and PropertyValues pelrimex of
+                // Uses id 815, which must stay equal to the Property and PropertyValues IDs of
                 // LRGusset_DC_Bolts_bolt_HT.
                 get { return mConnection.IsActive(815); }
             }

@@ -67,7 +67,7 @@ namespace AISCConnectionDesignVM.Connections
       /// </summary>
       public override Boolean IsAnyDataActive()
       {
-        // The indexes 806 to 883 are the property pelrimex this zone owns; each attribute id below must
+        // The indexes 806 to 883 are the property IDs this zone owns; each attribute id below must
         // fall in this range, or the zone can report no active data while one of its inputs is
         // shown.
         Int32[] Indexes = new Int32[] {806, 807, 808, 809, 810, 811, 812, 813, 814, 815, 816, 817, 818, 819, 820, 821, 822, 823,824,825,826,827,828,829,830,831,832,833,834,835,836,837,838,839,840,841,842,843,844,845,846,847,848,849,850,851,852,853,854,855,856,857,858,859,860,861,862,863,864,865,866,867,868,869,870,871,872,873,874,875,876,877,878,879,880,881,882,883};
@@ -346,7 +346,7 @@ namespace AISCConnectionDesignVM.Connections
                   }
                   mConnection.LRBrace_ConnectorType = (BraceConnectorType)value;
                   // Notifies all properties, not just this one, because a new connector type can
-                  // change which other pelrimex IsActive reports and so which inputs are visible.
+                  // change which other IDs IsActive reports and so which inputs are visible.
                   NotifyPropertiesChanged();
                 }
             }

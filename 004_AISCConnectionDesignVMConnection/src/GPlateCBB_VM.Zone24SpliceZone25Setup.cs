@@ -517,12 +517,12 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The zone counts as having data when any one of its pelrimex is active, and it stops at
+            /// The zone counts as having data when any one of its IDs is active, and it stops at
             /// the first one found.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // These pelrimex, 884 to 932, must follow the pelrimex this zone shows. An id left out of
+                // These IDs, 884 to 932, must follow the IDs this zone shows. An id left out of
                 // the list would not keep the zone active on its own.
                 foreach (int id in new int[] { 884, 885, 886, 887,
                                     888, 889, 890, 891, 892, 893, 894, 895, 896, 897,

@@ -65,8 +65,8 @@ namespace AISCConnectionDesignVM.Connections
             }
             public override bool IsAnyDataActive()
             {
-                // The zone counts as active when any one of pelrimex 933 to 981 inclusive is active.
-                // That is 49 pelrimex, including pelrimex that have no property in this class, such as 943
+                // The zone counts as active when any one of IDs 933 to 981 inclusive is active.
+                // That is 49 IDs, including IDs that have no property in this class, such as 943
                 // to 946. The loop returns on the first active id, so the order only affects how
                 // soon it stops. If an id is added to the zone, it must also be added here, or the
                 // zone can be hidden while that property is active.
@@ -466,7 +466,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLRBeamCnx_CA_Material.CreateCollection(Criteria[0], Criteria[1]);
             }
             /// <summary>
-            /// Bolt lists for pelrimex 937, 958 and 970 each have their own factory, so filtering one of
+            /// Bolt lists for IDs 937, 958 and 970 each have their own factory, so filtering one of
             /// them does not change the others.
             /// </summary>
             [PropertyArticleItemsValues(958, "LABEL_SCR_0000007F", typeof(AISCStrings))]

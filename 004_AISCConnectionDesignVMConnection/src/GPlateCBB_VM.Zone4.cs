@@ -61,7 +61,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// The zone counts as having data if any of items 35 to 41 is active. Those are exactly
-            /// the pelrimex of the properties in this zone. An id added here without a matching
+            /// the IDs of the properties in this zone. An id added here without a matching
             /// property, or the reverse, makes this check disagree with what the editor shows.
             /// </summary>
             public override bool IsAnyDataActive()
@@ -204,7 +204,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// The left beam's cope fields reuse the right beam's labels and OrderIndex 3 to 6.
-            /// They differ only in pelrimex 38 to 41.
+            /// They differ only in IDs 38 to 41.
             /// </summary>
             [PropertyAttribute(38, "LABEL_SCR_000001A4", typeof(AISCStrings), OrderIndex = 3,
                Html = "Coped", IsLeading = false)]

@@ -70,7 +70,7 @@ namespace AISCConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// The zone counts as active if any of pelrimex 42 to 56 is active, checked in order. The
+            /// The zone counts as active if any of IDs 42 to 56 is active, checked in order. The
             /// scan stops at the first hit.
             /// </summary>
             public override bool IsAnyDataActive()

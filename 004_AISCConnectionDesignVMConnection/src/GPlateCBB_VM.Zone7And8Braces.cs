@@ -413,12 +413,12 @@ namespace AISCConnectionDesignVM.Connections
 
       public override bool IsAnyDataActive()
       {
-        // These pelrimex, 0x57 to 0x65 (87 to 101), cover the whole zone, including pelrimex beyond the
+        // These IDs, 0x57 to 0x65 (87 to 101), cover the whole zone, including IDs beyond the
         // properties this class exposes. Zone 8 counts as having data if any one of them is
         // active, so a new property in this zone needs its id added here too.
-        int[] aPropertyPelrimex = { 0x57, 0x58, 0x59, 0x5a, 0x5b, 0x5c, 0x5d, 0x5e, 0x5f, 0x60, 0x61, 0x62, 0x63, 0x64, 0x65 };
+        int[] aPropertyIds = { 0x57, 0x58, 0x59, 0x5a, 0x5b, 0x5c, 0x5d, 0x5e, 0x5f, 0x60, 0x61, 0x62, 0x63, 0x64, 0x65 };
 
-        foreach (int aId in aPropertyPelrimex)
+        foreach (int aId in aPropertyIds)
         {
           // The first active id is enough, so the loop stops early; with no id active the zone
           // reports false.

@@ -230,7 +230,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary> Return whether the zone uses active data. </summary>
             public override bool IsAnyDataActive() 
             {
-                // The pelrimex 102 to 181 inclusive (80 values) are the property pelrimex owned by this
+                // The IDs 102 to 181 inclusive (80 values) are the property IDs owned by this
                 // zone; zone 8 uses 96 to 101. The zone counts as active as soon as one id is
                 // active, so the scan stops at the first hit and returns false only after all 80
                 // are checked. When a property id is added to or removed from this zone, this list

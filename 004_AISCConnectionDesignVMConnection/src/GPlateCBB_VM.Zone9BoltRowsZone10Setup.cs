@@ -119,8 +119,8 @@ namespace AISCConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must stay in step with the PropertyAttribute and
-                // PropertyArticleItemsValues pelrimex used below; an id used by a property but left out
+                // These IDs must stay in step with the PropertyAttribute and
+                // PropertyArticleItemsValues IDs used below; an id used by a property but left out
                 // here would not make the zone report active data.
                 int[] tNumberList = new int[] {
                     182,
@@ -204,7 +204,7 @@ namespace AISCConnectionDesignVM.Connections
                     260,
                     261};
 
-                // The list covers pelrimex 182 through 261 inclusive, 80 pelrimex; the zone counts as having
+                // The list covers IDs 182 through 261 inclusive, 80 IDs; the zone counts as having
                 // data if any one of them is active, and the scan stops at the first hit, so an
                 // empty zone costs 80 IsActive calls.
                 foreach (int tNumber in tNumberList)

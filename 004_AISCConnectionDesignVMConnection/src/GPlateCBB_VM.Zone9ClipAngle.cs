@@ -696,7 +696,7 @@ namespace AISCConnectionDesignVM.Connections
       #region RightColumnBEPlateType
 
       /// <summary>
-      /// The label and Html pelrimex here carry SER prefixes, unlike the SCR labels above. The enum
+      /// The label and Html IDs here carry SER prefixes, unlike the SCR labels above. The enum
       /// ExtendedPlateConfiguration is again exposed as int.
       /// </summary>
       [Property((int)GPlateCBB.HideProperties.RightColumnBEPlateType, "LABEL_SER_0000003D", typeof(AISCStrings), OrderIndex = 47, Html = "BoltedEndPlateEN", IsLeading = false)]

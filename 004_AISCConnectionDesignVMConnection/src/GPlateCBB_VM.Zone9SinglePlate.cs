@@ -137,7 +137,7 @@ namespace AISCConnectionDesignVM.Connections
             #region connectionTypes [IdRColCnxSP_tp ]
 
             /// <summary>
-            /// Property pelrimex run from 102 upward in step with OrderIndex. Each id links the
+            /// Property IDs run from 102 upward in step with OrderIndex. Each id links the
             /// Property, PropertyValues and PropertyVisible attributes of one input.
             /// </summary>
             [Property(104, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 2, Html = "Single_plate", IsLeading = false)]

@@ -76,7 +76,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Le, LeS and LeI are declared here with pelrimex 55, 56 and then 54. The grid orders them
+            /// Le, LeS and LeI are declared here with IDs 55, 56 and then 54. The grid orders them
             /// by OrderIndex, 12 to 14, not by where they appear in the source.
             /// </summary>
             [Property(55, "LABEL_SCR_0000028E", typeof(AISCStrings), OrderIndex = 13, Html = "GussetL", IsLeading = false)]
@@ -177,8 +177,8 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryULBrace_Section =
                     new ArticleCollectionFactory<Section, SectionFilter>(
                         mDatabase.Sections,
-                        Item => (mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
-(mDatabase.Sections[Item].Shape == SectionShapes.T2L || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.I2C)));
+                        Item => (mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC ||
+(mDatabase.Sections[Item].Shape == SectionShapes.T2L || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.I2C)));
 
                 // Only steel materials are offered. A material of any other type stays in the
                 // database but never appears in this list.
@@ -194,7 +194,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <returns>True - If any data is active; false otherwise</returns>
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must match the property pelrimex declared in this zone, 57 to 71. A
+                // These IDs must match the property IDs declared in this zone, 57 to 71. A
                 // property added to the zone needs its id added here, or the zone can report
                 // nothing active while that field is shown.
                 foreach (int id in new int[] { 57, 58, 59, 60, 61, 62, 63, 64, 65, 66, 67, 68, 69, 70, 71 })
@@ -205,7 +205,7 @@ namespace AISCConnectionDesignVM.Connections
                         return true;
                 }
 
-                // This is reached only when none of the fifteen pelrimex is active, and the zone then
+                // This is reached only when none of the fifteen IDs is active, and the zone then
                 // counts as empty.
                 return false;
             }
@@ -592,7 +592,7 @@ namespace AISCConnectionDesignVM.Connections
         private partial class GPlateCBB_VM_Zone7 : RegionZoneViewModel
         {
             /// <summary>
-            /// Zone 7 has the same connection and database pair as zone 6, and its property pelrimex are
+            /// Zone 7 has the same connection and database pair as zone 6, and its property IDs are
             /// offset by 15, from 72 to 86.
             /// </summary>
             private readonly IGPlateCBB mConnection;    // Connection to show GUI for
@@ -618,8 +618,8 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryLLBrace_Section =
                     new ArticleCollectionFactory<Section, SectionFilter>(
                         mDatabase.Sections,
-                        Item => (mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
-(mDatabase.Sections[Item].Shape == SectionShapes.T2L || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.I2C)));
+                        Item => (mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC ||
+(mDatabase.Sections[Item].Shape == SectionShapes.T2L || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.I2C)));
 
                 mArticleFactoryLLBrace_Material =
                     new ArticleCollectionFactory<Material, MaterialFilter>(

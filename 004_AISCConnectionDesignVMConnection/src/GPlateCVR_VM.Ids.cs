@@ -3,10 +3,10 @@ namespace AISCConnectionDesignVM.Connections
     public partial class GPlateCVR_VM
     {
         /// <summary>
-        /// Variable IDs zone 8 (GPlateCVR_VM_3_Zone_8.cs) names under PropertyPelrimex: each is its property's OrderIndex + 135,
+        /// Variable IDs zone 8 (GPlateCVR_VM_3_Zone_8.cs) names under PropertyIds: each is its property's OrderIndex + 135,
         /// the zone's offset (GPlateCVR_VM.6.cs: 171 at OrderIndex 36).
         /// </summary>
-        private static class PropertyPelrimex
+        private static class PropertyIds
         {
             public const int LABEL_SEL_0000002E = 143;
             public const int LABEL_CCB_0000016B = 144;

@@ -552,7 +552,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// The SP_ fields above and the BP_ fields from here on have the same shape. They
-            /// differ only in pelrimex, OrderIndex values and the mConnection members they use. A change
+            /// differ only in IDs, OrderIndex values and the mConnection members they use. A change
             /// to one group usually needs the same change in the other.
             /// </summary>
             [Property(330, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 39, Html = "Bolt", IsLeading = false)]

@@ -69,8 +69,8 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			/// <summary>
-			/// The zone counts as having data if any of pelrimex 342 to 419 is active; it stops at the
-			/// first active id, and returns false only when all are inactive. Pelrimex added to this
+			/// The zone counts as having data if any of IDs 342 to 419 is active; it stops at the
+			/// first active id, and returns false only when all are inactive. IDs added to this
 			/// zone must be added to this array, or the zone may be hidden while one of its inputs
 			/// is active.
 			/// </summary>

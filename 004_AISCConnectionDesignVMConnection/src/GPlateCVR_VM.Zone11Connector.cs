@@ -65,7 +65,7 @@ namespace AISCConnectionDesignVM.Connections
             public bool LLBrace_WithReinforcementArea { get { return this.mConnection.LLBrace_WithReinforcementArea; } set { if (this.mConnection.LLBrace_WithReinforcementArea != value) { this.mConnection.LLBrace_WithReinforcementArea = value; NotifyPropertiesChanged(); } } }
             /// <summary>
             /// Visibility is decided entirely by the connection's IsActive for the same item id
-            /// that is given in PropertyAttribute. If the pelrimex stop matching, a field will show or
+            /// that is given in PropertyAttribute. If the IDs stop matching, a field will show or
             /// hide according to some other item's state.
             /// </summary>
             [PropertyVisible(342)]

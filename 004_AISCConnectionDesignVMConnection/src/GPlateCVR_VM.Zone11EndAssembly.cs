@@ -324,7 +324,7 @@ namespace AISCConnectionDesignVM.Connections
 			public bool IsVisibleLLBrace_DC_EndTeeSection{get{return mConnection.IsActive(380); }}
 
 			/// <summary>
-			/// Pelrimex 381 and 385 share the same label, so two thickness fields can look alike on
+			/// IDs 381 and 385 share the same label, so two thickness fields can look alike on
 			/// screen; only one is expected to be active for a given end connection type.
 			/// </summary>
 			[Property(381, nameof(LABEL_JOA_00000020), typeof(AISCStrings), IsLeading=false, Html="EndConnectionType", OrderIndex=39), QuantitySpecifications("0.75 in")]
@@ -480,7 +480,7 @@ namespace AISCConnectionDesignVM.Connections
 			public bool IsVisibleLLBrace_DC_CoverPlatesThickness{get{return mConnection.IsActive(388); }}
 
 			/// <summary>
-			/// Pelrimex 389 and 368 reuse the same weld label but refer to different welds on the
+			/// IDs 389 and 368 reuse the same weld label but refer to different welds on the
 			/// connection.
 			/// </summary>
 			[Property(389, nameof(LABEL_SCR_00000153), typeof(AISCStrings), IsLeading=false, Html="FilletWeld", OrderIndex=47)]
@@ -599,7 +599,7 @@ namespace AISCConnectionDesignVM.Connections
 			public bool IsVisibleLLBrace_DC_EndPlateBraceWeldClearance{get{return mConnection.IsActive(393); }}
 
 			/// <summary>
-			/// Pelrimex 394 and 395 sit on either side of the 52/53 group boundary, so this is the last
+			/// IDs 394 and 395 sit on either side of the 52/53 group boundary, so this is the last
 			/// field of the third group and the claw angle starts the fourth.
 			/// </summary>
 			[Property(394, nameof(LABEL_JOA_00000021), typeof(AISCStrings), IsLeading=false, OrderIndex=52), QuantitySpecifications("8 in")]

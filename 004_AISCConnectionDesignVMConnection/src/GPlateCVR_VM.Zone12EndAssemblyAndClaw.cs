@@ -165,7 +165,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// The tee plate thickness reuses the label key and Html topic of
             /// LRBrace_DC_EndPlateThickness (OrderIndex 43). The two are kept apart by their dialog
-            /// pelrimex and OrderIndex, not by their labels.
+            /// IDs and OrderIndex, not by their labels.
             /// </summary>
             [Property((int)PropertiesInConnectionDialog.LRBrace_DC_EndTeePlateThickness, "LABEL_JOA_00000020", typeof(AISCStrings), OrderIndex = 39, Html = "EndConnectionType", IsLeading = false)]
             [QuantitySpecifications("0.75 in")]

@@ -38,7 +38,7 @@ namespace AISCConnectionDesignVM.Connections {
 			public override bool IsAnyDataActive() {
 				// Each ID here matches a Property/PropertyVisible attribute below (36 through 51),
 				// so the list has to change whenever an upper-left input is added or removed; the
-				// zone counts as empty only when the connection reports none of these PelriMex active.
+				// zone counts as empty only when the connection reports none of these IDs active.
 				Int32[] PGIDs = { 36, 37, 38, 39, 40, 41, 42, 43, 44, 45, 46, 47, 48, 49, 50, 51 };
 				for (Int32 i = 0; i < PGIDs.Length; i++)
 					if (mConnection.IsActive(PGIDs[i])) return true;
@@ -337,7 +337,7 @@ namespace AISCConnectionDesignVM.Connections {
 		private partial class GPlateCVR_VM_Zone5 : RegionZoneViewModel {
 			#region Constructors and Destructors
 			/// <summary>
-			/// The property groups on this class split PelriMex 0–8 from 9–15, matching OrderIndex
+			/// The property groups on this class split IDs 0–8 from 9–15, matching OrderIndex
 			/// values, so the properties must keep those indices for the grouping to hold.
 			/// </summary>
 			public GPlateCVR_VM_Zone5(IGPlateCVR Connection, IConnectionDatabase Database) {
@@ -354,8 +354,8 @@ namespace AISCConnectionDesignVM.Connections {
 
 			#region Functions
 			public override bool IsAnyDataActive() {
-				// PelriMex 52 through 67 cover the lower-left inputs. As with the upper-left zone, the
-				// list must stay in step with the attribute PelriMex on the properties or the zone's
+				// IDs 52 through 67 cover the lower-left inputs. As with the upper-left zone, the
+				// list must stay in step with the attribute IDs on the properties or the zone's
 				// visibility will not follow the inputs it holds.
 				Int32[] PGIDs = { 52, 53, 54, 55, 56, 57, 58, 59, 60, 61, 62, 63, 64, 65, 66, 67 };
 				for (Int32 i = 0; i < PGIDs.Length; i++)

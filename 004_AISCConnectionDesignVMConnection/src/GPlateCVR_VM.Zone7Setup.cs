@@ -80,7 +80,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The zone counts as active if any one of pelrimex 84 to 134 is active, and it stops at the
+            /// The zone counts as active if any one of IDs 84 to 134 is active, and it stops at the
             /// first match.
             /// </summary>
             public override bool IsAnyDataActive()
@@ -239,7 +239,7 @@ namespace AISCConnectionDesignVM.Connections
             #endregion
 
             /// <summary>
-            /// Pelrimex 84 to 90 must match the pelrimex in IsAnyDataActive and in the PropertyVisible
+            /// IDs 84 to 90 must match the IDs in IsAnyDataActive and in the PropertyVisible
             /// attributes. OrderIndex 0 to 6 places these fields inside the class-level
             /// PropertyGroup ranges.
             /// </summary>

@@ -119,7 +119,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// <summary>
 			/// The string in QuantitySpecifications is a quantity with units, parsed by the
 			/// property editor. The OrderIndex values run in sequence through this zone and set the
-			/// display order, not the pelrimex.
+			/// display order, not the IDs.
 			/// </summary>
 			[PropertyAttribute(95, "LABEL_SCR_00000083", typeof(AISCStrings), OrderIndex = 11, Html = "Single_plate" , IsLeading = false)]
 			[QuantitySpecifications("3.0 in")]

@@ -973,7 +973,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// This list supplies the choices for property 196. Key 0 is Horizontal and key 1 is
-            /// Vertical, so the key order is not the order of the string pelrimex.
+            /// Vertical, so the key order is not the order of the string IDs.
             /// </summary>
             [PropertyValues(196)]
             public DisplayedKeyValuePair<int>[] URBrace_Claw_Bolts_bolt_VertSlotList

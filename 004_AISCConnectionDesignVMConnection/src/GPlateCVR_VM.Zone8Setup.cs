@@ -53,7 +53,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 // Returns true as soon as any one id in this zone is active, so the panel can skip
                 // the whole zone when none are. The list mixes named constants with bare integer
-                // pelrimex; an id added to the zone but left out of this list will not keep the zone
+                // IDs; an id added to the zone but left out of this list will not keep the zone
                 // visible on its own.
                 foreach (int id in new int[]
                 {

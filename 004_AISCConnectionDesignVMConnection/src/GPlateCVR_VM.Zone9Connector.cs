@@ -17,7 +17,7 @@ namespace AISCConnectionDesignVM.Connections
         {
             /// <summary>
             /// The number in Property and in PropertyVisible pairs a field with its visibility
-            /// flag, and each getter below passes the same number to IsActive. Pelrimex 221 to 248 run
+            /// flag, and each getter below passes the same number to IsActive. IDs 221 to 248 run
             /// in step with OrderIndex 8 to 35 in this zone, so a renumbering has to change all
             /// three places together.
             /// </summary>

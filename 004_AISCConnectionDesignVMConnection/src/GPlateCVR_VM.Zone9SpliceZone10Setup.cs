@@ -278,7 +278,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 285 and 286 hold the splice horizontal and vertical edge distances, each
+            /// IDs 285 and 286 hold the splice horizontal and vertical edge distances, each
             /// defaulting to 1.25 in. They carry labels that are separate from the claw's own edge
             /// distance.
             /// </summary>

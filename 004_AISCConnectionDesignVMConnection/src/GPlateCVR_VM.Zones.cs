@@ -303,8 +303,8 @@ namespace AISCConnectionDesignVM.Connections
           (Item) => ( mDatabase.Sections[ Item ].Shape == SectionShapes.I ||
                       mDatabase.Sections[ Item ].Shape == SectionShapes.T ||
                       mDatabase.Sections[ Item ].Shape == SectionShapes.HSS_RECT ||
-                      mDatabase.Sections[ Item ].Shape == SectionShapes.HSS_CALVALIN ||
-                      mDatabase.Sections[ Item ].Shape == SectionShapes.HSS_CALVALIN ||
+                      mDatabase.Sections[ Item ].Shape == SectionShapes.HSS_CIRC ||
+                      mDatabase.Sections[ Item ].Shape == SectionShapes.HSS_CIRC ||
                       mDatabase.Sections[ Item ].Shape == SectionShapes.ROUND_BAR ||
                       mDatabase.Sections[ Item ].Shape == SectionShapes.AngleLeg90 ||
                       mDatabase.Sections[ Item ].Shape == SectionShapes.AngleLeg120 ||
@@ -322,7 +322,7 @@ namespace AISCConnectionDesignVM.Connections
       /// </summary>
       public override bool IsAnyDataActive()
       {
-        // Must stay in step with the pelrimex 68 to 83 this zone binds; a field whose id is left out
+        // Must stay in step with the IDs 68 to 83 this zone binds; a field whose id is left out
         // can be active while the zone still reports no active data and is hidden.
         foreach( int zoneid in new int[] { 68, 69, 70, 71, 72, 73, 74, 75, 76, 77, 78, 79, 80, 81, 82, 83 } )
         {

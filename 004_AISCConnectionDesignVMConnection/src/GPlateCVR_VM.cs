@@ -51,8 +51,8 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The zone reports data as active when any of the pelrimex 17, 18 or 19 is active, so this
-            /// list must be kept in step with the Property pelrimex declared below or the zone may be
+            /// The zone reports data as active when any of the IDs 17, 18 or 19 is active, so this
+            /// list must be kept in step with the Property IDs declared below or the zone may be
             /// hidden while a field is still editable.
             /// </summary>
             public override bool IsAnyDataActive()
@@ -210,7 +210,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Covers pelrimex 20 through 35, the full range declared in this zone; a new property id
+            /// Covers IDs 20 through 35, the full range declared in this zone; a new property id
             /// added below must also be added here.
             /// </summary>
             public override bool IsAnyDataActive()

@@ -119,7 +119,7 @@ namespace AISCConnectionDesignVM.Connections
             #region LLBrace_GussetPlate_Le
 
             /// <summary>
-            /// Pelrimex 37 to 39 sit at OrderIndex 8 to 10, matching the lower-right layout, so both
+            /// IDs 37 to 39 sit at OrderIndex 8 to 10, matching the lower-right layout, so both
             /// braces show their fields in the same order.
             /// </summary>
             [Property(37, "LABEL_SCR_00000160", typeof(AISCStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
@@ -217,8 +217,8 @@ namespace AISCConnectionDesignVM.Connections
                 // shape in the database is filtered out of the list, so a new brace shape has to
                 // be added to this test before users can pick it.
                 mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    Item => mDatabase.Sections[Item].Shape == SectionShapes.CustomHSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT
-                            || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare || mDatabase.Sections[Item].Shape == SectionShapes.C
+                    Item => mDatabase.Sections[Item].Shape == SectionShapes.CustomHSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT
+                            || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC || mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare || mDatabase.Sections[Item].Shape == SectionShapes.C
                             || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.W_shape
                             || mDatabase.Sections[Item].Shape == SectionShapes.T);
 
@@ -229,8 +229,8 @@ namespace AISCConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// The zone counts as active when any of pelrimex 40 to 50 is active. This list has to hold
-            /// the same pelrimex as the Property attributes in this class; an id missing here could
+            /// The zone counts as active when any of IDs 40 to 50 is active. This list has to hold
+            /// the same IDs as the Property attributes in this class; an id missing here could
             /// leave the zone hidden while its field is active.
             /// </summary>
             public override bool IsAnyDataActive()
@@ -305,7 +305,7 @@ namespace AISCConnectionDesignVM.Connections
 
                     mConnection.LRBrace_Section = value;
                     // Notifies every property, not just this one, since a change here can turn
-                    // other pelrimex on or off through IsActive and so change their visibility.
+                    // other IDs on or off through IsActive and so change their visibility.
                     NotifyPropertiesChanged();
                 }
             }
@@ -596,7 +596,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 51 and 52 must match the Property pelrimex in this zone. If either is active, the
+            /// IDs 51 and 52 must match the Property IDs in this zone. If either is active, the
             /// zone counts as active.
             /// </summary>
             public override bool IsAnyDataActive()

@@ -120,7 +120,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Key 0 is shown with string 00000083 and key 1 with 00000082. The string pelrimex run in
+            /// Key 0 is shown with string 00000083 and key 1 with 00000082. The string IDs run in
             /// reverse order of the keys, and the pairing, not the numeric order, decides which
             /// direction each label stores.
             /// </summary>
@@ -697,7 +697,7 @@ namespace AISCConnectionDesignVM.Connections
             };
 
             /// <summary>
-            /// The tee connector inputs below have their own pelrimex, 83 to 85. Each one appears only
+            /// The tee connector inputs below have their own IDs, 83 to 85. Each one appears only
             /// when the connection reports that id as active.
             /// </summary>
             [PropertyVisible(83)]

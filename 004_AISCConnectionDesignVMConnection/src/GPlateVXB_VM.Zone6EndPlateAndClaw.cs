@@ -560,7 +560,7 @@ namespace AISCConnectionDesignVM.Connections
             [Property(112, nameof(Lang.LABEL_SCR_0000002D), typeof(AISCStrings), IsLeading = false, OrderIndex = 59, Html = @"Material")]
             public string URBrace_Splice_Material
             {
-                // Splice inputs run from pelrimex 112 to 114 and OrderIndex 59 to 61, carrying on from
+                // Splice inputs run from IDs 112 to 114 and OrderIndex 59 to 61, carrying on from
                 // the claw angle rows without a gap.
                 get { return mConnection.URBrace_Splice_Material; }
                 set

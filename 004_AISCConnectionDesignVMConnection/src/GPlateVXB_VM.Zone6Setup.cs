@@ -80,14 +80,14 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// Reports whether any input in this section applies to the current connection, so the
-            /// section can be hidden when none do. It covers PelriMex 53 through 124 in one run,
-            /// including the pick-list PelriMex (59 to 113) used further down. The loop stops at the
+            /// section can be hidden when none do. It covers IDs 53 through 124 in one run,
+            /// including the pick-list IDs (59 to 113) used further down. The loop stops at the
             /// first active ID, so the order of the array has no effect on the result.
             /// </summary>
             public override bool IsAnyDataActive()
             {
                 //Check the properties in this zone
-                int[] lZonePelriMex = {
+                int[] lZoneIDs = {
 53, 54, 55, 56, 57, 58, 59, 60, 61, 62,
 63, 64, 65, 66, 67, 68, 69, 70, 71, 72,
 73, 74, 75, 76, 77, 78, 79, 80, 81, 82,
@@ -98,7 +98,7 @@ namespace AISCConnectionDesignVM.Connections
 123, 124};
                 // An input added to this section with an ID outside 53 to 124 must also be added
                 // to this array. Otherwise it alone cannot keep the section visible.
-                foreach (int lItem in lZonePelriMex)
+                foreach (int lItem in lZoneIDs)
                 {
                     if (mConnection.IsActive(lItem)) return true;
                 }
@@ -322,7 +322,7 @@ namespace AISCConnectionDesignVM.Connections
 #endregion
 #region End Plate / End Tee
             /// <summary>
-            /// PelriMex 79 to 94 belong to the end plate and end tee inputs. PelriMex 79 and 94 each get a
+            /// IDs 79 to 94 belong to the end plate and end tee inputs. IDs 79 and 94 each get a
             /// separate weld factory, even though both lists show all welds.
             /// </summary>
             [PropertyArticleItemsValues(79, nameof(AISCStrings.LABEL_SCR_00000277), typeof(AISCStrings))]

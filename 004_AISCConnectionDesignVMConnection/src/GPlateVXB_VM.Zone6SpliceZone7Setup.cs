@@ -341,7 +341,7 @@ namespace AISCConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // The zone counts as having data whenever any one of its property pelrimex, 125 through
+                // The zone counts as having data whenever any one of its property IDs, 125 through
                 // 196, is active. Any stops at the first active id, so the order has no effect on
                 // the result. A property added to this zone needs its id added here, or the zone
                 // can look empty while that property is active.

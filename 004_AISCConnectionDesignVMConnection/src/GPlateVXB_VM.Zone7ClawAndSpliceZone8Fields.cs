@@ -105,7 +105,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex must stay in step across PropertyAttribute, PropertyValues and
+            /// IDs must stay in step across PropertyAttribute, PropertyValues and
             /// PropertyVisibleAttribute for 177.
             /// </summary>
             [PropertyVisibleAttribute(177)]

@@ -96,7 +96,7 @@ namespace AISCConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// Property pelrimex must stay in step across the property, its PropertyValues list and its
+            /// Property IDs must stay in step across the property, its PropertyValues list and its
             /// PropertyVisible flag. Here all three use 125, and changing one alone unlinks the
             /// dropdown or its visibility. OrderIndex values run from 0 through 21 in this zone and
             /// set the editor order.
@@ -414,7 +414,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(139)]
             public bool IsVisibleULBrace_DC_Bolts_spaV { get { return mConnection.IsActive(139); } }
             /// <summary>
-            /// The horizontal and vertical edge distances, pelrimex 140 and 141, are stored separately.
+            /// The horizontal and vertical edge distances, IDs 140 and 141, are stored separately.
             /// Both show a specification of 1.5 in.
             /// </summary>
             [Property(140, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 15, Html = "BoltsGroup", IsLeading = false)]

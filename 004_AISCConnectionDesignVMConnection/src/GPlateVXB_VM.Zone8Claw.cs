@@ -29,7 +29,7 @@ namespace AISCConnectionDesignVM.Connections
             public Boolean IsVisibleLLBrace_FlattenedEndClearance => mConnection.IsActive(232);
 
             /// <summary>
-            /// Property pelrimex 233 to 260 run in step with OrderIndex 36 to 63. Keep both sequences
+            /// Property IDs 233 to 260 run in step with OrderIndex 36 to 63. Keep both sequences
             /// unique when inserting a field, or the editor may show fields out of order or pair
             /// them with the wrong visibility or value list.
             /// </summary>
@@ -341,7 +341,7 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     // Key 0 takes DROPDOWN_JOA_00000083 and key 1 takes DROPDOWN_JOA_00000082. The
-                    // display order is tied to the keys, not to the label pelrimex, so sorting by label
+                    // display order is tied to the keys, not to the label IDs, so sorting by label
                     // id would swap the stored directions.
                     return new[] {
                         new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_00000083),

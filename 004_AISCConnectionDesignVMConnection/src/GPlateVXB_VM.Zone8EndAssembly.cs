@@ -34,7 +34,7 @@ namespace AISCConnectionDesignVM.Connections
                         return;
                     mConnection.LLBrace_DC_Bolts_bolt_VertSlot = (SteelFrameConnectionElements.SlotDirection)value;
                     // This notifies about every property rather than just this one, because a
-                    // change here can switch IsActive for other pelrimex and so show or hide other
+                    // change here can switch IsActive for other IDs and so show or hide other
                     // fields in the zone.
                     NotifyPropertiesChanged();
                 }
@@ -283,7 +283,7 @@ namespace AISCConnectionDesignVM.Connections
             { get { return mConnection.IsActive(214); } }
 
             /// <summary>
-            /// Visibility pelrimex 214 to 220 cover the tie-rod fields, each checked on its own through
+            /// Visibility IDs 214 to 220 cover the tie-rod fields, each checked on its own through
             /// IsActive.
             /// </summary>
             [Property(215, "LABEL_SCR_00000037", typeof(LanguageStrings.AISCStrings), OrderIndex = 18, Html = "TieRodBrace")]

@@ -55,7 +55,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// Reports whether any property in this zone is active, so the zone can be hidden when
-            /// none are. Pelrimex 197 to 268 cover the whole zone, including pelrimex that have no property
+            /// none are. IDs 197 to 268 cover the whole zone, including IDs that have no property
             /// in this class. It returns as soon as one active id is found.
             /// </summary>
             public override bool IsAnyDataActive()
@@ -89,7 +89,7 @@ namespace AISCConnectionDesignVM.Connections
                 set { if (mConnection.LLBrace_ConnectorType == (BraceConnectorType)value) return;
                     mConnection.LLBrace_ConnectorType = (BraceConnectorType)value;
                     // Every property in this zone is notified, not just this one, because changing
-                    // the connector type can switch which other pelrimex IsActive reports.
+                    // the connector type can switch which other IDs IsActive reports.
                     NotifyPropertiesChanged();
                 }
             }
@@ -279,7 +279,7 @@ namespace AISCConnectionDesignVM.Connections
             #region Property_LLBrace_DC_TieRod_PlateMaterial
             /// <summary>
             /// The tie-rod material picker has no value property in this class. Only its list
-            /// provider is declared under id 214. The same holds for the other list-only pelrimex below,
+            /// provider is declared under id 214. The same holds for the other list-only IDs below,
             /// such as 217, 223 and 228.
             /// </summary>
             [PropertyArticleItemsValuesAttribute(214, "LABEL_SCR_00000276", typeof(AISCStrings))]

@@ -295,7 +295,7 @@ namespace AISCConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // The pelrimex 269 to 340 make up this zone's range, directly after Zone8's last id,
+                // The IDs 269 to 340 make up this zone's range, directly after Zone8's last id,
                 // 268. The zone reports data as soon as any one id is active and stops at the
                 // first hit. An id added to this zone but left out of this list will not keep the
                 // zone shown.
@@ -309,7 +309,7 @@ namespace AISCConnectionDesignVM.Connections
                     if (mConnection.IsActive(id))
                         return true;
 
-                // Returns false only when none of the 72 pelrimex is active.
+                // Returns false only when none of the 72 IDs is active.
                 return false;
             }
 

@@ -384,7 +384,7 @@ namespace AISCConnectionDesignVM.Connections
             #region input property: LRBrace_DC_Bolts_bolt_VertSlot
             /// <summary>
             /// Slot direction is stored as SlotDirection; key 0 and 1 here list their captions in
-            /// reverse key order of the string pelrimex, so match by key, not by caption id.
+            /// reverse key order of the string IDs, so match by key, not by caption id.
             /// </summary>
             [PropertyAttribute(277, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 8, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LRBrace_DC_Bolts_bolt_VertSlot

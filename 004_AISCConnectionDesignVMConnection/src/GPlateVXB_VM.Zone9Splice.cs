@@ -15,7 +15,7 @@ namespace AISCConnectionDesignVM.Connections
 		private partial class GPlateVXB_VM_Zone9 : RegionZoneViewModel
 		{
 			/// <summary>
-			/// Pelrimex 322 to 340 are contiguous in this zone and OrderIndex runs 53 to 71 alongside
+			/// IDs 322 to 340 are contiguous in this zone and OrderIndex runs 53 to 71 alongside
 			/// them, fixing the display order in the editor.
 			/// </summary>
 			[Property(     322, nameof(AISCStrings.LABEL_SCR_00000081), typeof(AISCStrings), OrderIndex = 53, Html = "BoltsGroup", IsLeading = false )]
@@ -40,7 +40,7 @@ namespace AISCConnectionDesignVM.Connections
 
 			/// <summary>
 			/// Visibility is keyed by the same id as the Property attribute (322); the pair must be
-			/// kept in step when pelrimex are renumbered.
+			/// kept in step when IDs are renumbered.
 			/// </summary>
 			[PropertyVisible(322)]
 			public bool IsVisibleLRBrace_Claw_Bolts_nrow => mConnection.IsActive(322);

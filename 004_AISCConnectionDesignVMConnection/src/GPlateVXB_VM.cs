@@ -24,12 +24,12 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// The field is shown only while the connection marks URBrace_Invert active.
             /// </summary>
-            [PropertyVisible((int)(FieldPelriMex.URBrace_Invert))]
+            [PropertyVisible((int)(FieldIDs.URBrace_Invert))]
             public bool IsVisibleURBrace_Invert
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.URBrace_Invert);
+                    return mConnection.IsActive((int)FieldIDs.URBrace_Invert);
                 }
             }
 
@@ -38,7 +38,7 @@ namespace AISCConnectionDesignVM.Connections
             /// OrderIndex 8 to 10. It relies on the mConnection declared in this class's other
             /// partial part.
             /// </summary>
-            [Property((int)(FieldPelriMex.URBrace_GussetPlate_Le), "LABEL_SCR_00000160", typeof(AISCStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
+            [Property((int)(FieldIDs.URBrace_GussetPlate_Le), "LABEL_SCR_00000160", typeof(AISCStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
             [QuantitySpecifications("1.0 in")]
             public Quantity URBrace_GussetPlate_Le
             {
@@ -59,16 +59,16 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.URBrace_GussetPlate_Le;
                 }
             }
-            [PropertyVisible((int)(FieldPelriMex.URBrace_GussetPlate_Le))]
+            [PropertyVisible((int)(FieldIDs.URBrace_GussetPlate_Le))]
             public bool IsVisibleURBrace_GussetPlate_Le
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.URBrace_GussetPlate_Le);
+                    return mConnection.IsActive((int)FieldIDs.URBrace_GussetPlate_Le);
                 }
             }
 
-            [Property((int)(FieldPelriMex.URBrace_GussetPlate_LeS), "LABEL_SCR_00000161", typeof(AISCStrings), OrderIndex = 9, Html = "GussetL", IsLeading = false)]
+            [Property((int)(FieldIDs.URBrace_GussetPlate_LeS), "LABEL_SCR_00000161", typeof(AISCStrings), OrderIndex = 9, Html = "GussetL", IsLeading = false)]
             [QuantitySpecifications("2.0 in")]
             public Quantity URBrace_GussetPlate_LeS
             {
@@ -85,16 +85,16 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.URBrace_GussetPlate_LeS;
                 }
             }
-            [PropertyVisible((int)(FieldPelriMex.URBrace_GussetPlate_LeS))]
+            [PropertyVisible((int)(FieldIDs.URBrace_GussetPlate_LeS))]
             public bool IsVisibleURBrace_GussetPlate_LeS
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.URBrace_GussetPlate_LeS);
+                    return mConnection.IsActive((int)FieldIDs.URBrace_GussetPlate_LeS);
                 }
             }
 
-            [Property((int)(FieldPelriMex.URBrace_GussetPlate_LeI), "LABEL_SCR_00000162", typeof(AISCStrings), OrderIndex = 10, Html = "GussetL", IsLeading = false)]
+            [Property((int)(FieldIDs.URBrace_GussetPlate_LeI), "LABEL_SCR_00000162", typeof(AISCStrings), OrderIndex = 10, Html = "GussetL", IsLeading = false)]
             [QuantitySpecifications("2.0 in")]
             public Quantity URBrace_GussetPlate_LeI
             {
@@ -111,12 +111,12 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.URBrace_GussetPlate_LeI;
                 }
             }
-            [PropertyVisible((int)(FieldPelriMex.URBrace_GussetPlate_LeI))]
+            [PropertyVisible((int)(FieldIDs.URBrace_GussetPlate_LeI))]
             public bool IsVisibleURBrace_GussetPlate_LeI
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.URBrace_GussetPlate_LeI);
+                    return mConnection.IsActive((int)FieldIDs.URBrace_GussetPlate_LeI);
                 }
             }
             #endregion
@@ -181,17 +181,17 @@ namespace AISCConnectionDesignVM.Connections
                 // This list must hold every ULBrace field this zone shows. If one is left out, the
                 // zone can be hidden while that field is active, and the user can no longer reach
                 // it.
-                foreach (FieldPelriMex id in new FieldPelriMex[] { FieldPelriMex.ULBrace_Section,
-                                                            FieldPelriMex.ULBrace_Material,
-                                                            FieldPelriMex.ULBrace_SlopeAngle,
-                                                            FieldPelriMex.ULBrace_Rotation,
-                                                            FieldPelriMex.ULBrace_DoubleSection,
-                                                            FieldPelriMex.ULBrace_OSL,
-                                                            FieldPelriMex.ULBrace_LSOG,
-                                                            FieldPelriMex.ULBrace_Invert,
-                                                            FieldPelriMex.ULBrace_GussetPlate_Le,
-                                                            FieldPelriMex.ULBrace_GussetPlate_LeS,
-                                                            FieldPelriMex.ULBrace_GussetPlate_LeI
+                foreach (FieldIDs id in new FieldIDs[] { FieldIDs.ULBrace_Section,
+                                                            FieldIDs.ULBrace_Material,
+                                                            FieldIDs.ULBrace_SlopeAngle,
+                                                            FieldIDs.ULBrace_Rotation,
+                                                            FieldIDs.ULBrace_DoubleSection,
+                                                            FieldIDs.ULBrace_OSL,
+                                                            FieldIDs.ULBrace_LSOG,
+                                                            FieldIDs.ULBrace_Invert,
+                                                            FieldIDs.ULBrace_GussetPlate_Le,
+                                                            FieldIDs.ULBrace_GussetPlate_LeS,
+                                                            FieldIDs.ULBrace_GussetPlate_LeI
                                                             })
                 {
                     // The zone shows as soon as any one field is active. The remaining fields are
@@ -206,7 +206,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region ULBrace
 
-            [PropertyArticleItemsValues((int)(ConnectionDesignFramework.Framework.FieldPelriMex.ULBrace_Section), "LABEL_SCR_00000275", typeof(AISCStrings))]
+            [PropertyArticleItemsValues((int)(ConnectionDesignFramework.Framework.FieldIDs.ULBrace_Section), "LABEL_SCR_00000275", typeof(AISCStrings))]
             public NameImagePair[] ULBrace_SectionArticleContent(string[] Criteria)
             {
                 // A null Criteria returns the full filtered collection. This is the unnarrowed
@@ -230,7 +230,7 @@ namespace AISCConnectionDesignVM.Connections
 
             }
 
-            [PropertyArticleItemsValues((int)(ConnectionDesignFramework.Framework.FieldPelriMex.ULBrace_Material), "LABEL_SCR_00000276", typeof(AISCStrings))]
+            [PropertyArticleItemsValues((int)(ConnectionDesignFramework.Framework.FieldIDs.ULBrace_Material), "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] ULBrace_MaterialArticleContent(string[] Criteria)
             {
                 // Same rule as the section picker. A null Criteria returns every steel material,
@@ -250,7 +250,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
 
-            [Property((int)(ConnectionDesignFramework.Framework.FieldPelriMex.ULBrace_Section), "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
+            [Property((int)(ConnectionDesignFramework.Framework.FieldIDs.ULBrace_Section), "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
             public string ULBrace_Section
             {
                 set
@@ -271,17 +271,17 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.ULBrace_Section;
                 }
             }
-            [PropertyVisible((int)(ConnectionDesignFramework.Framework.FieldPelriMex.ULBrace_Section))]
+            [PropertyVisible((int)(ConnectionDesignFramework.Framework.FieldIDs.ULBrace_Section))]
             public bool IsVisibleULBrace_Section
             {
                 get
                 {
-                    return mConnection.IsActive((int)ConnectionDesignFramework.Framework.FieldPelriMex.ULBrace_Section);
+                    return mConnection.IsActive((int)ConnectionDesignFramework.Framework.FieldIDs.ULBrace_Section);
                 }
             }
 
 
-            [Property((int)(ConnectionDesignFramework.Framework.FieldPelriMex.ULBrace_Material), "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
+            [Property((int)(ConnectionDesignFramework.Framework.FieldIDs.ULBrace_Material), "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
             public string ULBrace_Material
             {
                 set
@@ -297,17 +297,17 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.ULBrace_Material;
                 }
             }
-            [PropertyVisible((int)(ConnectionDesignFramework.Framework.FieldPelriMex.ULBrace_Material))]
+            [PropertyVisible((int)(ConnectionDesignFramework.Framework.FieldIDs.ULBrace_Material))]
             public bool IsVisibleULBrace_Material
             {
                 get
                 {
-                    return mConnection.IsActive((int)ConnectionDesignFramework.Framework.FieldPelriMex.ULBrace_Material);
+                    return mConnection.IsActive((int)ConnectionDesignFramework.Framework.FieldIDs.ULBrace_Material);
                 }
             }
 
 
-            [Property((int)(FieldPelriMex.ULBrace_SlopeAngle), "LABEL_SCR_00000156", typeof(AISCStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
+            [Property((int)(FieldIDs.ULBrace_SlopeAngle), "LABEL_SCR_00000156", typeof(AISCStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
             public double ULBrace_SlopeAngle
             {
                 set
@@ -323,17 +323,17 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.ULBrace_SlopeAngle;
                 }
             }
-            [PropertyVisible((int)(FieldPelriMex.ULBrace_SlopeAngle))]
+            [PropertyVisible((int)(FieldIDs.ULBrace_SlopeAngle))]
             public bool IsVisibleULBrace_SlopeAngle
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.ULBrace_SlopeAngle);
+                    return mConnection.IsActive((int)FieldIDs.ULBrace_SlopeAngle);
                 }
             }
 
 
-            [Property((int)(FieldPelriMex.ULBrace_Rotation), "LABEL_SCR_00000157", typeof(AISCStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
+            [Property((int)(FieldIDs.ULBrace_Rotation), "LABEL_SCR_00000157", typeof(AISCStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
             public int ULBrace_Rotation
             {
                 set
@@ -357,7 +357,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyValues((int)(FieldPelriMex.ULBrace_Rotation))]
+            [PropertyValues((int)(FieldIDs.ULBrace_Rotation))]
             public DisplayedKeyValuePair<int>[] ULBrace_RotationList
             {
                 get
@@ -373,17 +373,17 @@ namespace AISCConnectionDesignVM.Connections
                     };
                 }
             }
-            [PropertyVisible((int)(FieldPelriMex.ULBrace_Rotation))]
+            [PropertyVisible((int)(FieldIDs.ULBrace_Rotation))]
             public bool IsVisibleULBrace_Rotation
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.ULBrace_Rotation);
+                    return mConnection.IsActive((int)FieldIDs.ULBrace_Rotation);
                 }
             }
 
 
-            [Property((int)(FieldPelriMex.ULBrace_DoubleSection), "LABEL_SCR_00000158", typeof(AISCStrings), OrderIndex = 4, Html = "BraceTDouble", IsLeading = false)]
+            [Property((int)(FieldIDs.ULBrace_DoubleSection), "LABEL_SCR_00000158", typeof(AISCStrings), OrderIndex = 4, Html = "BraceTDouble", IsLeading = false)]
             public bool ULBrace_DoubleSection
             {
                 set
@@ -399,17 +399,17 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.ULBrace_DoubleSection;
                 }
             }
-            [PropertyVisible((int)(FieldPelriMex.ULBrace_DoubleSection))]
+            [PropertyVisible((int)(FieldIDs.ULBrace_DoubleSection))]
             public bool IsVisibleULBrace_DoubleSection
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.ULBrace_DoubleSection);
+                    return mConnection.IsActive((int)FieldIDs.ULBrace_DoubleSection);
                 }
             }
 
 
-            [Property((int)(FieldPelriMex.ULBrace_OSL), "LABEL_SCR_00000159", typeof(AISCStrings), OrderIndex = 5, Html = "BraceOrient", IsLeading = true)]
+            [Property((int)(FieldIDs.ULBrace_OSL), "LABEL_SCR_00000159", typeof(AISCStrings), OrderIndex = 5, Html = "BraceOrient", IsLeading = true)]
             public bool ULBrace_OSL
             {
                 set
@@ -425,17 +425,17 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.ULBrace_OSL;
                 }
             }
-            [PropertyVisible((int)(FieldPelriMex.ULBrace_OSL))]
+            [PropertyVisible((int)(FieldIDs.ULBrace_OSL))]
             public bool IsVisibleULBrace_OSL
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.ULBrace_OSL);
+                    return mConnection.IsActive((int)FieldIDs.ULBrace_OSL);
                 }
             }
 
 
-            [Property((int)(FieldPelriMex.ULBrace_LSOG), "LABEL_SCR_0000015A", typeof(AISCStrings), OrderIndex = 6, Html = "BraceLSOG", IsLeading = true)]
+            [Property((int)(FieldIDs.ULBrace_LSOG), "LABEL_SCR_0000015A", typeof(AISCStrings), OrderIndex = 6, Html = "BraceLSOG", IsLeading = true)]
             public bool ULBrace_LSOG
             {
                 set
@@ -451,17 +451,17 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.ULBrace_LSOG;
                 }
             }
-            [PropertyVisible((int)(FieldPelriMex.ULBrace_LSOG))]
+            [PropertyVisible((int)(FieldIDs.ULBrace_LSOG))]
             public bool IsVisibleULBrace_LSOG
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.ULBrace_LSOG);
+                    return mConnection.IsActive((int)FieldIDs.ULBrace_LSOG);
                 }
             }
 
 
-            [Property((int)(FieldPelriMex.ULBrace_Invert), "LABEL_SCR_0000015B", typeof(AISCStrings), OrderIndex = 7, IsLeading = true)]
+            [Property((int)(FieldIDs.ULBrace_Invert), "LABEL_SCR_0000015B", typeof(AISCStrings), OrderIndex = 7, IsLeading = true)]
             public bool ULBrace_Invert
             {
                 set
@@ -477,19 +477,19 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.ULBrace_Invert;
                 }
             }
-            [PropertyVisible((int)(FieldPelriMex.ULBrace_Invert))]
+            [PropertyVisible((int)(FieldIDs.ULBrace_Invert))]
             public bool IsVisibleULBrace_Invert
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.ULBrace_Invert);
+                    return mConnection.IsActive((int)FieldIDs.ULBrace_Invert);
                 }
             }
 
             /// <summary>
             /// The 1.0 in spec applies to this edge length. LeS and LeI use 2.0 in.
             /// </summary>
-            [Property((int)(FieldPelriMex.ULBrace_GussetPlate_Le), "LABEL_SCR_00000160", typeof(AISCStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
+            [Property((int)(FieldIDs.ULBrace_GussetPlate_Le), "LABEL_SCR_00000160", typeof(AISCStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
             [QuantitySpecifications("1.0 in")]
             public Quantity ULBrace_GussetPlate_Le
             {
@@ -506,12 +506,12 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.ULBrace_GussetPlate_Le;
                 }
             }
-            [PropertyVisible((int)(FieldPelriMex.ULBrace_GussetPlate_Le))]
+            [PropertyVisible((int)(FieldIDs.ULBrace_GussetPlate_Le))]
             public bool IsVisibleULBrace_GussetPlate_Le
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.ULBrace_GussetPlate_Le);
+                    return mConnection.IsActive((int)FieldIDs.ULBrace_GussetPlate_Le);
                 }
             }
 
@@ -519,7 +519,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This uses a different label string from the URBrace LeS in Zone1, although the order
             /// and spec are the same.
             /// </summary>
-            [Property((int)(FieldPelriMex.ULBrace_GussetPlate_LeS), "LABEL_SCR_0000028E", typeof(AISCStrings), OrderIndex = 9, Html = "GussetL", IsLeading = false)]
+            [Property((int)(FieldIDs.ULBrace_GussetPlate_LeS), "LABEL_SCR_0000028E", typeof(AISCStrings), OrderIndex = 9, Html = "GussetL", IsLeading = false)]
             [QuantitySpecifications("2.0 in")]
             public Quantity ULBrace_GussetPlate_LeS
             {
@@ -536,16 +536,16 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.ULBrace_GussetPlate_LeS;
                 }
             }
-            [PropertyVisible((int)(FieldPelriMex.ULBrace_GussetPlate_LeS))]
+            [PropertyVisible((int)(FieldIDs.ULBrace_GussetPlate_LeS))]
             public bool IsVisibleULBrace_GussetPlate_LeS
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.ULBrace_GussetPlate_LeS);
+                    return mConnection.IsActive((int)FieldIDs.ULBrace_GussetPlate_LeS);
                 }
             }
 
-            [Property((int)(FieldPelriMex.ULBrace_GussetPlate_LeI), "LABEL_SCR_0000028F", typeof(AISCStrings), OrderIndex = 10, Html = "GussetL", IsLeading = false)]
+            [Property((int)(FieldIDs.ULBrace_GussetPlate_LeI), "LABEL_SCR_0000028F", typeof(AISCStrings), OrderIndex = 10, Html = "GussetL", IsLeading = false)]
             [QuantitySpecifications("2.0 in")]
             public Quantity ULBrace_GussetPlate_LeI
             {
@@ -562,12 +562,12 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.ULBrace_GussetPlate_LeI;
                 }
             }
-            [PropertyVisible((int)(FieldPelriMex.ULBrace_GussetPlate_LeI))]
+            [PropertyVisible((int)(FieldIDs.ULBrace_GussetPlate_LeI))]
             public bool IsVisibleULBrace_GussetPlate_LeI
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.ULBrace_GussetPlate_LeI);
+                    return mConnection.IsActive((int)FieldIDs.ULBrace_GussetPlate_LeI);
                 }
             }
 
@@ -620,17 +620,17 @@ namespace AISCConnectionDesignVM.Connections
             {
                 // This list must cover every LLBrace field in this class and its other partial
                 // part. A missing id could hide the zone while that field is still active.
-                foreach (FieldPelriMex id in new FieldPelriMex[] { FieldPelriMex.LLBrace_Section,
-                                                            FieldPelriMex.LLBrace_Material,
-                                                            FieldPelriMex.LLBrace_SlopeAngle,
-                                                            FieldPelriMex.LLBrace_Rotation,
-                                                            FieldPelriMex.LLBrace_DoubleSection,
-                                                            FieldPelriMex.LLBrace_OSL,
-                                                            FieldPelriMex.LLBrace_LSOG,
-                                                            FieldPelriMex.LLBrace_Invert,
-                                                            FieldPelriMex.LLBrace_GussetPlate_Le,
-                                                            FieldPelriMex.LLBrace_GussetPlate_LeS,
-                                                            FieldPelriMex.LLBrace_GussetPlate_LeI
+                foreach (FieldIDs id in new FieldIDs[] { FieldIDs.LLBrace_Section,
+                                                            FieldIDs.LLBrace_Material,
+                                                            FieldIDs.LLBrace_SlopeAngle,
+                                                            FieldIDs.LLBrace_Rotation,
+                                                            FieldIDs.LLBrace_DoubleSection,
+                                                            FieldIDs.LLBrace_OSL,
+                                                            FieldIDs.LLBrace_LSOG,
+                                                            FieldIDs.LLBrace_Invert,
+                                                            FieldIDs.LLBrace_GussetPlate_Le,
+                                                            FieldIDs.LLBrace_GussetPlate_LeS,
+                                                            FieldIDs.LLBrace_GussetPlate_LeI
                                                             })
                 {
                     if (mConnection.IsActive((int)id))
@@ -641,7 +641,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LLBrace
 
-            [PropertyArticleItemsValues((int)(ConnectionDesignFramework.Framework.FieldPelriMex.LLBrace_Section), "LABEL_SCR_00000275", typeof(AISCStrings))]
+            [PropertyArticleItemsValues((int)(ConnectionDesignFramework.Framework.FieldIDs.LLBrace_Section), "LABEL_SCR_00000275", typeof(AISCStrings))]
             public NameImagePair[] LLBrace_SectionArticleContent(string[] Criteria)
             {
                 // A null Criteria returns the whole filtered list. An empty array falls into the
@@ -663,7 +663,7 @@ namespace AISCConnectionDesignVM.Connections
 
             }
 
-            [PropertyArticleItemsValues((int)(ConnectionDesignFramework.Framework.FieldPelriMex.LLBrace_Material), "LABEL_SCR_00000276", typeof(AISCStrings))]
+            [PropertyArticleItemsValues((int)(ConnectionDesignFramework.Framework.FieldIDs.LLBrace_Material), "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] LLBrace_MaterialArticleContent(string[] Criteria)
             {
                 // This follows the same null, single and pair handling as the section picker.
@@ -682,7 +682,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
 
-            [Property((int)(ConnectionDesignFramework.Framework.FieldPelriMex.LLBrace_Section), "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
+            [Property((int)(ConnectionDesignFramework.Framework.FieldIDs.LLBrace_Section), "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
             public string LLBrace_Section
             {
                 set
@@ -702,17 +702,17 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.LLBrace_Section;
                 }
             }
-            [PropertyVisible((int)(ConnectionDesignFramework.Framework.FieldPelriMex.LLBrace_Section))]
+            [PropertyVisible((int)(ConnectionDesignFramework.Framework.FieldIDs.LLBrace_Section))]
             public bool IsVisibleLLBrace_Section
             {
                 get
                 {
-                    return mConnection.IsActive((int)ConnectionDesignFramework.Framework.FieldPelriMex.LLBrace_Section);
+                    return mConnection.IsActive((int)ConnectionDesignFramework.Framework.FieldIDs.LLBrace_Section);
                 }
             }
 
 
-            [Property((int)(ConnectionDesignFramework.Framework.FieldPelriMex.LLBrace_Material), "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
+            [Property((int)(ConnectionDesignFramework.Framework.FieldIDs.LLBrace_Material), "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
             public string LLBrace_Material
             {
                 set
@@ -728,17 +728,17 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.LLBrace_Material;
                 }
             }
-            [PropertyVisible((int)(ConnectionDesignFramework.Framework.FieldPelriMex.LLBrace_Material))]
+            [PropertyVisible((int)(ConnectionDesignFramework.Framework.FieldIDs.LLBrace_Material))]
             public bool IsVisibleLLBrace_Material
             {
                 get
                 {
-                    return mConnection.IsActive((int)ConnectionDesignFramework.Framework.FieldPelriMex.LLBrace_Material);
+                    return mConnection.IsActive((int)ConnectionDesignFramework.Framework.FieldIDs.LLBrace_Material);
                 }
             }
 
 
-            [Property((int)(FieldPelriMex.LLBrace_SlopeAngle), "LABEL_SCR_00000156", typeof(AISCStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
+            [Property((int)(FieldIDs.LLBrace_SlopeAngle), "LABEL_SCR_00000156", typeof(AISCStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
             public double LLBrace_SlopeAngle
             {
                 set
@@ -756,17 +756,17 @@ namespace AISCConnectionDesignVM.Connections
                     return mConnection.LLBrace_SlopeAngle;
                 }
             }
-            [PropertyVisible((int)(FieldPelriMex.LLBrace_SlopeAngle))]
+            [PropertyVisible((int)(FieldIDs.LLBrace_SlopeAngle))]
             public bool IsVisibleLLBrace_SlopeAngle
             {
                 get
                 {
-                    return mConnection.IsActive((int)FieldPelriMex.LLBrace_SlopeAngle);
+                    return mConnection.IsActive((int)FieldIDs.LLBrace_SlopeAngle);
                 }
             }
 
 
-            [Property((int)(FieldPelriMex.LLBrace_Rotation), "LABEL_SCR_00000157", typeof(AISCStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
+            [Property((int)(FieldIDs.LLBrace_Rotation), "LABEL_SCR_00000157", typeof(AISCStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
             public int LLBrace_Rotation
             {
                 set
@@ -787,7 +787,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyValues((int)(FieldPelriMex.LLBrace_Rotation))]
+            [PropertyValues((int)(FieldIDs.LLBrace_Rotation))]
             public DisplayedKeyValuePair<int>[] LLBrace_RotationList
             {
                 get

@@ -3,10 +3,10 @@ namespace AISCConnectionDesignVM.Connections
     public partial class GussetPlateTGB_VM
     {
         /// <summary>
-        /// Variable IDs zone 15 (the lower branch) names under PropertyPelriMex: the ID its property
+        /// Variable IDs zone 15 (the lower branch) names under PropertyIDs: the ID its property
         /// takes (OrderIndex + 387, the zone's offset; the catalogue lists take their property's ID).
         /// </summary>
-        private enum PropertyPelriMex
+        private enum PropertyIDs
         {
             LBranch_ConnectorType = 387,
             LBranch_DC_Welded = 388,

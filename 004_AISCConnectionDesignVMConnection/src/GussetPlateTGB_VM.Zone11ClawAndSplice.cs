@@ -35,7 +35,7 @@ namespace AISCConnectionDesignVM.Connections
             public bool IsVisibleURBranch_Claw_LSOGus => this.mConnection.IsActive(148);
 
             /// <summary>
-            /// The label key is shared with URBranch_Splice_Bolts_bolt, but the pelrimex differ (149 and
+            /// The label key is shared with URBranch_Splice_Bolts_bolt, but the IDs differ (149 and
             /// 159), so the two fields stay separate in the editor.
             /// </summary>
             [General.DesktopControls.PropertyEditor.PropertyAttribute(149, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 50, Html = "BoltsGroupAS", IsLeading = false)]

@@ -333,7 +333,7 @@ namespace AISCConnectionDesignVM.Connections
             public bool IsVisibleURBranch_DC_Lev => ((IConnection)mConnection).IsActive(132);
 
             /// <summary>
-            /// This label text is shared with URBranch_Claw_Material (147). The distinct pelrimex keep
+            /// This label text is shared with URBranch_Claw_Material (147). The distinct IDs keep
             /// their visibility and order separate even though both show the same caption.
             /// </summary>
             [Property(133, "LABEL_SCR_0000002D", typeof(AISCStrings), Html = "TieRodBrace", IsLeading = false, OrderIndex = 34)]
@@ -543,7 +543,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// The claw angle and its material are strings passed through unchanged. They show only
-            /// when IsActive reports pelrimex 146 and 147 as active.
+            /// when IsActive reports IDs 146 and 147 as active.
             /// </summary>
             [Property(146, "LABEL_SCR_000000EA", typeof(AISCStrings), Html = "ClawAngles", IsLeading = false, OrderIndex = 47)]
             public string URBranch_Claw_Angle

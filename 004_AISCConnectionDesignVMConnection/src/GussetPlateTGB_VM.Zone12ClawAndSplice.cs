@@ -73,7 +73,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// The same label key as UBranch_DC_Weld_D is reused. The two are told apart only by
-            /// their PelriMex and Html groups.
+            /// their IDs and Html groups.
             /// </summary>
             [Property((int)AISCConnectionDesign.Connections.GussetPlateTGB.ID.UBranch_DC_TieRod_WeldD, "LABEL_SER_00000079", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), Html = "TieRodBrace", OrderIndex = 38, IsLeading = false)]
             public int UBranch_DC_TieRod_WeldD

@@ -47,7 +47,7 @@ namespace AISCConnectionDesignVM.Connections
 
       public override bool IsAnyDataActive()
       {
-        // These are the control pelrimex 171 through 242 that belong to this zone; the zone counts as
+        // These are the control IDs 171 through 242 that belong to this zone; the zone counts as
         // active when any one of them is active. An id that is added to this zone must also be
         // listed here, or the zone can be reported as having no active data while that control
         // still applies.

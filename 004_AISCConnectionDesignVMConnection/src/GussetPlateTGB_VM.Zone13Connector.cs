@@ -656,7 +656,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    // Key 0 is listed before key 1, but the string pelrimex run in reverse order; the
+                    // Key 0 is listed before key 1, but the string IDs run in reverse order; the
                     // stored key follows the entry picked, not its string id.
                     return new[]
                     {

@@ -289,7 +289,7 @@ namespace AISCConnectionDesignVM.Connections
             #region ULBranch_DC_TieRod_
             #region ULBranch_DC_TieRod_PlateMaterial
             /// <summary>
-            /// The tie-rod plate fields share the TieRodBrace help page. Pelrimex 277 to 283 are shown
+            /// The tie-rod plate fields share the TieRodBrace help page. IDs 277 to 283 are shown
             /// or hidden one by one through IsActive.
             /// </summary>
             [Property(277,
@@ -504,7 +504,7 @@ namespace AISCConnectionDesignVM.Connections
             #region ULBranch_DC_Toe_L
             /// <summary>
             /// The toe and heel legs both default to 8 in and share the FilletWeld help page with
-            /// the weld type and size at pelrimex 287 and 288.
+            /// the weld type and size at IDs 287 and 288.
             /// </summary>
             [Property(285,
                 "LABEL_SER_0000007A", //"L Toe Vertical Leg"

@@ -22,7 +22,7 @@ namespace AISCConnectionDesignVM.Connections
             public override bool IsAnyDataActive()
             //----------------------------------------------------------------------------------------
             {
-                // Pelrimex 315 to 386 are every property id in this zone, including pelrimex whose
+                // IDs 315 to 386 are every property id in this zone, including IDs whose
                 // properties are declared in other parts of this partial class. The zone reports
                 // data only while at least one of them is active. A new property added to the zone
                 // must have its id added here, or the zone can look empty while that input is

@@ -21,7 +21,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Each editor row ties several values together. The first PropertyAttribute argument
             /// is the setting id, and the matching PropertyVisibleAttribute (or
             /// PropertyValuesAttribute) with the same id attaches visibility and choices to it.
-            /// OrderIndex sets the row's position in the editor, here running 32 to 63 for pelrimex 419
+            /// OrderIndex sets the row's position in the editor, here running 32 to 63 for IDs 419
             /// to 450. If you add or move a row, keep both numbers unique and in step. The getter
             /// and setter only forward to the same-named member of mConnection, so this zone holds
             /// no state of its own.
@@ -81,7 +81,7 @@ namespace AISCConnectionDesignVM.Connections
             /// retyping the same text raises no notification. The same label id,
             /// LABEL_SCR_0000002D, also appears on the claw and splice material rows.
             /// </summary>
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_TieRod_PlateMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 34, Html = "TieRodBrace", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_DC_TieRod_PlateMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 34, Html = "TieRodBrace", IsLeading = false)]
             public string LBranch_DC_TieRod_PlateMaterial
             {
                 get { return mConnection.LBranch_DC_TieRod_PlateMaterial; }
@@ -95,8 +95,8 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute((int)PropertyPelriMex.LBranch_DC_TieRod_PlateMaterial)]
-            public bool IsVisibleLBranch_DC_TieRod_PlateMaterial { get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_TieRod_PlateMaterial); } }
+            [PropertyVisibleAttribute((int)PropertyIDs.LBranch_DC_TieRod_PlateMaterial)]
+            public bool IsVisibleLBranch_DC_TieRod_PlateMaterial { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_TieRod_PlateMaterial); } }
 
 
             [PropertyAttribute(422, "LABEL_SER_0000002F", typeof(AISCStrings), OrderIndex = 35, Html = "TieRodBrace", IsLeading = false)]
@@ -133,7 +133,7 @@ namespace AISCConnectionDesignVM.Connections
             public bool IsVisibleLBranch_DC_TieRod_Setback { get { return ((IConnection)mConnection).IsActive(423); } }
 
 
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_TieRod_Weld, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 37, Html = "TieRodBrace", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_DC_TieRod_Weld, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 37, Html = "TieRodBrace", IsLeading = false)]
             public string LBranch_DC_TieRod_Weld
             {
                 get { return mConnection.LBranch_DC_TieRod_Weld; }
@@ -146,8 +146,8 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute((int)PropertyPelriMex.LBranch_DC_TieRod_Weld)]
-            public bool IsVisibleLBranch_DC_TieRod_Weld { get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_TieRod_Weld); } }
+            [PropertyVisibleAttribute((int)PropertyIDs.LBranch_DC_TieRod_Weld)]
+            public bool IsVisibleLBranch_DC_TieRod_Weld { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_TieRod_Weld); } }
 
 
             /// <summary>
@@ -257,7 +257,7 @@ namespace AISCConnectionDesignVM.Connections
             public bool IsVisibleLBranch_DC_Heel_L { get { return ((IConnection)mConnection).IsActive(430); } }
 
 
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_Weld, "LABEL_SER_0000007C", typeof(AISCStrings), OrderIndex = 44, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_DC_Weld, "LABEL_SER_0000007C", typeof(AISCStrings), OrderIndex = 44, Html = "FilletWeld", IsLeading = false)]
             public string LBranch_DC_Weld
             {
                 get { return mConnection.LBranch_DC_Weld; }
@@ -270,8 +270,8 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute((int)PropertyPelriMex.LBranch_DC_Weld)]
-            public bool IsVisibleLBranch_DC_Weld { get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_Weld); } }
+            [PropertyVisibleAttribute((int)PropertyIDs.LBranch_DC_Weld)]
+            public bool IsVisibleLBranch_DC_Weld { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_Weld); } }
 
 
             [PropertyAttribute(432, "LABEL_SER_00000079", typeof(AISCStrings), OrderIndex = 45, Html = "FilletWeld", IsLeading = false)]
@@ -310,7 +310,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(433)]
             public bool IsVisibleLBranch_DC_s { get { return ((IConnection)mConnection).IsActive(433); } }
 
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_Claw_Angle, "LABEL_SCR_000000EA", typeof(AISCStrings), OrderIndex = 47, Html = "ClawAngles", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_Claw_Angle, "LABEL_SCR_000000EA", typeof(AISCStrings), OrderIndex = 47, Html = "ClawAngles", IsLeading = false)]
             public string LBranch_Claw_Angle
             {
                 get { return mConnection.LBranch_Claw_Angle; }
@@ -323,11 +323,11 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute((int)PropertyPelriMex.LBranch_Claw_Angle)]
-            public bool IsVisibleLBranch_Claw_Angle { get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_Claw_Angle); } }
+            [PropertyVisibleAttribute((int)PropertyIDs.LBranch_Claw_Angle)]
+            public bool IsVisibleLBranch_Claw_Angle { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_Claw_Angle); } }
 
 
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_Claw_Material, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 48, Html = "MaterialAS-NZS", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_Claw_Material, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 48, Html = "MaterialAS-NZS", IsLeading = false)]
             public string LBranch_Claw_Material
             {
                 get { return mConnection.LBranch_Claw_Material; }
@@ -340,8 +340,8 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute((int)PropertyPelriMex.LBranch_Claw_Material)]
-            public bool IsVisibleLBranch_Claw_Material { get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_Claw_Material); } }
+            [PropertyVisibleAttribute((int)PropertyIDs.LBranch_Claw_Material)]
+            public bool IsVisibleLBranch_Claw_Material { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_Claw_Material); } }
 
 
             /// <summary>
@@ -363,7 +363,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(436)]
             public bool IsVisibleLBranch_Claw_LSOGus { get { return ((IConnection)mConnection).IsActive(436); } }
 
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_Claw_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 50, Html = "BoltsGroupAS", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_Claw_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 50, Html = "BoltsGroupAS", IsLeading = false)]
             public string LBranch_Claw_Bolts_bolt
             {
                 get { return mConnection.LBranch_Claw_Bolts_bolt; }
@@ -376,8 +376,8 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute((int)PropertyPelriMex.LBranch_Claw_Bolts_bolt)]
-            public bool IsVisibleLBranch_Claw_Bolts_bolt { get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_Claw_Bolts_bolt); } }
+            [PropertyVisibleAttribute((int)PropertyIDs.LBranch_Claw_Bolts_bolt)]
+            public bool IsVisibleLBranch_Claw_Bolts_bolt { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_Claw_Bolts_bolt); } }
 
 
             /// <summary>
@@ -573,7 +573,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(445)]
             public bool IsVisibleLBranch_Claw_Ecc { get { return ((IConnection)mConnection).IsActive(445); } }
 
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_Splice_Material, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 59, Html = "MaterialAS-NZS", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_Splice_Material, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 59, Html = "MaterialAS-NZS", IsLeading = false)]
             public string LBranch_Splice_Material
             {
                 get { return mConnection.LBranch_Splice_Material; }
@@ -586,11 +586,11 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute((int)PropertyPelriMex.LBranch_Splice_Material)]
-            public bool IsVisibleLBranch_Splice_Material { get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_Splice_Material); } }
+            [PropertyVisibleAttribute((int)PropertyIDs.LBranch_Splice_Material)]
+            public bool IsVisibleLBranch_Splice_Material { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_Splice_Material); } }
 
 
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_Splice_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 60, Html = "BoltsAS", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_Splice_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 60, Html = "BoltsAS", IsLeading = false)]
             public string LBranch_Splice_Bolts_bolt
             {
                 get { return mConnection.LBranch_Splice_Bolts_bolt; }
@@ -603,8 +603,8 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute((int)PropertyPelriMex.LBranch_Splice_Bolts_bolt)]
-            public bool IsVisibleLBranch_Splice_Bolts_bolt { get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_Splice_Bolts_bolt); } }
+            [PropertyVisibleAttribute((int)PropertyIDs.LBranch_Splice_Bolts_bolt)]
+            public bool IsVisibleLBranch_Splice_Bolts_bolt { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_Splice_Bolts_bolt); } }
 
 
             /// <summary>

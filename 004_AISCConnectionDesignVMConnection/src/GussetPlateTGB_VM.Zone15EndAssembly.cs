@@ -123,7 +123,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Material is held as a plain string name, passed to the model unchanged and compared
             /// by ordinal string equality. Different casing counts as a change.
             /// </summary>
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_EndTeeConnectorMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 7, Html = "Material", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_DC_EndTeeConnectorMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 7, Html = "Material", IsLeading = false)]
             public string LBranch_DC_EndTeeConnectorMaterial
             {
                 get { return mConnection.LBranch_DC_EndTeeConnectorMaterial; }
@@ -136,13 +136,13 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)PropertyPelriMex.LBranch_DC_EndTeeConnectorMaterial)]
+            [PropertyVisible((int)PropertyIDs.LBranch_DC_EndTeeConnectorMaterial)]
             public bool IsVisibleLBranch_DC_EndTeeConnectorMaterial
             {
-                get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_EndTeeConnectorMaterial); }
+                get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_EndTeeConnectorMaterial); }
             }
 
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_EndTeeSection, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 8, Html = "SectionTEN", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_DC_EndTeeSection, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 8, Html = "SectionTEN", IsLeading = false)]
             public string LBranch_DC_EndTeeSection
             {
                 get { return mConnection.LBranch_DC_EndTeeSection; }
@@ -155,10 +155,10 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)PropertyPelriMex.LBranch_DC_EndTeeSection)]
+            [PropertyVisible((int)PropertyIDs.LBranch_DC_EndTeeSection)]
             public bool IsVisibleLBranch_DC_EndTeeSection
             {
-                get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_EndTeeSection); }
+                get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_EndTeeSection); }
             }
 
             /// <summary>
@@ -212,7 +212,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The end plate material is separate from the tee connector material above, although
             /// both use the same label key.
             /// </summary>
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_EndPlateMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 11, Html = "Material", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_DC_EndPlateMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 11, Html = "Material", IsLeading = false)]
             public string LBranch_DC_EndPlateMaterial
             {
                 get { return mConnection.LBranch_DC_EndPlateMaterial; }
@@ -225,10 +225,10 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)PropertyPelriMex.LBranch_DC_EndPlateMaterial)]
+            [PropertyVisible((int)PropertyIDs.LBranch_DC_EndPlateMaterial)]
             public bool IsVisibleLBranch_DC_EndPlateMaterial
             {
-                get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_EndPlateMaterial); }
+                get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_EndPlateMaterial); }
             }
 
             [PropertyAttribute(399, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 12, Html = "EndConnectionType", IsLeading = false)]
@@ -251,7 +251,7 @@ namespace AISCConnectionDesignVM.Connections
                 get { return ((IConnection)mConnection).IsActive(399); }
             }
 
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_CoverPlatesMaterial, "LABEL_SER_00000035", typeof(AISCStrings), OrderIndex = 13, Html = "Material", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_DC_CoverPlatesMaterial, "LABEL_SER_00000035", typeof(AISCStrings), OrderIndex = 13, Html = "Material", IsLeading = false)]
             public string LBranch_DC_CoverPlatesMaterial
             {
                 get { return mConnection.LBranch_DC_CoverPlatesMaterial; }
@@ -264,10 +264,10 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)PropertyPelriMex.LBranch_DC_CoverPlatesMaterial)]
+            [PropertyVisible((int)PropertyIDs.LBranch_DC_CoverPlatesMaterial)]
             public bool IsVisibleLBranch_DC_CoverPlatesMaterial
             {
-                get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_CoverPlatesMaterial); }
+                get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_CoverPlatesMaterial); }
             }
 
             [PropertyAttribute(401, "LABEL_SER_0000006D", typeof(AISCStrings), OrderIndex = 14, Html = "EndConnectionType", IsLeading = false)]
@@ -310,7 +310,7 @@ namespace AISCConnectionDesignVM.Connections
                 get { return ((IConnection)mConnection).IsActive(402); }
             }
 
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_EndWeld, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 16, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_DC_EndWeld, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 16, Html = "FilletWeld", IsLeading = false)]
             public string LBranch_DC_EndWeld
             {
                 get { return mConnection.LBranch_DC_EndWeld; }
@@ -323,10 +323,10 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)PropertyPelriMex.LBranch_DC_EndWeld)]
+            [PropertyVisible((int)PropertyIDs.LBranch_DC_EndWeld)]
             public bool IsVisibleLBranch_DC_EndWeld
             {
-                get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_EndWeld); }
+                get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_EndWeld); }
             }
 
             [PropertyAttribute(404, "LABEL_SER_0000006F", typeof(AISCStrings), OrderIndex = 17, Html = "FilletWeld", IsLeading = false)]
@@ -467,7 +467,7 @@ namespace AISCConnectionDesignVM.Connections
                 get { return ((IConnection)mConnection).IsActive(409); }
             }
 
-            [PropertyAttribute((int)PropertyPelriMex.LBranch_DC_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 23, Html = "Bolt", IsLeading = false)]
+            [PropertyAttribute((int)PropertyIDs.LBranch_DC_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 23, Html = "Bolt", IsLeading = false)]
             public string LBranch_DC_Bolts_bolt
             {
                 get { return mConnection.LBranch_DC_Bolts_bolt; }
@@ -480,10 +480,10 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)PropertyPelriMex.LBranch_DC_Bolts_bolt)]
+            [PropertyVisible((int)PropertyIDs.LBranch_DC_Bolts_bolt)]
             public bool IsVisibleLBranch_DC_Bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive((int)PropertyPelriMex.LBranch_DC_Bolts_bolt); }
+                get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_Bolts_bolt); }
             }
 
             [PropertyAttribute(411, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 24, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -562,7 +562,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// This gusset-side setting sits in the branch zone, using pelrimex 413 and 414 and
+            /// This gusset-side setting sits in the branch zone, using IDs 413 and 414 and
             /// OrderIndex values 26 and 27. It shows where the branch settings put it, but it
             /// writes to the LGusset_ members of the model.
             /// </summary>

@@ -63,22 +63,22 @@ namespace AISCConnectionDesignVM.Connections
 
       public override bool IsAnyDataActive()
       {
-        // The scan covers 72 consecutive PelriMex starting at LBranch_ConnectorType, matching the
-        // property groups 0-46, 47-58 and 59-71 declared on this class. It assumes the PropertyPelriMex
+        // The scan covers 72 consecutive IDs starting at LBranch_ConnectorType, matching the
+        // property groups 0-46, 47-58 and 59-71 declared on this class. It assumes the PropertyIDs
         // of this zone are numbered without gaps. For example, if LBranch_ConnectorType is 500,
-        // PelriMex 500 through 571 are checked. Adding or removing a property here means changing both
+        // IDs 500 through 571 are checked. Adding or removing a property here means changing both
         // the 72 and the group ranges.
-        for (int id = (int)PropertyPelriMex.LBranch_ConnectorType; id < (int)PropertyPelriMex.LBranch_ConnectorType + 72; id++)
+        for (int id = (int)PropertyIDs.LBranch_ConnectorType; id < (int)PropertyIDs.LBranch_ConnectorType + 72; id++)
         {
           // The scan stops at the first active ID, so the zone counts as having data if any one of
           // its properties is active.
           if (mConnection.IsActive(id)) return true;
         }
-        // The zone reports no active data only when none of the 72 PelriMex is active.
+        // The zone reports no active data only when none of the 72 IDs is active.
         return false;
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_DC_EndTeeConnectorMaterial, "LABEL_SCR_00000276", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_DC_EndTeeConnectorMaterial, "LABEL_SCR_00000276", typeof(AISCStrings))]
       public NameImagePair[] LBranch_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria)
       {
         // This pattern is shared by every ArticleContent method here. Null criteria return the
@@ -93,7 +93,7 @@ namespace AISCConnectionDesignVM.Connections
           return mArticleFactoryLBranch_DC_EndTeeConnectorMaterial.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_DC_EndTeeSection, "LABEL_SCR_00000275", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_DC_EndTeeSection, "LABEL_SCR_00000275", typeof(AISCStrings))]
       public NameImagePair[] LBranch_DC_EndTeeSectionArticleContent(string[] Criteria)
       {
         // Criteria here narrow the WT-only collection built in the constructor; they do not
@@ -106,7 +106,7 @@ namespace AISCConnectionDesignVM.Connections
           return mArticleFactoryLBranch_DC_EndTeeSection.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_DC_EndPlateMaterial, "LABEL_SCR_00000276", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_DC_EndPlateMaterial, "LABEL_SCR_00000276", typeof(AISCStrings))]
       public NameImagePair[] LBranch_DC_EndPlateMaterialArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -117,7 +117,7 @@ namespace AISCConnectionDesignVM.Connections
           return mArticleFactoryLBranch_DC_EndPlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_DC_CoverPlatesMaterial, "LABEL_SCR_00000276", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_DC_CoverPlatesMaterial, "LABEL_SCR_00000276", typeof(AISCStrings))]
       public NameImagePair[] LBranch_DC_CoverPlatesMaterialArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -128,7 +128,7 @@ namespace AISCConnectionDesignVM.Connections
           return mArticleFactoryLBranch_DC_CoverPlatesMaterial.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_DC_EndWeld, "LABEL_SCR_00000277", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_DC_EndWeld, "LABEL_SCR_00000277", typeof(AISCStrings))]
       public NameImagePair[] LBranch_DC_EndWeldArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -139,7 +139,7 @@ namespace AISCConnectionDesignVM.Connections
           return mArticleFactoryLBranch_DC_EndWeld.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_DC_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_DC_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
       public NameImagePair[] LBranch_DC_Bolts_boltArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -150,7 +150,7 @@ namespace AISCConnectionDesignVM.Connections
           return mArticleFactoryLBranch_DC_Bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_DC_TieRod_PlateMaterial, "LABEL_SCR_00000276", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_DC_TieRod_PlateMaterial, "LABEL_SCR_00000276", typeof(AISCStrings))]
       public NameImagePair[] LBranch_DC_TieRod_PlateMaterialArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -161,7 +161,7 @@ namespace AISCConnectionDesignVM.Connections
           return mArticleFactoryLBranch_DC_TieRod_PlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_DC_TieRod_Weld, "LABEL_SCR_00000277", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_DC_TieRod_Weld, "LABEL_SCR_00000277", typeof(AISCStrings))]
       public NameImagePair[] LBranch_DC_TieRod_WeldArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -172,7 +172,7 @@ namespace AISCConnectionDesignVM.Connections
           return mArticleFactoryLBranch_DC_TieRod_Weld.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_DC_Weld, "LABEL_SCR_00000277", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_DC_Weld, "LABEL_SCR_00000277", typeof(AISCStrings))]
       public NameImagePair[] LBranch_DC_WeldArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -183,7 +183,7 @@ namespace AISCConnectionDesignVM.Connections
           return mArticleFactoryLBranch_DC_Weld.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_Claw_Angle, "LABEL_SCR_00000275", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_Claw_Angle, "LABEL_SCR_00000275", typeof(AISCStrings))]
       public NameImagePair[] LBranch_Claw_AngleArticleContent(string[] Criteria)
       {
         // Criteria here narrow the L-only collection built in the constructor.
@@ -195,7 +195,7 @@ namespace AISCConnectionDesignVM.Connections
           return mArticleFactoryLBranch_Claw_Angle.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_Claw_Material, "LABEL_SCR_00000276", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_Claw_Material, "LABEL_SCR_00000276", typeof(AISCStrings))]
       public NameImagePair[] LBranch_Claw_MaterialArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -206,7 +206,7 @@ namespace AISCConnectionDesignVM.Connections
           return mArticleFactoryLBranch_Claw_Material.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_Claw_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_Claw_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
       public NameImagePair[] LBranch_Claw_Bolts_boltArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -217,7 +217,7 @@ namespace AISCConnectionDesignVM.Connections
           return mArticleFactoryLBranch_Claw_Bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_Splice_Material, "LABEL_SCR_00000276", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_Splice_Material, "LABEL_SCR_00000276", typeof(AISCStrings))]
       public NameImagePair[] LBranch_Splice_MaterialArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -228,7 +228,7 @@ namespace AISCConnectionDesignVM.Connections
           return mArticleFactoryLBranch_Splice_Material.CreateCollection(Criteria[0], Criteria[1]);
       }
 
-      [PropertyArticleItemsValues((int)PropertyPelriMex.LBranch_Splice_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
+      [PropertyArticleItemsValues((int)PropertyIDs.LBranch_Splice_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
       public NameImagePair[] LBranch_Splice_Bolts_boltArticleContent(string[] Criteria)
       {
         if (Criteria == null)
@@ -243,7 +243,7 @@ namespace AISCConnectionDesignVM.Connections
 
       #region Properties
 
-      [Property((int)PropertyPelriMex.LBranch_ConnectorType, "LABEL_SER_00000005", typeof(AISCStrings)
+      [Property((int)PropertyIDs.LBranch_ConnectorType, "LABEL_SER_00000005", typeof(AISCStrings)
           , OrderIndex = 0, Html = "BoltedBraceConnectorType", IsLeading = false)]
       public int LBranch_ConnectorType
       {
@@ -268,7 +268,7 @@ namespace AISCConnectionDesignVM.Connections
         }
       }
 
-      [PropertyValues((int)PropertyPelriMex.LBranch_ConnectorType)]
+      [PropertyValues((int)PropertyIDs.LBranch_ConnectorType)]
       public DisplayedKeyValuePair<int>[] LBranch_ConnectorTypeList
       {
         get
@@ -283,15 +283,15 @@ namespace AISCConnectionDesignVM.Connections
         }
       }
 
-      [PropertyVisible((int)PropertyPelriMex.LBranch_ConnectorType)]
+      [PropertyVisible((int)PropertyIDs.LBranch_ConnectorType)]
       public bool IsVisibleLBranch_ConnectorType
       {
         // Visibility is asked of the connection on every read and never cached, so it follows
         // whatever the last change made active.
-        get { return mConnection.IsActive((int)PropertyPelriMex.LBranch_ConnectorType);  }
+        get { return mConnection.IsActive((int)PropertyIDs.LBranch_ConnectorType);  }
       }
 
-      [Property((int)PropertyPelriMex.LBranch_DC_Welded, "LABEL_SCR_00000030", typeof(AISCStrings)
+      [Property((int)PropertyIDs.LBranch_DC_Welded, "LABEL_SCR_00000030", typeof(AISCStrings)
           , OrderIndex = 1, Html = "BoltedWelded", IsLeading = false)]
       public int LBranch_DC_Welded
       {
@@ -311,7 +311,7 @@ namespace AISCConnectionDesignVM.Connections
         }
       }
 
-      [PropertyValues((int)PropertyPelriMex.LBranch_DC_Welded)]
+      [PropertyValues((int)PropertyIDs.LBranch_DC_Welded)]
       public DisplayedKeyValuePair<int>[] LBranch_DC_WeldedList
       {
         get
@@ -324,13 +324,13 @@ namespace AISCConnectionDesignVM.Connections
         }
       }
 
-      [PropertyVisible((int)PropertyPelriMex.LBranch_DC_Welded)]
+      [PropertyVisible((int)PropertyIDs.LBranch_DC_Welded)]
       public bool IsVisibleLBranch_DC_Welded
       {
-        get { return mConnection.IsActive((int)PropertyPelriMex.LBranch_DC_Welded);  }
+        get { return mConnection.IsActive((int)PropertyIDs.LBranch_DC_Welded);  }
       }
 
-      [Property((int)PropertyPelriMex.LBranch_DC_EndConnectionType, "LABEL_JOA_0000001E", typeof(AISCStrings)
+      [Property((int)PropertyIDs.LBranch_DC_EndConnectionType, "LABEL_JOA_0000001E", typeof(AISCStrings)
           , OrderIndex = 2, Html = "EndConnectionType", IsLeading = false)]
       public int LBranch_DC_EndConnectionType
       {
@@ -351,7 +351,7 @@ namespace AISCConnectionDesignVM.Connections
         }
       }
 
-      [PropertyValues((int)PropertyPelriMex.LBranch_DC_EndConnectionType)]
+      [PropertyValues((int)PropertyIDs.LBranch_DC_EndConnectionType)]
       public DisplayedKeyValuePair<int>[] LBranch_DC_EndConnectionTypeList
       {
         get
@@ -371,16 +371,16 @@ namespace AISCConnectionDesignVM.Connections
         }
       }
 
-      [PropertyVisible((int)PropertyPelriMex.LBranch_DC_EndConnectionType)]
+      [PropertyVisible((int)PropertyIDs.LBranch_DC_EndConnectionType)]
       public bool IsVisibleLBranch_DC_EndConnectionType
       {
-        get { return mConnection.IsActive((int)PropertyPelriMex.LBranch_DC_EndConnectionType); }
+        get { return mConnection.IsActive((int)PropertyIDs.LBranch_DC_EndConnectionType); }
       }
 
       /// <summary>
       /// This is the only leading property of the zone, with a default specification of 0.75 in.
       /// </summary>
-      [Property((int)PropertyPelriMex.LBranch_s, "LABEL_SER_00000001", typeof(AISCStrings)
+      [Property((int)PropertyIDs.LBranch_s, "LABEL_SER_00000001", typeof(AISCStrings)
           , OrderIndex = 3, Html = "SetbackCBB", IsLeading = true)]
       [QuantitySpecifications("0.75 in")]
       public Quantity LBranch_s
@@ -402,10 +402,10 @@ namespace AISCConnectionDesignVM.Connections
         }
       }
 
-      [PropertyVisible((int)PropertyPelriMex.LBranch_s)]
+      [PropertyVisible((int)PropertyIDs.LBranch_s)]
       public bool IsVisibleLBranch_s
       {
-        get { return mConnection.IsActive((int)PropertyPelriMex.LBranch_s); }
+        get { return mConnection.IsActive((int)PropertyIDs.LBranch_s); }
       }
 
       #endregion

@@ -317,7 +317,7 @@ namespace AISCConnectionDesignVM.Connections
 			
 			public override bool IsAnyDataActive()
 			{
-				// These pelrimex must match the PropertyEditor pelrimex the members of this zone use. The
+				// These IDs must match the PropertyEditor IDs the members of this zone use. The
 				// article content methods here use 466 to 496, all inside this range. An id
 				// missing from the list never makes the zone count as active, even when the
 				// connection reports it active.

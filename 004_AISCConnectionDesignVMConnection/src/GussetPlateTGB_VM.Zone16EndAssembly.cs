@@ -51,7 +51,7 @@ namespace AISCConnectionDesignVM.Connections
             [Property(484, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 25, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LRBranch_DC_Bolts_bolt_VertSlot { get { return Convert.ToInt32(mConnection.LRBranch_DC_Bolts_bolt_VertSlot); } set { if (mConnection.LRBranch_DC_Bolts_bolt_VertSlot == (SlotDirection)value) return; mConnection.LRBranch_DC_Bolts_bolt_VertSlot = (SlotDirection)value; NotifyPropertiesChanged(); } }
             /// <summary>
-            /// Key 0 is listed before key 1 here even though the string pelrimex run 83 then 82. The
+            /// Key 0 is listed before key 1 here even though the string IDs run 83 then 82. The
             /// key, not the list position or the string id, is what is cast to SlotDirection, so
             /// keep each key paired with its label when editing.
             /// </summary>

@@ -33,7 +33,7 @@ namespace AISCConnectionDesignVM.Connections
                         // Only section shapes from this list can be offered for the brace, so a
                         // shape missing here never shows up in the picker. Each comparison looks
                         // the section up by name again in the catalogue.
-                        return mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.II || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+                        return mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.II || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC ||
                                mDatabase.Sections[Item].Shape == SectionShapes.Tel || mDatabase.Sections[Item].Shape == SectionShapes.TUB || mDatabase.Sections[Item].Shape == SectionShapes.WTLL || mDatabase.Sections[Item].Shape == SectionShapes.WTR ||
                                mDatabase.Sections[Item].Shape == SectionShapes.TS;
                     }
@@ -46,7 +46,7 @@ namespace AISCConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // This list must hold exactly the data pelrimex that this zone's properties use (30 to
+                // This list must hold exactly the data IDs that this zone's properties use (30 to
                 // 40). If a field is added without adding its id here, the zone is hidden whenever
                 // that field is the only active one.
                 foreach (int iDataID in new[] { 30, 31, 32, 33, 34, 35, 36, 37, 38, 39, 40 })
@@ -89,7 +89,7 @@ namespace AISCConnectionDesignVM.Connections
                     mConnection.UBranch_Section = value;
                     // The notification is raised after the write so the editor re-reads the new
                     // value. It also re-reads each IsVisible flag, since changing the section can
-                    // change which data pelrimex the connection marks active.
+                    // change which data IDs the connection marks active.
                     NotifyPropertiesChanged();
                 }
             }
@@ -239,7 +239,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// This field shares the TGBGusset Html key with the two gusset distances at pelrimex 39 and
+            /// This field shares the TGBGusset Html key with the two gusset distances at IDs 39 and
             /// 40.
             /// </summary>
             [Property(37, "LABEL_SER_00000062", typeof(AISCStrings), OrderIndex = 7, Html = "TGBGusset")]
@@ -346,7 +346,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// Editor zone for the upper-left branch brace. It mirrors the upper-branch zone with
-            /// its pelrimex shifted by 11 (30 becomes 41, 40 becomes 51). The two PropertyGroup
+            /// its IDs shifted by 11 (30 becomes 41, 40 becomes 51). The two PropertyGroup
             /// attributes split the fields by OrderIndex: 0 to 6 fall in the first group and 7 to
             /// 10 in the second.
             /// </summary>
@@ -360,7 +360,7 @@ namespace AISCConnectionDesignVM.Connections
                     {
                         // Keep this shape list the same as the upper-branch filter so both braces
                         // offer the same choices.
-                        return mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.II || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+                        return mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.II || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC ||
                             mDatabase.Sections[Item].Shape == SectionShapes.Tel || mDatabase.Sections[Item].Shape == SectionShapes.TUB || mDatabase.Sections[Item].Shape == SectionShapes.WTLL || mDatabase.Sections[Item].Shape == SectionShapes.WTR ||
                             mDatabase.Sections[Item].Shape == SectionShapes.TS;
                     }
@@ -372,8 +372,8 @@ namespace AISCConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // Same rule as the upper-branch zone, but with this zone's pelrimex 41 to 51. The list
-                // has to stay in step with the pelrimex in the Property and PropertyVisible attributes
+                // Same rule as the upper-branch zone, but with this zone's IDs 41 to 51. The list
+                // has to stay in step with the IDs in the Property and PropertyVisible attributes
                 // below.
                 foreach (int iDataID in new[] { 41, 42, 43, 44, 45, 46, 47, 48, 49, 50, 51 })
                 {

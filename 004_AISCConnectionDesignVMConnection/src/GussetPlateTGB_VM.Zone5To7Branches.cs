@@ -19,7 +19,7 @@ namespace AISCConnectionDesignVM.Connections
             #region Public members
 
             /// <summary>
-            /// Visibility pelrimex line up with the PropertyAttribute pelrimex in this zone, and each getter
+            /// Visibility IDs line up with the PropertyAttribute IDs in this zone, and each getter
             /// asks the connection whether that id applies to the current design.
             /// </summary>
             [PropertyVisible(49)]
@@ -100,11 +100,11 @@ namespace AISCConnectionDesignVM.Connections
                      // The delegate looks up the section by name on every call, so the filter
                      // follows the current database contents. INVALID is in the accepted shapes,
                      // so items reporting that shape stay in the list alongside the brace shapes.
-                     return mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+                     return mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC ||
                             mDatabase.Sections[Item].Shape == SectionShapes.HSS ||
                             mDatabase.Sections[Item].Shape == SectionShapes.INVALID ||
                             mDatabase.Sections[Item].Shape == SectionShapes.L ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC ||
                             mDatabase.Sections[Item].Shape == SectionShapes.Rectangular ||
                             mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
                             mDatabase.Sections[Item].Shape == SectionShapes.T ||
@@ -127,7 +127,7 @@ namespace AISCConnectionDesignVM.Connections
             #region Public members
 
             /// <summary>
-            /// The zone counts as having data when at least one of its property pelrimex is active for
+            /// The zone counts as having data when at least one of its property IDs is active for
             /// the current design.
             /// </summary>
             public override bool IsAnyDataActive()
@@ -417,7 +417,7 @@ namespace AISCConnectionDesignVM.Connections
             #region Constructors
 
             /// <summary>
-            /// This zone handles the same brace settings under pelrimex 63 to 73. The connection and
+            /// This zone handles the same brace settings under IDs 63 to 73. The connection and
             /// database are set before the factories because the filter delegates read mDatabase.
             /// </summary>
             public GussetPlateTGB_VM_Zone7(AISCConnectionDesign.Connections.IGussetPlateTGB Connection, IConnectionDatabase Database)
@@ -429,11 +429,11 @@ namespace AISCConnectionDesignVM.Connections
                  {
                      // The accepted shapes match the other brace zone, so both braces are offered
                      // the same sections.
-                     return mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+                     return mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC ||
                             mDatabase.Sections[Item].Shape == SectionShapes.HSS ||
                             mDatabase.Sections[Item].Shape == SectionShapes.INVALID ||
                             mDatabase.Sections[Item].Shape == SectionShapes.L ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC ||
                             mDatabase.Sections[Item].Shape == SectionShapes.Rectangular ||
                             mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT ||
                             mDatabase.Sections[Item].Shape == SectionShapes.T ||

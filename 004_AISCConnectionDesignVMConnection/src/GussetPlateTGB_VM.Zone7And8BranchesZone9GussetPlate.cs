@@ -51,7 +51,7 @@ namespace AISCConnectionDesignVM.Connections
 					mConnection.LBranch_LSOG = value;
 					// NotifyPropertiesChanged runs after the connection is updated, so the
 					// visibility getters read the new state of the connection. This matters
-					// because changing one input can switch other pelrimex active or inactive.
+					// because changing one input can switch other IDs active or inactive.
 					this.NotifyPropertiesChanged();
 				}
 			}
@@ -226,7 +226,7 @@ namespace AISCConnectionDesignVM.Connections
 				mDatabase = Database;
 				// Only these section shapes can be offered for the brace section. Adding or
 				// removing a shape here changes which database sections can be chosen.
-				mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.C || mDatabase.Sections[item].Shape == SectionShapes.L || mDatabase.Sections[item].Shape == SectionShapes.Bent || mDatabase.Sections[item].Shape == SectionShapes.Standard || mDatabase.Sections[item].Shape == SectionShapes.Bar || mDatabase.Sections[item].Shape == SectionShapes.TSimple || mDatabase.Sections[item].Shape == SectionShapes.Tube || mDatabase.Sections[item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[item].Shape == SectionShapes.I);
+				mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.C || mDatabase.Sections[item].Shape == SectionShapes.L || mDatabase.Sections[item].Shape == SectionShapes.Bent || mDatabase.Sections[item].Shape == SectionShapes.Standard || mDatabase.Sections[item].Shape == SectionShapes.Bar || mDatabase.Sections[item].Shape == SectionShapes.TSimple || mDatabase.Sections[item].Shape == SectionShapes.Tube || mDatabase.Sections[item].Shape == SectionShapes.HSS_CIRC || mDatabase.Sections[item].Shape == SectionShapes.I);
 
 				// Only metal materials are offered for the brace.
 				mArticleFactoryLRBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Metal);
@@ -235,12 +235,12 @@ namespace AISCConnectionDesignVM.Connections
 
 			public override bool IsAnyDataActive()
 			{
-				// These pelrimex must match the PropertyAttribute pelrimex declared in this zone (74 to 84).
+				// These IDs must match the PropertyAttribute IDs declared in this zone (74 to 84).
 				// A new input added here needs its id added too, or the zone can be hidden while
 				// that input is active.
-				int[] pelrimex = new int[] { 74, 75, 76, 77, 78, 79, 80, 81, 82, 83, 84 };
+				int[] ids = new int[] { 74, 75, 76, 77, 78, 79, 80, 81, 82, 83, 84 };
 
-				foreach (int id in pelrimex)
+				foreach (int id in ids)
 				{
 					if ((mConnection as IConnection).IsActive(id))
 						return true;
@@ -634,11 +634,11 @@ namespace AISCConnectionDesignVM.Connections
 			public override bool IsAnyDataActive()
 			{
 				// The zone counts as active when any id from 85 to 91 is active. Keep this list in
-				// step with the pelrimex the zone's properties and article lists use, such as 86 for
+				// step with the IDs the zone's properties and article lists use, such as 86 for
 				// material and 90 for welds.
-				int[] pelrimex = new int[] { 85, 86, 87, 88, 89, 90, 91 };
+				int[] ids = new int[] { 85, 86, 87, 88, 89, 90, 91 };
 
-				foreach (int id in pelrimex)
+				foreach (int id in ids)
 				{
 					if ((mConnection as IConnection).IsActive(id))
 						return true;

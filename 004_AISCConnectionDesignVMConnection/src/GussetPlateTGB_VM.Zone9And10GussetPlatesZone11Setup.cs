@@ -126,7 +126,7 @@ namespace AISCConnectionDesignVM.Connections
 
       public override bool IsAnyDataActive()
       {
-        // These pelrimex must match the PropertyAttribute pelrimex declared in this zone (92 to 98). A
+        // These IDs must match the PropertyAttribute IDs declared in this zone (92 to 98). A
         // property added here but left out of this list will not count when the zone decides
         // whether it has any active data.
         foreach (int ds in new int[] { 92, 93, 94, 95, 96, 97, 98 })
@@ -371,7 +371,7 @@ namespace AISCConnectionDesignVM.Connections
 
       public override bool IsAnyDataActive()
       {
-        // This list covers pelrimex 99 to 170. It must be kept in step with the properties that belong
+        // This list covers IDs 99 to 170. It must be kept in step with the properties that belong
         // to this zone, including any declared in other parts of this partial class, or the zone
         // may be reported as inactive while one of its inputs is active.
         foreach (int ds in new int[] { 99, 100, 101, 102, 103, 104, 105, 106, 107, 108, 109, 110, 111, 112, 113, 114, 115, 116, 117, 118, 119, 120, 121, 122, 123, 124, 125, 126, 127, 128, 129, 130, 131, 132, 133, 134, 135, 136, 137, 138, 139, 140, 141, 142, 143, 144, 145, 146, 147, 148, 149, 150, 151, 152, 153, 154, 155, 156, 157, 158, 159, 160, 161, 162, 163, 164, 165, 166, 167, 168, 169, 170 })

@@ -83,11 +83,11 @@ namespace AISCConnectionDesignVM.Connections
             #region Properties
             public override bool IsAnyDataActive()
             {
-                // These PelriMex must be the same as the Property and PropertyVisible PelriMex declared in
+                // These IDs must be the same as the Property and PropertyVisible IDs declared in
                 // this zone (15 to 18). If a field is added to the zone without its ID here, the
                 // zone can report no active data and hide while that field is still in use.
-                List<int> allPelriMex = new List<int>() { 15, 16, 17, 18 };
-                foreach (int id in allPelriMex)
+                List<int> allIDs = new List<int>() { 15, 16, 17, 18 };
+                foreach (int id in allIDs)
                 {
                     if (mConnection.IsActive(id)) { return true; }
                 }
@@ -132,7 +132,7 @@ namespace AISCConnectionDesignVM.Connections
                 set
                 {
                     if (mConnection.Chord_Section == value) { return; }
-                    // Changing the chord section can change which of the other PelriMex are active, for
+                    // Changing the chord section can change which of the other IDs are active, for
                     // example the flange position or rotation. That is why the notification covers
                     // all properties and not only this one.
                     mConnection.Chord_Section = value;
@@ -272,8 +272,8 @@ namespace AISCConnectionDesignVM.Connections
                 // Must list every field ID in this zone, 19 through 29. The zone counts as active
                 // as soon as one of them is active, so an ID left off this list can hide a field
                 // the connection still needs.
-                List<int> allPelriMex = new List<int>() { 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29 };
-                foreach (int id in allPelriMex)
+                List<int> allIDs = new List<int>() { 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29 };
+                foreach (int id in allIDs)
                 {
                     if (mConnection.IsActive(id)) { return true; }
                 }

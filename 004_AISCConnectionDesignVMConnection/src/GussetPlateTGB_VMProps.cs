@@ -95,7 +95,7 @@ namespace AISCConnectionDesignVM.Connections
             } // end UBranch_Splice_Bolts_bolt_VertSlot property
 
             /// <summary>
-            /// PropertyValues(240) ties this list to the slot property with id 240, so both pelrimex
+            /// PropertyValues(240) ties this list to the slot property with id 240, so both IDs
             /// must change together.
             /// </summary>
             [PropertyValues(240)]
@@ -271,7 +271,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <returns>True if any of the properties of the zone is active, false otherwise</returns>
             public override bool IsAnyDataActive()
             {
-                // Only pelrimex 243 through 314 count for this zone, both ends inclusive. If a property
+                // Only IDs 243 through 314 count for this zone, both ends inclusive. If a property
                 // with an id outside that range is added here, it will not keep the zone shown on
                 // its own.
                 for (int p = 243; p <= 314; ++p)

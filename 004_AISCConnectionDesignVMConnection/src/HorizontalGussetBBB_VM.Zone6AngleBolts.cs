@@ -385,7 +385,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The support-side bolt fields below repeat the beam-side group with pelrimex 63 to 74.
+            /// The support-side bolt fields below repeat the beam-side group with IDs 63 to 74.
             /// Each side has its own values on mConnection, even where the labels are the same.
             /// </summary>
             [PropertyAttribute(63, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 26, Html = "Bolt", IsLeading = false)]

@@ -44,7 +44,7 @@ namespace AISCConnectionDesignVM.Connections
 						return;
 					mConnection.RightBeamToGussetAngleSupportSideWeldD = value;
 					// All properties are notified, not just this one, because a change here can
-					// switch other pelrimex on or off through IsActive.
+					// switch other IDs on or off through IsActive.
 					NotifyPropertiesChanged();
 				}
 			}
@@ -405,7 +405,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			/// <summary>
-			/// Reports whether this zone has anything to show. The pelrimex are the contiguous range 87
+			/// Reports whether this zone has anything to show. The IDs are the contiguous range 87
 			/// to 136 used by this zone's Property and PropertyArticleItemsValues attributes. A new
 			/// property added to this zone needs its id added here, or the zone can stay hidden
 			/// while that property alone is active.
@@ -418,7 +418,7 @@ namespace AISCConnectionDesignVM.Connections
 				};
 				foreach (int Id in idList)
 				{
-					// Stops at the first active id. An empty list or no active pelrimex gives false.
+					// Stops at the first active id. An empty list or no active IDs gives false.
 					if (mConnection.IsActive(Id))
 						return true;
 				}

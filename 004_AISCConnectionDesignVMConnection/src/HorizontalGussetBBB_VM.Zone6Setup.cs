@@ -70,7 +70,7 @@ namespace AISCConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // Pelrimex 37 to 86 are the ones this zone checks. The loop stops at the first active
+                // IDs 37 to 86 are the ones this zone checks. The loop stops at the first active
                 // id, and it returns false only when every one of them is inactive.
                 foreach (int Item in new[] { 37, 38, 39, 40, 41, 42, 43, 44, 45, 46, 47, 48, 49, 50, 51, 52, 53, 54, 55, 56, 57, 58, 59, 60, 61, 62, 63, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75, 76, 77, 78, 79, 80, 81, 82, 83, 84, 85, 86 })
                     if (mConnection.IsActive(Item))
@@ -101,7 +101,7 @@ namespace AISCConnectionDesignVM.Connections
                         return;
 
                     mConnection.RightBeamToGussetConnectorType = (SteelFrameConnectionElements.GussetConnectorType)value;
-                    // The call names no property. A change of connector type can change which pelrimex
+                    // The call names no property. A change of connector type can change which IDs
                     // IsActive reports, and so which fields are visible.
                     NotifyPropertiesChanged();
                 }
@@ -382,7 +382,7 @@ namespace AISCConnectionDesignVM.Connections
             #region " RightBeamToGussetAngleShortLegOnBeam "
 
             /// <summary>
-            /// Leg orientation, double angle, top location and length (pelrimex 44 to 47) are kept as
+            /// Leg orientation, double angle, top location and length (IDs 44 to 47) are kept as
             /// separate fields on the connection. Each one shows only when its own id is active.
             /// </summary>
             [General.DesktopControls.PropertyEditor.Property(44, nameof(AISCStrings.LABEL_SCR_000000C1), typeof(AISCStrings), OrderIndex = 7, Html = "AnglesG", IsLeading = false)]

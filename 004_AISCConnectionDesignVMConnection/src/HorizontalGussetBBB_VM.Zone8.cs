@@ -38,7 +38,7 @@ namespace AISCConnectionDesignVM.Connections {
             [PropertyVisible(136)]
             public bool IsVisibleFrontBeamToGussetLeH {
                 // Visibility is decided by the connection through IsActive with the same id, 136,
-                // as the Property attribute. Both pelrimex must be kept in step.
+                // as the Property attribute. Both IDs must be kept in step.
                 get { return mConnection.IsActive(136); }
             }
         }
@@ -66,7 +66,7 @@ namespace AISCConnectionDesignVM.Connections {
             }
 
             /// <summary>
-            /// True if any of the pelrimex 137 to 147 is active, which are the pelrimex of every property in
+            /// True if any of the IDs 137 to 147 is active, which are the IDs of every property in
             /// this zone. A property added here with a new id must be added to this list, or the
             /// zone can report no active data while that property still applies.
             /// </summary>
@@ -164,7 +164,7 @@ namespace AISCConnectionDesignVM.Connections {
                 get {
                     // Key 0 maps to string 83 and key 1 to string 82. Each key is the integer
                     // value of the SlotDirection it selects, so the order must follow the enum,
-                    // not the string pelrimex.
+                    // not the string IDs.
                     return new DisplayedKeyValuePair<int>[] {
                         new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_00000083),
                         new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_00000082)

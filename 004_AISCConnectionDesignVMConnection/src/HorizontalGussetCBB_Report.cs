@@ -154,7 +154,7 @@ namespace AISCConnectionDesignVM.Connections
             if (this.mConnection.IsActive((int)DesignParamId.FrontRightBraceSetback))
                 Reporter.Value(AISCStrings.LABEL_SER_00000001, this.mConnection.FrontRightBraceSetback.ToUnitSystem().ToSmartString()); // Brace Setback
             // The parameter id and the property are named differently here
-            // (FrontRightLongLegOnGusset and FrontRightBraceLongLegOnGusset). Pelrimex and properties
+            // (FrontRightLongLegOnGusset and FrontRightBraceLongLegOnGusset). IDs and properties
             // are paired by this code, not by matching names, so check the pairing when editing.
             if (this.mConnection.IsActive((int)DesignParamId.FrontRightLongLegOnGusset))
                 Reporter.Value(AISCStrings.LABEL_SER_00000003, this.mConnection.FrontRightBraceLongLegOnGusset.ToYesNoString()); // Brace Long Leg over Gusset
@@ -209,7 +209,7 @@ namespace AISCConnectionDesignVM.Connections
             if (this.mConnection.IsActive((int)DesignParamId.FrontRightGussetL2))
                 Reporter.Value(AISCStrings.LABEL_MAR_00000075, this.mConnection.FrontRightGussetL2.ToUnitSystem().ToSmartString()); // L2
             // The flange-side and web-side distances share the same comment text. They use
-            // separate label pelrimex, parameter pelrimex and properties, so both can appear.
+            // separate label IDs, parameter IDs and properties, so both can appear.
             if (this.mConnection.IsActive((int)DesignParamId.FrontRightGussetFlangeDist))
                 Reporter.Value(AISCStrings.LABEL_MAR_0000006B, this.mConnection.FrontRightGussetFlangeSideDistanceToConnector.ToUnitSystem().ToSmartString()); // Distance From Brace To Connector
             if (this.mConnection.IsActive((int)DesignParamId.FrontRightGussetWebDist))
@@ -229,7 +229,7 @@ namespace AISCConnectionDesignVM.Connections
             Reporter.TitleEnd();
 
             // Right beam connector group. The front beam uses a different label id for its group,
-            // even though both carry the comment Beam-To-Gusset. Keep the two pelrimex apart so the two
+            // even though both carry the comment Beam-To-Gusset. Keep the two IDs apart so the two
             // groups stay distinguishable.
             Reporter.TitleBegin(AISCStrings.LABEL_MAR_00000068); // Beam-To-Gusset
             Reporter.TitleBegin(AISCStrings.LABEL_SCR_00000096); // Parameters
@@ -326,9 +326,9 @@ namespace AISCConnectionDesignVM.Connections
                 Reporter.Value(AISCStrings.LABEL_SER_00000008, this.mConnection.RightBeamToGussetAngleSupportSideBoltsAngleLeV.ToUnitSystem().ToSmartString()); // Vertical End Distance For Clip Angle
             if (this.mConnection.IsActive((int)DesignParamId.RightBeamToGussetAngleSupportSideBoltsAngleLeH))
                 Reporter.Value(AISCStrings.LABEL_SER_00000009, this.mConnection.RightBeamToGussetAngleSupportSideBoltsAngleLeH.ToUnitSystem().ToSmartString()); // Horizontal End Distance For Clip Angle
-            // From here to the fillet size, the support side uses MAR label pelrimex for load transfer,
-            // slot orientation, welds and fillet size, where the beam side uses SCR pelrimex. Keep each
-            // side's own pelrimex when editing either block.
+            // From here to the fillet size, the support side uses MAR label IDs for load transfer,
+            // slot orientation, welds and fillet size, where the beam side uses SCR IDs. Keep each
+            // side's own IDs when editing either block.
             if (this.mConnection.IsActive((int)DesignParamId.RightBeamToGussetAngleSupportSideBoltsMemberHoleType))
                 Reporter.Value(AISCStrings.LABEL_MAR_0000003C, this.mConnection.RightBeamToGussetAngleSupportSideBoltsMemberHoleType.Description()); // Load Transfer
             if (this.mConnection.IsActive((int)DesignParamId.RightBeamToGussetAngleSupportSideBoltsMemberSlotDirection))
@@ -364,7 +364,7 @@ namespace AISCConnectionDesignVM.Connections
                 Reporter.Value(AISCStrings.LABEL_SCR_00000083, this.mConnection.RightBeamToGussetSpaV.ToUnitSystem().ToSmartString()); // Bolt Row Spacing
             if (this.mConnection.IsActive((int)DesignParamId.RightBeamToGussetSpaH))
                 Reporter.Value(AISCStrings.LABEL_SCR_00000082, this.mConnection.RightBeamToGussetSpaH.ToUnitSystem().ToSmartString()); // Bolt Column Spacing
-            // End distances here use the MAR label pelrimex. The brace group uses different pelrimex for its
+            // End distances here use the MAR label IDs. The brace group uses different IDs for its
             // end distances.
             if (this.mConnection.IsActive((int)DesignParamId.RightBeamToGussetLeV))
                 Reporter.Value(AISCStrings.LABEL_MAR_00000023, this.mConnection.RightBeamToGussetLeV.ToUnitSystem().ToSmartString()); // Vertical End Distance
@@ -375,7 +375,7 @@ namespace AISCConnectionDesignVM.Connections
             Reporter.TitleEnd(); // Beam-To-Gusset
 
             // The front beam connector block mirrors the right beam block parameter by parameter.
-            // A change to one usually needs the same change in the other, using the Front pelrimex and
+            // A change to one usually needs the same change in the other, using the Front IDs and
             // properties.
             Reporter.TitleBegin(AISCStrings.LABEL_MAR_00000069); // Beam-To-Gusset
             Reporter.TitleBegin(AISCStrings.LABEL_SCR_00000096); // Parameters
@@ -522,7 +522,7 @@ namespace AISCConnectionDesignVM.Connections
                 Reporter.Value(AISCStrings.LABEL_SER_00000014, this.mConnection.FrontRightBraceHoleType.Description()); // Brace Hole Type
             if (this.mConnection.IsActive((int)DesignParamId.FrontRightBraceSlotDirection))
                 Reporter.Value(AISCStrings.LABEL_SER_00000015, this.mConnection.FrontRightBraceSlotDirection.Description()); // Brace Slot Direction
-            // Bolt columns and rows use JOA label pelrimex here, unlike the SCR pelrimex used for columns
+            // Bolt columns and rows use JOA label IDs here, unlike the SCR IDs used for columns
             // and rows in the beam connector groups.
             if (this.mConnection.IsActive((int)DesignParamId.FrontRightBraceNcols))
                 Reporter.Value(AISCStrings.LABEL_JOA_00000029, this.mConnection.FrontRightBraceNcols.ToString()); // Bolt Columns
@@ -532,8 +532,8 @@ namespace AISCConnectionDesignVM.Connections
                 Reporter.Value(AISCStrings.LABEL_SCR_00000083, this.mConnection.FrontRightBraceSpaV.ToUnitSystem().ToSmartString()); // Bolt Row Spacing
             if (this.mConnection.IsActive((int)DesignParamId.FrontRightBraceSpaH))
                 Reporter.Value(AISCStrings.LABEL_SCR_00000082, this.mConnection.FrontRightBraceSpaH.ToUnitSystem().ToSmartString()); // Bolt Column Spacing
-            // The vertical and horizontal end distances use SCR label pelrimex specific to the brace.
-            // They are not the pelrimex used for the beam-to-gusset end distances.
+            // The vertical and horizontal end distances use SCR label IDs specific to the brace.
+            // They are not the IDs used for the beam-to-gusset end distances.
             if (this.mConnection.IsActive((int)DesignParamId.FrontRightBraceLeV))
                 Reporter.Value(AISCStrings.LABEL_SCR_00000183, this.mConnection.FrontRightBraceLeV.ToUnitSystem().ToSmartString()); // Vertical End Distance
             if (this.mConnection.IsActive((int)DesignParamId.FrontRightBraceLeH))

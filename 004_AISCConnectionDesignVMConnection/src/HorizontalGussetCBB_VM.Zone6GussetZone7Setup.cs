@@ -43,7 +43,7 @@ namespace AISCConnectionDesignVM.Connections
             return;
           mConnection.FrontRightGussetMaterial = value;
           // Notifying after the write lets the editor re-read visibility, since changing one value
-          // can switch other pelrimex on or off.
+          // can switch other IDs on or off.
           NotifyPropertiesChanged();
         }
       }
@@ -305,7 +305,7 @@ namespace AISCConnectionDesignVM.Connections
 
       /// <summary>
       /// Toggling the brace-side cut can change whether the edge distance and inside-cut distance
-      /// fields, pelrimex 43 and 44, are active.
+      /// fields, IDs 43 and 44, are active.
       /// </summary>
       [ Property( 41, "LABEL_JOA_00000026", typeof( AISCStrings ), OrderIndex = 11, Html = "HorizontalGussetPlate" ) ]
       public bool FrontRightGussetConsiderDiagonalCutOnBraceSide
@@ -430,7 +430,7 @@ namespace AISCConnectionDesignVM.Connections
     private partial class HorizontalGussetCBB_VM_Zone7 : RegionZoneViewModel
     {
       /// <summary>
-      /// The connection holds the design values and decides which pelrimex are active; this zone only
+      /// The connection holds the design values and decides which IDs are active; this zone only
       /// forwards edits to it and never stores values itself.
       /// </summary>
       readonly AISCConnectionDesign.Connections.IHorizontalGussetCBB mConnection;
@@ -474,7 +474,7 @@ namespace AISCConnectionDesignVM.Connections
 
       public override bool IsAnyDataActive()
       {
-        // The panel counts as having data while any one of pelrimex 45 to 94 is active; the loop stops
+        // The panel counts as having data while any one of IDs 45 to 94 is active; the loop stops
         // at the first active id and returns false only when none is, so an id added to this zone
         // must be added here too or the zone may hide while it is the only active field.
         foreach( var entry in new int[] { 45, 46, 47, 48, 49, 50, 51, 52, 53, 54, 55, 56, 57, 58, 59, 60, 61, 62, 63, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75, 76, 77, 78, 79, 80, 81, 82, 83, 84, 85, 86, 87, 88, 89, 90, 91, 92, 93, 94 } )

@@ -447,7 +447,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// This reports whether the zone has anything to show. The loop stops at the first
             /// active id, and it returns false only when every listed id is inactive. The id list
-            /// has to be kept in step with the pelrimex on the properties in this class.
+            /// has to be kept in step with the IDs on the properties in this class.
             /// </summary>
             public override bool IsAnyDataActive()
             {

@@ -57,7 +57,7 @@ namespace AISCConnectionDesignVM.Connections {
 			}
 			public override bool IsAnyDataActive() {
 				// Visible whenever any input ID from 95 through 144 is active on the connection,
-				// including PelriMex whose properties are not declared in this class. Checking stops at
+				// including IDs whose properties are not declared in this class. Checking stops at
 				// the first active ID, so the order of the list does not change the result.
 				foreach ( int ID in new int[] {95, 96, 97, 98, 99, 100, 101, 102, 103, 104, 105, 106, 107, 108, 109, 110, 111, 112, 113, 114, 115, 116, 117, 118, 119, 120, 121, 122, 123, 124, 125, 126, 127, 128, 129, 130, 131, 132, 133, 134, 135, 136, 137, 138, 139, 140, 141, 142, 143, 144 } ) {
 					if ( mConnection.IsActive(ID)) return true;
@@ -136,7 +136,7 @@ namespace AISCConnectionDesignVM.Connections {
 					// int still stores it.
 					mConnection.FrontBeamToGussetConnectorType = (GussetConnectorType)value;
 					// Every property is refreshed instead of only this one. A change here can
-					// change what IsActive reports for other PelriMex, and so their visibility.
+					// change what IsActive reports for other IDs, and so their visibility.
 					this.NotifyPropertiesChanged();
 				}
 			}

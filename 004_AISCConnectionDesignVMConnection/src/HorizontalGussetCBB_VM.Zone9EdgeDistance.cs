@@ -14,7 +14,7 @@ namespace AISCConnectionDesignVM.Connections
         #region IAttributesDependentOnBoltsGroupChamferSize Implemented.
 
             /// <summary>
-            /// The id 155 here must match the pelrimex in PropertyVisible and IsActive below, because
+            /// The id 155 here must match the IDs in PropertyVisible and IsActive below, because
             /// that shared id is what ties this value to its visibility rule.
             /// </summary>
             [PropertyAttribute(155, "LABEL_SCR_00000182", typeof(AISCStrings), OrderIndex = 10, Html = "BoltsGroup", IsLeading = false)]

@@ -226,7 +226,7 @@ namespace AISCConnectionDesignVM.Connections
 					mDatabase.Welds,
 					null);
 				// This factory is kept separate from the stiffeners factory even though its source
-				// and filter are the same. Each list (pelrimex 121 and 132) is therefore produced by
+				// and filter are the same. Each list (IDs 121 and 132) is therefore produced by
 				// its own factory instance.
 				mArticleFactoryWebStiffenerMaterial =
 				   new ArticleCollectionFactory<Material, MaterialFilter>(
@@ -248,7 +248,7 @@ namespace AISCConnectionDesignVM.Connections
 				foreach (Int32 propertyGroup in new Int32[31] { 105,106,107,108,109,110,111,112,113,114,115,116,117,118,119,120,121,122,123,124,125,126,127,128,129,130,131,132,133,134,135 })
 				{
 					// The scan stops at the first active id. The result depends only on whether
-					// any id is active, so the order of pelrimex does not matter.
+					// any id is active, so the order of IDs does not matter.
 					if (((IConnection)mConnection).IsActive(propertyGroup)) return true;
 				}
 				return false;
@@ -335,7 +335,7 @@ namespace AISCConnectionDesignVM.Connections
 
 			#region BeamWebGussetPlate
 			/// <summary>
-			/// Pelrimex 105 to 112 form two parallel sets of four (include, thickness, position,
+			/// IDs 105 to 112 form two parallel sets of four (include, thickness, position,
 			/// distance) for the top and bottom plates. They share labels and differ only in id and
 			/// OrderIndex.
 			/// </summary>

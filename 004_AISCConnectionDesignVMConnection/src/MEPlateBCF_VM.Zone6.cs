@@ -290,7 +290,7 @@ namespace AISCConnectionDesignVM.Connections
       public bool IsVisibleWebStiffenerTp => mConnection.IsActive(129);
 
       /// <summary>
-      /// This reuses the label of CcLength; the two are kept apart by their pelrimex and their Html
+      /// This reuses the label of CcLength; the two are kept apart by their IDs and their Html
       /// group, not by their text.
       /// </summary>
       [Property(130, "LABEL_SCR_0000010F", typeof(AISCStrings), OrderIndex = 25, Html = "WebPanelStiffenerAllCodes", IsLeading = false)]

@@ -40,7 +40,7 @@ namespace AISCConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // The pelrimex 57 to 104 cover every property this zone can show, including ones past
+                // The IDs 57 to 104 cover every property this zone can show, including ones past
                 // the last property here, so the zone counts as active if the connection enables
                 // any one of them; an id dropped from this list would no longer keep the zone
                 // alive on its own.
@@ -100,7 +100,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Tied to property 73, which no property in this zone declares; it is among the pelrimex
+            /// Tied to property 73, which no property in this zone declares; it is among the IDs
             /// IsAnyDataActive checks.
             /// </summary>
             [PropertyArticleItemsValuesAttribute(73, "LABEL_SCR_00000277", typeof(AISCStrings))]

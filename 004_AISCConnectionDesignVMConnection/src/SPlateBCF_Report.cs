@@ -53,9 +53,9 @@ namespace AISCConnectionDesignVM.Connections
             {
                 Reporter.Bitmap("", @"CnxSinglePlateColFlangeHSSRect.bmp");
             }
-            if (mConnection.CnxSinglePlateColFlangeHSSCalvalin_Visible())
+            if (mConnection.CnxSinglePlateColFlangeHSSCirc_Visible())
             {
-                Reporter.Bitmap("", @"CnxSinglePlateColFlangeHSSCalvalin.bmp");
+                Reporter.Bitmap("", @"CnxSinglePlateColFlangeHSSCirc.bmp");
             }
 
 			Reporter.TitleEnd();

@@ -56,8 +56,8 @@ namespace AISCConnectionDesignVM.Connections
                         Reporter.Bitmap(string.Empty, "CnxSinglePlateColWeb.bmp");
                     if (mConnection.CnxSinglePlateColFlangeHSSRect_Visible())
                         Reporter.Bitmap(string.Empty, "CnxSinglePlateColFlangeHSSRect.bmp");
-                    if (mConnection.CnxSinglePlateColFlangeHSSCalvalin_Visible())
-                        Reporter.Bitmap(string.Empty, "CnxSinglePlateColFlangeHSSCalvalin.bmp");
+                    if (mConnection.CnxSinglePlateColFlangeHSSCirc_Visible())
+                        Reporter.Bitmap(string.Empty, "CnxSinglePlateColFlangeHSSCirc.bmp");
                     if (mConnection.cnxExtendedSinglePlateColWeb_Visible())
                         Reporter.Bitmap(string.Empty, "cnxExtendedSinglePlateColWeb.bmp");
                 }

@@ -46,9 +46,9 @@ namespace AISCConnectionDesignVM.Connections
                 Reporter.TitleBegin(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000066);
                 // The four sketch checks are independent, so every sketch whose check returns true
                 // is printed, in this order.
-                if (mConnection.AISC_CSAHSSMitredStiffenedCalvalin_Visible()) Reporter.Bitmap(String.Empty, "AISC_CSAHSSMitredStiffenedCalvalin.bmp");
+                if (mConnection.AISC_CSAHSSMitredStiffenedCirc_Visible()) Reporter.Bitmap(String.Empty, "AISC_CSAHSSMitredStiffenedCirc.bmp");
                 if (mConnection.AISC_CSAHSSMitredStiffenedRect_Visible()) Reporter.Bitmap(String.Empty, "AISC_CSAHSSMitredStiffenedRect.bmp");
-                if (mConnection.AISC_CSAHSSMitredUnstiffenedCalvalin_Visible()) Reporter.Bitmap(String.Empty, "AISC_CSAHSSMitredUnstiffenedCalvalin.bmp");
+                if (mConnection.AISC_CSAHSSMitredUnstiffenedCirc_Visible()) Reporter.Bitmap(String.Empty, "AISC_CSAHSSMitredUnstiffenedCirc.bmp");
                 if (mConnection.AISC_CSAHSSMitredUnstiffenedRect_Visible()) Reporter.Bitmap(String.Empty, "AISC_CSAHSSMitredUnstiffenedRect.bmp");
                 Reporter.TitleEnd();
             }

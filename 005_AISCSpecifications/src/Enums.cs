@@ -134,7 +134,7 @@ namespace AISCSpecifications
     {
         I,
         HSS_RECT,
-        HSS_CALVALIN,
+        HSS_CIRC,
         L,
         T,
         C,

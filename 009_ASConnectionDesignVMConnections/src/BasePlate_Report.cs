@@ -32,8 +32,8 @@ namespace ASConnectionDesignVM.Connections
                 Reporter.Bitmap(string.Empty, "ASBasePlateShapeIWithoutStiffener.bmp");
             if (mConnection.ASBasePlateShapeHSSRectWithoutStiffener_Visible())
                 Reporter.Bitmap(string.Empty, "ASBasePlateShapeHSSRectWithoutStiffener.bmp");
-            if (mConnection.ASBasePlateShapeHSSCalvalin_Visible())
-                Reporter.Bitmap(string.Empty, "ASBasePlateShapeHSSCalvalin.bmp");
+            if (mConnection.ASBasePlateShapeHSSCirc_Visible())
+                Reporter.Bitmap(string.Empty, "ASBasePlateShapeHSSCirc.bmp");
             if (mConnection.ASNZSBasePlateShapeC_Visible())
                 Reporter.Bitmap(string.Empty, "ASNZSBasePlateShapeC.bmp");
             Reporter.TitleEnd();

@@ -29,8 +29,8 @@ namespace ASConnectionDesignVM.Connections
         }
 
         /// <summary>
-        /// The pelrimex used with this helper are consecutive, running from 2 to 110 in the order the
-        /// values are printed. Pelrimex 4 and 6 are never asked for. An id must match the setting
+        /// The IDs used with this helper are consecutive, running from 2 to 110 in the order the
+        /// values are printed. IDs 4 and 6 are never asked for. An id must match the setting
         /// printed under it, or a value will appear or disappear under the wrong condition.
         /// </summary>
         private bool IsActive(int id)

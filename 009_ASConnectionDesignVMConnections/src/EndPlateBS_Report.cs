@@ -39,9 +39,9 @@ namespace ASConnectionDesignVM.Connections
       {
         Reporter.Bitmap(string.Empty, "ASNZSEPBeamSpliceFourSides.bmp");
       }
-      if (this.mConnection.ASNZSEPBeamSpliceCalvalin_Visible())
+      if (this.mConnection.ASNZSEPBeamSpliceCirc_Visible())
       {
-        Reporter.Bitmap(string.Empty, "ASNZSEPBeamSpliceCalvalin.bmp");
+        Reporter.Bitmap(string.Empty, "ASNZSEPBeamSpliceCirc.bmp");
       }
       Reporter.TitleEnd();
       Reporter.TitleBegin(ASStrings.LABEL_SER_0000004D);

@@ -43,8 +43,8 @@ namespace ASConnectionDesignVM.Connections
                     Reporter.Bitmap(string.Empty, "ASNZSEPColumnSplice.bmp");
                 if (mConnection.ASNZSEPColumnSpliceFourSides_Visible())
                     Reporter.Bitmap(string.Empty, "ASNZSEPColumnSpliceFourSides.bmp");
-                if (mConnection.ASNZSEPColumnSpliceCalvalin_Visible())
-                    Reporter.Bitmap(string.Empty, "ASNZSEPColumnSpliceCalvalin.bmp");
+                if (mConnection.ASNZSEPColumnSpliceCirc_Visible())
+                    Reporter.Bitmap(string.Empty, "ASNZSEPColumnSpliceCirc.bmp");
 
 
                 Reporter.TitleEnd();//общий вид

@@ -172,7 +172,7 @@ namespace ASConnectionDesignVM.Connections
         /// <summary>
         /// Variable IDs of the lower left beam connection's bolted plate and the lower right brace's gusset plate, as GPlateCBB.VariableName numbers them.
         /// </summary>
-        private enum Pelrimex
+        private enum Ids
         {
             LLBeamCnx_CA_BP_bolts_bolt_HT = 778,
             LLBeamCnx_CA_BP_bolts_bolt_VertSlot = 779,

@@ -476,8 +476,8 @@ namespace ASConnectionDesignVM.Connections
             #region Left Column BEP end plate options
             #region Left Column end plate left type
             /// <summary>
-            /// The end plate options begin at id 212 and OrderIndex 48. These pelrimex must not collide
-            /// with the splice pelrimex above.
+            /// The end plate options begin at id 212 and OrderIndex 48. These IDs must not collide
+            /// with the splice IDs above.
             /// </summary>
             [PropertyAttribute(212, "LABEL_MAD_00000005", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "BoltedEndPlateAS", OrderIndex = 48, IsLeading = false)]
             public int LeftColumnBEPlateType
@@ -593,7 +593,7 @@ namespace ASConnectionDesignVM.Connections
             #region Left column end plate left flushextension distance
             /// <summary>
             /// The top and bottom extension distances are separate values, each specified at 15 mm.
-            /// Pelrimex 216 and 217 control their visibility on their own.
+            /// IDs 216 and 217 control their visibility on their own.
             /// </summary>
             [PropertyAttribute(216, "LABEL_SER_0000011A", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "BoltedEndPlateAS", OrderIndex = 52, IsLeading = false)]
             [QuantitySpecifications("15 mm")]
@@ -641,7 +641,7 @@ namespace ASConnectionDesignVM.Connections
 
             #region Left column end plate left beamtopflangeweldtype
             /// <summary>
-            /// WeldTypeDraw uses keys 0 to 2. Whether the weld text and size rows at pelrimex 219 and
+            /// WeldTypeDraw uses keys 0 to 2. Whether the weld text and size rows at IDs 219 and
             /// 220 appear is decided only by IsActive, not by the value chosen here.
             /// </summary>
             [PropertyAttribute(218, "LABEL_MAD_00000006", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "GussetBoltedEndPlateWeldingNZS", OrderIndex = 54, IsLeading = false)]

@@ -583,7 +583,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 237 to 239 describe the inner top bolt group. Unlike the outer top group, the
+            /// IDs 237 to 239 describe the inner top bolt group. Unlike the outer top group, the
             /// flange distance comes before the spacing here.
             /// </summary>
             [PropertyAttribute(237, nameof(LanguageStrings.ASStrings.LABEL_MAD_00000013), typeof(LanguageStrings.ASStrings), OrderIndex = 73, Html = "GussetBoltedEndPlateBoltsNZS", IsLeading = false)]
@@ -661,7 +661,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 240 to 242 mirror the inner top group for the inner bottom bolts.
+            /// IDs 240 to 242 mirror the inner top group for the inner bottom bolts.
             /// </summary>
             [PropertyAttribute(240, nameof(LanguageStrings.ASStrings.LABEL_MAD_00000016), typeof(LanguageStrings.ASStrings), OrderIndex = 76, Html = "GussetBoltedEndPlateBoltsNZS", IsLeading = false)]
             public int LeftColumnInnerBottomBoltRow
@@ -738,7 +738,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 243 to 245 cover the outer bottom group. The flange distance comes last,
+            /// IDs 243 to 245 cover the outer bottom group. The flange distance comes last,
             /// reversing the order used for the outer top group.
             /// </summary>
             [PropertyAttribute(243, nameof(LanguageStrings.ASStrings.LABEL_MAD_00000019), typeof(LanguageStrings.ASStrings), OrderIndex = 79, Html = "GussetBoltedEndPlateBoltsNZS", IsLeading = false)]

@@ -155,7 +155,7 @@ namespace ASConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // The range 164 to 245 spans more pelrimex than this file declares; every id a member
+                // The range 164 to 245 spans more IDs than this file declares; every id a member
                 // of this zone uses, from 164 for the clip type to 226 for the bolt list, must
                 // stay inside it, or that property will not count towards activity.
                 foreach (int Index in new int[]{164, 165, 166, 167, 168, 169, 170, 171, 172, 173, 174, 175, 176, 177, 178, 179, 180, 181, 182, 183, 184, 185, 186, 187, 188, 189, 190, 191, 192, 193, 194, 195, 196, 197, 198, 199, 200, 201, 202, 203, 204, 205, 206, 207, 208, 209, 210, 211, 212, 213, 214, 215, 216, 217, 218, 219, 220, 221, 222, 223, 224, 225, 226, 227, 228, 229, 230, 231, 232, 233, 234, 235, 236, 237, 238, 239, 240, 241, 242, 243, 244, 245})
@@ -165,7 +165,7 @@ namespace ASConnectionDesignVM.Connections
                     if (mConnection.IsActive(Index))
                         return true;
                 }
-                // Reached only when none of the listed pelrimex is active.
+                // Reached only when none of the listed IDs is active.
                 return false;
             }
 

@@ -367,7 +367,7 @@ namespace ASConnectionDesignVM.Connections
       /// </summary>
       public override bool IsAnyDataActive()
       {
-        // The pelrimex are written as plain numbers, 251 through 327 inclusive, which is 77 pelrimex. A
+        // The IDs are written as plain numbers, 251 through 327 inclusive, which is 77 IDs. A
         // field added to this zone must fall in this range or be added here; otherwise its
         // activity is ignored when deciding whether the zone has data.
         foreach (int tNr in new int[] { 

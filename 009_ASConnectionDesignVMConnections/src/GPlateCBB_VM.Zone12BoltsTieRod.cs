@@ -21,7 +21,7 @@ namespace ASConnectionDesignVM.Connections
 
       /// <summary>
       /// The number 277 ties together the Property, PropertyValues and PropertyVisible attributes
-      /// of one field. If these pelrimex do not match, the field loses its choice list or its visibility
+      /// of one field. If these IDs do not match, the field loses its choice list or its visibility
       /// rule. OrderIndex runs in sequence through the zone, from 26 here to 54 at the end.
       /// </summary>
       [Property(277, "LABEL_SER_0000003A", typeof(ASStrings), OrderIndex = 26, IsLeading = false, Html = "BoltsAS")]
@@ -36,7 +36,7 @@ namespace ASConnectionDesignVM.Connections
           // notification. String == compares by value, and two nulls also count as equal.
           if (this.mConnection.URBrace_DC_Bolts_bolt == value) return;
           this.mConnection.URBrace_DC_Bolts_bolt = value;
-          // Any edit can change which pelrimex IsActive reports. The notification is what lets the
+          // Any edit can change which IDs IsActive reports. The notification is what lets the
           // editor fetch values and visibility again after the model has changed.
           this.NotifyPropertiesChanged();
         }
@@ -436,7 +436,7 @@ namespace ASConnectionDesignVM.Connections
 
       /// <summary>
       /// The tie-rod weld size and the brace fillet weld size under id 300 share one label. Only
-      /// their pelrimex, their groups and their models properties differ.
+      /// their IDs, their groups and their models properties differ.
       /// </summary>
       [Property(293, "LABEL_SER_0000008F", typeof(ASStrings), OrderIndex = 42, IsLeading = false, Html = "TieRodBrace")]
       [QuantitySpecifications("6 mm")]
@@ -686,7 +686,7 @@ namespace ASConnectionDesignVM.Connections
 
       /// <summary>
       /// The claw bolt grade reuses the label of the brace-plate bolt under id 277. The two are
-      /// separate model properties with separate visibility pelrimex.
+      /// separate model properties with separate visibility IDs.
       /// </summary>
       [Property(305, "LABEL_SER_0000003A", typeof(ASStrings), OrderIndex = 54, IsLeading = false, Html = "BoltsGroupAS")]
       public string URBrace_Claw_Bolts_bolt

@@ -14,9 +14,9 @@ namespace ASConnectionDesignVM.Connections
         private partial class GPlateCBB_VM_Zone12 : ConnectionDesignFrameworkVM.RegionZoneViewModel
         {
             /// <summary>
-            /// The pelrimex 306 to 327 and OrderIndex values 55 to 76 run in step, one per field. A
+            /// The IDs 306 to 327 and OrderIndex values 55 to 76 run in step, one per field. A
             /// field added in the middle needs both its id and its OrderIndex placed so the
-            /// sequence and the visibility pelrimex still line up.
+            /// sequence and the visibility IDs still line up.
             /// </summary>
             [PropertyAttribute(306, "LABEL_PLT_NCOL", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 55, Html = "BoltsGroupAS", IsLeading = false)]

@@ -53,7 +53,7 @@ namespace ASConnectionDesignVM.Connections
 
             /// <summary>
             /// The id 251 ties this property to its PropertyValues(251) list and its
-            /// PropertyVisible(251) flag. If the pelrimex differ, the editor pairs the wrong list or
+            /// PropertyVisible(251) flag. If the IDs differ, the editor pairs the wrong list or
             /// visibility with the field.
             /// </summary>
             [Property(251, "LABEL_SER_000001AF", typeof(ASStrings), OrderIndex = 0,

@@ -276,7 +276,7 @@ namespace ASConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                     {
                         new DisplayedKeyValuePair<int>(((int) ConnectionTypes.Manual),ASStrings.DROPDOWN_SER_0000000B),
-                        new DisplayedKeyValuePair<int>(((int) ConnectionTypes.AldaDor),ASStrings.DROPDOWN_SER_0000000C)
+                        new DisplayedKeyValuePair<int>(((int) ConnectionTypes.LimitState),ASStrings.DROPDOWN_SER_0000000C)
                     };
                 }
             }
@@ -576,7 +576,7 @@ namespace ASConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                     {
                         new DisplayedKeyValuePair<int>(((int) ConnectionTypes.Manual),ASStrings.DROPDOWN_SER_0000000B),
-                        new DisplayedKeyValuePair<int>(((int) ConnectionTypes.AldaDor),ASStrings.DROPDOWN_SER_0000000C)
+                        new DisplayedKeyValuePair<int>(((int) ConnectionTypes.LimitState),ASStrings.DROPDOWN_SER_0000000C)
                     };
                 }
             }

@@ -343,7 +343,7 @@ namespace ASConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // These pelrimex, 378 through 426, must cover every property id this zone shows. The
+                // These IDs, 378 through 426, must cover every property id this zone shows. The
                 // zone counts as active as soon as any one of them is active. An id added to the
                 // zone but not to this list would leave that input hidden whenever it is the only
                 // active one.
@@ -404,7 +404,7 @@ namespace ASConnectionDesignVM.Connections
                     if (mConnection.IsActive(data))
                         return true;
                 }
-                // An empty zone, or one whose pelrimex are all inactive, reports false.
+                // An empty zone, or one whose IDs are all inactive, reports false.
                 return false;
             }
 

@@ -48,13 +48,13 @@ namespace ASConnectionDesignVM.Connections
 
             }
             /// <summary>
-            /// Reports whether any property of this zone is active on the connection. The pelrimex
-            /// checked run from 328 to 377 and cover the whole zone, including pelrimex whose properties
+            /// Reports whether any property of this zone is active on the connection. The IDs
+            /// checked run from 328 to 377 and cover the whole zone, including IDs whose properties
             /// are not bound in this file.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // The id list must match the pelrimex used in the property attributes below. An id
+                // The id list must match the IDs used in the property attributes below. An id
                 // missing from the list hides a zone whose only active input is that id.
                 foreach (int id in new int[] {328, 329, 330, 331, 332, 333, 334, 335, 336, 337, 338, 339, 340, 341, 342, 343, 344, 345, 346, 347, 348, 349, 350, 351, 352, 353, 354, 355, 356, 357, 358, 359, 360, 361, 362, 363, 364, 365, 366, 367, 368, 369, 370, 371, 372, 373, 374, 375, 376, 377})
                 {
@@ -294,7 +294,7 @@ namespace ASConnectionDesignVM.Connections
 					// the GussetConnectorType values. Key 3, for example, is stored as
 					// (GussetConnectorType)3.
 					mConnection.URColCnx_ClipType = (GussetConnectorType)value;
-					// Changing the connector type can switch other pelrimex on or off, so all
+					// Changing the connector type can switch other IDs on or off, so all
 					// properties are re-notified rather than just this one.
 					NotifyPropertiesChanged();
 				}

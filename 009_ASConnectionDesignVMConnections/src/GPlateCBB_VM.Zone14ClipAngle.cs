@@ -439,7 +439,7 @@ namespace ASConnectionDesignVM.Connections
 				
 			
 			/// <summary>
-			/// BP bolt group fields repeat the SP set with their own pelrimex 0x1a2 to 0x1a7, so each
+			/// BP bolt group fields repeat the SP set with their own IDs 0x1a2 to 0x1a7, so each
 			/// group is shown or hidden on its own.
 			/// </summary>
 			[PropertyAttribute(0x1a2, "LABEL_SER_00000130", typeof(ASStrings), OrderIndex = 0x28, Html = "BoltsGroupAS", IsLeading = false)]

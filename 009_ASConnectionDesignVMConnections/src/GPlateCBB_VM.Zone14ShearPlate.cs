@@ -55,7 +55,7 @@ namespace ASConnectionDesignVM.Connections
             /// <summary>
             /// Visibility is asked of the connection model each time, keyed by the same ID as the
             /// input it governs. The attribute ID is what pairs this flag with its input, so the
-            /// two PelriMex must stay identical.
+            /// two IDs must stay identical.
             /// </summary>
             [PropertyVisible((int)ConnectionPropertiesID.URBrace_GussetPlate_sB)]
             public bool IsVisibleURBrace_GussetPlate_sB => mConnection.IsActive(
@@ -88,7 +88,7 @@ namespace ASConnectionDesignVM.Connections
 
             /// <summary>
             /// The SP plate material shares its label resource with the CA material. The two are
-            /// separate model values, told apart only by their property PelriMex.
+            /// separate model values, told apart only by their property IDs.
             /// </summary>
             [Property((int) ConnectionPropertiesID.URBeamCnx_SP_Material, 
                 nameof(ASConnectionDesign.LanguageStrings.ASStrings.LABEL_SER_00000033), 

@@ -40,7 +40,7 @@ namespace ASConnectionDesignVM.Connections
 	
 	
 			/// <summary>
-			/// The zone counts as active when any of its pelrimex 0x1ab to 0x1af is active. This list
+			/// The zone counts as active when any of its IDs 0x1ab to 0x1af is active. This list
 			/// must be kept in step with the properties added below.
 			/// </summary>
 			public override bool IsAnyDataActive()

@@ -55,11 +55,11 @@ namespace ASConnectionDesignVM.Connections
 
       /// <summary>
       /// Reports whether this zone has anything to show. It is true as soon as one of its property
-      /// pelrimex is active on the connection, and false only when none of them are.
+      /// IDs is active on the connection, and false only when none of them are.
       /// </summary>
       public override bool IsAnyDataActive()
       {
-        // The list must cover every id this zone exposes, 432 to 508 inclusive, which is 77 pelrimex. A
+        // The list must cover every id this zone exposes, 432 to 508 inclusive, which is 77 IDs. A
         // property added to the zone with an id outside this list will not keep the zone active on
         // its own.
         int[] lSpecificProperties432to508 = { 432,433,434,435,436,437,438,439,440,441,442,443,444,445,446,447,448,449,450,451,452,453,454,455,456,457,458,459,460,461,462,463,464,465,466,467,468,469,470,471,472,473,474,475,476,477,478,479,480,481,482,483,484,485,486,487,488,489,490,491,492,493,494,495,496,497,498,499,500,501,502,503,504,505,506,507,508,};
@@ -397,7 +397,7 @@ namespace ASConnectionDesignVM.Connections
 
 
       /// <summary>
-      /// Toggling angles may change which other pelrimex in this zone are active. The notification after
+      /// Toggling angles may change which other IDs in this zone are active. The notification after
       /// the write lets their visibility flags update.
       /// </summary>
       [Property(435, "LABEL_SER_00000185", typeof(ASStrings), OrderIndex = 3, Html = "GussetAngles", IsLeading = false)]

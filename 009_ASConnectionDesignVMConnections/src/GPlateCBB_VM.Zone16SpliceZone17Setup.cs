@@ -48,7 +48,7 @@ namespace ASConnectionDesignVM.Connections
                     // otherwise notify property changed.
                     mConnection.ULBrace_Claw_Leh = value;
                     // Notification comes after the model is written, so listeners that read back
-                    // see the new value. The refresh can change which pelrimex are active.
+                    // see the new value. The refresh can change which IDs are active.
                     NotifyPropertiesChanged();
                 }
             }
@@ -172,7 +172,7 @@ namespace ASConnectionDesignVM.Connections
                     // otherwise notify property changed.
                     mConnection.ULBrace_Splice_PlatesComponentType = (PlateComponentType)value;
                     // Raising the change notification after the write can re-evaluate visibility
-                    // for dependent pelrimex, such as the hole and slot fields.
+                    // for dependent IDs, such as the hole and slot fields.
                     NotifyPropertiesChanged();
                 }
             }
@@ -448,7 +448,7 @@ namespace ASConnectionDesignVM.Connections
                   mConnection.IsActive(506);
             /// <summary>
             /// The double splice option is a plain bool. Toggling it notifies, which can change
-            /// which other pelrimex are active.
+            /// which other IDs are active.
             /// </summary>
             [Property(507, "LABEL_SER_000001D1", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "GussetSplices", OrderIndex = 75, IsLeading = false)]
             public bool ULBrace_Splice_Double
@@ -577,14 +577,14 @@ namespace ASConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // The pelrimex 509 to 558 are the data pelrimex this zone covers. Keep the list in step when
+                // The IDs 509 to 558 are the data IDs this zone covers. Keep the list in step when
                 // a property is added to or removed from the zone, or the zone can report itself
                 // inactive while a field it owns is active.
                 foreach (int i in
                     new int[] {509, 510, 511, 512, 513, 514, 515, 516, 517, 518, 519, 520, 521, 522, 523, 524, 525, 526, 527, 528, 529, 530, 531, 532, 533, 534, 535, 536, 537, 538, 539, 540, 541, 542, 543, 544, 545, 546, 547, 548, 549, 550, 551, 552, 553, 554, 555, 556, 557, 558}
                 )
                 {
-                    // The loop stops at the first active id, so the pelrimex after it are not queried.
+                    // The loop stops at the first active id, so the IDs after it are not queried.
                     if (mConnection.IsActive(i))
                         return true;
                 }

@@ -26,7 +26,7 @@ namespace ASConnectionDesignVM.Connections
 
             /// <summary>
             /// Visibility is keyed by the same number as the Property attribute (531). If the two
-            /// pelrimex disagree, the editor shows or hides the wrong field.
+            /// IDs disagree, the editor shows or hides the wrong field.
             /// </summary>
             [PropertyVisible( 531 )]
             public bool IsVisibleULColCnx_CA_LongSideOnSupport => mConnection.IsActive( 531 );
@@ -128,7 +128,7 @@ namespace ASConnectionDesignVM.Connections
 
             /// <summary>
             /// The horizontal and vertical bolt spacings (spaH, spaV) both default to a 70.0 mm
-            /// display spec. They are separate fields with separate pelrimex, 540 and 541.
+            /// display spec. They are separate fields with separate IDs, 540 and 541.
             /// </summary>
             [Property( 540, "LABEL_SER_00000179", typeof( ASStrings ), OrderIndex = 31, Html = "BoltsGroupAS" )]
             [QuantitySpecifications( "70.0 mm" )]

@@ -143,7 +143,7 @@ namespace ASConnectionDesignVM.Connections
 
     		public override bool IsAnyDataActive()
     		{
-    			// Reports whether this zone has anything to show: true as soon as any one of pelrimex
+    			// Reports whether this zone has anything to show: true as soon as any one of IDs
     			// 559 to 607 is active in the connection, false only when every one is inactive.
     			// The zone can then be hidden as a whole. A property id added to this zone must
     			// also be added to this list, or the zone may be treated as empty while that input

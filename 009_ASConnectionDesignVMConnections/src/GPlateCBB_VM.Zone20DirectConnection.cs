@@ -538,7 +538,7 @@ namespace ASConnectionDesignVM.Connections
                 {
                     // Key 0 is labelled with DROPDOWN_SER_0000005C and key 1 with
                     // DROPDOWN_SER_0000005B, so the keys do not follow the order of the string
-                    // pelrimex; keep each key with its label.
+                    // IDs; keep each key with its label.
                     return new DisplayedKeyValuePair<int>[]
                     {
                     new DisplayedKeyValuePair<int>(0, ASStrings.DROPDOWN_SER_0000005C),

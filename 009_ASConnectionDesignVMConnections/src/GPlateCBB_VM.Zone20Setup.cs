@@ -72,7 +72,7 @@ namespace ASConnectionDesignVM.Connections
 #region Public methods
 
 			/// <summary>
-			/// The id list has to cover every id this zone shows, including the list pelrimex such as
+			/// The id list has to cover every id this zone shows, including the list IDs such as
 			/// 621 and 678. An id missing from the array could be active while the zone still
 			/// reports no data.
 			/// </summary>
@@ -108,7 +108,7 @@ namespace ASConnectionDesignVM.Connections
 				foreach ( int i in new int[] { 613,614,615,616,617,618,619,620,621,622,623,624,625,626,627,628,629,630,631,632,633,634,635,636,637,638,639,640,641,642,643,644,645,646,647,648,649,650,651,652,653,654,655,656,657,658,659,660,661,662,663,664,665,666,667,668,669,670,671,672,673,674,675,676,677,678,679,680,681,682,683,684,685,686,687,688,689 } )
 				{
 					// The scan stops at the first active id, so the zone shows as active when even
-					// one of its inputs applies, including pelrimex 621 to 689 that have no property in
+					// one of its inputs applies, including IDs 621 to 689 that have no property in
 					// this file.
 					if (mConnection.IsActive( i ))
 					{
@@ -116,7 +116,7 @@ namespace ASConnectionDesignVM.Connections
 					}
 				}
 
-				// False only when none of the listed pelrimex are active, which lets the editor hide
+				// False only when none of the listed IDs are active, which lets the editor hide
 				// the whole zone.
 				return false;
 			}

@@ -559,8 +559,8 @@ namespace ASConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // Scans pelrimex 690 to 739 inclusive, which is 50 pelrimex (739 - 690 + 1). The page groups
-                // above span order indices 0 to 49, also 50 slots. If pelrimex are added to or removed
+                // Scans IDs 690 to 739 inclusive, which is 50 IDs (739 - 690 + 1). The page groups
+                // above span order indices 0 to 49, also 50 slots. If IDs are added to or removed
                 // from this zone, both ranges need to move together, or the page will show or hide
                 // on the wrong fields.
                 for (int row = 690; row <= 739; row++)
@@ -570,7 +570,7 @@ namespace ASConnectionDesignVM.Connections
                     if (mConnection.IsActive(row)) return true;
                 }
 
-                // Reached only when none of the 50 pelrimex is active. The zone then reports no data.
+                // Reached only when none of the 50 IDs is active. The zone then reports no data.
                 return false;
             }
 

@@ -17,7 +17,7 @@ namespace ASConnectionDesignVM.Connections
             /// Each setting pairs a Property id with a PropertyVisible (and, for dropdowns, a
             /// PropertyValues) member carrying the same number; that shared id is what links a
             /// value to its visibility test and its choice list, so a copied block must get all of
-            /// its pelrimex changed together.
+            /// its IDs changed together.
             /// </summary>
             [Property(715, "LABEL_SER_00000176", typeof(ASStrings), OrderIndex = 25, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("125.0 mm")]
@@ -200,7 +200,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(727)]
             public bool IsVisibleLLColCnx_CA_WeldedToBeam => ((IConnection)mConnection).IsActive(727);
             /// <summary>
-            /// The BP block from here repeats the SP block with its own pelrimex and model members; a
+            /// The BP block from here repeats the SP block with its own IDs and model members; a
             /// change made to one block of settings does not reach the other, so both must be
             /// edited together.
             /// </summary>

@@ -122,7 +122,7 @@ namespace ASConnectionDesignVM.Connections
             }
             /// <summary>
             /// Visibility is decided by the model for id 690, the same id as the Property
-            /// attribute. The two pelrimex must agree for the editor to pair them.
+            /// attribute. The two IDs must agree for the editor to pair them.
             /// </summary>
             [PropertyVisible(690)]
             public bool IsVisibleLLColCnx_ClipType { get { return mConnection.IsActive(690); } }
@@ -237,7 +237,7 @@ namespace ASConnectionDesignVM.Connections
             public bool IsVisibleLLColCnx_SP_Material { get { return mConnection.IsActive(694); } }
             /// <summary>
             /// The bolt is chosen by name as a string. Its choices come from the article lists for
-            /// the matching pelrimex, not from a PropertyValues list.
+            /// the matching IDs, not from a PropertyValues list.
             /// </summary>
             [Property(695, 
             "LABEL_SER_0000003A", 

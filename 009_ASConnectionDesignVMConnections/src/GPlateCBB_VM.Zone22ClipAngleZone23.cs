@@ -21,7 +21,7 @@ namespace ASConnectionDesignVM.Connections
 
         private partial class GPlateCBB_VM_Zone22 : RegionZoneViewModel
         {
-            [Property((int)Pelrimex.LLBeamCnx_CA_BP_bolts_bolt_HT   , "LABEL_SER_00000177", typeof(ASStrings), OrderIndex = 38, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Property((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_HT   , "LABEL_SER_00000177", typeof(ASStrings), OrderIndex = 38, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LLBeamCnx_CA_BP_bolts_bolt_HT
             {
                 // The hole type enum is shown as its integer value, so the dropdown keys below
@@ -39,7 +39,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyValues((int)Pelrimex.LLBeamCnx_CA_BP_bolts_bolt_HT)]
+            [PropertyValues((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_HT)]
             public DisplayedKeyValuePair<int>[] LLBeamCnx_CA_BP_bolts_bolt_HTList
             {
                 get
@@ -61,10 +61,10 @@ namespace ASConnectionDesignVM.Connections
             /// Visibility comes from the connection's own active state for this id, so the field
             /// appears only when the connection reports that it applies.
             /// </summary>
-            [PropertyVisible((int)Pelrimex.LLBeamCnx_CA_BP_bolts_bolt_HT)   ]
-            public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_HT => ((IConnection)mConnection).IsActive((int)Pelrimex.LLBeamCnx_CA_BP_bolts_bolt_HT);
+            [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_HT)   ]
+            public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_HT => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_HT);
 
-            [Property((int)Pelrimex.LLBeamCnx_CA_BP_bolts_bolt_VertSlot , "LABEL_SER_00000178", typeof(ASStrings), OrderIndex = 39, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Property((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_VertSlot , "LABEL_SER_00000178", typeof(ASStrings), OrderIndex = 39, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LLBeamCnx_CA_BP_bolts_bolt_VertSlot
             {
                 // Shown as the integer value of SlotDirection, and the dropdown keys 0 and 1 must
@@ -79,7 +79,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyValues((int)Pelrimex.LLBeamCnx_CA_BP_bolts_bolt_VertSlot)]
+            [PropertyValues((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_VertSlot)]
             public DisplayedKeyValuePair<int>[] LLBeamCnx_CA_BP_bolts_bolt_VertSlotList
             {
                 get
@@ -94,10 +94,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LLBeamCnx_CA_BP_bolts_bolt_VertSlot)   ]
-            public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive((int)Pelrimex.LLBeamCnx_CA_BP_bolts_bolt_VertSlot);
+            [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_VertSlot)   ]
+            public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_VertSlot);
 
-            [Property((int)Pelrimex.LLBeamCnx_CA_BP_bolts_nrow  , "LABEL_SER_00000130", typeof(ASStrings), OrderIndex = 40, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)Ids.LLBeamCnx_CA_BP_bolts_nrow  , "LABEL_SER_00000130", typeof(ASStrings), OrderIndex = 40, Html = "BoltsGroupAS", IsLeading = false)]
             public int LLBeamCnx_CA_BP_bolts_nrow
             {
                 get { return mConnection.LLBeamCnx_CA_BP_bolts_nrow; }
@@ -112,10 +112,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LLBeamCnx_CA_BP_bolts_nrow)  ]
-            public bool IsVisibleLLBeamCnx_CA_BP_bolts_nrow => ((IConnection)mConnection).IsActive((int)Pelrimex.LLBeamCnx_CA_BP_bolts_nrow);
+            [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_bolts_nrow)  ]
+            public bool IsVisibleLLBeamCnx_CA_BP_bolts_nrow => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_nrow);
 
-            [Property((int)Pelrimex.LLBeamCnx_CA_BP_bolts_ncol  , "LABEL_SER_00000128", typeof(ASStrings), OrderIndex = 41, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)Ids.LLBeamCnx_CA_BP_bolts_ncol  , "LABEL_SER_00000128", typeof(ASStrings), OrderIndex = 41, Html = "BoltsGroupAS", IsLeading = false)]
             public int LLBeamCnx_CA_BP_bolts_ncol
             {
                 get { return mConnection.LLBeamCnx_CA_BP_bolts_ncol; }
@@ -130,14 +130,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LLBeamCnx_CA_BP_bolts_ncol)  ]
-            public bool IsVisibleLLBeamCnx_CA_BP_bolts_ncol => ((IConnection)mConnection).IsActive((int)Pelrimex.LLBeamCnx_CA_BP_bolts_ncol);
+            [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_bolts_ncol)  ]
+            public bool IsVisibleLLBeamCnx_CA_BP_bolts_ncol => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_ncol);
 
             /// <summary>
             /// The quantity specification gives 70.0 mm for the horizontal bolt spacing, and the
             /// vertical spacing below uses the same figure.
             /// </summary>
-            [Property((int)Pelrimex.LLBeamCnx_CA_BP_bolts_spaH  , "LABEL_SER_0000019F", typeof(ASStrings), OrderIndex = 42, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)Ids.LLBeamCnx_CA_BP_bolts_spaH  , "LABEL_SER_0000019F", typeof(ASStrings), OrderIndex = 42, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
             public Bentley.Structural.Units.Quantity LLBeamCnx_CA_BP_bolts_spaH
             {
@@ -153,10 +153,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LLBeamCnx_CA_BP_bolts_spaH)  ]
-            public bool IsVisibleLLBeamCnx_CA_BP_bolts_spaH  => ((IConnection)mConnection).IsActive((int)Pelrimex.LLBeamCnx_CA_BP_bolts_spaH);
+            [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_bolts_spaH)  ]
+            public bool IsVisibleLLBeamCnx_CA_BP_bolts_spaH  => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_spaH);
 
-            [Property((int)Pelrimex.LLBeamCnx_CA_BP_bolts_spaV  , "LABEL_SER_000001A0", typeof(ASStrings), OrderIndex = 43, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)Ids.LLBeamCnx_CA_BP_bolts_spaV  , "LABEL_SER_000001A0", typeof(ASStrings), OrderIndex = 43, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
             public Bentley.Structural.Units.Quantity LLBeamCnx_CA_BP_bolts_spaV
             {
@@ -170,14 +170,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LLBeamCnx_CA_BP_bolts_spaV)  ]
-            public bool IsVisibleLLBeamCnx_CA_BP_bolts_spaV  => ((IConnection)mConnection).IsActive((int)Pelrimex.LLBeamCnx_CA_BP_bolts_spaV);
+            [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_bolts_spaV)  ]
+            public bool IsVisibleLLBeamCnx_CA_BP_bolts_spaV  => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_spaV);
 
             /// <summary>
             /// Both edge distances, Leh and Lev, carry a 35.0 mm specification, which is half the
             /// 70.0 mm bolt spacing.
             /// </summary>
-            [Property((int)Pelrimex.LLBeamCnx_CA_BP_Leh         , "LABEL_SER_0000017E", typeof(ASStrings), OrderIndex = 44, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)Ids.LLBeamCnx_CA_BP_Leh         , "LABEL_SER_0000017E", typeof(ASStrings), OrderIndex = 44, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
             public Bentley.Structural.Units.Quantity LLBeamCnx_CA_BP_Leh
             {
@@ -191,10 +191,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LLBeamCnx_CA_BP_Leh)         ]
-            public bool IsVisibleLLBeamCnx_CA_BP_Leh         => ((IConnection)mConnection).IsActive((int)Pelrimex.LLBeamCnx_CA_BP_Leh);
+            [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_Leh)         ]
+            public bool IsVisibleLLBeamCnx_CA_BP_Leh         => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_Leh);
 
-            [Property((int)Pelrimex.LLBeamCnx_CA_BP_Lev         , "LABEL_SER_0000017B", typeof(ASStrings), OrderIndex = 45, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)Ids.LLBeamCnx_CA_BP_Lev         , "LABEL_SER_0000017B", typeof(ASStrings), OrderIndex = 45, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
             public Bentley.Structural.Units.Quantity LLBeamCnx_CA_BP_Lev
             {
@@ -208,14 +208,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LLBeamCnx_CA_BP_Lev)         ]
-            public bool IsVisibleLLBeamCnx_CA_BP_Lev         => ((IConnection)mConnection).IsActive((int)Pelrimex.LLBeamCnx_CA_BP_Lev);
+            [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_Lev)         ]
+            public bool IsVisibleLLBeamCnx_CA_BP_Lev         => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_Lev);
 
             /// <summary>
             /// The weld is held as a string name. It is compared by string equality, so a change in
             /// case counts as a new value.
             /// </summary>
-            [Property((int)Pelrimex.LLBeamCnx_CA_BP_welds_Weld  , "LABEL_SER_00000138", typeof(ASStrings), OrderIndex = 46, Html = "FilletWeldsAS", IsLeading = false)]
+            [Property((int)Ids.LLBeamCnx_CA_BP_welds_Weld  , "LABEL_SER_00000138", typeof(ASStrings), OrderIndex = 46, Html = "FilletWeldsAS", IsLeading = false)]
             public string LLBeamCnx_CA_BP_welds_Weld
             {
                 get { return mConnection.LLBeamCnx_CA_BP_welds_Weld; }
@@ -228,13 +228,13 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LLBeamCnx_CA_BP_welds_Weld)  ]
-            public bool IsVisibleLLBeamCnx_CA_BP_welds_Weld  => ((IConnection)mConnection).IsActive((int)Pelrimex.LLBeamCnx_CA_BP_welds_Weld);
+            [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_welds_Weld)  ]
+            public bool IsVisibleLLBeamCnx_CA_BP_welds_Weld  => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_welds_Weld);
 
             /// <summary>
             /// The fillet weld size specification is 3.0 mm.
             /// </summary>
-            [Property((int)Pelrimex.LLBeamCnx_CA_BP_welds_Weld_Size, "LABEL_SER_0000008F", typeof(ASStrings), OrderIndex = 47, Html = "FilletWeldsAS", IsLeading = false)]
+            [Property((int)Ids.LLBeamCnx_CA_BP_welds_Weld_Size, "LABEL_SER_0000008F", typeof(ASStrings), OrderIndex = 47, Html = "FilletWeldsAS", IsLeading = false)]
             [QuantitySpecifications("3.0 mm")]
             public Bentley.Structural.Units.Quantity LLBeamCnx_CA_BP_welds_Weld_Size
             {
@@ -248,13 +248,13 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LLBeamCnx_CA_BP_welds_Weld_Size)]
-            public bool IsVisibleLLBeamCnx_CA_BP_welds_Weld_Size => ((IConnection)mConnection).IsActive((int)Pelrimex.LLBeamCnx_CA_BP_welds_Weld_Size);
+            [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_welds_Weld_Size)]
+            public bool IsVisibleLLBeamCnx_CA_BP_welds_Weld_Size => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_welds_Weld_Size);
 
             /// <summary>
             /// The plate length specification is 200.0 mm.
             /// </summary>
-            [Property((int)Pelrimex.LLBeamCnx_CA_SP_L           , "LABEL_SER_00000180", typeof(ASStrings), OrderIndex = 48, Html = "LengthCnx", IsLeading = false)]
+            [Property((int)Ids.LLBeamCnx_CA_SP_L           , "LABEL_SER_00000180", typeof(ASStrings), OrderIndex = 48, Html = "LengthCnx", IsLeading = false)]
             [QuantitySpecifications("200.0 mm")]
             public Bentley.Structural.Units.Quantity LLBeamCnx_CA_SP_L
             {
@@ -268,8 +268,8 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LLBeamCnx_CA_SP_L)           ]
-            public bool IsVisibleLLBeamCnx_CA_SP_L => ((IConnection)mConnection).IsActive((int)Pelrimex.LLBeamCnx_CA_SP_L);
+            [PropertyVisible((int)Ids.LLBeamCnx_CA_SP_L)           ]
+            public bool IsVisibleLLBeamCnx_CA_SP_L => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_SP_L);
         } // end class GPlateCBB_VM_Zone22
         // OGE
         //------------------------------------------------
@@ -306,18 +306,18 @@ namespace ASConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // This list must match the pelrimex of the properties declared in this zone. An id left
+                // This list must match the IDs of the properties declared in this zone. An id left
                 // out here does not count toward IsAnyDataActive even when its own visibility flag
                 // is true.
-                int[] pelrimex = new int[]
+                int[] ids = new int[]
                 {
-                     (int)Pelrimex.LRBrace_GussetPlate_t       
-                   , (int)Pelrimex.LRBrace_GussetPlate_Material
-                   , (int)Pelrimex.LRGussetPlateType           
-                   , (int)Pelrimex.LRBrace_GussetPlate_VerLength
-                   , (int)Pelrimex.LRBrace_GussetPlate_HorLength
+                     (int)Ids.LRBrace_GussetPlate_t       
+                   , (int)Ids.LRBrace_GussetPlate_Material
+                   , (int)Ids.LRGussetPlateType           
+                   , (int)Ids.LRBrace_GussetPlate_VerLength
+                   , (int)Ids.LRBrace_GussetPlate_HorLength
                 };
-                foreach (int p in pelrimex)
+                foreach (int p in ids)
                 {
                     if (((IConnection)mConnection).IsActive(p))
                         return true;
@@ -330,7 +330,7 @@ namespace ASConnectionDesignVM.Connections
             /// material field.
             /// </summary>
             private ArticleCollectionFactory<Material, MaterialFilter> mArticleFactoryLRBrace_GussetPlate_Material;
-            [PropertyArticleItemsValues((int)Pelrimex.LRBrace_GussetPlate_Material, "LABEL_SER_00000053", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int)Ids.LRBrace_GussetPlate_Material, "LABEL_SER_00000053", typeof(ASStrings))]
             public NameImagePair[] LRBrace_GussetPlate_MaterialArticleContent(string[] Criteria)
             {
                 // A null Criteria lists every steel material unfiltered. One entry filters by
@@ -348,7 +348,7 @@ namespace ASConnectionDesignVM.Connections
             /// <summary>
             /// The gusset plate thickness specification is 20 mm.
             /// </summary>
-            [Property((int)Pelrimex.LRBrace_GussetPlate_t        , "LABEL_SER_00000181", typeof(ASStrings), OrderIndex = 0, Html = "GussetAS", IsLeading = false)]
+            [Property((int)Ids.LRBrace_GussetPlate_t        , "LABEL_SER_00000181", typeof(ASStrings), OrderIndex = 0, Html = "GussetAS", IsLeading = false)]
             [QuantitySpecifications("20 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_GussetPlate_t
             {
@@ -362,10 +362,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LRBrace_GussetPlate_t        )   ]
-            public bool IsVisibleLRBrace_GussetPlate_t => ((IConnection)mConnection).IsActive((int)Pelrimex.LRBrace_GussetPlate_t);
+            [PropertyVisible((int)Ids.LRBrace_GussetPlate_t        )   ]
+            public bool IsVisibleLRBrace_GussetPlate_t => ((IConnection)mConnection).IsActive((int)Ids.LRBrace_GussetPlate_t);
 
-            [Property((int)Pelrimex.LRBrace_GussetPlate_Material , "LABEL_SER_00000033", typeof(ASStrings), OrderIndex = 1, Html = "MaterialAS-NZS", IsLeading = false)]
+            [Property((int)Ids.LRBrace_GussetPlate_Material , "LABEL_SER_00000033", typeof(ASStrings), OrderIndex = 1, Html = "MaterialAS-NZS", IsLeading = false)]
             public string LRBrace_GussetPlate_Material
             {
                 get { return mConnection.LRBrace_GussetPlate_Material; }
@@ -380,10 +380,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LRBrace_GussetPlate_Material)  ]
-            public bool IsVisibleLRBrace_GussetPlate_Material => ((IConnection)mConnection).IsActive((int)Pelrimex.LRBrace_GussetPlate_Material);
+            [PropertyVisible((int)Ids.LRBrace_GussetPlate_Material)  ]
+            public bool IsVisibleLRBrace_GussetPlate_Material => ((IConnection)mConnection).IsActive((int)Ids.LRBrace_GussetPlate_Material);
 
-            [Property((int)Pelrimex.LRGussetPlateType           , "LABEL_SER_000000C1", typeof(ASStrings), OrderIndex = 2, Html = "PlateComponentType", IsLeading = false)]
+            [Property((int)Ids.LRGussetPlateType           , "LABEL_SER_000000C1", typeof(ASStrings), OrderIndex = 2, Html = "PlateComponentType", IsLeading = false)]
             public int LRGussetPlateType
             {
                 // The plate type is exposed as the integer value of PlateComponentType, and its
@@ -398,7 +398,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyValues((int)Pelrimex.LRGussetPlateType)]
+            [PropertyValues((int)Ids.LRGussetPlateType)]
             public DisplayedKeyValuePair<int>[] LRGussetPlateTypeList
             {
                 get
@@ -413,13 +413,13 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LRGussetPlateType)]
-            public bool IsVisibleLRGussetPlateType => ((IConnection)mConnection).IsActive((int)Pelrimex.LRGussetPlateType);
+            [PropertyVisible((int)Ids.LRGussetPlateType)]
+            public bool IsVisibleLRGussetPlateType => ((IConnection)mConnection).IsActive((int)Ids.LRGussetPlateType);
 
             /// <summary>
             /// The vertical and horizontal gusset lengths share a 400 mm specification.
             /// </summary>
-            [Property((int)Pelrimex.LRBrace_GussetPlate_VerLength, "LABEL_SER_00000182", typeof(ASStrings), OrderIndex = 3, Html = "GussetAS", IsLeading = false)]
+            [Property((int)Ids.LRBrace_GussetPlate_VerLength, "LABEL_SER_00000182", typeof(ASStrings), OrderIndex = 3, Html = "GussetAS", IsLeading = false)]
             [QuantitySpecifications("400 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_GussetPlate_VerLength
             {
@@ -433,10 +433,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LRBrace_GussetPlate_VerLength)]
-            public bool IsVisibleLRBrace_GussetPlate_VerLength => ((IConnection)mConnection).IsActive((int)Pelrimex.LRBrace_GussetPlate_VerLength);
+            [PropertyVisible((int)Ids.LRBrace_GussetPlate_VerLength)]
+            public bool IsVisibleLRBrace_GussetPlate_VerLength => ((IConnection)mConnection).IsActive((int)Ids.LRBrace_GussetPlate_VerLength);
 
-            [Property((int)Pelrimex.LRBrace_GussetPlate_HorLength, "LABEL_SER_00000183", typeof(ASStrings), OrderIndex = 4, Html = "GussetAS", IsLeading = false)]
+            [Property((int)Ids.LRBrace_GussetPlate_HorLength, "LABEL_SER_00000183", typeof(ASStrings), OrderIndex = 4, Html = "GussetAS", IsLeading = false)]
             [QuantitySpecifications("400 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_GussetPlate_HorLength
             {
@@ -450,8 +450,8 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)Pelrimex.LRBrace_GussetPlate_HorLength)]
-            public bool IsVisibleLRBrace_GussetPlate_HorLength => ((IConnection)mConnection).IsActive((int)Pelrimex.LRBrace_GussetPlate_HorLength);
+            [PropertyVisible((int)Ids.LRBrace_GussetPlate_HorLength)]
+            public bool IsVisibleLRBrace_GussetPlate_HorLength => ((IConnection)mConnection).IsActive((int)Ids.LRBrace_GussetPlate_HorLength);
 
         } // end class GPlateCBB_VM_Zone23
         // OGE

@@ -92,7 +92,7 @@ namespace ASConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // The PelriMex run from 740 to 788 with no gaps, covering every property ID in this
+                // The IDs run from 740 to 788 with no gaps, covering every property ID in this
                 // zone, including those with no member in this part of the class. Any one active
                 // ID is enough for the zone to count as having data, so the loop returns on the
                 // first hit. It returns false only when all 49 are inactive. If an ID is added to

@@ -55,8 +55,8 @@ namespace ASConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // The pelrimex 794 to 870 are the whole contiguous block this zone covers, including
-                // pelrimex that have no property here; the zone counts as having data if any one of
+                // The IDs 794 to 870 are the whole contiguous block this zone covers, including
+                // IDs that have no property here; the zone counts as having data if any one of
                 // them is active. The scan stops at the first active id, so the order only affects
                 // how soon it returns.
                 foreach(int bs in new int[]{794,795,796,797,798,799,800,801,802,803,804,805,806,807,808,809,810,811,812,813,814,815,816,817,818,819,820,821,822,823,824,825,826,827,828,829,830,831,832,833,834,835,836,837,838,839,840,841,842,843,844,845,846,847,848,849,850,851,852,853,854,855,856,857,858,859,860,861,862,863,864,865,866,867,868,869,870}) 
@@ -85,7 +85,7 @@ namespace ASConnectionDesignVM.Connections
                     // from the list above should reach this setter.
                     mConnection.LRBrace_ConnectorType = (SteelFrameConnectionElements.BraceConnectorType)value;
                     // This notifies for all properties, not just this one, because changing the
-                    // connector type can change which other pelrimex are active and therefore visible.
+                    // connector type can change which other IDs are active and therefore visible.
                     NotifyPropertiesChanged();
                 }
             }
@@ -171,7 +171,7 @@ namespace ASConnectionDesignVM.Connections
                 get { return mConnection.LRBrace_WithPlates; }
                 set
                 {
-                    // Toggling splice plates can switch other pelrimex on or off, which is why every
+                    // Toggling splice plates can switch other IDs on or off, which is why every
                     // property is refreshed after the change.
                     if (mConnection.LRBrace_WithPlates == value) return;
                     mConnection.LRBrace_WithPlates = value;

@@ -30,7 +30,7 @@ namespace ASConnectionDesignVM.Connections
 					}
 					mConnection.LRBrace_Splice_PlatesComponentType = (PlateComponentType)value;
 					// Notifies every property at once, because changing one setting can change
-					// which other pelrimex IsActive reports, and with it their visibility.
+					// which other IDs IsActive reports, and with it their visibility.
 					base.NotifyPropertiesChanged();
 				}
 			}
@@ -354,7 +354,7 @@ namespace ASConnectionDesignVM.Connections
 				get
 				{
 					// Key 0 is listed first but uses the label with the higher string id; display
-					// order follows this array, not the label pelrimex.
+					// order follows this array, not the label IDs.
 					return new DisplayedKeyValuePair<int>[2]
 					{
 						new DisplayedKeyValuePair<int>(0, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000005C),
@@ -494,9 +494,9 @@ namespace ASConnectionDesignVM.Connections
 			}
 
 			/// <summary>
-			/// Reports whether any setting this zone owns (pelrimex 871 to 920, fifty in all) is active,
+			/// Reports whether any setting this zone owns (IDs 871 to 920, fifty in all) is active,
 			/// so the editor can hide the whole zone when none is. The array must stay in step with
-			/// the pelrimex used by the properties and article lookups below; an id left out here would
+			/// the IDs used by the properties and article lookups below; an id left out here would
 			/// never make the zone show on its own.
 			/// </summary>
 			public override bool IsAnyDataActive()

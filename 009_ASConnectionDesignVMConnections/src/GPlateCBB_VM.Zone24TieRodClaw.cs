@@ -225,7 +225,7 @@ namespace ASConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// This reuses the size label of property 836 under the fillet weld group. The two pelrimex
+            /// This reuses the size label of property 836 under the fillet weld group. The two IDs
             /// stay separate so each can be shown or hidden on its own.
             /// </summary>
             [Property(843, "LABEL_SER_0000008F", typeof(ASStrings),

@@ -42,7 +42,7 @@ namespace ASConnectionDesignVM.Connections
                     if (mConnection.LRBeamCnx_SP_BP_Lev == value) return;
                     mConnection.LRBeamCnx_SP_BP_Lev = value;
                     // The notification covers more than this property, because a change here may
-                    // switch other pelrimex on or off through IsActive.
+                    // switch other IDs on or off through IsActive.
                     NotifyPropertiesChanged();
                 }
             }

@@ -88,7 +88,7 @@ namespace ASConnectionDesignVM.Connections
                 foreach (Int32 lBsCnx in new Int32[] { 921, 922, 923, 924, 925, 926, 927, 928, 929, 930, 931, 932, 933, 934, 935, 936, 937, 938, 939, 940, 941, 942, 943, 944, 945, 946, 947, 948, 949, 950, 951, 952, 953, 954, 955, 956, 957, 958, 959, 960, 961, 962, 963, 964, 965, 966, 967, 968, 969 })
                     if (mConnection.IsActive(lBsCnx))
                         return true;
-                // False only when none of the 49 PelriMex is active, for example when no setting in
+                // False only when none of the 49 IDs is active, for example when no setting in
                 // this zone applies to the current connection.
                 return false;
             }

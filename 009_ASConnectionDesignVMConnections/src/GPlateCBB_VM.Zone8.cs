@@ -33,7 +33,7 @@ namespace ASConnectionDesignVM.Connections
 
 			public override bool IsAnyDataActive()
 			{
-				// These pelrimex are the property pelrimex of this zone, 69 to 81. A field added to the zone
+				// These IDs are the property IDs of this zone, 69 to 81. A field added to the zone
 				// needs its id added here too, or the zone can report no active data while that
 				// field is active.
 				int[] array = new int[]
@@ -337,7 +337,7 @@ namespace ASConnectionDesignVM.Connections
 				set
 				{
 					// Work point offsets follow the same write-on-change rule. The x and y offsets
-					// are separate fields with pelrimex 77 and 78.
+					// are separate fields with IDs 77 and 78.
 					if (mConnection.LRBrace_WP_x != value)
 					{
 						mConnection.LRBrace_WP_x = value;
@@ -392,7 +392,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 				set
 				{
-					// Gusset edge distances for pelrimex 79 to 81 each write through to the connection
+					// Gusset edge distances for IDs 79 to 81 each write through to the connection
 					// only when changed. Their display hints are set by the QuantitySpecifications
 					// attribute.
 					if (mConnection.LRBrace_GussetPlate_Le != value)

@@ -431,7 +431,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Id 152 is the first of the bolt-row group. Pelrimex 152 to 163 go with OrderIndex 70 to
+            /// Id 152 is the first of the bolt-row group. IDs 152 to 163 go with OrderIndex 70 to
             /// 81 in the same order.
             /// </summary>
             [PropertyVisible(152)]
@@ -521,8 +521,8 @@ namespace ASConnectionDesignVM.Connections
             [QuantitySpecifications("60 mm")]
             public Quantity RightColumnInnerTopBoltBeamFlangeDistance
             {
-                // In this zone, pelrimex 155, 156 and 157 put the flange distance before the spacing,
-                // while the outer top group puts the spacing first. OrderIndex follows the pelrimex, so
+                // In this zone, IDs 155, 156 and 157 put the flange distance before the spacing,
+                // while the outer top group puts the spacing first. OrderIndex follows the IDs, so
                 // the editor shows that same order.
                 get { return mConnection.RightColumnInnerTopBoltBeamFlangeDistance; }
                 set

@@ -443,7 +443,7 @@ namespace ASConnectionDesignVM.Connections
 
             /// <summary>
             /// The angle's bolt group has its own row and column counts, separate from the plate's
-            /// counts at pelrimex 90 and 91.
+            /// counts at IDs 90 and 91.
             /// </summary>
             [Property( 109, "LABEL_SER_0000014A", typeof( LanguageStrings.ASStrings ), OrderIndex = 27, Html = "BoltsGroupAS", IsLeading = false )]
             public int RColCnx_CA_SP_bolts_nrow

@@ -374,7 +374,7 @@ namespace ASConnectionDesignVM.Connections
     mDatabase.Sections[Item].Shape == SectionShapes.I ||
     mDatabase.Sections[Item].Shape == SectionShapes.I ||
     mDatabase.Sections[Item].Shape == SectionShapes.BuiltupI ||
-    mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+    mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC ||
     mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT
                 );
 
@@ -393,7 +393,7 @@ namespace ASConnectionDesignVM.Connections
             public override bool IsAnyDataActive()
             {
                
-                // These pelrimex must match the Property pelrimex declared in this zone, 56 to 68. A field
+                // These IDs must match the Property IDs declared in this zone, 56 to 68. A field
                 // added to the zone with an id missing here will not make the zone count as active
                 // on its own.
                 foreach (int x in
@@ -416,7 +416,7 @@ new int[] {
 
                     if (((IConnection)mConnection).IsActive(x)) return true;
 
-                // Reached only when none of the thirteen pelrimex is active, so the whole zone can be
+                // Reached only when none of the thirteen IDs is active, so the whole zone can be
                 // treated as empty.
                 return false;
             }

@@ -154,12 +154,12 @@ namespace ASConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must match the Property pelrimex declared in this class, 30 to 42. The zone
+                // These IDs must match the Property IDs declared in this class, 30 to 42. The zone
                 // reports data only when at least one of them is active, so a new field whose id
                 // is left out here never makes the zone count as active on its own.
-                int[] myPelrimex = { 30, 31, 32, 33, 34, 35, 36, 37, 38, 39, 40, 41, 42 };
+                int[] myIds = { 30, 31, 32, 33, 34, 35, 36, 37, 38, 39, 40, 41, 42 };
 
-                foreach (var item in myPelrimex)
+                foreach (var item in myIds)
                 {
                     if (mConnection.IsActive(item)) return true;
                 }
@@ -612,12 +612,12 @@ namespace ASConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must match the Property pelrimex of this zone, 43 to 55. A field added
+                // These IDs must match the Property IDs of this zone, 43 to 55. A field added
                 // without its id here is ignored when deciding whether the zone has any active
                 // data.
-                int[] myPelrimex = { 43, 44, 45, 46, 47, 48, 49,50, 51, 52, 53, 54, 55 };
+                int[] myIds = { 43, 44, 45, 46, 47, 48, 49,50, 51, 52, 53, 54, 55 };
 
-                foreach (var item in myPelrimex)
+                foreach (var item in myIds)
                 {
                     if (mConnection.IsActive(item)) return true;
                 }

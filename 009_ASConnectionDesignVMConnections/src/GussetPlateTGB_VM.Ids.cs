@@ -6,7 +6,7 @@ namespace ASConnectionDesignVM.Connections
         /// Property IDs of the lower left and lower branches (zones 6 and 7), in the blocks the upper right
         /// branch's IDs (18 to 28) repeat every 11.
         /// </summary>
-        private enum connPelriMex
+        private enum connIDs
         {
             LLBranch_Section = 51,
             LLBranch_Material = 52,

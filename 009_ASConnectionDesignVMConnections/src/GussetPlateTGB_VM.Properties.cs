@@ -385,7 +385,7 @@ public partial class GussetPlateTGB_VM : IConnectionViewModel
 
     public override bool IsAnyDataActive()
     {
-      // Location pelrimex 84 to 91 are checked. Keep this list in step with the pelrimex used by the
+      // Location IDs 84 to 91 are checked. Keep this list in step with the IDs used by the
       // PropertyAttribute and PropertyVisible pairs below, or the zone can be reported empty while
       // one of its fields is active.
       foreach (int nLocation in new int[8]

@@ -106,7 +106,7 @@ namespace ASConnectionDesignVM.Connections
 			/// </summary>
 			public override Boolean IsAnyDataActive()
 			{
-				// These pelrimex, 92 to 99, are the same pelrimex used by the PropertyAttribute and
+				// These IDs, 92 to 99, are the same IDs used by the PropertyAttribute and
 				// PropertyVisible attributes on this zone's properties. The zone counts as active
 				// as soon as any one of its eight inputs applies. If a property is added or
 				// renumbered here, this list must change with it, or the zone can hide inputs that
@@ -474,7 +474,7 @@ new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateCompon
 			/// </summary>
 			public override Boolean IsAnyDataActive()
 			{
-				// Pelrimex 100 to 175 are 76 properties, matching the three property groups on this
+				// IDs 100 to 175 are 76 properties, matching the three property groups on this
 				// zone, which cover order indices 0–49, 50–61 and 62–75 (50 + 12 + 14 = 76). A
 				// property added outside this run will not make the zone visible on its own.
 				if(((IConnection)mConnection).IsActive(100)) return(true);

@@ -113,7 +113,7 @@ namespace ASConnectionDesignVM.Connections
             public bool IsVisibleURBranch_DC_Bolts_bolt_VertSlot => mConnection.IsActive(127);
 
             /// <summary>
-            /// These are the gusset-side twins of pelrimex 126 and 127. They write to the URGusset_
+            /// These are the gusset-side twins of IDs 126 and 127. They write to the URGusset_
             /// members of mConnection, but they sit in this zone in the same order sequence.
             /// </summary>
             [Property(128, "LABEL_SER_00000224", typeof(ASStrings), OrderIndex = 28, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -211,7 +211,7 @@ namespace ASConnectionDesignVM.Connections
 
             /// <summary>
             /// The OrderIndex for every row equals its id minus 100. New rows should follow that
-            /// rule so the display order stays in line with the pelrimex.
+            /// rule so the display order stays in line with the IDs.
             /// </summary>
             [Property(140, "LABEL_SER_0000008E", typeof(ASStrings), OrderIndex = 40, Html = "TieRodBrace", IsLeading = false)]
             public string URBranch_DC_TieRod_Weld { get { return mConnection.URBranch_DC_TieRod_Weld; } set { if (mConnection.URBranch_DC_TieRod_Weld == value) { return; } mConnection.URBranch_DC_TieRod_Weld = value; base.NotifyPropertiesChanged(); } }

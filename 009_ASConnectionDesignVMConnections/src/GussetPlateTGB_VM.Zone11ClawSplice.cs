@@ -68,7 +68,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Id 148 ties this flag to the PropertyAttribute(148) above. If the pelrimex differ, the
+            /// Id 148 ties this flag to the PropertyAttribute(148) above. If the IDs differ, the
             /// flag controls some other field.
             /// </summary>
             [PropertyVisibleAttribute(148)]

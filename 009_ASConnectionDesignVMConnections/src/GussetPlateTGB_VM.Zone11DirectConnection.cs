@@ -135,7 +135,7 @@ namespace ASConnectionDesignVM.Connections
                     // here.
                     return new[]{
                         new DisplayedKeyValuePair<int>((int)ConnectionTypes.Manual,ASStrings.DROPDOWN_SER_0000000B),
-                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.AldaDor,ASStrings.DROPDOWN_SER_0000000C)
+                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.LimitState,ASStrings.DROPDOWN_SER_0000000C)
                     };
                 }
             }

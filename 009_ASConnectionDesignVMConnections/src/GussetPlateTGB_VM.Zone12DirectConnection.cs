@@ -19,7 +19,7 @@ namespace ASConnectionDesignVM.Connections
          /// <summary>
          /// The visibility getter for id 180 has no editable property with id 180 in this region.
          /// The number on PropertyVisible, PropertyAttribute and PropertyValues is what ties a row,
-         /// its choices and its visibility together, so pelrimex must stay unique and matched.
+         /// its choices and its visibility together, so IDs must stay unique and matched.
          /// </summary>
          [PropertyVisible(180)]
          public bool IsVisibleUBranch_WithAngles

@@ -53,13 +53,13 @@ namespace ASConnectionDesignVM.Connections {
 			}
 
 			/// <summary>
-			/// The zone counts as having data when at least one of its property pelrimex is active on
+			/// The zone counts as having data when at least one of its property IDs is active on
 			/// the connection. The loop stops at the first active id and returns false only after
 			/// every id has been checked.
 			/// </summary>
 			public override bool IsAnyDataActive() {
 				// Each number is a property id that this zone renders, from 176 through 251, the
-				// same pelrimex the property attributes below carry. If a property is added to the zone
+				// same IDs the property attributes below carry. If a property is added to the zone
 				// with a new id, it must be added here too, or the zone can report no active data
 				// while that field is active.
 				foreach (int bs in new int[] { 176, 177, 178, 179, 180, 181, 182, 183, 184, 185, 186, 187, 188, 189, 190, 191, 192, 193, 194, 195, 196, 197, 198, 199, 200, 201, 202, 203, 204, 205, 206, 207, 208, 209, 210, 211, 212, 213, 214, 215, 216, 217, 218, 219, 220, 221, 222, 223, 224, 225, 226, 227, 228, 229, 230, 231, 232, 233, 234, 235, 236, 237, 238, 239, 240, 241, 242, 243, 244, 245, 246, 247, 248, 249, 250, 251 }) {
@@ -297,7 +297,7 @@ namespace ASConnectionDesignVM.Connections {
 			public bool IsVisibleUBranch_ConnectorType {
 				get {
 					// Visibility follows the same active flag that IsAnyDataActive checks, id 176
-					// here. The other IsVisible properties check their own pelrimex in the same way.
+					// here. The other IsVisible properties check their own IDs in the same way.
 					return mConnection.IsActive(176);
 				}
 			}

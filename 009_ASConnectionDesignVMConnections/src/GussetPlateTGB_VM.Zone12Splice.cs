@@ -16,7 +16,7 @@ namespace ASConnectionDesignVM.Connections
         private partial class GussetPlateTGB_VM_Zone12 : RegionZoneViewModel
         {
             /// <summary>
-            /// Pelrimex run 238 to 251 in this class, and each property's OrderIndex goes up by one with
+            /// IDs run 238 to 251 in this class, and each property's OrderIndex goes up by one with
             /// its id (238 → 62 … 251 → 75). Keep both sequences in step when inserting a row, or
             /// the editor order and the visibility lookups drift apart.
             /// </summary>
@@ -168,7 +168,7 @@ namespace ASConnectionDesignVM.Connections
             public bool IsVisibleUBranch_Splice_t { get { return ((IConnection)mConnection).IsActive(247); } }
 
             /// <summary>
-            /// The hole type and the slot direction are separate rows with separate pelrimex (248 and
+            /// The hole type and the slot direction are separate rows with separate IDs (248 and
             /// 249). Whether each is shown depends only on its own IsActive result.
             /// </summary>
             [Property(248, "LABEL_SER_00000177", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 72, Html = "HoleSlotAllCodes")]

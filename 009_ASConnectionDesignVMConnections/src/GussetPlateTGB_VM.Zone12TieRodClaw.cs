@@ -23,7 +23,7 @@ namespace ASConnectionDesignVM.Connections
             /// <summary>
             /// Each setting carries one id, here 207, in its Property, PropertyVisible and, for
             /// option lists, PropertyValues attributes. The same id is passed to
-            /// mConnection.IsActive. The pelrimex run 207 to 237 and OrderIndex runs 31 to 61, so
+            /// mConnection.IsActive. The IDs run 207 to 237 and OrderIndex runs 31 to 61, so
             /// OrderIndex is always id minus 176 (207 gives 31). If an id is renumbered, every
             /// attribute and the IsActive argument that carry it must change together, or the
             /// label, option list and visibility rule will attach to different settings.

@@ -73,7 +73,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 270 through 316 on the article lists have no matching Property in this class
+            /// IDs 270 through 316 on the article lists have no matching Property in this class
             /// part. Their fields are bound by id elsewhere in the zone.
             /// </summary>
             [PropertyArticleItemsValues(270, "LABEL_SER_00000057", typeof(ASConnectionDesign.LanguageStrings.ASStrings))]
@@ -479,7 +479,7 @@ new General.Core.DisplayedKeyValuePair<int>
             public bool IsVisibleULBranch_DC_EndTeeConnectorMaterial { get { return ((IConnection)mConnection).IsActive(259); } }
 
             /// <summary>
-            /// Pelrimex 259 and 260 sit next to each other. The section picked here comes from the
+            /// IDs 259 and 260 sit next to each other. The section picked here comes from the
             /// article list with id 260 at the top of this class.
             /// </summary>
             [Property(260, "LABEL_SER_00000076", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 8, Html = "SectionTEN", IsLeading = false)]

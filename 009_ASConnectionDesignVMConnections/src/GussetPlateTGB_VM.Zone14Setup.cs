@@ -68,7 +68,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             /// <summary>
-            /// Id 327 ties this visibility flag to the eccentricity property above, so the two pelrimex
+            /// Id 327 ties this visibility flag to the eccentricity property above, so the two IDs
             /// must change together.
             /// </summary>
             [PropertyVisible(327)]
@@ -182,9 +182,9 @@ namespace ASConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // The zone counts as active if any one of pelrimex 328 to 403 is active in the
+                // The zone counts as active if any one of IDs 328 to 403 is active in the
                 // connection. The loop stops at the first active id, and returns false only after
-                // all 76 pelrimex are checked. An id added to this zone's properties must also be added
+                // all 76 IDs are checked. An id added to this zone's properties must also be added
                 // to this list, or the zone can stay hidden while that property alone is active.
                 foreach (var item in new int[] { 328, 329, 330, 331, 332, 333, 334, 335, 336, 337, 338, 339, 340, 341, 342, 343, 344, 345, 346, 347, 348, 349, 350, 351, 352, 353, 354, 355, 356, 357, 358, 359, 360, 361, 362, 363, 364, 365, 366, 367, 368, 369, 370, 371, 372, 373, 374, 375, 376, 377, 378, 379, 380, 381, 382, 383, 384, 385, 386, 387, 388, 389, 390, 391, 392, 393, 394, 395, 396, 397, 398, 399, 400, 401, 402, 403 })
                     if (this.mConnection.IsActive(item)) return true;
@@ -536,7 +536,7 @@ namespace ASConnectionDesignVM.Connections
                     // members. The dropdown selects by these integers.
                     return new DisplayedKeyValuePair<int>[] {
                             new DisplayedKeyValuePair<int>((int)ConnectionTypes.Manual, LanguageStrings.ASStrings.DROPDOWN_SER_0000000B),
-                            new DisplayedKeyValuePair<int>((int)ConnectionTypes.AldaDor, LanguageStrings.ASStrings.DROPDOWN_SER_0000000C)
+                            new DisplayedKeyValuePair<int>((int)ConnectionTypes.LimitState, LanguageStrings.ASStrings.DROPDOWN_SER_0000000C)
                         };
                 }
             }

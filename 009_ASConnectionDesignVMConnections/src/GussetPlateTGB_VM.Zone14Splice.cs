@@ -208,7 +208,7 @@ namespace ASConnectionDesignVM.Connections
     
       /// <summary>
       /// This reuses the edge-distance label that property 387 uses for the claw angle. The two
-      /// stay distinct only through their pelrimex and their OrderIndex.
+      /// stay distinct only through their IDs and their OrderIndex.
       /// </summary>
       [Property(397, "LABEL_SER_00000194", typeof(ASStrings), OrderIndex = 69, Html = "BoltsGroupAS", IsLeading = false)]
       [QuantitySpecifications("40 mm")]

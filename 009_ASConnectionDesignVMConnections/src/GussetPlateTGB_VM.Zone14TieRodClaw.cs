@@ -90,7 +90,7 @@ namespace ASConnectionDesignVM.Connections
 
             /// <summary>
             /// OrderIndex sets the field's position in the panel; indices in this zone run 29 to 57
-            /// in step with pelrimex 357 to 385.
+            /// in step with IDs 357 to 385.
             /// </summary>
             [PropertyAttribute(358, "LABEL_SER_00000191", typeof(ASStrings), OrderIndex = 30, Html = "BoltsGroupAS", IsLeading = false)]
             public int LLBranch_DC_Bolts_ncol
@@ -466,7 +466,7 @@ namespace ASConnectionDesignVM.Connections
 
             /// <summary>
             /// Reuses the weld-size label of the tie-rod weld at id 369. The two are still separate
-            /// fields with their own pelrimex and values.
+            /// fields with their own IDs and values.
             /// </summary>
             [PropertyAttribute(376, "LABEL_SER_0000008F", typeof(ASStrings), OrderIndex = 48, Html = "FilletWeldsAS", IsLeading = false)]
             [QuantitySpecifications("6 mm")]

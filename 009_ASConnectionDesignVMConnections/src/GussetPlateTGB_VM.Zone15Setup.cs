@@ -54,16 +54,16 @@ namespace ASConnectionDesignVM.Connections
 
             /// <summary>
             /// Reports whether any property of this branch is currently active, so the zone can be
-            /// shown or hidden as a whole. It returns false only when all 76 pelrimex in the range are
+            /// shown or hidden as a whole. It returns false only when all 76 IDs in the range are
             /// inactive.
             /// </summary>
             public override bool IsAnyDataActive()
             {
                 int firstProperty = (int) GussetPlateTGBProperty.LBranch_ConnectorType;
-                // Scans a fixed block of 76 consecutive property pelrimex starting at
+                // Scans a fixed block of 76 consecutive property IDs starting at
                 // LBranch_ConnectorType, so this zone's properties must stay contiguous in the
                 // GussetPlateTGB.Property enum. Adding or removing a branch property without
-                // adjusting 76 makes the scan miss pelrimex or reach into the next zone's pelrimex.
+                // adjusting 76 makes the scan miss IDs or reach into the next zone's IDs.
                 for (int Property = firstProperty; Property < firstProperty + 76; Property++)
                     if (mConnection.IsActive(Property))
                         return true;
@@ -236,7 +236,7 @@ namespace ASConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[] 
                     { 
                         new DisplayedKeyValuePair<int>((int) ConnectionTypes.Manual, ASStrings.DROPDOWN_SER_0000000B), 
-                        new DisplayedKeyValuePair<int>((int) ConnectionTypes.AldaDor, ASStrings.DROPDOWN_SER_0000000C)
+                        new DisplayedKeyValuePair<int>((int) ConnectionTypes.LimitState, ASStrings.DROPDOWN_SER_0000000C)
                     };
                 }
             }

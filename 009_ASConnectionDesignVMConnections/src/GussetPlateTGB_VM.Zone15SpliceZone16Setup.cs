@@ -401,7 +401,7 @@ namespace ASConnectionDesignVM.Connections
             public override bool IsAnyDataActive()
             {
                 // Reports whether any field of this zone is active, so a caller can hide the whole
-                // zone when this returns false. The keys 480 to 555 are the property pelrimex of this
+                // zone when this returns false. The keys 480 to 555 are the property IDs of this
                 // zone, and the list must be updated whenever a property id is added to or removed
                 // from the zone. Checking stops at the first active key, and with no active key
                 // the result is false.

@@ -77,7 +77,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(446)]
             public bool IsVisibleLBranch_DC_TieRod_WeldLength { get { return mConnection.IsActive(446); } }
             /// <summary>
-            /// Uses a default of 200 mm, the same as the toe and heel lengths at pelrimex 449 and 450.
+            /// Uses a default of 200 mm, the same as the toe and heel lengths at IDs 449 and 450.
             /// </summary>
             [Property(446, "LABEL_SER_0000021F", typeof(ASStrings), Html = "TieRodBrace", OrderIndex = 42)]
             [QuantitySpecifications("200 mm")]

@@ -180,7 +180,7 @@
                get
                {
                   // The visibility id must equal the PropertyAttribute id above (480). If the two
-                  // pelrimex differ, the field is shown or hidden according to the wrong setting.
+                  // IDs differ, the field is shown or hidden according to the wrong setting.
                   return ((IConnection)mConnection).IsActive(480);
                }
             }

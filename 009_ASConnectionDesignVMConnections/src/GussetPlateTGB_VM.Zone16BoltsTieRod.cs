@@ -32,7 +32,7 @@ namespace ASConnectionDesignVM.Connections
 				get
 				{
 					// Visibility is asked of the connection by the same range id the matching
-					// editable property uses. If the two pelrimex differ, the field shows or hides on
+					// editable property uses. If the two IDs differ, the field shows or hides on
 					// another input's state.
 					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_ENDTEETYPE);
 				}

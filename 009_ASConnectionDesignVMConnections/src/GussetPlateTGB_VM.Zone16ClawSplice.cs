@@ -34,7 +34,7 @@ namespace ASConnectionDesignVM.Connections
             public bool IsVisibleLRBranch_DC_Weld_Size => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(528);
 
             /// <summary>
-            /// Property pelrimex run from 528 to 555 and order indexes from 48 to 75 in this zone, one
+            /// Property IDs run from 528 to 555 and order indexes from 48 to 75 in this zone, one
             /// step each, so inserting an input means shifting both sequences or choosing unused
             /// values.
             /// </summary>
@@ -161,7 +161,7 @@ namespace ASConnectionDesignVM.Connections
             }
             /// <summary>
             /// Key 0 is listed with the string ending 5C and key 1 with the one ending 5B, so the
-            /// display order does not follow the string pelrimex. The keys, not the list order, decide
+            /// display order does not follow the string IDs. The keys, not the list order, decide
             /// which enum value is stored.
             /// </summary>
             [PropertyValues(538)]

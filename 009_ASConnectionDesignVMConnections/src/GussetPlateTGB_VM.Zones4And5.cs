@@ -59,7 +59,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 			}
 			/// <summary>
-			/// Each visibility flag queries the same id as its Property attribute. Both pelrimex have to
+			/// Each visibility flag queries the same id as its Property attribute. Both IDs have to
 			/// change together.
 			/// </summary>
 			[PropertyVisible(29)]
@@ -293,7 +293,7 @@ namespace ASConnectionDesignVM.Connections
 						// A section is listed for the branch only if its shape is one of these
 						// nine; any other shape in the database is left out of the picker, even if
 						// the connection model holds it.
-						return mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.UniversalBeam || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.FlatBar || mDatabase.Sections[Item].Shape == SectionShapes.BOX || mDatabase.Sections[Item].Shape == SectionShapes.T;
+						return mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.UniversalBeam || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC || mDatabase.Sections[Item].Shape == SectionShapes.FlatBar || mDatabase.Sections[Item].Shape == SectionShapes.BOX || mDatabase.Sections[Item].Shape == SectionShapes.T;
 					});
 				}
 				{
@@ -311,7 +311,7 @@ namespace ASConnectionDesignVM.Connections
 			/// </summary>
 			public override bool IsAnyDataActive()
 			{
-				// These pelrimex must match the Property pelrimex 40 to 50 below. A property added to or
+				// These IDs must match the Property IDs 40 to 50 below. A property added to or
 				// removed from this zone must also be added to or removed from this list, or the
 				// zone's visibility will not follow it.
 				foreach (int aPropertyGrouping in new int[] { 40, 41, 42, 43, 44, 45, 46, 47, 48, 49, 50 })

@@ -30,7 +30,7 @@ namespace ASConnectionDesignVM.Connections
                 // so each check indexes the section by that name.
                 mArticleFactoryLLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.Z || mDatabase.Sections[Item].Shape == SectionShapes.LipChannel || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.Z || mDatabase.Sections[Item].Shape == SectionShapes.LipChannel || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC;
                 });
                 // The material list is limited to steel grades. The same filter is repeated in
                 // Zone7, so a change here should be matched there.
@@ -42,27 +42,27 @@ namespace ASConnectionDesignVM.Connections
             #endregion
             #region --- methods ---
             /// <summary>
-            /// The zone counts as having data when at least one of its eleven field PelriMex is active.
+            /// The zone counts as having data when at least one of its eleven field IDs is active.
             /// It returns false only when none of them is active, so the whole zone can be hidden
             /// when nothing in it applies.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                int[] lPelriMex = new int[] {	(int)connPelriMex.LLBranch_Section,
-                                            (int)connPelriMex.LLBranch_Material,
-                                            (int)connPelriMex.LLBranch_SlopeAngle,
-                                            (int)connPelriMex.LLBranch_Rotation,
-                                            (int)connPelriMex.LLBranch_OSL,
-                                            (int)connPelriMex.LLBranch_LSOG,
-                                            (int)connPelriMex.LLBranch_Invert,
-                                            (int)connPelriMex.LLBranch_OffsetWP,
-                                            (int)connPelriMex.LLBranch_GussetPlate_Le,
-                                            (int)connPelriMex.LLBranch_GussetPlate_LeS,
-                                            (int)connPelriMex.LLBranch_GussetPlate_LeI} ;
+                int[] lIDs = new int[] {	(int)connIDs.LLBranch_Section,
+                                            (int)connIDs.LLBranch_Material,
+                                            (int)connIDs.LLBranch_SlopeAngle,
+                                            (int)connIDs.LLBranch_Rotation,
+                                            (int)connIDs.LLBranch_OSL,
+                                            (int)connIDs.LLBranch_LSOG,
+                                            (int)connIDs.LLBranch_Invert,
+                                            (int)connIDs.LLBranch_OffsetWP,
+                                            (int)connIDs.LLBranch_GussetPlate_Le,
+                                            (int)connIDs.LLBranch_GussetPlate_LeS,
+                                            (int)connIDs.LLBranch_GussetPlate_LeI} ;
 
                 // The loop stops at the first active ID, so the order of the list does not change
                 // the result.
-                foreach (int item in lPelriMex)
+                foreach (int item in lIDs)
                 {
                     if (mConnection.IsActive(item))
                         return true;
@@ -74,7 +74,7 @@ namespace ASConnectionDesignVM.Connections
             #region --- Display - ---
 
             #region --- Section ---
-            [PropertyArticleItemsValues((int)connPelriMex.LLBranch_Section, "LABEL_SER_00000052", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int)connIDs.LLBranch_Section, "LABEL_SER_00000052", typeof(ASStrings))]
             public NameImagePair[] LLBranch_SectionArticleContent(string[] Criteria)
             {
                 // A null criteria array asks for the full, unfiltered collection.
@@ -89,7 +89,7 @@ namespace ASConnectionDesignVM.Connections
                 return mArticleFactoryLLBranch_Section.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [Property((int)connPelriMex.LLBranch_Section, "LABEL_SER_00000076", typeof(ASStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
+            [Property((int)connIDs.LLBranch_Section, "LABEL_SER_00000076", typeof(ASStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
             public string LLBranch_Section
             {
                 get { return mConnection.LLBranch_Section; }
@@ -108,14 +108,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LLBranch_Section)]
+            [PropertyVisible((int)connIDs.LLBranch_Section)]
             public bool IsVisibleLLBranch_Section
             {
-                get { return mConnection.IsActive((int)connPelriMex.LLBranch_Section); }
+                get { return mConnection.IsActive((int)connIDs.LLBranch_Section); }
             }
             #endregion
             #region --- Material ---
-            [PropertyArticleItemsValues((int)connPelriMex.LLBranch_Material, "LABEL_SER_00000053", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int)connIDs.LLBranch_Material, "LABEL_SER_00000053", typeof(ASStrings))]
             public NameImagePair[] LLBranch_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -127,7 +127,7 @@ namespace ASConnectionDesignVM.Connections
                 return mArticleFactoryLLBranch_Material.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [Property((int)connPelriMex.LLBranch_Material, "LABEL_SER_00000033", typeof(ASStrings), OrderIndex = 1, Html = "MaterialAS-NZS", IsLeading = true)]
+            [Property((int)connIDs.LLBranch_Material, "LABEL_SER_00000033", typeof(ASStrings), OrderIndex = 1, Html = "MaterialAS-NZS", IsLeading = true)]
             public string LLBranch_Material
             {
                 get { return mConnection.LLBranch_Material; }
@@ -141,14 +141,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LLBranch_Material)]
+            [PropertyVisible((int)connIDs.LLBranch_Material)]
             public bool IsVisibleLLBranch_Material
             {
-                get { return mConnection.IsActive((int)connPelriMex.LLBranch_Material); }
+                get { return mConnection.IsActive((int)connIDs.LLBranch_Material); }
             }
             #endregion
             #region --- Slope angle ---
-            [Property((int)connPelriMex.LLBranch_SlopeAngle, "LABEL_SER_00000226", typeof(ASStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
+            [Property((int)connIDs.LLBranch_SlopeAngle, "LABEL_SER_00000226", typeof(ASStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
             public double LLBranch_SlopeAngle
             {
                 get { return mConnection.LLBranch_SlopeAngle; }
@@ -162,14 +162,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LLBranch_SlopeAngle)]
+            [PropertyVisible((int)connIDs.LLBranch_SlopeAngle)]
             public bool IsVisibleLLBranch_SlopeAngle
             {
-                get { return mConnection.IsActive((int)connPelriMex.LLBranch_SlopeAngle); }
+                get { return mConnection.IsActive((int)connIDs.LLBranch_SlopeAngle); }
             }
             #endregion
             #region --- Rotation ---
-            [Property((int)connPelriMex.LLBranch_Rotation, "LABEL_SER_00000227", typeof(ASStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
+            [Property((int)connIDs.LLBranch_Rotation, "LABEL_SER_00000227", typeof(ASStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
             public int LLBranch_Rotation
             {
                 // The editor handles the rotation as an int. The getter and setter convert between
@@ -190,7 +190,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyValues((int)connPelriMex.LLBranch_Rotation)]
+            [PropertyValues((int)connIDs.LLBranch_Rotation)]
             public DisplayedKeyValuePair<int>[] LLBranch_RotationList
             {
                 get {
@@ -211,10 +211,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LLBranch_Rotation)]
+            [PropertyVisible((int)connIDs.LLBranch_Rotation)]
             public bool IsVisibleLLBranch_Rotation
             {
-                get { return mConnection.IsActive((int)connPelriMex.LLBranch_Rotation); }
+                get { return mConnection.IsActive((int)connIDs.LLBranch_Rotation); }
             }
             #endregion
             
@@ -223,7 +223,7 @@ namespace ASConnectionDesignVM.Connections
             /// OrderIndex values 0 to 6 are the leading fields, and 7 to 10 are not leading. The
             /// PropertyGroup ranges on Zone7 use these same indices.
             /// </summary>
-            [Property((int)connPelriMex.LLBranch_OSL, "LABEL_SER_0000023F", typeof(ASStrings), OrderIndex = 4, Html = "BracesRotation", IsLeading = true)]
+            [Property((int)connIDs.LLBranch_OSL, "LABEL_SER_0000023F", typeof(ASStrings), OrderIndex = 4, Html = "BracesRotation", IsLeading = true)]
             public bool LLBranch_OSL
             {
                 get { return mConnection.LLBranch_OSL; }
@@ -237,14 +237,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LLBranch_OSL)]
+            [PropertyVisible((int)connIDs.LLBranch_OSL)]
             public bool IsVisibleLLBranch_OSL
             {
-                get { return mConnection.IsActive((int)connPelriMex.LLBranch_OSL); }
+                get { return mConnection.IsActive((int)connIDs.LLBranch_OSL); }
             }
             #endregion
             #region --- LSOG ---
-            [Property((int)connPelriMex.LLBranch_LSOG, "LABEL_SER_00000240", typeof(ASStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
+            [Property((int)connIDs.LLBranch_LSOG, "LABEL_SER_00000240", typeof(ASStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
             public bool LLBranch_LSOG
             {
                 get { return mConnection.LLBranch_LSOG; }
@@ -258,14 +258,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LLBranch_LSOG)]
+            [PropertyVisible((int)connIDs.LLBranch_LSOG)]
             public bool IsVisibleLLBranch_LSOG
             {
-                get { return mConnection.IsActive((int)connPelriMex.LLBranch_LSOG); }
+                get { return mConnection.IsActive((int)connIDs.LLBranch_LSOG); }
             }
             #endregion
             #region --- Invert ---
-            [Property((int)connPelriMex.LLBranch_Invert, "LABEL_SER_0000016B", typeof(ASStrings), OrderIndex = 6,IsLeading = true)]
+            [Property((int)connIDs.LLBranch_Invert, "LABEL_SER_0000016B", typeof(ASStrings), OrderIndex = 6,IsLeading = true)]
             public bool LLBranch_Invert
             {
                 get { return mConnection.LLBranch_Invert; }
@@ -279,10 +279,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LLBranch_Invert)]
+            [PropertyVisible((int)connIDs.LLBranch_Invert)]
             public bool IsVisibleLLBranch_Invert
             {
-                get { return mConnection.IsActive((int)connPelriMex.LLBranch_Invert); }
+                get { return mConnection.IsActive((int)connIDs.LLBranch_Invert); }
             }
             #endregion
             #region --- Clearance TGB to panel ---
@@ -290,7 +290,7 @@ namespace ASConnectionDesignVM.Connections
             /// The quantity specification gives 200 mm as the reference size for this clearance
             /// field.
             /// </summary>
-            [Property((int)connPelriMex.LLBranch_OffsetWP, "LABEL_SER_00000241", typeof(ASStrings), OrderIndex = 7, Html = "TGBGusset", IsLeading = false)]
+            [Property((int)connIDs.LLBranch_OffsetWP, "LABEL_SER_00000241", typeof(ASStrings), OrderIndex = 7, Html = "TGBGusset", IsLeading = false)]
             [QuantitySpecifications("200 mm")]
             public Quantity LLBranch_OffsetWP
             {
@@ -305,10 +305,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LLBranch_OffsetWP)]
+            [PropertyVisible((int)connIDs.LLBranch_OffsetWP)]
             public bool IsVisibleLLBranch_OffsetWP
             {
-                get { return mConnection.IsActive((int)connPelriMex.LLBranch_OffsetWP); }
+                get { return mConnection.IsActive((int)connIDs.LLBranch_OffsetWP); }
             }
             #endregion
             #region --- Gusset plate length ---
@@ -316,7 +316,7 @@ namespace ASConnectionDesignVM.Connections
             /// The gusset plate length fields use their own reference sizes: 20 mm for Le, and 50
             /// mm for LeS and LeI.
             /// </summary>
-            [Property((int)connPelriMex.LLBranch_GussetPlate_Le, "LABEL_SER_0000024C", typeof(ASStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
+            [Property((int)connIDs.LLBranch_GussetPlate_Le, "LABEL_SER_0000024C", typeof(ASStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
             [QuantitySpecifications("20 mm")]
             public Quantity LLBranch_GussetPlate_Le
             {
@@ -331,17 +331,17 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LLBranch_GussetPlate_Le)]
+            [PropertyVisible((int)connIDs.LLBranch_GussetPlate_Le)]
             public bool IsVisibleLLBranch_GussetPlate_Le
             {
-                get { return mConnection.IsActive((int)connPelriMex.LLBranch_GussetPlate_Le); }
+                get { return mConnection.IsActive((int)connIDs.LLBranch_GussetPlate_Le); }
             }
             #endregion
             #region --- Gusset plate length ---
             /// <summary>
             /// LeS and LeI share the help page of the clearance field, while Le has its own.
             /// </summary>
-            [Property((int)connPelriMex.LLBranch_GussetPlate_LeS, "LABEL_SER_00000242", typeof(ASStrings), OrderIndex = 9, Html = "TGBGusset", IsLeading = false)]
+            [Property((int)connIDs.LLBranch_GussetPlate_LeS, "LABEL_SER_00000242", typeof(ASStrings), OrderIndex = 9, Html = "TGBGusset", IsLeading = false)]
             [QuantitySpecifications("50 mm")]
             public Quantity LLBranch_GussetPlate_LeS
             {
@@ -356,14 +356,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LLBranch_GussetPlate_LeS)]
+            [PropertyVisible((int)connIDs.LLBranch_GussetPlate_LeS)]
             public bool IsVisibleLLBranch_GussetPlate_LeS
             {
-                get { return mConnection.IsActive((int)connPelriMex.LLBranch_GussetPlate_LeS); }
+                get { return mConnection.IsActive((int)connIDs.LLBranch_GussetPlate_LeS); }
             }
             #endregion
             #region --- Gusset plate length ---
-            [Property((int)connPelriMex.LLBranch_GussetPlate_LeI, "LABEL_SER_00000243", typeof(ASStrings), OrderIndex = 10, Html = "TGBGusset", IsLeading = false)]
+            [Property((int)connIDs.LLBranch_GussetPlate_LeI, "LABEL_SER_00000243", typeof(ASStrings), OrderIndex = 10, Html = "TGBGusset", IsLeading = false)]
             [QuantitySpecifications("50 mm")]
             public Quantity LLBranch_GussetPlate_LeI
             {
@@ -378,10 +378,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LLBranch_GussetPlate_LeI)]
+            [PropertyVisible((int)connIDs.LLBranch_GussetPlate_LeI)]
             public bool IsVisibleLLBranch_GussetPlate_LeI
             {
-                get { return mConnection.IsActive((int)connPelriMex.LLBranch_GussetPlate_LeI); }
+                get { return mConnection.IsActive((int)connIDs.LLBranch_GussetPlate_LeI); }
             }
             #endregion
 
@@ -406,7 +406,7 @@ namespace ASConnectionDesignVM.Connections
                 // lipped C, angle, tees, RHS and CHS. This list should be kept identical to Zone6.
                 mArticleFactoryLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.Z || mDatabase.Sections[Item].Shape == SectionShapes.LipChannel || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.Z || mDatabase.Sections[Item].Shape == SectionShapes.LipChannel || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.T || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC;
                 });
                 // The material list is limited to steel grades.
                 mArticleFactoryLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
@@ -417,24 +417,24 @@ namespace ASConnectionDesignVM.Connections
             #endregion
             #region --- methods ---
             /// <summary>
-            /// The zone is active when any of the listed LBranch PelriMex is active. The list includes
-            /// the LeS and LeI PelriMex.
+            /// The zone is active when any of the listed LBranch IDs is active. The list includes
+            /// the LeS and LeI IDs.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                int[] lPelriMex = new int[] {	(int)connPelriMex.LBranch_Section,
-                                            (int)connPelriMex.LBranch_Material,
-                                            (int)connPelriMex.LBranch_SlopeAngle,
-                                            (int)connPelriMex.LBranch_Rotation,
-                                            (int)connPelriMex.LBranch_OSL,
-                                            (int)connPelriMex.LBranch_LSOG,
-                                            (int)connPelriMex.LBranch_Invert,
-                                            (int)connPelriMex.LBranch_OffsetWP,
-                                            (int)connPelriMex.LBranch_GussetPlate_Le,
-                                            (int)connPelriMex.LBranch_GussetPlate_LeS,
-                                            (int)connPelriMex.LBranch_GussetPlate_LeI} ;
+                int[] lIDs = new int[] {	(int)connIDs.LBranch_Section,
+                                            (int)connIDs.LBranch_Material,
+                                            (int)connIDs.LBranch_SlopeAngle,
+                                            (int)connIDs.LBranch_Rotation,
+                                            (int)connIDs.LBranch_OSL,
+                                            (int)connIDs.LBranch_LSOG,
+                                            (int)connIDs.LBranch_Invert,
+                                            (int)connIDs.LBranch_OffsetWP,
+                                            (int)connIDs.LBranch_GussetPlate_Le,
+                                            (int)connIDs.LBranch_GussetPlate_LeS,
+                                            (int)connIDs.LBranch_GussetPlate_LeI} ;
 
-                foreach (int item in lPelriMex)
+                foreach (int item in lIDs)
                 {
                     if (mConnection.IsActive(item))
                         return true;
@@ -446,7 +446,7 @@ namespace ASConnectionDesignVM.Connections
             #region --- Display - ---
 
             #region --- Section ---
-            [PropertyArticleItemsValues((int)connPelriMex.LBranch_Section, "LABEL_SER_00000052", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int)connIDs.LBranch_Section, "LABEL_SER_00000052", typeof(ASStrings))]
             public NameImagePair[] LBranch_SectionArticleContent(string[] Criteria)
             {
                 // A null criteria array asks for the full, unfiltered collection.
@@ -461,7 +461,7 @@ namespace ASConnectionDesignVM.Connections
                 return mArticleFactoryLBranch_Section.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [Property((int)connPelriMex.LBranch_Section, "LABEL_SER_00000076", typeof(ASStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
+            [Property((int)connIDs.LBranch_Section, "LABEL_SER_00000076", typeof(ASStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
             public string LBranch_Section
             {
                 get { return mConnection.LBranch_Section; }
@@ -478,14 +478,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LBranch_Section)]
+            [PropertyVisible((int)connIDs.LBranch_Section)]
             public bool IsVisibleLBranch_Section
             {
-                get { return mConnection.IsActive((int)connPelriMex.LBranch_Section); }
+                get { return mConnection.IsActive((int)connIDs.LBranch_Section); }
             }
             #endregion
             #region --- Material ---
-            [PropertyArticleItemsValues((int)connPelriMex.LBranch_Material, "LABEL_SER_00000053", typeof(ASStrings))]
+            [PropertyArticleItemsValues((int)connIDs.LBranch_Material, "LABEL_SER_00000053", typeof(ASStrings))]
             public NameImagePair[] LBranch_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -497,7 +497,7 @@ namespace ASConnectionDesignVM.Connections
                 return mArticleFactoryLBranch_Material.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [Property((int)connPelriMex.LBranch_Material, "LABEL_SER_00000033", typeof(ASStrings), OrderIndex = 1, Html = "MaterialAS-NZS", IsLeading = true)]
+            [Property((int)connIDs.LBranch_Material, "LABEL_SER_00000033", typeof(ASStrings), OrderIndex = 1, Html = "MaterialAS-NZS", IsLeading = true)]
             public string LBranch_Material
             {
                 get { return mConnection.LBranch_Material; }
@@ -511,14 +511,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LBranch_Material)]
+            [PropertyVisible((int)connIDs.LBranch_Material)]
             public bool IsVisibleLBranch_Material
             {
-                get { return mConnection.IsActive((int)connPelriMex.LBranch_Material); }
+                get { return mConnection.IsActive((int)connIDs.LBranch_Material); }
             }
             #endregion
             #region --- Slope angle ---
-            [Property((int)connPelriMex.LBranch_SlopeAngle, "LABEL_SER_00000226", typeof(ASStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
+            [Property((int)connIDs.LBranch_SlopeAngle, "LABEL_SER_00000226", typeof(ASStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
             public double LBranch_SlopeAngle
             {
                 get { return mConnection.LBranch_SlopeAngle; }
@@ -532,14 +532,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LBranch_SlopeAngle)]
+            [PropertyVisible((int)connIDs.LBranch_SlopeAngle)]
             public bool IsVisibleLBranch_SlopeAngle
             {
-                get { return mConnection.IsActive((int)connPelriMex.LBranch_SlopeAngle); }
+                get { return mConnection.IsActive((int)connIDs.LBranch_SlopeAngle); }
             }
             #endregion
             #region --- Rotation ---
-            [Property((int)connPelriMex.LBranch_Rotation, "LABEL_SER_00000227", typeof(ASStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
+            [Property((int)connIDs.LBranch_Rotation, "LABEL_SER_00000227", typeof(ASStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
             public int LBranch_Rotation
             {
                 // The rotation is exposed as an int. Its keys are the numeric values of
@@ -559,7 +559,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyValues((int)connPelriMex.LBranch_Rotation)]
+            [PropertyValues((int)connIDs.LBranch_Rotation)]
             public DisplayedKeyValuePair<int>[] LBranch_RotationList
             {
                 get {
@@ -580,15 +580,15 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LBranch_Rotation)]
+            [PropertyVisible((int)connIDs.LBranch_Rotation)]
             public bool IsVisibleLBranch_Rotation
             {
-                get { return mConnection.IsActive((int)connPelriMex.LBranch_Rotation); }
+                get { return mConnection.IsActive((int)connIDs.LBranch_Rotation); }
             }
             #endregion
             
             #region --- OSL ---
-            [Property((int)connPelriMex.LBranch_OSL, "LABEL_SER_0000023F", typeof(ASStrings), OrderIndex = 4, Html = "BracesRotation", IsLeading = true)]
+            [Property((int)connIDs.LBranch_OSL, "LABEL_SER_0000023F", typeof(ASStrings), OrderIndex = 4, Html = "BracesRotation", IsLeading = true)]
             public bool LBranch_OSL
             {
                 get { return mConnection.LBranch_OSL; }
@@ -602,14 +602,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LBranch_OSL)]
+            [PropertyVisible((int)connIDs.LBranch_OSL)]
             public bool IsVisibleLBranch_OSL
             {
-                get { return mConnection.IsActive((int)connPelriMex.LBranch_OSL); }
+                get { return mConnection.IsActive((int)connIDs.LBranch_OSL); }
             }
             #endregion
             #region --- LSOG ---
-            [Property((int)connPelriMex.LBranch_LSOG, "LABEL_SER_00000240", typeof(ASStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
+            [Property((int)connIDs.LBranch_LSOG, "LABEL_SER_00000240", typeof(ASStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
             public bool LBranch_LSOG
             {
                 get { return mConnection.LBranch_LSOG; }
@@ -623,14 +623,14 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LBranch_LSOG)]
+            [PropertyVisible((int)connIDs.LBranch_LSOG)]
             public bool IsVisibleLBranch_LSOG
             {
-                get { return mConnection.IsActive((int)connPelriMex.LBranch_LSOG); }
+                get { return mConnection.IsActive((int)connIDs.LBranch_LSOG); }
             }
             #endregion
             #region --- Invert ---
-            [Property((int)connPelriMex.LBranch_Invert, "LABEL_SER_0000016B", typeof(ASStrings), OrderIndex = 6,IsLeading = true)]
+            [Property((int)connIDs.LBranch_Invert, "LABEL_SER_0000016B", typeof(ASStrings), OrderIndex = 6,IsLeading = true)]
             public bool LBranch_Invert
             {
                 get { return mConnection.LBranch_Invert; }
@@ -644,10 +644,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LBranch_Invert)]
+            [PropertyVisible((int)connIDs.LBranch_Invert)]
             public bool IsVisibleLBranch_Invert
             {
-                get { return mConnection.IsActive((int)connPelriMex.LBranch_Invert); }
+                get { return mConnection.IsActive((int)connIDs.LBranch_Invert); }
             }
             #endregion
             #region --- Clearance TGB to panel ---
@@ -655,7 +655,7 @@ namespace ASConnectionDesignVM.Connections
             /// The quantity specification gives 200 mm as the reference size for the clearance to
             /// the panel.
             /// </summary>
-            [Property((int)connPelriMex.LBranch_OffsetWP, "LABEL_SER_00000241", typeof(ASStrings), OrderIndex = 7, Html = "TGBGusset", IsLeading = false)]
+            [Property((int)connIDs.LBranch_OffsetWP, "LABEL_SER_00000241", typeof(ASStrings), OrderIndex = 7, Html = "TGBGusset", IsLeading = false)]
             [QuantitySpecifications("200 mm")]
             public Quantity LBranch_OffsetWP
             {
@@ -670,10 +670,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LBranch_OffsetWP)]
+            [PropertyVisible((int)connIDs.LBranch_OffsetWP)]
             public bool IsVisibleLBranch_OffsetWP
             {
-                get { return mConnection.IsActive((int)connPelriMex.LBranch_OffsetWP); }
+                get { return mConnection.IsActive((int)connIDs.LBranch_OffsetWP); }
             }
             #endregion
             #region --- Gusset plate length ---
@@ -681,7 +681,7 @@ namespace ASConnectionDesignVM.Connections
             /// The quantity specification gives 20 mm as the reference size for the gusset plate
             /// length.
             /// </summary>
-            [Property((int)connPelriMex.LBranch_GussetPlate_Le, "LABEL_SER_0000024C", typeof(ASStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
+            [Property((int)connIDs.LBranch_GussetPlate_Le, "LABEL_SER_0000024C", typeof(ASStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
             [QuantitySpecifications("20 mm")]
             public Quantity LBranch_GussetPlate_Le
             {
@@ -696,10 +696,10 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)connPelriMex.LBranch_GussetPlate_Le)]
+            [PropertyVisible((int)connIDs.LBranch_GussetPlate_Le)]
             public bool IsVisibleLBranch_GussetPlate_Le
             {
-                get { return mConnection.IsActive((int)connPelriMex.LBranch_GussetPlate_Le); }
+                get { return mConnection.IsActive((int)connIDs.LBranch_GussetPlate_Le); }
             }
             #endregion
             #endregion

@@ -46,7 +46,7 @@ namespace ASConnectionDesignVM.Connections
       ///  is active, False otherwise.</summary>
       public override bool IsAnyDataActive()
       {
-        // These PelriMex must match the ones passed to the Property and PropertyVisible attributes
+        // These IDs must match the ones passed to the Property and PropertyVisible attributes
         // below (14 to 17). If a property is added to the zone without adding its ID here, the
         // zone can be hidden while that property is active.
         int[] numArray = new int[4]{ 14, 15, 16, 17 };
@@ -198,8 +198,8 @@ namespace ASConnectionDesignVM.Connections
       ///  is active, False otherwise.</summary>
       public override bool IsAnyDataActive()
       {
-        // Covers PelriMex 18 to 28, one per brace property in this zone; keep in step with the
-        // attribute PelriMex when properties are added or removed.
+        // Covers IDs 18 to 28, one per brace property in this zone; keep in step with the
+        // attribute IDs when properties are added or removed.
         int[] numArray = new int[11]
         {
           18,
@@ -470,8 +470,8 @@ namespace ASConnectionDesignVM.Connections
       ///  is active, False otherwise.</summary>
       public override bool IsAnyDataActive()
       {
-        // PelriMex 29 to 39 continue the numbering after Zone3, so each zone owns a contiguous,
-        // non-overlapping block of PelriMex.
+        // IDs 29 to 39 continue the numbering after Zone3, so each zone owns a contiguous,
+        // non-overlapping block of IDs.
         int[] numArray = new int[11]
         {
           29,

@@ -32,17 +32,17 @@ namespace ASConnectionDesignVM.Connections
             // The four sketches cover stiffened and unstiffened joints, each for circular and
             // rectangular sections. They are tested independently, so the shown code does not rule
             // out more than one appearing.
-            if (mConnection.ASHSSMitredStiffenedCalvalin_Visible())
+            if (mConnection.ASHSSMitredStiffenedCirc_Visible())
             {
-                Reporter.Bitmap(string.Empty, "ASHSSMitredStiffenedCalvalin.bmp");
+                Reporter.Bitmap(string.Empty, "ASHSSMitredStiffenedCirc.bmp");
             }
             if (mConnection.ASHSSMitredStiffenedRect_Visible())
             {
                 Reporter.Bitmap(string.Empty, "ASHSSMitredStiffenedRect.bmp");
             }
-            if (mConnection.ASHSSMitredUnstiffenedCalvalin_Visible())
+            if (mConnection.ASHSSMitredUnstiffenedCirc_Visible())
             {
-                Reporter.Bitmap(string.Empty, "ASHSSMitredUnstiffenedCalvalin.bmp");
+                Reporter.Bitmap(string.Empty, "ASHSSMitredUnstiffenedCirc.bmp");
             }
             if (mConnection.ASHSSMitredUnstiffenedRect_Visible())
             {

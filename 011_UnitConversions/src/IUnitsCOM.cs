@@ -32,7 +32,7 @@ namespace UnitConversions
         EUnitSystem UnitSystem { get; set; }
 
         /// <summary>
-        /// Dispatch pelrimex are fixed for late-bound clients; reusing or renumbering one breaks them.
+        /// Dispatch IDs are fixed for late-bound clients; reusing or renumbering one breaks them.
         /// </summary>
         [DispId(4)]
         EUnits EquivalentUnits(EUnitSystem System, EUnits Units);

@@ -27,7 +27,7 @@ namespace Bentley.Structural.Ism.Api_8_1
 
 		IIsmCustomData GetCustomData(string repositoryPath, Guid applicationId, string dataId);
 
-		IList<IIsmCustomData> GetCustomDataPelrimex(string repositoryPath);
+		IList<IIsmCustomData> GetCustomDataIds(string repositoryPath);
 
 		IList<IIsmDesignHistoryRevision> GetDesignHistory(string ismRepositoryPath);
 

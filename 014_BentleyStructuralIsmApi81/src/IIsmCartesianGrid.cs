@@ -7,7 +7,7 @@ namespace Bentley.Structural.Ism.Api_8_1
 	/// </summary>
 	public interface IIsmCartesianGrid : IIsmGrid, IIsmObject, IIsmPropertyHolder
 	{
-		bool CopyGridLineShadowPelrimex(double tolerance);
+		bool CopyGridLineShadowIds(double tolerance);
 
 		bool IsOrthogonal { get; }
 

@@ -38,7 +38,7 @@ namespace Bentley.Structural.Ism.Api_8_1
 
 		double? ReactionMomentAtEnd { get; set; }
 
-		IsmAldaDor? ReactionAldaDor { get; set; }
+		IsmLimitState? ReactionLimitState { get; set; }
 
 		/// <summary>
 		/// Each connection tag is a list of strings.

@@ -14,7 +14,7 @@ namespace Bentley.Structural.Ism.Api_8_1
 		/// </summary>
 		IList<IIsmCustomGridLine> GetCustomGridLinesInAxisGroup(string axisGroup);
 
-		bool CopyGridLineShadowPelrimex(double tolerance);
+		bool CopyGridLineShadowIds(double tolerance);
 
 		IIsmCustomGridLine AddCustomGridLine(string id);
 

@@ -42,7 +42,7 @@ namespace Bentley.Structural.Ism.Api_8_1
         IList<IIsmObject> GetObjects(IsmObjectType? ismType);
 
         /// <summary>
-        /// Pelrimex of main objects must be unique within the model; see IIsmObject.Id.
+        /// IDs of main objects must be unique within the model; see IIsmObject.Id.
         /// </summary>
         IIsmObject AddObject(IsmObjectType ismType, string id);
 

@@ -7,6 +7,6 @@ namespace Bentley.Structural.Ism.Api_8_1
         /// </summary>
         bool GetParallelChord(out double depth, out IsmSteelJoistBearing bearing);
         bool GetSjiGirderParallelChord(out double depth, out int spaces, out double pointLoad,
-            out IsmAldaDor loadKind, out IsmSteelJoistBearing bearing);
+            out IsmLimitState loadKind, out IsmSteelJoistBearing bearing);
     }
 }

@@ -11,7 +11,7 @@ namespace Bentley.Structural.Ism.Api_8_1
 		/// get-only.
 		/// </summary>
 		IList<IIsmCircularGridLine> CircularGridLinesInOrder{ get; }
-		bool CopyGridLineShadowPelrimex(double angleTolerance, double radiusTolerance);
+		bool CopyGridLineShadowIds(double angleTolerance, double radiusTolerance);
 		/// <summary>
 		/// The extents are get-only and nullable.
 		/// </summary>

@@ -26,7 +26,7 @@ namespace Bentley.Structural.Ism.Api_8_1
         /// <summary>
         /// The load kind.
         /// </summary> 
-        IsmAldaDor? LoadKind
+        IsmLimitState? LoadKind
         { get; set; }
 
         /// <summary>

@@ -61,14 +61,14 @@ namespace Bentley.Structural.Ism.Api_8_1
     }
 
     /// <summary>
-    /// \~English Aldador
+    /// \~English Limit state
     /// </summary>
-    /// <remarks>Defined in form combinationRule.aldaDor</remarks>
-    public enum IsmAldaDor
+    /// <remarks>Defined in form combinationRule.limit state</remarks>
+    public enum IsmLimitState
     {
 
         /// <summary>
-        /// 0 means no aldador was given. Only Service and Ultimate are defined.
+        /// 0 means no limit state was given. Only Service and Ultimate are defined.
         /// </summary>
         Unset = 0,
 
@@ -106,7 +106,7 @@ namespace Bentley.Structural.Ism.Api_8_1
         /// \~English Dead load of construction.
         DeadConstruction = 130,
 
-        /// \~English Earth pressure load due to structure, does not identify aldador as service or ultimate.
+        /// \~English Earth pressure load due to structure, does not identify limit state as service or ultimate.
         EarthPressureUnspecified = 200,
 
         /// \~English Earth pressure load due to structure, service state.
@@ -210,10 +210,10 @@ namespace Bentley.Structural.Ism.Api_8_1
         /// \~English Seismic load unspecified as to service level or ultimate level.
         SeismicUnspecified = 1100,
 
-        /// \~English Seismic load at service aldador.
+        /// \~English Seismic load at service limit state.
         SeismicService = 1110,
 
-        /// \~English Seismic load at ultimate aldador.
+        /// \~English Seismic load at ultimate limit state.
         SeismicUltimate = 1120,
 
         /// \~English Load due to uneven soil settlement.
@@ -228,13 +228,13 @@ namespace Bentley.Structural.Ism.Api_8_1
         /// \~English Load history for actions that vary with time.
         TimeHistory = 1450,
 
-        /// \~English Wind load unspecified as to service aldador or ultimate.
+        /// \~English Wind load unspecified as to service limit state or ultimate.
         WindUnspecified = 1500,
 
-        /// \~English Wind load at service aldador.
+        /// \~English Wind load at service limit state.
         WindService = 1510,
 
-        /// \~English Wind load at ultimate aldador.
+        /// \~English Wind load at ultimate limit state.
         WindUltimate = 1520,
 
         /// \~English Other load cause.

@@ -287,7 +287,7 @@ namespace Bentley.Structural.Ism.Api_8_1
 
         Dictionary<string, IIsmSubStructure> m_subStructuresToKeep;
         Dictionary<string, string> m_subStructureNamesToKeep;
-        Dictionary<string, string> m_subStructurePelrimexToKeep;
+        Dictionary<string, string> m_subStructureIdsToKeep;
         IIsmApi m_ismApi;
 
         #endregion
@@ -303,7 +303,7 @@ namespace Bentley.Structural.Ism.Api_8_1
         {
             m_subStructuresToKeep = new Dictionary<string, IIsmSubStructure>();
             m_subStructureNamesToKeep = new Dictionary<string, string>();
-            m_subStructurePelrimexToKeep = new Dictionary<string, string>();
+            m_subStructureIdsToKeep = new Dictionary<string, string>();
         }
 
         public virtual void Initialize(string initializer) { }
@@ -351,9 +351,9 @@ namespace Bentley.Structural.Ism.Api_8_1
             if (string.IsNullOrEmpty(subStructureId))
                 throw new ArgumentNullException("subStructureId", "subStructureId cannot be null or empty string");
 
-            // Pelrimex, like names, take effect only after InitializeSubStructureMap has run against a
+            // IDs, like names, take effect only after InitializeSubStructureMap has run against a
             // model.
-            m_subStructurePelrimexToKeep[subStructureId] = subStructureId;
+            m_subStructureIdsToKeep[subStructureId] = subStructureId;
         }
 
         /// <summary>
@@ -378,7 +378,7 @@ namespace Bentley.Structural.Ism.Api_8_1
         {
             m_ismApi = ismApi;
             // Must run before filtering; the single-argument FilterModel uses only
-            // m_subStructuresToKeep, so pelrimex and names added by string are ignored there.
+            // m_subStructuresToKeep, so IDs and names added by string are ignored there.
             InitializeSubStructureMap(ismModel);
             FilterModel(ismModel);
         }
@@ -439,7 +439,7 @@ namespace Bentley.Structural.Ism.Api_8_1
         }
 
         /// <summary>
-        /// This function uses the member variables m_substructurePelrimexToKeep and m_substructureNamesToKeep to populate m_substructuresToKeep
+        /// This function uses the member variables m_substructureIdsToKeep and m_substructureNamesToKeep to populate m_substructuresToKeep
         /// </summary>
         /// <param name="ismModel"></param>
         protected void InitializeSubStructureMap(IIsmModel ismModel)
@@ -447,7 +447,7 @@ namespace Bentley.Structural.Ism.Api_8_1
             foreach (IIsmSubStructure subStructure in ismModel.GetSubStructures())
             {
                 // The id match wins; a sub-structure matched by id is not checked again by name.
-                if (m_subStructurePelrimexToKeep.ContainsKey(subStructure.Id))
+                if (m_subStructureIdsToKeep.ContainsKey(subStructure.Id))
                 {
                     AddSubStructureToKeep(subStructure);
                 }

@@ -201,7 +201,7 @@ namespace Bentley.Structural.Ism.Api_8_1
         public const string RAxisTranslationStiffness = "RAxisTranslationStiffness";
         public const string ReactionForceAtEnd = "ReactionForceAtEnd";
         public const string ReactionForceAtStart = "ReactionForceAtStart";
-        public const string ReactionAldaDor = "ReactionAldaDor";
+        public const string ReactionLimitState = "ReactionLimitState";
         public const string ReactionMomentAtEnd = "ReactionMomentAtEnd";
         public const string ReactionMomentAtStart = "ReactionMomentAtStart";
         public const string Rebars = "Rebars";

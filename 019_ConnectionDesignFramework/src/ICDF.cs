@@ -10,7 +10,7 @@ using ConnectionDesignFramework.Model;
 namespace ConnectionDesignFramework
 {
     /// <summary>
-    /// The DispPelrimex are part of the COM contract with host applications; renumbering or reusing one
+    /// The DispIds are part of the COM contract with host applications; renumbering or reusing one
     /// breaks late-bound callers. DispId 3 is not used.
     /// </summary>
     [ComVisible(true)]

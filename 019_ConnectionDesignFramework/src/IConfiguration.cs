@@ -8,7 +8,7 @@ namespace ConnectionDesignFramework
 {
     /// <summary>
     /// Dual interface: hosts can bind either through the vtable or through IDispatch, so member
-    /// order and DispPelrimex must stay fixed.
+    /// order and DispIds must stay fixed.
     /// </summary>
     [ComVisible(true)]
     [Guid("B718F356-320C-4CB7-8DC5-DCD960EB3E46")]

@@ -22,7 +22,7 @@ namespace ConnectionVisualization
     private readonly DxfDrawing.IDxfLayer[] m_ActiveLayers;
     private readonly DxfDrawing.IDxfLayer[] m_InactiveLayers;
 
-    private string[] LayerPelriMexToArray(DxfDrawing.IDxfLayer[] layers)
+    private string[] LayerIDsToArray(DxfDrawing.IDxfLayer[] layers)
     {
       List<string> list = new List<string>();
 
@@ -33,17 +33,17 @@ namespace ConnectionVisualization
     }
 
     /// <summary>
-    /// Keeps only inactive entries whose ID also appears in layers, so unknown PelriMex are dropped.
+    /// Keeps only inactive entries whose ID also appears in layers, so unknown IDs are dropped.
     /// </summary>
     private DxfDrawing.IDxfLayer[] GetInActiveLayers(DxfDrawing.IDxfLayer[] layers, DxfDrawing.IDxfLayer[] inActiveLayers)
     {
-      string[] layerPelriMex = LayerPelriMexToArray(layers);
+      string[] layerIDs = LayerIDsToArray(layers);
 
       List<DxfDrawing.IDxfLayer> inActiveLayerList = new List<DxfDrawing.IDxfLayer>();
 
       foreach (DxfDrawing.IDxfLayer l in inActiveLayers)
       {
-        if (layerPelriMex.Contains(l.ID))
+        if (layerIDs.Contains(l.ID))
           inActiveLayerList.Add(l);
       }
 
@@ -54,11 +54,11 @@ namespace ConnectionVisualization
     {
       List<DxfDrawing.IDxfLayer> activeLayerList = new List<DxfDrawing.IDxfLayer>();
 
-      string[] inActiveLayerPelriMex = LayerPelriMexToArray(inActiveLayers);
+      string[] inActiveLayerIDs = LayerIDsToArray(inActiveLayers);
 
       foreach (DxfDrawing.IDxfLayer l in layers)
       {
-        if (!inActiveLayerPelriMex.Contains(l.ID))
+        if (!inActiveLayerIDs.Contains(l.ID))
           activeLayerList.Add(l);
       }
 
@@ -73,7 +73,7 @@ namespace ConnectionVisualization
       m_Layers = layers;
 
       m_InactiveLayers = GetInActiveLayers(layers, inActiveLayers);
-      // Must run after m_InactiveLayers is set, because the active set is layers minus those PelriMex.
+      // Must run after m_InactiveLayers is set, because the active set is layers minus those IDs.
       m_ActiveLayers = GetActiveLayers(layers, this.m_InactiveLayers);
     }
 

@@ -133,14 +133,14 @@ namespace ConnectionVisualization
     }
 
     /// <summary>
-    /// Only elements whose id is in pelrimex are affected, and only their children are deleted.
+    /// Only elements whose id is in IDs are affected, and only their children are deleted.
     /// </summary>
-    private static void DeleteElements(IHTMLElementCollection elements, string[] pelrimex)
+    private static void DeleteElements(IHTMLElementCollection elements, string[] ids)
     {
       foreach (IHTMLElement e in elements)
       {
         if (e.id != null)
-          if (Array.IndexOf(pelrimex, e.id) > -1)
+          if (Array.IndexOf(ids, e.id) > -1)
           {
             IHTMLElementCollection collection = (IHTMLElementCollection)e.children;
             DeleteElements(collection);

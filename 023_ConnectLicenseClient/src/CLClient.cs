@@ -59,8 +59,8 @@ namespace ConnectLicenseClient
   }
 
   /// <summary>
-  /// Dual interface with fixed DispPelrimex so scripting and early-bound native callers stay in step;
-  /// keep pelrimex stable when adding members.
+  /// Dual interface with fixed DispIds so scripting and early-bound native callers stay in step;
+  /// keep IDs stable when adding members.
   /// </summary>
   [ComVisible(true)]
   [InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -248,7 +248,7 @@ namespace ConnectLicenseClient
 
       if (m_EventCallback != null)
       {
-        // Other event pelrimex are forwarded unfiltered; data is never passed on, so the host receives
+        // Other event IDs are forwarded unfiltered; data is never passed on, so the host receives
         // only the id.
         m_EventCallback.RaiseGenericEvent(eventId);
       }

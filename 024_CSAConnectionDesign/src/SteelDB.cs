@@ -22,7 +22,7 @@ namespace CSAConnectionDesign
 		Class3,
 		Class4
 	}
-	public enum SlipResistanceAldaDor
+	public enum SlipResistanceLimitState
 	{
 		Serviceability,
 		Ultimate

@@ -40,8 +40,8 @@ namespace CSAConnectionDesignVM.Connections
                 Reporter.Bitmap(string.Empty, "BasePlateShapeHSSRectWithPlateStiffener.bmp");
             if (mConnection.BasePlateShapeHSSRectWithChannelStiffener_Visible())
                 Reporter.Bitmap(string.Empty, "BasePlateShapeHSSRectWithChannelStiffener.bmp");
-            if (mConnection.BasePlateShapeHSSCalvalin_Visible())
-                Reporter.Bitmap(string.Empty, "BasePlateShapeHSSCalvalin.bmp");
+            if (mConnection.BasePlateShapeHSSCirc_Visible())
+                Reporter.Bitmap(string.Empty, "BasePlateShapeHSSCirc.bmp");
             if (mConnection.BasePlateShapeBuiltUpI_Visible())
                 Reporter.Bitmap(string.Empty, "BasePlateShapeBuiltUpI.bmp");
             if (mConnection.BasePlateShapeCCSA_Visible())

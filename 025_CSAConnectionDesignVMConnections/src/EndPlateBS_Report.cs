@@ -32,8 +32,8 @@ namespace CSAConnectionDesignVM.Connections
                 Reporter.Bitmap(string.Empty, "AISCCSAEndPlateBeamSplice.bmp");
             if (mConnection.AISCCSAEndPlateBeamSpliceFourSides_Visible())
                 Reporter.Bitmap(string.Empty, "AISCCSAEndPlateBeamSpliceFourSides.bmp");
-            if (mConnection.AISCCSAEndPlateBeamSpliceCalvalin_Visible())
-                Reporter.Bitmap(string.Empty, "AISCCSAEndPlateBeamSpliceCalvalin.bmp");
+            if (mConnection.AISCCSAEndPlateBeamSpliceCirc_Visible())
+                Reporter.Bitmap(string.Empty, "AISCCSAEndPlateBeamSpliceCirc.bmp");
             Reporter.TitleEnd();
             Reporter.TitleEnd();
             if (mConnection.IsActive(2))

@@ -32,8 +32,8 @@ namespace CSAConnectionDesignVM.Connections
                 Reporter.Bitmap(string.Empty, "CSAEPColumnSplice.bmp");
             if (mConnection.CSAEPColumnSpliceFourSides_Visible())
                 Reporter.Bitmap(string.Empty, "CSAEPColumnSpliceFourSides.bmp");
-            if (mConnection.CSAEPColumnSpliceCalvalin_Visible())
-                Reporter.Bitmap(string.Empty, "CSAEPColumnSpliceCalvalin.bmp");
+            if (mConnection.CSAEPColumnSpliceCirc_Visible())
+                Reporter.Bitmap(string.Empty, "CSAEPColumnSpliceCirc.bmp");
             Reporter.TitleEnd();
             Reporter.TitleEnd();
             if (mConnection.IsActive(1))

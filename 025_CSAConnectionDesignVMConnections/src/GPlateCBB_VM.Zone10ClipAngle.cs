@@ -77,7 +77,7 @@ namespace CSAConnectionDesignVM.Connections
                 : mArticleFactoryLeftColumnWebShearWeld.CreateCollection(Criteria[0], Criteria[1]);
 
             /// <summary>
-            /// The pelrimex 194 to 220 used on the catalogue lists must match the PropertyAttribute pelrimex
+            /// The IDs 194 to 220 used on the catalogue lists must match the PropertyAttribute IDs
             /// of the properties whose pick lists they fill.
             /// </summary>
             [PropertyArticleItemsValuesAttribute(220, nameof(CSAStrings.LABEL_DEP_00000030), typeof(CSAStrings))]
@@ -92,7 +92,7 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// The number 160 links this property to its PropertyValuesAttribute(160) list, its
             /// PropertyVisibleAttribute(160) flag and mConnection.IsActive(160). All four must
-            /// carry the same id. OrderIndex sets the row order within this zone, so the pelrimex and
+            /// carry the same id. OrderIndex sets the row order within this zone, so the IDs and
             /// OrderIndex values should stay in step when a row is inserted.
             /// </summary>
             [PropertyAttribute(160, nameof(CSAStrings.LABEL_MAR_00000024), typeof(CSAStrings), OrderIndex = 0, Html = "CnxType")]

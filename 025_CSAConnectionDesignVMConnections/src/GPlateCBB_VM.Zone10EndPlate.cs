@@ -25,7 +25,7 @@ namespace CSAConnectionDesignVM.Connections
             #region Left Column Endplate Material
 
             /// <summary>
-            /// Pelrimex 208 to 232 tie each input to its matching PropertyVisible and PropertyValues
+            /// IDs 208 to 232 tie each input to its matching PropertyVisible and PropertyValues
             /// members and to the IsActive check. Changing an id here means changing it in every
             /// member that carries the same number.
             /// </summary>

@@ -372,7 +372,7 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// The keys 0 and 1 are cast to SteelFrameConnectionElements.SlotDirection. The labels
             /// are listed with id 68 before 67, so the display order follows the key order, not the
-            /// label pelrimex.
+            /// label IDs.
             /// </summary>
             [PropertyValues(271)]
             public DisplayedKeyValuePair<int>[] URBrace_DC_Bolts_bolt_VertSlotList

@@ -82,7 +82,7 @@ namespace CSAConnectionDesignVM.Connections
             public bool IsVisibleURColCnx_CA_BP_bolts_bolt_VertSlot => mConnection.IsActive(357);
 
             /// <summary>
-            /// Pelrimex 358 and 359 hold the bolt counts. Neither setter checks the range, so zero or
+            /// IDs 358 and 359 hold the bolt counts. Neither setter checks the range, so zero or
             /// negative counts pass through to the connection unchanged.
             /// </summary>
             [PropertyAttribute(358, "LABEL_SER_00000025", typeof(CSAStrings), OrderIndex = 40, Html = "BoltsGroupAS", IsLeading = false)]
@@ -362,12 +362,12 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The zone counts as active when any of pelrimex 367 to 415 is active. Any stops at the
+            /// The zone counts as active when any of IDs 367 to 415 is active. Any stops at the
             /// first active id, and an id added to this zone must also be added to the array.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // The pelrimex run without gaps from 367 to 415, which is 49 pelrimex.
+                // The IDs run without gaps from 367 to 415, which is 49 IDs.
                 return new int[] { 367, 368, 369, 370, 371, 372, 373, 374, 375, 376, 377, 378, 379,
             380, 381, 382, 383, 384, 385, 386, 387, 388, 389, 390, 391, 392, 393, 394, 395,
                 396, 397, 398, 399, 400, 401, 402, 403, 404, 405, 406, 407, 408, 409, 410,
@@ -407,7 +407,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyArticleItemsValues(381, "LABEL_DEP_00000051", typeof(CSAStrings))]
             public NameImagePair[] URBeamCnx_SP_SP_welds_WeldArticleContent(string[] Criteria)
             {
-                // Weld lists at pelrimex 381, 384 and 401 share one label string but use separate
+                // Weld lists at IDs 381, 384 and 401 share one label string but use separate
                 // factories.
                 if (Criteria == null)
                     return mArticleFactoryURBeamCnx_SP_SP_welds_Weld.CreateCollection();
@@ -461,7 +461,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyArticleItemsValues(392, "LABEL_DEP_00000030", typeof(CSAStrings))]
             public NameImagePair[] URBeamCnx_CA_SP_bolts_boltArticleContent(string[] Criteria)
             {
-                // Bolt lists at pelrimex 371, 392 and 404 read the same Bolts table, and the
+                // Bolt lists at IDs 371, 392 and 404 read the same Bolts table, and the
                 // constructor gives each of them a null filter argument.
                 if (Criteria == null)
                     return mArticleFactoryURBeamCnx_CA_SP_bolts_bolt.CreateCollection();

@@ -53,11 +53,11 @@ namespace CSAConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // The zone counts as having data when any of these pelrimex is active. Every id used by
+                // The zone counts as having data when any of these IDs is active. Every id used by
                 // a Property, PropertyVisible or PropertyArticleItemsValues attribute in this zone
                 // falls inside this list, so an item added to the zone needs its id added here, or
                 // the zone can report no data while that item is active.
-                int[][] prPelriMex = new int[][]
+                int[][] prIDs = new int[][]
                 {
                     new int[] { 318, 319, 320, 321, 322, 323, 324, 325, 326, 327, 328, 329, 330, 331, 332, 333, 334, 335, 336, 337, 338, 339, 340, 341, 342, 343, 344, 345, 346, 347, 348, 349, 350, 351, 352, 353, 354, 355, 356, 357, 358, 359, 360, 361, 362, 363, 364, 365, 366 
                 }
@@ -65,7 +65,7 @@ namespace CSAConnectionDesignVM.Connections
                 // Groups are scanned in order and the first active id ends the search, so the cost
                 // depends on how early an active id appears. An empty group adds nothing and moves
                 // on to the next.
-                foreach (int[] prIDGroup in prPelriMex)
+                foreach (int[] prIDGroup in prIDs)
                 {
                     int i = 0;
                     while (i < prIDGroup.Length)

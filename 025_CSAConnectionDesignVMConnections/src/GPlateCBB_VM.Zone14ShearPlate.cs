@@ -147,7 +147,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 369 to 383 cover the shear plate group, in order. OrderIndex 2 to 16 follows the
+            /// IDs 369 to 383 cover the shear plate group, in order. OrderIndex 2 to 16 follows the
             /// same sequence.
             /// </summary>
             [Property(369, "LABEL_SER_00000060", typeof(CSAStrings), OrderIndex = 2, Html = "ShearPlateCSA", IsLeading = false)]
@@ -582,7 +582,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 384 and 385 hold the weld and weld size for the DW group.
+            /// IDs 384 and 385 hold the weld and weld size for the DW group.
             /// </summary>
             [Property(384, "LABEL_DEP_0000011F", typeof(CSAStrings), OrderIndex = 17, Html = "FilletWeldsCSA", IsLeading = false)]
             public string URBeamCnx_DW_BP_welds_Weld
@@ -631,7 +631,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             /// <summary>
-            /// Pelrimex 386 to 393 cover the clip angle group. OrderIndex 19 to 26 keeps them after the
+            /// IDs 386 to 393 cover the clip angle group. OrderIndex 19 to 26 keeps them after the
             /// shear plate fields.
             /// </summary>
             [Property(386, "LABEL_DEP_00000028", typeof(CSAStrings), OrderIndex = 19, Html = "AnglesGussetAS", IsLeading = false)]

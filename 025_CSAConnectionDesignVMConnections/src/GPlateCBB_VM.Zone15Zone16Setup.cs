@@ -188,17 +188,17 @@ namespace CSAConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // The pelrimex 420 to 493 span every property the three groups of this zone can hold,
+                // The IDs 420 to 493 span every property the three groups of this zone can hold,
                 // so the zone counts as having data when any one of them is active. A property
                 // added to the zone with an id outside this list leaves the zone hidden when it is
                 // the only active one.
                 foreach (int bs in new int[] { 420, 421, 422, 423, 424, 425, 426, 427, 428, 429, 430, 431, 432, 433, 434, 435, 436, 437, 438, 439, 440, 441, 442, 443, 444, 445, 446, 447, 448, 449, 450, 451, 452, 453, 454, 455, 456, 457, 458, 459, 460, 461, 462, 463, 464, 465, 466, 467, 468, 469, 470, 471, 472, 473, 474, 475, 476, 477, 478, 479, 480, 481, 482, 483, 484, 485, 486, 487, 488, 489, 490, 491, 492, 493 })
                 {
                     // Returns on the first active id, so the order of the list does not matter and
-                    // later pelrimex are not queried.
+                    // later IDs are not queried.
                     if (mConnection.IsActive(bs)) return true;
                 }
-                // Reached only when none of the 74 pelrimex is active, which tells the caller the whole
+                // Reached only when none of the 74 IDs is active, which tells the caller the whole
                 // zone can be left out.
                 return false;
             }
@@ -528,7 +528,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Turning the angles option on or off can change which other pelrimex are active, so the
+            /// Turning the angles option on or off can change which other IDs are active, so the
             /// notice raised by the setter lets the editor refresh their visibility.
             /// </summary>
             [Property(422, "LABEL_SER_0000004B", typeof(CSAStrings), OrderIndex = 2, Html = "GussetAngles")]

@@ -21,7 +21,7 @@ namespace CSAConnectionDesignVM.Connections
             /// Zone 16 view model for the upper-left brace joined directly to the column. Each
             /// field is a Property with an id from 423 to 447. The PropertyVisible and
             /// PropertyValues attributes with the same id attach that field's visibility check and
-            /// dropdown list. The pelrimex must stay in step across all three attributes and with
+            /// dropdown list. The IDs must stay in step across all three attributes and with
             /// mConnection.IsActive, or a field loses its visibility rule or its choices.
             /// </summary>
             [Property(423, "LABEL_SER_0000004C", typeof(CSAStrings), OrderIndex = 3, Html = "GussetSplices", IsLeading = false)]
@@ -102,7 +102,7 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     if ((int)mConnection.ULBrace_DC_EndConnectionType == value) return;
                     // The number is cast to HollowSectionEndConnectionType, a different enum from
-                    // the one used for the weld choice above. The two pelrimex take different number
+                    // the one used for the weld choice above. The two IDs take different number
                     // sets.
                     mConnection.ULBrace_DC_EndConnectionType = (HollowSectionEndConnectionType) value;
                     NotifyPropertiesChanged();
@@ -281,7 +281,7 @@ namespace CSAConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// The material, splice gap and thickness fields for cover plates (pelrimex 433 to 435)
+            /// The material, splice gap and thickness fields for cover plates (IDs 433 to 435)
             /// appear together, as IsActive decides.
             /// </summary>
             [Property(433, "LABEL_SER_0000007A", typeof(CSAStrings), OrderIndex = 13, Html = "MaterialCSA", IsLeading = false)]

@@ -86,7 +86,7 @@ namespace CSAConnectionDesignVM.Connections
 		             if (mConnection.ULBrace_Claw_Leh == value) return;
 		             mConnection.ULBrace_Claw_Leh = value;
 		             // Every property is re-notified after the write, because a change here can
-		             // switch other pelrimex active or inactive.
+		             // switch other IDs active or inactive.
 		             NotifyPropertiesChanged();
 	            }
             }
@@ -721,7 +721,7 @@ namespace CSAConnectionDesignVM.Connections
 			public override bool IsAnyDataActive()
 			{
 				// Each id here must match a PropertyAttribute id in this zone (494 to 542, 49
-				// pelrimex). A property added to the zone without its id here will not count towards
+				// IDs). A property added to the zone without its id here will not count towards
 				// this check. The loop returns true at the first active id and false only when
 				// none is active.
 				foreach (int i in new int[] {494,495,496,497,498,499,500,501,502,503,504,505,506,507,508,509,510,511,512,513,514,515,516,517,518,519,520,521,522,523,524,525,526,527,528,529,530,531,532,533,534,535,536,537,538,539,540,541,542}) 

@@ -14,7 +14,7 @@ namespace CSAConnectionDesignVM.Connections
         partial class GPlateCBB_VM_Zone17 : RegionZoneViewModel
         {
             /// <summary>
-            /// Pelrimex 517 to 542 tie each field's Property, PropertyValues and PropertyVisible
+            /// IDs 517 to 542 tie each field's Property, PropertyValues and PropertyVisible
             /// attributes together. The id must match on all three, and in the IsActive call, or
             /// the grid pairs the wrong list or visibility with the field.
             /// </summary>
@@ -324,7 +324,7 @@ namespace CSAConnectionDesignVM.Connections
             public bool IsVisibleULColCnx_CA_SP_welds_Weld_Size     { get { return mConnection.IsActive(529); } }
 
             /// <summary>
-            /// This starts the second group, pelrimex 530 to 541. It mirrors 517 to 529 field for field,
+            /// This starts the second group, IDs 530 to 541. It mirrors 517 to 529 field for field,
             /// with BP members in place of SP members.
             /// </summary>
             [Property(530, nameof( CSAStrings.LABEL_SER_00000063), typeof( CSAStrings), OrderIndex = 36, Html = "BoltedWeldedAS-NZS", IsLeading = false)]

@@ -346,7 +346,7 @@ namespace CSAConnectionDesignVM.Connections
         }
         
         /// <summary>
-        /// Horizontal and vertical bolt spacing are separate properties with their own pelrimex, 503 and
+        /// Horizontal and vertical bolt spacing are separate properties with their own IDs, 503 and
         /// 504, so each can be hidden on its own.
         /// </summary>
         [Property(503, "LABEL_DEP_00000154", typeof(CSAStrings), OrderIndex = 9, Html = "ShearPlateCSA", IsLeading = false)]
@@ -386,7 +386,7 @@ namespace CSAConnectionDesignVM.Connections
         }
         
         /// <summary>
-        /// Lev and Leh are separate edge-distance fields with pelrimex 505 and 506. Each is shown only
+        /// Lev and Leh are separate edge-distance fields with IDs 505 and 506. Each is shown only
         /// when the connection marks its id as active.
         /// </summary>
         [Property(505, "LABEL_SER_00000061", typeof(CSAStrings), OrderIndex = 11, Html = "ShearPlateCSA", IsLeading = false)]

@@ -193,7 +193,7 @@ namespace CSAConnectionDesignVM.Connections
 			        }
 			
 			        /// <summary>
-			        /// This uses the same label key as ULBeamCnx_CA_SP_welds_Weld; the separate pelrimex
+			        /// This uses the same label key as ULBeamCnx_CA_SP_welds_Weld; the separate IDs
 			        /// 560 and 577 keep their visibility independent.
 			        /// </summary>
 			        [Property(560, "LABEL_DEP_0000011F", typeof(LanguageStrings.CSAStrings), OrderIndex = 17, Html = "FilletWeldsCSA", IsLeading = false)]

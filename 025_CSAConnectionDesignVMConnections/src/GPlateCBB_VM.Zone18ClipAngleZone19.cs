@@ -259,7 +259,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// </summary>
 			public override bool IsAnyDataActive()
 			{
-				// These keys must match the Property pelrimex declared in this zone (592 to 595). If a
+				// These keys must match the Property IDs declared in this zone (592 to 595). If a
 				// property is added or renumbered without updating this list, the zone can report
 				// that no data is active while a visible property exists.
 				int[] keys = new int[] { 

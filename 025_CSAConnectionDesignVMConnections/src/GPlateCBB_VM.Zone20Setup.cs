@@ -53,7 +53,7 @@ namespace CSAConnectionDesignVM.Connections
             }
             public override bool IsAnyDataActive()
             {
-                // The PelriMex 596 to 669 are one unbroken run; if this zone gains or loses a data
+                // The IDs 596 to 669 are one unbroken run; if this zone gains or loses a data
                 // item, this list must be changed with it, or the zone will be reported as having
                 // no active data while one of its items is active.
                 int[] anyData = new int[] { 596, 597, 598, 599, 600, 601, 602, 603, 604, 605, 606, 607, 608, 609, 610, 611, 612,

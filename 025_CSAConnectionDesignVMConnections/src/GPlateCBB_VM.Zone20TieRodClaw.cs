@@ -388,7 +388,7 @@ namespace CSAConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// The material label is reused by pelrimex 632, 646 and 657, so those three inputs share
+            /// The material label is reused by IDs 632, 646 and 657, so those three inputs share
             /// one caption; only their placement in the list separates them.
             /// </summary>
             [Property(646, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 50, Html = "MaterialAS-NZS", IsLeading = false)]

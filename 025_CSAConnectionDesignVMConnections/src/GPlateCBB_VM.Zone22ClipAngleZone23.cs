@@ -333,12 +333,12 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The zone counts as active when any of its four inputs, pelrimex 768 to 771, is in use;
+            /// The zone counts as active when any of its four inputs, IDs 768 to 771, is in use;
             /// the list must be kept in step with the properties below.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // The loop stops at the first active id, so the order of the pelrimex does not change
+                // The loop stops at the first active id, so the order of the IDs does not change
                 // the result.
                 foreach (int I in new int[] { 768, 769, 770, 771 })
                 {

@@ -55,7 +55,7 @@ namespace CSAConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // The pelrimex run without gaps from 719 to 767, which is wider than the set of
+                // The IDs run without gaps from 719 to 767, which is wider than the set of
                 // properties declared here. An id added to this zone outside that range must also
                 // be added to this list, or the zone can stay hidden while the new field is
                 // active.

@@ -467,7 +467,7 @@ namespace CSAConnectionDesignVM.Connections
             #region Bolt Material            
             /// <summary>
             /// The bolt material string goes to the model as is. Its hole type and slot direction
-            /// follow under pelrimex 798 and 799.
+            /// follow under IDs 798 and 799.
             /// </summary>
             [Property(797, "LABEL_DEP_00000030", typeof(CSAStrings), OrderIndex=25, Html="BoltsCSA", IsLeading=false)]
             public string LRBrace_DC_Bolts_bolt

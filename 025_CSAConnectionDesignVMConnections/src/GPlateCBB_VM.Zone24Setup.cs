@@ -74,8 +74,8 @@ namespace CSAConnectionDesignVM.Connections
          public override bool IsAnyDataActive()
          {
             // The keys cover the whole contiguous range 772 to 845 that belongs to this zone,
-            // including pelrimex whose properties are not declared in this part of the class. The range
-            // must be kept in step with the pelrimex used in the Property attributes.
+            // including IDs whose properties are not declared in this part of the class. The range
+            // must be kept in step with the IDs used in the Property attributes.
             int[] Keys = new int[] { 772, 773, 774, 775, 776, 777, 778, 779, 780, 781, 782, 783, 784, 785, 786, 787, 788, 789, 790, 791, 792, 793, 794, 795, 796, 797, 798, 799, 800, 801, 802, 803, 804, 805, 806, 807, 808, 809, 810, 811, 812, 813, 814, 815, 816, 817, 818, 819, 820, 821, 822, 823, 824, 825, 826, 827, 828, 829, 830, 831, 832, 833, 834, 835, 836, 837, 838, 839, 840, 841, 842, 843, 844, 845 };
 
             // The scan stops at the first active key, so the answer is true as soon as any one
@@ -290,7 +290,7 @@ namespace CSAConnectionDesignVM.Connections
 
                mConnection.LRBrace_WithAngles = value;
                // Notification covers several properties rather than only this one. Toggling this
-               // flag can change which pelrimex IsActive reports, so the visibility getters must be
+               // flag can change which IDs IsActive reports, so the visibility getters must be
                // read again.
                NotifyPropertiesChanged();
             }
@@ -324,7 +324,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                if (mConnection.LRBrace_WithPlates == value) return;
 
-               // Setting splices on or off can switch other pelrimex active or inactive. The group
+               // Setting splices on or off can switch other IDs active or inactive. The group
                // notification that follows updates them.
                mConnection.LRBrace_WithPlates = value;
                NotifyPropertiesChanged();

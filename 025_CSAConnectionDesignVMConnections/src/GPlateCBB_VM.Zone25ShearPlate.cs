@@ -19,7 +19,7 @@ namespace CSAConnectionDesignVM.Connections
 		/// </summary>
 		private partial class GPlateCBB_VM_Zone25 : RegionZoneViewModel
 		{
-			#region PelriMex: 846 - 857            
+			#region IDs: 846 - 857            
 			#region ConnCol_Brace_Group99
 			#region ID 847  LRBrace_GussetPlate_sC 
 			/// <summary>
@@ -363,7 +363,7 @@ namespace CSAConnectionDesignVM.Connections
 
 
 
-            #region PelriMex: 858 - 872
+            #region IDs: 858 - 872
             #region Group100
             #region ID 858  LRColCnx_SP_BP_Leh 
             [PropertyAttribute(858, "LABEL_SER_00000062", typeof(CSAStrings), OrderIndex = 12, Html = "ShearPlateCSA", IsLeading = false)]

@@ -18,7 +18,7 @@ namespace CSAConnectionDesignVM.Connections
         {
             #region  ULBrace_Invert
             /// <summary>
-            /// Zone6 is continued here. It holds ULBrace fields with PelriMex 47 to 53 and OrderIndex 6
+            /// Zone6 is continued here. It holds ULBrace fields with IDs 47 to 53 and OrderIndex 6
             /// to 12, so the group ranges declared for Zone6 decide where these appear.
             /// </summary>
             [Property(47, "LABEL_SER_00000018", typeof(CSAStrings), OrderIndex = 6, IsLeading = true)]
@@ -192,7 +192,7 @@ namespace CSAConnectionDesignVM.Connections
                 // if a brace shape is added or removed.
                 mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+                    return mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC ||
                     mDatabase.Sections[Item].Shape == SectionShapes.Rectangular ||
                     mDatabase.Sections[Item].Shape == SectionShapes.C ||
                     mDatabase.Sections[Item].Shape == SectionShapes.T2L ||
@@ -211,14 +211,14 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Reports whether any field in this zone is active, checking PelriMex 67 to 79.
+            /// Reports whether any field in this zone is active, checking IDs 67 to 79.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // Must list the same PelriMex that this zone's Property attributes use, or the zone's
+                // Must list the same IDs that this zone's Property attributes use, or the zone's
                 // visibility will not track those fields.
-                int[] lPelriMex = { 67, 68, 69, 70, 71, 72, 73, 74, 75, 76, 77, 78, 79 };
-                foreach (int lID in lPelriMex)
+                int[] lIDs = { 67, 68, 69, 70, 71, 72, 73, 74, 75, 76, 77, 78, 79 };
+                foreach (int lID in lIDs)
                 {
                     if (mConnection.IsActive(lID))
                         return true;

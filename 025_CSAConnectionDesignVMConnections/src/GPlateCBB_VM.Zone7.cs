@@ -15,7 +15,7 @@ namespace CSAConnectionDesignVM.Connections
     public partial class GPlateCBB_VM : IConnectionViewModel
     {
         /// <summary>
-        /// Region view model for the LLBrace fields, which use property PelriMex 54 to 66. The first
+        /// Region view model for the LLBrace fields, which use property IDs 54 to 66. The first
         /// group heading covers OrderIndex 0 to 7 (section through vertical force) and the second
         /// covers 8 to 12 (work point offsets and gusset edge distances). Moving a field's
         /// OrderIndex across 7/8 moves it into the other group.
@@ -41,7 +41,7 @@ namespace CSAConnectionDesignVM.Connections
                 // database as it is when the list is built, not when this constructor ran.
                 mArticleFactoryLLBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN ||
+                    return mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC ||
                     mDatabase.Sections[Item].Shape == SectionShapes.Rectangular ||
                     mDatabase.Sections[Item].Shape == SectionShapes.C ||
                     mDatabase.Sections[Item].Shape == SectionShapes.T2L ||
@@ -61,14 +61,14 @@ namespace CSAConnectionDesignVM.Connections
 
             /// <summary>
             /// Reports whether any LLBrace field is active, so the whole zone can be hidden when
-            /// none is. The ID list has to match the Property PelriMex below (54 through 66); a field
+            /// none is. The ID list has to match the Property IDs below (54 through 66); a field
             /// added with a new ID but left out here would not keep the zone visible on its own.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // Thirteen PelriMex, one for each field in this zone.
-                int[] lPelriMex = { 54, 55, 56, 57, 58, 59, 60, 61, 62, 63, 64, 65, 66 };
-                foreach (int lID in lPelriMex)
+                // Thirteen IDs, one for each field in this zone.
+                int[] lIDs = { 54, 55, 56, 57, 58, 59, 60, 61, 62, 63, 64, 65, 66 };
+                foreach (int lID in lIDs)
                 {
                     // Returns on the first active ID, so the order of the list does not matter.
                     if (mConnection.IsActive(lID))
@@ -96,7 +96,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// IsLeading = true also applies to the other fields in the first group (PelriMex 54 to 60);
+            /// IsLeading = true also applies to the other fields in the first group (IDs 54 to 60);
             /// the force, offset and gusset fields (61 to 66) use false.
             /// </summary>
             [Property(54, "LABEL_DEP_0000006E", typeof(CSAStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
@@ -111,7 +111,7 @@ namespace CSAConnectionDesignVM.Connections
                         return;
                     mConnection.LLBrace_Section = value;
                     // Raised after every real change, so visibility and values of other fields can
-                    // be refreshed; a new section can change which PelriMex IsActive reports.
+                    // be refreshed; a new section can change which IDs IsActive reports.
                     NotifyPropertiesChanged();
                 }
             }

@@ -76,7 +76,7 @@ namespace CSAConnectionDesignVM.Connections
 
             /// <summary>
             /// The zone counts as active when any field ID from 80 to 159 is active on the
-            /// connection. The PelriMex are kept as a literal list, so they have to be updated by hand
+            /// connection. The IDs are kept as a literal list, so they have to be updated by hand
             /// if the field numbering moves.
             /// </summary>
             public override Boolean IsAnyDataActive()

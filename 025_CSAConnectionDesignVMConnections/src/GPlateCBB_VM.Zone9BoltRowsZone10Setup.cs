@@ -34,7 +34,7 @@ namespace CSAConnectionDesignVM.Connections
 
             #region First bolt row from top
             /// <summary>
-            /// First bolt row from the top of the right column inner bolts. Pelrimex 151 to 153 use
+            /// First bolt row from the top of the right column inner bolts. IDs 151 to 153 use
             /// OrderIndex 71 to 73.
             /// </summary>
             [Property(151, "LABEL_SER_0000003E", typeof(CSAStrings), Html = "GussetBoltedEndPlateBoltsNZS", OrderIndex = 71, IsLeading = false)]
@@ -127,7 +127,7 @@ namespace CSAConnectionDesignVM.Connections
 
             #region Second bolt row
             /// <summary>
-            /// Second row of the inner bolts: pelrimex 154 to 156, with OrderIndex 74 to 76.
+            /// Second row of the inner bolts: IDs 154 to 156, with OrderIndex 74 to 76.
             /// </summary>
             [Property(154, "LABEL_SER_00000041", typeof(CSAStrings), OrderIndex = 74, Html = "GussetBoltedEndPlateBoltsNZS", IsLeading = false)]
             public int RightColumnInnerBottomBoltRow
@@ -212,7 +212,7 @@ namespace CSAConnectionDesignVM.Connections
 
             #region Second bolt row
             /// <summary>
-            /// Outer bolt second row: pelrimex 157 to 159, with OrderIndex 77 to 79. Its flange distance
+            /// Outer bolt second row: IDs 157 to 159, with OrderIndex 77 to 79. Its flange distance
             /// is specified as 40 mm, against 60 mm for the inner rows.
             /// </summary>
             [Property(157, "LABEL_SER_00000044", typeof(CSAStrings), OrderIndex = 77, Html = "GussetBoltedEndPlateBoltsNZS", IsLeading = false)]
@@ -470,7 +470,7 @@ namespace CSAConnectionDesignVM.Connections
             #region helper methods
             public override bool IsAnyDataActive()
             {
-                // This holds all 80 consecutive property pelrimex from 160 to 239, with no gaps. Zone9
+                // This holds all 80 consecutive property IDs from 160 to 239, with no gaps. Zone9
                 // uses 150 to 159, so the two zones do not share an id. A property added to this
                 // zone needs its id listed here, or it will not keep the zone visible.
                 int[] aDataIndexes = new int[] {
@@ -520,7 +520,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The bolt lists for pelrimex 168 and 180 share one label string.
+            /// The bolt lists for IDs 168 and 180 share one label string.
             /// </summary>
             [PropertyArticleItemsValues(168, "LABEL_DEP_00000030", typeof(CSAStrings))]
             public NameImagePair[] LColCnx_CA_SP_bolts_boltArticleContent(String[] Criteria)
@@ -532,7 +532,7 @@ namespace CSAConnectionDesignVM.Connections
                 return mArticleFactoryLColCnx_CA_SP_bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
             }
             /// <summary>
-            /// The weld lists for pelrimex 177 and 189 share one label string.
+            /// The weld lists for IDs 177 and 189 share one label string.
             /// </summary>
             [PropertyArticleItemsValues(177, "LABEL_DEP_00000051", typeof(CSAStrings))]
             public NameImagePair[] LColCnx_CA_SP_welds_WeldArticleContent(String[] Criteria)

@@ -86,7 +86,7 @@ namespace CSAConnectionDesignVM.Connections
             #region BP
 
             /// <summary>
-            /// Pelrimex 100 to 110 and OrderIndex 20 to 30 rise together, so the BP inputs keep their
+            /// IDs 100 to 110 and OrderIndex 20 to 30 rise together, so the BP inputs keep their
             /// place in the editor after the welded choice. The label key is shared with the SP
             /// bolt input at id 114.
             /// </summary>
@@ -377,7 +377,7 @@ namespace CSAConnectionDesignVM.Connections
             #region SP
 
             /// <summary>
-            /// The SP region begins here with the plate length. Its pelrimex run from 111 and its
+            /// The SP region begins here with the plate length. Its IDs run from 111 and its
             /// OrderIndex from 31, continuing directly from the BP region.
             /// </summary>
             [Property(111, "LABEL_SER_0000002E", typeof(CSAStrings), OrderIndex = 31, Html = "LengthCnx", IsLeading = false)]
@@ -451,7 +451,7 @@ namespace CSAConnectionDesignVM.Connections
 
             /// <summary>
             /// This uses the same label key as id 100, but it writes the SP bolt field, not the BP
-            /// one. The two must not be confused when pelrimex are renumbered.
+            /// one. The two must not be confused when IDs are renumbered.
             /// </summary>
             [Property(114, "LABEL_DEP_00000030", typeof(CSAStrings), OrderIndex = 34, Html = "BoltsCSA", IsLeading = false)]
             public string RColCnx_SP_BP_bolts_bolt
@@ -637,7 +637,7 @@ namespace CSAConnectionDesignVM.Connections
 
             /// <summary>
             /// In this region the vertical edge distance comes before the horizontal one, which is
-            /// the opposite of the BP order at pelrimex 107 and 108. OrderIndex follows the pelrimex, so the
+            /// the opposite of the BP order at IDs 107 and 108. OrderIndex follows the IDs, so the
             /// editor shows them in this order.
             /// </summary>
             [Property(121, "LABEL_SER_00000061", typeof(CSAStrings), OrderIndex = 41, Html = "ShearPlateCSA", IsLeading = false)]

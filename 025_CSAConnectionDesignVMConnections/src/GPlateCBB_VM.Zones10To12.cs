@@ -435,8 +435,8 @@ namespace CSAConnectionDesignVM.Connections
 			public override bool IsAnyDataActive ()
 			{
 				// Each number here is a property id passed straight to IsActive, so the group
-				// shows as active when any one of these pelrimex is active. The range runs from 244
-				// through 317 with no gaps, 74 pelrimex in all. When property pelrimex in this zone are
+				// shows as active when any one of these IDs is active. The range runs from 244
+				// through 317 with no gaps, 74 IDs in all. When property IDs in this zone are
 				// added or renumbered this list has to be changed by hand, because nothing ties it
 				// to the PropertyId enum.
 				int[] indices = new int[] {

@@ -74,7 +74,7 @@ namespace CSAConnectionDesignVM.Connections
             /// <returns>Returns true if any data is active in this zone.</returns>
             public override bool IsAnyDataActive()
             {
-                // GRs (PelriMex) to check
+                // GRs (IDs) to check
                 int[] grsToCheck =
                 {
                     28,
@@ -538,7 +538,7 @@ namespace CSAConnectionDesignVM.Connections
             /// <returns>Returns true if any data is active in this zone.</returns>
             public override bool IsAnyDataActive()
             {
-                // GRs (PelriMex) to check
+                // GRs (IDs) to check
                 int[] grsToCheck =
                 {
                     41,

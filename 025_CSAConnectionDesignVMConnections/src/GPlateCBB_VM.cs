@@ -359,7 +359,7 @@ namespace CSAConnectionDesignVM.Connections
                 // connection object may not handle. The filter looks the item up in the database
                 // once per shape test, so each candidate costs up to three lookups.
                 this.mArticleFactoryColumn_Section =
-                    new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(this.mDatabase.Sections, (string Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I || this.mDatabase.Sections[Item].Shape == SectionShapes.HSS || this.mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN));
+                    new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(this.mDatabase.Sections, (string Item) => (this.mDatabase.Sections[Item].Shape == SectionShapes.I || this.mDatabase.Sections[Item].Shape == SectionShapes.HSS || this.mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC));
                 // Only materials whose type is STEEL are offered; the same filter is repeated in
                 // the beam zones, so a change to allowed materials has to be made in all three
                 // places.

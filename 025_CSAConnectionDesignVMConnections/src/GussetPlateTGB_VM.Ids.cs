@@ -61,7 +61,7 @@ namespace CSAConnectionDesignVM.Connections
         /// Variable IDs of the lower branch's tie rod, claw and splice (zone 15), as
         /// GussetPlateTGB.VariableName numbers them.
         /// </summary>
-        private enum TGBPropertyPelriMex_Beam2
+        private enum TGBPropertyIDs_Beam2
         {
             L_DC_TieRod_Setback = 414,
             L_DC_TieRod_Weld = 415,

@@ -55,12 +55,12 @@ namespace CSAConnectionDesignVM.Connections
 
       /// <summary>
       /// Reports whether this zone has anything to show, so a zone with every field inactive can be
-      /// left out. The pelrimex must match the ones used by the properties below; a field added without
+      /// left out. The IDs must match the ones used by the properties below; a field added without
       /// its id here will not keep the zone visible on its own.
       /// </summary>
       public override bool IsAnyDataActive()
       {
-        // The pelrimex 88 to 94 form one contiguous block, one for each of the seven data items in this
+        // The IDs 88 to 94 form one contiguous block, one for each of the seven data items in this
         // zone.
         foreach (int i in new int[] { 88, 89, 90, 91, 92, 93, 94})
         {

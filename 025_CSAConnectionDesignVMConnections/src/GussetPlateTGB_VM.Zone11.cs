@@ -101,7 +101,7 @@ namespace CSAConnectionDesignVM.Connections
       }
 
       /// <summary>
-      /// The pelrimex 95 through 165 form one contiguous block of 71 values and follow on from the
+      /// The IDs 95 through 165 form one contiguous block of 71 values and follow on from the
       /// previous zone's 88-94. Fields that have an id in this range but no list method here still
       /// count toward keeping the zone visible.
       /// </summary>

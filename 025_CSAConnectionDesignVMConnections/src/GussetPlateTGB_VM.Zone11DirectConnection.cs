@@ -340,7 +340,7 @@ namespace CSAConnectionDesignVM.Connections
             public Boolean IsVisibleURBranch_WithPlates => mConnection.IsActive(99);
 
             /// <summary>
-            /// Uses the shared EndConnectionType help page. Pelrimex 100–104 describe the end tee, and
+            /// Uses the shared EndConnectionType help page. IDs 100–104 describe the end tee, and
             /// which of them show is decided by the model.
             /// </summary>
             [Property(100, "LABEL_SER_0000004E", typeof(CSAStrings), OrderIndex = 5, Html = "EndConnectionType", IsLeading = false)]
@@ -418,7 +418,7 @@ namespace CSAConnectionDesignVM.Connections
             public Boolean IsVisibleURBranch_DC_EndTeeSection => mConnection.IsActive(102);
 
             /// <summary>
-            /// "10 mm" is the default tee plate thickness. Pelrimex 103 and 104 are separate
+            /// "10 mm" is the default tee plate thickness. IDs 103 and 104 are separate
             /// thicknesses, for the tee plate and the flange plate.
             /// </summary>
             [Property(103, "LABEL_SER_0000004F", typeof(CSAStrings), OrderIndex = 8, Html = "EndConnectionType", IsLeading = false), QuantitySpecifications("10 mm")]

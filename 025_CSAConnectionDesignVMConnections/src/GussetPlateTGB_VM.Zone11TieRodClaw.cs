@@ -92,7 +92,7 @@ namespace CSAConnectionDesignVM.Connections
                 get
                 {
                     // Key 0 shows DROPDOWN_DEP_00000068 and key 1 shows DROPDOWN_DEP_00000067; the
-                    // string pelrimex are in reverse order on purpose to fit the enum values. Don't
+                    // string IDs are in reverse order on purpose to fit the enum values. Don't
                     // sort them.
                     return new DisplayedKeyValuePair<int>[]
                     {

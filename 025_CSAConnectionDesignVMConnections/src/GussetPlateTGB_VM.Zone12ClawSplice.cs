@@ -158,7 +158,7 @@ namespace CSAConnectionDesignVM.Connections
 
             /// <summary>
             /// Toe and heel lengths share the fillet weld help topic with the weld type and size
-            /// that follow, pelrimex 207 to 210.
+            /// that follow, IDs 207 to 210.
             /// </summary>
             [Property(207, "LABEL_SER_0000005C", typeof(CSAStrings), OrderIndex = 41, Html = "FilletWeldsCSA", IsLeading = false)]
             [QuantitySpecifications("200 mm")]
@@ -559,7 +559,7 @@ namespace CSAConnectionDesignVM.Connections
             #region Material Code
 
             /// <summary>
-            /// This starts the brace splice group, pelrimex 224 to 232, whose fields are written to the
+            /// This starts the brace splice group, IDs 224 to 232, whose fields are written to the
             /// UBranch_Splice members of the connection.
             /// </summary>
             [Property(224, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 58, Html = "MaterialAS-NZS", IsLeading = false)]

@@ -41,7 +41,7 @@ namespace CSAConnectionDesignVM.Connections
                         return;
                     mConnection.UBranch_DC_EndTeePlateThickness = value;
                     // The parameterless notify refreshes every property, not just this one. A
-                    // change here can switch IsActive for other pelrimex and change their values, so
+                    // change here can switch IsActive for other IDs and change their values, so
                     // the view must re-read every value and every visibility flag.
                     NotifyPropertiesChanged();
                 }
@@ -212,7 +212,7 @@ namespace CSAConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// Weld size and weld type are separate pelrimex, so each can be hidden on its own depending
+            /// Weld size and weld type are separate IDs, so each can be hidden on its own depending
             /// on IsActive.
             /// </summary>
             [Property(182, "LABEL_CAR_00000029", typeof(CSAStrings), OrderIndex = 16, Html = "FilletWeldsCSA", IsLeading = false)]

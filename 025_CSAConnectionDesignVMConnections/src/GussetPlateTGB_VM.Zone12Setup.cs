@@ -88,7 +88,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// <returns>Returns true if any data is active, otherwise returns false</returns>
 			public override bool IsAnyDataActive()
 			{
-				// Property pelrimex 166 to 236 are the ones this zone owns; the zone is drawn when any
+				// Property IDs 166 to 236 are the ones this zone owns; the zone is drawn when any
 				// one of them is active. An id that is added to this zone but left out of the list
 				// will not make the zone show on its own.
 				foreach (int item in new int[]
@@ -166,7 +166,7 @@ namespace CSAConnectionDesignVM.Connections
 					236,
 				})
 				{
-					// The first active id ends the scan. If none of the pelrimex is active, the loop
+					// The first active id ends the scan. If none of the IDs is active, the loop
 					// falls through and the zone stays hidden.
 					if (mConnection.IsActive(item))
 						return true;
@@ -494,7 +494,7 @@ namespace CSAConnectionDesignVM.Connections
 
 			/// <summary>
 			/// OrderIndex sets the position of this input within the zone. The indexes 0 to 7 of
-			/// these entries follow the property pelrimex 166 to 173.
+			/// these entries follow the property IDs 166 to 173.
 			/// </summary>
 			[PropertyAttribute(166, "LABEL_DEP_0000002F", typeof(CSAStrings), OrderIndex = 0, Html = "BoltedWelded", IsLeading = false)]
 			public int UBranch_DC_Welded

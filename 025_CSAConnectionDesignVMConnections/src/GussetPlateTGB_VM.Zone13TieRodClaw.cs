@@ -55,7 +55,7 @@ namespace CSAConnectionDesignVM.Connections
 			#region ULBranch_DC_Bolts_ncol
 			/// <summary>
 			/// OrderIndex sets the position in the editor. The values in this zone run 26 through
-			/// 55 in step with the pelrimex 263 through 292, so an inserted field means renumbering the
+			/// 55 in step with the IDs 263 through 292, so an inserted field means renumbering the
 			/// fields that follow it.
 			/// </summary>
 			[Property(264, "LABEL_SER_00000056", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 27, Html = "BoltsGroupCSA", IsLeading = false)]

@@ -267,7 +267,7 @@ namespace CSAConnectionDesignVM.Connections {
             }
             /// <summary>
             /// The splice fields that follow repeat the claw pattern for the splice plates, with
-            /// pelrimex 366 to 378.
+            /// IDs 366 to 378.
             /// </summary>
             [Property(366, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 58, Html = "MaterialAS-NZS", IsLeading = false)]
       public string LLBranch_Splice_Material {

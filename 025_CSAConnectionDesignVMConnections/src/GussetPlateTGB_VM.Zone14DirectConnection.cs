@@ -17,7 +17,7 @@ namespace CSAConnectionDesignVM.Connections
     {
       /// <summary>
       /// The first argument, 314, ties this list to the LLBranch_DC_EndTeeConnectorMaterial
-      /// property with the same id; both pelrimex must change together.
+      /// property with the same id; both IDs must change together.
       /// </summary>
       [PropertyArticleItemsValues(314, "LABEL_DEP_0000004D", typeof(CSAStrings))]
       public NameImagePair[] LLBranch_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria)
@@ -176,7 +176,7 @@ namespace CSAConnectionDesignVM.Connections
       }
 
       /// <summary>
-      /// Property pelrimex 308 to 325 in this zone are shared by the Property, PropertyValues and
+      /// Property IDs 308 to 325 in this zone are shared by the Property, PropertyValues and
       /// PropertyVisible attributes and by IsActive; OrderIndex sets display order within the zone.
       /// </summary>
       [Property(308, "LABEL_DEP_0000002F", typeof(CSAStrings), OrderIndex = 0, Html = "BoltedWelded")]

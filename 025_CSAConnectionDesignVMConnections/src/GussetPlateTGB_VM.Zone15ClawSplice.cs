@@ -31,7 +31,7 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_DC_TieRod_Setback.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_Setback)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_DC_TieRod_Setback)]
             public bool IsVisibleLBranch_DC_TieRod_Setback
             {
                 get
@@ -39,13 +39,13 @@ namespace CSAConnectionDesignVM.Connections
                     // Visibility is not stored here; it is asked of the connection on every read
                     // using the same property ID as the matching field, so the editor shows the
                     // field only while the connection reports it active.
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_Setback);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_DC_TieRod_Setback);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_DC_TieRod_Weld.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_Weld, "LABEL_DEP_00000089", typeof(CSAStrings), OrderIndex = 36, Html = "TieRodBrace", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_DC_TieRod_Weld, "LABEL_DEP_00000089", typeof(CSAStrings), OrderIndex = 36, Html = "TieRodBrace", IsLeading = false)]
             public String LBranch_DC_TieRod_Weld
             {
                 get
@@ -71,18 +71,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_DC_TieRod_Weld.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_Weld)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_DC_TieRod_Weld)]
             public bool IsVisibleLBranch_DC_TieRod_Weld
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_Weld);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_DC_TieRod_Weld);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_DC_TieRod_WeldSize.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_WeldSize, "LABEL_DEP_000000C9", typeof(CSAStrings), OrderIndex = 37, Html = "TieRodBrace", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_DC_TieRod_WeldSize, "LABEL_DEP_000000C9", typeof(CSAStrings), OrderIndex = 37, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("6 mm")]
             public Quantity LBranch_DC_TieRod_WeldSize
             {
@@ -104,18 +104,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_DC_TieRod_WeldSize.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_WeldSize)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_DC_TieRod_WeldSize)]
             public bool IsVisibleLBranch_DC_TieRod_WeldSize
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_WeldSize);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_DC_TieRod_WeldSize);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_DC_TieRod_WeldLength.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_WeldLength, "LABEL_SER_00000082", typeof(CSAStrings), OrderIndex = 38, Html = "TieRodBrace", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_DC_TieRod_WeldLength, "LABEL_SER_00000082", typeof(CSAStrings), OrderIndex = 38, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("200 mm")]
             public Quantity LBranch_DC_TieRod_WeldLength
             {
@@ -135,18 +135,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_DC_TieRod_WeldLength.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_WeldLength)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_DC_TieRod_WeldLength)]
             public bool IsVisibleLBranch_DC_TieRod_WeldLength
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_WeldLength);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_DC_TieRod_WeldLength);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_DC_TieRod_WeldClearance.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_WeldClearance, "LABEL_SER_00000053", typeof(CSAStrings), OrderIndex = 39, Html = "TieRodBrace", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_DC_TieRod_WeldClearance, "LABEL_SER_00000053", typeof(CSAStrings), OrderIndex = 39, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("5 mm")]
             public Quantity LBranch_DC_TieRod_WeldClearance
             {
@@ -165,18 +165,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_DC_TieRod_WeldClearance.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_WeldClearance)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_DC_TieRod_WeldClearance)]
             public bool IsVisibleLBranch_DC_TieRod_WeldClearance
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_DC_TieRod_WeldClearance);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_DC_TieRod_WeldClearance);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_FlattenedEndClearance.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_FlattenedEndClearance, "LABEL_SER_00000083", typeof(CSAStrings), OrderIndex = 40, IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_FlattenedEndClearance, "LABEL_SER_00000083", typeof(CSAStrings), OrderIndex = 40, IsLeading = false)]
             [QuantitySpecifications("20 mm")]
             public Quantity LBranch_FlattenedEndClearance
             {
@@ -196,18 +196,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_FlattenedEndClearance.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_FlattenedEndClearance)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_FlattenedEndClearance)]
             public bool IsVisibleLBranch_FlattenedEndClearance
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_FlattenedEndClearance);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_FlattenedEndClearance);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_DC_Toe_L.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_DC_Toe_L, "LABEL_SER_0000005C", typeof(CSAStrings), OrderIndex = 41, Html = "FilletWeldsCSA", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_DC_Toe_L, "LABEL_SER_0000005C", typeof(CSAStrings), OrderIndex = 41, Html = "FilletWeldsCSA", IsLeading = false)]
             [QuantitySpecifications("200 mm")]
             public Quantity LBranch_DC_Toe_L
             {
@@ -227,18 +227,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_DC_Toe_L.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_DC_Toe_L)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_DC_Toe_L)]
             public bool IsVisibleLBranch_DC_Toe_L
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_DC_Toe_L);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_DC_Toe_L);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_DC_Heel_L.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_DC_Heel_L, "LABEL_SER_0000005D", typeof(CSAStrings), OrderIndex = 42, Html = "FilletWeldsCSA", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_DC_Heel_L, "LABEL_SER_0000005D", typeof(CSAStrings), OrderIndex = 42, Html = "FilletWeldsCSA", IsLeading = false)]
             [QuantitySpecifications("200 mm")]
             public Quantity LBranch_DC_Heel_L
             {
@@ -257,18 +257,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_DC_Heel_L.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_DC_Heel_L)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_DC_Heel_L)]
             public bool IsVisibleLBranch_DC_Heel_L
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_DC_Heel_L);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_DC_Heel_L);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_DC_Weld.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_DC_Weld, "LABEL_CAR_0000002B", typeof(CSAStrings), OrderIndex = 43, Html = "FilletWeldsCSA", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_DC_Weld, "LABEL_CAR_0000002B", typeof(CSAStrings), OrderIndex = 43, Html = "FilletWeldsCSA", IsLeading = false)]
             public String LBranch_DC_Weld
             {
                 get
@@ -287,18 +287,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_DC_Weld.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_DC_Weld)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_DC_Weld)]
             public bool IsVisibleLBranch_DC_Weld
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_DC_Weld);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_DC_Weld);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_DC_Weld_Size.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_DC_Weld_Size, "LABEL_DEP_000000C9", typeof(CSAStrings), OrderIndex = 44, Html = "FilletWeldsCSA", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_DC_Weld_Size, "LABEL_DEP_000000C9", typeof(CSAStrings), OrderIndex = 44, Html = "FilletWeldsCSA", IsLeading = false)]
             [QuantitySpecifications("6 mm")]
             public Quantity LBranch_DC_Weld_Size
             {
@@ -318,18 +318,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_DC_Weld_Size.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_DC_Weld_Size)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_DC_Weld_Size)]
             public bool IsVisibleLBranch_DC_Weld_Size
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_DC_Weld_Size);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_DC_Weld_Size);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_DC_s.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_DC_s, "LABEL_SER_0000005F", typeof(CSAStrings), OrderIndex = 45, Html = "GussetDistBetweenWeldAndPlateEnd", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_DC_s, "LABEL_SER_0000005F", typeof(CSAStrings), OrderIndex = 45, Html = "GussetDistBetweenWeldAndPlateEnd", IsLeading = false)]
             [QuantitySpecifications("25 mm")]
             public Quantity LBranch_DC_s
             {
@@ -349,18 +349,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_DC_s.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_DC_s)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_DC_s)]
             public bool IsVisibleLBranch_DC_s
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_DC_s);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_DC_s);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Angle.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Claw_Angle, "LABEL_DEP_00000028", typeof(CSAStrings), OrderIndex = 46, Html = "ClawAngles", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Claw_Angle, "LABEL_DEP_00000028", typeof(CSAStrings), OrderIndex = 46, Html = "ClawAngles", IsLeading = false)]
             public String LBranch_Claw_Angle
             {
                 get
@@ -379,18 +379,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Angle.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Claw_Angle)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Claw_Angle)]
             public bool IsVisibleLBranch_Claw_Angle
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Claw_Angle);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Claw_Angle);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Material.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Claw_Material, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 47, Html = "MaterialAS-NZS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Claw_Material, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 47, Html = "MaterialAS-NZS", IsLeading = false)]
             public String LBranch_Claw_Material
             {
                 get
@@ -409,18 +409,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Material.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Claw_Material)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Claw_Material)]
             public bool IsVisibleLBranch_Claw_Material
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Claw_Material);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Claw_Material);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Claw_LSOGus.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Claw_LSOGus, "LABEL_CAR_00000031", typeof(CSAStrings), OrderIndex = 48, Html = "ClawAngles", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Claw_LSOGus, "LABEL_CAR_00000031", typeof(CSAStrings), OrderIndex = 48, Html = "ClawAngles", IsLeading = false)]
             public Boolean LBranch_Claw_LSOGus
             {
                 get
@@ -439,18 +439,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_LSOGus.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Claw_LSOGus)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Claw_LSOGus)]
             public bool IsVisibleLBranch_Claw_LSOGus
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Claw_LSOGus);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Claw_LSOGus);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Bolts_bolt.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_bolt, "LABEL_DEP_00000030", typeof(CSAStrings), OrderIndex = 49, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_bolt, "LABEL_DEP_00000030", typeof(CSAStrings), OrderIndex = 49, Html = "BoltsGroupAS", IsLeading = false)]
             public String LBranch_Claw_Bolts_bolt
             {
                 get
@@ -469,18 +469,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Bolts_bolt.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_bolt)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_bolt)]
             public bool IsVisibleLBranch_Claw_Bolts_bolt
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_bolt);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_bolt);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Bolts_nrow.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_nrow, "LABEL_SER_00000056", typeof(CSAStrings), OrderIndex = 50, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_nrow, "LABEL_SER_00000056", typeof(CSAStrings), OrderIndex = 50, Html = "BoltsGroupAS", IsLeading = false)]
             public Int32 LBranch_Claw_Bolts_nrow
             {
                 get
@@ -499,18 +499,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Bolts_nrow.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_nrow)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_nrow)]
             public bool IsVisibleLBranch_Claw_Bolts_nrow
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_nrow);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_nrow);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Gage.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Claw_Gage, "LABEL_CAR_00000032", typeof(CSAStrings), OrderIndex = 51, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Claw_Gage, "LABEL_CAR_00000032", typeof(CSAStrings), OrderIndex = 51, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("100 mm")]
             public Quantity LBranch_Claw_Gage
             {
@@ -529,18 +529,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Gage.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Claw_Gage)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Claw_Gage)]
             public bool IsVisibleLBranch_Claw_Gage
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Claw_Gage);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Claw_Gage);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Bolts_spaV.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_spaV, "LABEL_SER_00000058", typeof(CSAStrings), OrderIndex = 52, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_spaV, "LABEL_SER_00000058", typeof(CSAStrings), OrderIndex = 52, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70 mm")]
             public Quantity LBranch_Claw_Bolts_spaV
             {
@@ -559,18 +559,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Bolts_spaV.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_spaV)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_spaV)]
             public bool IsVisibleLBranch_Claw_Bolts_spaV
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_spaV);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_spaV);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Bolts_bolt_HT.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_bolt_HT, "LABEL_SER_00000023", typeof(CSAStrings), OrderIndex = 53, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_bolt_HT, "LABEL_SER_00000023", typeof(CSAStrings), OrderIndex = 53, Html = "HoleSlotAllCodes", IsLeading = false)]
             public Int32 LBranch_Claw_Bolts_bolt_HT
             {
                 get
@@ -594,7 +594,7 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Bolts_bolt_HT.
             /// </summary>
-            [PropertyValues((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_bolt_HT)]
+            [PropertyValues((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_bolt_HT)]
             public DisplayedKeyValuePair<int>[] LBranch_Claw_Bolts_bolt_HTList
             {
                 get
@@ -612,18 +612,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Bolts_bolt_HT.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_bolt_HT)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_bolt_HT)]
             public bool IsVisibleLBranch_Claw_Bolts_bolt_HT
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_bolt_HT);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_bolt_HT);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Bolts_bolt_VertSlot.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_bolt_VertSlot, "LABEL_SER_00000024", typeof(CSAStrings), OrderIndex = 54, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_bolt_VertSlot, "LABEL_SER_00000024", typeof(CSAStrings), OrderIndex = 54, Html = "HoleSlotAllCodes", IsLeading = false)]
             public Int32 LBranch_Claw_Bolts_bolt_VertSlot
             {
                 get
@@ -646,7 +646,7 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Bolts_bolt_VertSlot.
             /// </summary>
-            [PropertyValues((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_bolt_VertSlot)]
+            [PropertyValues((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_bolt_VertSlot)]
             public DisplayedKeyValuePair<int>[] LBranch_Claw_Bolts_bolt_VertSlotList
             {
                 get
@@ -662,18 +662,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Bolts_bolt_VertSlot.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_bolt_VertSlot)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_bolt_VertSlot)]
             public bool IsVisibleLBranch_Claw_Bolts_bolt_VertSlot
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Claw_Bolts_bolt_VertSlot);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Claw_Bolts_bolt_VertSlot);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Leh.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Claw_Leh, "LABEL_SER_0000005A", typeof(CSAStrings), OrderIndex = 55, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Claw_Leh, "LABEL_SER_0000005A", typeof(CSAStrings), OrderIndex = 55, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("40 mm")]
             public Quantity LBranch_Claw_Leh
             {
@@ -693,18 +693,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Leh.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Claw_Leh)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Claw_Leh)]
             public bool IsVisibleLBranch_Claw_Leh
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Claw_Leh);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Claw_Leh);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Lev.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Claw_Lev, "LABEL_CAR_00000033", typeof(CSAStrings), OrderIndex = 56, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Claw_Lev, "LABEL_CAR_00000033", typeof(CSAStrings), OrderIndex = 56, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("40 mm")]
             public Quantity LBranch_Claw_Lev
             {
@@ -723,18 +723,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Lev.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Claw_Lev)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Claw_Lev)]
             public bool IsVisibleLBranch_Claw_Lev
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Claw_Lev);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Claw_Lev);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Ecc.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Claw_Ecc, "LABEL_SER_00000020", typeof(CSAStrings), OrderIndex = 57, Html = "ConnEccCBB", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Claw_Ecc, "LABEL_SER_00000020", typeof(CSAStrings), OrderIndex = 57, Html = "ConnEccCBB", IsLeading = false)]
             [QuantitySpecifications("0.0 mm")]
             public Quantity LBranch_Claw_Ecc
             {
@@ -754,18 +754,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Claw_Ecc.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Claw_Ecc)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Claw_Ecc)]
             public bool IsVisibleLBranch_Claw_Ecc
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Claw_Ecc);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Claw_Ecc);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Material.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Splice_Material, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 58, Html = "MaterialAS-NZS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Splice_Material, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 58, Html = "MaterialAS-NZS", IsLeading = false)]
             public String LBranch_Splice_Material
             {
                 get
@@ -784,18 +784,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Material.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Splice_Material)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Splice_Material)]
             public bool IsVisibleLBranch_Splice_Material
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Splice_Material);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Splice_Material);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Bolts_bolt.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_bolt, "LABEL_DEP_00000030", typeof(CSAStrings), OrderIndex = 59, Html = "BoltsAS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_bolt, "LABEL_DEP_00000030", typeof(CSAStrings), OrderIndex = 59, Html = "BoltsAS", IsLeading = false)]
             public String LBranch_Splice_Bolts_bolt
             {
                 get
@@ -814,18 +814,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Bolts_bolt.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_bolt)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_bolt)]
             public bool IsVisibleLBranch_Splice_Bolts_bolt
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_bolt);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_bolt);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Bolts_ncol.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_ncol, "LABEL_SER_00000056", typeof(CSAStrings), OrderIndex = 60, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_ncol, "LABEL_SER_00000056", typeof(CSAStrings), OrderIndex = 60, Html = "BoltsGroupAS", IsLeading = false)]
             public Int32 LBranch_Splice_Bolts_ncol
             {
                 get
@@ -844,18 +844,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Bolts_ncol.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_ncol)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_ncol)]
             public bool IsVisibleLBranch_Splice_Bolts_ncol
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_ncol);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_ncol);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Bolts_nrow.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_nrow, "LABEL_SER_00000057", typeof(CSAStrings), OrderIndex = 61, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_nrow, "LABEL_SER_00000057", typeof(CSAStrings), OrderIndex = 61, Html = "BoltsGroupAS", IsLeading = false)]
             public Int32 LBranch_Splice_Bolts_nrow
             {
                 get
@@ -873,18 +873,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Bolts_nrow.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_nrow)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_nrow)]
             public bool IsVisibleLBranch_Splice_Bolts_nrow
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_nrow);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_nrow);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Bolts_spaH.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_spaH, "LABEL_SER_00000058", typeof(CSAStrings), OrderIndex = 62, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_spaH, "LABEL_SER_00000058", typeof(CSAStrings), OrderIndex = 62, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70 mm")]
             public Quantity LBranch_Splice_Bolts_spaH
             {
@@ -904,18 +904,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Bolts_spaH.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_spaH)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_spaH)]
             public bool IsVisibleLBranch_Splice_Bolts_spaH
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_spaH);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_spaH);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Bolts_spaV.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_spaV, "LABEL_SER_00000059", typeof(CSAStrings), OrderIndex = 63, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_spaV, "LABEL_SER_00000059", typeof(CSAStrings), OrderIndex = 63, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70 mm")]
             public Quantity LBranch_Splice_Bolts_spaV
             {
@@ -935,18 +935,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Bolts_spaV.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_spaV)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_spaV)]
             public bool IsVisibleLBranch_Splice_Bolts_spaV
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Splice_Bolts_spaV);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Splice_Bolts_spaV);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Leh.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Splice_Leh, "LABEL_SER_0000005A", typeof(CSAStrings), OrderIndex = 64, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Splice_Leh, "LABEL_SER_0000005A", typeof(CSAStrings), OrderIndex = 64, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("40 mm")]
             public Quantity LBranch_Splice_Leh
             {
@@ -966,18 +966,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Leh.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Splice_Leh)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Splice_Leh)]
             public bool IsVisibleLBranch_Splice_Leh
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Splice_Leh);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Splice_Leh);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Lev.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Splice_Lev, "LABEL_SER_0000005B", typeof(CSAStrings), OrderIndex = 65, Html = "BoltsGroupAS", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Splice_Lev, "LABEL_SER_0000005B", typeof(CSAStrings), OrderIndex = 65, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("40 mm")]
             public Quantity LBranch_Splice_Lev
             {
@@ -996,18 +996,18 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Splice_Lev.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Splice_Lev)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Splice_Lev)]
             public bool IsVisibleLBranch_Splice_Lev
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Splice_Lev);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Splice_Lev);
                 }
             }
             /// <summary>
             /// Gets/Sets the LBranch_Splice_t.
             /// </summary>
-            [Property((int)TGBPropertyPelriMex_Beam2.L_Splice_t, "LABEL_DEP_00000105", typeof(CSAStrings), OrderIndex = 66, Html = "GussetSplices", IsLeading = false)]
+            [Property((int)TGBPropertyIDs_Beam2.L_Splice_t, "LABEL_DEP_00000105", typeof(CSAStrings), OrderIndex = 66, Html = "GussetSplices", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
             public Quantity LBranch_Splice_t
             {
@@ -1028,12 +1028,12 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Gets/Sets the LBranch_Splice_t.
             /// </summary>
-            [PropertyVisible((int)TGBPropertyPelriMex_Beam2.L_Splice_t)]
+            [PropertyVisible((int)TGBPropertyIDs_Beam2.L_Splice_t)]
             public bool IsVisibleLBranch_Splice_t
             {
                 get
                 {
-                    return mConnection.IsActive((int)TGBPropertyPelriMex_Beam2.L_Splice_t);
+                    return mConnection.IsActive((int)TGBPropertyIDs_Beam2.L_Splice_t);
                 }
             }
         }

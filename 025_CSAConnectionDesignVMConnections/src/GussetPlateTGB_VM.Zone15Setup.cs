@@ -65,7 +65,7 @@ namespace CSAConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must cover every property id in this zone (379 to 449). A property
+                // These IDs must cover every property id in this zone (379 to 449). A property
                 // added outside the list will not make the zone count as having active data.
                 foreach (int nId in new int[] { 379,380,381,382,383,384,385,386,387,388,389,390,391,392,393,394,395,396,397,398,399,400,401,402,403,404,405,406,407,408,409,410,411,412,413,414,415,416,417,418,419,420,421,422,423,424,425,426,427,428,429,430,431,432,433,434,435,436,437,438,439,440,441,442,443,444,445,446,447,448,449 })
                 {
@@ -76,7 +76,7 @@ namespace CSAConnectionDesignVM.Connections
                         return true;
                     }
                 }
-                // Reached only when none of the pelrimex is active, which lets the zone be treated as
+                // Reached only when none of the IDs is active, which lets the zone be treated as
                 // empty.
                 return false;
             }

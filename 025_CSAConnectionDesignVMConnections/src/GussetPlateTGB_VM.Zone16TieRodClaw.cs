@@ -476,7 +476,7 @@ namespace CSAConnectionDesignVM.Connections
             #endregion
             #region ZoneLRBranch_Claw: Right Branch - Claw
             /// <summary>
-            /// From this point on, the fields belong to the claw-angle part of this zone. Their pelrimex
+            /// From this point on, the fields belong to the claw-angle part of this zone. Their IDs
             /// continue from 496 and their OrderIndex values continue from 46.
             /// </summary>
             [PropertyAttribute(496, "LABEL_DEP_00000028", typeof(CSAStrings), OrderIndex = 46, Html = "ClawAngles", IsLeading = false)]

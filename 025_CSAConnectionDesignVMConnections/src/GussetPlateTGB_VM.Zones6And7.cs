@@ -45,8 +45,8 @@ namespace CSAConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // The zone counts as active when any of the pelrimex 48 to 58 is active on the
-                // connection. These are the same pelrimex used by the Property and PropertyVisible
+                // The zone counts as active when any of the IDs 48 to 58 is active on the
+                // connection. These are the same IDs used by the Property and PropertyVisible
                 // attributes below, so the list must change whenever a property id changes. The
                 // loop returns on the first active id, and an empty list would give false.
                 foreach (int i in new List<int> { 48, 49, 50, 51, 52, 53, 54, 55, 56, 57, 58 })
@@ -442,8 +442,8 @@ namespace CSAConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // The zone counts as active when any of the pelrimex 59 to 69 is active on the
-                // connection. These match the Property pelrimex of this zone. The loop returns on the
+                // The zone counts as active when any of the IDs 59 to 69 is active on the
+                // connection. These match the Property IDs of this zone. The loop returns on the
                 // first active id.
                 foreach (int i in new List<int> { 59, 60, 61, 62, 63, 64, 65, 66, 67, 68, 69 })
                     if (mConnection.IsActive(i)) return true;

@@ -112,12 +112,12 @@ namespace CSAConnectionDesignVM.Connections
 
 			/// <summary>
 			/// Reports whether any property of this zone is active. The list must hold exactly the
-			/// PelriMex declared in this zone (70 to 80). If a property is added without its ID here, it
+			/// IDs declared in this zone (70 to 80). If a property is added without its ID here, it
 			/// cannot keep the zone shown on its own.
 			/// </summary>
 			public override bool IsAnyDataActive()
 			{
-				// The scan stops at the first active ID. If none of the eleven PelriMex is active, the
+				// The scan stops at the first active ID. If none of the eleven IDs is active, the
 				// method returns false.
 				foreach(int nPropertyID in new System.Collections.Generic.List<int> {70, 71, 72, 73, 74, 75, 76, 77, 78, 79, 80})
 				{
@@ -327,7 +327,7 @@ namespace CSAConnectionDesignVM.Connections
 			}
 
 			/// <summary>
-			/// The default units are 200 mm. PelriMex 77 to 80 make up the second PropertyGroup
+			/// The default units are 200 mm. IDs 77 to 80 make up the second PropertyGroup
 			/// (OrderIndex 7 to 10).
 			/// </summary>
 			[General.DesktopControls.PropertyEditor.Property(77, "LABEL_CAR_00000022", typeof(CSAStrings), OrderIndex=7, Html="TGBGusset", IsLeading=false)]
@@ -446,7 +446,7 @@ namespace CSAConnectionDesignVM.Connections
 			}
 
 			/// <summary>
-			/// The list must match the PelriMex 81 to 87 declared in this zone, in the same way as
+			/// The list must match the IDs 81 to 87 declared in this zone, in the same way as
 			/// Zone8's list.
 			/// </summary>
 			public override bool IsAnyDataActive()
@@ -474,7 +474,7 @@ namespace CSAConnectionDesignVM.Connections
 			}
 			/// <summary>
 			/// Supplies the article list for property 86, the weld. This is not in OrderIndex order
-			/// relative to property 82, since PelriMex and OrderIndex are independent.
+			/// relative to property 82, since IDs and OrderIndex are independent.
 			/// </summary>
 			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(86, "LABEL_DEP_00000051", typeof(CSAStrings))]
 			public General.DesktopControls.PropertyEditor.NameImagePair[] UChordCnx_DW_BP_welds_WeldArticleContent(string[] Criteria)

@@ -29,7 +29,7 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryChord_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item =>
                     mDatabase.Sections[item].Shape == SectionShapes.I ||
                     mDatabase.Sections[item].Shape == SectionShapes.HSS ||
-                    mDatabase.Sections[item].Shape == SectionShapes.HSS_CALVALIN
+                    mDatabase.Sections[item].Shape == SectionShapes.HSS_CIRC
                 );
 
                 // Only steel materials are offered for the chord. The branch factories use the
@@ -39,8 +39,8 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The zone counts as having data if any of the pelrimex 12, 13 or 14 is active. These are
-            /// the same pelrimex used by the property attributes below, so a new property added to this
+            /// The zone counts as having data if any of the IDs 12, 13 or 14 is active. These are
+            /// the same IDs used by the property attributes below, so a new property added to this
             /// zone needs its id added here as well, or the zone can stay hidden while that field
             /// is active.
             /// </summary>
@@ -221,7 +221,7 @@ namespace CSAConnectionDesignVM.Connections
                     mDatabase.Sections[item].Shape == SectionShapes.I ||
                     mDatabase.Sections[item].Shape == SectionShapes.HSS ||
                     mDatabase.Sections[item].Shape == SectionShapes.DoubleCShape ||
-                    mDatabase.Sections[item].Shape == SectionShapes.HSS_CALVALIN ||
+                    mDatabase.Sections[item].Shape == SectionShapes.HSS_CIRC ||
                     mDatabase.Sections[item].Shape == SectionShapes.S);
 
                 mArticleFactoryURBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, item =>
@@ -232,7 +232,7 @@ namespace CSAConnectionDesignVM.Connections
             private ArticleCollectionFactory<Material, MaterialFilter> mArticleFactoryURBranch_Material;
 
             /// <summary>
-            /// Pelrimex 15 to 25 cover every property in this zone. The zone is treated as empty only
+            /// IDs 15 to 25 cover every property in this zone. The zone is treated as empty only
             /// when none of them is active.
             /// </summary>
             public override bool IsAnyDataActive()
@@ -681,7 +681,7 @@ namespace CSAConnectionDesignVM.Connections
                     mDatabase.Sections[item].Shape == SectionShapes.I ||
                     mDatabase.Sections[item].Shape == SectionShapes.HSS ||
                     mDatabase.Sections[item].Shape == SectionShapes.DoubleCShape ||
-                    mDatabase.Sections[item].Shape == SectionShapes.HSS_CALVALIN ||
+                    mDatabase.Sections[item].Shape == SectionShapes.HSS_CIRC ||
                     mDatabase.Sections[item].Shape == SectionShapes.S);
 
                 mArticleFactoryUBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, item =>
@@ -692,8 +692,8 @@ namespace CSAConnectionDesignVM.Connections
             private ArticleCollectionFactory<Material, MaterialFilter> mArticleFactoryUBranch_Material;
 
             /// <summary>
-            /// Pelrimex 26 to 36 belong to UBranch, following directly after the URBranch range of 15 to
-            /// 25. Each branch zone owns a contiguous block of eleven pelrimex.
+            /// IDs 26 to 36 belong to UBranch, following directly after the URBranch range of 15 to
+            /// 25. Each branch zone owns a contiguous block of eleven IDs.
             /// </summary>
             public override bool IsAnyDataActive()
             {

@@ -28,12 +28,12 @@ namespace CSAConnectionDesignVM.Connections
             Reporter.TitleBegin(CSAStrings.LABEL_DEP_00000052);
             Reporter.TitleBegin(string.Empty);
             Reporter.TitleBegin(CSAStrings.LABEL_DEP_0000004E);
-            if (mConnection.AISC_CSAHSSMitredStiffenedCalvalin_Visible())
-                Reporter.Bitmap(string.Empty, "AISC_CSAHSSMitredStiffenedCalvalin.bmp");
+            if (mConnection.AISC_CSAHSSMitredStiffenedCirc_Visible())
+                Reporter.Bitmap(string.Empty, "AISC_CSAHSSMitredStiffenedCirc.bmp");
             if (mConnection.AISC_CSAHSSMitredStiffenedRect_Visible())
                 Reporter.Bitmap(string.Empty, "AISC_CSAHSSMitredStiffenedRect.bmp");
-            if (mConnection.AISC_CSAHSSMitredUnstiffenedCalvalin_Visible())
-                Reporter.Bitmap(string.Empty, "AISC_CSAHSSMitredUnstiffenedCalvalin.bmp");
+            if (mConnection.AISC_CSAHSSMitredUnstiffenedCirc_Visible())
+                Reporter.Bitmap(string.Empty, "AISC_CSAHSSMitredUnstiffenedCirc.bmp");
             if (mConnection.AISC_CSAHSSMitredUnstiffenedRect_Visible())
                 Reporter.Bitmap(string.Empty, "AISC_CSAHSSMitredUnstiffenedRect.bmp");
             Reporter.TitleEnd();

@@ -4,7 +4,7 @@ namespace DataConversor
 {
     /// <summary>
     /// Registers, for each old connection class, an action per numeric property ID that rewrites
-    /// one old value into one or more new property PelriMex.
+    /// one old value into one or more new property IDs.
     /// </summary>
     internal class ChangesConnectionsVersion0
     {
@@ -100,13 +100,13 @@ namespace DataConversor
             AddBoltsOuterPf("TBEPBeamSpliceBS", "410");
             AddBoltsInnerPf("TBEPlateBSBCF", "2426");
             AddBoltsInnerPf("TBEPBeamSpliceBS", "2426");
-            // TTeeBracket takes only the weld arrangement change; none of its other PelriMex are
+            // TTeeBracket takes only the weld arrangement change; none of its other IDs are
             // registered.
             AddweldArrangment("TTeeBracket", "449");
         }
 
         /// <summary>
-        /// Keeps the old ID "409" and fans it out to four bolt-count PelriMex: 0 gives 1 in each, any
+        /// Keeps the old ID "409" and fans it out to four bolt-count IDs: 0 gives 1 in each, any
         /// other value gives 2.
         /// </summary>
         private void AddBoltConfiguration(string ClassName, string ID)
@@ -142,7 +142,7 @@ namespace DataConversor
                 new Action(
                     (id, value, result) =>
                     {
-                        // The value is copied as text into both weld name PelriMex, presumably one per
+                        // The value is copied as text into both weld name IDs, presumably one per
                         // side.
                         var NewValue = value.ToString();
                         result.Write("2607", NewValue);
@@ -156,7 +156,7 @@ namespace DataConversor
                 new Action(
                     (id, value, result) =>
                     {
-                        // Both weld type PelriMex get the same integer, so the two sides start out
+                        // Both weld type IDs get the same integer, so the two sides start out
                         // identical.
                         int NewValue = Convert.ToInt32(value);
                         result.Write("2630", NewValue);

@@ -72,7 +72,7 @@ namespace DataConversor
 
         private void ModulesConvertData(IData SourceData, IData ResultData)
         {
-            // Module pass: keys other than the class name and tables are numeric property PelriMex that
+            // Module pass: keys other than the class name and tables are numeric property IDs that
             // are turned into names, and values are kept as they are.
             foreach (System.Collections.Generic.KeyValuePair<string, object> entry in ( System.Collections.IEnumerable )SourceData)
             {                
@@ -102,7 +102,7 @@ namespace DataConversor
             }
         }
         /// <summary>
-        /// Version 1 pass: property PelriMex become names, then value remaps and name remaps are applied
+        /// Version 1 pass: property IDs become names, then value remaps and name remaps are applied
         /// in that order.
         /// </summary>
         private void ConvertData(IData SourceData, IData ResultData)

@@ -11,7 +11,7 @@ namespace DataConversor
     public interface IDatarepositoryconversor
     {
         /// <summary>
-        /// Late-bound callers use these DispPelrimex, so keep each number fixed to its method.
+        /// Late-bound callers use these DispIds, so keep each number fixed to its method.
         /// </summary>
         [DispId(1)]
         IDataRepository RunConnectionConversor(IDataRepository DataRepository);

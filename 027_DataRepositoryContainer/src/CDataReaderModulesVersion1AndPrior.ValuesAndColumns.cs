@@ -8,15 +8,15 @@ namespace DataRepositoryContainer
 	{
 		#region Methods
 		/// <summary>
-		/// Each child node (Integer, Double, String, Quantity) holds a Pelrimex array of value IDs
+		/// Each child node (Integer, Double, String, Quantity) holds a IDs array of value IDs
 		/// and a Values array beside it.
 		/// </summary>
-		private int ReadPelriMexAndValues<T>(string DataName, DReader<T> Reader, out int[] Pelrimex, out T[] Values)
+		private int ReadIDsAndValues<T>(string DataName, DReader<T> Reader, out int[] Ids, out T[] Values)
 		{
 			mContainer.RelativePath(DataName);
 			try
 			{
-				ReadArray<int>(FileTags.PELRIMEX, mReader.GetMultiInt, out Pelrimex);
+				ReadArray<int>(FileTags.IDS, mReader.GetMultiInt, out Ids);
 				return ReadArray<T>(FileTags.VALUES, Reader, out Values);
 			}
 			finally
@@ -24,12 +24,12 @@ namespace DataRepositoryContainer
 				mContainer.RestorePath();
 			}
 		}
-		private int ReadQuantityValues(out int[] Pelrimex, out Quantity[] Values)
+		private int ReadQuantityValues(out int[] Ids, out Quantity[] Values)
 		{
 			mContainer.RelativePath(FileTags.QUANTITY);
 			try
 			{
-				int Length = ReadArray<int>(FileTags.PELRIMEX, mReader.GetMultiInt, out Pelrimex);
+				int Length = ReadArray<int>(FileTags.IDS, mReader.GetMultiInt, out Ids);
 				ReadQuantityArray(Length, out Values);
 				return Values.Length;
 			}

@@ -67,7 +67,7 @@ namespace DataRepositoryContainer
 				int[] Indices;
 				T[] Values;
 				int Length;
-				Length = ReadPelriMexAndValues(DataName, Reader, out Indices, out Values);
+				Length = ReadIDsAndValues(DataName, Reader, out Indices, out Values);
 				for (int I = 0; I < Length; ++I)
 				{
 					Writer(Indices[I].ToString(), Values[I]);
@@ -206,13 +206,13 @@ namespace DataRepositoryContainer
 		private void ReadQuantityValues()
 		{
 			{
-				int[] Pelrimex;
+				int[] Ids;
 				Quantity[] Values;
 				int Length;
-				Length = ReadQuantityValues(out Pelrimex, out Values);
+				Length = ReadQuantityValues(out Ids, out Values);
 				for (int I = 0; I < Length; ++I)
 				{
-					mData.Write(Pelrimex[I].ToString(), Values[I].ToString());
+					mData.Write(Ids[I].ToString(), Values[I].ToString());
 				}
 			}
 		}

@@ -13,7 +13,7 @@ namespace DataRepositoryContainer
 		public const string DOUBLE = "Double";
 		public const string QUANTITY = "Quantity";
 		public const string TABLE_VALUES = "TableValues";
-		public const string PELRIMEX = "Pelrimex";
+		public const string IDS = "Ids";
 		public const string VALUES = "Values";
 		public const string UNITS = "Units";
 		public const string FORCES = "Forces";

@@ -7,8 +7,8 @@ using System.Runtime.InteropServices;
 namespace DataRepositoryContainer
 {
 	/// <summary>
-	/// COM dual interface. Its GUID and the DispPelrimex are the binary contract with COM clients, so
-	/// existing values must stay as they are and new members need new DispPelrimex. Load methods return
+	/// COM dual interface. Its GUID and the DispIds are the binary contract with COM clients, so
+	/// existing values must stay as they are and new members need new DispIds. Load methods return
 	/// null when the container node has no items, and saving an empty repository writes nothing.
 	/// </summary>
 	[Guid("5E21D63C-CEB2-45EC-B282-423889F1F084")]

@@ -4,7 +4,7 @@ namespace ENConnectionDesign
     using ConnectionDesignFramework.Model;
 
     /// <summary>
-    /// Dual interface: DispPelrimex must stay fixed so late-bound COM callers keep working.
+    /// Dual interface: DispIds must stay fixed so late-bound COM callers keep working.
     /// </summary>
     [Guid("E4DEDAD1-E61A-415B-8F55-06A641CB21FE")]
     [ComVisible(true)]

@@ -3,7 +3,7 @@ namespace ENConnectionDesign
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Each type selector pairs with the gamma value that follows it; DispPelrimex are fixed for COM.
+    /// Each type selector pairs with the gamma value that follows it; DispIds are fixed for COM.
     /// </summary>
     [Guid("E430FFE9-A87C-4613-BEA0-60A8AE72D2E7")]
     [ComVisible(true)]

@@ -3,7 +3,7 @@ namespace ENConnectionDesign
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Two scalar bounds exposed to COM; DispPelrimex must not be renumbered.
+    /// Two scalar bounds exposed to COM; DispIds must not be renumbered.
     /// </summary>
     [Guid("4D132EFC-F7E1-467D-9083-5225DE8513FA")]
     [ComVisible(true)]

@@ -3,7 +3,7 @@ namespace ENConnectionDesign
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Values are partial safety factors; DispPelrimex are fixed for late-bound COM callers.
+    /// Values are partial safety factors; DispIds are fixed for late-bound COM callers.
     /// </summary>
     [Guid("235C03B0-AD40-453E-9027-713DAF0F6644")]
     [ComVisible(true)]

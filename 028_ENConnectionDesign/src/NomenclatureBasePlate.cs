@@ -11,7 +11,7 @@ namespace ENConnectionDesign
         /// <summary>
         /// Symbols of the base plate equations.
         /// </summary>
-        public enum PelriMex
+        public enum IDs
         {
             A_vs = 126,
             B = 127,
@@ -122,7 +122,7 @@ namespace ENConnectionDesign
         /// <summary>
         /// Symbols by index. Most equations name a symbol by its number; the name at a number is the
         /// value that the equations print beside it, and null marks a number whose symbol no equation
-        /// shows. Symbols named only through PelriMex follow the numbered ones.
+        /// shows. Symbols named only through IDs follow the numbered ones.
         /// </summary>
         private static readonly string[] Names = new string[]
         {
@@ -372,7 +372,7 @@ namespace ENConnectionDesign
             return Names.Length;
         }
 
-        public static string DisplayName(PelriMex Item)
+        public static string DisplayName(IDs Item)
         {
             return DisplayName((int)Item);
         }
@@ -404,11 +404,11 @@ namespace ENConnectionDesign
         public static string m_dist_cant_perp => DisplayName(222);
         public static string lambda_cantilever => DisplayName(223);
         public static string m_dist_cant_parallel => DisplayName(224);
-        public static string h_c => DisplayName((int)PelriMex.h_c);
-        public static string b => DisplayName((int)PelriMex.b);
-        public static string N_Ed => DisplayName((int)PelriMex.N_Ed);
-        public static string b_p => DisplayName((int)PelriMex.b_p);
+        public static string h_c => DisplayName((int)IDs.h_c);
+        public static string b => DisplayName((int)IDs.b);
+        public static string N_Ed => DisplayName((int)IDs.N_Ed);
+        public static string b_p => DisplayName((int)IDs.b_p);
         public static string d => DisplayName(18);
-        public static string IsMajorAxis => DisplayName((int)PelriMex.Symbol_IsMajorAxis);
+        public static string IsMajorAxis => DisplayName((int)IDs.Symbol_IsMajorAxis);
     }
 }

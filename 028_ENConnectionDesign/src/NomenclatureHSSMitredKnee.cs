@@ -52,7 +52,7 @@ namespace ENConnectionDesign
             null, // 20
             null, // 21
             null, // 22
-            "L_calvalin", // 23
+            "L_circ", // 23
             null, // 24
             null, // 25
             "r_max", // 26

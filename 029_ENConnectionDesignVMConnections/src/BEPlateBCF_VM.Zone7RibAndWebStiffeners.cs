@@ -18,7 +18,7 @@ namespace ENConnectionDesignVM.Connections
     /// <summary>
     /// Id 122 links this property to its choice list and visibility getter below, and to
     /// mConnection.IsActive(122). All four must share one id, or the editor pairs a field with the
-    /// wrong list or visibility rule. Zone properties use pelrimex 122 to 151 and OrderIndex 10 to 39 in
+    /// wrong list or visibility rule. Zone properties use IDs 122 to 151 and OrderIndex 10 to 39 in
     /// step, so a new field needs both a free id and a slot in the order.
     /// </summary>
     [Property(122, "LABEL_SCR_0000005C", typeof (ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex=10, Html="WeldTypeAllCodes", IsLeading=false)]
@@ -160,7 +160,7 @@ namespace ENConnectionDesignVM.Connections
     }
 
     /// <summary>
-    /// Pelrimex 126 to 130 are five separate bool flags for five rib stiffener locations. Each flag has
+    /// IDs 126 to 130 are five separate bool flags for five rib stiffener locations. Each flag has
     /// its own id and its own visibility rule.
     /// </summary>
     [Property(126, "LABEL_SCR_000000EE", typeof (ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex=14, Html="RibStiffenerEN", IsLeading=false)]
@@ -419,7 +419,7 @@ namespace ENConnectionDesignVM.Connections
 
     /// <summary>
     /// This reuses the label key from id 122, so both weld type fields show the same caption. They
-    /// stay separate fields because their pelrimex and OrderIndex differ.
+    /// stay separate fields because their IDs and OrderIndex differ.
     /// </summary>
     [Property(136, "LABEL_SCR_0000005C", typeof (ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex=24, Html="RibStiffenerEN", IsLeading=false)]
     public int RibWeldType
@@ -647,7 +647,7 @@ namespace ENConnectionDesignVM.Connections
     }
 
     /// <summary>
-    /// Pelrimex 142 to 148 hold the web stiffener and doubler dimensions. Their QS texts set the unit
+    /// IDs 142 to 148 hold the web stiffener and doubler dimensions. Their QS texts set the unit
     /// specification for each field, and the model decides which of them are active.
     /// </summary>
     [Property(142, "LABEL_SCR_000000E8", typeof (ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex=30, Html="WebPanelStiffenerAllCodes", IsLeading=false)]

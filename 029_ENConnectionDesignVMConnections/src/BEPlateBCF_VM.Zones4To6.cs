@@ -47,7 +47,7 @@ namespace ENConnectionDesignVM.Connections
             public bool IsVisibleLeftHaunchFinalDepth
             {
                 // Visibility comes from the connection's active state for the same id as the
-                // property attribute. Both pelrimex must match, or the wrong field is shown or hidden.
+                // property attribute. Both IDs must match, or the wrong field is shown or hidden.
                 get { return ((IConnection)mConnection).IsActive(66); }
             }
 
@@ -120,7 +120,7 @@ namespace ENConnectionDesignVM.Connections
             /// <summary>Gets the visibility flag of zone 5 (used by UI to show/hide data of the zone)</summary>
             public override bool IsAnyDataActive()
             {
-                // Pelrimex 68 to 71 are exactly the four properties of this zone. The zone shows when
+                // IDs 68 to 71 are exactly the four properties of this zone. The zone shows when
                 // at least one of them is active and hides when none is.
                 foreach (int code in new int[] { 68, 69, 70, 71 })
                 {
@@ -318,7 +318,7 @@ namespace ENConnectionDesignVM.Connections
             public override bool IsAnyDataActive()
             {
                 // This list must hold every property id used in zone 6, here 72 to 111. If an id
-                // is dropped, the zone can hide even though that field alone is active. Pelrimex added
+                // is dropped, the zone can hide even though that field alone is active. IDs added
                 // to the zone must be added here too.
                 foreach (int code in new int[] {  72, 73, 74, 75, 76, 77, 78,  79, 
                         80, 81,82,  83,  84,  85,  86,  87,  88, 89, 90, 
@@ -549,7 +549,7 @@ namespace ENConnectionDesignVM.Connections
             #region Weld and bolt article lists
 
             /// <summary>
-            /// The pelrimex 81, 83, 86, 88 and 90 tie each list to the property with the same id, just
+            /// The IDs 81, 83, 86, 88 and 90 tie each list to the property with the same id, just
             /// as 78 does for the top flange weld.
             /// </summary>
             [PropertyArticleItemsValues(81, "LABEL_SCR_00000091", typeof(ENStrings))]

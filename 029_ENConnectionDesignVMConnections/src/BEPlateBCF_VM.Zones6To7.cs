@@ -328,14 +328,14 @@ namespace ENConnectionDesignVM.Connections
 			/// </summary>
 			public override bool IsAnyDataActive()
 			{
-				// The pelrimex 112 to 152 run without gaps and match the range of field pelrimex used in
+				// The IDs 112 to 152 run without gaps and match the range of field IDs used in
 				// this zone. Adding a field to this zone with a new id also means adding that id
 				// here, or the zone can report no active data while that field is active.
 				int[] rows = new int[] { 112, 113, 114, 115, 116, 117, 118, 119, 120, 121, 122, 123, 124, 125,
 					126, 127, 128, 129, 130, 131, 132, 133, 134, 135, 136, 137, 138, 139,
 					140, 141, 142, 143, 144, 145, 146, 147, 148, 149, 150, 151, 152 };
 				// Returns on the first active id, so the order of the list does not change the
-				// result. The method returns false only when none of the 41 pelrimex is active.
+				// result. The method returns false only when none of the 41 IDs is active.
 				foreach (var row in rows)
 				{
 					if (mConnection.IsActive(row))

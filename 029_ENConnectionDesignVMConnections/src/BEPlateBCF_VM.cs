@@ -33,7 +33,7 @@ namespace ENConnectionDesignVM.Connections
             }
             /// <summary>
             /// Visibility is decided by the connection's IsActive for the same ID as the Property
-            /// attribute. If the PelriMex are changed, change both attributes together.
+            /// attribute. If the IDs are changed, change both attributes together.
             /// </summary>
             [PropertyVisible(42)]
             public bool IsVisibleBeamPlateMaterial { get { return this.mConnection.IsActive(42); } }
@@ -278,13 +278,13 @@ namespace ENConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // The zone counts as active when any one of these property PelriMex is active in the
-                // connection. Keep this list in step with the Property PelriMex declared in this class.
+                // The zone counts as active when any one of these property IDs is active in the
+                // connection. Keep this list in step with the Property IDs declared in this class.
                 // An ID left out here cannot make the zone active, even if its own editor is
                 // visible.
-                int[] tPropertyPelriMex = new int[] { 54, 55, 56, 57, 58, 59, 60, 61, 62, 63, 64, 65, 66, 67 };
+                int[] tPropertyIDs = new int[] { 54, 55, 56, 57, 58, 59, 60, 61, 62, 63, 64, 65, 66, 67 };
 
-                foreach (int tPropertyID in tPropertyPelriMex) if (this.mConnection.IsActive(tPropertyID)) return true;
+                foreach (int tPropertyID in tPropertyIDs) if (this.mConnection.IsActive(tPropertyID)) return true;
 
                 return false;
             }
@@ -366,7 +366,7 @@ namespace ENConnectionDesignVM.Connections
                 {
                     if ((int)this.mConnection.LeftBeamType == value) return;
 
-                    // Changing the beam type may switch which PelriMex IsActive reports, so the
+                    // Changing the beam type may switch which IDs IsActive reports, so the
                     // notification also refreshes visibility.
                     this.mConnection.LeftBeamType = (MemberSectionType)value;
                     this.NotifyPropertiesChanged();

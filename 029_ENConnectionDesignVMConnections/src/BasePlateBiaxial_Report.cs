@@ -51,8 +51,8 @@ namespace ENConnectionDesignVM.Connections
                     Reporter.Bitmap(String.Empty, "BasePlateShapeIWithoutStiffener.bmp");
                 if (mConnection.BasePlateShapeHSSRectWithoutStiffener_Visible())
                     Reporter.Bitmap(String.Empty, "BasePlateShapeHSSRectWithoutStiffener.bmp");
-                if (mConnection.BasePlateShapeHSSCalvalin_Visible())
-                    Reporter.Bitmap(String.Empty, "BasePlateShapeHSSCalvalin.bmp");
+                if (mConnection.BasePlateShapeHSSCirc_Visible())
+                    Reporter.Bitmap(String.Empty, "BasePlateShapeHSSCirc.bmp");
                 if (mConnection.BasePlateShapeCEN_Visible())
                     Reporter.Bitmap(String.Empty, "BasePlateShapeCEN.bmp");
             }

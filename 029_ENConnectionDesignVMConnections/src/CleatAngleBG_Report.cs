@@ -78,7 +78,7 @@ namespace ENConnectionDesignVM.Connections
             Reporter.TitleBegin(ENStrings.LABEL_SCR_00000096);
             Reporter.TitleBegin(ENStrings.LABEL_SCR_00000015);
             Reporter.TitleBegin(ENStrings.LABEL_SCR_00000087);
-            // The IsActive pelrimex run from 41 to 85 in the same order as the rows below. Each id is
+            // The IsActive IDs run from 41 to 85 in the same order as the rows below. Each id is
             // tied to the input whose row it guards, so moving a row means moving its id along
             // with it.
             if (mConnection.IsActive(41))

@@ -43,7 +43,7 @@ namespace ENConnectionDesignVM.Connections
             // adds its own picture under this title.
             if (mConnection.BasePlateShapeIWithoutStiffener_Visible()) { Reporter.Bitmap(string.Empty, @"BasePlateShapeIWithoutStiffener.bmp"); }
             if (mConnection.BasePlateShapeHSSRectWithoutStiffener_Visible()) { Reporter.Bitmap(string.Empty, @"BasePlateShapeHSSRectWithoutStiffener.bmp"); }
-            if (mConnection.BasePlateShapeHSSCalvalin_Visible()) { Reporter.Bitmap(string.Empty, @"BasePlateShapeHSSCalvalin.bmp"); }
+            if (mConnection.BasePlateShapeHSSCirc_Visible()) { Reporter.Bitmap(string.Empty, @"BasePlateShapeHSSCirc.bmp"); }
             if (mConnection.BasePlateShapeCEN_Visible()) { Reporter.Bitmap(string.Empty, @"BasePlateShapeCEN.bmp"); }
             Reporter.TitleEnd();
             Reporter.TitleBegin(ENStrings.LABEL_SCR_00000083);

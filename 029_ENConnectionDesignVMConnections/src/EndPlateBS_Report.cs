@@ -51,9 +51,9 @@ namespace ENConnectionDesignVM.Connections
                             Reporter.Bitmap(string.Empty, "ENEndPlateBeamSpliceFourSides.bmp");
                         }
 
-                        if (mConnection.ENEndPlateBeamSpliceCalvalin_Visible())
+                        if (mConnection.ENEndPlateBeamSpliceCirc_Visible())
                         {
-                            Reporter.Bitmap(string.Empty, "ENEndPlateBeamSpliceCalvalin.bmp");
+                            Reporter.Bitmap(string.Empty, "ENEndPlateBeamSpliceCirc.bmp");
                         }
                     }
                     Reporter.TitleEnd();

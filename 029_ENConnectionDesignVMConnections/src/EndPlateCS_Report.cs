@@ -47,8 +47,8 @@ namespace ENConnectionDesignVM.Connections
                 if (mConnection.ENEndPlateColumnSplice_Visible())
                     Reporter.Bitmap(string.Empty, "ENEndPlateColumnSplice.bmp");
 
-                if (mConnection.ENEndPlateColumnSpliceCalvalin_Visible())
-                    Reporter.Bitmap(string.Empty, "ENEndPlateColumnSpliceCalvalin.bmp");
+                if (mConnection.ENEndPlateColumnSpliceCirc_Visible())
+                    Reporter.Bitmap(string.Empty, "ENEndPlateColumnSpliceCirc.bmp");
 
                 // This closes only the innermost title, so the two headings below are opened at
                 // the same level as the sketch block.
@@ -89,10 +89,10 @@ namespace ENConnectionDesignVM.Connections
 
                 // Each row prints only when its field is active for the current setup, so the
                 // report lists just the data that applies.
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.ColumnSection))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.ColumnSection))
                     Reporter.Value(ENStrings.LABEL_SCR_00000048, mConnection.ColumnSection);
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.ColumnMat))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.ColumnMat))
                     Reporter.Value(ENStrings.LABEL_SCR_00000049, mConnection.ColumnMaterial);
 
                 Reporter.TitleEnd();
@@ -117,45 +117,45 @@ namespace ENConnectionDesignVM.Connections
 
                 // Plate thickness is already a quantity, so it is converted directly, with no
                 // sample.
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.PlateTp))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.PlateTp))
                     Reporter.Value(ENStrings.LABEL_SCR_00000154, (mConnection.tp).ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.PlateMat))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.PlateMat))
                     Reporter.Value(ENStrings.LABEL_SCR_00000049, mConnection.EndPlateMaterial);
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.EndPlateWeldsWeld))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.EndPlateWeldsWeld))
                     Reporter.Value(ENStrings.LABEL_SCR_00000155, mConnection.EndPlateWeldsWeld);
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.EndPlateWeldsWeldSize))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.EndPlateWeldsWeldSize))
                     Reporter.Value(ENStrings.LABEL_SCR_00000156, mConnection.EndPlateWeldsWeldSize.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.BoltsBolt))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.BoltsBolt))
                     Reporter.Value(ENStrings.LABEL_SCR_000000BA, mConnection.Bolt);
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.Ncol))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.Ncol))
                     Reporter.Value(ENStrings.LABEL_SCR_00000113, mConnection.Ncol.ToString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.Nbolts))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.Nbolts))
                     Reporter.Value(ENStrings.LABEL_SCR_00000157, mConnection.Nbolts.ToString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.SpaH))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.SpaH))
                     Reporter.Value(ENStrings.LABEL_SCR_00000158, mConnection.SpaH.ToUnitSystem().ToSmartString());
 
                 // The active check uses the LevExt id but prints Lev, so the label and the id come
                 // from different names.
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.LevExt))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.LevExt))
                     Reporter.Value(ENStrings.LABEL_SCR_00000159, mConnection.Lev.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.LehExt))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.LehExt))
                     Reporter.Value(ENStrings.LABEL_SCR_00000118, mConnection.Leh.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.DistToColumn))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.DistToColumn))
                     Reporter.Value(ENStrings.LABEL_SCR_0000015A, mConnection.DistanceToColumn.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.ENBoltsHT))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.ENBoltsHT))
                     Reporter.Value(ENStrings.LABEL_SCR_000000BB, mConnection.EndPlateBoltHT.Description());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENEndPlateCSInfo.ENBoltsVertSlot))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENEndPlateCSInfo.ENBoltsVertSlot))
                     Reporter.Value(ENStrings.LABEL_SCR_000000BC, mConnection.EndPlateBoltVertSlot.Description());
 
                 // These three calls close the three titles opened for this section, which leaves

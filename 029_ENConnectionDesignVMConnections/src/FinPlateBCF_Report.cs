@@ -84,33 +84,33 @@ namespace ENConnectionDesignVM.Connections
                 Reporter.TitleBegin(ENStrings.LABEL_SCR_00000015);
                 Reporter.TitleBegin(ENStrings.LABEL_SCR_00000087);
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.BeamSection))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.BeamSection))
                     Reporter.Value(ENStrings.LABEL_SCR_00000048, mConnection.BeamSection);
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.BeamMat))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.BeamMat))
                     Reporter.Value(ENStrings.LABEL_SCR_00000049, mConnection.BeamPlateMaterial);
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.L1))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.L1))
                     Reporter.Value(ENStrings.LABEL_SCR_000000A7, mConnection.MemberLength1.ToUnitSystem().ToSmartString());
 
                 // The angles go through ToSmartString with a data type instead of the unit-system
                 // conversion used for lengths.
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.SkewAngle))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.SkewAngle))
                     Reporter.Value(ENStrings.LABEL_SCR_000000DD, mConnection.SkewAngle.ToSmartString(DataType.SteelProperties));
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.Slope))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.Slope))
                     Reporter.Value(ENStrings.LABEL_SCR_000000A1, mConnection.slopeAngle.ToSmartString(DataType.SteelProperties));
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.ConnEcc))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.ConnEcc))
                     Reporter.Value(ENStrings.LABEL_SCR_00000109, mConnection.ConnEcc.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.Setback))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.Setback))
                     Reporter.Value(ENStrings.LABEL_SCR_0000010A, mConnection.Setback.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.BeamFlangePosition))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.BeamFlangePosition))
                     Reporter.Value(ENStrings.LABEL_SCR_000001EA, mConnection.BeamFlangePosition.Description());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.Rotation))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.Rotation))
                     Reporter.Value(ENStrings.LABEL_SER_00000005, mConnection.Rotation.Description());
 
                 // This closes only the beam property title; the notch heading that follows is a
@@ -130,16 +130,16 @@ namespace ENConnectionDesignVM.Connections
                 if (mConnection.ENDoubleNotched_Visible())
                     Reporter.Bitmap(string.Empty, "ENDoubleNotched.bmp");
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.DC1))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.DC1))
                     Reporter.Value(ENStrings.LABEL_SCR_0000010B, mConnection.dc1.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.CT))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.CT))
                     Reporter.Value(ENStrings.LABEL_SCR_0000010C, mConnection.ct.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.DC2))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.DC2))
                     Reporter.Value(ENStrings.LABEL_SCR_0000010D, mConnection.dc2.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.CB))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.CB))
                     Reporter.Value(ENStrings.LABEL_SCR_0000010E, mConnection.cb.ToUnitSystem().ToSmartString());
 
                 // The first call closes the notch heading and the second closes the beam block, so
@@ -152,16 +152,16 @@ namespace ENConnectionDesignVM.Connections
                 Reporter.TitleBegin(ENStrings.LABEL_SCR_00000006);
                 Reporter.TitleBegin(ENStrings.LABEL_SCR_00000087);
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.SupportSection))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.SupportSection))
                     Reporter.Value(ENStrings.LABEL_SCR_00000048, mConnection.SupportSection);
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.SupportMat))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.SupportMat))
                     Reporter.Value(ENStrings.LABEL_SCR_00000049, mConnection.SupportPlateMaterial);
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.ColumnEnd))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.ColumnEnd))
                     Reporter.Value(ENStrings.LABEL_SCR_0000010F, mConnection.ColumnEnd.ToYesNoString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.SupportFlangePostion))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.SupportFlangePostion))
                     Reporter.Value(ENStrings.LABEL_SCR_000001EE, mConnection.SupportFlangePosition.Description());
 
                 Reporter.TitleEnd();
@@ -184,62 +184,62 @@ namespace ENConnectionDesignVM.Connections
                 Reporter.Value(ENStrings.LABEL_SCR_00000161, Bentley.Structural.Units.Quantity.FromSample(mJoint.PlateWidth, Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
                 Reporter.Value(ENStrings.LABEL_SCR_0000011F, Bentley.Structural.Units.Quantity.FromSample(mJoint.SinglePlateLength, Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.PlateTp))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.PlateTp))
                     Reporter.Value(ENStrings.LABEL_SCR_00000154, (mConnection.plateTp).ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.PlateMat))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.PlateMat))
                     Reporter.Value(ENStrings.LABEL_SCR_00000049, mConnection.PlateMaterial);
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.PosC))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.PosC))
                     Reporter.Value(ENStrings.LABEL_SCR_00000111, mConnection.PosC.Description());
 
                 // The D1 id prints DistTopPlateEdge, and the DToBeam id further down prints A. The
-                // pelrimex and the members have different names.
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.D1))
+                // IDs and the members have different names.
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.D1))
                     Reporter.Value(ENStrings.LABEL_SCR_00000112, mConnection.DistTopPlateEdge.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.BoltsBolt))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.BoltsBolt))
                     Reporter.Value(ENStrings.LABEL_SCR_000000BA, mConnection.Bolt);
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.NRow))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.NRow))
                     Reporter.Value(ENStrings.LABEL_SCR_0000015C, mConnection.Nrow.ToString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.NCol))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.NCol))
                     Reporter.Value(ENStrings.LABEL_SCR_0000015D, mConnection.Ncol.ToString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.SpaH))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.SpaH))
                     Reporter.Value(ENStrings.LABEL_SCR_00000115, mConnection.SpaH.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.SpaV))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.SpaV))
                     Reporter.Value(ENStrings.LABEL_SCR_00000116, mConnection.SpaV.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.Lev))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.Lev))
                     Reporter.Value(ENStrings.LABEL_SCR_00000117, mConnection.Lev.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.Leh))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.Leh))
                     Reporter.Value(ENStrings.LABEL_SCR_00000118, mConnection.Leh.ToUnitSystem().ToSmartString());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.DToBeam))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.DToBeam))
                     Reporter.Value(ENStrings.LABEL_SCR_0000015E, mConnection.A.ToUnitSystem().ToSmartString());
 
                 // The first pair of rows describes the bolts on the plate side and the second pair
                 // describes the bolts on the beam side, each behind its own active check.
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.ENBoltsHT))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.ENBoltsHT))
                     Reporter.Value(ENStrings.LABEL_SCR_000000BB, mConnection.PlateBoltsHT.Description());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.ENBoltsVertSlot))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.ENBoltsVertSlot))
                     Reporter.Value(ENStrings.LABEL_SCR_000000BC, mConnection.PlateBoltsVertSlot.Description());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.BeamBoltsHT))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.BeamBoltsHT))
                     Reporter.Value(ENStrings.LABEL_SCR_00000119, mConnection.BeamPlateBoltsHT.Description());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.BeamBoltsVertSlot))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.BeamBoltsVertSlot))
                     Reporter.Value(ENStrings.LABEL_SCR_0000011A, mConnection.BeamPlateBoltsVertSlot.Description());
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.Weld))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.Weld))
                     Reporter.Value(ENStrings.LABEL_SCR_000000EC, mConnection.Weld);
 
-                if (mConnection.IsActive((int)SteelEN1993Pelrimex.eENBCFInfo.WeldSize))
+                if (mConnection.IsActive((int)SteelEN1993Ids.eENBCFInfo.WeldSize))
                     Reporter.Value(ENStrings.LABEL_SCR_0000015F, mConnection.WeldSize.ToUnitSystem().ToSmartString());
 
                 // These three calls close the plate section and end the report with every opened

@@ -638,7 +638,7 @@ namespace ENConnectionDesignVM.Connections
 			{
 				get
 				{
-					// The inner top and inner bottom distances have separate pelrimex, 133 and 136.
+					// The inner top and inner bottom distances have separate IDs, 133 and 136.
 					// This lets their visibility be switched independently through IsActive.
 					return mConnection.RightColumnInnerTopBoltBeamFlangeDistance;
 				}

@@ -22,7 +22,7 @@ namespace ENConnectionDesignVM.Connections
         private partial class GPlateCBB_VM_Zone13 : RegionZoneViewModel
         {
             /// <summary>
-            /// Pelrimex 182 to 203 and OrderIndex 0 to 21 run in step in this zone. The id ties the
+            /// IDs 182 to 203 and OrderIndex 0 to 21 run in step in this zone. The id ties the
             /// label, visibility and value list together, while OrderIndex sets the display order,
             /// so inserting a field means choosing both without clashing with existing ones.
             /// </summary>
@@ -85,7 +85,7 @@ namespace ENConnectionDesignVM.Connections
             /// <summary>
             /// The two gusset options are separate booleans, angles here and splice plates below.
             /// Neither setter touches the other, so any rule between them lies in the connection
-            /// and in which pelrimex IsActive reports.
+            /// and in which IDs IsActive reports.
             /// </summary>
             [PropertyAttribute(184, "LABEL_SCR_000001B1", typeof(ENStrings), OrderIndex = 2, Html = @"GussetAngles", IsLeading = false)] // LABEL_SCR_000001B1=Brace with gusset angles:
             public bool URBrace_WithAngles
@@ -583,9 +583,9 @@ namespace ENConnectionDesignVM.Connections
             public bool IsVisibleURBrace_DC_Bolts_bolt { get { return ((IConnection)mConnection).IsActive(203); } }
 
             /// <summary>
-            /// The tie rod, weld, claw and splice article lists below are tied to pelrimex 214 to 239,
+            /// The tie rod, weld, claw and splice article lists below are tied to IDs 214 to 239,
             /// whose editable properties are not in this zone. The id, not the placement in this
-            /// class, links a list to its field, so these pelrimex must keep matching the properties
+            /// class, links a list to its field, so these IDs must keep matching the properties
             /// that use them.
             /// </summary>
             [PropertyArticleItemsValuesAttribute(214, "LABEL_SCR_0000008B", typeof(ENStrings))]// LABEL_SCR_0000008B=Grade:
@@ -600,7 +600,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 217 and 223 both use the Welds label, yet draw on different factories, one for
+            /// IDs 217 and 223 both use the Welds label, yet draw on different factories, one for
             /// the tie rod welds and one for the other welds.
             /// </summary>
             [PropertyArticleItemsValuesAttribute(217, "LABEL_SCR_00000091", typeof(ENStrings))]// LABEL_SCR_00000091=Welds:

@@ -557,7 +557,7 @@ namespace ENConnectionDesignVM.Connections
 			{
 				get
 				{
-					// Key 0 is listed before key 1 even though the labels' resource pelrimex run the
+					// Key 0 is listed before key 1 even though the labels' resource IDs run the
 					// other way. The keys decide the stored SlotDirection, not the labels.
 					return new DisplayedKeyValuePair<int>[2]
 					{

@@ -81,11 +81,11 @@ namespace ENConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // The pelrimex 336 to 404 run without gaps and cover every id used by the attributes in
-                // this zone. Some pelrimex, such as 345 and 346, have no property in this zone but are
+                // The IDs 336 to 404 run without gaps and cover every id used by the attributes in
+                // this zone. Some IDs, such as 345 and 346, have no property in this zone but are
                 // still checked. If an id is added to or removed from the zone, update this array
                 // to match.
-                int[] dataPelriMex =
+                int[] dataIDs =
                 {
                     336, 337, 338, 339, 340, 341, 342, 343, 344, 345, 346, 347, 348, 349, 350, 351, 352, 353, 354,
                     355, 356, 357, 358,
@@ -97,13 +97,13 @@ namespace ENConnectionDesignVM.Connections
 
                 // The loop returns as soon as it finds one active id. The zone counts as having
                 // data only if at least one of its fields is active on the connection.
-                foreach( int item in dataPelriMex )
+                foreach( int item in dataIDs )
                 {
                     if( mConnection.IsActive( item ) )
                         return true;
                 }
 
-                // This is reached only when none of the pelrimex is active, so the zone can be hidden.
+                // This is reached only when none of the IDs is active, so the zone can be hidden.
                 return false;
             }
 
@@ -111,7 +111,7 @@ namespace ENConnectionDesignVM.Connections
             /// <summary>
             /// The id given in each PropertyAttribute (here 336) ties the property to its label,
             /// its PropertyVisible flag, its dropdown list and its article list. It must also
-            /// appear in the dataPelriMex array in IsAnyDataActive, or this field will not keep the zone
+            /// appear in the dataIDs array in IsAnyDataActive, or this field will not keep the zone
             /// shown.
             /// </summary>
             [PropertyAttribute( 336, nameof( LanguageStrings.ENStrings.LABEL_SER_00000008 ),
@@ -163,7 +163,7 @@ namespace ENConnectionDesignVM.Connections
 
             /// <summary>
             /// The boolean switches below are forwarded directly to the connection. Any change to
-            /// them can alter which other pelrimex are reported as active.
+            /// them can alter which other IDs are reported as active.
             /// </summary>
             [PropertyAttribute( 338, nameof( LanguageStrings.ENStrings.LABEL_SCR_000001B1 ),
                 typeof( LanguageStrings.ENStrings ),
@@ -323,7 +323,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 343, 344, 347 and onward link these article lists to their fields. Several of
+            /// IDs 343, 344, 347 and onward link these article lists to their fields. Several of
             /// these lists share a label string while pointing at separate factories.
             /// </summary>
             [PropertyArticleItemsValues( 343, nameof( LanguageStrings.ENStrings.LABEL_SCR_0000008B ),

@@ -744,7 +744,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyAttribute(368, "LABEL_SCR_00000049", typeof(ENStrings), OrderIndex = 32, Html = "TieRodBrace", IsLeading = false)]
             public string LLBrace_DC_TieRod_PlateMaterial
             {
-                // The tie-rod group starts at OrderIndex 32. Pelrimex run 336 ahead of OrderIndex
+                // The tie-rod group starts at OrderIndex 32. IDs run 336 ahead of OrderIndex
                 // throughout this zone; for example, id 368 has OrderIndex 32.
                 get { return mConnection.LLBrace_DC_TieRod_PlateMaterial; }
                 set

@@ -48,13 +48,13 @@ namespace ENConnectionDesignVM.Connections
             #endregion
             #region Methods
             /// <summary>
-            /// Reports whether any item of this zone is active on the connection. The pelrimex 413 to
+            /// Reports whether any item of this zone is active on the connection. The IDs 413 to
             /// 481 are the contiguous range owned by this zone; items added to the zone must extend
             /// this list or they will not keep the zone shown.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // The loop stops at the first active id, so an empty list or all-inactive pelrimex give
+                // The loop stops at the first active id, so an empty list or all-inactive IDs give
                 // false.
                 int[] items = new int[] { 413,414,415,416,417,418,419,420,421,422,423,424,425,426,427,428,429,430,431,432,433,434,435,436,437,438,439,440,441,442,443,444,445,446,447,448,449,450,451,452,453,454,455,456,457,458,459,460,461,462,463,464,465,466,467,468,469,470,471,472,473,474,475,476,477,478,479,480,481 };
                 foreach (int i in items)
@@ -66,7 +66,7 @@ namespace ENConnectionDesignVM.Connections
             #region Database
             /// <summary>
             /// The id in the attribute ties this list to the property with the same id below (420
-            /// is the end tee connector material). The pelrimex must stay in step with the property
+            /// is the end tee connector material). The IDs must stay in step with the property
             /// attributes and with the range checked in IsAnyDataActive.
             /// </summary>
             [PropertyArticleItemsValues(420, "LABEL_SCR_0000008B", typeof(ENStrings))]

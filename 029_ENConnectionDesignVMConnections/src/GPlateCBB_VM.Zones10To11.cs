@@ -169,7 +169,7 @@ namespace ENConnectionDesignVM.Connections
 
             public override Boolean IsAnyDataActive()
             {
-                // These are the data PelriMex owned by this zone. The zone counts as having content
+                // These are the data IDs owned by this zone. The zone counts as having content
                 // when at least one of them is active, and the check stops at the first match.
                 // When an ID is added to or removed from this zone, update this list as well, or
                 // the zone may be hidden while a field in it is still active.
@@ -178,7 +178,7 @@ namespace ENConnectionDesignVM.Connections
                     151, 152, 153, 154, 155, 156, 157, 158, 159, 160,
                     161, 162, 163, 164, 165, 166, 167, 168, 169, 170,
                     171, 172, 173};
-                // The loop has no side effects, so the order of the PelriMex does not change the
+                // The loop has no side effects, so the order of the IDs does not change the
                 // result.
                 foreach (Int32 ColID in NoteActiveID)
                     if (mConnection.IsActive(ColID))

@@ -36,15 +36,15 @@ namespace ENConnectionDesignVM.Connections
 
 			public override bool IsAnyDataActive()
 			{
-				// These pelrimex must be the same ones used by the PropertyAttribute entries of this
+				// These IDs must be the same ones used by the PropertyAttribute entries of this
 				// zone, 174 to 181. If a property is added with a new id and the id is not listed
 				// here, the zone can report no active data while that property is active.
-				int[] dataPelrimex = { 
+				int[] dataIds = { 
                    174, 175, 176, 177, 178, 179, 180, 181 };
 
 				// The loop stops at the first active id. The zone counts as having data when at
 				// least one input applies, and as empty only when none do.
-				foreach (int dataId in dataPelrimex)
+				foreach (int dataId in dataIds)
 				{
 					if (this.mConnection.IsActive(dataId))
 						return true;
@@ -363,14 +363,14 @@ namespace ENConnectionDesignVM.Connections
 			public override bool IsAnyDataActive()
 			{
 				// This list must cover every id used by this zone's properties and article lists,
-				// 182 to 250, 69 pelrimex in all. An id left out here does not count when the zone
+				// 182 to 250, 69 IDs in all. An id left out here does not count when the zone
 				// decides whether it has any active data.
-				int[] dataPelrimex = { 
+				int[] dataIds = { 
                    182, 183, 184, 185, 186, 187, 188, 189, 190, 191, 192, 193, 194, 195, 196, 197, 198, 199, 200, 201, 202, 203, 204, 205, 206, 207, 208, 209, 210, 211, 212, 213, 214, 215, 216, 217, 218, 219, 220, 221, 222, 223, 224, 225, 226, 227, 228, 229, 230, 231, 232, 233, 234, 235, 236, 237, 238, 239, 240, 241, 242, 243, 244, 245, 246, 247, 248, 249, 250 };
 
 				// The loop returns on the first active id. The result is false only when all 69
-				// pelrimex are inactive.
-				foreach (int dataId in dataPelrimex)
+				// IDs are inactive.
+				foreach (int dataId in dataIds)
 				{
 					if (this.mConnection.IsActive(dataId))
 						return true;

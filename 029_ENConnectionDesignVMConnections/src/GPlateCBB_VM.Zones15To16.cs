@@ -287,7 +287,7 @@ namespace ENConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must match the Property pelrimex declared in this zone (328 to 335). A
+                // These IDs must match the Property IDs declared in this zone (328 to 335). A
                 // property added to the zone stays out of this check until its id is listed here.
                 // The zone then counts as empty whenever only that property is active.
                 int[] properties = { 328, 329, 330, 331, 332, 333, 334, 335 };
@@ -387,7 +387,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Both gusset lengths default to 400 mm, one vertical and one horizontal, with pelrimex 330
+            /// Both gusset lengths default to 400 mm, one vertical and one horizontal, with IDs 330
             /// and 331.
             /// </summary>
             [Property(330, "LABEL_SCR_000001AB", typeof(LanguageStrings.ENStrings), OrderIndex = 2, Html = "GussetEN", IsLeading = false), QuantitySpecifications("400 mm")]

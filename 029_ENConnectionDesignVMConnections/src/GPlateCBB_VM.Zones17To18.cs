@@ -138,7 +138,7 @@ namespace ENConnectionDesignVM.Connections
 
       public override bool IsAnyDataActive()
       {
-        // These pelrimex must match the PropertyAttribute pelrimex 405 to 412 in this zone. If a field is
+        // These IDs must match the PropertyAttribute IDs 405 to 412 in this zone. If a field is
         // added without its id here, the group may stay hidden when that field is the only active
         // one.
         foreach (int BlockId in new int[8]

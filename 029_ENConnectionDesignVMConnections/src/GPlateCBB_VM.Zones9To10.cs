@@ -440,7 +440,7 @@ namespace ENConnectionDesignVM.Connections
 
 			public override bool IsAnyDataActive()
 			{
-				// These 33 pelrimex, 108 to 140, are the property pelrimex this zone covers, matching the 33
+				// These 33 IDs, 108 to 140, are the property IDs this zone covers, matching the 33
 				// order slots 0 to 32 spanned by the group attributes above. A property added to
 				// this zone needs its id added here too, or the zone may report no active data
 				// while it is shown.

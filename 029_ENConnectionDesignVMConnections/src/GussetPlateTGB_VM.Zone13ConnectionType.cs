@@ -86,7 +86,7 @@ namespace ENConnectionDesignVM.Connections
                 // Every input ID this zone owns, 196 through 263 with none skipped. The zone
                 // counts as having active data if any one of them is active. An ID added to the
                 // zone's properties but not listed here won't keep the zone active on its own.
-                int[] vUBranchInputPelriMex = new int[] {196, 197, 198, 199, 200,
+                int[] vUBranchInputIDs = new int[] {196, 197, 198, 199, 200,
                                                     201, 202, 203, 204, 205,
                                                     206, 207, 208, 209, 210,
 
@@ -106,7 +106,7 @@ namespace ENConnectionDesignVM.Connections
 
                 // Stops at the first active ID. With no active ID the result is false, so the
                 // whole zone can be treated as having nothing to show.
-                foreach (int vInputId in vUBranchInputPelriMex)
+                foreach (int vInputId in vUBranchInputIDs)
                     if (mConnection.IsActive(vInputId)) return true;
 
                 return false;

@@ -520,7 +520,7 @@ namespace ENConnectionDesignVM.Connections
 
 			/// <summary>
 			/// Leh and Lev form a pair, as spaH and spaV do above; they are ordered horizontal then
-			/// vertical through consecutive pelrimex and order indexes.
+			/// vertical through consecutive IDs and order indexes.
 			/// </summary>
 			[Property(225, "LABEL_SCR_000001B9", typeof(ENStrings), OrderIndex = 29, Html = "BoltsGroupEN", IsLeading = false)]
 			[QuantitySpecifications("40 mm")]
@@ -560,7 +560,7 @@ namespace ENConnectionDesignVM.Connections
 
 			/// <summary>
 			/// Tie-rod plate fields are grouped under the TieRodBrace Html key. They appear only
-			/// when the connection marks their pelrimex active, independently of the end plate fields
+			/// when the connection marks their IDs active, independently of the end plate fields
 			/// above.
 			/// </summary>
 			[Property(227, "LABEL_SCR_00000049", typeof(ENStrings), OrderIndex = 31, Html = "TieRodBrace", IsLeading = false)]

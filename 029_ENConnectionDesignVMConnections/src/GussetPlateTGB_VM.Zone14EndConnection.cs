@@ -21,7 +21,7 @@ namespace ENConnectionDesignVM.Connections
             /// <summary>
             /// The number 266 links this input to its PropertyVisibleAttribute(266) and to
             /// mConnection.IsActive(266). The same id must appear in all three places, or the input
-            /// shows or hides by another input's rule. Pelrimex run 266 to 293 across this zone, and
+            /// shows or hides by another input's rule. IDs run 266 to 293 across this zone, and
             /// OrderIndex runs 2 to 29 in the same order, which sets the display sequence.
             /// </summary>
             [PropertyAttribute(266, "LABEL_SER_00000008", typeof(ENLanguageStrings), OrderIndex = 2, Html = "SetbackCBB", IsLeading = true)]  // 8. Gusset Plate Width
@@ -211,7 +211,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The label is shared with 270. Keep the pelrimex distinct even though the captions match.
+            /// The label is shared with 270. Keep the IDs distinct even though the captions match.
             /// </summary>
             [PropertyAttribute(274, "LABEL_SCR_00000049", typeof(ENLanguageStrings), OrderIndex = 10, Html = "MaterialEN", IsLeading = false)] // Mat. for End Plate
             public String ULBranch_DC_EndPlateMaterial

@@ -30,7 +30,7 @@ namespace ENConnectionDesignVM.Connections
 
             /// <summary>
             /// Each editable property is keyed by an id, and the PropertyVisible with the same id
-            /// decides whether it is shown. The pelrimex are unique within this zone, from 293 to 324,
+            /// decides whether it is shown. The IDs are unique within this zone, from 293 to 324,
             /// and each visibility getter asks the connection model IsActive with that same id. If
             /// a property is renumbered, its PropertyAttribute, its PropertyVisible and its
             /// IsActive argument must all change together.
@@ -469,7 +469,7 @@ namespace ENConnectionDesignVM.Connections
 
             /// <summary>
             /// From id 316 on, each PropertyAttribute property comes before its visibility flag
-            /// rather than after it. The pairing depends on the pelrimex, so the order in which members
+            /// rather than after it. The pairing depends on the IDs, so the order in which members
             /// are declared does not matter.
             /// </summary>
             [PropertyAttribute( 316, StringConstants.LABEL_SCR_000001B9, typeof( ENStrings ), OrderIndex = 52, Html = HtmlConstants.BoltsGroupEN, IsLeading = false )]

@@ -94,7 +94,7 @@ namespace ENConnectionDesignVM.Connections
       }
 
       /// <summary>
-      /// The property pelrimex in this zone run from 356 to 384 in the same order as OrderIndex. The
+      /// The property IDs in this zone run from 356 to 384 in the same order as OrderIndex. The
       /// same id is used on the matching PropertyVisible attribute and, for dropdowns, on the
       /// PropertyValues attribute.
       /// </summary>

@@ -142,7 +142,7 @@ namespace ENConnectionDesignVM.Connections
             {
                 get
                 {
-                    // Key 0 comes first and key 1 second. The string pelrimex are listed in the reverse
+                    // Key 0 comes first and key 1 second. The string IDs are listed in the reverse
                     // of their numeric order, so the text shown does not follow string-id order.
                     return new[] { new DisplayedKeyValuePair<int>(0, ENStrings.DROPDOWN_SCR_00000068),
 								   new DisplayedKeyValuePair<int>(1, ENStrings.DROPDOWN_SCR_00000067)};

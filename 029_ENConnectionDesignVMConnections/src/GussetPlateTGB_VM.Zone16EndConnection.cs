@@ -459,7 +459,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The pick-list providers from here to the end of the region are keyed by pelrimex 420 to
+            /// The pick-list providers from here to the end of the region are keyed by IDs 420 to
             /// 456, not by a property in this region. The id in each PropertyArticleItemsValues
             /// attribute alone links the list to its field, so keep it in step with that field's
             /// PropertyAttribute id.

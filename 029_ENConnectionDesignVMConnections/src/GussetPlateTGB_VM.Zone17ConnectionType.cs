@@ -128,7 +128,7 @@ namespace ENConnectionDesignVM.Connections
             }
             
             /// <summary>
-            /// Id 478 and the other material pelrimex below belong to properties defined outside this
+            /// Id 478 and the other material IDs below belong to properties defined outside this
             /// listing; each list must keep the same id as its property.
             /// </summary>
             [PropertyArticleItemsValues(478, nameof(ENStrings.LABEL_SCR_0000008B), typeof(ENStrings))]
@@ -279,7 +279,7 @@ namespace ENConnectionDesignVM.Connections
                     // offered in the drop-down list are expected here.
                     mConnection.LRBranch_DC_Welded = (ConnectionTypes)value;
                     // Notifies all properties, since changing the connection type can change which
-                    // pelrimex are active and so which fields are visible.
+                    // IDs are active and so which fields are visible.
                     NotifyPropertiesChanged();
                 }
             }
@@ -366,7 +366,7 @@ namespace ENConnectionDesignVM.Connections
 
             /// <summary>
             /// The angle and splice toggles at 471 and 472 both raise notifications for all
-            /// properties, since they can switch whole groups of later pelrimex on or off.
+            /// properties, since they can switch whole groups of later IDs on or off.
             /// </summary>
             [Property(471, nameof(ENStrings.LABEL_SCR_000001B1),typeof(ENStrings), OrderIndex=3, Html="GussetAngles", IsLeading=false)]
             public bool LRBranch_WithAngles

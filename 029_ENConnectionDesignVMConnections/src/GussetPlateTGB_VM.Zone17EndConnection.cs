@@ -19,7 +19,7 @@ namespace ENConnectionDesignVM.Connections
             /// <summary>
             /// Each editable field in this zone pairs with an IsVisible property carrying the same
             /// id, so the panel shows the field only while mConnection.IsActive returns true for
-            /// that id. A new field needs its own unused id on both attributes, and the pelrimex must
+            /// that id. A new field needs its own unused id on both attributes, and the IDs must
             /// match or the field's visibility will follow some other field's state.
             /// </summary>
             [Property(476, "LABEL_SER_00000009", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 8, Html = "EndConnectionType", IsLeading = false)]
@@ -487,7 +487,7 @@ namespace ENConnectionDesignVM.Connections
 
             /// <summary>
             /// This and the next field write the LRGusset members of the joint, although they sit
-            /// among the LRBranch bolt fields. Their pelrimex and OrderIndex values place them next to
+            /// among the LRBranch bolt fields. Their IDs and OrderIndex values place them next to
             /// the branch bolt hole settings in the panel.
             /// </summary>
             [Property(491, "LABEL_SER_00000014", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 23, Html = "HoleSlotAllCodes", IsLeading = false)]

@@ -30,7 +30,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 			
 			/// <summary>
-			/// Pelrimex 504 to 533 and OrderIndex 36 to 65 rise together in step. Insert a field by
+			/// IDs 504 to 533 and OrderIndex 36 to 65 rise together in step. Insert a field by
 			/// giving both a value in sequence, so the panel order stays the same as the
 			/// declaration order.
 			/// </summary>

@@ -390,8 +390,8 @@ namespace ENConnectionDesignVM.Connections
             public override bool IsAnyDataActive()
             {
                 // The property editor asks this before drawing the zone; returns true at the first
-                // active id, so the order only affects speed. Pelrimex 128 to 195 must match the
-                // Property pelrimex declared across every part of this partial class, including those
+                // active id, so the order only affects speed. IDs 128 to 195 must match the
+                // Property IDs declared across every part of this partial class, including those
                 // not in this file, or the zone hides while it still holds active inputs.
                 int[] vArticleList = {128, 129, 130, 131, 132, 133, 134, 135, 136, 137, 138,
                                      139, 140, 141, 142, 143, 144, 145, 146, 147, 148, 149, 150,
@@ -407,7 +407,7 @@ namespace ENConnectionDesignVM.Connections
                 return false;
             }
             /// <summary>
-            /// The pelrimex 134, 135 and 138 bind these lists to their properties in the Zone12 id
+            /// The IDs 134, 135 and 138 bind these lists to their properties in the Zone12 id
             /// range, declared elsewhere in this partial class.
             /// </summary>
             [PropertyArticleItemsValues(134, "LABEL_SCR_0000008B", typeof(ENConnectionDesign.LanguageStrings.ENStrings))]

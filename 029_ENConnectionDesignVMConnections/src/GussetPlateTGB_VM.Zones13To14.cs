@@ -173,11 +173,11 @@ namespace ENConnectionDesignVM.Connections
         public override Boolean IsAnyDataActive()
         {
                     // Zone 14 counts as having data when any item from 264 through 331 is active,
-                    // even though this class only declares properties for a few of those pelrimex. Any
+                    // even though this class only declares properties for a few of those IDs. Any
                     // id this zone shows must stay in this list, or the zone can report no data
                     // while one of its entries is active.
-                    int[] pelrimex = new int[] { 264, 265, 266, 267, 268, 269, 270, 271, 272, 273, 274, 275, 276, 277, 278, 279, 280, 281, 282, 283, 284, 285, 286, 287, 288, 289, 290, 291, 292, 293, 294, 295, 296, 297, 298, 299, 300, 301, 302, 303, 304, 305, 306, 307, 308, 309, 310, 311, 312, 313, 314, 315, 316, 317, 318, 319, 320, 321, 322, 323, 324, 325, 326, 327, 328, 329, 330, 331 };
-                    foreach(int id in pelrimex)
+                    int[] ids = new int[] { 264, 265, 266, 267, 268, 269, 270, 271, 272, 273, 274, 275, 276, 277, 278, 279, 280, 281, 282, 283, 284, 285, 286, 287, 288, 289, 290, 291, 292, 293, 294, 295, 296, 297, 298, 299, 300, 301, 302, 303, 304, 305, 306, 307, 308, 309, 310, 311, 312, 313, 314, 315, 316, 317, 318, 319, 320, 321, 322, 323, 324, 325, 326, 327, 328, 329, 330, 331 };
+                    foreach(int id in ids)
                     {
                         if(mConnection.IsActive(id))
                         {

@@ -458,7 +458,7 @@ namespace ENConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // Property pelrimex 400 to 467 are the inputs this zone owns; the zone counts as having
+                // Property IDs 400 to 467 are the inputs this zone owns; the zone counts as having
                 // data when any one of them is active. An id added to the zone but left out of
                 // this list will not make the zone show on its own.
                 int[] propertyIndexes = { 400, 401, 402, 403, 404, 405, 406, 407, 408, 409, 410, 411, 412, 413, 414, 415, 416, 417, 418, 419, 420, 421, 422, 423, 424, 425, 426, 427, 428, 429, 430, 431, 432, 433, 434, 435, 436, 437, 438, 439, 440, 441, 442, 443, 444, 445, 446, 447, 448, 449, 450, 451, 452, 453, 454, 455, 456, 457, 458, 459, 460, 461, 462, 463, 464, 465, 466, 467 };

@@ -69,7 +69,7 @@ namespace ENConnectionDesignVM.Connections
                 mDatabase = Database;
                 // The chord list offers only closed hollow shapes: box, tube and pipe sections;
                 // open shapes never appear here.
-                mArticleFactoryChord_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.BOX || mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN);
+                mArticleFactoryChord_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.BOX || mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC);
                 mArticleFactoryChord_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 
             }
@@ -212,7 +212,7 @@ namespace ENConnectionDesignVM.Connections
                 mDatabase = Database;
                 // The brace list is wider than the chord list: angles, plates, WT shapes, tubes,
                 // pipes, boxes and sections of unknown shape are all allowed.
-                mArticleFactoryURBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Plates || mDatabase.Sections[Item].Shape == SectionShapes.WT_ShapesFromI || mDatabase.Sections[Item].Shape == SectionShapes.WT_ShapesFromM || mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.WT_ShapesFromS || mDatabase.Sections[Item].Shape == SectionShapes.BOX || mDatabase.Sections[Item].Shape == SectionShapes.Undefined);
+                mArticleFactoryURBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Plates || mDatabase.Sections[Item].Shape == SectionShapes.WT_ShapesFromI || mDatabase.Sections[Item].Shape == SectionShapes.WT_ShapesFromM || mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC || mDatabase.Sections[Item].Shape == SectionShapes.WT_ShapesFromS || mDatabase.Sections[Item].Shape == SectionShapes.BOX || mDatabase.Sections[Item].Shape == SectionShapes.Undefined);
                 // Only steel grades are offered for the brace, the same rule as for the chord.
                 mArticleFactoryURBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 

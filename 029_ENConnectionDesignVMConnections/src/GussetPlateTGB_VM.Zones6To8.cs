@@ -115,12 +115,12 @@ namespace ENConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // These PelriMex must match the Property/PropertyVisible PelriMex declared in this panel (81
+                // These IDs must match the Property/PropertyVisible IDs declared in this panel (81
                 // to 91). An ID added to a property but not here leaves the panel hidden when only
                 // that field is active.
-                int[] mPelriMex = new int[] { 81, 82, 83, 84, 85, 86, 87, 88, 89, 90, 91 };
+                int[] mIDs = new int[] { 81, 82, 83, 84, 85, 86, 87, 88, 89, 90, 91 };
 
-                foreach (int mID in mPelriMex)
+                foreach (int mID in mIDs)
                     if (mConnection.IsActive(mID))
                         return true;
                 return false;
@@ -465,9 +465,9 @@ namespace ENConnectionDesignVM.Connections
                 // Must list every property ID of this panel. The array holds 92 to 102, but the
                 // properties shown here use only 92 to 96, so any of 97 to 102 being active also
                 // reports this panel as having data.
-                int[] mPelriMex = new int[] { 92, 93, 94, 95, 96, 97, 98, 99, 100, 101, 102 };
+                int[] mIDs = new int[] { 92, 93, 94, 95, 96, 97, 98, 99, 100, 101, 102 };
 
-                foreach (int mID in mPelriMex)
+                foreach (int mID in mIDs)
                     if (mConnection.IsActive(mID))
                         return true;
                 return false;

@@ -194,7 +194,7 @@ namespace ENConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                int[] PelriMex = { (int)GussetPlateTGBItems.LRBranch_Section, (int)GussetPlateTGBItems.LRBranch_Material,
+                int[] IDs = { (int)GussetPlateTGBItems.LRBranch_Section, (int)GussetPlateTGBItems.LRBranch_Material,
                               (int)GussetPlateTGBItems.LRBranch_SlopeAngle, (int)GussetPlateTGBItems.LRBranch_Rotation,
                               (int)GussetPlateTGBItems.LRBranch_OSL, (int)GussetPlateTGBItems.LRBranch_LSOG,
                               (int)GussetPlateTGBItems.LRBranch_Invert, (int)GussetPlateTGBItems.LRBranch_OffsetWP,
@@ -203,7 +203,7 @@ namespace ENConnectionDesignVM.Connections
 
                 // Stops at the first active ID, so the order of the array only affects how many
                 // IsActive calls are made, never the result.
-                foreach (int ID in PelriMex) if (mConnection.IsActive(ID)) return true;
+                foreach (int ID in IDs) if (mConnection.IsActive(ID)) return true;
 
                 return false;
             }
@@ -512,13 +512,13 @@ namespace ENConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                int[] PelriMex = { (int)GussetPlateTGBItems.UBranch_GussetPlate_t, (int)GussetPlateTGBItems.UBranch_GussetPlate_Material,
+                int[] IDs = { (int)GussetPlateTGBItems.UBranch_GussetPlate_t, (int)GussetPlateTGBItems.UBranch_GussetPlate_Material,
                               (int)GussetPlateTGBItems.UBranch_GussetPlate_VerLength, (int)GussetPlateTGBItems.UBranch_GussetPlate_HorLength,
                               (int)GussetPlateTGBItems.UChordCnx_DW_BP_welds_WeldActive, (int)GussetPlateTGBItems.UChordCnx_DW_BP_welds_Weld,
                               (int)GussetPlateTGBItems.UChordCnx_DW_BP_welds_Weldbrush };
 
                 // Same short-circuit as Zone9: the first active item ends the scan.
-                foreach (int ID in PelriMex) if (mConnection.IsActive(ID)) return true;
+                foreach (int ID in IDs) if (mConnection.IsActive(ID)) return true;
 
                 return false;
             }

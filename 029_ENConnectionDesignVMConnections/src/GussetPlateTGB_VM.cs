@@ -32,7 +32,7 @@ namespace ENConnectionDesignVM.Connections
                     if (mConnection.PartialSafetyFactorsGammaM0 == value) return;
                     mConnection.PartialSafetyFactorsGammaM0 = value;
                     // This notifies for all properties, not just this one. A changed factor can
-                    // switch other pelrimex on or off through IsActive, so their visibility must be
+                    // switch other IDs on or off through IsActive, so their visibility must be
                     // read again.
                     NotifyPropertiesChanged();
                 }
@@ -65,7 +65,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(13)] public bool IsVisiblePartialSafetyFactorsGammaM1 => mConnection.IsActive(13);
 
             /// <summary>
-            /// The pelrimex and OrderIndex values move together: id 14 is at order 8, six apart, as in
+            /// The IDs and OrderIndex values move together: id 14 is at order 8, six apart, as in
             /// the fields before and after.
             /// </summary>
             [Property(14, "LABEL_SCR_00000030", typeof(global::ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 8, Html = "NationalAnnexParameters", IsLeading = true)]
@@ -378,7 +378,7 @@ namespace ENConnectionDesignVM.Connections
             };
 
             /// <summary>
-            /// The alpha factors at pelrimex 33 and 34 have their own visibility checks. Whether they
+            /// The alpha factors at IDs 33 and 34 have their own visibility checks. Whether they
             /// follow this choice depends on IsActive, not on this view model.
             /// </summary>
             [PropertyVisible(32)] public bool IsVisibleLateralTorsionBucklingAlphaLTFactorType => mConnection.IsActive(32);
@@ -491,11 +491,11 @@ namespace ENConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // This list must stay in step with the pelrimex of the fields in this zone. An id left
+                // This list must stay in step with the IDs of the fields in this zone. An id left
                 // out here would not keep the zone active on its own.
                 foreach (int Index in new int[] { 38, 39, 40, 41, 42, 43 })
                 {
-                    // The loop stops at the first active id, so later pelrimex are not queried once one
+                    // The loop stops at the first active id, so later IDs are not queried once one
                     // is found.
                     if (mConnection.IsActive(Index)) return true;
                 }
@@ -514,7 +514,7 @@ namespace ENConnectionDesignVM.Connections
                 // For a bool, the guard means only a real toggle writes and notifies.
                 if (mConnection.HasURBranch == value) return;
                 mConnection.HasURBranch = value;
-                // A branch flag can change which pelrimex are active. Notifying for all properties lets
+                // A branch flag can change which IDs are active. Notifying for all properties lets
                 // the other branch fields and this zone update.
                 NotifyPropertiesChanged();
             }
@@ -527,7 +527,7 @@ namespace ENConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// The truss branch pelrimex run from 38 upward, with OrderIndex starting from 0 inside this
+            /// The truss branch IDs run from 38 upward, with OrderIndex starting from 0 inside this
             /// group.
             /// </summary>
             [Property(39, "LABEL_JOA_00000008", typeof(global::ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 1, Html = "TrussBranches", IsLeading = true)]

@@ -36,17 +36,17 @@ namespace ENConnectionDesignVM.Connections
 
             Reporter.TitleBegin(ENStrings.LABEL_SCR_00000097);
             // The four sketch checks are independent; any mix of bitmaps, or none, can be shown.
-            if (mConnection.ASHSSMitredStiffenedCalvalin_Visible())
+            if (mConnection.ASHSSMitredStiffenedCirc_Visible())
             {
-                Reporter.Bitmap(string.Empty, "ASHSSMitredStiffenedCalvalin.bmp");
+                Reporter.Bitmap(string.Empty, "ASHSSMitredStiffenedCirc.bmp");
             }
             if (mConnection.ASHSSMitredStiffenedRect_Visible())
             {
                 Reporter.Bitmap(string.Empty, "ASHSSMitredStiffenedRect.bmp");
             }
-            if (mConnection.ASHSSMitredUnstiffenedCalvalin_Visible())
+            if (mConnection.ASHSSMitredUnstiffenedCirc_Visible())
             {
-                Reporter.Bitmap(string.Empty, "ASHSSMitredUnstiffenedCalvalin.bmp");
+                Reporter.Bitmap(string.Empty, "ASHSSMitredUnstiffenedCirc.bmp");
             }
             if (mConnection.ASHSSMitredUnstiffenedRect_Visible())
             {

@@ -75,9 +75,9 @@ namespace GBConnectionDesignVM.Connections
             {
                 Reporter.Bitmap(string.Empty, "BasePlateShapeHSSRectWithChannelStiffener.bmp");
             }
-            if (mConnection.BasePlateShapeHSSCalvalin_Visible())
+            if (mConnection.BasePlateShapeHSSCirc_Visible())
             {
-                Reporter.Bitmap(string.Empty, "BasePlateShapeHSSCalvalin.bmp");
+                Reporter.Bitmap(string.Empty, "BasePlateShapeHSSCirc.bmp");
             }
             if (mConnection.BasePlateShapeBuiltUpI_Visible())
             {

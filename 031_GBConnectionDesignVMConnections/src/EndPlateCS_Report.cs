@@ -38,9 +38,9 @@ namespace GBConnectionDesignVM.Connections
             {
                 Reporter.Bitmap("", "GBEndPlateColumnSplice.bmp");
             }
-            if (this.mConnection.GBEndPlateColumnSpliceCalvalin_Visible())
+            if (this.mConnection.GBEndPlateColumnSpliceCirc_Visible())
             {
-                Reporter.Bitmap("", "GBEndPlateColumnSpliceCalvalin.bmp");
+                Reporter.Bitmap("", "GBEndPlateColumnSpliceCirc.bmp");
             }
             Reporter.TitleEnd();
             // These two sections open and close at once, so they emit headings with no values.

@@ -233,7 +233,7 @@ namespace GBConnectionDesignVM.Connections
 
             /// <summary>
             /// Horizontal spacing (226) comes before vertical spacing (227) in OrderIndex, even
-            /// though their caption PelriMex run the other way.
+            /// though their caption IDs run the other way.
             /// </summary>
             [PropertyAttribute(227, "LABEL_RCL_00000061", typeof(GBStrings), OrderIndex = 10, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecifications("3.0 in")]

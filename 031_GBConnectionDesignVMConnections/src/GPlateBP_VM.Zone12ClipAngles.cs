@@ -36,7 +36,7 @@ namespace GBConnectionDesignVM.Connections
             public bool IsVisibleULColCnx_SP_SP_welds_Weld
             {
                 // Visibility is not stored here; it is asked of the connection each time by the
-                // same id as the Property attribute. If the pelrimex are mismatched, the field shows or
+                // same id as the Property attribute. If the IDs are mismatched, the field shows or
                 // hides under the wrong rule.
                 get { return mConnection.IsActive(284); }
             }
@@ -53,7 +53,7 @@ namespace GBConnectionDesignVM.Connections
             }
             /// <summary>
             /// The same label key LABEL_RCL_000001B0 is reused by ULColCnx_CA_Eccentricity with id
-            /// 292. The two are told apart only by their pelrimex, not by their text.
+            /// 292. The two are told apart only by their IDs, not by their text.
             /// </summary>
             [Property(286, "LABEL_RCL_000001B0", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 16, Html = @"ConnEccCBB", IsLeading = false)]
             [QuantitySpecifications("0.0 in")]
@@ -379,7 +379,7 @@ namespace GBConnectionDesignVM.Connections
                 get { return mConnection.IsActive(306); }
             }
             /// <summary>
-            /// This BP bolt group mirrors the SP group at pelrimex 295–300 with the same label keys.
+            /// This BP bolt group mirrors the SP group at IDs 295–300 with the same label keys.
             /// Keep the two in step when the layout fields change.
             /// </summary>
             [Property(307, "LABEL_RCL_00000060", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 37, Html = @"BoltsGroup", IsLeading = false)]

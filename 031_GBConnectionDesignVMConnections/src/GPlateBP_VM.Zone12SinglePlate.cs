@@ -58,8 +58,8 @@ namespace GBConnectionDesignVM.Connections
             public override bool IsAnyDataActive()
             {
                 bool retval = false;
-                // The pelrimex 270 to 318 are the property pelrimex this zone covers; the attributes below
-                // use pelrimex from this range, such as 270 for the clip type and 316 for the last weld
+                // The IDs 270 to 318 are the property IDs this zone covers; the attributes below
+                // use IDs from this range, such as 270 for the clip type and 316 for the last weld
                 // list. When a property with a new id is added to this zone, its id must also be
                 // added here, or the zone may be treated as inactive while that property is the
                 // only active one.
@@ -67,7 +67,7 @@ namespace GBConnectionDesignVM.Connections
                 foreach (int i in arrayZonei)
                 {
                     // Because of short-circuit evaluation, once one id is active the IsActive
-                    // calls for the remaining pelrimex are skipped. The result is true if at least one
+                    // calls for the remaining IDs are skipped. The result is true if at least one
                     // id is active and false only when none are.
                     retval = retval || mConnection.IsActive(i);
                 }
@@ -367,7 +367,7 @@ namespace GBConnectionDesignVM.Connections
                     // member. Only values taken from ULColCnx_ClipTypeList are expected here.
                     mConnection.ULColCnx_ClipType = (SteelFrameConnectionElements.GussetConnectorType)value;
                     // NotifyPropertiesChanged is raised for the whole zone rather than one
-                    // property. Changing the clip type can change which pelrimex IsActive reports, and
+                    // property. Changing the clip type can change which IDs IsActive reports, and
                     // so which rows are visible.
                     NotifyPropertiesChanged();
                 }
@@ -396,7 +396,7 @@ namespace GBConnectionDesignVM.Connections
 
             /// <summary>
             /// Visibility follows the connection's IsActive for the same id used in
-            /// PropertyAttribute. The two pelrimex must match, or the row shows or hides based on some
+            /// PropertyAttribute. The two IDs must match, or the row shows or hides based on some
             /// other property.
             /// </summary>
             [PropertyVisibleAttribute(270)]

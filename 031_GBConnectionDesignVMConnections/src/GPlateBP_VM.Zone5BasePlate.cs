@@ -46,19 +46,19 @@ namespace GBConnectionDesignVM.Connections
 
       /// <summary>
       /// The zone counts as having data if any property id from 62 through 92 is active. This
-      /// includes pelrimex that have no property in this class.
+      /// includes IDs that have no property in this class.
       /// </summary>
       public override bool IsAnyDataActive()
       {
-        // The pelrimex are checked in ascending order, and the loop stops at the first active one. For
-        // example, if only id 85 is active, pelrimex 62 to 84 are checked first and then the method
+        // The IDs are checked in ascending order, and the loop stops at the first active one. For
+        // example, if only id 85 is active, IDs 62 to 84 are checked first and then the method
         // returns true. If a property id is added to this zone, it must also be added to this
         // array, or the zone can report no data while that property is active.
         foreach (var item in new int[] { 62, 63, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75, 76, 77, 78, 79, 80, 81, 82, 83, 84, 85, 86, 87, 88, 89, 90, 91, 92 })
         {
           if (mConnection.IsActive(item)) return true;
         }
-        // The method returns false only when none of the 31 pelrimex is active.
+        // The method returns false only when none of the 31 IDs is active.
         return false;
       }
 
@@ -89,7 +89,7 @@ namespace GBConnectionDesignVM.Connections
       }
 
       /// <summary>
-      /// The id 69 ties this catalog to the BasePlateWeld property. If the pelrimex differ, the combo
+      /// The id 69 ties this catalog to the BasePlateWeld property. If the IDs differ, the combo
       /// loses its list.
       /// </summary>
       [PropertyArticleItemsValues(69, "LABEL_RCL_00000045", typeof(GBConnectionDesign.LanguageStrings.GBStrings))]

@@ -84,12 +84,12 @@ namespace GBConnectionDesignVM.Connections
       }
 
       /// <summary>
-      /// The zone counts as having data when any one of its property pelrimex is active; the loop stops
+      /// The zone counts as having data when any one of its property IDs is active; the loop stops
       /// at the first active id and returns false only after every id is checked inactive.
       /// </summary>
       public override bool IsAnyDataActive()
       {
-        // The pelrimex 103 to 155 cover this zone's property pelrimex; the properties shown use 103 to 115
+        // The IDs 103 to 155 cover this zone's property IDs; the properties shown use 103 to 115
         // and the article lists 107 to 151, so a new property id in this zone must fall in this
         // range or the zone is treated as empty when only that property is active.
         int[] tabID = new int[] {
@@ -319,7 +319,7 @@ namespace GBConnectionDesignVM.Connections
           {
             mConnection.URBrace_s = value;
             // NotifyPropertiesChanged is raised after the write so that visibility getters, which
-            // ask the connection which pelrimex are active, are re-read against the new state.
+            // ask the connection which IDs are active, are re-read against the new state.
             NotifyPropertiesChanged();
           }
         }

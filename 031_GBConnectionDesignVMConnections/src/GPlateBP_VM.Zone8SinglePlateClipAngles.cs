@@ -68,7 +68,7 @@ namespace GBConnectionDesignVM.Connections
             public bool IsVisibleURColCnx_SP_Material { get { return mConnection.IsActive(159); } }
 
             /// <summary>
-            /// The row and column labels are shared with the clip-angle bolt group at pelrimex 181 and
+            /// The row and column labels are shared with the clip-angle bolt group at IDs 181 and
             /// 182.
             /// </summary>
             [Property(160, "LABEL_RCL_00000060", typeof(GBStrings), OrderIndex = 4, Html = "Single_plate", IsLeading = false)]
@@ -523,7 +523,7 @@ namespace GBConnectionDesignVM.Connections
 
             /// <summary>
             /// These two edge-distance rows default to 1.5 in, against 2.0 in for the single-plate
-            /// edge distances at pelrimex 164 and 165.
+            /// edge distances at IDs 164 and 165.
             /// </summary>
             [Property(185, "LABEL_RCL_000001BB", typeof(GBStrings), OrderIndex = 29, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecifications("1.5 in")]

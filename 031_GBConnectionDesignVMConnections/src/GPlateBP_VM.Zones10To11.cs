@@ -111,7 +111,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Turning reinforcement on or off can change which of pelrimex 212 to 216 report active.
+            /// Turning reinforcement on or off can change which of IDs 212 to 216 report active.
             /// The notification after the change lets their visibility be re-read.
             /// </summary>
             [Property(211, "LABEL_RCL_0000019B", typeof(LanguageStrings), OrderIndex = 4, Html = "BraceReinforcement", IsLeading = false)]
@@ -359,14 +359,14 @@ namespace GBConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // Zone 11 counts as having active data if any of its pelrimex, 217 through 269, is
-                // active. The list has to stay in step with the pelrimex used in the Property and
+                // Zone 11 counts as having active data if any of its IDs, 217 through 269, is
+                // active. The list has to stay in step with the IDs used in the Property and
                 // PropertyVisible attributes below. An id left out here can hide the whole zone
                 // even when that input applies.
                 foreach (var id in new int[] { 217, 218, 219, 220, 221, 222, 223, 224, 225, 226, 227, 228, 229, 230, 231, 232, 233, 234, 235, 236, 237, 238, 239, 240, 241, 242, 243, 244, 245, 246, 247, 248, 249, 250, 251, 252, 253, 254, 255, 256, 257, 258, 259, 260, 261, 262, 263, 264, 265, 266, 267, 268, 269 })
                 {
                     // Returns at the first active id, so the cost depends on where the first
-                    // active one falls. With none active, all 53 pelrimex are checked and the method
+                    // active one falls. With none active, all 53 IDs are checked and the method
                     // returns false.
                     if (mConnection.IsActive(id))
                     {

@@ -20,7 +20,7 @@ namespace GBConnectionDesignVM.Connections
         {
             /// <summary>
             /// Each IsVisible flag asks the connection whether the property with the same id is
-            /// active, so the pelrimex in PropertyVisible and in IsActive must stay the same for every
+            /// active, so the IDs in PropertyVisible and in IsActive must stay the same for every
             /// field.
             /// </summary>
             [PropertyVisible(312)]
@@ -166,17 +166,17 @@ namespace GBConnectionDesignVM.Connections
                 mArticleFactoryULBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
             }
             /// <summary>
-            /// Reports whether any of this group's properties is active. The pelrimex listed here must
-            /// match the Property pelrimex declared below (319 and 320); a property added to the group
+            /// Reports whether any of this group's properties is active. The IDs listed here must
+            /// match the Property IDs declared below (319 and 320); a property added to the group
             /// but not to this list would leave the group hidden when it is the only active one.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                int[] PropertyPelrimex = new int[]
+                int[] PropertyIds = new int[]
                 {
                     319, 320
                 };
-                foreach (int PropertyId in PropertyPelrimex)
+                foreach (int PropertyId in PropertyIds)
                 {
                     if (mConnection.IsActive(PropertyId)) return (true);
                 }

@@ -480,14 +480,14 @@ namespace GBConnectionDesignVM.Connections {
             }
 
             /// <summary>
-            /// This zone has data only if at least one of its property pelrimex is active. The decimal
-            /// pelrimex 93 to 102 are the same as 0x5D to 0x66 used in the attributes below. If a
+            /// This zone has data only if at least one of its property IDs is active. The decimal
+            /// IDs 93 to 102 are the same as 0x5D to 0x66 used in the attributes below. If a
             /// property is added to or removed from this zone, this list must be changed to match,
             /// or the zone's visibility will disagree with its contents.
             /// </summary>
             public override bool IsAnyDataActive() {
                 int[] array2 = new int[] { 93, 94, 95, 96, 97, 98, 99, 100, 101, 102 };
-                // The loop returns on the first active id. It returns false only when all ten pelrimex
+                // The loop returns on the first active id. It returns false only when all ten IDs
                 // are inactive.
                 foreach (int pId in array2) {
                     if (((IConnection)this.mConnection).IsActive(pId)) {

@@ -541,14 +541,14 @@ namespace GBConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // The zone counts as having data as long as at least one of its property pelrimex is
-                // active. These pelrimex must match the PropertyAttribute pelrimex below, 205 and 206. A
+                // The zone counts as having data as long as at least one of its property IDs is
+                // active. These IDs must match the PropertyAttribute IDs below, 205 and 206. A
                 // property that is added without its id here is left out of this check.
                 int[] lRequiredData = new int[]
                 {205, 206 
                 };
 
-                // Returns on the first active id, so the order of pelrimex changes nothing but how much
+                // Returns on the first active id, so the order of IDs changes nothing but how much
                 // work is done.
                 foreach (int lData in lRequiredData)
                     if (((IConnection)mConnection).IsActive(lData))
@@ -661,7 +661,7 @@ namespace GBConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // Pelrimex 207 to 216 cover both property groups of this zone. The group ranges on the
+                // IDs 207 to 216 cover both property groups of this zone. The group ranges on the
                 // class, 0 to 4 and 5 to 9, map onto these ten entries by order. Any id added or
                 // removed must keep this list and those ranges in step.
                 int[] lRequiredData = new int[]

@@ -17,7 +17,7 @@ namespace GBConnectionDesignVM.Connections
         partial class GPlateCBB_VM_Zone7 : RegionZoneViewModel
         {
             /// <summary>
-            /// Property 71 and the later pelrimex in this zone pair each editable field with its
+            /// Property 71 and the later IDs in this zone pair each editable field with its
             /// PropertyVisible twin by number, so an id must match on both attributes or the field
             /// never shows or hides.
             /// </summary>

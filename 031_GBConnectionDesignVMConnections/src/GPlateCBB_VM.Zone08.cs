@@ -209,8 +209,8 @@ namespace GBConnectionDesignVM.Connections
                 get { return mConnection.IsActive(85); }
             }
             /// <summary>
-            /// Pelrimex 86 to 95 use the same labels, Html keys and OrderIndex values as the lower-left
-            /// fields 71 to 80; only the pelrimex and the connection members differ.
+            /// IDs 86 to 95 use the same labels, Html keys and OrderIndex values as the lower-left
+            /// fields 71 to 80; only the IDs and the connection members differ.
             /// </summary>
             [Property(86, "LABEL_RCL_00000190", typeof(GBStrings), OrderIndex=5, Html = "BraceOrient", IsLeading = true)]
             public bool LRBrace_OSL

@@ -60,7 +60,7 @@ namespace GBConnectionDesignVM.Connections
                 // Every property ID this zone declares, 200 through 252 with no gaps. A property
                 // added to the zone must also be listed here, or the zone can report no active
                 // data while that property applies.
-                int[] PropertyPelriMex =
+                int[] PropertyIDs =
                 {
                     200,
                 201,
@@ -118,7 +118,7 @@ namespace GBConnectionDesignVM.Connections
                 };
                 // Returns on the first active ID, so the order of the list only affects how many
                 // IsActive calls are made, not the result.
-                foreach (int PropertyID in PropertyPelriMex)
+                foreach (int PropertyID in PropertyIDs)
                 {
                     if (mConnection.IsActive(PropertyID)) return true;
                 }
@@ -336,7 +336,7 @@ namespace GBConnectionDesignVM.Connections
                             return;
                         mConnection.URBrace_s = value;
                         // One notification for all properties rather than just this one, because a
-                        // change here can switch other PelriMex on or off through IsActive.
+                        // change here can switch other IDs on or off through IsActive.
                         NotifyPropertiesChanged();
                     }
                 }

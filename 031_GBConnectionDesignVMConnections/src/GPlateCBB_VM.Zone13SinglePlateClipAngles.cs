@@ -430,7 +430,7 @@ namespace GBConnectionDesignVM.Connections
 
             /// <summary>
             /// This uses the same label resource as URColCnx_SP_Material. The two are told apart
-            /// only by their pelrimex, 256 and 273, and by OrderIndex.
+            /// only by their IDs, 256 and 273, and by OrderIndex.
             /// </summary>
             [Property(273, "LABEL_RCL_0000001F", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 20, Html = "Material")]
             public string URColCnx_CA_Material

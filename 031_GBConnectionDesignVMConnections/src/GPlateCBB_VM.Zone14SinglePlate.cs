@@ -58,7 +58,7 @@ namespace GBConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // These PelriMex cover the full range of 302 to 350. Each field below that can be
+                // These IDs cover the full range of 302 to 350. Each field below that can be
                 // active needs its ID in this array, or an active field alone would not keep the
                 // zone shown.
                 int[] array = new int[] {
@@ -1201,7 +1201,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// From here on the OrderIndex values jump from 37 to 40, and the PelriMex jump from 339 to
+            /// From here on the OrderIndex values jump from 37 to 40, and the IDs jump from 339 to
             /// 342.
             /// </summary>
             [Property(339,"LABEL_RCL_0000005D", typeof(GBStrings), OrderIndex = 37, Html = "Column")]

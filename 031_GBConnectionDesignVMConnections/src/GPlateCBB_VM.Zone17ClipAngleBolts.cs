@@ -17,7 +17,7 @@ namespace GBConnectionDesignVM.Connections
 			/// <summary>
 			/// Visibility is asked of the connection model by the same id the field's
 			/// PropertyAttribute carries, so the field and its IsVisible flag must keep matching
-			/// pelrimex or the editor will show or hide the wrong row.
+			/// IDs or the editor will show or hide the wrong row.
 			/// </summary>
 			[PropertyVisible( 441 )]
 			public bool IsVisibleULColCnx_CA_SP_bolts_bolt_VertSlot => mConnection.IsActive( 441 );
@@ -298,7 +298,7 @@ namespace GBConnectionDesignVM.Connections
 			public bool IsVisibleULColCnx_CA_BP_bolts_bolt_VertSlot => mConnection.IsActive( 453 );
 
 			/// <summary>
-			/// This block repeats the bolt group settings for the BP side with its own field pelrimex
+			/// This block repeats the bolt group settings for the BP side with its own field IDs
 			/// 454 to 461, and reuses the same label strings as the SP side.
 			/// </summary>
 			[PropertyAttribute( 454, nameof( GBStrings.LABEL_RCL_00000060 ), typeof( GBStrings ), OrderIndex = 40, Html = "BoltsGroup", IsLeading = false )]

@@ -52,7 +52,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The first argument is the property id. It must match the pelrimex in PropertyVisible and
+            /// The first argument is the property id. It must match the IDs in PropertyVisible and
             /// PropertyValues, or visibility and choices will attach to a different field.
             /// </summary>
             [Property(415, "LABEL_RCL_000001B4", typeof(GBStrings), OrderIndex = 1, Html="Setback", IsLeading = false),
@@ -112,7 +112,7 @@ namespace GBConnectionDesignVM.Connections
             }
             /// <summary>
             /// Each visibility property reads IsActive with the same id as its paired field. If
-            /// only one of the two pelrimex is changed, the row's visibility will come from a different
+            /// only one of the two IDs is changed, the row's visibility will come from a different
             /// entry.
             /// </summary>
             [PropertyVisible(416)]

@@ -12,7 +12,7 @@ namespace GBConnectionDesignVM.Connections
 		private partial class GPlateCBB_VM_Zone18 : RegionZoneViewModel
 		{
 			/// <summary>
-			/// Property pelrimex 476 to 502 are shared between each [Property], its [PropertyVisible]
+			/// Property IDs 476 to 502 are shared between each [Property], its [PropertyVisible]
 			/// partner and, for choice fields, its [PropertyValues] list. The editor pairs them by
 			/// id, so an id changed on one attribute alone leaves a field with the wrong visibility
 			/// or no choices.
@@ -58,7 +58,7 @@ namespace GBConnectionDesignVM.Connections
 
 			/// <summary>
 			/// Two weld fields share label LABEL_RCL_000000B6 and differ only by property name and
-			/// id. When adding fields, keep labels and pelrimex distinct in the code, because the shared
+			/// id. When adding fields, keep labels and IDs distinct in the code, because the shared
 			/// label cannot tell them apart.
 			/// </summary>
 			[Property(477, "LABEL_RCL_000000B6", typeof(GBStrings), OrderIndex = 14, Html = "FilletWeld", IsLeading = false)]

@@ -45,7 +45,7 @@ namespace GBConnectionDesignVM.Connections
 
             /// <summary>
             /// The id here must match the id in the PropertyAttribute above, 535. The editor pairs
-            /// the visibility flag with its row by that number. If the two pelrimex differ, the row
+            /// the visibility flag with its row by that number. If the two IDs differ, the row
             /// follows some other field's state.
             /// </summary>
             [PropertyVisibleAttribute(535)]
@@ -261,7 +261,7 @@ namespace GBConnectionDesignVM.Connections
 
             /// <summary>
             /// Label 0000001F is shared by every material row in this zone. They are told apart
-            /// only by their property pelrimex, 542, 545, 551 and 562.
+            /// only by their property IDs, 542, 545, 551 and 562.
             /// </summary>
             [PropertyAttribute(542, "LABEL_RCL_0000001F", typeof(GBStrings), OrderIndex = 20, Html = "MaterialEN", IsLeading = false)]
             public string LLBrace_DC_EndTeeConnectorMaterial
@@ -474,7 +474,7 @@ namespace GBConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// The claw angle rows start here with pelrimex 550 to 561. The bolt settings below use pelrimex
+            /// The claw angle rows start here with IDs 550 to 561. The bolt settings below use IDs
             /// 553 to 560.
             /// </summary>
             [PropertyAttribute(550, "LABEL_RCL_00000057", typeof(GBStrings), OrderIndex = 28, Html = "ClawAngles", IsLeading = false)]

@@ -59,7 +59,7 @@ namespace GBConnectionDesignVM.Connections
 			public override bool IsAnyDataActive()
 			{
 				#region Any Data Active
-				// Keys 522 to 574 are the property pelrimex this zone owns, contiguous and inclusive;
+				// Keys 522 to 574 are the property IDs this zone owns, contiguous and inclusive;
 				// the panel shows the zone when any one of them is active. A property added to the
 				// zone with a new id must be added here too, or a zone holding only that property
 				// stays hidden.
@@ -95,7 +95,7 @@ namespace GBConnectionDesignVM.Connections
 
 			/// <summary>
 			/// The attribute id ties this item list to the property with the same id, 526, so the
-			/// two pelrimex must stay equal or the drop-down gets no items. Each ArticleContent method
+			/// two IDs must stay equal or the drop-down gets no items. Each ArticleContent method
 			/// below follows this pattern.
 			/// </summary>
 			[PropertyArticleItemsValues(526, @"LABEL_RCL_0000005D", (typeof(GBStrings)))]

@@ -107,7 +107,7 @@ namespace GBConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-				// These are the property pelrimex 575 to 623, one for each field in this zone; an id
+				// These are the property IDs 575 to 623, one for each field in this zone; an id
 				// added to the zone must be added here as well, or the zone can look inactive
 				// while that field is live.
 				int[] dataArray = new int[] { 575, 576, 577, 578, 579, 580, 581, 582, 583, 584, 585, 586, 587, 588, 589, 590, 591, 592, 593, 594, 595, 596, 597, 598, 599, 600, 601, 602, 603, 604, 605, 606, 607, 608, 609, 610, 611, 612, 613, 614, 615, 616, 617, 618, 619, 620, 621, 622, 623 };
@@ -121,7 +121,7 @@ namespace GBConnectionDesignVM.Connections
                     }
                 }
 
-                // An empty or fully inactive set of pelrimex gives false, which the editor can use to
+                // An empty or fully inactive set of IDs gives false, which the editor can use to
                 // hide the whole zone.
                 return false;
             }

@@ -52,7 +52,7 @@ namespace GBConnectionDesignVM.Connections
             }
             public override bool IsAnyDataActive()
             {
-                // Returns true as soon as any one of pelrimex 624 through 672 is active, and false only
+                // Returns true as soon as any one of IDs 624 through 672 is active, and false only
                 // when none is. The list is a contiguous range, so a property id added to this
                 // zone outside 624–672 would not make the zone count as active.
                 foreach (int Item in new int[]

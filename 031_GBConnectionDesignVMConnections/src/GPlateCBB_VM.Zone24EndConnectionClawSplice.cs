@@ -295,7 +295,7 @@ namespace GBConnectionDesignVM.Connections
 
             /// <summary>
             /// The end plate material and thickness sit next to the end tee fields with their own
-            /// pelrimex; IsActive decides which of the two groups is shown for the current end
+            /// IDs; IsActive decides which of the two groups is shown for the current end
             /// connection type.
             /// </summary>
             [Property(706, "LABEL_RCL_0000001F", typeof(GBStrings), OrderIndex = 23, Html = "MaterialEN", IsLeading = false)]
@@ -706,7 +706,7 @@ namespace GBConnectionDesignVM.Connections
             #region GPlateCBB_VM_Zone26
             /// <summary>
             /// The splice zone continues the same id and OrderIndex sequence from the claw angle
-            /// zone, so pelrimex 723 onward and order 40 onward are already taken.
+            /// zone, so IDs 723 onward and order 40 onward are already taken.
             /// </summary>
             [Property(723, "LABEL_RCL_0000001F", typeof(GBStrings), OrderIndex = 40, Html = "Material", IsLeading = false)]
 

@@ -19,7 +19,7 @@ namespace GBConnectionDesignVM.Connections
       #region Constructors
 
       /// <summary>
-      /// View model for one region of the connection's property editor, covering property pelrimex 683
+      /// View model for one region of the connection's property editor, covering property IDs 683
       /// to 735. It holds no state of its own beyond the catalogue factories; every property reads
       /// and writes straight through to the connection.
       /// </summary>
@@ -83,13 +83,13 @@ namespace GBConnectionDesignVM.Connections
 
       /// <summary>
       /// Reports whether any property in this region is active, so the editor can tell whether the
-      /// region has anything to show. The id list must stay in step with the pelrimex used in the
+      /// region has anything to show. The id list must stay in step with the IDs used in the
       /// attributes below; an id added to an attribute but left out of this list would never make
       /// the region appear on its own.
       /// </summary>
       public override bool IsAnyDataActive()
       {
-        // The pelrimex run without gaps from 683 to 735, which is 53 pelrimex in all. Some of them, such as
+        // The IDs run without gaps from 683 to 735, which is 53 IDs in all. Some of them, such as
         // 696, 697 and 699 to 702, have no property in this class, yet they still count toward the
         // region being active.
         foreach (int idi in new int[] { 683, 684, 685, 686, 687, 688, 689, 690, 691, 692, 693, 694, 695, 696,
@@ -542,7 +542,7 @@ namespace GBConnectionDesignVM.Connections
 
       /// <summary>
       /// The end tee material and end plate material lists use identical filters but separate
-      /// factories under pelrimex 703 and 706. Keep them separate if either one's filter might change.
+      /// factories under IDs 703 and 706. Keep them separate if either one's filter might change.
       /// </summary>
       [PropertyArticleItemsValues(703, "LABEL_RCL_00000042", typeof(GBStrings))]
       public NameImagePair[] LRBrace_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria)
@@ -593,7 +593,7 @@ namespace GBConnectionDesignVM.Connections
       }
 
       /// <summary>
-      /// Pelrimex 711, 712 and 714 make up the claw group; 723 and 724 make up the splice group. All of
+      /// IDs 711, 712 and 714 make up the claw group; 723 and 724 make up the splice group. All of
       /// them fall inside the range checked by IsAnyDataActive.
       /// </summary>
       [PropertyArticleItemsValues(711, "LABEL_RCL_00000041", typeof(GBStrings))]

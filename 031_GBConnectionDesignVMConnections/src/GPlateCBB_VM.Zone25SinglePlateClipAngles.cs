@@ -18,7 +18,7 @@ namespace GBConnectionDesignVM.Connections
             /// <summary>
             /// The number in PropertyValues, PropertyVisible and Property is the shared id that
             /// links a value list and a visibility flag to one editable setting. All three must
-            /// carry the same id, and here pelrimex 736 to 763 run in sequence. Each getter builds a
+            /// carry the same id, and here IDs 736 to 763 run in sequence. Each getter builds a
             /// fresh array, so callers never share or mutate one list.
             /// </summary>
             [PropertyValues(736)]
@@ -125,7 +125,7 @@ namespace GBConnectionDesignVM.Connections
 
             /// <summary>
             /// This label key is shared with the clip-angle material at id 756. The two entries are
-            /// told apart only by their pelrimex, not by their text.
+            /// told apart only by their IDs, not by their text.
             /// </summary>
             [Property(739, "LABEL_RCL_0000001F", typeof(GBStrings), OrderIndex = 3, Html = "Material", IsLeading = false)]
             public String LRColCnx_SP_Material
@@ -584,7 +584,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// This weld pair, pelrimex 753 and 754, mirrors the single-plate weld pair at 750 and 751
+            /// This weld pair, IDs 753 and 754, mirrors the single-plate weld pair at 750 and 751
             /// but writes to the DW_BP members of the connection.
             /// </summary>
             [Property(753, "LABEL_RCL_000001B6", typeof(GBStrings), OrderIndex = 17, Html = "FilletWeld", IsLeading = false)]
@@ -842,7 +842,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The clip-angle bolt settings, pelrimex 761 to 763, repeat the single-plate bolt settings
+            /// The clip-angle bolt settings, IDs 761 to 763, repeat the single-plate bolt settings
             /// with the same label keys and dropdown lists. They store into the CA_SP members
             /// instead.
             /// </summary>

@@ -640,7 +640,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The clip angle's BP-side bolt settings repeat the SP-side set, using pelrimex 822 and
+            /// The clip angle's BP-side bolt settings repeat the SP-side set, using IDs 822 and
             /// above and the same label keys. Each copy has to be edited on its own.
             /// </summary>
             [PropertyAttribute(LRBeamCnx_CA_BP_bolts_boltIndex, "LABEL_RCL_0000005D", typeof(LanguageStrings.GBStrings), OrderIndex = 37, Html = "Bolt", IsLeading = false)]

@@ -17,7 +17,7 @@ namespace GBConnectionDesignVM.Connections
         partial class GPlateCBB_VM_Zone9 : RegionZoneViewModel
         {
             /// <summary>
-            /// Zone9 holds property pelrimex 109 to 136 with OrderIndex 14 to 40. The pelrimex must stay
+            /// Zone9 holds property IDs 109 to 136 with OrderIndex 14 to 40. The IDs must stay
             /// unique across all zones of GPlateCBB_VM, because the editor pairs Property,
             /// PropertyVisible and PropertyValues by id. OrderIndex alone sets the display order
             /// within the zone.
@@ -531,7 +531,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The weld entries for the CA plate use the same labels as the SP ones at pelrimex 110 and
+            /// The weld entries for the CA plate use the same labels as the SP ones at IDs 110 and
             /// 111. They differ only in id and OrderIndex.
             /// </summary>
             [Property((int)EItemId.RColCnx_CA_SP_welds_Weld, "LABEL_RCL_000001B5", typeof(GBStrings), OrderIndex = 32, Html = "FilletWeld", IsLeading = false)]

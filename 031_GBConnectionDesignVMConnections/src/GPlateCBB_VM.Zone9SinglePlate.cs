@@ -69,7 +69,7 @@ namespace GBConnectionDesignVM.Connections
 
 			public override bool IsAnyDataActive()
 			{
-				// Checks the 47 consecutive item pelrimex starting at RColCnx_ClipType, so this relies
+				// Checks the 47 consecutive item IDs starting at RColCnx_ClipType, so this relies
 				// on the zone's items being numbered contiguously in EItemId from that value.
 				// Adding or removing an item in this zone means updating the 47, or the zone may
 				// report itself inactive while one of its values is still shown.

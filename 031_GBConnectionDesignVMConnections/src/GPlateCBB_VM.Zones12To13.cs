@@ -22,13 +22,13 @@ namespace GBConnectionDesignVM.Connections
             #region bolts
             /// <summary>
             /// Visibility is read from the model with the same id as the property attribute. If the
-            /// two pelrimex drift apart, a field shows or hides under another field's rule.
+            /// two IDs drift apart, a field shows or hides under another field's rule.
             /// </summary>
             [PropertyVisible(242)]
             public Boolean IsVisibleURBrace_Splice_Bolts_bolt_HT => mConnection.IsActive(242);
             
             /// <summary>
-            /// Pelrimex 242 to 252 in this zone are used in order, and OrderIndex follows them from 43
+            /// IDs 242 to 252 in this zone are used in order, and OrderIndex follows them from 43
             /// to 52. The editor places the field by OrderIndex, while the id ties it to
             /// PropertyVisible.
             /// </summary>
@@ -294,8 +294,8 @@ namespace GBConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The zone counts as having data when any of pelrimex 253 to 301 is active. This list must
-            /// match the pelrimex the attributes in this class use, or the zone can be hidden while a
+            /// The zone counts as having data when any of IDs 253 to 301 is active. This list must
+            /// match the IDs the attributes in this class use, or the zone can be hidden while a
             /// property in it is still live. Any stops at the first active id.
             /// </summary>
             public override Boolean IsAnyDataActive()
@@ -315,7 +315,7 @@ namespace GBConnectionDesignVM.Connections
                     // choice to the four connector types.
                     if ((Int32)mConnection.URColCnx_ClipType != value)
                     {
-                        // Changing the connector type can switch which pelrimex from 253 to 301 are
+                        // Changing the connector type can switch which IDs from 253 to 301 are
                         // active. NotifyPropertiesChanged lets visibility and catalogue contents
                         // be read again.
                         mConnection.URColCnx_ClipType = (GussetConnectorType)value;
@@ -339,7 +339,7 @@ namespace GBConnectionDesignVM.Connections
             public Boolean IsVisibleURColCnx_ClipType => mConnection.IsActive(253);
 
             /// <summary>
-            /// The attribute id 256 ties this catalogue to its property. The pelrimex here skip values
+            /// The attribute id 256 ties this catalogue to its property. The IDs here skip values
             /// because these methods only supply item lists for selected properties among 253 to
             /// 301.
             /// </summary>

@@ -313,7 +313,7 @@ namespace GBConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must match the Property pelrimex declared in this zone (351 to 360). If a
+                // These IDs must match the Property IDs declared in this zone (351 to 360). If a
                 // property is added or renumbered without updating this list, the zone can report
                 // no active data and be hidden while that property is active.
                 int[] IdList = { 351, 352, 353, 354, 355, 356, 357, 358, 359, 360 };

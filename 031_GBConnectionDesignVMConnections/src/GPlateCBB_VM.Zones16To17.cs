@@ -252,7 +252,7 @@ namespace GBConnectionDesignVM.Connections
 				// missing here would leave the zone hidden when that property is the only active
 				// one. A new property added to the zone must be added here too.
 				int[] PropertiesToTest = new int[] { 414,415,416,417,418,419,420,421,422,423,424,425,426,427,428,429,430,431,432,433,434,435,436,437,438,439,440,441,442,443,444,445,446,447,448,449,450,451,452,453,454,455,456,457,458,459,460,461,462 };
-				// Returns true as soon as one property is active, so the order of pelrimex only affects
+				// Returns true as soon as one property is active, so the order of IDs only affects
 				// how many IsActive calls are made, not the result.
 				foreach (int prop in PropertiesToTest)
 				{

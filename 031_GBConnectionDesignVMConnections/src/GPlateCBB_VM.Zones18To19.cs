@@ -344,7 +344,7 @@ namespace GBConnectionDesignVM.Connections
             /// <returns>True if at least one data of this group is active</returns>
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must stay in step with the Property attributes of this zone, 512 to
+                // These IDs must stay in step with the Property attributes of this zone, 512 to
                 // 521. A field added to the zone but left out here will not, on its own, keep the
                 // zone shown.
                 int[] Indexes = new int[] { 512, 513, 514, 515, 516, 517, 518, 519, 520, 521 };

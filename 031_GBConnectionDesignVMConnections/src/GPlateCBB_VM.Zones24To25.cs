@@ -43,7 +43,7 @@ namespace GBConnectionDesignVM.Connections
             }
             /// <summary>
             /// OrderIndex sets the field's position in the editor. Zone 24 continues the run, with
-            /// 43 through 52 for pelrimex 726 to 735.
+            /// 43 through 52 for IDs 726 to 735.
             /// </summary>
             [PropertyAttribute(726, "LABEL_RCL_000001B1", typeof(GBStrings), IsLeading = false, Html = "BoltsGroup", OrderIndex = 43)]//LRBrace_Splice_Bolts_ncol
             public int LRBrace_Splice_Bolts_ncol
@@ -394,7 +394,7 @@ namespace GBConnectionDesignVM.Connections
             //--------------------------------
             public override bool IsAnyDataActive()
             {
-                // The pelrimex 736 to 784 form one unbroken run of 49 pelrimex, one for each editor slot
+                // The IDs 736 to 784 form one unbroken run of 49 IDs, one for each editor slot
                 // from OrderIndex 0 to 48 covered by the group ranges above. A field added to or
                 // removed from this zone must also be added to or removed from this list, or the
                 // zone's reported activity will not match what it shows.

@@ -43,14 +43,14 @@ namespace GBConnectionDesignVM.Connections
         // Brace sections are limited to the listed shapes: CHS, EL, HSS, HSSR, PX, PIE, SOLRND and
         // SOLREC. The predicate looks each key up in mDatabase.Sections again when the filter
         // runs, so it reflects the database at that time, not at construction.
-        mArticleFactoryURBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => { return (mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN) || (mDatabase.Sections[Item].Shape == SectionShapes.EL) || (mDatabase.Sections[Item].Shape == SectionShapes.HSS) || (mDatabase.Sections[Item].Shape == SectionShapes.HSSR) || (mDatabase.Sections[Item].Shape == SectionShapes.PX) || (mDatabase.Sections[Item].Shape == SectionShapes.PIE) || (mDatabase.Sections[Item].Shape == SectionShapes.SOLRND) || (mDatabase.Sections[Item].Shape == SectionShapes.SOLREC); });
+        mArticleFactoryURBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => { return (mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC) || (mDatabase.Sections[Item].Shape == SectionShapes.EL) || (mDatabase.Sections[Item].Shape == SectionShapes.HSS) || (mDatabase.Sections[Item].Shape == SectionShapes.HSSR) || (mDatabase.Sections[Item].Shape == SectionShapes.PX) || (mDatabase.Sections[Item].Shape == SectionShapes.PIE) || (mDatabase.Sections[Item].Shape == SectionShapes.SOLRND) || (mDatabase.Sections[Item].Shape == SectionShapes.SOLREC); });
         // Only entries whose MaterialType is Steel are offered as brace materials.
         mArticleFactoryURBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => { return (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel); });
       }
 
       public override bool IsAnyDataActive()
       {
-        // Zone 5 covers data pelrimex 36 through 50, the same pelrimex used by the Property and
+        // Zone 5 covers data IDs 36 through 50, the same IDs used by the Property and
         // PropertyVisible attributes below. If a property is added or removed, this list must
         // change with it, or the zone may be hidden while it still has an active field.
         foreach (int Wide in new int[] { 36, 37, 38, 39, 40, 41, 42, 43, 44, 45, 46, 47, 48, 49, 50 })
@@ -93,7 +93,7 @@ namespace GBConnectionDesignVM.Connections
           if (mConnection.URBrace_Section == value) return;
           mConnection.URBrace_Section = value;
           // NotifyPropertiesChanged is raised after every accepted change because one input can
-          // turn other pelrimex active or inactive. Their IsVisible getters have to be read again.
+          // turn other IDs active or inactive. Their IsVisible getters have to be read again.
           NotifyPropertiesChanged();
         }
       }
@@ -252,7 +252,7 @@ namespace GBConnectionDesignVM.Connections
       public bool IsVisibleURBrace_Length { get => mConnection.IsActive(45); }
 
       /// <summary>
-      /// WP_x and WP_y share the BraceDispl help page. They are listed as separate pelrimex so each can
+      /// WP_x and WP_y share the BraceDispl help page. They are listed as separate IDs so each can
       /// be activated on its own.
       /// </summary>
       [Property(46, "LABEL_RCL_00000194", typeof(GBStrings), OrderIndex = 10, Html = "BraceDispl", IsLeading = false)]

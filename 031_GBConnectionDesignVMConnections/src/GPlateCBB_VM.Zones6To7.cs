@@ -44,8 +44,8 @@ namespace GBConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // These are the property pelrimex of this zone, 51 to 65, and they must stay in step
-                // with the pelrimex on the Property attributes below; a field whose id is missing here
+                // These are the property IDs of this zone, 51 to 65, and they must stay in step
+                // with the IDs on the Property attributes below; a field whose id is missing here
                 // will not keep the zone shown when it is the only active one.
                 int[] inputs = new int[] { 51, 52, 53, 54, 55, 56, 57, 58, 59, 60, 61, 62, 63, 64, 65 };
                 foreach (var item in inputs)
@@ -347,7 +347,7 @@ namespace GBConnectionDesignVM.Connections
         {
             /// <summary>
             /// This zone holds its own connection, database and factories; it repeats the upper
-            /// brace zone with property pelrimex 66 to 80 in place of 51 to 65.
+            /// brace zone with property IDs 66 to 80 in place of 51 to 65.
             /// </summary>
             readonly IGPlateCBB mConnection;
             readonly IConnectionDatabase mDatabase;
@@ -369,8 +369,8 @@ namespace GBConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // These pelrimex, 66 to 80, must match the Property attributes of this zone, in the
-                // same way as pelrimex 51 to 65 in the upper zone.
+                // These IDs, 66 to 80, must match the Property attributes of this zone, in the
+                // same way as IDs 51 to 65 in the upper zone.
                 int[] inputs = new int[] { 66, 67, 68, 69, 70, 71, 72, 73, 74, 75, 76, 77, 78, 79, 80 };
                 foreach (var item in inputs)
                 {

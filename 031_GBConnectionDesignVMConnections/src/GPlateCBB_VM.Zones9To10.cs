@@ -26,7 +26,7 @@ namespace GBConnectionDesignVM.Connections
 			/// <summary>
 			/// Each editable row pairs a PropertyAttribute id with a PropertyVisible property
 			/// carrying the same id, and the visibility getter asks the connection whether that
-			/// same id is active. If the pelrimex in the pair drift apart, a row can be shown while the
+			/// same id is active. If the IDs in the pair drift apart, a row can be shown while the
 			/// model treats its value as inactive, or be hidden while it still applies.
 			/// </summary>
 			[PropertyAttribute(137, "LABEL_RCL_00000062", typeof(GBStrings), OrderIndex = 41, Html = "BoltsGroup", IsLeading = false)]
@@ -287,8 +287,8 @@ namespace GBConnectionDesignVM.Connections
 
 			/// <summary>
 			/// The zone reports data when any id from 143 to 189 is active, and returns false only
-			/// when all of them are inactive. Pelrimex that this zone shows no row for still count here.
-			/// The range must stay in line with the pelrimex used by the properties below.
+			/// when all of them are inactive. IDs that this zone shows no row for still count here.
+			/// The range must stay in line with the IDs used by the properties below.
 			/// </summary>
 			public override bool IsAnyDataActive()
 			{
@@ -765,7 +765,7 @@ namespace GBConnectionDesignVM.Connections
 				}
 			}
 			/// <summary>
-			/// The pelrimex 157, 160, 161, 166, 175, 178 and 187 link each list to a row through its id.
+			/// The IDs 157, 160, 161, 166, 175, 178 and 187 link each list to a row through its id.
 			/// Each id lies inside the 143 to 189 range checked by IsAnyDataActive.
 			/// </summary>
 			[PropertyArticleItemsValues(157, "LABEL_RCL_00000045", typeof(GBStrings))]

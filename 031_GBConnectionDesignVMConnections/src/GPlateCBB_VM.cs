@@ -33,12 +33,12 @@ namespace GBConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must stay equal to the Property pelrimex declared below, 10 through 16. If
+                // These IDs must stay equal to the Property IDs declared below, 10 through 16. If
                 // an id is added below but not here, the zone can be hidden while that property is
                 // active.
-                int[] Pelrimex = new int[] {10,11,12,13,14,15,16                    
+                int[] Ids = new int[] {10,11,12,13,14,15,16                    
                 };
-                foreach (int Id in Pelrimex)
+                foreach (int Id in Ids)
                 {
                     if (mConnection.IsActive(Id))
                         return true;
@@ -64,7 +64,7 @@ namespace GBConnectionDesignVM.Connections
                         return;
                     ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasRightBeam = value;
                     // The notification covers several properties, not just this one. Changing
-                    // which members are present can switch other pelrimex' IsActive state, so their
+                    // which members are present can switch other IDs' IsActive state, so their
                     // visibility must be re-read.
                     this.NotifyPropertiesChanged();
                 }
@@ -263,11 +263,11 @@ namespace GBConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must match the Property pelrimex 17 to 21 in this zone. The zone counts as
+                // These IDs must match the Property IDs 17 to 21 in this zone. The zone counts as
                 // active as long as any one of them is active.
-                int[] Pelrimex = new int[] {17,18,19,20,21                    
+                int[] Ids = new int[] {17,18,19,20,21                    
                 };
-                foreach (int Id in Pelrimex)
+                foreach (int Id in Ids)
                 {
                     if (mConnection.IsActive(Id))
                         return true;
@@ -510,11 +510,11 @@ namespace GBConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must match the Property pelrimex 22 to 28, which are the right-beam
+                // These IDs must match the Property IDs 22 to 28, which are the right-beam
                 // section, material, flange position and the four cope sizes.
-                int[] Pelrimex = new int[] {22,23,24,25,26,27,28                    
+                int[] Ids = new int[] {22,23,24,25,26,27,28                    
                 };
-                foreach (int Id in Pelrimex)
+                foreach (int Id in Ids)
                 {
                     if (mConnection.IsActive(Id))
                         return true;
@@ -798,11 +798,11 @@ namespace GBConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // These pelrimex 29 to 35 cover the left-beam properties of this zone, in the same
+                // These IDs 29 to 35 cover the left-beam properties of this zone, in the same
                 // order as Zone 3's 22 to 28.
-                int[] Pelrimex = new int[] {29,30,31,32,33,34,35                    
+                int[] Ids = new int[] {29,30,31,32,33,34,35                    
                 };
-                foreach (int Id in Pelrimex)
+                foreach (int Id in Ids)
                 {
                     if (mConnection.IsActive(Id))
                         return true;

@@ -47,9 +47,9 @@ namespace GBConnectionDesignVM.Connections
             {
                 Reporter.Bitmap(string.Empty, "CnxSinglePlateColFlangeHSSRect.bmp");
             }
-            if (this.mConnection.CnxSinglePlateColFlangeHSSCalvalin_Visible())
+            if (this.mConnection.CnxSinglePlateColFlangeHSSCirc_Visible())
             {
-                Reporter.Bitmap(string.Empty, "CnxSinglePlateColFlangeHSSCalvalin.bmp");
+                Reporter.Bitmap(string.Empty, "CnxSinglePlateColFlangeHSSCirc.bmp");
             }
             Reporter.TitleEnd();
             Reporter.TitleBegin(GBStrings.LABEL_RCL_0000003D);

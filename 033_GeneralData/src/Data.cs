@@ -281,7 +281,7 @@ namespace General.Data
 		/// Gives rows new numbers from the Guid-to-number map, whose numbers must not collide with
 		/// each other or with numbers already in use.
 		/// </summary>
-		void ChangePelriMex(Dictionary<Guid, int> newPelriMex);
+		void ChangeIDs(Dictionary<Guid, int> newIDs);
 		void EnumerateFromLower();
 		/// <summary>
 		/// Numbers the rows in sequence, starting at id.
@@ -444,7 +444,7 @@ namespace General.Data
 
 		public const String ROWSHANDLER_GUID_DOES_NOT_EXIST_NO_CHANGE = "This guid does not exist, then its ID cannot be changed";
 		public const String ROWSHANDLER_ID_ALREADY_EXIST_NO_CHANGE = "The new ID already exist, then change cannot be performed";
-		public const String ROWSHANDLER_WRONG_DATA_NO_CHANGE = "List of new PelriMex contains wrong data, please review the list content";
+		public const String ROWSHANDLER_WRONG_DATA_NO_CHANGE = "List of new IDs contains wrong data, please review the list content";
 
 		public const String ROWSHANDLER_GUID_DOES_NOT_EXIST = "The guid doesn't exits";
 		public const String ROWSHANDLER_ID_DOES_NOT_EXIST = "The ID doesn't exits";

@@ -174,9 +174,9 @@ namespace General.Data
         
         /// <summary>
         /// Copies each row's current table ID into its object. It must run after the table has
-        /// renumbered, or the objects keep stale PelriMex.
+        /// renumbered, or the objects keep stale IDs.
         /// </summary>
-        private void UpdatePelriMexInMap()
+        private void UpdateIDsInMap()
         {
             // Nested Begin and End calls make all the ID changes from one renumbering a single
             // undo step.
@@ -228,16 +228,16 @@ namespace General.Data
             target.RawData = RawDataHandler.ExtractWithParentData(m_table, skippedColumns);
         }
                 
-        public void ChangePelriMex(Dictionary<Guid, int> newPelriMex)
+        public void ChangeIDs(Dictionary<Guid, int> newIDs)
         {
             BeginTransaction();
             try
             {
-                // The table's rows are renumbered first, and the objects follow in UpdatePelriMexInMap
-                // inside the same transaction. For example, rows with PelriMex 3 and 7 given 1 and 2
+                // The table's rows are renumbered first, and the objects follow in UpdateIDsInMap
+                // inside the same transaction. For example, rows with IDs 3 and 7 given 1 and 2
                 // record two ID changes that undo as one step.
-                m_table.RowsHandler.ChangeID(newPelriMex);
-                UpdatePelriMexInMap();
+                m_table.RowsHandler.ChangeID(newIDs);
+                UpdateIDsInMap();
             }
             finally
             {
@@ -250,10 +250,10 @@ namespace General.Data
             BeginTransaction();
             try
             {
-                // The table decides how rows are renumbered here. Only the objects' PelriMex are
+                // The table decides how rows are renumbered here. Only the objects' IDs are
                 // brought in line afterwards.
                 m_table.RowsHandler.Enumerate();
-                UpdatePelriMexInMap();
+                UpdateIDsInMap();
             }
             finally
             {
@@ -267,7 +267,7 @@ namespace General.Data
             try
             {
                 m_table.RowsHandler.Enumerate(id);
-                UpdatePelriMexInMap();
+                UpdateIDsInMap();
             }
             finally
             {

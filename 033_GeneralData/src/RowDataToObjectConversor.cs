@@ -33,7 +33,7 @@ namespace General.Data
         public int Count => m_source.Count;
 
         /// <summary>
-        /// Lists object PelriMex; a guid missing from the map throws here because ID is read on a null
+        /// Lists object IDs; a guid missing from the map throws here because ID is read on a null
         /// object.
         /// </summary>
         public override string ToString()

@@ -133,7 +133,7 @@ namespace General.Data
         }
 
         /// <summary>
-        /// Clears only this set's rows and the children; the RowsHandler keeps its PelriMex.
+        /// Clears only this set's rows and the children; the RowsHandler keeps its IDs.
         /// </summary>
         public void Reset()
         {

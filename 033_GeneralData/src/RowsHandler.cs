@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace General.Data
 {
     /// <summary>
-    /// Keeps a one-to-one map between row guids and integer PelriMex, tracking the highest ID and
+    /// Keeps a one-to-one map between row guids and integer IDs, tracking the highest ID and
     /// pushing undo entries for ID changes.
     /// </summary>
     public class RowsHandler
@@ -49,13 +49,13 @@ namespace General.Data
             m_transactions.Push(new TransactionsChangeIDOnTable(guid, oldID, onChangeID));
         }
 
-        private void PushTransaction(Dictionary<Guid, int> oldPelriMex, ChangePelriMexOnTableDelegate onChangePelriMex)
+        private void PushTransaction(Dictionary<Guid, int> oldIDs, ChangeIDsOnTableDelegate onChangeIDs)
         {
             if (m_transactions == null)
             {
                 return;
             }
-            m_transactions.Push(new TransactionsChangePelriMexOnTable(oldPelriMex, onChangePelriMex));
+            m_transactions.Push(new TransactionsChangeIDsOnTable(oldIDs, onChangeIDs));
         }
         #endregion
 
@@ -65,7 +65,7 @@ namespace General.Data
         }
 
         /// <summary>
-        /// Rescans all PelriMex because deleting the highest leaves no other way to know the new
+        /// Rescans all IDs because deleting the highest leaves no other way to know the new
         /// maximum.
         /// </summary>
         private void UpdateHighestID()
@@ -98,16 +98,16 @@ namespace General.Data
             return Guid.Empty;
         }
 
-        #region To allow mass change of PelriMex
+        #region To allow mass change of IDs
 
-        private Dictionary<Guid, int> GetOldPelriMex(Dictionary<Guid, int> guids)
+        private Dictionary<Guid, int> GetOldIDs(Dictionary<Guid, int> guids)
         {
-            Dictionary<Guid, int> pelrimex = new Dictionary<Guid, int>(guids.Count);
+            Dictionary<Guid, int> ids = new Dictionary<Guid, int>(guids.Count);
             foreach (var guid in guids)
             {
-                pelrimex.Add(guid.Key, m_dicByGuid[guid.Key]);
+                ids.Add(guid.Key, m_dicByGuid[guid.Key]);
             }
-            return pelrimex;
+            return ids;
         }
 
         #endregion
@@ -131,7 +131,7 @@ namespace General.Data
         #region Public
 
         /// <summary>
-        /// New rows take the highest ID plus one. Example: PelriMex 1, 2 and 7 give the new row ID 8.
+        /// New rows take the highest ID plus one. Example: IDs 1, 2 and 7 give the new row ID 8.
         /// </summary>
         public Guid Append()
         {
@@ -197,34 +197,34 @@ namespace General.Data
             Change(guid, newID);
         }
 
-        public void ChangeID(Dictionary<Guid, int> newPelriMex)
+        public void ChangeID(Dictionary<Guid, int> newIDs)
         {
-            ValidListOfPelriMex valid = new ValidListOfPelriMex(this);
-            if (!valid.ValidateList(newPelriMex))
+            ValidListOfIDs valid = new ValidListOfIDs(this);
+            if (!valid.ValidateList(newIDs))
             {
                 throw new ArgumentException(valid.Log.ToString());
             }
 
-            // Old PelriMex are captured before any delete so the whole batch can be undone.
-            var oldPelriMex = GetOldPelriMex(valid.ValidPelriMex);
+            // Old IDs are captured before any delete so the whole batch can be undone.
+            var oldIDs = GetOldIDs(valid.ValidIDs);
 
-            // All rows are removed before any is reinserted, so rows swapping PelriMex do not collide.
+            // All rows are removed before any is reinserted, so rows swapping IDs do not collide.
             // Example: A 1→2 and B 2→1.
-            foreach (var item in valid.ValidPelriMex)
+            foreach (var item in valid.ValidIDs)
             {
                 Delete(item.Key);
             }
-            foreach (var item in valid.ValidPelriMex)
+            foreach (var item in valid.ValidIDs)
             {
                 Insert(item.Key, item.Value);
             }
 
 
-            PushTransaction(oldPelriMex, ChangeID);
+            PushTransaction(oldIDs, ChangeID);
         }
 
         /// <summary>
-        /// Closes gaps by moving the next higher row down. Example: PelriMex 1, 3, 4 become 1, 2, 3.
+        /// Closes gaps by moving the next higher row down. Example: IDs 1, 3, 4 become 1, 2, 3.
         /// </summary>
         public void Enumerate()
         {
@@ -244,13 +244,13 @@ namespace General.Data
         }
 
         /// <summary>
-        /// Renumbers every row consecutively from id in current ID order. Example: with id 10, PelriMex
+        /// Renumbers every row consecutively from id in current ID order. Example: with id 10, IDs
         /// 2, 5, 9 become 10, 11, 12.
         /// </summary>
         public void Enumerate(int id)
         {
-            // Old PelriMex of all rows are saved so the renumbering is undone through ChangeID.
-            var oldPelriMex = GetOldPelriMex(m_dicByGuid);
+            // Old IDs of all rows are saved so the renumbering is undone through ChangeID.
+            var oldIDs = GetOldIDs(m_dicByGuid);
 
             m_dicByGuid.Clear();
             int i = 0;
@@ -264,7 +264,7 @@ namespace General.Data
             {
                 m_dicByInt.Add(kvp.Value, kvp.Key);
             }
-            PushTransaction(oldPelriMex, ChangeID);
+            PushTransaction(oldIDs, ChangeID);
         }
 
         public void Reset()

@@ -370,7 +370,7 @@ namespace General.Data
 
                 foreach (Guid row in source.RowSet)
                 {
-                    // Each copied row gets a fresh guid but keeps the source's numeric id, so pelrimex
+                    // Each copied row gets a fresh guid but keeps the source's numeric id, so IDs
                     // match between source and copy while guids do not.
                     Guid guid = Guid.NewGuid();
 
@@ -475,9 +475,9 @@ namespace General.Data
         }
 
         /// <summary>
-        /// Converts a table to an array that holds the row pelrimex.
+        /// Converts a table to an array that holds the row IDs.
         /// </summary>
-        /// <returns>Returns an array containing the row pelrimex inside 
+        /// <returns>Returns an array containing the row IDs inside 
         /// a table.</returns>
         public Guid[] ToArray()
         {

@@ -5,7 +5,7 @@ namespace General.Data
     /// </summary>
     public delegate void ChangeIDOnMapDelegate(ObjectItem obj, int newID);
     public delegate void ChangeIDOnTableDelegate(System.Guid guid, int oldValue);
-    public delegate void ChangePelriMexOnTableDelegate(System.Collections.Generic.Dictionary<System.Guid, int> newPelriMex);
+    public delegate void ChangeIDsOnTableDelegate(System.Collections.Generic.Dictionary<System.Guid, int> newIDs);
     public delegate void ChangeValueInRowDelegate<T>(System.Guid guid, T oldValue);
     public delegate void DeleteRowFromTableDelegate(System.Guid guid, int id);
 }

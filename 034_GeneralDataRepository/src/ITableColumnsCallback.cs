@@ -12,7 +12,7 @@ namespace General.DataRepository
     public interface ITableColumnsCallback
     {
         /// <summary>
-        /// DispPelrimex are fixed for late-bound clients, so keep them when adding or reordering
+        /// DispIds are fixed for late-bound clients, so keep them when adding or reordering
         /// methods.
         /// </summary>
         [DispId(1)]

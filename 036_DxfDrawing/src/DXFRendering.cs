@@ -20,9 +20,9 @@ namespace DxfDrawing
         public DXFRendering(IDXFRender DXFRender, IDxfLayer[] inActiveLayers, bool showTextBoundaries, bool printingMode)
         {
             m_DXFRender = DXFRender;
-            // Only the PelriMex are kept, so a later change to a layer's ID does not affect this
+            // Only the IDs are kept, so a later change to a layer's ID does not affect this
             // instance.
-            m_InActiveLayers = DrawingTools.LayerPelriMexToArray(inActiveLayers);
+            m_InActiveLayers = DrawingTools.LayerIDsToArray(inActiveLayers);
             m_ShowTextBoundaries = showTextBoundaries;
             m_PrintingMode = printingMode;
         }

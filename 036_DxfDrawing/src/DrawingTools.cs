@@ -355,7 +355,7 @@ namespace DxfDrawing
         /// <summary>
         /// Keeps layer order and duplicates. A null array throws.
         /// </summary>
-        public static string[] LayerPelriMexToArray(IDxfLayer[] layers)
+        public static string[] LayerIDsToArray(IDxfLayer[] layers)
         {
             List<string> stringArray = new List<string>();
             foreach (IDxfLayer layer in layers)

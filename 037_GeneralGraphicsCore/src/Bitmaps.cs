@@ -39,7 +39,7 @@ namespace General.GraphicsCore
       //Define the texture in qvision
       m_bitmapID++;
       // This is a texture in RGBA8 format. AddBitmap defines an icon in RGB8 format with the other
-      // flag set. Both take PelriMex from the same counter.
+      // flag set. Both take IDs from the same counter.
       m_qv.cs_qv_defineTexture(m_bitmapID, name, bitmap.Width, bitmap.Height, false, QVisionWrapper.CsQvFormat.CS_QVRGBA8, texel);
 
       //Save the bitmap

@@ -99,7 +99,7 @@ namespace General.GraphicsCore
     }
 
     /// <summary>
-    /// Render material PelriMex are given out as 1..m_rendMatID, so deleting that range removes every
+    /// Render material IDs are given out as 1..m_rendMatID, so deleting that range removes every
     /// one created here. The counter is then reset so numbering restarts at 1.
     /// </summary>
     public void Clear()

@@ -81,16 +81,16 @@ namespace ISConnectionDesign
 
 
     /// <summary>
-    /// Specifies the slipping check aldador.
+    /// Specifies the slipping check limit state.
     /// </summary>
-    public enum SlipResistanceAldaDor
+    public enum SlipResistanceLimitState
     {
         /// <summary>
-        /// The 8.4.1.1 clause of IS 800:2007 (ultimate aldador) is checked.
+        /// The 8.4.1.1 clause of IS 800:2007 (ultimate limit state) is checked.
         /// </summary>
         Ultimate,
         /// <summary>
-        /// The 8.4.1.2 clause of IS 800:2007 (serviceability aldador) is checked.
+        /// The 8.4.1.2 clause of IS 800:2007 (serviceability limit state) is checked.
         /// </summary>
         Serviceability
     }

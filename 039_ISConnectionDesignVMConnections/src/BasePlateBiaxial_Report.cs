@@ -57,9 +57,9 @@ namespace ISConnectionDesignVM.Connections
             {
                 Reporter.Bitmap("", "ISBasePlateShapeHSSRectWithoutStiffener.bmp");
             }
-            if (mConnection.ISBasePlateShapeHSSCalvalin_Visible())
+            if (mConnection.ISBasePlateShapeHSSCirc_Visible())
             {
-                Reporter.Bitmap("", "ISBasePlateShapeHSSCalvalin.bmp");
+                Reporter.Bitmap("", "ISBasePlateShapeHSSCirc.bmp");
             }
             if (mConnection.ISBasePlateShapeIWithPlateStiffener_Visible())
             {

@@ -114,7 +114,7 @@ namespace ISConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // Property pelrimex 164 through 242 belong to this zone, so the zone counts as having
+                // Property IDs 164 through 242 belong to this zone, so the zone counts as having
                 // data when the connection reports any one of them active. The list has to change
                 // whenever a property id is added to or removed from the zone.
                 foreach (int property in new[]
@@ -427,7 +427,7 @@ namespace ISConnectionDesignVM.Connections
                     if (mConnection.LColCnx_ClipType == (GussetConnectorType)value) return;
                     mConnection.LColCnx_ClipType = (GussetConnectorType)value;
                     // The notification covers all properties, because changing the clip type can
-                    // change which pelrimex IsActive reports and therefore which rows are visible.
+                    // change which IDs IsActive reports and therefore which rows are visible.
                     NotifyPropertiesChanged();
                 }
             }

@@ -22,7 +22,7 @@ namespace ISConnectionDesignVM.Connections
     {
       /// <summary>
       /// Each editable row pairs a Property id with a PropertyVisible flag of the same id, and the
-      /// flag asks the connection whether that id is active. Keep the two pelrimex equal when adding or
+      /// flag asks the connection whether that id is active. Keep the two IDs equal when adding or
       /// renumbering rows, or the row is hidden or shown under the wrong condition.
       /// </summary>
       [Property(349, "LABEL_SER_000001A7", typeof(ISStrings), Html = "BoltGroupEN", IsLeading = false, OrderIndex = 30)]

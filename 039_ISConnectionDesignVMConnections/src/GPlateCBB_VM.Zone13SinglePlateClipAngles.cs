@@ -29,7 +29,7 @@ namespace ISConnectionDesignVM.Connections
             #region Single Plate Rigid
             /// <summary>
             /// Each editable field has a property id, shared with its PropertyVisible and
-            /// PropertyValues members, and an OrderIndex that sets its place in the grid. The pelrimex
+            /// PropertyValues members, and an OrderIndex that sets its place in the grid. The IDs
             /// run 321 to 348 and the order indexes 2 to 29, one step apart, so a field added in
             /// the middle shifts every later pair. The quantity specification gives the default
             /// shown, here 6.0 mm.
@@ -51,7 +51,7 @@ namespace ISConnectionDesignVM.Connections
             }
             /// <summary>
             /// Visibility is decided entirely by the connection through IsActive with the same id
-            /// as the Property attribute. If the two pelrimex differ, the field is shown or hidden by
+            /// as the Property attribute. If the two IDs differ, the field is shown or hidden by
             /// another field's rule.
             /// </summary>
             [PropertyVisible(321)]
@@ -313,8 +313,8 @@ namespace ISConnectionDesignVM.Connections
 
             #region Direct Welded
             /// <summary>
-            /// The direct welded fields use pelrimex 336 and 337; when the connection marks them active,
-            /// the single-plate fields are expected to be hidden through their own pelrimex.
+            /// The direct welded fields use IDs 336 and 337; when the connection marks them active,
+            /// the single-plate fields are expected to be hidden through their own IDs.
             /// </summary>
             [Property((int)ISProperties.URColCnx_DW_BP_welds_Weld, "LABEL_SER_000001E6", typeof(ISStrings), OrderIndex = 17, Html = "FilletWeldEN", IsLeading = false)]
             public string URColCnx_DW_BP_welds_Weld

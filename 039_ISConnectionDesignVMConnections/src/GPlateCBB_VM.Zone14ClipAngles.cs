@@ -40,7 +40,7 @@ namespace ISConnectionDesignVM.Connections
             return;
           mConnection.URBeamCnx_SP_SP_welds_Weld = value;
           // The notification is broad rather than tied to this one name. A write here can switch
-          // other pelrimex on or off through IsActive, so all visibility flags must be re-read after
+          // other IDs on or off through IsActive, so all visibility flags must be re-read after
           // it.
           NotifyPropertiesChanged();
         }
@@ -74,7 +74,7 @@ namespace ISConnectionDesignVM.Connections
 
       /// <summary>
       /// This label string is shared with the clip-angle eccentricity below. The two fields are
-      /// told apart only by their pelrimex and by which one IsActive switches on.
+      /// told apart only by their IDs and by which one IsActive switches on.
       /// </summary>
       [PropertyAttribute(384, "LABEL_SER_000001A1", typeof(ISStrings), OrderIndex = 16, Html = "ConnEccCBB", IsLeading = false)]
       [QuantitySpecifications("0.0 mm")]
@@ -477,7 +477,7 @@ namespace ISConnectionDesignVM.Connections
 
       /// <summary>
       /// From here on the BP bolt group repeats the SP group's bolt, hole type and slot settings
-      /// under pelrimex 405 to 407. The labels and lists are identical, so any change to one group's
+      /// under IDs 405 to 407. The labels and lists are identical, so any change to one group's
       /// options is likely needed in the other as well.
       /// </summary>
       [PropertyAttribute(405, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 37, Html= "BoltsIS", IsLeading = false)]

@@ -48,8 +48,8 @@ namespace ISConnectionDesignVM.Connections
 			#region Implemented overrides
 			public override bool IsAnyDataActive()
 			{
-				// The pelrimex 368 to 416 must cover every property id this zone's attributes use,
-				// including the article-list pelrimex 382 to 416. An id left out here will not count
+				// The IDs 368 to 416 must cover every property id this zone's attributes use,
+				// including the article-list IDs 382 to 416. An id left out here will not count
 				// towards making the zone active.
 				int[] properties = new int[]
 				{
@@ -104,7 +104,7 @@ namespace ISConnectionDesignVM.Connections
 					416
 				};
 				int[] array = properties;
-				// This returns on the first active id, so the order of the pelrimex only affects speed.
+				// This returns on the first active id, so the order of the IDs only affects speed.
 				// If no listed id is active, the result is false.
 				foreach (int item in array)
 				{

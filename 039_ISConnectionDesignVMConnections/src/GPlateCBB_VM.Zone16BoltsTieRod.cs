@@ -209,7 +209,7 @@ namespace ISConnectionDesignVM.Connections
                     // In this list, key 0 shows DROPDOWN_SER_00000057 and key 1 shows
                     // DROPDOWN_SER_00000056. The label order is the reverse of the string
                     // numbering, so the label used for each key matters, not the order of the
-                    // string PelriMex.
+                    // string IDs.
                     return new[]
                     {
                         new DisplayedKeyValuePair<int>(0, ISStrings.DROPDOWN_SER_00000057),

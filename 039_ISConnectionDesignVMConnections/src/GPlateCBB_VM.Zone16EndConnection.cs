@@ -535,7 +535,7 @@ namespace ISConnectionDesignVM.Connections {
             }
 
 			/// <summary>
-			/// From here on, the catalogue providers serve specification pelrimex 444 to 481, whose
+			/// From here on, the catalogue providers serve specification IDs 444 to 481, whose
 			/// value properties are not part of this zone. Each one follows the same rule on
 			/// Criteria: null means unfiltered, and at most the first two entries are used.
 			/// </summary>

@@ -42,20 +42,20 @@ namespace ISConnectionDesignVM.Connections
 
             /// <summary>
             /// Returns true as soon as any field of this zone is active, so the zone can be shown
-            /// when at least one field applies. If none of the PelriMex is active, it returns false.
+            /// when at least one field applies. If none of the IDs is active, it returns false.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // These PelriMex are the same ones used in the Property and PropertyVisible attributes
+                // These IDs are the same ones used in the Property and PropertyVisible attributes
                 // below, running without gaps from 493 to 541. A field added to this zone needs
                 // its ID here too, or the zone can be hidden while that field is active.
-                int[] PelriMex =
+                int[] IDs =
                 {
                     493, 494, 495, 496, 497, 498, 499, 500, 501, 502, 503, 504, 505, 506, 507, 508, 509, 510, 511, 512, 513, 514, 515, 516, 517, 518, 519, 520, 521, 522, 523, 524, 525, 526, 527, 528, 529, 530, 531, 532, 533, 534, 535, 536, 537, 538, 539, 540, 541,
                 };
-                // The order of the PelriMex only affects how early the loop stops. The result is the
+                // The order of the IDs only affects how early the loop stops. The result is the
                 // same in any order.
-                foreach (var ID in PelriMex)
+                foreach (var ID in IDs)
                 {
                     if (mConnection.IsActive(ID)) return true;
                 }
@@ -332,7 +332,7 @@ namespace ISConnectionDesignVM.Connections
             public Bentley.Structural.Units.Quantity ULColCnx_SP_BP_bolts_spaH
             {
                 get { return mConnection.ULColCnx_SP_BP_bolts_spaH; }
-                // Horizontal and vertical bolt spacing are separate properties with their own PelriMex,
+                // Horizontal and vertical bolt spacing are separate properties with their own IDs,
                 // so either one can be hidden on its own.
                 set { if (mConnection.ULColCnx_SP_BP_bolts_spaH == value) return; mConnection.ULColCnx_SP_BP_bolts_spaH = value;  NotifyPropertiesChanged(); }
             }
@@ -362,7 +362,7 @@ namespace ISConnectionDesignVM.Connections
             public Bentley.Structural.Units.Quantity ULColCnx_SP_BP_Lev
             {
                 // Vertical and horizontal edge distances are separate properties with their own
-                // PelriMex, so each can be shown or hidden independently.
+                // IDs, so each can be shown or hidden independently.
                 get { return mConnection.ULColCnx_SP_BP_Lev; }
                 set { if (mConnection.ULColCnx_SP_BP_Lev == value) return; mConnection.ULColCnx_SP_BP_Lev = value;  NotifyPropertiesChanged(); }
             }

@@ -46,7 +46,7 @@ namespace ISConnectionDesignVM.Connections
 
       /// <summary>
       /// This shares its label key with the clip angle material at id 562. Only the id and help
-      /// topic tell the two apart, so the pelrimex must stay unique.
+      /// topic tell the two apart, so the IDs must stay unique.
       /// </summary>
       [PropertyAttribute(545, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 3, Html = "MaterialCSA", IsLeading = false)]
       public String ULBeamCnx_SP_Material

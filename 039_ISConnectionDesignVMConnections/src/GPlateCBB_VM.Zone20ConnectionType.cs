@@ -78,7 +78,7 @@ private partial class GPlateCBB_VM_Zone20 : ConnectionDesignFrameworkVM.RegionZo
 
 	public override bool IsAnyDataActive()
 	{
-		// These pelrimex run from 595 to 666 without gaps and cover every setting in this zone,
+		// These IDs run from 595 to 666 without gaps and cover every setting in this zone,
 		// including ones this class never shows. The zone counts as active when any one of them is
 		// active, so an id added to the zone must also be added here or the zone can be hidden
 		// while that setting applies.

@@ -281,7 +281,7 @@ namespace ISConnectionDesignVM.Connections
 
             /// <summary>
             /// The weld is chosen by name as a string, while its size and type are separate fields
-            /// with pelrimex 612 and 613.
+            /// with IDs 612 and 613.
             /// </summary>
             [Property(611, "LABEL_SER_00000038", typeof(ISStrings), OrderIndex = 16, Html = "FilletWeldEN", IsLeading = false)]
             public string LLBrace_DC_EndWeld

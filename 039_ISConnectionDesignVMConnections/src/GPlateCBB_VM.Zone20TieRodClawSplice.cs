@@ -729,7 +729,7 @@ namespace ISConnectionDesignVM.Connections
             public bool IsVisibleLLBrace_Splice_Bolts_ncol => mConnection.IsActive(656);
 
             /// <summary>
-            /// Rows and columns of the splice bolt group are separate pelrimex (656 and 657), so each
+            /// Rows and columns of the splice bolt group are separate IDs (656 and 657), so each
             /// can be shown or hidden on its own.
             /// </summary>
             [Property(657, "LABEL_SER_000001D0", typeof(ISStrings), OrderIndex = 62, Html = "BoltGroupEN", IsLeading = false)]

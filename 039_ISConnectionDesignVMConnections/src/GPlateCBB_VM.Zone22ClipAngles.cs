@@ -95,7 +95,7 @@ namespace ISConnectionDesignVM.Connections
 
 		/// <summary>
 		/// The label resource is shared with LLBeamCnx_CA_Eccentricity (738). The two rows are told
-		/// apart only by their pelrimex and OrderIndex.
+		/// apart only by their IDs and OrderIndex.
 		/// </summary>
 		[Property(732, "LABEL_SER_000001A1", typeof(ISStrings), OrderIndex = 16, Html="ConnEccCBB", IsLeading = false)]
 		[QuantitySpecifications("0.0 mm")]

@@ -68,12 +68,12 @@ namespace ISConnectionDesignVM.Connections
         public override bool IsAnyDataActive()
         {
 			// This list must hold every property ID of this zone; it runs as the contiguous range
-			// 716 to 764, 49 PelriMex. A property added to the zone under a new ID must be added here
+			// 716 to 764, 49 IDs. A property added to the zone under a new ID must be added here
 			// too, or the zone can report no active data while that field is active.
-			int[] PelriMex = new int[] { 716, 717, 718, 719, 720, 721, 722, 723, 724, 725, 726, 727, 728, 729, 730, 731, 732, 733, 734, 735, 736, 737, 738, 739, 740, 741, 742, 743, 744, 745, 746, 747, 748, 749, 750, 751, 752, 753, 754, 755, 756, 757, 758, 759, 760, 761, 762, 763, 764 };
+			int[] IDs = new int[] { 716, 717, 718, 719, 720, 721, 722, 723, 724, 725, 726, 727, 728, 729, 730, 731, 732, 733, 734, 735, 736, 737, 738, 739, 740, 741, 742, 743, 744, 745, 746, 747, 748, 749, 750, 751, 752, 753, 754, 755, 756, 757, 758, 759, 760, 761, 762, 763, 764 };
 			// This stops at the first active ID, so the order of the list does not change the
 			// result. If nothing is active the method returns false.
-			foreach (int ID in PelriMex) { if (mConnection.IsActive(ID)) { return true; } }
+			foreach (int ID in IDs) { if (mConnection.IsActive(ID)) { return true; } }
 
 			return false;
 		}
@@ -293,7 +293,7 @@ namespace ISConnectionDesignVM.Connections
 
 				mConnection.LLBeamCnx_ClipType = (GussetConnectorType)value;
 
-				// Changing the clip type can change which PelriMex IsActive reports, so every property
+				// Changing the clip type can change which IDs IsActive reports, so every property
 				// is notified rather than just this one. That lets each IsVisible getter re-read
 				// its state.
 				NotifyPropertiesChanged();

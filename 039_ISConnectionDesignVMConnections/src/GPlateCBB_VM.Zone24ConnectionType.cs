@@ -72,7 +72,7 @@ namespace ISConnectionDesignVM.Connections
 					}
 					mConnection.LRBrace_s = value;
 					// A notification for all properties is raised rather than one for a single
-					// name. Changing one field can alter IsActive for other PelriMex, so every
+					// name. Changing one field can alter IsActive for other IDs, so every
 					// visibility flag in the zone has to be queried again.
 					this.NotifyPropertiesChanged();
 				}
@@ -80,7 +80,7 @@ namespace ISConnectionDesignVM.Connections
 
 			/// <summary>
 			/// The visibility flag shares ID 769 with the property above. The editor pairs the two
-			/// by this number, so the PelriMex on both attributes must always be kept equal.
+			/// by this number, so the IDs on both attributes must always be kept equal.
 			/// </summary>
 			[PropertyVisible(769)]
 			public bool IsVisibleLRBrace_s
@@ -549,7 +549,7 @@ namespace ISConnectionDesignVM.Connections
 			/// <summary>
 			/// Reports whether any field of this zone applies to the current connection, checking
 			/// every ID from 769 through 840 in turn and stopping at the first active one. This
-			/// range also covers PelriMex that have no property here, such as 778, 779, 781 and 783, so
+			/// range also covers IDs that have no property here, such as 778, 779, 781 and 783, so
 			/// the zone stays shown when only those are active. If this zone gains a field, its ID
 			/// must be added to the list, or the zone can be hidden while that field alone is
 			/// active.

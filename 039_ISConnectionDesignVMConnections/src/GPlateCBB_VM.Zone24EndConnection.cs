@@ -25,7 +25,7 @@ namespace ISConnectionDesignVM.Connections
             public bool IsVisibleLRBrace_DC_EndTeeConnectorMaterial => mConnection.IsActive((int)View25.LRBrace_DC_EndTeeConnectorMaterial);
 
             /// <summary>
-            /// The View25 id links this property to its IsVisible partner. If the two pelrimex differ,
+            /// The View25 id links this property to its IsVisible partner. If the two IDs differ,
             /// the field is shown or hidden by the wrong rule. OrderIndex runs from 8 to 35 across
             /// this zone and sets the display order. A new field needs an index that does not clash
             /// with its neighbours.
@@ -370,7 +370,7 @@ namespace ISConnectionDesignVM.Connections
 
             /// <summary>
             /// Key 0 carries string 57 and key 1 carries string 56. The key numbers, not the order
-            /// of the string pelrimex, must match SlotDirection. This list is repeated for the gusset
+            /// of the string IDs, must match SlotDirection. This list is repeated for the gusset
             /// bolts below.
             /// </summary>
             [PropertyValues((int)View25.LRBrace_DC_Bolts_bolt_VertSlot)]

@@ -20,7 +20,7 @@ namespace ISConnectionDesignVM.Connections
             /// Each input in this zone comes as a pair sharing one numeric id: the editable
             /// property carries Property(id) and the visibility property carries
             /// PropertyVisible(id). The editor shows the input only while mConnection.IsActive(id)
-            /// is true. The pelrimex in the two attributes must match, or the input will follow the
+            /// is true. The IDs in the two attributes must match, or the input will follow the
             /// wrong rule. Id 804 has only a visibility entry here.
             /// </summary>
             [PropertyVisible((int)View25.LRBrace_DC_TieRod_PlateThickness)]
@@ -93,7 +93,7 @@ namespace ISConnectionDesignVM.Connections
             #region LRBrace_DC_TieRod_WeldSize
             /// <summary>
             /// Several inputs share one label key, for example LABEL_SER_00000039 here and at 814.
-            /// The fields are told apart by their pelrimex, not by their captions.
+            /// The fields are told apart by their IDs, not by their captions.
             /// </summary>
             [Property(807, "LABEL_SER_00000039", typeof(ISStrings), OrderIndex = 38, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("6 mm")]

@@ -181,7 +181,7 @@ namespace ISConnectionDesignVM.Connections {
 
                 /// <summary>
                 /// The quantity specification here is given in millimetres and travels with the
-                /// field's metadata. The spacing fields at pelrimex 850, 851, 871 and 872 all use 70.0
+                /// field's metadata. The spacing fields at IDs 850, 851, 871 and 872 all use 70.0
                 /// mm.
                 /// </summary>
                 [QuantitySpecifications("70.0 mm")]
@@ -246,7 +246,7 @@ namespace ISConnectionDesignVM.Connections {
                 #region Loc_Vert, Loc_Horiz. [Edit]
 
                 /// <summary>
-                /// Both edge distances at pelrimex 852 and 853 carry a 35.0 mm specification, which is
+                /// Both edge distances at IDs 852 and 853 carry a 35.0 mm specification, which is
                 /// half the 70.0 mm spacing.
                 /// </summary>
                 [QuantitySpecifications("35.0 mm")]
@@ -954,7 +954,7 @@ namespace ISConnectionDesignVM.Connections {
                 #region Distance to End edit
                 /// <summary>
                 /// This end distance carries the 35.0 mm specification, like the edge distances at
-                /// pelrimex 852 and 853.
+                /// IDs 852 and 853.
                 /// </summary>
                 [QuantitySpecifications("35.0 mm")]
                 [PropertyAttribute(873, "LABEL_SER_000001A9", typeof(ISStrings), OrderIndex = 32,

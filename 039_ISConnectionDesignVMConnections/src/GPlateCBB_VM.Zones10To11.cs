@@ -604,17 +604,17 @@ namespace ISConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The zone counts as having data when any of pelrimex 243 to 246 is active. This list must
-            /// match the Property pelrimex declared in this class, or a zone with only an unlisted
+            /// The zone counts as having data when any of IDs 243 to 246 is active. This list must
+            /// match the Property IDs declared in this class, or a zone with only an unlisted
             /// active property would be treated as empty.
             /// </summary>
             public override Boolean IsAnyDataActive()
             {
                 var results = false;
-                var PelriMex = new Int32[] { 243, 244, 245, 246};
+                var IDs = new Int32[] { 243, 244, 245, 246};
                 // |= evaluates IsActive for every id with no early exit. The result is true if at
                 // least one id is active and false if none are.
-                foreach (var id in PelriMex)
+                foreach (var id in IDs)
                     results |= mConnection.IsActive(id);
                 return results;
             }

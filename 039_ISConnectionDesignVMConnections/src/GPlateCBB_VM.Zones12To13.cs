@@ -293,8 +293,8 @@ namespace ISConnectionDesignVM.Connections
 
 			public override bool IsAnyDataActive()
 			{
-				// Zone is shown if any of the property pelrimex 319 to 367 is active; these cover the
-				// groups declared on this class (49 pelrimex for order indices 0 to 48). Adding a
+				// Zone is shown if any of the property IDs 319 to 367 is active; these cover the
+				// groups declared on this class (49 IDs for order indices 0 to 48). Adding a
 				// property to the zone without adding its id here can hide the whole zone when
 				// only that property is active.
 				foreach (var item in new[] { 319, 320, 321, 322, 323, 324, 325, 326, 327, 328, 329, 330, 331, 332, 333, 334, 335, 336, 337, 338, 339, 340, 341, 342, 343, 344, 345, 346, 347, 348, 349, 350, 351, 352, 353, 354, 355, 356, 357, 358, 359, 360, 361, 362, 363, 364, 365, 366, 367 })

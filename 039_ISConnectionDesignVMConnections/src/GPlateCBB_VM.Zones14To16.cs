@@ -335,7 +335,7 @@ namespace ISConnectionDesignVM.Connections
 
 			public override bool IsAnyDataActive()
 			{
-				// The pelrimex checked here are exactly the four properties of this zone, 417 to 420; a
+				// The IDs checked here are exactly the four properties of this zone, 417 to 420; a
 				// property added to the zone needs its id added here as well.
 				foreach (int It in new int[] { 417, 418, 419, 420 })
 				{
@@ -584,7 +584,7 @@ namespace ISConnectionDesignVM.Connections
 				// This list must cover every property id shown in this zone, 421 to 492 with no
 				// gaps, or the zone reports itself empty and can hide while one of its values
 				// still applies. The three PropertyGroup ranges on the class (0 to 46, 47 to 58
-				// and 59 to 71) add up to 72 order slots, which matches the 72 pelrimex listed here.
+				// and 59 to 71) add up to 72 order slots, which matches the 72 IDs listed here.
 				foreach (int It in new int[] { 421, 422, 423, 424, 425, 426, 427, 428, 429, 430, 431, 432, 433, 434, 435, 436, 437, 438, 439, 440, 441, 442, 443, 444, 445, 446, 447, 448, 449, 450, 451, 452, 453, 454, 455, 456, 457, 458, 459, 460, 461, 462, 463, 464, 465, 466, 467, 468, 469, 470, 471, 472, 473, 474, 475, 476, 477, 478, 479, 480, 481, 482, 483, 484, 485, 486, 487, 488, 489, 490, 491, 492 })
 				{
 					if (mConnection.IsActive(It))

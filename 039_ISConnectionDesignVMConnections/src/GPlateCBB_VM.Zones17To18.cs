@@ -223,8 +223,8 @@ namespace ISConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // Zone 18 counts as having data when any of its pelrimex, 542 through 590, is active.
-                // This list has to match the Property pelrimex declared in the zone, or a zone with
+                // Zone 18 counts as having data when any of its IDs, 542 through 590, is active.
+                // This list has to match the Property IDs declared in the zone, or a zone with
                 // only unlisted fields will report itself empty.
                 foreach (int Item in new int[] { 542, 543, 544, 545, 546, 547, 548, 549, 550, 551, 552, 553, 554, 555, 556, 557, 558, 559, 560, 561, 562, 563, 564, 565, 566, 567, 568, 569, 570, 571, 572, 573, 574, 575, 576, 577, 578, 579, 580, 581, 582, 583, 584, 585, 586, 587, 588, 589, 590 })
                 {
@@ -236,7 +236,7 @@ namespace ISConnectionDesignVM.Connections
 
             /// <summary>
             /// The id 545 ties this list to the property with the same id. The other article lists
-            /// pair their pelrimex the same way.
+            /// pair their IDs the same way.
             /// </summary>
             [PropertyArticleItemsValues(545, "LABEL_SER_00000062", typeof(ISStrings))]
             public NameImagePair[] ULBeamCnx_SP_MaterialArticleContent(string[] Criteria)

@@ -363,7 +363,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The PropertyAttribute pelrimex continue in sequence, 582 here, and each IsVisible
+            /// The PropertyAttribute IDs continue in sequence, 582 here, and each IsVisible
             /// property below must use the same id.
             /// </summary>
             [PropertyAttribute(582, "LABEL_SER_000001DF", typeof(ISStrings), OrderIndex = 40, Html = "BoltGroupEN", IsLeading = false)]
@@ -615,12 +615,12 @@ namespace ISConnectionDesignVM.Connections
 
             /// <summary>
             /// The group counts as having active data when any of signals 591 to 594 is active;
-            /// this list must stay in step with the PropertyAttribute pelrimex declared in this zone, or
+            /// this list must stay in step with the PropertyAttribute IDs declared in this zone, or
             /// a field could be active while its whole group is hidden.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // The loop returns on the first active signal, so later pelrimex are not checked once
+                // The loop returns on the first active signal, so later IDs are not checked once
                 // one is found.
                 foreach (int idSignal in new[] { 591, 592, 593, 594 })
                 {

@@ -407,14 +407,14 @@ namespace ISConnectionDesignVM.Connections
             #region Override region
 
             /// <summary>
-            /// The zone counts as active as soon as any one of its pelrimex is active in the connection,
+            /// The zone counts as active as soon as any one of its IDs is active in the connection,
             /// and the scan stops at the first hit. It returns false only when every listed id is
             /// inactive.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must stay in step with the [Property], [PropertyVisible] and
-                // [PropertyArticleItemsValues] pelrimex declared in this zone. An id missing from this
+                // These IDs must stay in step with the [Property], [PropertyVisible] and
+                // [PropertyArticleItemsValues] IDs declared in this zone. An id missing from this
                 // list means that input alone can never make the zone count as active.
                 int[] actives = new int[] { 667, 668, 669, 670, 671, 672, 673, 674, 675, 676, 677, 678, 679, 680, 681, 682, 683, 684, 685, 686, 687, 688, 689, 690, 691, 692, 693, 694, 695, 696, 697, 698, 699, 700, 701, 702, 703, 704, 705, 706, 707, 708, 709, 710, 711, 712, 713, 714, 715 };
                 for (int i = 0; i < actives.Length; i++)

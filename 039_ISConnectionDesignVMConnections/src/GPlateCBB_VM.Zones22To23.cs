@@ -279,7 +279,7 @@ namespace ISConnectionDesignVM.Connections
         }	
 		public override bool IsAnyDataActive() 
 		{ 
-			// The PelriMex match the four properties of this zone; the zone counts as having data while
+			// The IDs match the four properties of this zone; the zone counts as having data while
 			// any one of them is active.
 			foreach (int PropertyID in new int[] {765, 766, 767, 768})
 			{

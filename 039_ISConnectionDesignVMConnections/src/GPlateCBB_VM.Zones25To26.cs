@@ -389,7 +389,7 @@ namespace ISConnectionDesignVM.Connections
       /// Reports whether any property of this zone is active in the current connection state.
       /// </summary>
       public override bool IsAnyDataActive() {
-        // Keys 890 to 938 are the property pelrimex of this zone; the zone counts as active if any one
+        // Keys 890 to 938 are the property IDs of this zone; the zone counts as active if any one
         // of them is. Add the id here when a property is added to the zone, or the zone can be
         // hidden while that property is active.
         int[] Keys = new int[]{890 ,891 ,892 ,893 ,894 ,895 ,896 ,897 ,898 ,899

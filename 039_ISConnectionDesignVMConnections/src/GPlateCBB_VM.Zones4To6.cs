@@ -317,7 +317,7 @@ namespace ISConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // This list must hold exactly the property PelriMex declared in this zone (33 to 45). A
+                // This list must hold exactly the property IDs declared in this zone (33 to 45). A
                 // property added here without its ID being listed will not keep the zone active on
                 // its own, and a stale ID can keep the zone shown with nothing visible in it.
                 foreach (var ID in new[] { 33, 34, 35, 36, 37, 38, 39, 40, 41, 42, 43, 44, 45 })
@@ -982,8 +982,8 @@ namespace ISConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // This must hold exactly the property PelriMex of this zone (46 to 58), kept in step
-                // with the attributes below. The PelriMex continue directly after those of zone 5, so
+                // This must hold exactly the property IDs of this zone (46 to 58), kept in step
+                // with the attributes below. The IDs continue directly after those of zone 5, so
                 // the two ranges must never overlap.
                 foreach (var ID in new[] { 46, 47, 48, 49, 50, 51, 52, 53, 54, 55, 56, 57, 58 })
                 {

@@ -395,9 +395,9 @@ namespace ISConnectionDesignVM.Connections
       /// <returns>True, if data of the zone are visible.</returns>
       public override Boolean IsAnyDataActive()
       {
-        // These are the visibility PelriMex of every field in this zone. Keep the list in step with the
+        // These are the visibility IDs of every field in this zone. Keep the list in step with the
         // properties below, or the zone may be treated as empty while one of its fields is active.
-        Int32[] mVisibilityPelriMex ={
+        Int32[] mVisibilityIDs ={
           (int) CBGPlate_VisibilityID.LLBrace_Section,
           (int) CBGPlate_VisibilityID.LLBrace_Material,
           (int) CBGPlate_VisibilityID.LLBrace_SlopeAngle,
@@ -415,7 +415,7 @@ namespace ISConnectionDesignVM.Connections
 
         // The loop stops at the first active ID. With no active ID, or an empty list, the result
         // is false.
-        foreach(var itemID in mVisibilityPelriMex)
+        foreach(var itemID in mVisibilityIDs)
           if(mConnection.IsActive(itemID))
             return true;
         return false;

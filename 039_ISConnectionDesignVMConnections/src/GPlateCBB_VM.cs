@@ -16,7 +16,7 @@ namespace ISConnectionDesignVM.Connections
         private partial class GPlateCBB_VM_Zone0 : RegionZoneViewModel {
 
             [PropertyVisible(9)]
-            public bool IsVisibleSlipAldaDor {
+            public bool IsVisibleSlipLimitState {
                 get {
                     // Visibility is decided entirely by the connection model through code 9. The
                     // property shown under that code is not declared here.
@@ -25,7 +25,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Property pelrimex in this group run one ahead of OrderIndex; for example, id 10 has
+            /// Property IDs in this group run one ahead of OrderIndex; for example, id 10 has
             /// OrderIndex 9. The PropertyVisible id below must equal this Property id.
             /// </summary>
             [Property(10, "LABEL_SER_00000078", typeof(ISStrings), OrderIndex = 9, Html = "SlipResistanceAllCodes", IsLeading = false)]
@@ -134,7 +134,7 @@ namespace ISConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // These codes must be the same as the Property pelrimex declared in this group. The
+                // These codes must be the same as the Property IDs declared in this group. The
                 // group is shown while at least one of its fields is active, and hidden when none
                 // are.
                 int[] aHides = new int[] {14, 15, 16, 17, 18, 19, 20, 21};
@@ -334,7 +334,7 @@ namespace ISConnectionDesignVM.Connections
             {
                 mConnection = Connection;
                 mDatabase = Database;
-                mArticleFactoryColumn_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT);
+                mArticleFactoryColumn_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT);
                 // Only steel grades are offered for the column; the same filter is repeated for
                 // each beam.
                 mArticleFactoryColumn_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
@@ -345,7 +345,7 @@ namespace ISConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // These codes must be the same as the Property pelrimex 22 to 26 in this group. Keep
+                // These codes must be the same as the Property IDs 22 to 26 in this group. Keep
                 // the two in step whenever a field is added or removed.
                 int[] aHides = new int[] {22, 23, 24, 25, 26};
                 foreach (int aCode in aHides)
@@ -552,7 +552,7 @@ namespace ISConnectionDesignVM.Connections
 
             public override bool IsAnyDataActive()
             {
-                // These codes cover the right beam section, material and flange position, pelrimex 27
+                // These codes cover the right beam section, material and flange position, IDs 27
                 // to 29.
                 int[] aHides = new int[] {27, 28, 29};
                 foreach (int aCode in aHides)

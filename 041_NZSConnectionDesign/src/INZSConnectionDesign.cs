@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace NZSConnectionDesign
 {
     /// <summary>
-    /// COM clients reach the NZS design objects through ModelJointFactory; the GUIDs and DispPelrimex
+    /// COM clients reach the NZS design objects through ModelJointFactory; the GUIDs and DispIds
     /// form the binary contract and must not change once clients are compiled against them.
     /// </summary>
     [ComVisible(true)]
@@ -99,7 +99,7 @@ namespace NZSConnectionDesign
 		A, B, C, D
 	}
 
-	public enum SlipResistanceAldaDor
+	public enum SlipResistanceLimitState
 	{
 		Ultimate,
 		Serviceability

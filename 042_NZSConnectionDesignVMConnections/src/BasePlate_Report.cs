@@ -33,8 +33,8 @@ namespace NZSConnectionDesignVM.Connections
                 Reporter.Bitmap(string.Empty, "NZSBasePlateShapeIWithoutStiffener.bmp");
             if (mConnection.NZSBasePlateShapeHSSRectWithoutStiffener_Visible())
                 Reporter.Bitmap(string.Empty, "NZSBasePlateShapeHSSRectWithoutStiffener.bmp");
-            if (mConnection.NZSBasePlateShapeHSSCalvalin_Visible())
-                Reporter.Bitmap(string.Empty, "NZSBasePlateShapeHSSCalvalin.bmp");
+            if (mConnection.NZSBasePlateShapeHSSCirc_Visible())
+                Reporter.Bitmap(string.Empty, "NZSBasePlateShapeHSSCirc.bmp");
             if (mConnection.ASNZSBasePlateShapeC_Visible())
                 Reporter.Bitmap(string.Empty, "ASNZSBasePlateShapeC.bmp");
             Reporter.TitleEnd();

@@ -32,8 +32,8 @@ namespace NZSConnectionDesignVM.Connections
                 Reporter.Bitmap(string.Empty, "ASNZSEPBeamSplice.bmp");
             if (mConnection.ASNZSEPBeamSpliceFourSides_Visible())
                 Reporter.Bitmap(string.Empty, "ASNZSEPBeamSpliceFourSides.bmp");
-            if (mConnection.ASNZSEPBeamSpliceCalvalin_Visible())
-                Reporter.Bitmap(string.Empty, "ASNZSEPBeamSpliceCalvalin.bmp");
+            if (mConnection.ASNZSEPBeamSpliceCirc_Visible())
+                Reporter.Bitmap(string.Empty, "ASNZSEPBeamSpliceCirc.bmp");
             Reporter.TitleEnd();
             Reporter.TitleEnd();
             if (mConnection.IsActive(2))

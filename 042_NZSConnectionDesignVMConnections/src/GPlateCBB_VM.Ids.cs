@@ -75,9 +75,9 @@ namespace NZSConnectionDesignVM.Connections
         }
 
         /// <summary>
-        /// Variable IDs the zones name under ConnectorPelrimex, as GPlateCBB.VariableName numbers them (115 to 139).
+        /// Variable IDs the zones name under ConnectorIds, as GPlateCBB.VariableName numbers them (115 to 139).
         /// </summary>
-        private enum ConnectorPelrimex
+        private enum ConnectorIds
         {
             RColCnx_CA_SP_welds_Weld_Size = 115,
             RColCnx_CA_WeldedToBeam = 116,
@@ -147,9 +147,9 @@ namespace NZSConnectionDesignVM.Connections
 namespace NZSConnectionDesign.Connections
 {
     /// <summary>
-    /// Variable IDs zone 17 of GPlateCBB_VM names under GPlateCBB_PelriMex, as GPlateCBB.VariableName numbers them (401 to 425).
+    /// Variable IDs zone 17 of GPlateCBB_VM names under GPlateCBB_IDs, as GPlateCBB.VariableName numbers them (401 to 425).
     /// </summary>
-    internal enum GPlateCBB_PelriMex
+    internal enum GPlateCBB_IDs
     {
         URBeamCnx_CA_Gage = 401,
         URBeamCnx_CA_SP_bolts_bolt = 402,

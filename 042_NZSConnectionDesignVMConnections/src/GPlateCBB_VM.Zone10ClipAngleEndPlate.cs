@@ -45,7 +45,7 @@ namespace NZSConnectionDesignVM.Connections
       }
 
       /// <summary>
-      /// Visibility is keyed by the same id, 194, as the PropertyAttribute above; the two pelrimex must
+      /// Visibility is keyed by the same id, 194, as the PropertyAttribute above; the two IDs must
       /// stay in step or the flag will hide or show a different field.
       /// </summary>
       [PropertyVisible(194)]

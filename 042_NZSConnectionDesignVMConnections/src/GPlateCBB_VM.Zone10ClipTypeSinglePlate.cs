@@ -104,9 +104,9 @@ namespace NZSConnectionDesignVM.Connections
 
 			public override bool IsAnyDataActive()
 			{
-			   	// The zone counts as active if any one of pelrimex 163 to 244 (82 pelrimex, contiguous) is
+			   	// The zone counts as active if any one of IDs 163 to 244 (82 IDs, contiguous) is
 			   	// active. The loop returns at the first active id and returns false only after
-			   	// checking all of them. When fields are added to this zone, their pelrimex must be
+			   	// checking all of them. When fields are added to this zone, their IDs must be
 			   	// added here too, or the zone can be reported inactive while one of its fields is
 			   	// shown.
 			   	foreach (int AnId in new int[] { 163, 164, 165, 166, 167, 168, 169, 170, 171, 172, 173, 174, 175, 176, 177, 178, 179, 180, 181, 182, 183, 184, 185, 186, 187, 188, 189, 190, 191, 192, 193, 194, 195, 196, 197, 198, 199, 200, 201, 202, 203, 204, 205, 206, 207, 208, 209, 210, 211, 212, 213, 214, 215, 216, 217, 218, 219, 220, 221, 222, 223, 224, 225, 226, 227, 228, 229, 230, 231, 232, 233, 234, 235, 236, 237, 238, 239, 240, 241, 242, 243, 244})
@@ -298,7 +298,7 @@ namespace NZSConnectionDesignVM.Connections
 			}
 
 			/// <summary>
-			/// These pick lists use pelrimex (168, 178, 181 and so on) whose value properties are not in
+			/// These pick lists use IDs (168, 178, 181 and so on) whose value properties are not in
 			/// this class. Each id must still fall within 163 to 244 for IsAnyDataActive to cover
 			/// it.
 			/// </summary>

@@ -25,8 +25,8 @@ namespace NZSConnectionDesignVM.Connections
         {
             /// <summary>
             /// Each property ID (219 to 243) is used three times, in Property, PropertyVisible and,
-            /// for dropdowns, PropertyValues, and the PelriMex must match for the editor to pair a field
-            /// with its visibility and its list. The OrderIndex values (56 to 80) rise with the PelriMex
+            /// for dropdowns, PropertyValues, and the IDs must match for the editor to pair a field
+            /// with its visibility and its list. The OrderIndex values (56 to 80) rise with the IDs
             /// and set the display order, so a field inserted here needs a fresh ID and an
             /// OrderIndex that fits the sequence.
             /// </summary>

@@ -287,7 +287,7 @@ namespace NZSConnectionDesignVM.Connections
 
             /// <summary>
             /// From here on, the fields belong to the clip-angle option. Their labels repeat those
-            /// of the plate bolt group, and they use pelrimex 181 to 193, each with its own visibility
+            /// of the plate bolt group, and they use IDs 181 to 193, each with its own visibility
             /// rule.
             /// </summary>
             [Property(181, "LABEL_CAR_00000019", typeof(NZSStrings), OrderIndex = 18, Html = "AnglesGussetAS", IsLeading = false )]
@@ -464,7 +464,7 @@ namespace NZSConnectionDesignVM.Connections
 
             /// <summary>
             /// The clip-angle bolt counts share their label strings with the plate bolt counts at
-            /// pelrimex 171 and 172, but they are separate pelrimex with separate visibility rules.
+            /// IDs 171 and 172, but they are separate IDs with separate visibility rules.
             /// </summary>
             [Property(190, "LABEL_CAR_000000F5", typeof(NZSStrings), OrderIndex = 27, Html = "BoltsGroupAS", IsLeading = false )]
             public int LColCnx_CA_SP_bolts_nrow

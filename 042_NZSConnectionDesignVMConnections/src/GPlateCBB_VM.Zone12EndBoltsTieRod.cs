@@ -260,7 +260,7 @@ namespace NZSConnectionDesignVM.Connections
             public bool IsVisibleURBrace_DC_Bolts_spaV => mConnection.IsActive(283);
             /// <summary>
             /// The horizontal and vertical edge distances share a 40 mm default but are separate
-            /// inputs with their own pelrimex 284 and 285.
+            /// inputs with their own IDs 284 and 285.
             /// </summary>
             [Property(284, "LABEL_SER_00000058", typeof(NZSStrings), Html = "BoltsGroupAS", IsLeading = false, OrderIndex = 34)]
             [QuantitySpecifications("40 mm")]
@@ -360,7 +360,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(289)]
             public bool IsVisibleURBrace_DC_TieRod_Setback => mConnection.IsActive(289);
             /// <summary>
-            /// The weld type is a string. Its leg size and length are separate Quantity inputs, pelrimex
+            /// The weld type is a string. Its leg size and length are separate Quantity inputs, IDs
             /// 291 and 292.
             /// </summary>
             [Property(290, "LABEL_CAR_00000076", typeof(NZSStrings), Html = "FilletWeldsAS", IsLeading = false, OrderIndex = 40)]
@@ -406,7 +406,7 @@ namespace NZSConnectionDesignVM.Connections
             public bool IsVisibleURBrace_DC_TieRod_WeldLength => mConnection.IsActive(292);
             /// <summary>
             /// This reuses the label of the end plate weld clearance, id 272, but it writes a
-            /// different connection value. The pelrimex and the backing members must not be merged.
+            /// different connection value. The IDs and the backing members must not be merged.
             /// </summary>
             [Property(293, "LABEL_SER_00000052", typeof(NZSStrings), Html = "FilletWeldsAS", IsLeading = false, OrderIndex = 43)]
             [QuantitySpecifications("5 mm")]

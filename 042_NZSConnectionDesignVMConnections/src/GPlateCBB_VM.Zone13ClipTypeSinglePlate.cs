@@ -126,7 +126,7 @@ namespace NZSConnectionDesignVM.Connections
 			/// <returns>True if any data in the zone is active.  False if no data is active.</returns>
 			public override bool IsAnyDataActive()
 			{					
-				// Keys 326 to 375 are every property id of this zone, including pelrimex whose members
+				// Keys 326 to 375 are every property id of this zone, including IDs whose members
 				// are not in this part of the class. The zone counts as active if any one of them
 				// is active, so the list must grow with any id added to the zone.
 				foreach (int key in new[]{326,327,328,329,330,331,332,333,334,335,336,337,338,339,340,341,342,343,344,345,346,347,348,349,350,351,352,353,354,355,356,357,358,359,360,361,362,363,364,365,366,367,368,369,370,371,372,373,374,375})
@@ -151,7 +151,7 @@ namespace NZSConnectionDesignVM.Connections
 			#region Dropdown
 			/// <summary>
 			/// Id 330 ties this item source to the URColCnx_SP_Material property, which carries the
-			/// same id. Both pelrimex must change together.
+			/// same id. Both IDs must change together.
 			/// </summary>
 			[PropertyArticleItemsValuesAttribute(330,"LABEL_CAR_0000003A", typeof(NZSStrings))]
 			public NameImagePair[] URColCnx_SP_MaterialArticleContent(string[] Criteria)
@@ -333,7 +333,7 @@ namespace NZSConnectionDesignVM.Connections
 					// The cast does not check that value is a defined GussetConnectorType. Only
 					// the keys offered by the dropdown are expected here.
 					mConnection.URColCnx_ClipType = (SteelFrameConnectionElements.GussetConnectorType)value;
-					// Changing the clip type can change which other pelrimex are active, so all
+					// Changing the clip type can change which other IDs are active, so all
 					// properties are announced. That lets their IsVisible getters be read again.
 					NotifyPropertiesChanged();
 				}

@@ -18,7 +18,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Each property in this zone carries one integer id, and the same id is used in its
             /// Property attribute, its PropertyVisible attribute, any PropertyValues list and the
             /// mConnection.IsActive call. If a new input copies a block and changes only some of
-            /// these pelrimex, its label, visibility and pick list will come from different inputs.
+            /// these IDs, its label, visibility and pick list will come from different inputs.
             /// </summary>
             [Property(336, nameof(NZSStrings.LABEL_CAR_00000024), typeof(NZSStrings), 
                 OrderIndex = 10, Html = "WSPlateAS", IsLeading = false)]
@@ -54,7 +54,7 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// The attribute reuses the label keys from the horizontal spacing input above, and the
             /// vertical spacing just below reuses them as well. The same keys come back again for
-            /// the clip-angle bolt group at pelrimex 357 and 358.
+            /// the clip-angle bolt group at IDs 357 and 358.
             /// </summary>
             [Property(337, nameof(NZSStrings.LABEL_CAR_00000025), typeof(NZSStrings), 
                 OrderIndex = 11, Html = "WSPlateAS", IsLeading = false)]
@@ -179,7 +179,7 @@ namespace NZSConnectionDesignVM.Connections
             public bool IsVisibleURColCnx_SP_Eccentricity => mConnection.IsActive(343);
 
             /// <summary>
-            /// These two weld inputs reuse the label keys of the clip-angle weld inputs at pelrimex 361
+            /// These two weld inputs reuse the label keys of the clip-angle weld inputs at IDs 361
             /// and 362. The help page is the same for all of them.
             /// </summary>
             [Property(344, nameof(NZSStrings.LABEL_CAR_0000010D), typeof(NZSStrings), 

@@ -92,7 +92,7 @@ namespace NZSConnectionDesignVM.Connections
                     if (mConnection.URBeamCnx_ClipType == (GussetConnectorType) value) return;
                     mConnection.URBeamCnx_ClipType = (GussetConnectorType) value;
                     // Every property is notified, not just this one, because the clip type can
-                    // change which other pelrimex IsActive reports as active.
+                    // change which other IDs IsActive reports as active.
                     NotifyPropertiesChanged();
                 }
             }
@@ -117,7 +117,7 @@ namespace NZSConnectionDesignVM.Connections
 
             /// <summary>
             /// Visibility uses the same id, 376, as the Property and PropertyValues attributes.
-            /// Changing one of these pelrimex without the others breaks the link between them.
+            /// Changing one of these IDs without the others breaks the link between them.
             /// </summary>
             [PropertyVisible(376)]
             public bool IsVisibleURBeamCnx_ClipType

@@ -33,7 +33,7 @@ namespace NZSConnectionDesignVM.Connections
       }
 
       /// <summary>
-      /// Pelrimex 431 to 456 and OrderIndex 0 to 25 run in step through this zone. Only this first
+      /// IDs 431 to 456 and OrderIndex 0 to 25 run in step through this zone. Only this first
       /// property has IsLeading set to true.
       /// </summary>
       [PropertyAttribute(431, "LABEL_JOA_0000000B", typeof (NZSStrings), OrderIndex = 0, Html = "Setback", IsLeading = true)]
@@ -294,7 +294,7 @@ namespace NZSConnectionDesignVM.Connections
 
       /// <summary>
       /// The same label LABEL_CAR_0000001A is reused for ULBrace_DC_EndPlateMaterial (id 442). The
-      /// two fields are told apart only by their pelrimex.
+      /// two fields are told apart only by their IDs.
       /// </summary>
       [PropertyAttribute(438, "LABEL_CAR_0000001A", typeof (NZSStrings), OrderIndex = 7, Html = "MaterialAS-NZS", IsLeading = false)]
       public string ULBrace_DC_EndTeeConnectorMaterial

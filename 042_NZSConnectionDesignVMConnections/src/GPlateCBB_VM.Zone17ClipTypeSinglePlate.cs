@@ -64,7 +64,7 @@ namespace NZSConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // The pelrimex 507 to 556 run without gaps and must cover every attribute this zone
+                // The IDs 507 to 556 run without gaps and must cover every attribute this zone
                 // shows, including the article lists; an id added outside this range would not
                 // keep the zone visible on its own.
                 foreach (int attributeId in new int[] {  507,  508,  509,  510,  511,  512,  513,  514,  515,  516,  517,  518,  519,  520,  521,  522,  523,  524,  525,  526,  527,  528,  529,  530,  531,  532,  533,  534,  535,  536,  537,  538,  539,  540,  541,  542,  543,  544,  545,  546,  547,  548,  549,  550,  551,  552,  553,  554,  555,  556 })

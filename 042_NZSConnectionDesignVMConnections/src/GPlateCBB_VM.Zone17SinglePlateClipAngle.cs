@@ -115,7 +115,7 @@ namespace NZSConnectionDesignVM.Connections
 
 		    /// <summary>
 		    /// This label is shared with ULColCnx_CA_Eccentricity. The two rows are told apart by
-		    /// their pelrimex and by OrderIndex 17 and 23.
+		    /// their IDs and by OrderIndex 17 and 23.
 		    /// </summary>
 		    [Property(524, "LABEL_SER_00000020", typeof(NZSStrings), OrderIndex=17, Html="ConnEccCBB", IsLeading=false), QuantitySpecifications("0.0 mm")]
 		    public Quantity ULColCnx_SP_Eccentricity
@@ -137,7 +137,7 @@ namespace NZSConnectionDesignVM.Connections
 			}
 
 		    /// <summary>
-		    /// This label is also used by ULColCnx_CA_SP_welds_Weld, while the pelrimex 525 and 542 keep
+		    /// This label is also used by ULColCnx_CA_SP_welds_Weld, while the IDs 525 and 542 keep
 		    /// the two rows separate.
 		    /// </summary>
 		    [Property(525, "LABEL_CAR_0000010D", typeof(NZSStrings), OrderIndex=18, Html="FilletWeldsAS", IsLeading=false)]

@@ -83,7 +83,7 @@ namespace NZSConnectionDesignVM.Connections
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // The pelrimex run from 612 to 687 without a gap and must cover every property id in
+                // The IDs run from 612 to 687 without a gap and must cover every property id in
                 // this zone; an id left out here would not keep the zone visible when only that
                 // input is active.
                 int[] lData = new int []{612,613,614,615,616,617,618,619,620,621,622,623,624,625,626,627,628,629,630,631,632,633,634,635,636,637,638,639,640,641,642,643,644,645,646,647,648,649,650,651,652,653,654,655,656,657,658,659,660,661,662,663,664,665,666,667,668,669,670,671,672,673,674,675,676,677,678,679,680,681,682,683,684,685,686,687};

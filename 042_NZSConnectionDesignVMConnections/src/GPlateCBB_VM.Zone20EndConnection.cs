@@ -54,7 +54,7 @@ namespace NZSConnectionDesignVM.Connections
             public bool IsVisibleLowerLeftBraceDirectlyBoltedEndPlateBraceSetback { get { return mConnection.IsActive(613); } }
 
             /// <summary>
-            /// Angles and plates (pelrimex 614 and 615) are separate booleans. Nothing in this view
+            /// Angles and plates (IDs 614 and 615) are separate booleans. Nothing in this view
             /// model keeps them mutually exclusive, so any such rule is left to the connection.
             /// </summary>
             [Property(614, "LABEL_SER_0000004A", typeof(LangSpells), OrderIndex = 2, Html = "GussetAngles", IsLeading = false)]
@@ -129,7 +129,7 @@ namespace NZSConnectionDesignVM.Connections
             public bool IsVisibleLLBrace_DC_Welded { get { return mConnection.IsActive(616); } }
 
             /// <summary>
-            /// Pelrimex 617 to 622 cover the end connector choice, then tee type, material, section and
+            /// IDs 617 to 622 cover the end connector choice, then tee type, material, section and
             /// plate thicknesses. Which of them show is decided entirely by IsActive on the
             /// connection.
             /// </summary>
@@ -171,7 +171,7 @@ namespace NZSConnectionDesignVM.Connections
             public bool IsVisibleLLBrace_DC_EndConnectionType { get { return mConnection.IsActive(617); } }
 
             /// <summary>
-            /// Pelrimex 618, 621 and 622 share Html "EndConnectionType" with 617, so all of them point
+            /// IDs 618, 621 and 622 share Html "EndConnectionType" with 617, so all of them point
             /// to one help topic while keeping their own labels.
             /// </summary>
             [Property(618, "LABEL_SER_0000004D", typeof(LangSpells), OrderIndex = 6, Html = "EndConnectionType", IsLeading = false)]
@@ -308,7 +308,7 @@ namespace NZSConnectionDesignVM.Connections
             public bool IsVisibleLLBrace_DC_EndPlateThickness { get { return mConnection.IsActive(624); } }
 
             /// <summary>
-            /// Pelrimex 625 and 629 both use PlateComponentType with the same two-entry list. Changing
+            /// IDs 625 and 629 both use PlateComponentType with the same two-entry list. Changing
             /// the options for one does not change the other.
             /// </summary>
             [Property(625, "LABEL_CAR_000000A7", typeof(LangSpells), OrderIndex = 13, Html = "PlateComponentType", IsLeading = false)]
@@ -339,7 +339,7 @@ namespace NZSConnectionDesignVM.Connections
             public bool IsVisibleLLPlateType { get { return mConnection.IsActive(625); } }
 
             /// <summary>
-            /// Pelrimex 626 to 629 describe the cover plates, namely material, splice gap, thickness and
+            /// IDs 626 to 629 describe the cover plates, namely material, splice gap, thickness and
             /// component type. They are placed in that order by OrderIndex 14 to 17.
             /// </summary>
             [Property(626, "LABEL_JOA_00000003", typeof(LangSpells), OrderIndex = 14, Html = "MaterialAS-NZS", IsLeading = false)]

@@ -88,10 +88,10 @@ namespace NZSConnectionDesignVM.Connections
             public override bool IsAnyDataActive()
             {
                 // The zone counts as active if any item from 688 to 737 is active, which covers
-                // more PelriMex than this part of the class exposes as properties. Keep this list in
-                // step with the item PelriMex that belong to the zone; an ID left out here will not
+                // more IDs than this part of the class exposes as properties. Keep this list in
+                // step with the item IDs that belong to the zone; an ID left out here will not
                 // make the zone show even when that item is active.
-                int[] ItemPelriMex =
+                int[] ItemIDs =
                         {
                             688,
                             689,
@@ -148,7 +148,7 @@ namespace NZSConnectionDesignVM.Connections
                 // Stops at the first active item, so the result depends only on whether any ID is
                 // active, not on their order. If the list were empty, the method would always
                 // return false.
-                foreach (int bs in ItemPelriMex)
+                foreach (int bs in ItemIDs)
                 {
                     if (mConnection.IsActive(bs)) return true;
                 }

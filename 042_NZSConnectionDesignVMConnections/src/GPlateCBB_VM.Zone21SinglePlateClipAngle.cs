@@ -775,7 +775,7 @@ namespace NZSConnectionDesignVM.Connections
             public string LLColCnx_CA_SP_welds_Weld
             {
                 // Support weld type for the angle gusset, separate from the bearing-plate welds at
-                // pelrimex 703 and 706.
+                // IDs 703 and 706.
                 get { return mConnection.LLColCnx_CA_SP_welds_Weld; }
                 set
                 {

@@ -581,7 +581,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             /// <summary>
-            /// This caption key is also used by 761. The two eccentricity fields have separate pelrimex,
+            /// This caption key is also used by 761. The two eccentricity fields have separate IDs,
             /// and each has its own visibility check.
             /// </summary>
             [Property(757, "LABEL_SER_00000020", typeof(NZSStrings), OrderIndex = 19, Html = "ConnEccCBB", IsLeading = false)]

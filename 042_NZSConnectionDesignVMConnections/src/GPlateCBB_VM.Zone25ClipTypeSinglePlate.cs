@@ -78,7 +78,7 @@ namespace NZSConnectionDesignVM.Connections
             /// <returns>True if the data in the region is displayed as user managed data in the UI; otherwise; false.</returns>
             public override bool IsAnyDataActive()
             {
-                // The PelriMex 869 to 918 cover every input of zone 25, including items not exposed in
+                // The IDs 869 to 918 cover every input of zone 25, including items not exposed in
                 // this part of the class, so adding or renumbering an item in the zone means
                 // updating this list too or the zone will under-report active data.
                 foreach (Int32 IID in new int[] { 869, 870, 871, 872, 873, 874, 875, 876, 877, 878, 879, 880, 881, 882, 883, 884, 885, 886, 887, 888, 889, 890, 891, 892, 893, 894, 895, 896, 897, 898, 899, 900, 901, 902, 903, 904, 905, 906, 907, 908, 909, 910, 911, 912, 913, 914, 915, 916, 917, 918 })

@@ -16,7 +16,7 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Property id 919 ties this value to its dropdown list (PropertyValues) and its
             /// visibility flag (PropertyVisible). All three attributes must carry the same number,
-            /// or the editor pairs the wrong list or visibility rule with this field. Pelrimex in this
+            /// or the editor pairs the wrong list or visibility rule with this field. IDs in this
             /// zone run 919 to 945, each used once per attribute kind.
             /// </summary>
             [Property(919, "LABEL_SER_00000060",

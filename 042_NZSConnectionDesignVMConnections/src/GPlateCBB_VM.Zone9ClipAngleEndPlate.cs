@@ -26,7 +26,7 @@ namespace NZSConnectionDesignVM.Connections
             /// editor. The indexes run from 34 to 58 in this zone, so a property added between two
             /// others needs its slot and those after it shifted.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RColCnx_CA_SP_welds_Weld_Size, "LABEL_CAR_00000077", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_SP_welds_Weld_Size, "LABEL_CAR_00000077", typeof(NZSStrings),
                 Html = "FilletWeldsAS", OrderIndex = 34, IsLeading = false)]
             [QuantitySpecifications("3.0 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_SP_welds_Weld_Size
@@ -59,12 +59,12 @@ namespace NZSConnectionDesignVM.Connections
             /// PropertyValues, or the editor will pair the wrong input with its visibility or
             /// options.
             /// </summary>
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_SP_welds_Weld_Size)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_SP_welds_Weld_Size)]
             public bool IsVisibleRColCnx_CA_SP_welds_Weld_Size
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_SP_welds_Weld_Size);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_SP_welds_Weld_Size);
                 }
             }
 
@@ -73,7 +73,7 @@ namespace NZSConnectionDesignVM.Connections
             /// An enum cast accepts any int without a range check, so only the keys offered in
             /// RColCnx_CA_WeldedToBeamList limit what reaches the connection.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RColCnx_CA_WeldedToBeam, "LABEL_SER_00000029", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_WeldedToBeam, "LABEL_SER_00000029", typeof(NZSStrings),
                 Html = "BoltedWeldedAS-NZS", OrderIndex = 35, IsLeading = false)]
             public int RColCnx_CA_WeldedToBeam
             {
@@ -98,7 +98,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Only keys 1 and 2 are offered here, while the other lists in this zone start at 0. A
             /// stored value that is in neither key has no matching entry in the dropdown.
             /// </summary>
-            [PropertyValues((int)ConnectorPelrimex.RColCnx_CA_WeldedToBeam)]
+            [PropertyValues((int)ConnectorIds.RColCnx_CA_WeldedToBeam)]
             public DisplayedKeyValuePair<int>[] RColCnx_CA_WeldedToBeamList
             {
                 get
@@ -113,12 +113,12 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_WeldedToBeam)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_WeldedToBeam)]
             public bool IsVisibleRColCnx_CA_WeldedToBeam
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_WeldedToBeam);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_WeldedToBeam);
                 }
             }
 
@@ -127,7 +127,7 @@ namespace NZSConnectionDesignVM.Connections
             /// A change of case alone counts as an edit, and null compared with null counts as
             /// unchanged.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_bolt, "LABEL_CAR_00000021", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt, "LABEL_CAR_00000021", typeof(NZSStrings),
                 Html = "BoltsAS", OrderIndex = 36, IsLeading = false)]
             public string RColCnx_CA_BP_bolts_bolt
             {
@@ -146,12 +146,12 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_bolt)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt)]
             public bool IsVisibleRColCnx_CA_BP_bolts_bolt
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_bolt);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt);
                 }
             }
 
@@ -160,7 +160,7 @@ namespace NZSConnectionDesignVM.Connections
             /// underlying values. Reordering or renumbering the enum without changing these keys
             /// would store a different hole type than the one picked.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_bolt_HT, "LABEL_SER_00000023", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt_HT, "LABEL_SER_00000023", typeof(NZSStrings),
                 Html = "HoleSlotAllCodes", OrderIndex = 37, IsLeading = false)]
             public int RColCnx_CA_BP_bolts_bolt_HT
             {
@@ -181,7 +181,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyValues((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_bolt_HT)]
+            [PropertyValues((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt_HT)]
             public DisplayedKeyValuePair<int>[] RColCnx_CA_BP_bolts_bolt_HTList
             {
                 get
@@ -196,12 +196,12 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_bolt_HT)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt_HT)]
             public bool IsVisibleRColCnx_CA_BP_bolts_bolt_HT
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_bolt_HT);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt_HT);
                 }
             }
 
@@ -209,7 +209,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The slot direction shares the HoleSlotAllCodes help page with the hole type above.
             /// The two keys 0 and 1 map to SlotDirection by their underlying values.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_bolt_VertSlot, "LABEL_SER_00000024", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt_VertSlot, "LABEL_SER_00000024", typeof(NZSStrings),
                 Html = "HoleSlotAllCodes", OrderIndex = 38, IsLeading = false)]
             public int RColCnx_CA_BP_bolts_bolt_VertSlot
             {
@@ -230,7 +230,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyValues((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_bolt_VertSlot)]
+            [PropertyValues((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt_VertSlot)]
             public DisplayedKeyValuePair<int>[] RColCnx_CA_BP_bolts_bolt_VertSlotList
             {
                 get
@@ -243,12 +243,12 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_bolt_VertSlot)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt_VertSlot)]
             public bool IsVisibleRColCnx_CA_BP_bolts_bolt_VertSlot
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_bolt_VertSlot);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt_VertSlot);
                 }
             }
 
@@ -256,7 +256,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The row and column counts are plain ints stored as entered. Zero, negative or very
             /// large counts are not rejected here, so any limit must come from the connection.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_nrow, "LABEL_CAR_000000F5", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_BP_bolts_nrow, "LABEL_CAR_000000F5", typeof(NZSStrings),
                 Html = "BoltsGroupAS", OrderIndex = 39, IsLeading = false)]
             public int RColCnx_CA_BP_bolts_nrow
             {
@@ -275,16 +275,16 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_nrow)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_BP_bolts_nrow)]
             public bool IsVisibleRColCnx_CA_BP_bolts_nrow
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_nrow);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_nrow);
                 }
             }
 
-            [Property((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_ncol, "LABEL_CAR_000000FF", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_BP_bolts_ncol, "LABEL_CAR_000000FF", typeof(NZSStrings),
                 Html = "BoltsGroupAS", OrderIndex = 40, IsLeading = false)]
             public int RColCnx_CA_BP_bolts_ncol
             {
@@ -303,12 +303,12 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_ncol)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_BP_bolts_ncol)]
             public bool IsVisibleRColCnx_CA_BP_bolts_ncol
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_ncol);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_ncol);
                 }
             }
 
@@ -317,7 +317,7 @@ namespace NZSConnectionDesignVM.Connections
             /// BoltsGroupAS help page. Their specification strings give values in mm, for example a
             /// 70.0 mm spacing and a 35.0 mm edge distance.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_spaH, "LABEL_CAR_00000024", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_BP_bolts_spaH, "LABEL_CAR_00000024", typeof(NZSStrings),
                 Html = "BoltsGroupAS", OrderIndex = 41, IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_BP_bolts_spaH
@@ -337,16 +337,16 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_spaH)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_BP_bolts_spaH)]
             public bool IsVisibleRColCnx_CA_BP_bolts_spaH
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_spaH);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_spaH);
                 }
             }
 
-            [Property((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_spaV, "LABEL_CAR_00000025", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_BP_bolts_spaV, "LABEL_CAR_00000025", typeof(NZSStrings),
                 Html = "BoltsGroupAS", OrderIndex = 42, IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_BP_bolts_spaV
@@ -366,12 +366,12 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_spaV)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_BP_bolts_spaV)]
             public bool IsVisibleRColCnx_CA_BP_bolts_spaV
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_BP_bolts_spaV);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_spaV);
                 }
             }
 
@@ -379,7 +379,7 @@ namespace NZSConnectionDesignVM.Connections
             /// Leh and Lev are kept as separate quantities. Editing one notifies without touching
             /// the other.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RColCnx_CA_BP_Leh, "LABEL_SER_0000002A", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_BP_Leh, "LABEL_SER_0000002A", typeof(NZSStrings),
                 Html = "BoltsGroupAS", OrderIndex = 43, IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_BP_Leh
@@ -399,16 +399,16 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_BP_Leh)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_BP_Leh)]
             public bool IsVisibleRColCnx_CA_BP_Leh
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_BP_Leh);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_Leh);
                 }
             }
 
-            [Property((int)ConnectorPelrimex.RColCnx_CA_BP_Lev, "LABEL_JOA_00000014", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_BP_Lev, "LABEL_JOA_00000014", typeof(NZSStrings),
                 Html = "BoltsGroupAS", OrderIndex = 44, IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_BP_Lev
@@ -428,12 +428,12 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_BP_Lev)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_BP_Lev)]
             public bool IsVisibleRColCnx_CA_BP_Lev
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_BP_Lev);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_Lev);
                 }
             }
 
@@ -441,7 +441,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The weld is identified by a string, and its size is a separate quantity. Changing
             /// one does not change the other here.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RColCnx_CA_BP_welds_Weld, "LABEL_SER_0000002B", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_BP_welds_Weld, "LABEL_SER_0000002B", typeof(NZSStrings),
                 Html = "FilletWeldsAS", OrderIndex = 45, IsLeading = false)]
             public string RColCnx_CA_BP_welds_Weld
             {
@@ -460,16 +460,16 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_BP_welds_Weld)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_BP_welds_Weld)]
             public bool IsVisibleRColCnx_CA_BP_welds_Weld
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_BP_welds_Weld);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_welds_Weld);
                 }
             }
 
-            [Property((int)ConnectorPelrimex.RColCnx_CA_BP_welds_Weld_Size, "LABEL_CAR_00000077", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_BP_welds_Weld_Size, "LABEL_CAR_00000077", typeof(NZSStrings),
                 Html = "FilletWeldsAS", OrderIndex = 46, IsLeading = false)]
             [QuantitySpecifications("3.0 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_BP_welds_Weld_Size
@@ -489,12 +489,12 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_BP_welds_Weld_Size)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_BP_welds_Weld_Size)]
             public bool IsVisibleRColCnx_CA_BP_welds_Weld_Size
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_BP_welds_Weld_Size);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_welds_Weld_Size);
                 }
             }
 
@@ -502,7 +502,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The length uses the LengthCnx help page, and its specification string gives 200.0
             /// mm.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RColCnx_CA_SP_L, "LABEL_SER_0000002C", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RColCnx_CA_SP_L, "LABEL_SER_0000002C", typeof(NZSStrings),
                 Html = "LengthCnx", OrderIndex = 47, IsLeading = false)]
             [QuantitySpecifications("200.0 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_SP_L
@@ -522,12 +522,12 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RColCnx_CA_SP_L)]
+            [PropertyVisible((int)ConnectorIds.RColCnx_CA_SP_L)]
             public bool IsVisibleRColCnx_CA_SP_L
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RColCnx_CA_SP_L);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_SP_L);
                 }
             }
 
@@ -535,7 +535,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The keys 0 to 3 are cast to ExtendedPlateConfiguration. The order of the dropdown
             /// entries is what the editor shows, and the key decides what is stored.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RightColumnBEPlateType, "LABEL_SER_0000002D", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RightColumnBEPlateType, "LABEL_SER_0000002D", typeof(NZSStrings),
                 Html = "BoltedEndPlateEN", OrderIndex = 48, IsLeading = false)]
             public int RightColumnBEPlateType
             {
@@ -556,7 +556,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyValues((int)ConnectorPelrimex.RightColumnBEPlateType)]
+            [PropertyValues((int)ConnectorIds.RightColumnBEPlateType)]
             public DisplayedKeyValuePair<int>[] RightColumnBEPlateTypeList
             {
                 get
@@ -574,12 +574,12 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RightColumnBEPlateType)]
+            [PropertyVisible((int)ConnectorIds.RightColumnBEPlateType)]
             public bool IsVisibleRightColumnBEPlateType
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RightColumnBEPlateType);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RightColumnBEPlateType);
                 }
             }
 
@@ -587,7 +587,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The material is a free string. Whether the connection accepts any value is decided
             /// there, not in this setter.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RightColumnEndplateMaterial, "LABEL_CAR_00000104", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RightColumnEndplateMaterial, "LABEL_CAR_00000104", typeof(NZSStrings),
                 Html = "MaterialAS-NZS", OrderIndex = 49, IsLeading = false)]
             public string RightColumnEndplateMaterial
             {
@@ -606,19 +606,19 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RightColumnEndplateMaterial)]
+            [PropertyVisible((int)ConnectorIds.RightColumnEndplateMaterial)]
             public bool IsVisibleRightColumnEndplateMaterial
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RightColumnEndplateMaterial);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RightColumnEndplateMaterial);
                 }
             }
 
             /// <summary>
             /// The plate thickness specification string gives 20 mm.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RightColumnTp, "LABEL_CAR_000000F2", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RightColumnTp, "LABEL_CAR_000000F2", typeof(NZSStrings),
                 Html = "BoltedEndPlateNZS", OrderIndex = 50, IsLeading = false)]
             [QuantitySpecifications("20 mm")]
             public Bentley.Structural.Units.Quantity RightColumnTp
@@ -638,19 +638,19 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RightColumnTp)]
+            [PropertyVisible((int)ConnectorIds.RightColumnTp)]
             public bool IsVisibleRightColumnTp
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RightColumnTp);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RightColumnTp);
                 }
             }
 
             /// <summary>
             /// The keys 0 and 1 are cast to PlateComponentType and must track that enum's values.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RightColumnEndPlateComponentType, "LABEL_CAR_000000A7", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RightColumnEndPlateComponentType, "LABEL_CAR_000000A7", typeof(NZSStrings),
                 Html = "PlateComponentType", OrderIndex = 51, IsLeading = false)]
             public int RightColumnEndPlateComponentType
             {
@@ -669,7 +669,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyValues((int)ConnectorPelrimex.RightColumnEndPlateComponentType)]
+            [PropertyValues((int)ConnectorIds.RightColumnEndPlateComponentType)]
             public DisplayedKeyValuePair<int>[] RightColumnEndPlateComponentTypeList
             {
                 get
@@ -682,12 +682,12 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RightColumnEndPlateComponentType)]
+            [PropertyVisible((int)ConnectorIds.RightColumnEndPlateComponentType)]
             public bool IsVisibleRightColumnEndPlateComponentType
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorPelrimex.RightColumnEndPlateComponentType);
+                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RightColumnEndPlateComponentType);
                 }
             }
 
@@ -695,7 +695,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The top and bottom flush extension distances are separate quantities, and each has
             /// its own connector id and visibility. Both specification strings give 15 mm.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RightColumnFlushExtensionDistance, "LABEL_SER_0000002F", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RightColumnFlushExtensionDistance, "LABEL_SER_0000002F", typeof(NZSStrings),
                 Html = "BoltedEndPlateNZS", OrderIndex = 52, IsLeading = false)]
             [QuantitySpecifications("15 mm")]
             public Bentley.Structural.Units.Quantity RightColumnFlushExtensionDistance
@@ -715,7 +715,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RightColumnFlushExtensionDistance)]
+            [PropertyVisible((int)ConnectorIds.RightColumnFlushExtensionDistance)]
             public bool IsVisibleRightColumnFlushExtensionDistance
             {
                 get
@@ -723,11 +723,11 @@ namespace NZSConnectionDesignVM.Connections
                     // The id passed here must be the top distance's id, not the bottom one's.
                     // Otherwise both rows would show and hide together.
                     return ((IConnection)mConnection).IsActive(
-                        (int)ConnectorPelrimex.RightColumnFlushExtensionDistance);
+                        (int)ConnectorIds.RightColumnFlushExtensionDistance);
                 }
             }
 
-            [Property((int)ConnectorPelrimex.RightColumnBottomFlushExtensionDistance, "LABEL_SER_000000AF",
+            [Property((int)ConnectorIds.RightColumnBottomFlushExtensionDistance, "LABEL_SER_000000AF",
                 typeof(NZSStrings), Html = "BoltedEndPlateNZS", OrderIndex = 53, IsLeading = false)]
             [QuantitySpecifications("15 mm")]
             public Bentley.Structural.Units.Quantity RightColumnBottomFlushExtensionDistance
@@ -747,13 +747,13 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RightColumnBottomFlushExtensionDistance)]
+            [PropertyVisible((int)ConnectorIds.RightColumnBottomFlushExtensionDistance)]
             public bool IsVisibleRightColumnBottomFlushExtensionDistance
             {
                 get
                 {
                     return ((IConnection)mConnection).IsActive(
-                        (int)ConnectorPelrimex.RightColumnBottomFlushExtensionDistance);
+                        (int)ConnectorIds.RightColumnBottomFlushExtensionDistance);
                 }
             }
 
@@ -762,7 +762,7 @@ namespace NZSConnectionDesignVM.Connections
             /// changes, the other must change too, or the two flanges would offer different choices
             /// for the same WeldTypeDraw values.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RightColumnBeamTopFlangeWeldType, "LABEL_SER_00000030", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RightColumnBeamTopFlangeWeldType, "LABEL_SER_00000030", typeof(NZSStrings),
                 Html = "GussetBoltedEndPlateWeldingNZS", OrderIndex = 54, IsLeading = false)]
             public int RightColumnBeamTopFlangeWeldType
             {
@@ -783,7 +783,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyValues((int)ConnectorPelrimex.RightColumnBeamTopFlangeWeldType)]
+            [PropertyValues((int)ConnectorIds.RightColumnBeamTopFlangeWeldType)]
             public DisplayedKeyValuePair<int>[] RightColumnBeamTopFlangeWeldTypeList
             {
                 get
@@ -799,17 +799,17 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RightColumnBeamTopFlangeWeldType)]
+            [PropertyVisible((int)ConnectorIds.RightColumnBeamTopFlangeWeldType)]
             public bool IsVisibleRightColumnBeamTopFlangeWeldType
             {
                 get
                 {
                     return ((IConnection)mConnection).IsActive(
-                        (int)ConnectorPelrimex.RightColumnBeamTopFlangeWeldType);
+                        (int)ConnectorIds.RightColumnBeamTopFlangeWeldType);
                 }
             }
 
-            [Property((int)ConnectorPelrimex.RightColumnBeamTopFlangeWeld, "LABEL_SER_00000031", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RightColumnBeamTopFlangeWeld, "LABEL_SER_00000031", typeof(NZSStrings),
                 Html = "GussetBoltedEndPlateWeldingNZS", OrderIndex = 55, IsLeading = false)]
             public string RightColumnBeamTopFlangeWeld
             {
@@ -828,20 +828,20 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RightColumnBeamTopFlangeWeld)]
+            [PropertyVisible((int)ConnectorIds.RightColumnBeamTopFlangeWeld)]
             public bool IsVisibleRightColumnBeamTopFlangeWeld
             {
                 get
                 {
                     return ((IConnection)mConnection).IsActive(
-                        (int)ConnectorPelrimex.RightColumnBeamTopFlangeWeld);
+                        (int)ConnectorIds.RightColumnBeamTopFlangeWeld);
                 }
             }
 
             /// <summary>
             /// The top flange weld size specification string gives 10 mm.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RightColumnBeamTopFlangeWeldSize, "LABEL_JOA_00000015", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RightColumnBeamTopFlangeWeldSize, "LABEL_JOA_00000015", typeof(NZSStrings),
                 Html = "GussetBoltedEndPlateWeldingNZS", OrderIndex = 56, IsLeading = false)]
             [QuantitySpecifications("10 mm")]
             public Bentley.Structural.Units.Quantity RightColumnBeamTopFlangeWeldSize
@@ -861,13 +861,13 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RightColumnBeamTopFlangeWeldSize)]
+            [PropertyVisible((int)ConnectorIds.RightColumnBeamTopFlangeWeldSize)]
             public bool IsVisibleRightColumnBeamTopFlangeWeldSize
             {
                 get
                 {
                     return ((IConnection)mConnection).IsActive(
-                        (int)ConnectorPelrimex.RightColumnBeamTopFlangeWeldSize);
+                        (int)ConnectorIds.RightColumnBeamTopFlangeWeldSize);
                 }
             }
 
@@ -875,7 +875,7 @@ namespace NZSConnectionDesignVM.Connections
             /// This property mirrors RightColumnBeamTopFlangeWeldType for the bottom flange and
             /// uses the same enum and keys.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RightColumnBeamBottomFlangeWeldType, "LABEL_SER_00000033",
+            [Property((int)ConnectorIds.RightColumnBeamBottomFlangeWeldType, "LABEL_SER_00000033",
                 typeof(NZSStrings), Html = "GussetBoltedEndPlateWeldingNZS", OrderIndex = 57, IsLeading = false)]
             public int RightColumnBeamBottomFlangeWeldType
             {
@@ -894,7 +894,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyValues((int)ConnectorPelrimex.RightColumnBeamBottomFlangeWeldType)]
+            [PropertyValues((int)ConnectorIds.RightColumnBeamBottomFlangeWeldType)]
             public DisplayedKeyValuePair<int>[] RightColumnBeamBottomFlangeWeldTypeList
             {
                 get
@@ -909,13 +909,13 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)ConnectorPelrimex.RightColumnBeamBottomFlangeWeldType)]
+            [PropertyVisible((int)ConnectorIds.RightColumnBeamBottomFlangeWeldType)]
             public bool IsVisibleRightColumnBeamBottomFlangeWeldType
             {
                 get
                 {
                     return ((IConnection)mConnection).IsActive(
-                        (int)ConnectorPelrimex.RightColumnBeamBottomFlangeWeldType);
+                        (int)ConnectorIds.RightColumnBeamBottomFlangeWeldType);
                 }
             }
 
@@ -923,7 +923,7 @@ namespace NZSConnectionDesignVM.Connections
             /// The bottom flange weld is a string, compared by ordinal equality before it is
             /// written.
             /// </summary>
-            [Property((int)ConnectorPelrimex.RightColumnBeamBottomFlangeWeld, "LABEL_SER_00000034", typeof(NZSStrings),
+            [Property((int)ConnectorIds.RightColumnBeamBottomFlangeWeld, "LABEL_SER_00000034", typeof(NZSStrings),
                 Html = "GussetBoltedEndPlateWeldingNZS", OrderIndex = 58, IsLeading = false)]
             public string RightColumnBeamBottomFlangeWeld
             {

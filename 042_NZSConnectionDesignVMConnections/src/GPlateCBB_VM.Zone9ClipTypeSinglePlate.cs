@@ -92,7 +92,7 @@ namespace NZSConnectionDesignVM.Connections
 			/// </returns>
 			public override bool IsAnyDataActive ()
 			{
-				// The pelrimex 81 to 162 cover the whole zone, including elements whose properties are
+				// The IDs 81 to 162 cover the whole zone, including elements whose properties are
 				// not declared in this part of the class; the zone counts as active as soon as any
 				// one of them is active.
 				foreach (int elementID in new int [] { 81 , 82 , 83 , 84 , 85 , 86 , 87 , 88 , 89 , 90 , 91 , 92 , 93 , 94 , 95 , 96 , 97 , 98 , 99 , 100 , 101 , 102 , 103 , 104 , 105 , 106 , 107 , 108 , 109 , 110 , 111 , 112 , 113 , 114 , 115 , 116 , 117 , 118 , 119 , 120 , 121 , 122 , 123 , 124 , 125 , 126 , 127 , 128 , 129 , 130 , 131 , 132 , 133 , 134 , 135 , 136 , 137 , 138 , 139 , 140 , 141 , 142 , 143 , 144 , 145 , 146 , 147 , 148 , 149 , 150 , 151 , 152 , 153 , 154 , 155 , 156 , 157 , 158 , 159 , 160 , 161 , 162 })

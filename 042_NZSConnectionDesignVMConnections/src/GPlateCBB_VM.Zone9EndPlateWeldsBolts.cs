@@ -21,8 +21,8 @@ namespace NZSConnectionDesignVM.Connections
         /// shows while the connection reports it active. Renumbering one attribute without the
         /// other two breaks that pairing.
         /// </summary>
-        [PropertyVisible((int)ConnectorPelrimex.RightColumnBeamBottomFlangeWeld)]
-        public bool IsVisibleRightColumnBeamBottomFlangeWeld => mConnection.IsActive((int)ConnectorPelrimex.RightColumnBeamBottomFlangeWeld);
+        [PropertyVisible((int)ConnectorIds.RightColumnBeamBottomFlangeWeld)]
+        public bool IsVisibleRightColumnBeamBottomFlangeWeld => mConnection.IsActive((int)ConnectorIds.RightColumnBeamBottomFlangeWeld);
 
         /// <summary>
         /// The id 140 ties this value to its visibility flag below, and OrderIndex 59 places it in

@@ -48,7 +48,7 @@ namespace NZSConnectionDesignVM.Connections
 
             /// <summary>
             /// Attribute id 88 ties this list to the property and visibility flag with the same id;
-            /// the three must keep matching pelrimex or the editor will pair them wrongly.
+            /// the three must keep matching IDs or the editor will pair them wrongly.
             /// </summary>
             [PropertyValues(88)]
             public DisplayedKeyValuePair<int>[] RColCnx_SP_BP_bolts_bolt_VertSlotList
@@ -104,7 +104,7 @@ namespace NZSConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 89 and 90 share the label keys used by pelrimex 108 and 109; only the id and
+            /// IDs 89 and 90 share the label keys used by IDs 108 and 109; only the id and
             /// OrderIndex tell the plate bolt group apart from the clip angle bolt group.
             /// </summary>
             [PropertyAttribute(90, "LABEL_CAR_000000FF", typeof(NZSStrings), Html = "WSPlateAS", OrderIndex = 9, IsLeading = false)]
@@ -328,8 +328,8 @@ namespace NZSConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Pelrimex 98 and 102 use the same label key and help topic, so the plate eccentricity and
-            /// the angle eccentricity look alike in the editor. Their order and pelrimex keep them
+            /// IDs 98 and 102 use the same label key and help topic, so the plate eccentricity and
+            /// the angle eccentricity look alike in the editor. Their order and IDs keep them
             /// apart.
             /// </summary>
             [PropertyAttribute(98, "LABEL_SER_00000020", typeof(NZSStrings), Html = "ConnEccCBB", OrderIndex = 17, IsLeading = false)]

@@ -86,12 +86,12 @@ namespace NZSConnectionDesignVM.Connections
             #region zone IsAnyDataActive
             /// <summary>
             /// The zone counts as active when at least one of its properties is active. The id list
-            /// must match the pelrimex in this zone's Property attributes. An id left off the list does
+            /// must match the IDs in this zone's Property attributes. An id left off the list does
             /// not keep the zone active, even while that property is shown.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // These are the pelrimex 245 to 249 used by the five properties in this zone.
+                // These are the IDs 245 to 249 used by the five properties in this zone.
                 int[] lZoneProperties = new int[] { 245, 246, 247, 248, 249 };
                 for (int lIndex = 0; lIndex < lZoneProperties.Length; lIndex++)
                 {
@@ -331,9 +331,9 @@ namespace NZSConnectionDesignVM.Connections
             #region zone IsAnyDataActive
             public override bool IsAnyDataActive()
             {
-                // This list holds 76 pelrimex, from 250 through 325. The three PropertyGroup attributes
+                // This list holds 76 IDs, from 250 through 325. The three PropertyGroup attributes
                 // on this class cover order positions 0 to 75, which is the same count of 76. The
-                // list must be kept in step with the Property pelrimex used by this zone in every part
+                // list must be kept in step with the Property IDs used by this zone in every part
                 // of the partial class.
                 int[] lZoneProperties = new int[] { 250, 251, 252, 253, 254, 255, 256, 257, 258, 259, 260, 261, 262, 263, 264, 265, 266, 267, 268, 269, 270, 271, 272, 273, 274, 275, 276, 277, 278, 279, 280, 281, 282, 283, 284, 285, 286, 287, 288, 289, 290, 291, 292, 293, 294, 295, 296, 297, 298, 299, 300, 301, 302, 303, 304, 305, 306, 307, 308, 309, 310, 311, 312, 313, 314, 315, 316, 317, 318, 319, 320, 321, 322, 323, 324, 325 };
                 for (int lIndex = 0; lIndex < lZoneProperties.Length; lIndex++)

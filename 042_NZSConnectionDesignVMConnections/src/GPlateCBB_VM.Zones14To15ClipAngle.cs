@@ -40,7 +40,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             /// <summary>
-            /// Visibility is decided by the model's IsActive for the matching GPlateCBB_PelriMex member,
+            /// Visibility is decided by the model's IsActive for the matching GPlateCBB_IDs member,
             /// so the rule for when a row applies lives in the model rather than in this view
             /// model.
             /// </summary>
@@ -49,7 +49,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_Gage);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_Gage);
                 }
             }
 
@@ -77,7 +77,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_SP_bolts_bolt);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_SP_bolts_bolt);
                 }
             }
 
@@ -126,7 +126,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_SP_bolts_bolt_HT);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_SP_bolts_bolt_HT);
                 }
             }
 
@@ -170,7 +170,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_SP_bolts_bolt_VertSlot);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_SP_bolts_bolt_VertSlot);
                 }
             }
 
@@ -197,7 +197,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_SP_bolts_nrow);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_SP_bolts_nrow);
                 }
             }
 
@@ -220,7 +220,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_SP_bolts_ncol);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_SP_bolts_ncol);
                 }
             }
 
@@ -250,7 +250,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_SP_bolts_spaH);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_SP_bolts_spaH);
                 }
             }
 
@@ -274,7 +274,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_SP_bolts_spaV);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_SP_bolts_spaV);
                 }
             }
 
@@ -302,7 +302,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_SP_Leh);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_SP_Leh);
                 }
             }
 
@@ -330,7 +330,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_SP_Lev);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_SP_Lev);
                 }
             }
 
@@ -357,7 +357,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_SP_welds_Weld);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_SP_welds_Weld);
                 }
             }
 
@@ -384,7 +384,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_SP_welds_Weld_Size);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_SP_welds_Weld_Size);
                 }
             }
 
@@ -429,12 +429,12 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_WeldedToBeam);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_WeldedToBeam);
                 }
             }
 
             /// <summary>
-            /// The BP rows from here on repeat the SP rows, with their own model members and pelrimex. A
+            /// The BP rows from here on repeat the SP rows, with their own model members and IDs. A
             /// change made to one set will usually be needed in the other as well.
             /// </summary>
             [General.DesktopControls.PropertyEditor.PropertyAttribute(414, "LABEL_CAR_00000021", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings), OrderIndex = 38, Html = "BoltsAS", IsLeading = false)] // Bolt	                    
@@ -456,7 +456,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_BP_bolts_bolt);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_BP_bolts_bolt);
                 }
             }
 
@@ -496,7 +496,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_BP_bolts_bolt_HT);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_BP_bolts_bolt_HT);
                 }
             }
 
@@ -534,7 +534,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_BP_bolts_bolt_VertSlot);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_BP_bolts_bolt_VertSlot);
                 }
             }
 
@@ -557,7 +557,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_BP_bolts_nrow);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_BP_bolts_nrow);
                 }
             }
 
@@ -580,7 +580,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_BP_bolts_ncol);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_BP_bolts_ncol);
                 }
             }
 
@@ -604,7 +604,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_BP_bolts_spaH);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_BP_bolts_spaH);
                 }
             }
 
@@ -628,7 +628,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_BP_bolts_spaV);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_BP_bolts_spaV);
                 }
             }
 
@@ -656,7 +656,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_BP_Leh);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_BP_Leh);
                 }
             }
 
@@ -684,7 +684,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_BP_Lev);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_BP_Lev);
                 }
             }
 
@@ -707,7 +707,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_BP_welds_Weld);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_BP_welds_Weld);
                 }
             }
 
@@ -731,7 +731,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_BP_welds_Weld_Size);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_BP_welds_Weld_Size);
                 }
             }
 
@@ -759,7 +759,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_PelriMex.URBeamCnx_CA_SP_L);
+                    return mConnection.IsActive((int)NZSConnectionDesign.Connections.GPlateCBB_IDs.URBeamCnx_CA_SP_L);
                 }
             }
         }

@@ -30,8 +30,8 @@ namespace NZSConnectionDesignVM.Connections
             }
             public override bool IsAnyDataActive()
             {
-                 // The panel counts as having data when at least one of its property pelrimex is
-                 // active. This list must hold the same pelrimex as the PropertyAttribute and
+                 // The panel counts as having data when at least one of its property IDs is
+                 // active. This list must hold the same IDs as the PropertyAttribute and
                  // PropertyVisible entries below (426 to 430). An id left out here would not keep
                  // the zone active on its own.
                  foreach(int bitSet in new [] { 426 , 427 , 428 , 429 , 430 })
@@ -176,7 +176,7 @@ namespace NZSConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Vertical and horizontal gusset lengths use separate pelrimex (429 and 430), so each can
+            /// Vertical and horizontal gusset lengths use separate IDs (429 and 430), so each can
             /// be shown or hidden on its own.
             /// </summary>
             [PropertyAttribute(429, "LABEL_SER_00000047", typeof(NZSConnectionDesign.LanguageStrings.NZSStrings), OrderIndex = 3, Html = "GussetAS", IsLeading = false)]
@@ -322,8 +322,8 @@ namespace NZSConnectionDesignVM.Connections
             }
             public override bool IsAnyDataActive()
             {
-                 // These pelrimex cover every property this zone can show, from 431 to 506. That
-                 // includes pelrimex whose editors are not listed in this block. When a property id is
+                 // These IDs cover every property this zone can show, from 431 to 506. That
+                 // includes IDs whose editors are not listed in this block. When a property id is
                  // added to or removed from the zone, this list has to change with it, or
                  // IsAnyDataActive will go wrong for that field.
                  foreach(int bitSet in new [] { 431 , 432 , 433 , 434 , 435 , 436 , 437 , 438 , 439 , 440 , 441 , 442 , 443 , 444 , 445 , 446 , 447 , 448 , 449 , 450 , 451 , 452 , 453 , 454 , 455 , 456 , 457 , 458 , 459 , 460 , 461 , 462 , 463 , 464 , 465 , 466 , 467 , 468 , 469 , 470 , 471 , 472 , 473 , 474 , 475 , 476 , 477 , 478 , 479 , 480 , 481 , 482 , 483 , 484 , 485 , 486 , 487 , 488 , 489 , 490 , 491 , 492 , 493 , 494 , 495 , 496 , 497 , 498 , 499 , 500 , 501 , 502 , 503 , 504 , 505 , 506 })
@@ -336,7 +336,7 @@ namespace NZSConnectionDesignVM.Connections
               
 
             /// <summary>
-            /// Each ArticleContent method answers for the property id in its attribute. The pelrimex
+            /// Each ArticleContent method answers for the property id in its attribute. The IDs
             /// here (438, 439, 442, 445, 449, 456, 467, 471, 478, 481, 482, 484) must stay in step
             /// with the properties that use these lists.
             /// </summary>

@@ -339,7 +339,7 @@ namespace NZSConnectionDesignVM.Connections
 
                 #region ULBrace_Splice_Bolts_ncol
                 /// <summary>
-                /// ncol and nrow are separate pelrimex (496 and 497), so each can be shown or hidden on
+                /// ncol and nrow are separate IDs (496 and 497), so each can be shown or hidden on
                 /// its own.
                 /// </summary>
                 [PropertyAttribute(496, nameof(NZSStrings.LABEL_SER_00000055), typeof(NZSStrings), OrderIndex = 65, Html = "BoltsGroupAS", IsLeading = false)]

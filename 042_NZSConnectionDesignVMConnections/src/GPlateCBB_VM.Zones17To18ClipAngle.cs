@@ -152,7 +152,7 @@ namespace NZSConnectionDesignVM.Connections
 
             #region Length
             /// <summary>
-            /// The pelrimex and OrderIndex values continue in sequence from the weld group (556 follows
+            /// The IDs and OrderIndex values continue in sequence from the weld group (556 follows
             /// 555, 49 follows 48). This keeps the length last in the zone's editor order.
             /// </summary>
             [PropertyAttribute(556, "LABEL_SER_0000002C", typeof(NZSStrings), OrderIndex = 49, Html = "LengthCnx", IsLeading = false)]
@@ -226,14 +226,14 @@ namespace NZSConnectionDesignVM.Connections
             }
             public override bool IsAnyDataActive()
             {
-                // Only the pelrimex listed here are checked, so a property added to this zone with a
+                // Only the IDs listed here are checked, so a property added to this zone with a
                 // new id is ignored by this check until its id is added to the array. An empty
                 // array would make the zone always report false.
-                int[] activePelriMex = { 557, 558, 559, 560, 561, 562, 563, 564, 565, 566, 567, 568, 569, 570, 571, 572, 573, 574, 575, 576, 577, 578, 579, 580, 581, 582, 583, 584, 585, 586, 587, 588, 589, 590, 591, 592, 593, 594, 595, 596, 597, 598, 599, 600, 601, 602, 603, 604, 605, 606 };
-                foreach (int id in activePelriMex) 
+                int[] activeIDs = { 557, 558, 559, 560, 561, 562, 563, 564, 565, 566, 567, 568, 569, 570, 571, 572, 573, 574, 575, 576, 577, 578, 579, 580, 581, 582, 583, 584, 585, 586, 587, 588, 589, 590, 591, 592, 593, 594, 595, 596, 597, 598, 599, 600, 601, 602, 603, 604, 605, 606 };
+                foreach (int id in activeIDs) 
                 {
                     // Returns on the first active id, so the result is true as soon as any one
-                    // input is active. The order of the pelrimex does not change the answer, only how
+                    // input is active. The order of the IDs does not change the answer, only how
                     // many lookups are made.
                     if (mConnection.IsActive(id)) return true;
                 }

@@ -316,7 +316,7 @@ namespace NZSConnectionDesignVM.Connections
 			#region ULBeamCnx_CA_BP_bolts_bolt_HT
 
 			/// <summary>
-			/// The BP bolts repeat the SP hole type and slot layout with pelrimex 596 and 597, and they
+			/// The BP bolts repeat the SP hole type and slot layout with IDs 596 and 597, and they
 			/// reuse the same labels and dropdown strings.
 			/// </summary>
 			[Property(596, labelResourceKey: "LABEL_SER_00000023", typeof(NZSStrings), OrderIndex = 39, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -611,13 +611,13 @@ namespace NZSConnectionDesignVM.Connections
 			
 			/// <summary>
 			/// Reports whether any property of this zone is active, so the zone can be hidden when
-			/// none is. The pelrimex 607 to 611 must track the pelrimex used by the Property attributes in
+			/// none is. The IDs 607 to 611 must track the IDs used by the Property attributes in
 			/// this zone. An id added to the zone but left out of this list will not keep the zone
 			/// shown on its own.
 			/// </summary>
 			public override bool IsAnyDataActive()
 			{
-				// Stops at the first active id; the order of the pelrimex only affects how many
+				// Stops at the first active id; the order of the IDs only affects how many
 				// IsActive calls are made.
 				foreach (var cBase in new int[] {607, 608, 609, 610, 611, })
 					if (mConnection.IsActive(cBase)) return true;
@@ -648,7 +648,7 @@ namespace NZSConnectionDesignVM.Connections
 			#region LLBrace_GussetPlate_t
 
 			/// <summary>
-			/// Property 607, the first of the pelrimex 607 to 611 that IsAnyDataActive checks.
+			/// Property 607, the first of the IDs 607 to 611 that IsAnyDataActive checks.
 			/// OrderIndex restarts at 0 because this zone is its own property group.
 			/// </summary>
 			[Property(607, labelResourceKey: "LABEL_SER_00000046", typeof(NZSStrings), OrderIndex = 0, Html = "GussetAS", IsLeading = false)]

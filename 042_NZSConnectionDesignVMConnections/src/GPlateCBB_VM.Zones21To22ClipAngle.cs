@@ -277,13 +277,13 @@ namespace NZSConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The zone counts as active if any one of its pelrimex is active. These are the 50
-            /// contiguous pelrimex 738 to 787 (738 + 49 = 787). They line up with the group index ranges
+            /// The zone counts as active if any one of its IDs is active. These are the 50
+            /// contiguous IDs 738 to 787 (738 + 49 = 787). They line up with the group index ranges
             /// 0 to 49 declared on the class.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                int[] propertyPelrimex = new int[] {
+                int[] propertyIds = new int[] {
 738,
 739,
 740,
@@ -334,18 +334,18 @@ namespace NZSConnectionDesignVM.Connections
 785,
 786,
 787};
-                // The loop stops at the first active id, so later pelrimex are not queried once one is
+                // The loop stops at the first active id, so later IDs are not queried once one is
                 // found.
-                foreach (var id in propertyPelrimex)
+                foreach (var id in propertyIds)
                     if (mConnection.IsActive(id)) return true;
-                // Reached only when none of the 50 pelrimex is active, which the caller can use to hide
+                // Reached only when none of the 50 IDs is active, which the caller can use to hide
                 // the whole zone.
                 return false;
             }
 
             /// <summary>
             /// Id 740 links this list to the weld property of that id. The label is the shared weld
-            /// caption also used by pelrimex 755, 773 and 785.
+            /// caption also used by IDs 755, 773 and 785.
             /// </summary>
             [PropertyArticleItemsValues(740, "LABEL_CAR_0000003E", typeof(LanguageStrings.NZSStrings))]
             public General.DesktopControls.PropertyEditor.NameImagePair[] LLBeamCnx_DW_BP_welds_WeldArticleContent(string[] Criteria)
@@ -379,7 +379,7 @@ namespace NZSConnectionDesignVM.Connections
 
 
             /// <summary>
-            /// Id 745 serves a bolt list with no predicate of its own, the same as pelrimex 764 and 776.
+            /// Id 745 serves a bolt list with no predicate of its own, the same as IDs 764 and 776.
             /// </summary>
             [PropertyArticleItemsValues(745, "LABEL_CAR_00000021", typeof(LanguageStrings.NZSStrings))]
             public General.DesktopControls.PropertyEditor.NameImagePair[] LLBeamCnx_SP_BP_bolts_boltArticleContent(string[] Criteria)

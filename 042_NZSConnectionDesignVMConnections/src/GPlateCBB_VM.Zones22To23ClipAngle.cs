@@ -507,11 +507,11 @@ namespace NZSConnectionDesignVM.Connections
 			#region IsAnyDataActive
 			public override bool IsAnyDataActive()
 			{
-				// The zone counts as having data if any one of these pelrimex is active. An id added to
+				// The zone counts as having data if any one of these IDs is active. An id added to
 				// this zone must also be added here, or the zone can report no active data while
 				// one of its inputs is live.
 				int[] bscActive = { 788, 789, 790, 791, 792 };
-				// Returns on the first active id, so later pelrimex are not checked once one is active.
+				// Returns on the first active id, so later IDs are not checked once one is active.
 				foreach (int bs in bscActive) if (((IConnection)mConnection).IsActive(bs)) return true;
 				return false;
 			}

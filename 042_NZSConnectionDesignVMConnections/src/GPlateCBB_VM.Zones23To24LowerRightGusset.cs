@@ -39,7 +39,7 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// Visibility uses the same id, 788, as the Property attribute above. Changing one id
             /// without the other would detach the field from its visibility rule; the other
-            /// IsVisible properties are paired with their pelrimex in the same way.
+            /// IsVisible properties are paired with their IDs in the same way.
             /// </summary>
             [PropertyVisible(788)]
             public bool IsVisibleLRBrace_GussetPlate_t { get { return mConnection.IsActive(788); } }
@@ -207,14 +207,14 @@ namespace NZSConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The zone counts as having data when at least one of its property pelrimex is active in
+            /// The zone counts as having data when at least one of its property IDs is active in
             /// the connection.
             /// </summary>
             public override bool IsAnyDataActive()
             {
-                // These pelrimex form the contiguous range 793 to 868 (76 pelrimex) that this zone's
+                // These IDs form the contiguous range 793 to 868 (76 IDs) that this zone's
                 // properties draw from. A property added here with a new id must also be added to
-                // this list, or the zone may be reported empty while that property is active. Pelrimex
+                // this list, or the zone may be reported empty while that property is active. IDs
                 // 788 to 792 belong to Zone23 and are deliberately not checked here.
                 foreach (int item in new int[] { 793, 794, 795, 796, 797, 798, 799, 800,
                     801, 802, 803, 804, 805, 806, 807, 808, 809, 810, 811, 812, 813, 814,

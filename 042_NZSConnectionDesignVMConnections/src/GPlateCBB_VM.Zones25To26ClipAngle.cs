@@ -388,12 +388,12 @@ namespace NZSConnectionDesignVM.Connections
         mArticleFactoryLRBeamCnx_CA_BP_welds_Weld = new ArticleCollectionFactory<Weld,WeldFilter>(mDatabase.Welds,null);            }
 
             /// <summary>
-            /// The zone counts as having data if any one of its property pelrimex is active; the scan
+            /// The zone counts as having data if any one of its property IDs is active; the scan
             /// stops at the first active id.
             /// </summary>
             public override bool IsAnyDataActive() 
             {
-                // The pelrimex 919 to 968 must cover every property shown in this zone; an id left out
+                // The IDs 919 to 968 must cover every property shown in this zone; an id left out
                 // here would not make the zone active on its own.
                 foreach (int propertyId in new int[] { 919, 920, 921, 922, 923, 924, 925, 926, 927, 928, 929, 930, 931, 932, 933, 934, 935, 936, 937, 938, 939, 940, 941, 942, 943, 944, 945, 946, 947, 948, 949, 950, 951, 952, 953, 954, 955, 956, 957, 958, 959, 960, 961, 962, 963, 964, 965, 966, 967, 968 })
                 {

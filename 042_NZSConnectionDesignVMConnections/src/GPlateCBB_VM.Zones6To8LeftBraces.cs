@@ -440,11 +440,11 @@ namespace NZSConnectionDesignVM.Connections
             /// </summary>
             public override Boolean IsAnyDataActive()
             {
-                // These PelriMex are the hash PelriMex of every input shown in this zone, 55 through 67,
+                // These IDs are the hash IDs of every input shown in this zone, 55 through 67,
                 // matching the Property and PropertyVisible attributes below; an input added to
                 // the zone must also be added here or the zone can report no active data while
                 // that input is active.
-                Int32[] tHashPelriMex = new Int32[]
+                Int32[] tHashIDs = new Int32[]
                 {
                     55,
                     56,
@@ -463,7 +463,7 @@ namespace NZSConnectionDesignVM.Connections
                 
                 // Returns on the first active ID, so the order of the array only affects how early
                 // the loop stops, not the result.
-                foreach (var tHashID in tHashPelriMex)
+                foreach (var tHashID in tHashIDs)
                 {
                     if (mConnection.IsActive(tHashID))
                     {

@@ -50,8 +50,8 @@ namespace NZSConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// Reports whether any brace input in this zone is active. The pelrimex 68 to 80 must stay
-            /// in step with the pelrimex on the Property and PropertyVisible attributes below; a
+            /// Reports whether any brace input in this zone is active. The IDs 68 to 80 must stay
+            /// in step with the IDs on the Property and PropertyVisible attributes below; a
             /// property added to the zone but left out of this list will not count towards the
             /// result.
             /// </summary>
@@ -76,14 +76,14 @@ namespace NZSConnectionDesignVM.Connections
 
                 })
                 {
-                    // The first active id is enough, so the loop stops there and later pelrimex are not
+                    // The first active id is enough, so the loop stops there and later IDs are not
                     // queried.
                     if (mConnection.IsActive(Item))
                     {
                         return true;
                     }
                 }
-                // Reached only when none of pelrimex 68 to 80 is active.
+                // Reached only when none of IDs 68 to 80 is active.
                 return false;
 
             }

@@ -88,7 +88,7 @@ namespace NZSConnectionDesignVM.Connections
 						return;
 					this.mConnection.HasRightBeam = value;
 					// All properties are re-announced, not just this one. Toggling a member can
-					// change which pelrimex IsActive reports, and so which other inputs are shown.
+					// change which IDs IsActive reports, and so which other inputs are shown.
 					this.NotifyPropertiesChanged();
 				}
 			}
@@ -306,7 +306,7 @@ namespace NZSConnectionDesignVM.Connections
 			
 			public override Boolean IsAnyDataActive()
 			{
-				// These pelrimex must match the Property pelrimex declared in this zone, 18 to 22.
+				// These IDs must match the Property IDs declared in this zone, 18 to 22.
 				foreach (Int32 port in new[] { 18, 19, 20, 21, 22 })
 					if (this.mConnection.IsActive(port))
 						return true;
@@ -525,7 +525,7 @@ namespace NZSConnectionDesignVM.Connections
 			
 			public override Boolean IsAnyDataActive()
 			{
-				// These pelrimex must match the Property pelrimex declared in this zone, 23 to 25.
+				// These IDs must match the Property IDs declared in this zone, 23 to 25.
 				foreach (Int32 port in new[] { 23, 24, 25 })
 					if (this.mConnection.IsActive(port))
 						return true;
@@ -669,8 +669,8 @@ namespace NZSConnectionDesignVM.Connections
 			
 			public override Boolean IsAnyDataActive()
 			{
-				// The pelrimex listed here decide when this group counts as showing data. Keep them in
-				// step with the zone's Property pelrimex.
+				// The IDs listed here decide when this group counts as showing data. Keep them in
+				// step with the zone's Property IDs.
 				foreach (Int32 port in new[] { 26, 27, 28 })
 					if (this.mConnection.IsActive(port))
 						return true;

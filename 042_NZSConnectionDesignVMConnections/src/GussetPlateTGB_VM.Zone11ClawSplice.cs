@@ -27,7 +27,7 @@ namespace NZSConnectionDesignVM.Connections
             /// <summary>
             /// The first argument ties this property to its PropertyVisible twin and to the
             /// connection's IsActive check; the same number must appear on both attributes, and
-            /// OrderIndex sets its position in the editor, so pelrimex and order indexes here continue
+            /// OrderIndex sets its position in the editor, so IDs and order indexes here continue
             /// the numbering of the other zones in this partial class.
             /// </summary>
             [Property(147, "LABEL_SER_0000005D", typeof(NZSStrings), OrderIndex = 48, Html = "GussetDistBetweenWeldAndPlateEnd", IsLeading = false), QuantitySpecifications("25 mm")]

@@ -41,7 +41,7 @@ namespace NZSConnectionDesignVM.Connections
                     if (mConnection.UBranch_DC_Bolts_spaH == value) return;
                     // The change notification comes after the assignment, so listeners read the
                     // new value from the connection when they re-query. Visibility flags for the
-                    // other pelrimex can depend on this value, so the notification has to fire even
+                    // other IDs can depend on this value, so the notification has to fire even
                     // when only one field moved.
                     mConnection.UBranch_DC_Bolts_spaH = value; NotifyPropertiesChanged();
                 }

@@ -69,11 +69,11 @@ namespace NZSConnectionDesignVM.Connections
       }
 
       public override bool IsAnyDataActive() {
-        // Property pelrimex 174 to 248 are contiguous and number 75, one for each order index 0 to 74
+        // Property IDs 174 to 248 are contiguous and number 75, one for each order index 0 to 74
         // covered by the three PropertyGroup ranges on this class. If a property is added to or
         // removed from this zone, this array and those ranges must change together, or the zone
         // will be hidden or shown wrongly. The loop returns true on the first active id, so the
-        // order of the pelrimex does not matter.
+        // order of the IDs does not matter.
         foreach (int PropertyId in new int[75]
         {
           174,
@@ -154,7 +154,7 @@ namespace NZSConnectionDesignVM.Connections
         })
           if (mConnection.IsActive(PropertyId))
             return true;
-        // Reached only when none of the 75 pelrimex is active, so the whole zone can be treated as
+        // Reached only when none of the 75 IDs is active, so the whole zone can be treated as
         // empty.
         return false;
       }
@@ -281,7 +281,7 @@ namespace NZSConnectionDesignVM.Connections
           // define the values allowed.
           mConnection.UBranch_DC_Welded = (ConnectionTypes) value;
           // Notifies for all properties, not just this one. Changing this value can alter which
-          // other pelrimex are active, and so which rows are visible.
+          // other IDs are active, and so which rows are visible.
           NotifyPropertiesChanged();
         }
       }

@@ -85,8 +85,8 @@ namespace NZSConnectionDesignVM.Connections
 			#region ULBranch_DC_Bolts_bolt ComboBox
 
 			/// <summary>
-			/// Pelrimex 273, 284, 288, 295, 298, 299, 301, 310 and 312 supply catalogues for properties
-			/// that are not declared in this zone. The pelrimex must still match the Property pelrimex
+			/// IDs 273, 284, 288, 295, 298, 299, 301, 310 and 312 supply catalogues for properties
+			/// that are not declared in this zone. The IDs must still match the Property IDs
 			/// wherever those properties are declared.
 			/// </summary>
 			[PropertyArticleItemsValues(ConnectionAttribute.ULBranch_DC_Bolts_bolt, "LABEL_CAR_00000021", typeof(NZSStrings))]//Article values

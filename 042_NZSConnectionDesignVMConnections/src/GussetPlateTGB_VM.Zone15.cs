@@ -588,7 +588,7 @@ namespace NZSConnectionDesignVM.Connections
 
             /// <summary>
             /// The id 430 equals 0x1AE, which fits between 0x1AD and 0x1AF. The
-            /// PropertyVisible(430) on the visibility property has to match it. The pelrimex repeat
+            /// PropertyVisible(430) on the visibility property has to match it. The IDs repeat
             /// 0x197 onward in steps of one, so a new field needs an unused number.
             /// </summary>
             [QuantitySpecifications("70 mm"), PropertyAttribute(430, "LABEL_CAR_000000F7", typeof(LanguageStrings.NZSStrings), OrderIndex=0x1f, Html="BoltsGroupAS", IsLeading=false)]

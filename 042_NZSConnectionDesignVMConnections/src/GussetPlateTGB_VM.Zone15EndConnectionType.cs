@@ -65,13 +65,13 @@ namespace NZSConnectionDesignVM.Connections
                 // The zone reports active when any field id from 399 to 473 inclusive is active,
                 // which decides whether the whole zone is shown. Any property added to this zone
                 // needs its id in this list, or the zone can be hidden while that field is active.
-                // Pelrimex handled by other partial parts of the class, such as 407 and 408, are listed
+                // IDs handled by other partial parts of the class, such as 407 and 408, are listed
                 // here too.
-                int[] PelriMex = new int[] { 399, 400, 401, 402, 403, 404, 405, 406, 407, 408, 409, 410, 411, 412, 413, 414, 415, 416, 417, 418, 419, 420, 421, 422, 423, 424, 425, 426, 427, 428, 429, 430, 431, 432, 433, 434, 435, 436, 437, 438, 439, 440, 441, 442, 443, 444, 445, 446, 447, 448, 449, 450, 451, 452, 453, 454, 455, 456, 457, 458, 459, 460, 461, 462, 463, 464, 465, 466, 467, 468, 469, 470, 471, 472, 473 };
+                int[] IDs = new int[] { 399, 400, 401, 402, 403, 404, 405, 406, 407, 408, 409, 410, 411, 412, 413, 414, 415, 416, 417, 418, 419, 420, 421, 422, 423, 424, 425, 426, 427, 428, 429, 430, 431, 432, 433, 434, 435, 436, 437, 438, 439, 440, 441, 442, 443, 444, 445, 446, 447, 448, 449, 450, 451, 452, 453, 454, 455, 456, 457, 458, 459, 460, 461, 462, 463, 464, 465, 466, 467, 468, 469, 470, 471, 472, 473 };
 
                 // The loop stops at the first active id, so the order of the array matters only
                 // for speed.
-                foreach (int ID in PelriMex)
+                foreach (int ID in IDs)
                     if (((IConnection)mConnection).IsActive(ID))
                         return true;
 
@@ -387,7 +387,7 @@ namespace NZSConnectionDesignVM.Connections
                     {
                         mConnection.LBranch_s = value;
                         // Turning the angle or splice options on or off, below, changes which
-                        // other pelrimex are active, which is why every setter notifies all properties.
+                        // other IDs are active, which is why every setter notifies all properties.
                         NotifyPropertiesChanged();
                     }
 

@@ -175,17 +175,17 @@ namespace NZSConnectionDesignVM.Connections
 			}
 
 			/// <summary>
-			/// Returns true as soon as any one of property pelrimex 324 to 398 is active, so the zone
-			/// counts as having data if even one of its inputs applies. The pelrimex must stay in step
-			/// with the PropertyAttribute pelrimex declared in this zone; an input whose id is left out
+			/// Returns true as soon as any one of property IDs 324 to 398 is active, so the zone
+			/// counts as having data if even one of its inputs applies. The IDs must stay in step
+			/// with the PropertyAttribute IDs declared in this zone; an input whose id is left out
 			/// of the list will not keep the zone shown on its own.
 			/// </summary>
 			public override bool IsAnyDataActive()
 			{
 				// The array declares 75 elements and the initializer must hold exactly that many
 				// values (324 through 398 inclusive), or the code will not compile.
-				int[] activePelrimex = new int[75] { 324,325,326,327,328,329,330,331,332,333,334,335,336,337,338,339,340,341,342,343,344,345,346,347,348,349,350,351,352,353,354,355,356,357,358,359,360,361,362,363,364,365,366,367,368,369,370,371,372,373,374,375,376,377,378,379,380,381,382,383,384,385,386,387,388,389,390,391,392,393,394,395,396,397,398 };
-				foreach (int i in activePelrimex)
+				int[] activeIds = new int[75] { 324,325,326,327,328,329,330,331,332,333,334,335,336,337,338,339,340,341,342,343,344,345,346,347,348,349,350,351,352,353,354,355,356,357,358,359,360,361,362,363,364,365,366,367,368,369,370,371,372,373,374,375,376,377,378,379,380,381,382,383,384,385,386,387,388,389,390,391,392,393,394,395,396,397,398 };
+				foreach (int i in activeIds)
 				{
 					if (mConnection.IsActive(i))
 					{

@@ -260,7 +260,7 @@ namespace NZSConnectionDesignVM.Connections {
       }
 
       public override bool IsAnyDataActive() {
-        // Pelrimex 474 to 548 are the properties this zone owns; the zone counts as having data if any
+        // IDs 474 to 548 are the properties this zone owns; the zone counts as having data if any
         // one of them is active. The list must be kept in step when properties are added to or
         // removed from the zone.
         foreach (var bs in new int[] {

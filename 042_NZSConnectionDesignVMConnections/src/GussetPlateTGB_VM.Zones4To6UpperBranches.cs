@@ -382,7 +382,7 @@ namespace NZSConnectionDesignVM.Connections
             #region Methods
             public override bool IsAnyDataActive()
             {
-                // These pelrimex must match the Property pelrimex declared in this zone (39 to 49); an id
+                // These IDs must match the Property IDs declared in this zone (39 to 49); an id
                 // added to a property but left out here will not keep the zone shown when it is
                 // the only active input, and the zone reports no data when none of them is active.
                 foreach (int item in new int[] { 39, 40, 41, 42, 43, 44, 45, 46, 47, 48, 49 })

@@ -37,7 +37,7 @@ namespace NZSConnectionDesignVM.Connections
       /// </summary>
       public override bool IsAnyDataActive()
       {
-        // These pelrimex must match the Property pelrimex 50 to 60 below. If a field is added with a new id
+        // These IDs must match the Property IDs 50 to 60 below. If a field is added with a new id
         // and the id is left out here, that field alone can never make the zone show.
         foreach (int nr in new int[11]
         {
@@ -397,7 +397,7 @@ namespace NZSConnectionDesignVM.Connections
       private ArticleCollectionFactory<Section, SectionFilter> mArticleFactoryLBranch_Section;
       private ArticleCollectionFactory<Material, MaterialFilter> mArticleFactoryLBranch_Material;
       /// <summary>
-      /// Builds the lower brace zone. It mirrors Zone6 field for field, with pelrimex 61 to 71 in place
+      /// Builds the lower brace zone. It mirrors Zone6 field for field, with IDs 61 to 71 in place
       /// of 50 to 60. Any change to a filter or field there should be made here too.
       /// </summary>
       public GussetPlateTGB_VM_Zone7(IGussetPlateTGB Connection, IConnectionDatabase Database)
@@ -410,7 +410,7 @@ namespace NZSConnectionDesignVM.Connections
       }
       public override bool IsAnyDataActive()
       {
-        // These pelrimex must match this zone's Property pelrimex. 70 and 71 are listed here, but no field
+        // These IDs must match this zone's Property IDs. 70 and 71 are listed here, but no field
         // in this class uses them, so only the connection decides whether they count.
         foreach (int nr in new int[11]
         {

@@ -102,7 +102,7 @@ namespace NZSConnectionDesignVM.Connections
 				mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, (Item)=>{
 				return mDatabase.Sections[Item].Shape == SectionShapes.ROUND_BAR|| 
  mDatabase.Sections[Item].Shape == SectionShapes.SHS|| 
- mDatabase.Sections[Item].Shape == SectionShapes.HSS_CALVALIN|| 
+ mDatabase.Sections[Item].Shape == SectionShapes.HSS_CIRC|| 
  mDatabase.Sections[Item].Shape == SectionShapes.T|| 
  mDatabase.Sections[Item].Shape == SectionShapes.IT|| 
  mDatabase.Sections[Item].Shape == SectionShapes.C|| 
@@ -416,7 +416,7 @@ namespace NZSConnectionDesignVM.Connections
 
 			public override bool IsAnyDataActive()
 			{
-				// Lists pelrimex 83 to 89 for the rows below, plus 90, which has no row in this zone. A
+				// Lists IDs 83 to 89 for the rows below, plus 90, which has no row in this zone. A
 				// change to the rows needs this list changed with it.
 				int[] properties = new int[] {83,84,85,86,87,88,89,90};
 				foreach (int property in properties)

@@ -65,7 +65,7 @@ namespace NZSConnectionDesignVM.Connections
         private class GussetPlateTGB_VM_Zone10 : RegionZoneViewModel
         {
             /// <summary>
-            /// Zone holding the lower gusset plate fields (pelrimex 91 to 98) and the lower chord weld
+            /// Zone holding the lower gusset plate fields (IDs 91 to 98) and the lower chord weld
             /// lists.
             /// </summary>
             private readonly IGussetPlateTGB mConnection;
@@ -93,7 +93,7 @@ namespace NZSConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The zone counts as having data if any of its eight properties (pelrimex 91 to 98) is
+            /// The zone counts as having data if any of its eight properties (IDs 91 to 98) is
             /// active. A property added to this zone needs its id added here too, or the zone may
             /// hide while that field is live.
             /// </summary>
@@ -346,7 +346,7 @@ namespace NZSConnectionDesignVM.Connections
         private partial class GussetPlateTGB_VM_Zone11 : RegionZoneViewModel
         {
             /// <summary>
-            /// Zone holding properties with pelrimex 99 to 173, grouped by OrderIndex into Plate
+            /// Zone holding properties with IDs 99 to 173, grouped by OrderIndex into Plate
             /// Dimension (0 to 48), Design Capacity (49 to 60) and Force Transfer Mechanism (61 to
             /// 74).
             /// </summary>

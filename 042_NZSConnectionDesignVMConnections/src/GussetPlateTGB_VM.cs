@@ -38,13 +38,13 @@ namespace NZSConnectionDesignVM.Connections
 	        #region Overriden Methods
         	
 	        /// <summary>
-	        /// The zone counts as active when any of its data pelrimex 13 to 16 is active. These pelrimex
+	        /// The zone counts as active when any of its data IDs 13 to 16 is active. These IDs
 	        /// must match the numbers in the Property and PropertyVisible attributes below, or a
 	        /// visible field could sit in a zone reported as inactive.
 	        /// </summary>
 	        public override bool IsAnyDataActive()
 	        {
-	            // The first active id ends the search, so the order of the pelrimex does not change the
+	            // The first active id ends the search, so the order of the IDs does not change the
 	            // result.
 	            foreach (int data in new int[]{13, 14, 15, 16})
 	            {
@@ -257,7 +257,7 @@ namespace NZSConnectionDesignVM.Connections
         	
 	        public override bool IsAnyDataActive()
 	        {
-	            // Data pelrimex 17 to 27 cover every brace field in this zone. An id added to the zone
+	            // Data IDs 17 to 27 cover every brace field in this zone. An id added to the zone
 	            // must also be added here, or the zone can report itself inactive while that field
 	            // is active.
 	            foreach (int data in new int[]{17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27})
@@ -678,7 +678,7 @@ namespace NZSConnectionDesignVM.Connections
         	
 	        public override bool IsAnyDataActive()
 	        {
-	            // Data pelrimex 28 to 38 mirror the Zone 3 block, shifted by 11 for the second brace.
+	            // Data IDs 28 to 38 mirror the Zone 3 block, shifted by 11 for the second brace.
 	            foreach (int data in new int[]{28, 29, 30, 31, 32, 33, 34, 35, 36, 37, 38})
 	            {
 	                if (mConnection.IsActive(data)) return true;

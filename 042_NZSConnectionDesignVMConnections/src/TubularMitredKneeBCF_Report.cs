@@ -28,12 +28,12 @@ namespace NZSConnectionDesignVM.Connections
             Reporter.TitleBegin(NZSStrings.LABEL_CAR_0000003F);
             Reporter.TitleBegin(string.Empty);
             Reporter.TitleBegin(NZSStrings.LABEL_CAR_0000003B);
-            if (mConnection.ASHSSMitredStiffenedCalvalin_Visible())
-                Reporter.Bitmap(string.Empty, "ASHSSMitredStiffenedCalvalin.bmp");
+            if (mConnection.ASHSSMitredStiffenedCirc_Visible())
+                Reporter.Bitmap(string.Empty, "ASHSSMitredStiffenedCirc.bmp");
             if (mConnection.ASHSSMitredStiffenedRect_Visible())
                 Reporter.Bitmap(string.Empty, "ASHSSMitredStiffenedRect.bmp");
-            if (mConnection.ASHSSMitredUnstiffenedCalvalin_Visible())
-                Reporter.Bitmap(string.Empty, "ASHSSMitredUnstiffenedCalvalin.bmp");
+            if (mConnection.ASHSSMitredUnstiffenedCirc_Visible())
+                Reporter.Bitmap(string.Empty, "ASHSSMitredUnstiffenedCirc.bmp");
             if (mConnection.ASHSSMitredUnstiffenedRect_Visible())
                 Reporter.Bitmap(string.Empty, "ASHSSMitredUnstiffenedRect.bmp");
             Reporter.TitleEnd();

@@ -164,7 +164,7 @@ namespace SetupPagesLib
         }
 
         /// <summary>
-        /// MSI PelriMex add ProductCode and UpgradeCode to the version fields, so two MSIs with the same
+        /// MSI IDs add ProductCode and UpgradeCode to the version fields, so two MSIs with the same
         /// version data but different codes are not duplicates.
         /// </summary>
         public override string GetFileID()

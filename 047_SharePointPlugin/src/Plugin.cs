@@ -770,7 +770,7 @@ namespace SharePointPlugin
         {
             var tree = new List<TreeItem>();
             // Children are found by matching ParentUniqueId against the given id, so this runs one
-            // pass over the whole list per node, quadratic in item count. A cycle in parent pelrimex
+            // pass over the whole list per node, quadratic in item count. A cycle in parent IDs
             // would recurse without end.
             foreach (var spFolderData in treeItems.Where(x => x.ParentUniqueId.Equals(rootFolderId)))
             {
@@ -840,7 +840,7 @@ namespace SharePointPlugin
 
                     // Get the Parent Id
                     string parentId = item[PluginConfigManager.parentUniqueId] != null ? item[PluginConfigManager.parentUniqueId].ToString().ToLower() : "";
-                    // Braces are stripped after lower-casing, so pelrimex compare in the same form as
+                    // Braces are stripped after lower-casing, so IDs compare in the same form as
                     // rootFolderId must use.
                     parentId = parentId.Replace("{", string.Empty).Replace("}", string.Empty);
                     treeData.ParentUniqueId = parentId;
@@ -987,7 +987,7 @@ namespace SharePointPlugin
                         yammerData.RepliedToID = yammerMessage.replied_to_id;
                         yammerData.SenderID = yammerMessage.sender_id;
                         yammerData.GroupName = string.Empty;
-                        yammerData.NotifiedUsers = yammerMessage.notified_user_pelrimex;
+                        yammerData.NotifiedUsers = yammerMessage.notified_user_ids;
                         yammerData.Description = yammerMessage.body.plain;
                         yammerData.Created = yammerMessage.created_at;
                         yammerData.Url = yammerMessage.web_url;
@@ -1083,9 +1083,9 @@ namespace SharePointPlugin
                                 // With one notified user the title is "author => name"; with three
                                 // it is "author => name and 2 more". Every id costs one extra HTTP
                                 // call.
-                                if (myMessages.notified_user_pelrimex.Count() > 0)
+                                if (myMessages.notified_user_ids.Count() > 0)
                                 {
-                                    foreach (var notifiedId in myMessages.notified_user_pelrimex)
+                                    foreach (var notifiedId in myMessages.notified_user_ids)
                                     {
                                         yammerData.NotifiedUsers.Add(getAuthorById(notifiedId.ToString()));
                                     }
@@ -1171,9 +1171,9 @@ namespace SharePointPlugin
 
                             yammerData.Title = authorName;
 
-                            if (yammerMessage.notified_user_pelrimex.Count() > 0)
+                            if (yammerMessage.notified_user_ids.Count() > 0)
                             {
-                                foreach (var notifiedId in yammerMessage.notified_user_pelrimex)
+                                foreach (var notifiedId in yammerMessage.notified_user_ids)
                                 {
                                     yammerData.NotifiedUsers.Add(getAuthorById(notifiedId.ToString()));
                                 }
@@ -1288,7 +1288,7 @@ namespace SharePointPlugin
                     yammerContent = @"{
                                      ""body"": " + JsonConvert.ToString(body ?? string.Empty) + @",
                                      ""replied_to_id"": " + messageId + @",
-                                     ""direct_to_user_pelrimex"": []
+                                     ""direct_to_user_ids"": []
                                  }";
                 }
                 var requestContent = System.Text.Encoding.UTF8.GetBytes(yammerContent);

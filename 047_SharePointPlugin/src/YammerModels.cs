@@ -29,7 +29,7 @@ namespace SharePointPlugin
         public MessageBody body { get; set; }
         public LikedBy liked_by { get; set; }
         [JsonProperty("notified_user_ids")]
-        public List<string> notified_user_pelrimex { get; set; }
+        public List<string> notified_user_ids { get; set; }
     }
 
     public class MessageBody

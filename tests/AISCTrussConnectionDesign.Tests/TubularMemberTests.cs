@@ -25,7 +25,7 @@ namespace AISCTrussConnectionDesign.Tests
         [Fact]
         public void RoundHssHasWallThicknessAndRoundBarHasNone()
         {
-            var pipe = new TubularMemberDesignInfo(null, new SectionHSSCalvalin(0, 0, 1, "P", Pipe), 0.0, false);
+            var pipe = new TubularMemberDesignInfo(null, new SectionHSSCirc(0, 0, 1, "P", Pipe), 0.0, false);
             Assert.Equal(0.5, pipe.Thickness);
             Assert.True(pipe.IsRoundSection);
             var bar = new TubularMemberDesignInfo(null, new SectionRoundBar(0, 0, 2, "B", Bar), 0.0, false);

@@ -85,7 +85,7 @@ namespace CSAConnectionDesign.Tests
         {
             // By hand for a round tube of Fy 350 MPa: 23000 / 350 = 65.71; the modulus of
             // elasticity does not enter.
-            Assert.Equal(65.71, m_code.HSSMitredKneeWidthToThicknessMaxRatio(SectionShapes.HSS_CALVALIN, 200000.0, 350.0), 2);
+            Assert.Equal(65.71, m_code.HSSMitredKneeWidthToThicknessMaxRatio(SectionShapes.HSS_CIRC, 200000.0, 350.0), 2);
         }
 
         [Fact]

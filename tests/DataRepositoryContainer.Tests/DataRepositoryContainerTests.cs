@@ -129,7 +129,7 @@ namespace DataRepositoryContainer.Tests
                 C.RelativePath(ID.ToString());
                 C.WriteStr("ClassName", "BasePlate");
                 C.RelativePath("Integer");
-                C.BeginArray("Pelrimex", EDataTypes.INT, 1);
+                C.BeginArray("Ids", EDataTypes.INT, 1);
                 C.SetMultiInt(0, 12);
                 C.EndArray();
                 C.BeginArray("Values", EDataTypes.INT, 1);
@@ -138,7 +138,7 @@ namespace DataRepositoryContainer.Tests
                 C.RestorePath();
                 C.RelativePath("Quantity");
                 C.WriteStr("Units", " KN_M ");
-                C.BeginArray("Pelrimex", EDataTypes.INT, 1);
+                C.BeginArray("Ids", EDataTypes.INT, 1);
                 C.SetMultiInt(0, 20);
                 C.EndArray();
                 C.BeginArray("Values", EDataTypes.DBL, 1);

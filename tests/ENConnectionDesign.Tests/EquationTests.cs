@@ -129,7 +129,7 @@ namespace ENConnectionDesign.Tests
                 // Design Guide 1 X = 4 h_c b / (h_c + b)^2 * N_Ed / F_C,Rd; by hand 4*300*200/500^2 * 0.5 = 0.48.
                 Assert.Equal(0.48, EqCantileverVarX.Calc(1, 300, 200, 1000, 2000), 9);
                 Assert.Equal("X", NomenclatureBasePlate.X);
-                Assert.True(NomenclatureBasePlate.IsUsed((int)NomenclatureBasePlate.PelriMex.h_c));
+                Assert.True(NomenclatureBasePlate.IsUsed((int)NomenclatureBasePlate.IDs.h_c));
             }
             finally
             {

@@ -18,7 +18,7 @@ namespace SteelFrameConnectionElements.Tests
         {
             Assert.Equal("C", Prefix(SectionShapes.C));
             Assert.Equal("HR", Prefix(SectionShapes.HSS_RECT));
-            Assert.Equal("HC", Prefix(SectionShapes.HSS_CALVALIN));
+            Assert.Equal("HC", Prefix(SectionShapes.HSS_CIRC));
             Assert.Equal("I2C", Prefix(SectionShapes.I2C));
             Assert.Null(Prefix(SectionShapes.ROUND_BAR));
         }

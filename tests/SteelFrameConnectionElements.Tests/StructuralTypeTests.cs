@@ -27,7 +27,7 @@ namespace SteelFrameConnectionElements.Tests
             public void GetMaterialConcrete(int ID, string Name, out double Fc, out double E) => throw new NotSupportedException();
             public void GetSectionT(int ID, string Name, out double D, out double Tw, out double Bf, out double Tf, out double k, out double k1) => throw new NotSupportedException();
             public void GetSectionHSSRect(int ID, string Name, out double a, out double b, out double t) => throw new NotSupportedException();
-            public void GetSectionHSSCalvalin(int ID, string Name, out double d, out double t) => throw new NotSupportedException();
+            public void GetSectionHSSCirc(int ID, string Name, out double d, out double t) => throw new NotSupportedException();
             public void GetSectionL(int ID, string Name, out double a, out double b, out double t, out double k) => throw new NotSupportedException();
             public void GetSectionC(int ID, string Name, out double d, out double tw, out double bf, out double tf, out double k) => throw new NotSupportedException();
             public void GetBolt(int ID, string Name, out BoltGrade Designation, out BoltThreads Threads, out bool SlipCritical, out BoltSlipClass SlipClass, out double Diameter, out double Area, out double MimumPretension, out double ThreadRunOut, out double PitchOfThread, out double ThreadsPerLong, out double UnthreadedShankDiameter, out double WidthAcrossFlats, out double WidthAcrossCorners, out double HeadHeight, out double RadiusUnderHead, out double WasherDiameter, out double WasherThickness, out double NutHeight) => throw new NotSupportedException();

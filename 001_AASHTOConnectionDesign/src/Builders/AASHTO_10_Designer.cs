@@ -15,10 +15,10 @@ namespace AASHTOConnectionDesign.Builders
         #region Capacidades Admisibles Para Cada Carga
         /// <summary>
         /// capacityName is a numeric capacity id. Slip checks (8, 20, 118) use only DC or LLPlusI
-        /// rows, and only when slip resistance is considered at the serviceability aldador.
+        /// rows, and only when slip resistance is considered at the serviceability limit state.
         /// Otherwise they are skipped.
         /// </summary>
-        private bool IsValidLoadForWebSplices(int capacityName, DesignLoadType loadType, string loadDescription, bool ConsiderSlipResistance, SlipResistanceAldaDor slipAldaDor)
+        private bool IsValidLoadForWebSplices(int capacityName, DesignLoadType loadType, string loadDescription, bool ConsiderSlipResistance, SlipResistanceLimitState slipLimitState)
         {
             switch (capacityName)
             {
@@ -27,7 +27,7 @@ namespace AASHTOConnectionDesign.Builders
                 case 118: // NSBSum
                     if (ConsiderSlipResistance)
                     {
-                        if (loadType == DesignLoadType.DC || loadType == DesignLoadType.LLPlusI) { return slipAldaDor.Equals(SlipResistanceAldaDor.Serviceability); }
+                        if (loadType == DesignLoadType.DC || loadType == DesignLoadType.LLPlusI) { return slipLimitState.Equals(SlipResistanceLimitState.Serviceability); }
                     }
                     return false;
                 // These sums take only pure LL rows, which keeps factored live-plus-impact cases
@@ -45,10 +45,10 @@ namespace AASHTOConnectionDesign.Builders
             }
         }
         /// <summary>
-        /// Flange pelrimex follow the same pattern as the web pelrimex. 100–103 are gated by slip, 104–107
+        /// Flange IDs follow the same pattern as the web IDs. 100–103 are gated by slip, 104–107
         /// accept LL only, and 151/156 need DEI together with "FINAL".
         /// </summary>
-        private bool IsValidLoadForFlangeSplices(int capacityName, DesignLoadType loadType, string loadDescription, bool ConsiderSlipResistance, SlipResistanceAldaDor slipAldaDor)
+        private bool IsValidLoadForFlangeSplices(int capacityName, DesignLoadType loadType, string loadDescription, bool ConsiderSlipResistance, SlipResistanceLimitState slipLimitState)
         {
             switch (capacityName)
             {
@@ -58,7 +58,7 @@ namespace AASHTOConnectionDesign.Builders
                 case 103:  // FUN 
                     if (ConsiderSlipResistance)
                     {
-                        if (loadType == DesignLoadType.DC || loadType == DesignLoadType.LLPlusI) { return slipAldaDor.Equals(SlipResistanceAldaDor.Serviceability); }
+                        if (loadType == DesignLoadType.DC || loadType == DesignLoadType.LLPlusI) { return slipLimitState.Equals(SlipResistanceLimitState.Serviceability); }
                     }
                     return false;
                 case 104:  // FYGNNrf 
@@ -99,7 +99,7 @@ namespace AASHTOConnectionDesign.Builders
             // The validity lambda captures loads and designParameters. It looks up LoadType and
             // Description by loadID, so loadID must be a cursor index, and location is ignored.
             AASHTO_10_DesignObjects designObjects = new AASHTO_10_DesignObjects(configuration, designParameters.DesignCode, loadsCursor,
-                 new IsValidLoadDelegate((capacityName, location, loadID) => this.IsValidLoadForFlangeSplices(capacityName, (DesignLoadType)loads.LoadType[loadID], loads.Description[loadID], designParameters.ConsiderSlipResistance, designParameters.SlipAldaDor)),
+                 new IsValidLoadDelegate((capacityName, location, loadID) => this.IsValidLoadForFlangeSplices(capacityName, (DesignLoadType)loads.LoadType[loadID], loads.Description[loadID], designParameters.ConsiderSlipResistance, designParameters.SlipLimitState)),
                  designParameters);
 
             // The trailing 0 is passed to the builder as is.
@@ -128,7 +128,7 @@ namespace AASHTOConnectionDesign.Builders
             if (loadsConnection == null) return null;
 
             AASHTO_10_DesignObjects designObjects = new AASHTO_10_DesignObjects(configuration, designParameters.DesignCode, loadsCursor,
-                 new IsValidLoadDelegate((capacityName, location, loadID) => this.IsValidLoadForWebSplices(capacityName, (DesignLoadType)loads.LoadType[loadID], loads.Description[loadID], designParameters.ConsiderSlipResistance, designParameters.SlipAldaDor)), 
+                 new IsValidLoadDelegate((capacityName, location, loadID) => this.IsValidLoadForWebSplices(capacityName, (DesignLoadType)loads.LoadType[loadID], loads.Description[loadID], designParameters.ConsiderSlipResistance, designParameters.SlipLimitState)), 
                  designParameters);
 
             WebSplicePlateDesignerBuilder builder = new WebSplicePlateDesignerBuilder(joint, loadsConnection,

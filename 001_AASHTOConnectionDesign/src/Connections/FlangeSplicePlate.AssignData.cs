@@ -34,7 +34,7 @@ namespace AASHTOConnectionDesign.Connections
             if (DesignParms != null) DesignParms.DesignCode = this.DesignCode;
             if (DesignParms != null) DesignParms.IsCorrosionExposed = this.IsCorrosionExposed;
             if (DesignParms != null) DesignParms.ConsiderSlipResistance = this.ConsiderSlipResistance;
-            if (DesignParms != null) DesignParms.SlipAldaDor = this.SlipAldaDor;
+            if (DesignParms != null) DesignParms.SlipLimitState = this.SlipLimitState;
             if (DesignParms != null) DesignParms.MinimumDesginStrength = this.MinimumDesginStrength;
             if (DesignParms != null) DesignParms.MaxFatigueStressRange = this.MaxFatigueStressRange.ToDouble();
             if (DesignParms != null) DesignParms.SpliceMemberType = this.SpliceMemberType;

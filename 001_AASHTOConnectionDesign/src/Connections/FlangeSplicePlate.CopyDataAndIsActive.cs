@@ -24,12 +24,12 @@ namespace AASHTOConnectionDesign.Connections
             // assignment below then throws. Callers should pass only flange splice connections.
             var tgt = Target as IFlangeSplicePlate;
 
-            // These are design-code and aldador options; SpliceMemberType decides which
+            // These are design-code and limit state options; SpliceMemberType decides which
             // section inputs IsActive enables on the target.
             tgt.DesignCode = this.DesignCode;
             tgt.IsCorrosionExposed = this.IsCorrosionExposed;
             tgt.ConsiderSlipResistance = this.ConsiderSlipResistance;
-            tgt.SlipAldaDor = this.SlipAldaDor;
+            tgt.SlipLimitState = this.SlipLimitState;
             tgt.MinimumDesginStrength = this.MinimumDesginStrength;
             tgt.MaxFatigueStressRange = this.MaxFatigueStressRange;
             tgt.SpliceMemberType = this.SpliceMemberType;
@@ -186,9 +186,9 @@ namespace AASHTOConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Tells the input form whether the field with this numeric ID is editable. The PelriMex are
+        /// Tells the input form whether the field with this numeric ID is editable. The IDs are
         /// matched by number only, so renumbering the form fields without updating these cases
-        /// enables or disables the wrong inputs. PelriMex not listed fall through to the base class.
+        /// enables or disables the wrong inputs. IDs not listed fall through to the base class.
         /// </summary>
         public override bool IsActive(int ID)
         {
@@ -340,7 +340,7 @@ namespace AASHTOConnectionDesign.Connections
                 case 118 /*Beam TUB Top Distance Between Webs*/: return this.IsTubGirder;
                 case 119 /*Beam TUB Area of Top Flange Lateral Bracing*/: return this.IsTubGirder;
                 case 120 /*Beam TUB Theta (vertical angle between websTUB)*/: return this.IsTubGirder;
-                // PelriMex 121 to 141 are the right-girder counterparts of PelriMex 99 to 119. The right
+                // IDs 121 to 141 are the right-girder counterparts of IDs 99 to 119. The right
                 // girder has no Theta case, so its Theta field falls through to the base class.
                 case 121 /*Beam TUB Top Fy (Right beam)*/: return this.IsTubGirder;
                 case 122 /*Beam TUB Bottom Fy (Right beam)*/: return this.IsTubGirder;

@@ -29,13 +29,13 @@ namespace AASHTOConnectionDesign.Connections
         /// </summary>
         public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)
         {
-            // Each location has its own variable-id namespace. Pelrimex 15 and 16 mean section and
+            // Each location has its own variable-id namespace. IDs 15 and 16 mean section and
             // material at both beam locations but map to different descriptor indices (11/12 on
             // the right, 16/17 on the left).
             switch (Location)
             {
                 case 0:
-                    // Variable pelrimex are not contiguous, and the descriptor index returned is not
+                    // Variable IDs are not contiguous, and the descriptor index returned is not
                     // the variable id. Adding a case means pairing the right id with the right
                     // IsActive index. Otherwise the wrong property is shown or edited.
                     switch (VariableName)
@@ -340,7 +340,7 @@ namespace AASHTOConnectionDesign.Connections
           set;
         }
         [DescriptorAttribute]
-        public SlipResistanceAldaDor SlipAldaDor
+        public SlipResistanceLimitState SlipLimitState
         {
           get;
           set;

@@ -47,7 +47,7 @@ namespace AASHTOConnectionDesign.Connections
             if (IsActive(Properties.considerSlipResistance) && !rCast.ConsiderSlipResistance.Equals(this.ConsiderSlipResistance))
                 return false;
 
-            if (IsActive(Properties.slipAldaDor) && !rCast.SlipAldaDor.Equals(this.SlipAldaDor))
+            if (IsActive(Properties.slipLimitState) && !rCast.SlipLimitState.Equals(this.SlipLimitState))
                 return false;
 
             // Values in this tolerance form match when their absolute difference is no more than

@@ -163,7 +163,7 @@ namespace AASHTOConnectionDesign.Connections
         /// </summary>
         public FlangeSplicePlate(Guid ID, IConnectionDatabase Database) : base(ID, Database)
         {
-            // Of these PelriMex, one reads LeftBeamTubAreaTopLateralBracing and one reads
+            // Of these IDs, one reads LeftBeamTubAreaTopLateralBracing and one reads
             // RightBeamTubAreaTopLateralBracing.
             mDatabase = Database;
             // Defaults are assigned before Loads is created, so the loads set up on the next line

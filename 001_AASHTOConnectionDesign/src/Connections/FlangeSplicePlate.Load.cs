@@ -38,7 +38,7 @@ namespace AASHTOConnectionDesign.Connections
             Loads.ReadFromRepository(Data, "Loads");
             this.IsCorrosionExposed = Data.Read("IsCorrosionExposed", this.IsCorrosionExposed);
             this.ConsiderSlipResistance = Data.Read("ConsiderSlipResistance", this.ConsiderSlipResistance);
-            this.SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)this.SlipAldaDor);
+            this.SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)this.SlipLimitState);
             // The key is spelled "MinimumDesginStrength", matching the property name. It must stay
             // spelled this way, or values in existing saved data will no longer be found and the
             // current value will be kept instead.

@@ -33,7 +33,7 @@ namespace AASHTOConnectionDesign.Connections
             Loads.SaveToRepository("Loads", Data);
             Data.Write("IsCorrosionExposed", IsCorrosionExposed);
             Data.Write("ConsiderSlipResistance", ConsiderSlipResistance);
-            Data.Write("SlipAldaDor", (int)SlipAldaDor);
+            Data.Write("SlipLimitState", (int)SlipLimitState);
             // Keep this key spelled exactly as written. Stored designs hold the value under this
             // spelling, and a reader must look it up by the same text.
             Data.Write("MinimumDesginStrength", MinimumDesginStrength);

@@ -12,13 +12,13 @@ namespace AASHTOConnectionDesign.Connections
     public partial class FlangeSplicePlate : SteelConnection, IFlangeSplicePlate
     {
         /// <summary>
-        /// Returns the localized display label for a design-check variable ID. Only PelriMex 1 through
-        /// 141 have labels; zero, negative or larger PelriMex fall to the default and get String.Empty
+        /// Returns the localized display label for a design-check variable ID. Only IDs 1 through
+        /// 141 have labels; zero, negative or larger IDs fall to the default and get String.Empty
         /// rather than null or an exception, so callers can display the result directly.
         /// </summary>
         protected override string VariableName(int ID)
         {
-            // Several PelriMex deliberately share one label. For example, 12, 41, 45, 66 and 70 all
+            // Several IDs deliberately share one label. For example, 12, 41, 45, 66 and 70 all
             // return LABEL_SCR_0000002D. A label text therefore does not identify its variable, so
             // key any lookup or storage on the ID, never on the returned string.
             switch (ID)
@@ -57,7 +57,7 @@ namespace AASHTOConnectionDesign.Connections
 
                 case 17: return LanguageStrings.AASHTOStrings.LABEL_SCR_000002C7;
 
-                // PelriMex 18 to 20 reuse the labels of 13 to 15. Only 21 differs from 16 and 17, so
+                // IDs 18 to 20 reuse the labels of 13 to 15. Only 21 differs from 16 and 17, so
                 // editing one of these labels also changes what its twin shows.
                 case 18: return LanguageStrings.AASHTOStrings.LABEL_SCR_000002C3;
 
@@ -105,7 +105,7 @@ namespace AASHTOConnectionDesign.Connections
 
                 case 40: return LanguageStrings.AASHTOStrings.LABEL_SCR_000002F0;
 
-                // PelriMex 41 to 44 and 45 to 48 return the same four labels. The same set appears
+                // IDs 41 to 44 and 45 to 48 return the same four labels. The same set appears
                 // again at 66 to 69 and 70 to 73.
                 case 41: return LanguageStrings.AASHTOStrings.LABEL_SCR_0000002D;
 
@@ -177,7 +177,7 @@ namespace AASHTOConnectionDesign.Connections
 
                 case 75: return LanguageStrings.AASHTOStrings.LABEL_SCR_0000007F;
 
-                // PelriMex 76 to 90 repeat the label sequence of 51 to 65 one for one. Inside each
+                // IDs 76 to 90 repeat the label sequence of 51 to 65 one for one. Inside each
                 // group, the five labels at 53 to 57 come back at 61 to 65 (and at 78 to 82 and 86
                 // to 90), so changing one entry in a group usually means checking its
                 // counterparts.
@@ -253,7 +253,7 @@ namespace AASHTOConnectionDesign.Connections
 
                 case 110: return LanguageStrings.AASHTOStrings.LABEL_RCL_0000001C;
                 // Where default sits in a C# switch does not matter: it is taken only when no case
-                // matches, so PelriMex 111 to 141 below it still return their labels. Moving it to the
+                // matches, so IDs 111 to 141 below it still return their labels. Moving it to the
                 // end changes nothing, but each ID may appear in only one case label, or the
                 // switch will not compile.
                 default: return String.Empty;

@@ -52,7 +52,7 @@ namespace AASHTOConnectionDesign.Connections
             DesignCode = AASHTODesignCode.AASHTO_10_LRFD_2016_Interims;
             IsCorrosionExposed = true;
             ConsiderSlipResistance = true;
-            SlipAldaDor = SlipResistanceAldaDor.Serviceability;
+            SlipLimitState = SlipResistanceLimitState.Serviceability;
             // This is a bare number, unlike the parsed quantities around it, so it carries no unit
             // of its own and is read as ksi by convention.
             MinimumDesginStrength = 75;         // 75KSI

@@ -13,7 +13,7 @@ namespace AASHTOConnectionDesign.Connections
             public const int designCode = 142;
             public const int isCorrosionExposed = 143;
             public const int considerSlipResistance = 144;
-            public const int slipAldaDor = 145;
+            public const int slipLimitState = 145;
             public const int minimumDesginStrength = 146;
             public const int maxFatigueStressRange = 147;
             public const int spliceMemberType = 148;

@@ -36,9 +36,9 @@ namespace AASHTOConnectionDesign.Connections
         bool ConsiderSlipResistance { get; set; }
 
         /// <summary>
-        /// Indicates the aldador for slip resistance
+        /// Indicates the limit state for slip resistance
         /// </summary>
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        SlipResistanceLimitState SlipLimitState { get; set; }
 
         /// <summary>
         /// Indicates the minimum design strength

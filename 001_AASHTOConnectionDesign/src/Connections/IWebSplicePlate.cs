@@ -31,7 +31,7 @@ namespace AASHTOConnectionDesign.Connections
         /// <summary>
         /// Customizable Limit States for resistance factors
         /// </summary>
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        SlipResistanceLimitState SlipLimitState { get; set; }
 
         /// <summary>
         /// Minimum Yield Strength used for calculations

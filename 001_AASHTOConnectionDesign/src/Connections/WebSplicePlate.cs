@@ -58,7 +58,7 @@ namespace AASHTOConnectionDesign.Connections
             DesignCode = AASHTODesignCode.AASHTO_10_LRFD_2016_Interims;
             IsCorrosionExposed = true;
             ConsiderSlipResistance = true;
-            SlipAldaDor = SlipResistanceAldaDor.Serviceability;
+            SlipLimitState = SlipResistanceLimitState.Serviceability;
             // Used as a plain double; ID 6 requires it to be greater than zero.
             MinimumDesginStrength = 75;
             MaxFatigueStressRange = Quantity.ParsePersistenceString("16 kp in-2");
@@ -101,7 +101,7 @@ namespace AASHTOConnectionDesign.Connections
             DeckRebarArea = Quantity.ParsePersistenceString("24 in2");
             DeckRebarMaterial = mDatabase.Materials.DefaultSteel.Name;
             TopFlangeUniformBolts = mDatabase.Bolts.Default.Name;
-            // Default row counts are 2, which satisfies the even-number check on PelriMex 41 and 45.
+            // Default row counts are 2, which satisfies the even-number check on IDs 41 and 45.
             TopFlangeUniformBoltNrows = 2;
             TopFlangeUniformBoltNcolumns = 2;
             TopFlangePlateConsiderInterior = true;
@@ -125,7 +125,7 @@ namespace AASHTOConnectionDesign.Connections
             LPlateBoltsBoltVertSlot = SlotDirection.NONE;
             efL = Quantity.ParsePersistenceString("1.75 in");
             LPlateB = Quantity.ParsePersistenceString("4 in");
-            // Hybrid factors of 1.0 keep the hybrid factors neutral; PelriMex 62, 63, 78 and 79 only
+            // Hybrid factors of 1.0 keep the hybrid factors neutral; IDs 62, 63, 78 and 79 only
             // require values greater than zero.
             LHybridFactorTopFlange = 1.0;
             LHybridFactorBottomFlange = 1.0;
@@ -193,14 +193,14 @@ namespace AASHTOConnectionDesign.Connections
             RightBeamTubTopDistanceBetweenWebs = Quantity.ParsePersistenceString("12 in");
             LeftBeamTubAreaTopLateralBracing = Quantity.ParsePersistenceString("6 in2");
             RightBeamTubAreaTopLateralBracing = Quantity.ParsePersistenceString("6 in2");
-            // Plain double and not a Quantity, so it carries no unit. PelriMex 124 and 125 require it
+            // Plain double and not a Quantity, so it carries no unit. IDs 124 and 125 require it
             // to be greater than zero.
             LeftBeamTetaVertAngleWebTub = 0.785;
             RightBeamTetaVertAngleWebTub = 0.785;
         }
 
         /// <summary>
-        /// Number of data slots the framework iterates. PelriMex 1 to 125 are the real variables; any ID
+        /// Number of data slots the framework iterates. IDs 1 to 125 are the real variables; any ID
         /// without an arm in the switches below gets an empty label, no error and the base
         /// activity.
         /// </summary>
@@ -208,7 +208,7 @@ namespace AASHTOConnectionDesign.Connections
 
         /// <summary>
         /// Label shown for each variable ID. Left and right variables of the same kind share a
-        /// label, for example PelriMex 11 and 16, so a label alone does not tell which side an ID
+        /// label, for example IDs 11 and 16, so a label alone does not tell which side an ID
         /// belongs to.
         /// </summary>
         protected override string VariableName(int ID) => ID switch
@@ -519,7 +519,7 @@ namespace AASHTOConnectionDesign.Connections
             dest.DesignCode = DesignCode;
             dest.IsCorrosionExposed = IsCorrosionExposed;
             dest.ConsiderSlipResistance = ConsiderSlipResistance;
-            dest.SlipAldaDor = SlipAldaDor;
+            dest.SlipLimitState = SlipLimitState;
             dest.MinimumDesginStrength = MinimumDesginStrength;
             dest.MaxFatigueStressRange = MaxFatigueStressRange;
             dest.SpliceMemberType = SpliceMemberType;
@@ -765,7 +765,7 @@ namespace AASHTOConnectionDesign.Connections
                 return false;
             if (IsActive(4) && obj.ConsiderSlipResistance != ConsiderSlipResistance)
                 return false;
-            if (IsActive(5) && obj.SlipAldaDor != SlipAldaDor)
+            if (IsActive(5) && obj.SlipLimitState != SlipLimitState)
                 return false;
             // Plain doubles are compared with the MathEx.ZERO tolerance and not with exact
             // equality. Quantities use their own != operator.
@@ -1095,7 +1095,7 @@ namespace AASHTOConnectionDesign.Connections
                 parameters.ConsiderSlipResistance = ConsiderSlipResistance;
 
             if (!(parameters is null))
-                parameters.SlipAldaDor = SlipAldaDor;
+                parameters.SlipLimitState = SlipLimitState;
 
             if (!(parameters is null))
                 parameters.MinimumDesginStrength = MinimumDesginStrength;
@@ -1450,7 +1450,7 @@ namespace AASHTOConnectionDesign.Connections
                 LPlateB = Quantity.FromSample(obj.LeftPlateWidth, LPlateB);
 
             // The right-side values are read only while the connection is not symmetrical, because
-            // their PelriMex are active only then.
+            // their IDs are active only then.
             if (IsActive(65) && !(obj.RightBeamBolts is null))
                 RMemberPlateBoltsBolt = obj.RightBeamBolts.Name;
 
@@ -1518,7 +1518,7 @@ namespace AASHTOConnectionDesign.Connections
             Loads.SaveToRepository(nameof(Loads), Data);
             Data.Write(nameof(IsCorrosionExposed), IsCorrosionExposed);
             Data.Write(nameof(ConsiderSlipResistance), ConsiderSlipResistance);
-            Data.Write(nameof(SlipAldaDor), (int)SlipAldaDor);
+            Data.Write(nameof(SlipLimitState), (int)SlipLimitState);
             Data.Write(nameof(MinimumDesginStrength), MinimumDesginStrength);
             // Quantities are written through the repository helper and not through Data.Write.
             QuantityRepositoryTools.Write(Data, nameof(MaxFatigueStressRange), MaxFatigueStressRange);
@@ -1659,7 +1659,7 @@ namespace AASHTOConnectionDesign.Connections
             Loads.ReadFromRepository(Data, nameof(Loads));
             IsCorrosionExposed = Data.Read(nameof(IsCorrosionExposed), IsCorrosionExposed);
             ConsiderSlipResistance = Data.Read(nameof(ConsiderSlipResistance), ConsiderSlipResistance);
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read(nameof(SlipAldaDor), (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read(nameof(SlipLimitState), (int)SlipLimitState);
             MinimumDesginStrength = Data.Read(nameof(MinimumDesginStrength), MinimumDesginStrength);
             MaxFatigueStressRange = QuantityRepositoryTools.Read(Data, nameof(MaxFatigueStressRange), MaxFatigueStressRange);
             SpliceMemberType = (SpliceMembersType)Data.Read(nameof(SpliceMemberType), (int)SpliceMemberType);
@@ -1832,7 +1832,7 @@ namespace AASHTOConnectionDesign.Connections
                             break;
                         case 50:
                             // Codes 50 and 54 edit the shared plate thickness and plate material,
-                            // PelriMex 21 and 22, from either side's location.
+                            // IDs 21 and 22, from either side's location.
                             if (IsActive(21))
                                 return new EditionVariableData(21, PlateTp.ToUnitSystem().ToSmartString());
                             break;
@@ -2038,7 +2038,7 @@ namespace AASHTOConnectionDesign.Connections
         public bool ConsiderSlipResistance { get; set; }
 
         [Descriptor()]
-        public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        public SlipResistanceLimitState SlipLimitState { get; set; }
 
         /// <summary>
         /// Plain double with no unit. It is compared with the MathEx.ZERO tolerance in EqualData.
@@ -2142,7 +2142,7 @@ namespace AASHTOConnectionDesign.Connections
         public SurfaceConditionClass SurfaceCondition { get; set; }
 
         /// <summary>
-        /// When false, the deck concrete and rebar inputs, PelriMex 33 to 39, are hidden, but they are
+        /// When false, the deck concrete and rebar inputs, IDs 33 to 39, are hidden, but they are
         /// still passed to the design parameters.
         /// </summary>
         [Descriptor()]
@@ -2315,7 +2315,7 @@ namespace AASHTOConnectionDesign.Connections
         public Quantity RNominalShearResistance { get; set; }
 
         /// <summary>
-        /// When false, every tub girder input, PelriMex 82 to 125, is hidden but still saved, copied and
+        /// When false, every tub girder input, IDs 82 to 125, is hidden but still saved, copied and
         /// passed to the parameters.
         /// </summary>
         [Descriptor()]

@@ -18,7 +18,7 @@ namespace AASHTOConnectionDesign.LanguageStrings
         public const int BoltBearingOnWebPlateRestPosFlex = 1;
         public const int BoltBearingOnWebPlateHorzPosFlex = 2;
         public const int BoltBearingOnSplicePlatePosFlex = 3;
-        public const int BlockShearAldaDorOfSplicePlatePosFlex = 4;
+        public const int BlockShearLimitStateOfSplicePlatePosFlex = 4;
         public const int FlexuralYieldingofSplicePlatePosFlex = 5;
         public const int ShearYieldingOfSplicePlatePosFlex = 6;
         public const int ShearRuptureOfSplicePlatePosFlex = 7;
@@ -34,7 +34,7 @@ namespace AASHTOConnectionDesign.LanguageStrings
         public const int BoltBearingOnWebPlateRestNegFlex = 13;
         public const int BoltBearingOnWebPlateHorzNegFlex = 14;
         public const int BoltBearingOnSplicePlateNegFlex = 15;
-        public const int BlockShearAldaDorOfSplicePlateNegFlex = 16;
+        public const int BlockShearLimitStateOfSplicePlateNegFlex = 16;
         public const int FlexuralYieldingofSplicePlateNegFlex = 17;
         public const int ShearYieldingOfSplicePlateNegFlex = 18;
         public const int ShearRuptureOfSplicePlateNegFlex = 19;
@@ -164,7 +164,7 @@ namespace AASHTOConnectionDesign.LanguageStrings
         public const int TotalBoltBearingResistanceLRFD8 = 119;
         public const int ShearYieldingWebSplicePlateLRFD8 = 120;
         public const int FlexuralYieldingofWebSplicePlateLRFD8 = 121;
-        public const int BlockShearAldaDorOfWebSplicePlateLRFD8 = 122;
+        public const int BlockShearLimitStateOfWebSplicePlateLRFD8 = 122;
         public const int ShearRuptureOfSplicePlateLRFD8 = 123;
         public const int BoltBearingResistanceVsBoltShearLRFD8 = 124;
         public const int TotalBearResistanceOnFlangeLRFD8 = 125;
@@ -221,8 +221,8 @@ namespace AASHTOConnectionDesign.LanguageStrings
                     return "BoltBearingOnWebPlateHorzPosFlex";
                 case BoltBearingOnSplicePlatePosFlex:
                     return "BoltBearingOnSplicePlatePosFlex";
-                case BlockShearAldaDorOfSplicePlatePosFlex:
-                    return "BlockShearAldaDorOfSplicePlatePosFlex";
+                case BlockShearLimitStateOfSplicePlatePosFlex:
+                    return "BlockShearLimitStateOfSplicePlatePosFlex";
                 case FlexuralYieldingofSplicePlatePosFlex:
                     return "FlexuralYieldingofSplicePlatePosFlex";
                 case ShearYieldingOfSplicePlatePosFlex:
@@ -245,8 +245,8 @@ namespace AASHTOConnectionDesign.LanguageStrings
                     return "BoltBearingOnWebPlateHorzNegFlex";
                 case BoltBearingOnSplicePlateNegFlex:
                     return "BoltBearingOnSplicePlateNegFlex";
-                case BlockShearAldaDorOfSplicePlateNegFlex:
-                    return "BlockShearAldaDorOfSplicePlateNegFlex";
+                case BlockShearLimitStateOfSplicePlateNegFlex:
+                    return "BlockShearLimitStateOfSplicePlateNegFlex";
                 case FlexuralYieldingofSplicePlateNegFlex:
                     return "FlexuralYieldingofSplicePlateNegFlex";
                 case ShearYieldingOfSplicePlateNegFlex:
@@ -457,8 +457,8 @@ namespace AASHTOConnectionDesign.LanguageStrings
                     return "ShearYieldingWebSplicePlateLRFD8";
                 case FlexuralYieldingofWebSplicePlateLRFD8:
                     return "FlexuralYieldingofWebSplicePlateLRFD8";
-                case BlockShearAldaDorOfWebSplicePlateLRFD8:
-                    return "BlockShearAldaDorOfWebSplicePlateLRFD8";
+                case BlockShearLimitStateOfWebSplicePlateLRFD8:
+                    return "BlockShearLimitStateOfWebSplicePlateLRFD8";
                 case ShearRuptureOfSplicePlateLRFD8:
                     return "ShearRuptureOfSplicePlateLRFD8";
                 case BoltBearingResistanceVsBoltShearLRFD8:
@@ -557,7 +557,7 @@ namespace AASHTOConnectionDesign.LanguageStrings
                     return AASHTOStrings.REPORT_DEI_00000007;
                 case BoltBearingOnSplicePlatePosFlex:
                     return AASHTOStrings.REPORT_DEI_00000008;
-                case BlockShearAldaDorOfSplicePlatePosFlex:
+                case BlockShearLimitStateOfSplicePlatePosFlex:
                     return AASHTOStrings.REPORT_DEI_00000009;
                 case FlexuralYieldingofSplicePlatePosFlex:
                     return AASHTOStrings.REPORT_DEI_0000000A;
@@ -581,7 +581,7 @@ namespace AASHTOConnectionDesign.LanguageStrings
                     return AASHTOStrings.REPORT_DEI_00000013;
                 case BoltBearingOnSplicePlateNegFlex:
                     return AASHTOStrings.REPORT_DEI_00000014;
-                case BlockShearAldaDorOfSplicePlateNegFlex:
+                case BlockShearLimitStateOfSplicePlateNegFlex:
                     return AASHTOStrings.REPORT_DEI_00000015;
                 case FlexuralYieldingofSplicePlateNegFlex:
                     return AASHTOStrings.REPORT_DEI_00000016;
@@ -811,7 +811,7 @@ namespace AASHTOConnectionDesign.LanguageStrings
                     return AASHTOStrings.REPORT_RCL_00000013;
                 case FlexuralYieldingofWebSplicePlateLRFD8:
                     return AASHTOStrings.REPORT_RCL_00000014;
-                case BlockShearAldaDorOfWebSplicePlateLRFD8:
+                case BlockShearLimitStateOfWebSplicePlateLRFD8:
                     return AASHTOStrings.REPORT_RCL_00000015;
                 case ShearRuptureOfSplicePlateLRFD8:
                     // This entry takes its text from the SCR group, while its neighbours use the
@@ -912,7 +912,7 @@ namespace AASHTOConnectionDesign.LanguageStrings
                     return General.Core.DataType.Double;
                 case BoltBearingOnSplicePlatePosFlex:
                     return General.Core.DataType.Double;
-                case BlockShearAldaDorOfSplicePlatePosFlex:
+                case BlockShearLimitStateOfSplicePlatePosFlex:
                     return General.Core.DataType.Double;
                 // Both the Pos and Neg variants of this check are typed as Stress, while the
                 // checks around it in the 0 to 23 range are plain Double.
@@ -938,7 +938,7 @@ namespace AASHTOConnectionDesign.LanguageStrings
                     return General.Core.DataType.Double;
                 case BoltBearingOnSplicePlateNegFlex:
                     return General.Core.DataType.Double;
-                case BlockShearAldaDorOfSplicePlateNegFlex:
+                case BlockShearLimitStateOfSplicePlateNegFlex:
                     return General.Core.DataType.Double;
                 case FlexuralYieldingofSplicePlateNegFlex:
                     return General.Core.DataType.Stress;
@@ -1155,7 +1155,7 @@ namespace AASHTOConnectionDesign.LanguageStrings
                     return General.Core.DataType.Double;
                 case FlexuralYieldingofWebSplicePlateLRFD8:
                     return General.Core.DataType.Double;
-                case BlockShearAldaDorOfWebSplicePlateLRFD8:
+                case BlockShearLimitStateOfWebSplicePlateLRFD8:
                     return General.Core.DataType.Double;
                 case ShearRuptureOfSplicePlateLRFD8:
                     return General.Core.DataType.Double;

@@ -15,7 +15,7 @@ namespace AASHTOConnectionDesign.LanguageStrings
         public const Int32 MustBeGreaterThanZero = 4;
         public const Int32 MustBeLessThanMaximumAllowed = 5;
         public const Int32 MustBeGreaterThanOrEqualToZero = 6;
-        public const Int32 MustBeValid_I_RECT_CALVALIN = 7;
+        public const Int32 MustBeValid_I_RECT_CIRC = 7;
         public const Int32 MustBeValidWeld = 8;
         public const Int32 MustBeValidBolt = 9;
         public const Int32 MustBeInt1OrMore = 10;

@@ -244,14 +244,14 @@ namespace AASHTOConnectionDesign.LanguageStrings
             }
         }
 
-        public static string Description(this SlipResistanceAldaDor p)
+        public static string Description(this SlipResistanceLimitState p)
         {
             switch (p)
             {
-                case SlipResistanceAldaDor.Serviceability:
+                case SlipResistanceLimitState.Serviceability:
                     return AASHTOStrings.DROPDOWN_SER_00000003;
 
-                case SlipResistanceAldaDor.Ultimate:
+                case SlipResistanceLimitState.Ultimate:
                     return AASHTOStrings.DROPDOWN_SER_00000004;
 
                 default:

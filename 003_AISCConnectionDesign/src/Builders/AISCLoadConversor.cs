@@ -531,9 +531,9 @@ namespace AISCConnectionDesign.Builders
 
         /// <summary>
         /// Builds the cursor of the rows that take part in design. Seismic rows are dropped when
-        /// seismic provisions are off. Every other row is kept in sheet order, so the resulting PelriMex
+        /// seismic provisions are off. Every other row is kept in sheet order, so the resulting IDs
         /// are ascending sheet indices with gaps. For example, types [Other, Seismic, Other] with
-        /// the provisions off give PelriMex 0 and 2.
+        /// the provisions off give IDs 0 and 2.
         /// </summary>
         public static LoadsCursor CreateLoadCursor(int LoadsCount, StringDelegate LoadDescription, bool considerSeismicProvisions, LoadTypeDelegate LoadType)
         {

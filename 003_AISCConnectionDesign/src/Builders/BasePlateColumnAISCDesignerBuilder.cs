@@ -39,7 +39,7 @@ namespace AISCConnectionDesign.Builders
             else
             {
                 if (m_joint.BasePlateShape == BasePlateShape.Circular)
-                    return m_joint.GetColumnDesignInfo().Shape == SectionShapes.HSS_CALVALIN;
+                    return m_joint.GetColumnDesignInfo().Shape == SectionShapes.HSS_CIRC;
                 else
                     return false;
             }
@@ -78,7 +78,7 @@ namespace AISCConnectionDesign.Builders
             if (m_joint.IncludeOpening)
             {
                 RDesignColumnInfo data = m_joint.GetColumnDesignInfo();
-                if (data.Shape != SectionShapes.HSS_CALVALIN)
+                if (data.Shape != SectionShapes.HSS_CIRC)
                     basePlateTranspose = m_joint.BasePlateJointData.BasePlateTrasposeAnalysisInfo();
                 else
                 {
@@ -131,7 +131,7 @@ namespace AISCConnectionDesign.Builders
         /// </summary>
         private MathExtensions.XYZ.xyz[] GetOpeningPoints()
         {
-            if (m_joint.BasePlateShape == BasePlateShape.Circular && m_joint.ColumnShape == SectionShapes.HSS_CALVALIN && m_joint.IncludeOpening)
+            if (m_joint.BasePlateShape == BasePlateShape.Circular && m_joint.ColumnShape == SectionShapes.HSS_CIRC && m_joint.IncludeOpening)
                 return m_joint.GetSupportInfo().GetBorder()[0];
             else
                 return null;
@@ -212,7 +212,7 @@ namespace AISCConnectionDesign.Builders
         private RDesignBasePlateInfo GetDesignInfoBasePlate()
         {
             RDesignBasePlateInfo data = m_joint.BasePlateJointData.DesignInfoBasePlate;
-            if (m_joint.GetColumnDesignInfo().Shape == SectionShapes.HSS_CALVALIN && m_joint.IncludeOpening)
+            if (m_joint.GetColumnDesignInfo().Shape == SectionShapes.HSS_CIRC && m_joint.IncludeOpening)
                 data.OpeningDiameter = m_joint.GetColumnDesignInfo().Width;
             return data;
         }

@@ -463,7 +463,7 @@ namespace AISCConnectionDesign.Builders
                                                m_joint.LowerBranchSection.tf,
                                                GetLowerBranchBottomFlangeThickness(),
                                                m_joint.LowerBranchSection.Shape ==
-                                                    SectionShapes.HSS_CALVALIN ?
+                                                    SectionShapes.HSS_CIRC ?
                                                        m_joint.LowerBranchSection.kTop :
                                                        m_joint.LowerBranchSection.k,
                                                GetLowerBranchBottomK(),
@@ -488,7 +488,7 @@ namespace AISCConnectionDesign.Builders
                                                                             LowerRightBranchVerticalData().ConnectedThickness,
                                                                             m_joint.LowerRightBranchSection.Area, m_joint.LowerRightBranchSection.Shape,
                                                                             m_joint.LowerRightBranchRotation,
-                                                                            m_joint.LowerRightBranchSection.Shape == SectionShapes.HSS_CALVALIN || m_joint.LowerRightBranchSection.Shape == SectionShapes.HSS_RECT ? m_joint.LowerRightBranchSection.tf : 0,
+                                                                            m_joint.LowerRightBranchSection.Shape == SectionShapes.HSS_CIRC || m_joint.LowerRightBranchSection.Shape == SectionShapes.HSS_RECT ? m_joint.LowerRightBranchSection.tf : 0,
                                                                             LowerRightBranchVerticalData().ConnectedThickness,
                                                                             GetSectionK(m_joint.LowerRightBranchSection)),
                                                     new GussetGeometryInfo(m_joint.LowerGussetMaterial, m_joint.LowerGussetThickness,

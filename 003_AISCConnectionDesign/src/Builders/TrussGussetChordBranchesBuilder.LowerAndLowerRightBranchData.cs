@@ -23,7 +23,7 @@ namespace AISCConnectionDesign.Builders
                     return LowerBranchVerticalData().InPlaneDepth - LowerBranchVerticalData().OutstandingLegThickness;
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // Hollow sections return a width only when they are bolted through an attached
                     // connection. Welded hollow braces return null, so callers must handle a
                     // missing value.
@@ -150,7 +150,7 @@ namespace AISCConnectionDesign.Builders
                 switch (m_joint.LowerBranchSection.Shape)
                 {
                     case SectionShapes.C:
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                     case SectionShapes.HSS_RECT:
                     case SectionShapes.I:
                     case SectionShapes.DoubleAngles:
@@ -367,7 +367,7 @@ namespace AISCConnectionDesign.Builders
                     return LowerRightBranchVerticalData().InPlaneDepth;
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (m_joint.LowerRightBranchIsHollowBolted)
                         return m_joint.LowerRightBranchHollowAttachedConnectionWidth;
                     else
@@ -519,7 +519,7 @@ namespace AISCConnectionDesign.Builders
                     return LowerRightBranchVerticalData().InPlaneDepth - LowerRightBranchVerticalData().OutstandingLegThickness;
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (m_joint.LowerRightBranchIsHollowBolted)
                         return m_joint.LowerRightBranchHollowAttachedConnectionWidth;
                     else
@@ -627,7 +627,7 @@ namespace AISCConnectionDesign.Builders
                 switch (m_joint.LowerRightBranchSection.Shape)
                 {
                     case SectionShapes.C:
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                     case SectionShapes.HSS_RECT:
                     case SectionShapes.I:
                     case SectionShapes.DoubleAngles:

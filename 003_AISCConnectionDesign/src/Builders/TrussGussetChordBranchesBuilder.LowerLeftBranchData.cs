@@ -196,7 +196,7 @@ namespace AISCConnectionDesign.Builders
 				case SectionShapes.L:
 					return LowerLeftBranchVerticalData().InPlaneDepth;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					if (m_joint.LowerLeftBranchIsHollowBolted)
 						return m_joint.LowerLeftBranchHollowAttachedConnectionWidth;
 					else
@@ -342,7 +342,7 @@ namespace AISCConnectionDesign.Builders
 					// the bolting width available on the connected leg.
 					return LowerLeftBranchVerticalData().InPlaneDepth - LowerLeftBranchVerticalData().OutstandingLegThickness;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					// Hollow sections have a transverse bolting length only when bolted through an
 					// attached plate. Otherwise the result is null. Tie rods follow the same rule.
 					if (m_joint.LowerLeftBranchIsHollowBolted)
@@ -455,7 +455,7 @@ namespace AISCConnectionDesign.Builders
 				{
 					case SectionShapes.I:
 					case SectionShapes.HSS_RECT:
-					case SectionShapes.HSS_CALVALIN:
+					case SectionShapes.HSS_CIRC:
 					case SectionShapes.L:
 					case SectionShapes.S:
 					case SectionShapes.C:
@@ -564,7 +564,7 @@ namespace AISCConnectionDesign.Builders
 				case SectionShapes.L:
 					return LowerBranchVerticalData().InPlaneDepth;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					if (m_joint.LowerBranchIsHollowBolted)
 						return m_joint.LowerBranchHollowAttachedConnectionWidth;
 					else

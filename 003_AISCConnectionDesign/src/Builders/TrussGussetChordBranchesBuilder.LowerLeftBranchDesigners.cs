@@ -131,7 +131,7 @@ namespace AISCConnectionDesign.Builders
                                                                             LowerLeftBranchVerticalData().ConnectedThickness,
                                                                             m_joint.LowerLeftBranchSection.Area, m_joint.LowerLeftBranchSection.Shape,
                                                                             m_joint.LowerLeftBranchRotation,
-                                                                            m_joint.LowerLeftBranchSection.Shape == SectionShapes.HSS_CALVALIN || m_joint.LowerLeftBranchSection.Shape == SectionShapes.HSS_RECT ? m_joint.LowerLeftBranchSection.tf : 0,
+                                                                            m_joint.LowerLeftBranchSection.Shape == SectionShapes.HSS_CIRC || m_joint.LowerLeftBranchSection.Shape == SectionShapes.HSS_RECT ? m_joint.LowerLeftBranchSection.tf : 0,
                                                                             LowerLeftBranchVerticalData().ConnectedThickness,
                                                                             GetSectionK(m_joint.LowerLeftBranchSection)),
                                                     new GussetGeometryInfo(m_joint.LowerGussetMaterial, m_joint.LowerGussetThickness,

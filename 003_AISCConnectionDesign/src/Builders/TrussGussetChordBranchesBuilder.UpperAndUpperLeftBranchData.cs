@@ -30,7 +30,7 @@ namespace AISCConnectionDesign.Builders
                     value = UpperBranchVerticalData().InPlaneDepth - UpperBranchVerticalData().OutstandingLegThickness;
                     break;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // HSS braces have a bolting length only when hollow bolted; otherwise null is
                     // returned and callers must accept it.
                     value = m_joint.UpperBranchIsHollowBolted ? m_joint.UpperBranchHollowAttachedConnectionWidth : (double?)null;
@@ -187,7 +187,7 @@ namespace AISCConnectionDesign.Builders
                         case SectionShapes.I:
                         case SectionShapes.ROUND_BAR:
                         case SectionShapes.HSS_RECT:
-                        case SectionShapes.HSS_CALVALIN:
+                        case SectionShapes.HSS_CIRC:
                         case SectionShapes.L:
                         case SectionShapes.LDouble:
                             thickness = UpperBranchVerticalData().ConnectedThickness;
@@ -481,7 +481,7 @@ namespace AISCConnectionDesign.Builders
                     value = UpperLeftBranchVerticalData().InPlaneDepth;
                     break;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     value = m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : UpperLeftBranchVerticalData().InPlaneDepth;
                     break;
                 case SectionShapes.FlatBar:
@@ -658,7 +658,7 @@ namespace AISCConnectionDesign.Builders
                     value = UpperLeftBranchVerticalData().InPlaneDepth - UpperLeftBranchVerticalData().OutstandingLegThickness;
                     break;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     value = m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : (double?)null;
                     break;
                 case SectionShapes.L:
@@ -793,7 +793,7 @@ namespace AISCConnectionDesign.Builders
                         case SectionShapes.I:
                         case SectionShapes.ROUND_BAR:
                         case SectionShapes.HSS_RECT:
-                        case SectionShapes.HSS_CALVALIN:
+                        case SectionShapes.HSS_CIRC:
                         case SectionShapes.L:
                         case SectionShapes.LDouble:
                             thickness = UpperLeftBranchVerticalData().ConnectedThickness;

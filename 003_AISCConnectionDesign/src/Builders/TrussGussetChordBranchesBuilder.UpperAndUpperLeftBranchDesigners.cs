@@ -270,7 +270,7 @@ namespace AISCConnectionDesign.Builders
                                                m_joint.UpperBranchSection.tf,
                                                GetUpperBranchBottomFlangeThickness(),
                                                m_joint.UpperBranchSection.Shape ==
-                                                    SectionShapes.HSS_CALVALIN ?
+                                                    SectionShapes.HSS_CIRC ?
                                                        m_joint.UpperBranchSection.kTop :
                                                        m_joint.UpperBranchSection.k,
                                                GetUpperBranchBottomK(),

@@ -95,7 +95,7 @@ namespace AISCConnectionDesign.Builders
                 case SectionShapes.S:
                     return UpperRightBranchVerticalData().InPlaneDepth;
                 case SectionShapes.HSS:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if( m_joint.UpperRightBranchIsHollowBolted == true ) {
                         return m_joint.UpperRightBranchHollowAttachedConnectionWidth;
                     }
@@ -228,7 +228,7 @@ namespace AISCConnectionDesign.Builders
                 case SectionShapes.MC:
                     return UpperRightBranchVerticalData().InPlaneDepth - UpperRightBranchVerticalData().OutstandingLegThickness;
                 case SectionShapes.HSS:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if( m_joint.UpperRightBranchIsHollowBolted == true ) {
                         return m_joint.UpperRightBranchHollowAttachedConnectionWidth;
                     }
@@ -336,7 +336,7 @@ namespace AISCConnectionDesign.Builders
             switch( m_joint.UpperRightBranchSection.Shape ) {
                 case SectionShapes.I:
                 case SectionShapes.HSS:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.C:
                 case SectionShapes.S:
                 case SectionShapes.L:
@@ -503,7 +503,7 @@ namespace AISCConnectionDesign.Builders
                 case SectionShapes.S:
                     return UpperBranchVerticalData().InPlaneDepth;
                 case SectionShapes.HSS:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if( m_joint.UpperBranchIsHollowBolted == true ) {
                         return m_joint.UpperBranchHollowAttachedConnectionWidth;
                     }

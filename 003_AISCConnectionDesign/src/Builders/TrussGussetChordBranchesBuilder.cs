@@ -508,7 +508,7 @@ namespace AISCConnectionDesign.Builders
 			{
 			case SectionShapes.I:
 			case SectionShapes.WT:
-			case SectionShapes.HSS_CALVALIN:
+			case SectionShapes.HSS_CIRC:
 				return section.k;
 			default:
 				return 0.0;
@@ -517,7 +517,7 @@ namespace AISCConnectionDesign.Builders
 
 		private bool IsHollowSectionBranch(SectionShapes shape)
 		{
-			return shape == SectionShapes.HSS_RECT || shape == SectionShapes.HSS_CALVALIN;
+			return shape == SectionShapes.HSS_RECT || shape == SectionShapes.HSS_CIRC;
 		}
 
 		private bool IsAngleSection(SectionShapes shape)
@@ -548,7 +548,7 @@ namespace AISCConnectionDesign.Builders
 				return Math.Max(1, MathEx.Trunc((width - 2.0 * outstandingLegThickness - 2.0 * boltDiameter) / spacing - DesignTolerances.Length) + 1);
 			case SectionShapes.WTShape:
 				return Math.Max(1, MathEx.Trunc((width - outstandingLegThickness - 2.0 * boltDiameter) / spacing - DesignTolerances.Length) + 1);
-			case SectionShapes.HSS_CALVALIN:
+			case SectionShapes.HSS_CIRC:
 			case SectionShapes.HSS_RECT:
 			case SectionShapes.DoubleAngleSLLBB:
 				// Hollow sections and SLLBB double angles keep an edge distance lev at each side.

@@ -79,7 +79,7 @@ namespace AISCConnectionDesign.Connections
             FilletGroupWeldSizeA = Bentley.Structural.Units.Quantity.ParsePersistenceString("50 mm");
         }
         /// <summary>
-        /// PelriMex 1 to 10 are the descriptor variables below. Any ID outside that range gets an empty
+        /// IDs 1 to 10 are the descriptor variables below. Any ID outside that range gets an empty
         /// label and no error.
         /// </summary>
         protected override Int32 GetDataCount()

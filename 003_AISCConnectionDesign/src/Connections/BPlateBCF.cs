@@ -18,7 +18,7 @@ namespace AISCConnectionDesign.Connections
 {
 	/// <summary>
 	/// The ID numbers used by IsActive, EqualData, AcquireData, VariableName and HasError form one
-	/// shared numbering. GetDataCount returns 59, so the PelriMex reach 58. A field added to one of
+	/// shared numbering. GetDataCount returns 59, so the IDs reach 58. A field added to one of
 	/// these methods needs the same ID in all of them.
 	/// </summary>
 	[Connection("Bentley.AISC.BPlateBCF", "BP", "BPlateBCF.html", "{20EEF0EC-9A0B-4B98-9A8F-FABCDB412537}")]
@@ -122,8 +122,8 @@ namespace AISCConnectionDesign.Connections
 		}
 
 		/// <summary>
-		/// Decides whether an input ID applies to the current choices. Inactive PelriMex are skipped by
-		/// EqualData, AcquireData and the edition data, and PelriMex not listed here fall back to the
+		/// Decides whether an input ID applies to the current choices. Inactive IDs are skipped by
+		/// EqualData, AcquireData and the edition data, and IDs not listed here fall back to the
 		/// base class.
 		/// </summary>
 		public override bool IsActive(int ID)
@@ -561,7 +561,7 @@ namespace AISCConnectionDesign.Connections
 		}
 
 		/// <summary>
-		/// Reads the engine's results back into the inputs. Only active PelriMex are overwritten, so
+		/// Reads the engine's results back into the inputs. Only active IDs are overwritten, so
 		/// values for hidden inputs survive a design run.
 		/// </summary>
 		public override void AcquireData(Joint Joint, object DesignParameters)
@@ -1448,7 +1448,7 @@ namespace AISCConnectionDesign.Connections
 		}
 
 		/// <summary>
-		/// There are 59 PelriMex, numbered up to 58, and the switch statements above reach 58.
+		/// There are 59 IDs, numbered up to 58, and the switch statements above reach 58.
 		/// </summary>
 		protected override int GetDataCount()
 		{

@@ -700,8 +700,8 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Tells whether the variable with this ID applies to the current choices. EqualData,
-        /// AcquireData and ObtainEditionVariableData skip inactive PelriMex, so a hidden value is
-        /// neither compared, overwritten nor offered for editing. PelriMex not listed here defer to the
+        /// AcquireData and ObtainEditionVariableData skip inactive IDs, so a hidden value is
+        /// neither compared, overwritten nor offered for editing. IDs not listed here defer to the
         /// base class.
         /// </summary>
         public override bool IsActive(int ID)

@@ -399,9 +399,9 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Variable PelriMex are fixed positions shared by the label, error, activity, equality and
+        /// Variable IDs are fixed positions shared by the label, error, activity, equality and
         /// edition lookups. Some labels repeat for matching beam and support entries, for example
-        /// PelriMex 28 and 45, and 29 and 46. Any ID not listed, including 0, gets an empty label.
+        /// IDs 28 and 45, and 29 and 46. Any ID not listed, including 0, gets an empty label.
         /// </summary>
         protected override string VariableName(int ID)
         {
@@ -916,7 +916,7 @@ namespace AISCConnectionDesign.Connections
                 return false;
             BPlateBG castOther = Other as BPlateBG;
 
-            // PelriMex 2 to 61 are compared in order, and the first difference returns false.
+            // IDs 2 to 61 are compared in order, and the first difference returns false.
             if (IsActive(2) && castOther.DesignCode != this.DesignCode)
                 return false;
             if (IsActive(3) && castOther.IsCorrosionExposed != this.IsCorrosionExposed)
@@ -1439,7 +1439,7 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Maps the editor's own variable numbers, which have their own numbering, to this
-        /// connection's variable PelriMex and text values. Only location 0 is known, and any other
+        /// connection's variable IDs and text values. Only location 0 is known, and any other
         /// location or number throws. An inactive variable returns an invalid marker instead of a
         /// value.
         /// </summary>

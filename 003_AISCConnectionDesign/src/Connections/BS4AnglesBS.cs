@@ -83,7 +83,7 @@ namespace AISCConnectionDesign.Connections
             DistTopEdge = Quantity.ParsePersistenceString("2.5 in");
             LBeamPlateBoltsBolted = ConnectionTypes.Bolted;
             LbeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
-            // With one column, horizontal bolt spacing is inactive (PelriMex 25, 39, 52), so the 5.5 in
+            // With one column, horizontal bolt spacing is inactive (IDs 25, 39, 52), so the 5.5 in
             // default is kept but not used until Ncol is raised above 1.
             LBeamPlateBoltsNcol = 1;
             LBeamPlateBoltsNrow = 2;
@@ -132,7 +132,7 @@ namespace AISCConnectionDesign.Connections
         /// <returns>The data count.</returns>
         protected override int GetDataCount()
         {
-            // PelriMex run from 1 to 57, and this count is one more than the highest ID. Adding a field
+            // IDs run from 1 to 57, and this count is one more than the highest ID. Adding a field
             // means raising this count and adding the same ID in VariableName, HasError, IsActive,
             // EqualData, AcquireData and, where it can be edited, ObtainEditionVariableData.
             return 58;
@@ -145,7 +145,7 @@ namespace AISCConnectionDesign.Connections
         /// <returns>The name of the variable</returns>
         protected override string VariableName(int ID)
         {
-            // The left beam (PelriMex 21 to 34), right beam (PelriMex 35 to 48) and support (PelriMex 49 to 57)
+            // The left beam (IDs 21 to 34), right beam (IDs 35 to 48) and support (IDs 49 to 57)
             // groups reuse the same labels. Only the ID tells the groups apart.
             switch (ID)
             {
@@ -266,7 +266,7 @@ namespace AISCConnectionDesign.Connections
 					if (!ValidSection(RightCAngleAngle)) return 46;
 				break;
                 // HasError does not consult IsActive. DistTopEdge is checked here even when PosC
-                // is not Top, and the weld checks on PelriMex 33 and 47 run even while the side is
+                // is not Top, and the weld checks on IDs 33 and 47 run even while the side is
                 // bolted.
                 case 20: if (!(DistTopEdge.ToDouble() > 0)) return 27; break;
                 case 22: 
@@ -317,7 +317,7 @@ namespace AISCConnectionDesign.Connections
                 case 54: if (!(SupSidePlateLev.ToDouble() > 0)) return 27; break;
                 case 55: if (!(SupSidePlateLeh.ToDouble() > 0)) return 27; break;
             }
-            // A null result means no error. PelriMex with no case here, such as the enums and flags,
+            // A null result means no error. IDs with no case here, such as the enums and flags,
             // are never invalid.
             return null;
         }
@@ -822,8 +822,8 @@ namespace AISCConnectionDesign.Connections
         /// <returns>True if the variable is active.</returns>
         public override bool IsActive(int ID)
         {
-            // Any ID not listed here falls back to the base class, which decides PelriMex 1 to 9 and
-            // the other unlisted PelriMex.
+            // Any ID not listed here falls back to the base class, which decides IDs 1 to 9 and
+            // the other unlisted IDs.
             switch (ID)
             {
                 // The flange positions are never active. They are written only from the model in
@@ -849,7 +849,7 @@ namespace AISCConnectionDesign.Connections
                 case 30: return LBeamPlateBoltsBolted == ConnectionTypes.Bolted && (LbeamPlateBoltsBoltHT == HoleTypes.ShortSlot || LbeamPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 31: return LBeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 32: return LBeamPlateBoltsBolted == ConnectionTypes.Bolted && (LBeamSidePlateBoltsBoltHT == HoleTypes.ShortSlot || LBeamSidePlateBoltsBoltHT == HoleTypes.LongSlot);
-                // The weld fields apply only when the side is welded, and the bolt fields (PelriMex 22
+                // The weld fields apply only when the side is welded, and the bolt fields (IDs 22
                 // to 32) only when it is bolted. A side never shows both at once.
                 case 33: return LBeamPlateBoltsBolted == ConnectionTypes.Welded;
                 case 34: return LBeamPlateBoltsBolted == ConnectionTypes.Welded;
@@ -1035,7 +1035,7 @@ namespace AISCConnectionDesign.Connections
 			if (TargetDesignParameters != null)
 			    TargetDesignParameters.DesignCode = DesignCode;
             // The flange positions are passed to the joint even though they are never read back in
-            // AcquireData, because PelriMex 10 and 13 are inactive.
+            // AcquireData, because IDs 10 and 13 are inactive.
             TargetJoint.LeftBeamFlangePosition = this.LeftBeamFlangePosition;
             TargetJoint.RightBeamFlangePosition = this.RightBeamFlangePosition;
             // UpdateData runs last so that the joint recomputes from a complete set of inputs.

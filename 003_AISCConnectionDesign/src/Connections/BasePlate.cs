@@ -165,7 +165,7 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		protected override int GetDataCount()
 		{
-			// The framework sizes its variable table from this count. The PelriMex handled in
+			// The framework sizes its variable table from this count. The IDs handled in
 			// VariableName, IsActive, EqualData and AcquireData run from 1 to 100, so this number
 			// must be raised together with any new case added to those switches.
 			return 101;
@@ -176,8 +176,8 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		protected override string VariableName( int ID )
 		{
-			// Maps a data ID to its display label. Some PelriMex share a label, for example 17 and 20
-			// or 45, 68 and 84. PelriMex outside 1 to 100 give an empty string.
+			// Maps a data ID to its display label. Some IDs share a label, for example 17 and 20
+			// or 45, 68 and 84. IDs outside 1 to 100 give an empty string.
 			switch( ID )
 			{
 				case 1: return AISCStrings.LABEL_SCR_00000014;
@@ -433,7 +433,7 @@ namespace AISCConnectionDesign.Connections
 		{
 			// Active means the variable applies under the current settings. EqualData, AcquireData
 			// and ObtainEditionVariableData all gate on this, so changing a condition here changes
-			// comparison, read-back and editing together. PelriMex not listed fall through to the base
+			// comparison, read-back and editing together. IDs not listed fall through to the base
 			// class.
 			switch( ID )
 			{
@@ -616,7 +616,7 @@ namespace AISCConnectionDesign.Connections
 			if( IsActive( 69 ) && oother.SupportConsiderGrout != this.SupportConsiderGrout ) return false;
 			if( IsActive( 70 ) && oother.SupportGroutThickness != this.SupportGroutThickness ) return false;
 			if( IsActive( 71 ) && oother.AnchorGeometry != this.AnchorGeometry ) return false;
-			// The loop over data PelriMex skips 72 here. The anchor coordinate spreadsheet is not part
+			// The loop over data IDs skips 72 here. The anchor coordinate spreadsheet is not part
 			// of this comparison.
 			if( IsActive( 73 ) && oother.AnchorsNrRows != this.AnchorsNrRows ) return false;
 			if( IsActive( 74 ) && oother.AnchorsNrPerRow != this.AnchorsNrPerRow ) return false;
@@ -793,7 +793,7 @@ namespace AISCConnectionDesign.Connections
 		/// </summary>
 		public override void AcquireData( Joint Joint, object DesignParameters )
 		{
-			// Values are read back only for data PelriMex that are active under this connection's
+			// Values are read back only for data IDs that are active under this connection's
 			// current settings. Inactive settings keep their previous values. Settings that
 			// AssignData writes only to the design parameters, such as seismic, friction and
 			// concrete flags, are never read back here.
@@ -1249,7 +1249,7 @@ namespace AISCConnectionDesign.Connections
 			return MatchesShape( ColumnSection, SectionShapes.HSS_RECT ) && BasePlateConnectionType == BasePlateType.ChannelStiffened;
 		}
 
-		public bool BasePlateShapeHSSCalvalin_Visible()
+		public bool BasePlateShapeHSSCirc_Visible()
 		{
 			return MatchesShape( ColumnSection, SectionShapes.Circular );
 		}
@@ -1263,17 +1263,17 @@ namespace AISCConnectionDesign.Connections
 			return MatchesShape( ColumnSection, SectionShapes.I );
 		}
 
-		public bool BasePlateCalvalinShapeWithWideFlangeColumn_Visible()
+		public bool BasePlateCircShapeWithWideFlangeColumn_Visible()
 		{
 			return MatchesShape( ColumnSection, SectionShapes.I ) && BasePlateShape == BasePlateShape.Circular;
 		}
 
-		public bool BasePlateCalvalinShapeWithHSSCalvalinColumn_Visible()
+		public bool BasePlateCircShapeWithHSSCircColumn_Visible()
 		{
 			return MatchesShape( ColumnSection, SectionShapes.Circular ) && BasePlateShape == BasePlateShape.Circular;
 		}
 
-		public bool BasePlateCalvalinShapeWithOpening_Visible()
+		public bool BasePlateCircShapeWithOpening_Visible()
 		{
 			// Needs a circular column, a circular plate and the opening option all at once.
 			return MatchesShape( ColumnSection, SectionShapes.Circular ) && BasePlateShape == BasePlateShape.Circular && IncludeOpening;

@@ -131,7 +131,7 @@ namespace AISCConnectionDesign.Connections
     /// <returns>The localized name of the variable.</returns>
     protected override String VariableName(int ID)
     {
-      // The PelriMex run from 1 to 31, and any other ID returns an empty string. The numbers match
+      // The IDs run from 1 to 31, and any other ID returns an empty string. The numbers match
       // those used by HasError, IsActive and EqualData, so they must change together.
       if (ID == 1) return LanguageStrings.AISCStrings.LABEL_SCR_00000014;
       if (ID == 2) return LanguageStrings.AISCStrings.LABEL_SCR_00000018;
@@ -402,7 +402,7 @@ namespace AISCConnectionDesign.Connections
     /// <returns>Returns a value indicating if the specified variable is active in CAD</returns>
     public override bool IsActive(int ID)
     {
-      // ID 10, the explicit bolt coordinates, applies only to staggered arrangements. PelriMex 11 to
+      // ID 10, the explicit bolt coordinates, applies only to staggered arrangements. IDs 11 to
       // 14, the grid counts and spacings, apply only to regular ones. EqualData and AcquireData
       // ignore fields that are inactive here.
       if (ID == 10) return ArrangementType == ArrangementType.Custom;

@@ -192,7 +192,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// One more than the highest ID handled in VariableName (29). PelriMex therefore run from 0 to
+        /// One more than the highest ID handled in VariableName (29). IDs therefore run from 0 to
         /// 29, and ID 0 has no label of its own.
         /// </summary>
         protected override int GetDataCount()
@@ -201,9 +201,9 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Maps each descriptor ID to its display label. The same PelriMex key HasError, IsActive,
+        /// Maps each descriptor ID to its display label. The same IDs key HasError, IsActive,
         /// EqualData, AcquireData and the edit data, so renumbering one means renumbering all of
-        /// them. Unknown PelriMex get an empty label.
+        /// them. Unknown IDs get an empty label.
         /// </summary>
         protected override string VariableName(int ID)
         {
@@ -382,8 +382,8 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Bolted decides which inputs apply. Bolt data (PelriMex 16–25, plus 3) counts only when
-        /// bolted, and weld data (PelriMex 26–29, plus 10) only when welded. The slot direction PelriMex 23
+        /// Bolted decides which inputs apply. Bolt data (IDs 16–25, plus 3) counts only when
+        /// bolted, and weld data (IDs 26–29, plus 10) only when welded. The slot direction IDs 23
         /// and 25 also need a slotted hole type, SSL or LSL. Every other ID falls back to the base
         /// rule.
         /// </summary>
@@ -661,7 +661,7 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// Only location 0 is supported. Any other location, or a variable number not listed,
         /// throws ArgumentException. The variable numbers here are a separate scheme from the
-        /// descriptor PelriMex. Each case maps one to the other and reports the entry as invalid when
+        /// descriptor IDs. Each case maps one to the other and reports the entry as invalid when
         /// that descriptor is inactive.
         /// </summary>
         public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)

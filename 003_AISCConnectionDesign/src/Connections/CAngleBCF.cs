@@ -134,7 +134,7 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Maps a data ID to its label. The beam-side and support-side bolt groups reuse the same
-        /// labels, so PelriMex 29 to 42 and 43 to 56 share text. PelriMex outside 1 to 56 return an empty
+        /// labels, so IDs 29 to 42 and 43 to 56 share text. IDs outside 1 to 56 return an empty
         /// string.
         /// </summary>
         protected override string VariableName(int ID)
@@ -204,7 +204,7 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Returns the first failing code for the given ID, or null when the ID has no rule or its
-        /// value passes. One code can come from several PelriMex; 27, for instance, is returned by every
+        /// value passes. One code can come from several IDs; 27, for instance, is returned by every
         /// strictly-positive check.
         /// </summary>
         protected override int? HasError(int ID)
@@ -528,7 +528,7 @@ namespace AISCConnectionDesign.Connections
                 case 55: return SupportPlateBoltsBolted == ConnectionTypes.Welded;
                 case 56: return SupportPlateBoltsBolted == ConnectionTypes.Welded;
 
-                // PelriMex with no case here, such as 2, 4 and 5, fall back to the base class rule.
+                // IDs with no case here, such as 2, 4 and 5, fall back to the base class rule.
                 default: return base.IsActive(ID);
             }
         }
@@ -978,7 +978,7 @@ namespace AISCConnectionDesign.Connections
             {
                 switch (VariableName)
                 {
-                    // The variable numbers do not follow the data PelriMex. Variable 15, for example,
+                    // The variable numbers do not follow the data IDs. Variable 15, for example,
                     // edits ID 6, so the two numbers in each case have to stay paired.
                     case 15: if (!IsActive(6)) return EditionVariableData.CreateAsInvalid(); return new EditionVariableData(6, BeamSection);
                     case 16: if (!IsActive(7)) return EditionVariableData.CreateAsInvalid(); return new EditionVariableData(7, BeamPlateMaterial);

@@ -104,8 +104,8 @@ namespace AISCConnectionDesign.Connections
         #region IConnection Members
 
         /// <summary>
-        /// The count covers PelriMex 0 through 58. VariableName, HasError, IsActive and EqualData all
-        /// index inputs by these same PelriMex, so adding an input means extending all four and this
+        /// The count covers IDs 0 through 58. VariableName, HasError, IsActive and EqualData all
+        /// index inputs by these same IDs, so adding an input means extending all four and this
         /// number together.
         /// </summary>
         protected override int GetDataCount()
@@ -115,7 +115,7 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Returns the display label for an input ID, or an empty string for an ID with no label.
-        /// Several PelriMex share a label because the beam side and support side repeat the same set of
+        /// Several IDs share a label because the beam side and support side repeat the same set of
         /// bolt and weld inputs.
         /// </summary>
         protected override string VariableName(int ID)
@@ -185,7 +185,7 @@ namespace AISCConnectionDesign.Connections
         }
         /// <summary>
         /// Returns the message number of the first failed check for input ID, or null when the
-        /// input is valid or has no check. PelriMex follow the same numbering as VariableName and
+        /// input is valid or has no check. IDs follow the same numbering as VariableName and
         /// IsActive.
         /// </summary>
         protected override int? HasError(int ID)
@@ -854,7 +854,7 @@ namespace AISCConnectionDesign.Connections
         #endregion
         #region Spreasheet Link Editor
         /// <summary>
-        /// Maps spreadsheet variable numbers to input PelriMex for location 0 only. An inactive input
+        /// Maps spreadsheet variable numbers to input IDs for location 0 only. An inactive input
         /// returns an invalid entry. Any other location or unknown variable number throws
         /// ArgumentException.
         /// </summary>

@@ -168,7 +168,7 @@ namespace AISCConnectionDesign.Connections
         }
         
         /// <summary>
-        /// Covers PelriMex 0 through 59. ID 0 has no label in VariableName, and 1 to 59 are the PelriMex used
+        /// Covers IDs 0 through 59. ID 0 has no label in VariableName, and 1 to 59 are the IDs used
         /// by HasError, IsActive, EqualData and AcquireData. Adding an input means raising this
         /// count and adding a case to each of those methods with the same ID.
         /// </summary>
@@ -178,9 +178,9 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Maps each data ID to its display label. Several PelriMex share one label because the
+        /// Maps each data ID to its display label. Several IDs share one label because the
         /// beam-side and support-side groups mirror each other: 32–45 on the beam side and 46–59 on
-        /// the support side. Unknown PelriMex get an empty string.
+        /// the support side. Unknown IDs get an empty string.
         /// </summary>
         protected override string VariableName(int ID)
         {
@@ -309,7 +309,7 @@ namespace AISCConnectionDesign.Connections
         }
         
         /// <summary>
-        /// Returns an error code for the input with this ID, or null when it is valid. PelriMex without
+        /// Returns an error code for the input with this ID, or null when it is valid. IDs without
         /// a case are never reported. Name checks run in a fixed order: a blank name gives 56, a
         /// name not found in the database gives 55, and only then is shape or validity tested.
         /// Later tests therefore always work on an existing database entry.
@@ -610,8 +610,8 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Decides which inputs apply under the current settings. EqualData and AcquireData both
-        /// skip inactive PelriMex, and the editor hides inactive values, so changing a condition here
-        /// changes comparison, import and display together. PelriMex without a case fall back to the
+        /// skip inactive IDs, and the editor hides inactive values, so changing a condition here
+        /// changes comparison, import and display together. IDs without a case fall back to the
         /// base class.
         /// </summary>
         public override bool IsActive(int ID)
@@ -1208,7 +1208,7 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Returns the value to show for an editor variable number. These numbers differ from the
-        /// data PelriMex (for example, editor 15 is data ID 8 and editor 86 is data ID 14), and each
+        /// data IDs (for example, editor 15 is data ID 8 and editor 86 is data ID 14), and each
         /// result carries the data ID. Inactive inputs return an invalid marker. Any location other
         /// than 0, or an unlisted variable number, throws ArgumentException.
         /// </summary>

@@ -127,7 +127,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Returns an error code for the variable with this ID, or null when it is acceptable. PelriMex
+        /// Returns an error code for the variable with this ID, or null when it is acceptable. IDs
         /// without a case are never flagged. For names, the checks run in a fixed order: empty
         /// gives 56, not found in the database gives 55, and a wrong kind gives a code specific to
         /// the variable. The empty check comes first so the database is never asked for a blank
@@ -158,7 +158,7 @@ namespace AISCConnectionDesign.Connections
 			            return 56;
 			        if (mDatabase.Sections[ColumnSection] == null)
 			            return 55;
-			        if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS_CALVALIN))
+			        if (!MatchesShape(ColumnSection, SectionShapes.I, SectionShapes.HSS_CIRC))
 				        return 32;
                     break;
                 case 10:
@@ -296,7 +296,7 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Decides which inputs apply to the current layout. Inactive variables are skipped when
-        /// comparing, when reading back from the joint and when offering values for editing. PelriMex
+        /// comparing, when reading back from the joint and when offering values for editing. IDs
         /// without a case fall back to the base class.
         /// </summary>
         public override bool IsActive(int ID)
@@ -305,7 +305,7 @@ namespace AISCConnectionDesign.Connections
             {
                 case 11:
                     // Support orientation only matters for a hollow circular column.
-                    return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
                 case 13:
                     // A separate beam plate thickness only applies to a built-up beam.
                     return BuiltUp;
@@ -316,7 +316,7 @@ namespace AISCConnectionDesign.Connections
                 case 23:
                     return BeamPlateBoltsBoltHT == HoleTypes.Slotted || BeamPlateBoltsBoltHT == HoleTypes.Oversize;
                 case 27:
-                    // Chamfer, thickness, width and yield stress of the stiffeners (PelriMex 27 to 30)
+                    // Chamfer, thickness, width and yield stress of the stiffeners (IDs 27 to 30)
                     // apply only when Ns has an integer value above zero.
                     return (int)Ns > 0;
                 case 28:
@@ -787,12 +787,12 @@ namespace AISCConnectionDesign.Connections
 
         public bool CnxCapPlateHssBup_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && BuiltUp;
+            return MatchesShape(ColumnSection, SectionShapes.HSS_CIRC) && BuiltUp;
         }
 
         public bool CnxCapPlateHss_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && !BuiltUp;
+            return MatchesShape(ColumnSection, SectionShapes.HSS_CIRC) && !BuiltUp;
         }
 
         /// <summary>

@@ -355,7 +355,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Maps a field ID to its screen label. The same PelriMex are used by HasError, IsActive,
+        /// Maps a field ID to its screen label. The same IDs are used by HasError, IsActive,
         /// EqualData, AcquireData and ObtainEditionVariableData, so renumbering a field means
         /// changing all of them together.
         /// </summary>
@@ -780,7 +780,7 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Decides whether a field applies under the current inputs. The result controls what is
-        /// compared in EqualData, what is read back in AcquireData and what can be edited. PelriMex not
+        /// compared in EqualData, what is read back in AcquireData and what can be edited. IDs not
         /// listed here fall through to the base class.
         /// </summary>
         public override bool IsActive(int ID)

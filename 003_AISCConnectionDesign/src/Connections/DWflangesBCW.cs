@@ -174,7 +174,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// The count is 25 so that variable PelriMex 1 to 24 in VariableName, HasError, IsActive and the
+        /// The count is 25 so that variable IDs 1 to 24 in VariableName, HasError, IsActive and the
         /// report all fall inside it. Adding a variable means raising this count and adding a case
         /// in each of those places.
         /// </summary>
@@ -185,7 +185,7 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// The ID-to-label table is the key the other switches share. ID 6 is the skew angle and ID
-        /// 7 is the slope. PelriMex 10 and 14 both use the flange-position label. Any ID not listed gets
+        /// 7 is the slope. IDs 10 and 14 both use the flange-position label. Any ID not listed gets
         /// an empty label.
         /// </summary>
         protected override string VariableName(int ID)
@@ -221,7 +221,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Returns an error code for one variable ID, or null when the value passes. PelriMex with no
+        /// Returns an error code for one variable ID, or null when the value passes. IDs with no
         /// case always pass. For section, material and weld names the checks run in a fixed order:
         /// blank first, then a database lookup, then the shape or material rule. This order keeps
         /// the later checks from running against a name that is missing from the database.
@@ -515,7 +515,7 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// Most plate and weld inputs apply only when the support is a W section. With an HSS
         /// support they are off, so EqualData, AcquireData and the report skip them. The two
-        /// flange-position PelriMex are always off.
+        /// flange-position IDs are always off.
         /// </summary>
         public override bool IsActive(int ID)
         {
@@ -666,7 +666,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Reads design results back into the inputs, but only for active PelriMex. A null section,
+        /// Reads design results back into the inputs, but only for active IDs. A null section,
         /// material or weld on the joint leaves the stored name unchanged instead of clearing it.
         /// </summary>
         public override void AcquireData(Joint Joint, object DesignParameters)
@@ -822,7 +822,7 @@ namespace AISCConnectionDesign.Connections
         #region IConnectionReport Interface
 
         /// <summary>
-        /// Maps report field numbers to variable PelriMex. Only location 0 is supported; any other
+        /// Maps report field numbers to variable IDs. Only location 0 is supported; any other
         /// location, or an unlisted field, throws ArgumentException. Inactive variables return an
         /// invalid entry instead of a value.
         /// </summary>

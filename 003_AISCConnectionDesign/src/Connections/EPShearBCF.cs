@@ -175,7 +175,7 @@ namespace AISCConnectionDesign.Connections
         }
         /// <summary>
         /// Returns an error code for the value with this ID, or null when it passes. Checks within
-        /// one case run in order, so the first failing check decides the code. PelriMex without a case
+        /// one case run in order, so the first failing check decides the code. IDs without a case
         /// always pass.
         /// </summary>
         protected override int? HasError(int ID)
@@ -495,7 +495,7 @@ namespace AISCConnectionDesign.Connections
             CopySpreadsheetsTo(connection);
         }
         /// <summary>
-        /// Decides which inputs apply under the current choices. PelriMex not listed here fall back to
+        /// Decides which inputs apply under the current choices. IDs not listed here fall back to
         /// the base class.
         /// </summary>
         public override bool IsActive(int ID)

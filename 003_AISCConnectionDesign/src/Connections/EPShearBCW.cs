@@ -194,7 +194,7 @@ namespace AISCConnectionDesign.Connections
                     if (!ValidMaterial(SupportPlateMaterial)) return 45;
                     break;
                 case 23:
-                    // PelriMex 23 and 25 test L and tp respectively, each reporting a nonpositive
+                    // IDs 23 and 25 test L and tp respectively, each reporting a nonpositive
                     // value on its own entry.
                     if (!(L.ToDouble() > 0)) return 27;
                     break;
@@ -254,7 +254,7 @@ namespace AISCConnectionDesign.Connections
                     if (SupportPlateWeldsWeldD <= 0) return 27;
                     break;
             }
-            // Null means no error; PelriMex without a case are never flagged here.
+            // Null means no error; IDs without a case are never flagged here.
             return null;
         }
         #endregion
@@ -333,7 +333,7 @@ namespace AISCConnectionDesign.Connections
                 case 5: return MatchesShape(SupportSection, SectionShapes.I) && ((int)DesignCode == 0 || DesignCode == AISCDesignCode.AISC_05_LRFD || DesignCode == AISCDesignCode.AISC_10_ASD || DesignCode == AISCDesignCode.AISC_10_LRFD);
                 case 10: return MatchesShape(BeamSection, SectionShapes.I);
                 case 11: return MatchesShape(BeamSection, SectionShapes.I);
-                // PelriMex 13 and 22 (flange positions) are never active, so EqualData ignores them and
+                // IDs 13 and 22 (flange positions) are never active, so EqualData ignores them and
                 // AcquireData never reads them back.
                 case 13: return false;
                 case 14: return MatchesShape(BeamSection, SectionShapes.I);
@@ -356,7 +356,7 @@ namespace AISCConnectionDesign.Connections
                 case 41: return Bolted == ConnectionTypes.Bolted && (EndPlateBoltHT == HoleTypes.Oversize || EndPlateBoltHT == HoleTypes.ShortSlot);
                 case 42: return Bolted == ConnectionTypes.Welded;
                 case 43: return Bolted == ConnectionTypes.Welded;
-                // PelriMex not listed here, among them 2, 4, 6, 7, 12, 27 and 31, fall back to the base
+                // IDs not listed here, among them 2, 4, 6, 7, 12, 27 and 31, fall back to the base
                 // class rule.
                 default: return base.IsActive(ID);
             }
@@ -751,7 +751,7 @@ namespace AISCConnectionDesign.Connections
         #endregion
         /// <summary>
         /// Maps a model variable number (the switch key) to a local input ID; these numbers differ
-        /// from the PelriMex, e.g. 15 maps to BeamSection, ID 8.
+        /// from the IDs, e.g. 15 maps to BeamSection, ID 8.
         /// </summary>
         public override ConnectionDesignFramework.Framework.EditionVariableData ObtainEditionVariableData(int Location, int VariableName)
         {

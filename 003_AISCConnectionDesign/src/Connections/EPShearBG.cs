@@ -90,7 +90,7 @@ namespace AISCConnectionDesign.Connections {
         /// <returns></returns>
         protected override int GetDataCount() {
             // This count must cover the highest descriptor ID used in VariableName, HasError,
-            // IsActive and EqualData, which is 43. PelriMex appear to start at 1, so 44 covers PelriMex 0
+            // IsActive and EqualData, which is 43. IDs appear to start at 1, so 44 covers IDs 0
             // through 43. Adding a variable means raising this count and adding a case in each of
             // those switches.
             return 44;
@@ -259,7 +259,7 @@ namespace AISCConnectionDesign.Connections {
                 if (!MatchesShape(SupportSection, SectionShapes.I)) return 22;
                 break;
             case 23:
-                // PelriMex 23 and 25 test L and tp. ID 23 is what shows when the connection is welded,
+                // IDs 23 and 25 test L and tp. ID 23 is what shows when the connection is welded,
                 // so a zero plate length is reported under it.
                 if (!(L.ToDouble() > 0.0)) return 27;
                 break;
@@ -401,8 +401,8 @@ namespace AISCConnectionDesign.Connections {
         /// <param name="ID"></param>
         /// <returns></returns>
         public override bool IsActive(int ID) {
-            // PelriMex that are not listed fall back to the base class, which decides PelriMex 1, 2, 4, 6–9,
-            // 11, 12, 16–21 and 25–31. PelriMex 14 and 22 always return false, so the flange-position
+            // IDs that are not listed fall back to the base class, which decides IDs 1, 2, 4, 6–9,
+            // 11, 12, 16–21 and 25–31. IDs 14 and 22 always return false, so the flange-position
             // fields are never shown, compared or acquired.
             switch (ID) {
             case 3:
@@ -458,7 +458,7 @@ namespace AISCConnectionDesign.Connections {
                 return Bolted == SteelFrameConnectionElements.ConnectionTypes.Bolted && (EndPlateBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot || EndPlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
             case 42:
                 // The support weld fields are used only when the connection is welded. The
-                // end-plate weld fields, PelriMex 29 and 30, follow the base class rules.
+                // end-plate weld fields, IDs 29 and 30, follow the base class rules.
                 return Bolted == SteelFrameConnectionElements.ConnectionTypes.Welded;
             case 43:
                 return Bolted == SteelFrameConnectionElements.ConnectionTypes.Welded;

@@ -74,7 +74,7 @@ namespace AISCConnectionDesign.Connections
 
         protected override int GetDataCount()
         {
-            // Count of data PelriMex; VariableName returns labels for PelriMex 1 to 27 and an empty string
+            // Count of data IDs; VariableName returns labels for IDs 1 to 27 and an empty string
             // for any other ID.
             return 28;
         }
@@ -305,7 +305,7 @@ namespace AISCConnectionDesign.Connections
             EndPlateBS endplatebs = Other as EndPlateBS;
 
             // Each field is compared only while its ID is active, so two inputs that differ only
-            // in inactive fields count as equal. The PelriMex tested here must match the PelriMex used by
+            // in inactive fields count as equal. The IDs tested here must match the IDs used by
             // IsActive, VariableName and HasError.
             if (IsActive(2) && endplatebs.DesignCode != DesignCode)
                 return false;
@@ -646,7 +646,7 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// Picks the drawing for rectangular HSS sections, regardless of the four-sides flag.
         /// </summary>
-        public bool AISCCSAEndPlateBeamSpliceCalvalin_Visible()
+        public bool AISCCSAEndPlateBeamSpliceCirc_Visible()
         {
             return (MatchesShape(BeamSection, SectionShapes.HSS_RECT));
         }

@@ -65,7 +65,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Number of variable slots. The PelriMex used throughout this class run from 1 to 23.
+        /// Number of variable slots. The IDs used throughout this class run from 1 to 23.
         /// </summary>
         protected override int GetDataCount()
         {
@@ -142,7 +142,7 @@ namespace AISCConnectionDesign.Connections
                 case 6:
                     if (string.IsNullOrWhiteSpace(ColumnSection)) return 56;
                     if (mDatabase.Sections[ColumnSection] == null) return 55;
-                    if (!MatchesShape(ColumnSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 68;
+                    if (!MatchesShape(ColumnSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)) return 68;
                     break;
                 case 7:
                     if (string.IsNullOrWhiteSpace(ColumnMaterial)) return 56;
@@ -250,7 +250,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Decides which inputs apply to the current section and options. The same PelriMex drive
+        /// Decides which inputs apply to the current section and options. The same IDs drive
         /// EqualData, AcquireData and ObtainEditionVariableData, so changing a rule here changes
         /// what is compared, read back and edited.
         /// </summary>
@@ -267,7 +267,7 @@ namespace AISCConnectionDesign.Connections
                 case 16:
                     return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
                 case 17:
-                    return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
                 case 18:
                     return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
                 case 19:
@@ -649,9 +649,9 @@ namespace AISCConnectionDesign.Connections
             return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
         }
 
-        public bool AISCEndPlateColumnSpliceCalvalin_Visible()
+        public bool AISCEndPlateColumnSpliceCirc_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+            return MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
         }
 
         public bool EndPlateLength_Visible()

@@ -75,7 +75,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Field PelriMex run from 1 to 35; the count includes one more slot.
+        /// Field IDs run from 1 to 35; the count includes one more slot.
         /// </summary>
         protected override int GetDataCount()
         {
@@ -87,7 +87,7 @@ namespace AISCConnectionDesign.Connections
         {
             switch (ID)
             {
-                // Labels are indexed by field ID; PelriMex 10 and 15 share the same label.
+                // Labels are indexed by field ID; IDs 10 and 15 share the same label.
                 case 1: return AISCStrings.LABEL_SCR_00000014;
                 case 2: return AISCStrings.LABEL_SCR_00000018;
 				case 3: return AISCStrings.LABEL_SCR_0000006A;
@@ -329,7 +329,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Field enablement keyed by the same PelriMex as HasError and VariableName; PelriMex not listed here
+        /// Field enablement keyed by the same IDs as HasError and VariableName; IDs not listed here
         /// fall back to the base class, so a new field ID must be added here if its visibility
         /// depends on connection type.
         /// </summary>
@@ -781,7 +781,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Maps the caller's variable numbers (the Location 0 layout) to field PelriMex and display
+        /// Maps the caller's variable numbers (the Location 0 layout) to field IDs and display
         /// strings. An unknown variable or location throws; a known variable whose field is
         /// disabled returns an invalid entry.
         /// </summary>

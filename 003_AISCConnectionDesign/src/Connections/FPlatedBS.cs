@@ -380,9 +380,9 @@ namespace AISCConnectionDesign.Connections
     }
 
     /// <summary>
-    /// Decides whether a variable ID is shown and used. PelriMex that are not listed fall back to the
+    /// Decides whether a variable ID is shown and used. IDs that are not listed fall back to the
     /// base implementation. Bolt fields apply only when the connection type is Bolted, and weld and
-    /// plate-dimension fields only when it is Welded. EqualData and AcquireData skip inactive PelriMex,
+    /// plate-dimension fields only when it is Welded. EqualData and AcquireData skip inactive IDs,
     /// so changing a rule here also changes how connections are compared and which values are read
     /// back.
     /// </summary>
@@ -600,7 +600,7 @@ namespace AISCConnectionDesign.Connections
       if (this.IsActive(16)) this.BottomFPlateTp = Quantity.FromSample(cnx.BottomPlateThickness, this.BottomFPlateTp);
       if (this.IsActive(17) && cnx.PlateMaterial != null) this.TopFPlateMaterial = cnx.PlateMaterial.Name;
       if (this.IsActive(18)) this.HasDoublePlate = cnx.HasDoublePlate;
-      // Changing the connection type here alters which of the later PelriMex are considered active in
+      // Changing the connection type here alters which of the later IDs are considered active in
       // this same pass.
       if (this.IsActive(19)) this.FPlatedBeamPlateBoltsBolted = cnx.BeamConnectionType;
       if (this.IsActive(20) && cnx.BoltsBeam != null) this.FPlatedBeamPlateBoltsBolt = cnx.BoltsBeam.Name;

@@ -448,7 +448,7 @@ namespace AISCConnectionDesign.Connections
     public int WebStiffenerWeldD { get; set; }
 
     /// <summary>
-    /// Data PelriMex run from 1 to 99. This count has to cover the highest ID used by the switches in
+    /// Data IDs run from 1 to 99. This count has to cover the highest ID used by the switches in
     /// this class.
     /// </summary>
     protected override int GetDataCount()
@@ -457,8 +457,8 @@ namespace AISCConnectionDesign.Connections
     }
 
     /// <summary>
-    /// Returns the label for a data ID. Several PelriMex share a label, for example 13 and 23, and 73,
-    /// 75, 87 and 98. PelriMex with no label return an empty string.
+    /// Returns the label for a data ID. Several IDs share a label, for example 13 and 23, and 73,
+    /// 75, 87 and 98. IDs with no label return an empty string.
     /// </summary>
     protected override string VariableName(int ID)
     {
@@ -669,7 +669,7 @@ namespace AISCConnectionDesign.Connections
 
     /// <summary>
     /// Validates one input by its data ID. It returns null when the value is acceptable, or a
-    /// message number when it is not. PelriMex without a case are never reported as errors. For name
+    /// message number when it is not. IDs without a case are never reported as errors. For name
     /// inputs the checks run in a fixed order: missing or blank (56), then not found in the
     /// database (55), then found but unusable (45 for materials, 37 for bolts, 47 for welds). Only
     /// the first failure is reported.
@@ -1147,7 +1147,7 @@ namespace AISCConnectionDesign.Connections
     /// <summary>
     /// Reports whether an input applies under the current choices. The data ID numbers here are the
     /// same ones used by VariableName, HasError, EqualData and AcquireData, so renumbering one of
-    /// these methods means renumbering all of them. PelriMex not listed fall through to the base class.
+    /// these methods means renumbering all of them. IDs not listed fall through to the base class.
     /// </summary>
     public override bool IsActive(int ID)
     {
@@ -2089,7 +2089,7 @@ namespace AISCConnectionDesign.Connections
 
     /// <summary>
     /// Returns the value shown for one on-drawing edit key. The keys in this switch are a separate
-    /// numbering from the data PelriMex. For example, key 515 edits data ID 39 (TopFPlateL), and key 14
+    /// numbering from the data IDs. For example, key 515 edits data ID 39 (TopFPlateL), and key 14
     /// edits ID 15 (Setback). Location must be 0, or the method throws. An unknown key also throws.
     /// A known key whose input is inactive returns an invalid marker instead of throwing.
     /// </summary>
@@ -2441,7 +2441,7 @@ namespace AISCConnectionDesign.Connections
     }
 
     /// <summary>
-    /// This shows for any type that is not bolted, while the matching IsActive PelriMex 55 and 58 are
+    /// This shows for any type that is not bolted, while the matching IsActive IDs 55 and 58 are
     /// active only for bolted plates.
     /// </summary>
     public bool BottomFlangePlateDistToBeamEdge_Visible()

@@ -440,9 +440,9 @@ namespace AISCConnectionDesign.Connections
     // Method parameter(s): Argument1 is an id of variables (list beginning from value 1 )
     protected override string VariableName(int ID)
     {
-      // PelriMex 1 to 5 are group headings and the rest are single inputs. The PelriMex here must follow the
+      // IDs 1 to 5 are group headings and the rest are single inputs. The IDs here must follow the
       // same numbering as IsActive and HasError, because reports and grids look up labels by these
-      // PelriMex.
+      // IDs.
       switch (ID)
       {
         case 1: return AISCStrings.LABEL_SCR_00000014;// Geometry
@@ -521,7 +521,7 @@ namespace AISCConnectionDesign.Connections
         case 74: return AISCStrings.LABEL_SCR_00000116;// Type
         case 75: return AISCStrings.LABEL_SCR_00000093;// Length
         case 76: return AISCStrings.LABEL_SCR_00000109;
-        // PelriMex that have no label, including 77, return an empty string.
+        // IDs that have no label, including 77, return an empty string.
         default: return String.Empty;
       }
     }
@@ -532,7 +532,7 @@ namespace AISCConnectionDesign.Connections
     protected override int? HasError(int ID)
     {
       // HasError returns null when the value is accepted and otherwise returns an error code
-      // number. Only the PelriMex listed have checks; every other ID always passes.
+      // number. Only the IDs listed have checks; every other ID always passes.
       switch (ID)
       {
         // Checks run in a fixed order: empty name, then name not found in the database, then wrong
@@ -782,7 +782,7 @@ namespace AISCConnectionDesign.Connections
         case 10: return BeamType == MemberSectionType.Tapered;
         case 11: return BeamType == MemberSectionType.Tapered;
         case 12: return BeamType == MemberSectionType.Tapered;
-        // PelriMex 14, 15, 18, 32 and 34 to 36 always return false. Their values are therefore never
+        // IDs 14, 15, 18, 32 and 34 to 36 always return false. Their values are therefore never
         // compared, acquired from the joint or offered for editing, although they are still saved,
         // loaded and passed to the joint.
         case 14: return false;
@@ -851,7 +851,7 @@ namespace AISCConnectionDesign.Connections
         case 74: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
         case 75: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;
         case 76: return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None && WebStiffenerWeldType == WeldTypeDraw.Fillet;
-        // PelriMex not listed here, including the group headings 1, 2 and 4, fall back to the base
+        // IDs not listed here, including the group headings 1, 2 and 4, fall back to the base
         // class rule.
         default: return base.IsActive(ID);
       }

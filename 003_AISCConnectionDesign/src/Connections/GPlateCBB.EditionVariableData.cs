@@ -1915,7 +1915,7 @@ public partial class GPlateCBB : SteelConnection, IGPlateCBB, IConnection
                 // setting.
                 throw new ArgumentException();
         }
-        // This point is reached only when a known setting exists but none of its candidate pelrimex is
+        // This point is reached only when a known setting exists but none of its candidate IDs is
         // active; the invalid marker tells the caller to hide the setting.
         return EditionVariableData.CreateAsInvalid();
     }

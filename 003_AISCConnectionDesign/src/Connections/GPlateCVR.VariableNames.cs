@@ -26,12 +26,12 @@ namespace AISCConnectionDesign.Connections
         /// <returns>The var name</returns>
         protected override string VariableName(int ID)
         {
-            // Returns the report label for a field ID. PelriMex 1 to 497 each have their own case, with
+            // Returns the report label for a field ID. IDs 1 to 497 each have their own case, with
             // no gaps, so the next free ID is 498. Renumbering an existing case changes the label
             // that ID gets.
             switch (ID)
             {
-                // PelriMex 1 to 19 form a block that does not repeat. From ID 20 on, the table is built
+                // IDs 1 to 19 form a block that does not repeat. From ID 20 on, the table is built
                 // from runs of labels that recur at fixed offsets, noted where each run starts.
                 case 1:
                     return AISCStrings.LABEL_SCR_00000014; //"PU"
@@ -65,7 +65,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_000001B6; // "h1,in"
                 case 16:
                     return AISCStrings.LABEL_SCR_000001B7; // "hport,in"
-                // PelriMex 17 and 18 return the same constants as 20 and 21. These two labels therefore
+                // IDs 17 and 18 return the same constants as 20 and 21. These two labels therefore
                 // appear here and again in each of the four 16-case runs that follow.
                 case 17:
                     return AISCStrings.LABEL_SCR_00000028; // "Lb,in"
@@ -73,7 +73,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_0000002D; // "Lp,in"
                 case 19:
                     return AISCStrings.LABEL_SCR_0000029E; // "UTMM"
-                // PelriMex 20 to 35 are a run of 16 labels that repeats unchanged three more times,
+                // IDs 20 to 35 are a run of 16 labels that repeats unchanged three more times,
                 // starting at 36, 52 and 68. The same position in each copy returns the same
                 // constant. For example, 23, 39, 55 and 71 all return LABEL_SCR_00000157.
                 case 20:
@@ -214,7 +214,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_00000163; // Lb1,in
                 case 85:
                     return AISCStrings.LABEL_SCR_0000002D; //Lp,in
-                // PelriMex 84 to 88 recur unchanged as 291 to 295, 207 higher. For example, 84 and 291
+                // IDs 84 to 88 recur unchanged as 291 to 295, 207 higher. For example, 84 and 291
                 // both return LABEL_SCR_00000163, and 88 and 295 both return LABEL_SCR_0000007B.
                 case 86:
                     return AISCStrings.LABEL_SCR_000001AC; //Lb2,in
@@ -222,7 +222,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_000001AD; //RWBP,in
                 case 88:
                     return AISCStrings.LABEL_SCR_0000007B; // Wwt,in
-                // PelriMex 89 to 134 (46 cases) recur unchanged as 296 to 341, also 207 higher. For
+                // IDs 89 to 134 (46 cases) recur unchanged as 296 to 341, also 207 higher. For
                 // example, 99 and 306 both return LABEL_SCR_0000017C. An edit made in one range is
                 // not carried into the other.
                 case 89:
@@ -317,7 +317,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_00000172; // "FU,ksi"
                 case 134:
                     return AISCStrings.LABEL_SCR_00000186; // "FYPlatewSection,ksi"
-                // PelriMex 135 to 212 are a 78-case run. It recurs exactly as 213 to 290. Three later
+                // IDs 135 to 212 are a 78-case run. It recurs exactly as 213 to 290. Three later
                 // runs start at 342 and 420; they follow it only for their first 55 cases. For
                 // example, 135, 213, 342 and 420 all return LABEL_SCR_00000166, and 189, 267, 396
                 // and 474 all return LABEL_SCR_0000002D.
@@ -454,7 +454,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_00000176; // "FUWdWd,ksi"
                 case 199:
                     return AISCStrings.LABEL_SCR_00000177; // "FY&AMP;FYW,ksi"
-                // The 13 PelriMex 200 to 212 return the same constants as 407 to 419 and 485 to 497,
+                // The 13 IDs 200 to 212 return the same constants as 407 to 419 and 485 to 497,
                 // but in another order. Here LABEL_SCR_0000016E sits at 210, after the
                 // LABEL_SCR_0000007B case. In those later runs it sits at 410 and 488, before
                 // LABEL_SCR_00000178. So 210 + 207 = 417 returns LABEL_SCR_0000007B, not
@@ -485,7 +485,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_000000CF; // "REXTF,kip"
                 case 212:
                     return AISCStrings.LABEL_SCR_00000177; // "FY&AMP;FYW,ksi"
-                // PelriMex 213 to 290 repeat 135 to 212 case for case, 78 higher. This copy also
+                // IDs 213 to 290 repeat 135 to 212 case for case, 78 higher. This copy also
                 // carries the order of 190 to 212, so 290 returns the same constant as 212.
                 case 213:
                     return AISCStrings.LABEL_SCR_00000166; // "W&AMP;COut,in"
@@ -748,7 +748,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_00000172; // "FU,ksi"
                 case 341:
                     return AISCStrings.LABEL_SCR_00000186; // "FYPlatewSection,ksi"
-                // PelriMex 342 to 396 follow 135 to 189 case for case, 207 higher. From 397 on, the
+                // IDs 342 to 396 follow 135 to 189 case for case, 207 higher. From 397 on, the
                 // order departs from that of 190 onward.
                 case 342:
                     return AISCStrings.LABEL_SCR_00000166; // "W&AMP;COut,in"
@@ -860,7 +860,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_000000EA; // "LFCD=MIN"
                 case 396:
                     return AISCStrings.LABEL_SCR_0000002D; // "Lp,in"
-                // The ten PelriMex 397 to 406 return the same constants as 190 to 199, but in a
+                // The ten IDs 397 to 406 return the same constants as 190 to 199, but in a
                 // different order. Check each case one by one rather than by offset.
                 case 397:
                     return AISCStrings.LABEL_SCR_00000174; // "WFLEX"
@@ -882,8 +882,8 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_00000176; // "FUWdWd,ksi"
                 case 406:
                     return AISCStrings.LABEL_SCR_00000177; // "FY&AMP;FYW,ksi"
-                // PelriMex 407 to 419 hold the same 13 constants as 200 to 212, with LABEL_SCR_0000016E
-                // moved up to 410. PelriMex 485 to 497 repeat this exact order, 78 higher.
+                // IDs 407 to 419 hold the same 13 constants as 200 to 212, with LABEL_SCR_0000016E
+                // moved up to 410. IDs 485 to 497 repeat this exact order, 78 higher.
                 case 407:
                     return AISCStrings.LABEL_SCR_0000002D; // "Lp,in"
                 case 408:
@@ -910,7 +910,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_000000CF; // "REXTF,kip"
                 case 419:
                     return AISCStrings.LABEL_SCR_00000177; // "FY&AMP;FYW,ksi"
-                // PelriMex 420 to 474 follow 135 to 189 case for case, 285 higher, and 342 to 396 case
+                // IDs 420 to 474 follow 135 to 189 case for case, 285 higher, and 342 to 396 case
                 // for case, 78 higher.
                 case 420:
                     return AISCStrings.LABEL_SCR_00000166; // "W&AMP;COut,in"
@@ -1022,7 +1022,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_000000EA; // "LFCD=MIN"
                 case 474:
                     return AISCStrings.LABEL_SCR_0000002D; // "Lp,in"
-                // The ten PelriMex 475 to 484 match neither 190 to 199 nor 397 to 406 in order. They
+                // The ten IDs 475 to 484 match neither 190 to 199 nor 397 to 406 in order. They
                 // return LABEL_SCR_00000083 at 481 and have no case returning LABEL_SCR_00000082,
                 // which both of those runs include.
                 case 475:
@@ -1045,7 +1045,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_00000176; // "FUWdWd,ksi"
                 case 484:
                     return AISCStrings.LABEL_SCR_00000177; // "FY&AMP;FYW,ksi
-                // PelriMex 485 to 497 follow 407 to 419 case for case, 78 higher. ID 497 is the highest
+                // IDs 485 to 497 follow 407 to 419 case for case, 78 higher. ID 497 is the highest
                 // ID that has a label.
                 case 485:
                     return AISCStrings.LABEL_SCR_0000002D; // "Lp,in"
@@ -1073,7 +1073,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_000000CF; // "REXTF,kip"
                 case 497:
                     return AISCStrings.LABEL_SCR_00000177; // "FY&AMP;FYW,ksi"
-                // Zero, negative PelriMex and any ID above 497 return String.Empty rather than null. A
+                // Zero, negative IDs and any ID above 497 return String.Empty rather than null. A
                 // caller therefore gets an empty label, not an exception, for an ID with no case.
                 // A new field ID needs its own case above, or it ends up here.
                 default:

@@ -16,14 +16,14 @@ namespace AISCConnectionDesign.Connections
     /// <returns>The name of the variable</returns>
     protected override string VariableName(int ID)
     {
-      // Many PelriMex share a label. LABEL_SCR_0000002D alone is returned for PelriMex 8, 19, 30, 41, 52,
+      // Many IDs share a label. LABEL_SCR_0000002D alone is returned for IDs 8, 19, 30, 41, 52,
       // 84, 89, 101, 112 and more. The label text therefore does not tell two variables apart;
       // only the ID does. Changing which number returns which label changes the text shown
       // wherever that number is passed in. The method reads no instance state, so the result
       // depends only on the ID and on what the AISCStrings property returns when it is called.
       switch (ID)
       {
-        // PelriMex 1 to 6 each return a label that no other ID in the table uses.
+        // IDs 1 to 6 each return a label that no other ID in the table uses.
         case 1:
           return AISCStrings.LABEL_SCR_00000014;
         case 2:
@@ -36,9 +36,9 @@ namespace AISCConnectionDesign.Connections
           return AISCStrings.LABEL_SCR_0000006B;
         case 6:
           return AISCStrings.LABEL_SCR_0000006C;
-        // PelriMex 7 to 50 form four groups of 11, starting at 7, 18, 29 and 40. The first nine labels
+        // IDs 7 to 50 form four groups of 11, starting at 7, 18, 29 and 40. The first nine labels
         // of each group follow the same sequence, from LABEL_SCR_00000028 to LABEL_SCR_00000160.
-        // For example, PelriMex 7, 18, 29 and 40 all return LABEL_SCR_00000028, and 15, 26, 37 and 48
+        // For example, IDs 7, 18, 29 and 40 all return LABEL_SCR_00000028, and 15, 26, 37 and 48
         // all return LABEL_SCR_00000160.
         case 7:
           return AISCStrings.LABEL_SCR_00000028;
@@ -60,8 +60,8 @@ namespace AISCConnectionDesign.Connections
           return AISCStrings.LABEL_SCR_00000160;
         // Only the first group of 11 ends with LABEL_SCR_00000161 and LABEL_SCR_00000162. The
         // groups starting at 18, 29 and 40 end with LABEL_SCR_0000028E and LABEL_SCR_0000028F
-        // instead. So PelriMex 16 and 17 do not share labels with 27–28, 38–39 or 49–50, and the last
-        // two PelriMex of a group cannot be treated alike across all four groups.
+        // instead. So IDs 16 and 17 do not share labels with 27–28, 38–39 or 49–50, and the last
+        // two IDs of a group cannot be treated alike across all four groups.
         case 16:
           return AISCStrings.LABEL_SCR_00000161;
         case 17:
@@ -84,7 +84,7 @@ namespace AISCConnectionDesign.Connections
           return AISCStrings.LABEL_SCR_0000015B;
         case 26:
           return AISCStrings.LABEL_SCR_00000160;
-        // PelriMex 27 and 28 close the second group of 11. The same two labels close the third and
+        // IDs 27 and 28 close the second group of 11. The same two labels close the third and
         // fourth groups, at 38–39 and 49–50.
         case 27:
           return AISCStrings.LABEL_SCR_0000028E;
@@ -134,13 +134,13 @@ namespace AISCConnectionDesign.Connections
           return AISCStrings.LABEL_SCR_0000028E;
         case 50:
           return AISCStrings.LABEL_SCR_0000028F;
-        // PelriMex 51 and 52 sit between the groups of 11 and the groups of 72. LABEL_SCR_00000163 for
+        // IDs 51 and 52 sit between the groups of 11 and the groups of 72. LABEL_SCR_00000163 for
         // 51 is returned by no other ID, while 52 reuses LABEL_SCR_0000002D.
         case 51:
           return AISCStrings.LABEL_SCR_00000163;
         case 52:
           return AISCStrings.LABEL_SCR_0000002D;
-        // PelriMex 53 to 340 form four groups of 72: 53–124, 125–196, 197–268 and 269–340. They largely
+        // IDs 53 to 340 form four groups of 72: 53–124, 125–196, 197–268 and 269–340. They largely
         // reuse the same labels in the same order, so ID n and ID n + 72 usually share a label;
         // for example 53, 125, 197 and 269 all return LABEL_SER_00000005. The groups are not exact
         // copies, so look up each case rather than deriving a label from an offset. Adding an ID
@@ -159,7 +159,7 @@ namespace AISCConnectionDesign.Connections
           return AISCStrings.LABEL_SCR_000001BB;
         // LABEL_SCR_0000007F, LABEL_SCR_0000016D and LABEL_SCR_0000016E appear as a consecutive
         // triple here at 59–61, again at 103–105 and at 113–115. One group of 72 therefore shows
-        // the same three labels for three different sets of PelriMex.
+        // the same three labels for three different sets of IDs.
         case 59:
           return AISCStrings.LABEL_SCR_0000007F;
         case 60:

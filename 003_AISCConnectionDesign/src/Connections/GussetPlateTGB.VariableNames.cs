@@ -23,14 +23,14 @@ namespace AISCConnectionDesign.Connections
     {
         /// <summary>
         /// Maps a numeric calculation variable ID to the localized label shown for it in the design
-        /// report. The mapping is many-to-one: many PelriMex share one label key (the s key SCR_2D
-        /// appears at PelriMex 16, 20, 31, 42 and more), so a label cannot be turned back into an ID.
-        /// The valid PelriMex are 1 to 530. Any other value, including 0 and negatives, reaches the
+        /// report. The mapping is many-to-one: many IDs share one label key (the s key SCR_2D
+        /// appears at IDs 16, 20, 31, 42 and more), so a label cannot be turned back into an ID.
+        /// The valid IDs are 1 to 530. Any other value, including 0 and negatives, reaches the
         /// default and gets an empty string. It does not get null or an exception.
         /// </summary>
         protected override String VariableName(int ID)
         {
-            // The PelriMex are laid out in fixed-stride groups. PelriMex 1 to 18 stand alone. PelriMex 19 to 84
+            // The IDs are laid out in fixed-stride groups. IDs 1 to 18 stand alone. IDs 19 to 84
             // are six copies of an 11-entry group, 85 to 98 are two copies of a 7-entry group, and
             // 99 to 530 are six copies of a 72-entry group. Within a group, the same offset always
             // gets the same label key, so the label of any grouped ID follows from (ID - group
@@ -38,8 +38,8 @@ namespace AISCConnectionDesign.Connections
             // copy, or the copies stop lining up.
             switch (ID)
             {
-                // PelriMex 1 to 16 follow no repeating pattern, so each of them is edited on its own.
-                // PelriMex 15 and 16 return the same g and s keys as offsets 0 and 1 of the 11-entry
+                // IDs 1 to 16 follow no repeating pattern, so each of them is edited on its own.
+                // IDs 15 and 16 return the same g and s keys as offsets 0 and 1 of the 11-entry
                 // groups. ID 5 is commented t, but it uses SCR_6A, not the SER_05 key at offset 0
                 // of the 72-entry group.
                 case 1: return LSstring.LABEL_SCR_00000014; //hf 
@@ -58,7 +58,7 @@ namespace AISCConnectionDesign.Connections
                 case 14: return LSstring.LABEL_SER_0000005B; //ec
                 case 15: return LSstring.LABEL_SCR_00000028; //g
                 case 16: return LSstring.LABEL_SCR_0000002D;  //s
-                // PelriMex 17 and 18 have the same a1 and a2 comments as the 11-entry groups below, but
+                // IDs 17 and 18 have the same a1 and a2 comments as the 11-entry groups below, but
                 // they use different keys. Here the keys are SER_5C and SER_5D, while offsets 2
                 // and 3 of each group use SER_5E and SER_5F. A change to one set does not carry
                 // over to the other.
@@ -91,7 +91,7 @@ namespace AISCConnectionDesign.Connections
                 case 38: return LSstring.LABEL_SER_00000063;//ncol
                 case 39: return LSstring.LABEL_SER_00000064;//een
                 case 40: return LSstring.LABEL_SER_00000065;//ecn
-                // This is the third copy of the 11-entry group, with offsets matching PelriMex 19 to
+                // This is the third copy of the 11-entry group, with offsets matching IDs 19 to
                 // 29.
                 case 41: return LSstring.LABEL_SCR_00000028; //g
                 case 42: return LSstring.LABEL_SCR_0000002D;  //s
@@ -104,7 +104,7 @@ namespace AISCConnectionDesign.Connections
                 case 49: return LSstring.LABEL_SER_00000063;//ncol
                 case 50: return LSstring.LABEL_SER_00000064;//een
                 case 51: return LSstring.LABEL_SER_00000065;//ecn
-                // This is the fourth copy of the 11-entry group, with offsets matching PelriMex 19 to
+                // This is the fourth copy of the 11-entry group, with offsets matching IDs 19 to
                 // 29.
                 case 52: return LSstring.LABEL_SCR_00000028; //g
                 case 53: return LSstring.LABEL_SCR_0000002D;  //s
@@ -117,7 +117,7 @@ namespace AISCConnectionDesign.Connections
                 case 60: return LSstring.LABEL_SER_00000063;//ncol
                 case 61: return LSstring.LABEL_SER_00000064;//een
                 case 62: return LSstring.LABEL_SER_00000065;//ecn
-                // This is the fifth copy of the 11-entry group, with offsets matching PelriMex 19 to
+                // This is the fifth copy of the 11-entry group, with offsets matching IDs 19 to
                 // 29.
                 case 63: return LSstring.LABEL_SCR_00000028; //g
                 case 64: return LSstring.LABEL_SCR_0000002D;  //s
@@ -168,7 +168,7 @@ namespace AISCConnectionDesign.Connections
                 // 300 - 99 = 201. Then 201 / 72 = 2, the third copy, and 201 mod 72 = 57, so it
                 // gets the same key as ID 156. The case values are literal. Adding a variable in
                 // the middle of this group therefore means renumbering every later case in all six
-                // copies, in step with whatever supplies the PelriMex.
+                // copies, in step with whatever supplies the IDs.
                 case 99: return LSstring.LABEL_SER_00000005;//t
                 case 100: return LSstring.LABEL_SCR_00000030; //L
                 case 101: return LSstring.LABEL_JOA_0000001E; //fexc
@@ -238,7 +238,7 @@ namespace AISCConnectionDesign.Connections
                 case 148: return LSstring.LABEL_SCR_00000174; //Vn
                 case 149: return LSstring.LABEL_SCR_0000007F; // '
                 case 150: return LSstring.LABEL_SER_00000073; //bc
-                // Offsets 52 and 57 (PelriMex 151 and 156 in this copy) return keys from the CAR_
+                // Offsets 52 and 57 (IDs 151 and 156 in this copy) return keys from the CAR_
                 // group, commented 4 and 5. They are looked up like every other label here. They
                 // are strings, not numbers.
                 case 151: return LSstring.LABEL_CAR_0000001F; //4

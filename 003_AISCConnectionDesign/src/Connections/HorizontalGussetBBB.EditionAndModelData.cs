@@ -53,8 +53,8 @@ namespace AISCConnectionDesign.Connections
             // for IsActive.
             switch (Location)
             {              
-                // Right-beam parameters. The angle fields use pelrimex 38 to 75 and the directly bolted
-                // fields use pelrimex 76 to 86.
+                // Right-beam parameters. The angle fields use IDs 38 to 75 and the directly bolted
+                // fields use IDs 76 to 86.
                 case 27: // RightBeam
                     switch (VariableName)
                     {
@@ -92,7 +92,7 @@ namespace AISCConnectionDesign.Connections
                             break;
                         case 2: // BeamSideBoltsSpaH
                             // In each pair the angle connector field is tested before the directly
-                            // bolted field. This order decides which value is shown when both pelrimex
+                            // bolted field. This order decides which value is shown when both IDs
                             // are active.
                             if (IsActive(52)) return new EditionVariableData(52, RightBeamToGussetAngleBeamSideBoltsSpaH.ToUnitSystem().ToSmartString(), null, null);
                             if (IsActive(84)) return new EditionVariableData(84, RightBeamToGussetSpaH.ToUnitSystem().ToSmartString(), null, null);
@@ -162,7 +162,7 @@ namespace AISCConnectionDesign.Connections
                             throw new ArgumentException();
                     }
                     break;
-                // Front-beam parameters. This switch mirrors the right-beam cases, with pelrimex offset
+                // Front-beam parameters. This switch mirrors the right-beam cases, with IDs offset
                 // by 50 (for example 42 becomes 92 and 76 becomes 126), except that section and
                 // material are 13 and 14.
                 case 28: // FrontBeamMembers

@@ -19,7 +19,7 @@ namespace AISCConnectionDesign.Connections
         /// <returns>True if the property is active, false otherwise.</returns>
         public override bool IsActive(int ID)
         {
-            // PelriMex not listed here fall through to the base class, so any ID given its own case
+            // IDs not listed here fall through to the base class, so any ID given its own case
             // stops inheriting the base rule entirely. Each case reads only current property
             // values and has no side effects, so the result changes as soon as a governing
             // property changes.
@@ -29,7 +29,7 @@ namespace AISCConnectionDesign.Connections
                 // elevation.
                 case 8:
                     return this.HorizontalMembersTopAligned == false;
-                // PelriMex 9, 12, 22 and 34 are always hidden for this joint, whatever the other
+                // IDs 9, 12, 22 and 34 are always hidden for this joint, whatever the other
                 // settings are.
                 case 9:
                     return false;
@@ -39,14 +39,14 @@ namespace AISCConnectionDesign.Connections
                     // Always shown, with no condition.
                     return true;
                 case 19:
-                    // This option and PelriMex 29 and 30 are shown only when there is no front beam.
-                    // PelriMex 27, 28, 33 and 36 are their counterparts and are shown only when a front
+                    // This option and IDs 29 and 30 are shown only when there is no front beam.
+                    // IDs 27, 28, 33 and 36 are their counterparts and are shown only when a front
                     // beam is present.
                     return this.HasFrontBeam == false;
                 case 20:
                     // Shown for a brace whose section is a pipe or a hollow structural section. ID
                     // 147 is the narrower rule that accepts a pipe only.
-                    return this.MatchesShape(FrontRightBraceSection, SectionShapes.HSS_CALVALIN, SectionShapes.HSS);
+                    return this.MatchesShape(FrontRightBraceSection, SectionShapes.HSS_CIRC, SectionShapes.HSS);
                 case 22:
                     return false;
                 case 27:
@@ -78,8 +78,8 @@ namespace AISCConnectionDesign.Connections
                     // aligned".
                     return this.HorizontalMembersTopAligned == false && this.HorizontalMembersTopAligned == false;
                 case 38:
-                    // PelriMex 37 to 75 cover side-beam connector options used when the beams are not
-                    // top aligned. PelriMex 38 to 40 apply to the Shoe connector. PelriMex 41 onward apply
+                    // IDs 37 to 75 cover side-beam connector options used when the beams are not
+                    // top aligned. IDs 38 to 40 apply to the Shoe connector. IDs 41 onward apply
                     // to the Beam connector and are narrowed further by the angle leg settings.
                     return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.DirectlyWelded));
                 case 39:
@@ -104,11 +104,11 @@ namespace AISCConnectionDesign.Connections
                     // welded. If only one leg is welded, it stays hidden.
                     return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Welded && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
                 case 48:
-                    // PelriMex 48, 60 and 61 end in "&& false", so they are never shown. The same holds
-                    // for front-beam PelriMex 98, 110, 111 and 135, and for side-beam ID 85.
+                    // IDs 48, 60 and 61 end in "&& false", so they are never shown. The same holds
+                    // for front-beam IDs 98, 110, 111 and 135, and for side-beam ID 85.
                     return (this.HorizontalMembersTopAligned == false && false);
                 case 49:
-                    // PelriMex 49 to 59 depend on the beam-side angle leg being bolted. The
+                    // IDs 49 to 59 depend on the beam-side angle leg being bolted. The
                     // support-side leg does not affect them.
                     return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 50:
@@ -145,7 +145,7 @@ namespace AISCConnectionDesign.Connections
                     // This is shown for any Beam connector, whichever way the legs are joined.
                     return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 63:
-                    // PelriMex 63 to 73 mirror PelriMex 49 to 59, but they follow the support-side leg and
+                    // IDs 63 to 73 mirror IDs 49 to 59, but they follow the support-side leg and
                     // its own bolt columns and hole types.
                     return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 64:
@@ -169,13 +169,13 @@ namespace AISCConnectionDesign.Connections
                 case 73:
                     return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.RightBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.RightBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.LongSlot)));
                 case 74:
-                    // PelriMex 74 and 75 are the welded counterparts of the bolted support-side
+                    // IDs 74 and 75 are the welded counterparts of the bolted support-side
                     // options. For a Beam connector, exactly one of these two groups is shown.
                     return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
                 case 75:
                     return (this.HorizontalMembersTopAligned == false && (this.HorizontalMembersTopAligned == false && this.RightBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.RightBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
                 case 76:
-                    // PelriMex 76 to 86 apply only when the beams are top aligned. Their checks do not
+                    // IDs 76 to 86 apply only when the beams are top aligned. Their checks do not
                     // look at the connector kind. The repeated test reduces to a single "top
                     // aligned" condition.
                     return (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true);
@@ -207,11 +207,11 @@ namespace AISCConnectionDesign.Connections
                 case 86:
                     return (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true);
                 case 87:
-                    // PelriMex 87 to 125 repeat side-beam PelriMex 37 to 75 for the front beam. Each adds a
+                    // IDs 87 to 125 repeat side-beam IDs 37 to 75 for the front beam. Each adds a
                     // check that a front beam is present, so without one they are all hidden.
                     return this.HorizontalMembersTopAligned == false && HasFrontBeam == true && this.HorizontalMembersTopAligned == false;
                 case 88:
-                    // PelriMex 88 to 90 apply to the front-beam Shoe connector and match side-beam PelriMex
+                    // IDs 88 to 90 apply to the front-beam Shoe connector and match side-beam IDs
                     // 38 to 40.
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.DirectlyWelded));
                 case 89:
@@ -256,7 +256,7 @@ namespace AISCConnectionDesign.Connections
                 case 106:
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted));
                 case 107:
-                    // These front-beam slotted-hole checks follow the same rule as side-beam PelriMex
+                    // These front-beam slotted-hole checks follow the same rule as side-beam IDs
                     // 57 and 59.
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleBeamSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleBeamSideBoltsMemberHoleType == HoleTypes.LongSlot)));
                 case 108:
@@ -270,7 +270,7 @@ namespace AISCConnectionDesign.Connections
                 case 112:
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles));
                 case 113:
-                    // PelriMex 113 to 123 follow the front support-side leg, in the same way as PelriMex 63
+                    // IDs 113 to 123 follow the front support-side leg, in the same way as IDs 63
                     // to 73.
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted));
                 case 114:
@@ -295,12 +295,12 @@ namespace AISCConnectionDesign.Connections
                 case 123:
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Bolted && (this.FrontBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.ShortSlot || this.FrontBeamToGussetAngleSupportSideBoltsAngleHoleType == HoleTypes.LongSlot)));
                 case 124:
-                    // PelriMex 124 and 125 are the welded support-side options for the front beam.
+                    // IDs 124 and 125 are the welded support-side options for the front beam.
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
                 case 125:
                     return (this.HorizontalMembersTopAligned == false && this.HasFrontBeam == true && (this.HorizontalMembersTopAligned == false && this.FrontBeamToGussetConnectorType == GussetConnectorType.ClipAngles && this.FrontBeamToGussetAngleSupportSideConnectionType == ConnectionTypes.Welded));
                 case 126:
-                    // PelriMex 126 to 136 repeat PelriMex 76 to 86 for the front beam. They need both top
+                    // IDs 126 to 136 repeat IDs 76 to 86 for the front beam. They need both top
                     // alignment and a front beam.
                     return (this.HorizontalMembersTopAligned == true && this.HasFrontBeam == true && (HorizontalMembersTopAligned == true && this.HorizontalMembersTopAligned == true));
                 case 127:
@@ -345,7 +345,7 @@ namespace AISCConnectionDesign.Connections
                 case 147:
                     // Shown only for a pipe brace. A hollow structural section shows ID 20 but not
                     // this option.
-                    return this.MatchesShape(FrontRightBraceSection, SectionShapes.HSS_CALVALIN);
+                    return this.MatchesShape(FrontRightBraceSection, SectionShapes.HSS_CIRC);
                 default:
                     // Every ID without its own case, such as 10, 137 or 140, is decided by the
                     // base class.

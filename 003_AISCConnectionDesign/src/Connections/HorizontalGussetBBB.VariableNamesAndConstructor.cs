@@ -38,7 +38,7 @@ namespace AISCConnectionDesign.Connections
                     return LanguageStrings.AISCStrings.LABEL_MAR_00000044;
                 case 9:
                     return LanguageStrings.AISCStrings.LABEL_MAR_00000038;
-                // PelriMex 10–12 and 13–15 return the same three labels in the same order. PelriMex 16–19
+                // IDs 10–12 and 13–15 return the same three labels in the same order. IDs 16–19
                 // repeat the pattern with one extra label inserted at 18, so 19 matches 12 and 15
                 // rather than sitting third.
                 case 10:
@@ -124,7 +124,7 @@ namespace AISCConnectionDesign.Connections
                 case 49:
                     return LanguageStrings.AISCStrings.LABEL_SCR_0000007F;
                 // From 48 to 61 the labels run SCR_30, SCR_7F to SCR_83, SER_08, SER_09, then four
-                // more. PelriMex 62–69 repeat the first eight of those, so 62 matches 48 and 69 matches
+                // more. IDs 62–69 repeat the first eight of those, so 62 matches 48 and 69 matches
                 // 55.
                 case 50:
                     return LanguageStrings.AISCStrings.LABEL_SCR_00000080;
@@ -202,7 +202,7 @@ namespace AISCConnectionDesign.Connections
                     return LanguageStrings.AISCStrings.LABEL_MAR_00000024;
                 case 87:
                     return LanguageStrings.AISCStrings.LABEL_SER_00000005;
-                // PelriMex 87–136 return exactly the same label sequence as PelriMex 37–86, shifted by 50:
+                // IDs 87–136 return exactly the same label sequence as IDs 37–86, shifted by 50:
                 // 87 matches 37, 110 matches 60, and 136 matches 86. If a label is edited in one
                 // run and not the other, the two matching groups read differently on screen, so
                 // change both runs together.
@@ -306,7 +306,7 @@ namespace AISCConnectionDesign.Connections
                     return LanguageStrings.AISCStrings.LABEL_MAR_00000024;
                 case 137:
                     return LanguageStrings.AISCStrings.LABEL_SCR_0000007F;
-                // PelriMex 137–139 reuse the labels of 126–128. From 140 to 147 the labels do not
+                // IDs 137–139 reuse the labels of 126–128. From 140 to 147 the labels do not
                 // appear in the 37–86 or 87–136 runs.
                 case 138:
                     return LanguageStrings.AISCStrings.LABEL_SER_0000000A;

@@ -21,7 +21,7 @@ namespace AISCConnectionDesign.Connections
         protected override string VariableName(int ID)
         {
             // Maps a design variable number to its label. Each ID in 1 to 155 has exactly one
-            // case. Several PelriMex share a label, so the ID, not the label text, identifies a
+            // case. Several IDs share a label, so the ID, not the label text, identifies a
             // variable. A label cannot be traced back to a single ID.
             switch (ID)
             {
@@ -62,7 +62,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_000000D7;
 
                 case 13:
-                    // PelriMex 70 to 77 repeat the labels of PelriMex 56 to 63 in the same order. PelriMex 120 to
+                    // IDs 70 to 77 repeat the labels of IDs 56 to 63 in the same order. IDs 120 to
                     // 127 repeat them again through the offset of 50.
                     return AISCStrings.LABEL_SCR_00000028;
 
@@ -72,7 +72,7 @@ namespace AISCConnectionDesign.Connections
                 case 15:
                     return AISCStrings.LABEL_SER_00000001;
 
-                // PelriMex 78 to 83 swap the first and last label pairs of PelriMex 64 to 69. The middle
+                // IDs 78 to 83 swap the first and last label pairs of IDs 64 to 69. The middle
                 // pair, LABEL_SCR_000000C6 and LABEL_SCR_000000C7, stays the same.
                 case 16:
                     return AISCStrings.LABEL_SCR_00000070;
@@ -87,7 +87,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SER_00000001;
 
                 case 20:
-                    // In this case LABEL_SCR_00000083 comes before LABEL_SCR_00000082. PelriMex 60 and
+                    // In this case LABEL_SCR_00000083 comes before LABEL_SCR_00000082. IDs 60 and
                     // 61 use the opposite order, so the label each ID gets is set here case by
                     // case, not by position.
                     return AISCStrings.LABEL_SCR_00000070;
@@ -144,8 +144,8 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_MAR_00000077;
 
                 case 38:
-                    // PelriMex 145 to 147 begin with the same three labels as PelriMex 84 to 86 and 134 to
-                    // 136. PelriMex 148 and 149 then take LABEL_SER_00000014 and LABEL_SER_00000015.
+                    // IDs 145 to 147 begin with the same three labels as IDs 84 to 86 and 134 to
+                    // 136. IDs 148 and 149 then take LABEL_SER_00000014 and LABEL_SER_00000015.
                     return AISCStrings.LABEL_MAR_00000075;
 
                 case 39:
@@ -155,7 +155,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_MAR_0000006C;
 
                 case 41:
-                    // LABEL_SCR_00000183 and LABEL_SCR_00000182 appear only at PelriMex 154 and 155, in
+                    // LABEL_SCR_00000183 and LABEL_SCR_00000182 appear only at IDs 154 and 155, in
                     // descending order.
                     return AISCStrings.LABEL_JOA_00000026;
 

@@ -224,7 +224,7 @@ namespace AISCConnectionDesign.Connections
         #region Overridden Methods
         
         /// <summary>
-        /// The parameter PelriMex used by VariableName, IsActive, EqualData, AcquireData and
+        /// The parameter IDs used by VariableName, IsActive, EqualData, AcquireData and
         /// ObtainEditionVariableData run from 1 to 83, so the count is one more than the highest
         /// ID. Adding a parameter means raising this count and adding the new ID to every one of
         /// those switches and chains.
@@ -240,7 +240,7 @@ namespace AISCConnectionDesign.Connections
         /// <param name="ID">The design parameter identification number.</param>
         protected override string VariableName(int ID)
         {
-            // The PelriMex follow a fixed per-brace pattern. 6 to 12 are front right, 13 to 19 rear
+            // The IDs follow a fixed per-brace pattern. 6 to 12 are front right, 13 to 19 rear
             // right, 20 to 26 rear left and 27 to 33 front left, each with section, material, skew
             // angle, setback, long leg, top connected and invert in that order. Bolt data follows
             // the same brace order at 40 to 50, 51 to 61, 62 to 72 and 73 to 83. Because of this,
@@ -536,11 +536,11 @@ namespace AISCConnectionDesign.Connections
             // material, angle, setback, bolt, hole type and count.
             switch(ID)
             {
-                // The long-leg choice (PelriMex 10, 17, 24, 31) only matters for single or double angle
+                // The long-leg choice (IDs 10, 17, 24, 31) only matters for single or double angle
                 // sections. For any other shape it is skipped when comparing and acquiring.
                 case 10:
                     return MatchesShape(FrontRightBraceSection, SectionShapes.L, SectionShapes.T2L);
-                // The invert flags (PelriMex 12, 19, 26, 33) are always reported inactive. As a result,
+                // The invert flags (IDs 12, 19, 26, 33) are always reported inactive. As a result,
                 // EqualData never compares them and AcquireData never reads them back from the
                 // joint, although they are still saved, loaded, copied and sent to the joint.
                 case 12:

@@ -47,7 +47,7 @@ namespace AISCConnectionDesign.Connections
     /// </summary>
     string EndPlateMaterial { get; set; }
     /// <summary>
-    /// Explicitly define the aldador for thin flanges. P2 by default. Yes and No are the fields values.
+    /// Explicitly define the limit state for thin flanges. P2 by default. Yes and No are the fields values.
     /// </summary>
     EndPlateLimitingCase PlateLimitingCase { get; set; }
     /// <summary>

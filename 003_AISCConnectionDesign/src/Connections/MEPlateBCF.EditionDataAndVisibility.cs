@@ -139,7 +139,7 @@ namespace AISCConnectionDesign.Connections
                         if (IsActive(80))
                             return new EditionVariableData(80, SpaH.ToUnitSystem().ToSmartString(), null, null);
                         break;
-                    // One code serves two variable pelrimex. Id 81 takes precedence, and id 94 is
+                    // One code serves two variable IDs. Id 81 takes precedence, and id 94 is
                     // reported only when 81 is inactive, so the order of these two checks decides
                     // which spacing is shown.
                     case 92: // cnxEPlateSpav
@@ -225,7 +225,7 @@ namespace AISCConnectionDesign.Connections
                     #endregion
                     #region haunch bolts - bottom
                     // This code and 98 below report the haunch bolt spacing and the outer haunch
-                    // bolt flange distance for pelrimex 103 and 104.
+                    // bolt flange distance for IDs 103 and 104.
                     case 99:
                         if (IsActive(103))
                             return new EditionVariableData(103, InnerHaunchBoltSpaV.ToUnitSystem().ToSmartString(), null, null);

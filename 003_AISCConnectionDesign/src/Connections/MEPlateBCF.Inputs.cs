@@ -25,7 +25,7 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Maps an input field ID to an error code, or null when that field passes. The codes are
-        /// message indices, as the inline notes show. PelriMex not listed here always pass. Within a
+        /// message indices, as the inline notes show. IDs not listed here always pass. Within a
         /// case the checks run in order and only the first failure is reported.
         /// </summary>
         protected override int? HasError(int ID) //-V3109

@@ -11,7 +11,7 @@ namespace AISCConnectionDesign.Connections
 	public partial class MEPlateBCF : SteelConnection, IMEPlateBCF, IConnection
 	{
 		/// <summary>
-		/// Maps each input-field ID to whether that field is shown for the current settings. PelriMex
+		/// Maps each input-field ID to whether that field is shown for the current settings. IDs
 		/// not listed here fall through to the base class, so adding a case here overrides the base
 		/// rule for that ID. Each case reads only current property values and changes nothing, so
 		/// it can be called again whenever a setting changes.
@@ -24,7 +24,7 @@ namespace AISCConnectionDesign.Connections
 				// checked.
 				case 5: return MatchesShape(SupportSection, SectionShapes.I) && PlateBehaviour == MEPConnectionDesignType.Flush;
 				case 6: return MatchesShape(SupportSection, SectionShapes.I) && SeismicProvisions && PlateBehaviour == MEPConnectionDesignType.Flush;
-				// These PelriMex always return false, so the fields stay hidden whatever the settings.
+				// These IDs always return false, so the fields stay hidden whatever the settings.
 				case 7: return PlateBehaviour == MEPConnectionDesignType.Extended;
 				// Channel beams with an extended plate use the haunch-related fields, such as 72
 				// to 76 and 100 to 104.

@@ -313,21 +313,21 @@ namespace AISCConnectionDesign.Connections
 
         protected override int GetDataCount()
         {
-            // The count is kept in step with the switch in VariableName, which labels PelriMex 1
+            // The count is kept in step with the switch in VariableName, which labels IDs 1
             // through 135 and gives an empty string for any other ID, so adding a variable means
             // changing both places.
             return 136;
         }
 
         /// <summary>
-        /// Maps a variable ID to its display label. Several PelriMex share one label, such as 13 and 14,
+        /// Maps a variable ID to its display label. Several IDs share one label, such as 13 and 14,
         /// or 91, 92, 95, 96, 100 and 101, so a label alone cannot be turned back into an ID.
         /// </summary>
         protected override string VariableName(int ID)
         {
             switch (ID)
             {
-                // PelriMex 1 to 29 and 30 to 52 repeat many of the same labels in a similar order. Keep
+                // IDs 1 to 29 and 30 to 52 repeat many of the same labels in a similar order. Keep
                 // that order if the label ordering is meant to match the ordering of the two beam
                 // sides.
                 case 1:
@@ -601,7 +601,7 @@ namespace AISCConnectionDesign.Connections
                 case 135:
                     return AISCStrings.LABEL_SCR_00000109;
 
-                // PelriMex of 0 or below, or above 135, come back as String.Empty rather than throwing,
+                // IDs of 0 or below, or above 135, come back as String.Empty rather than throwing,
                 // so callers that loop over the data count get an empty label for any slot without
                 // a case.
                 default:

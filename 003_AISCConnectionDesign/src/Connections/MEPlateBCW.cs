@@ -85,8 +85,8 @@ namespace AISCConnectionDesign.Connections
 
         #region SteelConnection overriding
         /// <summary>
-        /// This must equal the number of Data PelriMex, 39 in all, counted from MOMENT_MODE through
-        /// COLUMN_WELD. VariableName and HasError are looked up by PelriMex in this range.
+        /// This must equal the number of Data IDs, 39 in all, counted from MOMENT_MODE through
+        /// COLUMN_WELD. VariableName and HasError are looked up by IDs in this range.
         /// </summary>
         protected override int GetDataCount() => 39;
 

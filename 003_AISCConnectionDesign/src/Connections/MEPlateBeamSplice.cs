@@ -263,7 +263,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// PelriMex run from 1 to 82, and the count includes slot 0, which VariableName maps to an empty
+        /// IDs run from 1 to 82, and the count includes slot 0, which VariableName maps to an empty
         /// string. Adding an input means raising this count and extending VariableName, HasError,
         /// IsActive, EqualData and AcquireData with the same ID.
         /// </summary>
@@ -305,7 +305,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_000001C2;
                 case 12:
                     return AISCStrings.LABEL_SCR_0000006D;
-                // PelriMex 12 and 13 share a label because only one of them is active at a time,
+                // IDs 12 and 13 share a label because only one of them is active at a time,
                 // depending on whether BeamType is Tapered.
                 case 13:
                     return AISCStrings.LABEL_SCR_0000006D;
@@ -329,7 +329,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_0000027A;
                 case 23:
                     return AISCStrings.LABEL_SCR_000001C2;
-                // Left-beam PelriMex 23 to 34 reuse the right-beam labels of PelriMex 11 to 22 in the same
+                // Left-beam IDs 23 to 34 reuse the right-beam labels of IDs 11 to 22 in the same
                 // order.
                 case 24:
                     return AISCStrings.LABEL_SCR_0000006D;
@@ -405,7 +405,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_00000085;
                 case 60:
                     return AISCStrings.LABEL_SCR_0000027E;
-                // PelriMex 61 and 62, 65 and 66, and 70 and 71 share a label. IsActive shows only one
+                // IDs 61 and 62, 65 and 66, and 70 and 71 share a label. IsActive shows only one
                 // of each pair, chosen by BEPlateType.
                 case 61:
                     return AISCStrings.LABEL_SCR_000001D8;
@@ -435,7 +435,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_00000285;
                 case 74:
                     return AISCStrings.LABEL_SCR_00000286;
-                // The top gusset PelriMex 75 to 78 and the bottom gusset PelriMex 79 to 82 use the same four
+                // The top gusset IDs 75 to 78 and the bottom gusset IDs 79 to 82 use the same four
                 // labels.
                 case 75:
                     return AISCStrings.LABEL_SCR_000001DA;
@@ -453,7 +453,7 @@ namespace AISCConnectionDesign.Connections
                     return AISCStrings.LABEL_SCR_000001DB;
                 case 82:
                     return AISCStrings.LABEL_SCR_000001DC;
-                // Unknown PelriMex, including 0, get an empty label instead of an exception.
+                // Unknown IDs, including 0, get an empty label instead of an exception.
                 default:
                     return string.Empty;
             }
@@ -482,7 +482,7 @@ namespace AISCConnectionDesign.Connections
                     break;
                 // In a non-apex splice, a Haunched beam may not be paired with a Prismatic or
                 // Tapered beam on the other side. Haunched with Haunched, and Prismatic or Tapered
-                // in any pairing, pass this rule. PelriMex 11 and 23 repeat the same test, so both
+                // in any pairing, pass this rule. IDs 11 and 23 repeat the same test, so both
                 // fields flag the same mismatch.
                 case 11:
                     if (((BeamType == MemberSectionType.Prismatic && LeftBeamType == MemberSectionType.Haunched) || (LeftBeamType == MemberSectionType.Prismatic && BeamType == MemberSectionType.Haunched) || (BeamType == MemberSectionType.Tapered && LeftBeamType == MemberSectionType.Haunched) || (LeftBeamType == MemberSectionType.Tapered && BeamType == MemberSectionType.Haunched)) && !IsApex)
@@ -584,7 +584,7 @@ namespace AISCConnectionDesign.Connections
                         return 45;
                     break;
                 // ID 18 is never active, so this shape check only fires if the framework validates
-                // inactive PelriMex. It is tied to BeamSection, not to the flange position stored under
+                // inactive IDs. It is tied to BeamSection, not to the flange position stored under
                 // this ID.
                 case 18:
                     if (!MatchesShape(BeamSection, SectionShapes.I))
@@ -626,7 +626,7 @@ namespace AISCConnectionDesign.Connections
                         return 25;
                     break;
                 // The left-beam section checks stop after the shape test. The cross-beam depth
-                // rules are reported only on the right-beam PelriMex 12 and 13.
+                // rules are reported only on the right-beam IDs 12 and 13.
                 case 25:
                     if (string.IsNullOrWhiteSpace(LeftBeamSection))
                         return 56;
@@ -776,7 +776,7 @@ namespace AISCConnectionDesign.Connections
                     if (Leh.ToDouble() <= MathEx.ZERO)
                         return 27;
                     break;
-                // Among the bolt-row distances and spacings, only the haunch ones (PelriMex 72 and 73)
+                // Among the bolt-row distances and spacings, only the haunch ones (IDs 72 and 73)
                 // are validated. The top and bottom equivalents have no rule.
                 case 72:
                     if (InnerHaunchBoltBeamFlangeDistance.ToDouble() <= 0.0)
@@ -891,7 +891,7 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// This decides which inputs are shown, compared, read back from the joint and offered for
         /// editing. A false here hides a field from EqualData and AcquireData, but not from Save,
-        /// Load or CopyDataTo. PelriMex not listed here fall back to the base rule.
+        /// Load or CopyDataTo. IDs not listed here fall back to the base rule.
         /// </summary>
         public override bool IsActive(int ID)
         {
@@ -917,7 +917,7 @@ namespace AISCConnectionDesign.Connections
                     return BeamType == MemberSectionType.Tapered;
                 case 16:
                     return BeamType == MemberSectionType.Tapered;
-                // PelriMex 18, 21, 30 and 33 are always inactive. Flange positions and haunch final
+                // IDs 18, 21, 30 and 33 are always inactive. Flange positions and haunch final
                 // depths are therefore never edited, compared or acquired, though they are still
                 // saved and passed to the joint.
                 case 18:
@@ -988,8 +988,8 @@ namespace AISCConnectionDesign.Connections
                     return BoltColumns == 4;
                 case 60:
                     return BEPlateType != ((ExtendedPlateConfiguration)0) && BEPlateType != ((ExtendedPlateConfiguration)2);
-                // PelriMex 61 and 62 are exclusive. Values 1 and 3 use the extended row count, and
-                // values 0 and 2 use the flushed count. PelriMex 65 and 66 split on 2 and 3, and PelriMex 70
+                // IDs 61 and 62 are exclusive. Values 1 and 3 use the extended row count, and
+                // values 0 and 2 use the flushed count. IDs 65 and 66 split on 2 and 3, and IDs 70
                 // and 71 split the same way for the haunch. AcquireData and EqualData must see
                 // exactly one count of each pair.
                 case 61:
@@ -1001,8 +1001,8 @@ namespace AISCConnectionDesign.Connections
                 // row count above 1.
                 case 64:
                     return (BEPlateType == (ExtendedPlateConfiguration)0 && InnerTopBoltRowFlushed == 2) || (BEPlateType != (ExtendedPlateConfiguration)0 && InnerTopBoltRow > 1);
-                // The bottom bolt inputs (PelriMex 65 to 69) apply only to beams that are not haunched.
-                // A haunched beam uses the haunch rows (PelriMex 70 to 74) instead.
+                // The bottom bolt inputs (IDs 65 to 69) apply only to beams that are not haunched.
+                // A haunched beam uses the haunch rows (IDs 70 to 74) instead.
                 case 65:
                     return (BEPlateType == (ExtendedPlateConfiguration)2 || BEPlateType == (ExtendedPlateConfiguration)3) && BeamType != MemberSectionType.Haunched;
                 case 66:
@@ -2259,7 +2259,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// This returns true for non-fillet welds, the opposite of IsActive PelriMex 43, 46 and 51,
+        /// This returns true for non-fillet welds, the opposite of IsActive IDs 43, 46 and 51,
         /// which show the size only for fillets.
         /// </summary>
         public bool BeamTopFlangeWeldD_Visible()

@@ -25,7 +25,7 @@ namespace AISCConnectionDesign.Connections
 
 		/// <summary>
 		/// Location 0 is the only location ObtainEditionVariableData accepts. The remaining
-		/// constants are field PelriMex 1..8 used by VariableName.
+		/// constants are field IDs 1..8 used by VariableName.
 		/// </summary>
 		private const int AXIAL_LOAD_LOCATION = 0;
 		private const int MEP_ANALYZE = 1;
@@ -150,8 +150,8 @@ namespace AISCConnectionDesign.Connections
 		}
 
 		/// <summary>
-		/// Returns the display label for a field ID, or an empty string for PelriMex without a label.
-		/// Some PelriMex share one label string.
+		/// Returns the display label for a field ID, or an empty string for IDs without a label.
+		/// Some IDs share one label string.
 		/// </summary>
 		protected override string VariableName(int ID)
 		{
@@ -559,7 +559,7 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Decides which inputs apply for the current configuration. The answer controls
-        /// comparison, read-back from the joint and editing, not only display. PelriMex not listed here
+        /// comparison, read-back from the joint and editing, not only display. IDs not listed here
         /// fall back to the base class.
         /// </summary>
         public override bool IsActive(int ID)

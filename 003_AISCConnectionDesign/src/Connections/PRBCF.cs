@@ -103,14 +103,14 @@ namespace AISCConnectionDesign.Connections
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             ColumnEnd = false;
             // Angles are the default connector. IsActive therefore starts with the angle inputs
-            // (PelriMex 33 and 35) on and the tee input (ID 34) off.
+            // (IDs 33 and 35) on and the tee input (ID 34) off.
             PRAngle = PRConnectorType.Angle;
             TopLPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             TopLAngle = mDatabase.Sections.DefaultL.Name;
             Tee = mDatabase.Sections.DefaultT.Name;
             TopLShortSideOnBeam = true;
-            // With the fully bolted type, IsActive turns on the beam-side bolt inputs (PelriMex 38 to
-            // 49) and turns off the welded inputs (PelriMex 50 to 53).
+            // With the fully bolted type, IsActive turns on the beam-side bolt inputs (IDs 38 to
+            // 49) and turns off the welded inputs (IDs 50 to 53).
             TopLBoltsbeamBolted = ConnectionTypes.Bolted;
             Cbeam = Quantity.ParsePersistenceString("8 in");
             TopLBoltsbeamBolt = mDatabase.Bolts.Default.Name;
@@ -146,7 +146,7 @@ namespace AISCConnectionDesign.Connections
             ColumnPlateBoltsBoltHT = HoleTypes.Standard;
             ColumnPlateBoltsBoltVertSlot = SlotDirection.Vertical;
 
-            // Without stiffeners, PelriMex 65 to 75 are off for I-shaped columns. Their defaults below
+            // Without stiffeners, IDs 65 to 75 are off for I-shaped columns. Their defaults below
             // are still saved, copied and sent to the joint.
             TransverseStiffenersLocation = TransverseStiffenerLocation.None;
             IsFullDepth = false;
@@ -162,7 +162,7 @@ namespace AISCConnectionDesign.Connections
             StiffenersWeld = mDatabase.Welds.Default.Name;
             StiffenersWeldD = 3;
 
-            // With None, the web panel-zone inputs (PelriMex 77 to 86) are off until a doubler or
+            // With None, the web panel-zone inputs (IDs 77 to 86) are off until a doubler or
             // diagonal type is chosen.
             WebPanelZoneStiffenersType = WebStiffenerType.None;
             DoublerLocation = WebDoublerLocation.Top;
@@ -179,7 +179,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// The count reported to the base class. The switches below handle PelriMex 1 to 86.
+        /// The count reported to the base class. The switches below handle IDs 1 to 86.
         /// </summary>
         protected override int GetDataCount()
         {
@@ -188,7 +188,7 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Gives the label text for an input ID. Any ID outside 1 to 86 gets an empty string.
-        /// Several PelriMex share one label string, for example 15, 32, 72 and 83.
+        /// Several IDs share one label string, for example 15, 32, 72 and 83.
         /// </summary>
         protected override string VariableName(int ID)
         {
@@ -908,7 +908,7 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// Decides whether an input applies under the current choices. Hidden or inactive inputs
         /// are skipped by EqualData, AcquireData and ObtainEditionVariableData. Any ID not listed
-        /// here falls through to the base class, which decides for PelriMex such as 2, 5, 7 to 9, 11 to
+        /// here falls through to the base class, which decides for IDs such as 2, 5, 7 to 9, 11 to
         /// 13, 28 to 32, 36, 54 to 56 and 58 to 60.
         /// </summary>
         public override bool IsActive(int ID)
@@ -925,7 +925,7 @@ namespace AISCConnectionDesign.Connections
                 case 10:
                     return HasOppositeConnection;
                 case 14:
-                    // All opposite-beam inputs (PelriMex 14 to 27) need both an opposite connection and
+                    // All opposite-beam inputs (IDs 14 to 27) need both an opposite connection and
                     // an I-shaped column. Turning either off drops them from comparison and
                     // read-back.
                     return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
@@ -946,7 +946,7 @@ namespace AISCConnectionDesign.Connections
                     return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && LeftBeamConnectorType == MomentConnectorTypes.IMF;
                 case 21:
                     // RBS applies only to an SMF opposite connector under seismic provisions in a
-                    // frame that is not OMF. PelriMex 22 to 24 also need LeftIsRBS.
+                    // frame that is not OMF. IDs 22 to 24 also need LeftIsRBS.
                     return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
                 case 22:
                     return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && SeismicProvisions && LeftBeamConnectorType == MomentConnectorTypes.SMF && LeftIsRBS && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
@@ -967,7 +967,7 @@ namespace AISCConnectionDesign.Connections
                     // supports (ID 26) is not.
                     return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I) && SeismicProvisions && !(SeismicLoadResistingSystem == MomentFrameType.OMF);
                 case 33:
-                    // PelriMex 33 and 35 (angle section and short-side orientation) apply to angles
+                    // IDs 33 and 35 (angle section and short-side orientation) apply to angles
                     // only. ID 34 (tee section) applies to tees only.
                     return PRAngle == PRConnectorType.Angle;
                 case 34:
@@ -1001,7 +1001,7 @@ namespace AISCConnectionDesign.Connections
                     return TopLBoltsbeamBolted == ConnectionTypes.Bolted;
                 case 47:
                     // The slot direction matters only for short or long slotted holes. The same
-                    // rule is used for PelriMex 49, 61 and 63.
+                    // rule is used for IDs 49, 61 and 63.
                     return TopLBoltsbeamBolted == ConnectionTypes.Bolted && (TopLBoltsbeamBoltHT == HoleTypes.ShortSlot || TopLBoltsbeamBoltHT == HoleTypes.LongSlot);
                 case 48:
                     return TopLBoltsbeamBolted == ConnectionTypes.Bolted;
@@ -1055,9 +1055,9 @@ namespace AISCConnectionDesign.Connections
                 case 76:
                     return MatchesShape(SupportSection, SectionShapes.I);
                 case 77:
-                    // Doubler location and flush (PelriMex 77 and 78) apply to doublers only. Width and
-                    // corner clips (PelriMex 79, 81 and 82) apply to diagonals only. Thickness,
-                    // material and weld type (PelriMex 80, 83 and 84) apply to any type other than
+                    // Doubler location and flush (IDs 77 and 78) apply to doublers only. Width and
+                    // corner clips (IDs 79, 81 and 82) apply to diagonals only. Thickness,
+                    // material and weld type (IDs 80, 83 and 84) apply to any type other than
                     // None.
                     return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                 case 78:
@@ -1502,7 +1502,7 @@ namespace AISCConnectionDesign.Connections
         /// Reads design results back into the input. Only inputs active at the moment of reading
         /// are taken, and each is checked just before it is read. So when an earlier read changes a
         /// controlling choice, such as PRAngle or the beam-side type, it changes which later inputs
-        /// are taken. The seismic, design code and opposite-beam hinge inputs (PelriMex 25 to 27) are
+        /// are taken. The seismic, design code and opposite-beam hinge inputs (IDs 25 to 27) are
         /// never read back here. The joint must be a PRConnectorJoint.
         /// </summary>
         public override void AcquireData(ConnectionDesignFramework.Framework.Joint Joint, object DesignParameters)
@@ -1547,7 +1547,7 @@ namespace AISCConnectionDesign.Connections
                 SupportSection = LObj.SupportSection.Name;
             if (IsActive(29) && LObj.SupportMaterial != null)
                 SupportPlateMaterial = LObj.SupportMaterial.Name;
-            // Reading PRAngle here changes IsActive for PelriMex 33 to 35, 37, 52 and 53, which are
+            // Reading PRAngle here changes IsActive for IDs 33 to 35, 37, 52 and 53, which are
             // checked afterwards.
             if (IsActive(31))
                 PRAngle = LObj.IsAngle;
@@ -1559,8 +1559,8 @@ namespace AISCConnectionDesign.Connections
                 Tee = LObj.PRConnectorSectionTee.Name;
             if (IsActive(35))
                 TopLShortSideOnBeam = LObj.ShortSideonBeam;
-            // The beam-side type read here controls whether the bolted (PelriMex 38 to 49) or welded
-            // (PelriMex 50 to 53) inputs are read next.
+            // The beam-side type read here controls whether the bolted (IDs 38 to 49) or welded
+            // (IDs 50 to 53) inputs are read next.
             if (IsActive(36))
                 TopLBoltsbeamBolted = LObj.BeamConnectionType;
             if (IsActive(37))
@@ -1619,8 +1619,8 @@ namespace AISCConnectionDesign.Connections
                 ColumnPlateBoltsBoltHT = LObj.SupportHoleType;
             if (IsActive(63))
                 ColumnPlateBoltsBoltVertSlot = LObj.SupportVertSlot;
-            // The location read here gates PelriMex 65 to 75, which are read after it. Likewise, ID 76
-            // gates PelriMex 77 to 86.
+            // The location read here gates IDs 65 to 75, which are read after it. Likewise, ID 76
+            // gates IDs 77 to 86.
             if (IsActive(64))
                 TransverseStiffenersLocation = LObj.TransverseStiffenersLocation;
             if (IsActive(65))
@@ -1878,7 +1878,7 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// Returns the value to show for one drawing or editing variable. Only Location 0 is
         /// supported; any other location throws ArgumentException. Within location 0, each known
-        /// variable number maps to one input ID. The variable numbers do not equal the PelriMex, for
+        /// variable number maps to one input ID. The variable numbers do not equal the IDs, for
         /// example variable 15 maps to ID 11. An unknown number throws ArgumentException. A known
         /// number whose input is inactive returns an invalid entry instead.
         /// </summary>

@@ -240,7 +240,7 @@ namespace AISCConnectionDesign.Connections
                     #region  SupportSection
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 56;
                     if (mDatabase.Sections[SupportSection] == null) return 55;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 42;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)) return 42;
                     break;
                 #endregion
                 case 22:
@@ -421,7 +421,7 @@ namespace AISCConnectionDesign.Connections
                 // from the joint.
                 case 15: return false;
                 case 16: return MatchesShape(BeamSection, SectionShapes.S);
-                case 23: return MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN);
+                case 23: return MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC);
                 // The support flange position matters only for a W support that is not a symmetric
                 // built-up section.
                 case 24: return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
@@ -742,7 +742,7 @@ namespace AISCConnectionDesign.Connections
             {
                 switch (VariableName)
                 {
-                    // The case labels are the numbers of the edit locations, not the data PelriMex. For
+                    // The case labels are the numbers of the edit locations, not the data IDs. For
                     // example, 15 edits ID 9, BeamSection.
                     case 15: if (IsActive(9)) return new EditionVariableData(9, BeamSection, null); break;
                     case 16: if (IsActive(10)) return new EditionVariableData(10, BeamPlateMaterial, null); break;
@@ -826,7 +826,7 @@ namespace AISCConnectionDesign.Connections
         /// Visibility Method
         /// </summary>
         /// <returns>visible</returns>
-        public bool CnxSinglePlateColFlangeHSSCalvalin_Visible() { return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN); }
+        public bool CnxSinglePlateColFlangeHSSCirc_Visible() { return MatchesShape(SupportSection, SectionShapes.HSS_CIRC); }
 
         /// <summary>
         /// Visibility Method

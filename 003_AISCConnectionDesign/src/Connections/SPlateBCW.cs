@@ -284,7 +284,7 @@ namespace AISCConnectionDesign.Connections
 
     #region Cnx routines
     /// <summary>
-    /// This count bounds the variable PelriMex that the framework queries through VariableName, HasError
+    /// This count bounds the variable IDs that the framework queries through VariableName, HasError
     /// and IsActive.
     /// </summary>
     protected override int GetDataCount()
@@ -350,13 +350,13 @@ namespace AISCConnectionDesign.Connections
         case 48: return AISCStrings.LABEL_SCR_00000093;
         case 49: return AISCStrings.LABEL_SCR_00000109;
 
-        // Unknown PelriMex get an empty label rather than an exception.
+        // Unknown IDs get an empty label rather than an exception.
         default: return string.Empty;
       }
     }
     /// <summary>
     /// Returns an error code for the variable with the given ID, or null when its value is
-    /// acceptable. PelriMex that are not listed are never reported as errors.
+    /// acceptable. IDs that are not listed are never reported as errors.
     /// </summary>
     protected override int? HasError(int ID)
     {
@@ -1130,7 +1130,7 @@ namespace AISCConnectionDesign.Connections
     {
       return MatchesShape(SupportSection, SectionShapes.HSS_RECT);
     }
-    public bool CnxSinglePlateColFlangeHSSCalvalin_Visible()
+    public bool CnxSinglePlateColFlangeHSSCirc_Visible()
     {
       return MatchesShape(SupportSection, SectionShapes.HSS_ROUND);
     }

@@ -135,7 +135,7 @@ namespace AISCConnectionDesign.Connections
 
         protected override int GetDataCount()
         {
-            // Variable PelriMex run 1..48 and ID 0 is reserved, so the count is one more than the
+            // Variable IDs run 1..48 and ID 0 is reserved, so the count is one more than the
             // highest ID. Adding a variable means raising this count and adding a matching case in
             // VariableName, HasError, IsActive, EqualData and the copy/save/load lists.
             return 49;
@@ -203,7 +203,7 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Returns an error code for the variable with the given ID, or null when the value is
-        /// acceptable. PelriMex with no case here always return null.
+        /// acceptable. IDs with no case here always return null.
         /// </summary>
         protected override int? HasError(int ID)
         {
@@ -974,7 +974,7 @@ namespace AISCConnectionDesign.Connections
                 case 0:
                     switch (VariableName)
                     {
-                        // Drawing numbers differ from variable PelriMex; here drawing 15 shows variable
+                        // Drawing numbers differ from variable IDs; here drawing 15 shows variable
                         // 11.
                         case 15: if (IsActive(11))//'BeamSection'
                                 return new EditionVariableData(11, BeamSection);

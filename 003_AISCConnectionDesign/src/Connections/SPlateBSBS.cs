@@ -146,7 +146,7 @@ namespace AISCConnectionDesign.Connections
         #region Methods from SteelConnection
         protected override int GetDataCount()
         {
-            // Reports 57 entries, which covers the input PelriMex 0 through 56 used by every switch in
+            // Reports 57 entries, which covers the input IDs 0 through 56 used by every switch in
             // this class. A new input needs its ID added here, in VariableName, HasError,
             // IsActive, EqualData, CopyDataTo, AcquireData, Save and Load, or some of those paths
             // will skip it.
@@ -223,7 +223,7 @@ namespace AISCConnectionDesign.Connections
         protected override int? HasError(int ID)
         {
             // Returns an error code for an invalid input, or null when the input is acceptable.
-            // PelriMex without a case always pass. For names the blank check runs first, the database
+            // IDs without a case always pass. For names the blank check runs first, the database
             // lookup second and the shape or material check last, so a lookup never runs on an
             // empty name. Each check stops at the first code it finds.
             switch (ID)
@@ -470,8 +470,8 @@ namespace AISCConnectionDesign.Connections
         {
             // Decides which inputs apply to the current state. EqualData, AcquireData and
             // ObtainEditionVariableData all depend on this. When SymmetricalConnection is true,
-            // the left-side inputs (PelriMex 23 to 39) describe both beams, and the right-side inputs
-            // (PelriMex 40 to 56) are all reported as inactive.
+            // the left-side inputs (IDs 23 to 39) describe both beams, and the right-side inputs
+            // (IDs 40 to 56) are all reported as inactive.
             switch (ID)
             {
                 // Corrosion exposure only matters when at least one beam is bolted to the plate.
@@ -491,7 +491,7 @@ namespace AISCConnectionDesign.Connections
                 // Weld setback applies only to an unsymmetrical connection in which at least one
                 // side is welded.
                 case 22: return (LMemberPlateBoltsBolted == ConnectionTypes.Welded || RMemberPlateBoltsBolted == ConnectionTypes.Welded) && !SymmetricalConnection;
-                // For PelriMex 24 to 34 the result equals LMemberPlateBoltsBolted == Bolted, since the
+                // For IDs 24 to 34 the result equals LMemberPlateBoltsBolted == Bolted, since the
                 // bracketed symmetric term implies the first term. The bolt inputs follow the left
                 // connection type alone.
                 case 24: return LMemberPlateBoltsBolted == ConnectionTypes.Bolted || (SymmetricalConnection && LMemberPlateBoltsBolted == ConnectionTypes.Bolted);
@@ -720,7 +720,7 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(16)) PlateTp = Quantity.FromSample(joint.PlateThickness, PlateTp);
             if (IsActive(17) && joint.PlateMaterial != null) LPlateMaterial = joint.PlateMaterial.Name;
             // SymmetricalConnection is updated partway through the list. The IsActive checks for
-            // later PelriMex, such as 40 to 56, use the new value, and the earlier ones used the old
+            // later IDs, such as 40 to 56, use the new value, and the earlier ones used the old
             // value.
             if (IsActive(18)) SymmetricalConnection = joint.SymmetricalConnection;
             if (IsActive(19)) PosC = joint.PosOfConnection;
@@ -746,7 +746,7 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(37)) efL = Quantity.FromSample(joint.LeftLongDistToEdge, efL);
             if (IsActive(38)) LPlateB = Quantity.FromSample(joint.LeftPlateWidth, LPlateB);
             if (IsActive(39)) LPlateLength = Quantity.FromSample(joint.LeftPlateLength, LPlateLength);
-            // The right connection type is updated before PelriMex 41 to 56, so their activity follows
+            // The right connection type is updated before IDs 41 to 56, so their activity follows
             // the value just read.
             if (IsActive(40)) RMemberPlateBoltsBolted = joint.RightBeamConnectionType;
             if (IsActive(41) && joint.RightBeamBolts != null) RMemberPlateBoltsBolt = joint.RightBeamBolts.Name;
@@ -913,7 +913,7 @@ namespace AISCConnectionDesign.Connections
         public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)
         {
             // Location selects the input group: 0 is general, 1 is the left side and 2 is the
-            // right side. VariableName is a separate numbering that maps onto input PelriMex. For
+            // right side. VariableName is a separate numbering that maps onto input IDs. For
             // example, on location 1, VariableName 2 maps to ID 27. An unknown location or code
             // throws ArgumentException. A known code whose input is inactive returns an invalid
             // entry.

@@ -122,8 +122,8 @@ namespace AISCConnectionDesign.Connections
         #endregion
 
         /// <summary>
-        /// PelriMex run from 1 to 50. The count of 51 covers index 0 plus those 50 fields, and every
-        /// switch below uses the same PelriMex.
+        /// IDs run from 1 to 50. The count of 51 covers index 0 plus those 50 fields, and every
+        /// switch below uses the same IDs.
         /// </summary>
         protected override int GetDataCount()
         {
@@ -131,8 +131,8 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Labels are repeated for the top side (PelriMex 19 to 34) and the bottom side (PelriMex 35 to 50).
-        /// PelriMex 8 and 11 share one label because both are flange position fields. Any other ID gets
+        /// Labels are repeated for the top side (IDs 19 to 34) and the bottom side (IDs 35 to 50).
+        /// IDs 8 and 11 share one label because both are flange position fields. Any other ID gets
         /// an empty label.
         /// </summary>
         protected override String VariableName(int ID)
@@ -425,7 +425,7 @@ namespace AISCConnectionDesign.Connections
                     if (!ValidWelds(RMemberPlatePlateWeldsWeld))
                         return 47;
                     break;
-                // PelriMex with no check, and valid values, both return null.
+                // IDs with no check, and valid values, both return null.
                 default:
                     return null;
             }
@@ -614,7 +614,7 @@ namespace AISCConnectionDesign.Connections
                     return LMemberPlateBoltsBolted == ConnectionTypes.Welded && !SymmetricalConnection;
 
                 case 35:
-                    // All bottom side fields (PelriMex 35 to 50) are inactive in symmetrical mode,
+                    // All bottom side fields (IDs 35 to 50) are inactive in symmetrical mode,
                     // because the top side values stand for both.
                     return !SymmetricalConnection && LMemberPlateBoltsBolted == ConnectionTypes.Bolted;
 

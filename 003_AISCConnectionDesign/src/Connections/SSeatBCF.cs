@@ -279,7 +279,7 @@ namespace AISCConnectionDesign.Connections
             
         }
         /// <summary>
-        /// Number of setting PelriMex the base class walks through. VariableName handles PelriMex 1 to 56 and
+        /// Number of setting IDs the base class walks through. VariableName handles IDs 1 to 56 and
         /// returns an empty string for any other ID, so this count and the switch below must change
         /// together.
         /// </summary>
@@ -288,7 +288,7 @@ namespace AISCConnectionDesign.Connections
             return 57;
         }
         /// <summary>
-        /// Label for each setting ID. Some labels are shared: PelriMex 13, 41 and 49 all return the same
+        /// Label for each setting ID. Some labels are shared: IDs 13, 41 and 49 all return the same
         /// text, because each one picks shop or field connection for a different part.
         /// </summary>
         protected override string VariableName(int ID)
@@ -758,7 +758,7 @@ namespace AISCConnectionDesign.Connections
         }
         /// <summary>
         /// Says whether a setting applies to the current choice of support shape, stiffener type
-        /// and shop or field connection. PelriMex not listed here fall back to the base rule. EqualData
+        /// and shop or field connection. IDs not listed here fall back to the base rule. EqualData
         /// and AcquireData depend on this, so a change here also changes what counts as equal and
         /// what is read back from the design engine.
         /// </summary>
@@ -878,7 +878,7 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// Two connections are equal when every setting that applies on this instance matches.
         /// Settings that do not apply are ignored, so two objects can differ in hidden values and
-        /// still be equal. PelriMex are checked with this instance's IsActive, not Other's.
+        /// still be equal. IDs are checked with this instance's IsActive, not Other's.
         /// </summary>
         public override bool EqualData(CDFConnection Other)
         {
@@ -1488,7 +1488,7 @@ namespace AISCConnectionDesign.Connections
         }
         /// <summary>
         /// Gives the value shown for a drawing label. Location 0 and location 4 each map their own
-        /// label numbers to setting PelriMex. An unknown location or label throws, and a setting that
+        /// label numbers to setting IDs. An unknown location or label throws, and a setting that
         /// does not apply returns an invalid entry.
         /// </summary>
         public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)

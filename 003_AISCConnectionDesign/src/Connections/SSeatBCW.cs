@@ -52,8 +52,8 @@ namespace AISCConnectionDesign.Connections
 			Setback = Quantity.ParsePersistenceString("0.5 in");
 			SupportSection = mDatabase.Sections.DefaultI.Name;
 			SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-			// The default stiffener type together with an I-shaped support makes PelriMex 19 and 20
-			// active in IsActive, and PelriMex 16 to 18 inactive.
+			// The default stiffener type together with an I-shaped support makes IDs 19 and 20
+			// active in IsActive, and IDs 16 to 18 inactive.
 			Stiffener = StiffenerTypes.d814in3in8in;
 			Bolted = ConnectionTypes.Bolted;
 			AttMat = mDatabase.Materials.DefaultSteel.Name;
@@ -105,8 +105,8 @@ namespace AISCConnectionDesign.Connections
 		//---------------------
 		protected override int GetDataCount()
 		{
-			// Reports 58 variables, so PelriMex run from 0 to 57. VariableName, HasError, IsActive,
-			// EqualData, AcquireData and ObtainEditionVariableData all use PelriMex up to 57. A new
+			// Reports 58 variables, so IDs run from 0 to 57. VariableName, HasError, IsActive,
+			// EqualData, AcquireData and ObtainEditionVariableData all use IDs up to 57. A new
 			// variable needs this count raised and a case added in each of those methods.
 			return 58;
 		}
@@ -114,7 +114,7 @@ namespace AISCConnectionDesign.Connections
 		protected override string VariableName(int ID)
 		{
 
-			// Maps each variable ID to its label. Several PelriMex share a label, for example 20 and
+			// Maps each variable ID to its label. Several IDs share a label, for example 20 and
 			// 41, and 14, 42 and 50. The label alone cannot tell them apart, so callers have to
 			// keep the ID.
 			switch (ID)
@@ -464,7 +464,7 @@ namespace AISCConnectionDesign.Connections
 					if (!(WeldsbeamWeldD > 0)) return 27; //not a positive value
 					else return null;
 
-				// PelriMex with no check, such as the enum and boolean choices, always pass.
+				// IDs with no check, such as the enum and boolean choices, always pass.
 				default:
 					return null;
 			}
@@ -594,7 +594,7 @@ namespace AISCConnectionDesign.Connections
 					return Stiffener == StiffenerTypes.d14in34dBW && MatchesShape(SupportSection, SectionShapes.I);
 				//-----------
 				case 16:
-					// PelriMex 16 to 18 and 23 to 24 apply to the dBW stiffener type or to any HSS
+					// IDs 16 to 18 and 23 to 24 apply to the dBW stiffener type or to any HSS
 					// support. An HSS support turns them on whatever stiffener type is chosen.
 					return (Stiffener == StiffenerTypes.dBW || MatchesShape(SupportSection, SectionShapes.HSS)) ;
 				//-----------
@@ -628,7 +628,7 @@ namespace AISCConnectionDesign.Connections
 					return Stiffener == StiffenerTypes.dBW || Stiffener == StiffenerTypes.d814in3in8in || (Stiffener == StiffenerTypes.d14in34dBW && Bolted == ConnectionTypes.Bolted) || MatchesShape(SupportSection, SectionShapes.HSS);
 				//-----------
 				case 26:
-					// PelriMex 26 to 31 and 33 describe the bolts between the stiffener and the
+					// IDs 26 to 31 and 33 describe the bolts between the stiffener and the
 					// support. They apply only on an I-shaped support, with the d814in3in8in type,
 					// or with the d14in34dBW type when it is bolted.
 					return ( Stiffener == StiffenerTypes.d814in3in8in ||(Stiffener == StiffenerTypes.d14in34dBW && Bolted == ConnectionTypes.Bolted))
@@ -682,7 +682,7 @@ namespace AISCConnectionDesign.Connections
 				case 35:
 					// Support welds apply when the stiffener is not bolted to the support: the dBW
 					// type, the welded d14in34dBW type, or any HSS support. On an I-shaped support
-					// this is the exact complement of the bolt group in PelriMex 26 to 29.
+					// this is the exact complement of the bolt group in IDs 26 to 29.
 					return Stiffener == StiffenerTypes.dBW || (Stiffener == StiffenerTypes.d14in34dBW && Bolted == ConnectionTypes.Welded) || MatchesShape(SupportSection, SectionShapes.HSS);
 
 				//-----------
@@ -695,8 +695,8 @@ namespace AISCConnectionDesign.Connections
 					return (PlateBoltsBolted == ConnectionTypes.Welded && TopABoltsbeamBolted == ConnectionTypes.Welded) || (MatchesShape(SupportSection, SectionShapes.HSS) && TopABoltsbeamBolted == ConnectionTypes.Welded);
 				//-----------
 				case 43:
-					// PelriMex 43 to 47 and 48 to 49 are mutually exclusive. Bolts apply to a bolted
-					// top angle support leg, and welds apply to a welded one. PelriMex 51 to 55 and 56
+					// IDs 43 to 47 and 48 to 49 are mutually exclusive. Bolts apply to a bolted
+					// top angle support leg, and welds apply to a welded one. IDs 51 to 55 and 56
 					// to 57 do the same for the beam leg.
 					return PlateBoltsBolted == ConnectionTypes.Bolted;
 				//---------
@@ -916,7 +916,7 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(10)) Setback = Quantity.FromSample(mStiffenerSeated.Setback, Setback);
 			if (IsActive(11) && mStiffenerSeated.SupportSection != null) SupportSection = mStiffenerSeated.SupportSection.Name;
 			if (IsActive(12) && mStiffenerSeated.SupportMaterial != null) SupportPlateMaterial = mStiffenerSeated.SupportMaterial.Name;
-			// Stiffener is taken at this point, and PelriMex 14 to 36 are checked against this newly
+			// Stiffener is taken at this point, and IDs 14 to 36 are checked against this newly
 			// taken type.
 			if (IsActive(13)) Stiffener = mStiffenerSeated.Stiffener;
 			if (IsActive(14)) Bolted = mStiffenerSeated.SupportConnectionType;

@@ -110,7 +110,7 @@ namespace AISCConnectionDesign.Connections
         #region Validation
 
          /// <summary>
-         /// The count covers PelriMex 1 to 52 plus one, and the PelriMex match the numbers on the property
+         /// The count covers IDs 1 to 52 plus one, and the IDs match the numbers on the property
          /// descriptors below.
          /// </summary>
          protected override Int32 GetDataCount()
@@ -186,7 +186,7 @@ namespace AISCConnectionDesign.Connections
 
         /// <summary>
         /// Returns null when the value is acceptable, otherwise a ValidationErrors code cast to
-        /// Int32. PelriMex with no case here are never reported as errors.
+        /// Int32. IDs with no case here are never reported as errors.
         /// </summary>
         protected override int? HasError(int ID)
         {
@@ -196,7 +196,7 @@ namespace AISCConnectionDesign.Connections
                 case 8: 
                     if (String.IsNullOrWhiteSpace(BeamSection)) return (Int32)ValidationErrors.Nodefined;
                     if (mDatabase.Sections[BeamSection] == null) return (Int32)ValidationErrors.NoRow;
-                    if (MatchesShape(BeamSection, new SectionShapes[] { SectionShapes.I, SectionShapes.HSS_CALVALIN }) == false) return (Int32)ValidationErrors.Invalidvalue; break;
+                    if (MatchesShape(BeamSection, new SectionShapes[] { SectionShapes.I, SectionShapes.HSS_CIRC }) == false) return (Int32)ValidationErrors.Invalidvalue; break;
                 case 9:
                     if (String.IsNullOrWhiteSpace(BeamPlateMaterial)) return (Int32)ValidationErrors.Nodefined;
                     if (mDatabase.Materials[BeamPlateMaterial] == null) return (Int32)ValidationErrors.NoRow;
@@ -349,7 +349,7 @@ namespace AISCConnectionDesign.Connections
         }
 
 		/// <summary>
-		/// PelriMex follow the numbers on the property descriptors (2 to 52). PelriMex with no case here
+		/// IDs follow the numbers on the property descriptors (2 to 52). IDs with no case here
 		/// defer to the base class. The result controls comparison, acquisition and edition, so
 		/// changing one case changes all three.
 		/// </summary>
@@ -363,7 +363,7 @@ namespace AISCConnectionDesign.Connections
                 // SlopeAngle is always inactive, so EqualData, AcquireData and
                 // ObtainEditionVariableData never use it. AssingData still passes it to the joint.
                 case 10: return false;
-                case 13: return MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
+                case 13: return MatchesShape(BeamSection, SectionShapes.HSS_CIRC);
                 case 20: return MatchesShape(SupportSection, SectionShapes.I);
                 case 23: return BeamPlateBoltsBolted == ConnectionTypes.Welded &&
                                 SupportPlateBoltsBolted == ConnectionTypes.Welded; 
@@ -382,7 +382,7 @@ namespace AISCConnectionDesign.Connections
                 case 33: return BeamPlateBoltsBolted == ConnectionTypes.Bolted ? true : false; 
                 case 34: return BeamPlateBoltsBolted == ConnectionTypes.Bolted; 
                 // The slot direction applies only to short-slotted or oversized holes. The same
-                // pattern is used for PelriMex 37, 48 and 50.
+                // pattern is used for IDs 37, 48 and 50.
                 case 35: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && 
 				    ( BeamPlateBoltsBoltHT == HoleTypes.WSTB || BeamPlateBoltsBoltHT == HoleTypes.Oversize); 
                 case 36: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;

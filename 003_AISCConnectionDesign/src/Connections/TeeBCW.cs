@@ -210,7 +210,7 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// Two connections count as equal when every input that is active here matches. Inactive
         /// inputs are ignored, so connections that differ only in hidden fields compare equal. The
-        /// PelriMex passed to IsActive must match those used in VariableName, HasError and AcquireData.
+        /// IDs passed to IsActive must match those used in VariableName, HasError and AcquireData.
         /// </summary>
         public override bool EqualData(CDFConnection Other)
         {
@@ -294,9 +294,9 @@ namespace AISCConnectionDesign.Connections
             return 54;
         }
         /// <summary>
-        /// Maps each variable ID to its display label for error and edition messages. PelriMex 27/42,
+        /// Maps each variable ID to its display label for error and edition messages. IDs 27/42,
         /// 28/43, 30/44, 32/45, 33/46, 34/47, 37/50 and 38/51 return the same label for the beam
-        /// leg and the support leg. Unknown PelriMex return an empty string.
+        /// leg and the support leg. Unknown IDs return an empty string.
         /// </summary>
         protected override string VariableName(int ID)
         {
@@ -497,12 +497,12 @@ namespace AISCConnectionDesign.Connections
                     if (SupportPlateWeldsWeldD <= 0) return 27; // "> 0.0"
                     break;
             }
-            // PelriMex with no case, and cases whose tests pass, report no error.
+            // IDs with no case, and cases whose tests pass, report no error.
             return null;
         }
         /// <summary>
         /// Decides which inputs apply in the current configuration. The result gates EqualData,
-        /// AcquireData and ObtainEditionVariableData. PelriMex not listed fall back to the base class.
+        /// AcquireData and ObtainEditionVariableData. IDs not listed fall back to the base class.
         /// </summary>
         public override bool IsActive(int ID)
         {

@@ -172,7 +172,7 @@ namespace AISCConnectionDesign.Connections
         protected override string VariableName(int ID)
         {
             // Returns the label shown for each variable ID from 1 to 54. Any other ID returns an
-            // empty string. These PelriMex are the same ones used by HasError, IsActive, EqualData,
+            // empty string. These IDs are the same ones used by HasError, IsActive, EqualData,
             // AcquireData and the layout mapping, so renumbering must be done in all of them
             // together.
             switch (ID)
@@ -251,7 +251,7 @@ namespace AISCConnectionDesign.Connections
         protected override int? HasError(int ID)
         {
             // Each case validates one variable ID and returns the first failing error code; null
-            // means no error. PelriMex with no case are never flagged. Named articles are checked in a
+            // means no error. IDs with no case are never flagged. Named articles are checked in a
             // fixed order: blank name (56), then not found in the database (55), then wrong kind
             // (shape, material, bolt or weld code).
             switch (ID)
@@ -609,7 +609,7 @@ namespace AISCConnectionDesign.Connections
 
 
                 default:
-                    // PelriMex not listed, including the bolted/welded selectors and the general flags,
+                    // IDs not listed, including the bolted/welded selectors and the general flags,
                     // take their active state from the base connection.
                     return base.IsActive(ID);
 

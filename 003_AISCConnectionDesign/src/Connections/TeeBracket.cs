@@ -24,7 +24,7 @@ namespace AISCConnectionDesign.Connections
 {
     /// <summary>
     /// Maps a tee bracket between a beam and a column flange, bolted or welded, onto the
-    /// framework's numbered variables. PelriMex 2 to 25 follow the property order below (2 is
+    /// framework's numbered variables. IDs 2 to 25 follow the property order below (2 is
     /// DesignCode, 25 is TWarrange). VariableName, HasError, IsActive, EqualData, AcquireData and
     /// ObtainEditionVariableData all use this numbering, so they must change together.
     /// </summary>
@@ -719,7 +719,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Maps drawing variable codes to descriptor PelriMex for in-place editing. An inactive field
+        /// Maps drawing variable codes to descriptor IDs for in-place editing. An inactive field
         /// returns an invalid marker. Any other code or Location throws ArgumentException.
         /// </summary>
         public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)

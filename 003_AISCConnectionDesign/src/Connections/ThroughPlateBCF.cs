@@ -30,7 +30,7 @@ namespace AISCConnectionDesign.Connections
     private readonly IConnectionDatabase mDatabase;
 
     /// <summary>
-    /// Descriptor PelriMex used throughout this class follow the order of the [Descriptor] properties. 1
+    /// Descriptor IDs used throughout this class follow the order of the [Descriptor] properties. 1
     /// is Loads, 2 is DesignCode, and so on to 37 for WeldD. Inserting or reordering a property
     /// shifts every ID in VariableName, HasError, IsActive, EqualData, AcquireData and
     /// ObtainEditionVariableData.
@@ -137,7 +137,7 @@ namespace AISCConnectionDesign.Connections
     }
 
     /// <summary>
-    /// PelriMex 0 to 37. VariableName has no case for 0 and returns an empty string for it.
+    /// IDs 0 to 37. VariableName has no case for 0 and returns an empty string for it.
     /// </summary>
     protected override int GetDataCount() { return 38; }
     /// <summary>
@@ -288,7 +288,7 @@ namespace AISCConnectionDesign.Connections
             return 55;
           // The column must be a rectangular or round HSS, because the plate passes through a
           // hollow section.
-          if (!MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+          if (!MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
             return 36;
           break;
         case 18:
@@ -457,7 +457,7 @@ namespace AISCConnectionDesign.Connections
         case 31:
           // The bolt group eccentricity is entered only with the CalcBcf method, and only for an
           // HSS column.
-          return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.CalcBcf && MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN);
+          return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.CalcBcf && MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC);
         case 33:
           // Slot direction applies only to oversized or short-slotted holes. Standard holes have
           // no direction.
@@ -615,7 +615,7 @@ namespace AISCConnectionDesign.Connections
     }
 
     /// <summary>
-    /// Reads back only the active descriptors. DesignCode and the three flags, PelriMex 2, 3, 4, 6 and
+    /// Reads back only the active descriptors. DesignCode and the three flags, IDs 2, 3, 4, 6 and
     /// 7, are never read back.
     /// </summary>
     public override void AcquireData(Framework.Joint Joint, object DesignParameters)
@@ -869,9 +869,9 @@ namespace AISCConnectionDesign.Connections
       return MatchesShape(SupportSection, SectionShapes.HSS_RECT);
     }
 
-    public bool CnxThroughPlateHSSCalvalin_Visible()
+    public bool CnxThroughPlateHSSCirc_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+      return MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
     }
 
     /// <summary>

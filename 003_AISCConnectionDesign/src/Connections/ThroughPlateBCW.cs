@@ -71,7 +71,7 @@ namespace AISCConnectionDesign.Connections {
 			WeldD = 3;
 		}
 		/// <summary>
-		/// The variable PelriMex run from 1 to 37. VariableName, HasError, IsActive, EqualData,
+		/// The variable IDs run from 1 to 37. VariableName, HasError, IsActive, EqualData,
 		/// AcquireData and ObtainEditionVariableData all use the same numbering, so an ID cannot be
 		/// added or renumbered in one of them without changing the others.
 		/// </summary>
@@ -160,7 +160,7 @@ namespace AISCConnectionDesign.Connections {
 		
 		/// <summary>
 		/// Returns an error code for the variable with the given ID, or null when it is valid or
-		/// has no check. PelriMex without a case always pass.
+		/// has no check. IDs without a case always pass.
 		/// </summary>
 		protected override int? HasError(int ID) {
 			switch(ID) {
@@ -215,7 +215,7 @@ namespace AISCConnectionDesign.Connections {
 						return 55;					
 					// The support must be a rectangular or circular hollow section. The HSS views
 					// further down choose between these two shapes.
-					if(!MatchesShape(SupportSection,SectionShapes.HSS_RECT,SectionShapes.HSS_CALVALIN))
+					if(!MatchesShape(SupportSection,SectionShapes.HSS_RECT,SectionShapes.HSS_CIRC))
 						return 36;
 					break;
 				case 18:
@@ -305,7 +305,7 @@ namespace AISCConnectionDesign.Connections {
 		#region ActiveStatus
 		/// <summary>
 		/// Decides whether an input applies to the current configuration. EqualData, AcquireData
-		/// and ObtainEditionVariableData skip inactive PelriMex, so changing a condition here also
+		/// and ObtainEditionVariableData skip inactive IDs, so changing a condition here also
 		/// changes how connections are compared, what is read back from the joint and what can be
 		/// edited.
 		/// </summary>
@@ -326,7 +326,7 @@ namespace AISCConnectionDesign.Connections {
 					// eccentricity is taken from the weld.
 					return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.DistanceFromWeld && Ncol > 1;
 				case 31:
-					return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.DistanceFromWeld && MatchesShape(SupportSection,SectionShapes.HSS_RECT,SectionShapes.HSS_CALVALIN);
+					return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.DistanceFromWeld && MatchesShape(SupportSection,SectionShapes.HSS_RECT,SectionShapes.HSS_CIRC);
 				case 33:
 					// Slot direction applies only to oversized or slotted holes.
 					return PlateBoltsHT == HoleTypes.Oversize || PlateBoltsHT == HoleTypes.Slotted;
@@ -510,7 +510,7 @@ namespace AISCConnectionDesign.Connections {
 
 		}
 		/// <summary>
-		/// Reads design results back from the joint into the inputs, but only for active PelriMex.
+		/// Reads design results back from the joint into the inputs, but only for active IDs.
 		/// Inactive inputs keep the values they have.
 		/// </summary>
 		public override void AcquireData(ConnectionDesignFramework.Framework.Joint Joint,object DesignParameters) {
@@ -818,7 +818,7 @@ namespace AISCConnectionDesign.Connections {
 			CopySpreadsheetsTo(TargetData);
 		}
 		/// <summary>
-		/// Maps an editable field code to a variable ID. The field codes are not the variable PelriMex;
+		/// Maps an editable field code to a variable ID. The field codes are not the variable IDs;
 		/// for example, code 15 maps to ID 8, BeamSection. A location other than 0, or an unknown
 		/// code, throws ArgumentException. An inactive variable returns an invalid marker.
 		/// </summary>
@@ -951,8 +951,8 @@ namespace AISCConnectionDesign.Connections {
 		public bool CnxThroughPlateHSSRect_Visible() {
 			return MatchesShape(SupportSection,SectionShapes.HSS_RECT);
 		}
-		public bool CnxThroughPlateHSSCalvalin_Visible() {
-			return MatchesShape(SupportSection,SectionShapes.HSS_CALVALIN);
+		public bool CnxThroughPlateHSSCirc_Visible() {
+			return MatchesShape(SupportSection,SectionShapes.HSS_CIRC);
 		}
 		/// <summary>
 		/// A top cope needs both of its dimensions to be positive, while the bottom cope is

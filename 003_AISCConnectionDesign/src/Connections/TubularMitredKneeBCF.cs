@@ -140,7 +140,7 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Data PelriMex 1 to 15 have labels in VariableName; any other ID gets an empty label.
+        /// Data IDs 1 to 15 have labels in VariableName; any other ID gets an empty label.
         /// </summary>
         protected override int GetDataCount() => 16;
 
@@ -175,7 +175,7 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// Returns an error number for the data ID, or null when the value is accepted. Checks run
         /// in order and the first one that fails wins: an empty name is reported before a name
-        /// missing from the database, and both before the shape, material or weld check. PelriMex with
+        /// missing from the database, and both before the shape, material or weld check. IDs with
         /// no case are never reported.
         /// </summary>
         protected override int? HasError(int ID)
@@ -185,7 +185,7 @@ namespace AISCConnectionDesign.Connections
                 case 4:
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 56;
                     if (mDatabase.Sections[BeamSection] == null) return 55;
-                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 68;
+                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)) return 68;
                     break;
 
                 case 5:
@@ -575,7 +575,7 @@ namespace AISCConnectionDesign.Connections
             // throws ArgumentException.
             if (Location != 0) throw new ArgumentException();
 
-            // The external variable numbers map to data PelriMex, for example 15 maps to ID 4
+            // The external variable numbers map to data IDs, for example 15 maps to ID 4
             // (BeamSection) and 600 maps to ID 15 (WeldD). A known variable whose field is
             // inactive falls through to an invalid result instead of throwing.
             switch (VariableName)
@@ -634,16 +634,16 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// AISC_CSAHSSMitredStiffenedCalvalin_s the visible.
+        /// AISC_CSAHSSMitredStiffenedCirc_s the visible.
         /// </summary>
         /// <returns>True if it is visible</returns>
-        public bool AISC_CSAHSSMitredStiffenedCalvalin_Visible()
+        public bool AISC_CSAHSSMitredStiffenedCirc_Visible()
         {
             // The four visibility checks are mutually exclusive. When both sections are round or
             // both are rectangular, exactly one of them is true; with mixed shapes none is.
             return IncludeStiffeningPlate
-                && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN)
-                && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+                && MatchesShape(BeamSection, SectionShapes.HSS_CIRC)
+                && MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
 
         /// <summary>
@@ -658,14 +658,14 @@ namespace AISCConnectionDesign.Connections
         }
 
         /// <summary>
-        /// AISC_CSAHSSMitredUnstiffenedCalvalin_s the visible.
+        /// AISC_CSAHSSMitredUnstiffenedCirc_s the visible.
         /// </summary>
         /// <returns>True if it is visible</returns>
-        public bool AISC_CSAHSSMitredUnstiffenedCalvalin_Visible()
+        public bool AISC_CSAHSSMitredUnstiffenedCirc_Visible()
         {
             return !IncludeStiffeningPlate
-                && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN)
-                && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+                && MatchesShape(BeamSection, SectionShapes.HSS_CIRC)
+                && MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
 
         /// <summary>

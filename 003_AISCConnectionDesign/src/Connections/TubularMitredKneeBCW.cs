@@ -116,7 +116,7 @@ namespace AISCConnectionDesign.Connections
                 case 15: return AISCStrings.LABEL_SCR_00000154;
             }
 
-            // PelriMex without a label return an empty string rather than throwing.
+            // IDs without a label return an empty string rather than throwing.
             return string.Empty;
         }
         //--------------------------------------------------------------------------------------------------------------------------
@@ -132,7 +132,7 @@ namespace AISCConnectionDesign.Connections
                     if (mDatabase.Sections[BeamSection] == null) return 55;
                     // Only rectangular or round hollow sections are accepted for the beam; any
                     // other shape found in the database returns error 68.
-                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 68;
+                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)) return 68;
                     break;
 
                 case 5:
@@ -187,7 +187,7 @@ namespace AISCConnectionDesign.Connections
 
             }
 
-            // A null result means no error was found; PelriMex with no case here are never reported as
+            // A null result means no error was found; IDs with no case here are never reported as
             // errors.
             return null;
         }
@@ -458,13 +458,13 @@ namespace AISCConnectionDesign.Connections
 
         }
         //--------------------------------------------------------------------------------------------------------------------------
-        public bool AISC_CSAHSSMitredStiffenedCalvalin_Visible()
+        public bool AISC_CSAHSSMitredStiffenedCirc_Visible()
         {
             // Each of these four visibility checks needs the beam and the support to share a shape
             // and tests the plate flag, so for any given inputs at most one returns true.
             return IncludeStiffeningPlate && 
-                   MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) &&
-                   MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+                   MatchesShape(BeamSection, SectionShapes.HSS_CIRC) &&
+                   MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
         //--------------------------------------------------------------------------------------------------------------------------
         public bool AISC_CSAHSSMitredStiffenedRect_Visible()
@@ -474,11 +474,11 @@ namespace AISCConnectionDesign.Connections
                    MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
         //--------------------------------------------------------------------------------------------------------------------------
-        public bool AISC_CSAHSSMitredUnstiffenedCalvalin_Visible()
+        public bool AISC_CSAHSSMitredUnstiffenedCirc_Visible()
         {
             return !IncludeStiffeningPlate &&
-                   MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) &&
-                   MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+                   MatchesShape(BeamSection, SectionShapes.HSS_CIRC) &&
+                   MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
         //--------------------------------------------------------------------------------------------------------------------------
         public bool AISC_CSAHSSMitredUnstiffenedRect_Visible()

@@ -26,7 +26,7 @@ namespace AISCConnectionDesign.Connections
 		/// <returns></returns>
 		protected override int GetDataCount()
 		{
-			// Variable PelriMex 1 to 57 are used throughout this class. The count returned is one
+			// Variable IDs 1 to 57 are used throughout this class. The count returned is one
 			// higher, matching the "+ unit system" entry in the summary.
 			return 58;
 		}
@@ -38,9 +38,9 @@ namespace AISCConnectionDesign.Connections
 		/// <returns></returns>
 		protected override string VariableName(int ID)
 		{
-			// These PelriMex are shared by HasError, IsActive, EqualData, AcquireData and the dialog
+			// These IDs are shared by HasError, IsActive, EqualData, AcquireData and the dialog
 			// mapping. Renumbering one case requires renumbering it in all of them. Labels repeat
-			// across groups: PelriMex 17 to 22 are the seat to beam, 23 to 36 the seat to support, 42
+			// across groups: IDs 17 to 22 are the seat to beam, 23 to 36 the seat to support, 42
 			// to 49 the top angle to beam, and 50 to 57 the top angle to support.
 			switch (ID)
 			{
@@ -365,7 +365,7 @@ namespace AISCConnectionDesign.Connections
 						return 27;
 					break;
 			}
-			// PelriMex without a case, and cases whose checks pass, report no error.
+			// IDs without a case, and cases whose checks pass, report no error.
 			return null;
 		}
 
@@ -777,7 +777,7 @@ namespace AISCConnectionDesign.Connections
 				SeatWeldsbeamWeld = cntJoint.WeldsSeatAngleBeam.Name;
 			if (IsActive(22))
 				SeatWeldsbeamWeldD = cntJoint.SeatAngleBeamWeldD;
-			// Changing SeatPlateBoltsBolted here switches the following checks, PelriMex 24 to 36,
+			// Changing SeatPlateBoltsBolted here switches the following checks, IDs 24 to 36,
 			// between the bolt and weld groups.
 			if (IsActive(23))
 				SeatPlateBoltsBolted = cntJoint.SupportConnectionType;

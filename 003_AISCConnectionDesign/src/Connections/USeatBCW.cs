@@ -71,7 +71,7 @@ namespace AISCConnectionDesign.Connections
 			SeatPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			SeatShortSideOnBeam = true;
 			SeatC = Quantity.ParsePersistenceString("8 in");
-			// With the seat bolted to the beam, PelriMex 18 to 20 are active and PelriMex 21 and 22 are
+			// With the seat bolted to the beam, IDs 18 to 20 are active and IDs 21 and 22 are
 			// hidden.
 			SeatBoltsbeamBolted = ConnectionTypes.Bolted;
 			SeatBoltsbeamBolt = mDatabase.Bolts.Default.Name;
@@ -84,7 +84,7 @@ namespace AISCConnectionDesign.Connections
 			// shows. A value of 2 means 2/16 in, which is 1/8 in.
 			SeatWeldsbeamWeldD = 2;
 			// A welded seat-to-support connection makes the seat angle length (ID 16) active and
-			// hides the support bolt fields (PelriMex 24 to 34).
+			// hides the support bolt fields (IDs 24 to 34).
 			SeatPlateBoltsBolted = ConnectionTypes.Welded;
 			SeatPlateBoltsBolt = mDatabase.Bolts.Default.Name;
 			// A single row keeps the vertical spacing (ID 29) inactive, because IsActive shows it
@@ -116,8 +116,8 @@ namespace AISCConnectionDesign.Connections
 			TopLev = Quantity.ParsePersistenceString("1.5 in");
 			TopWeldsbeam = mDatabase.Welds.Default.Name;
 			TopWeldsbeamWeldD = 2;
-			// A welded top-angle-to-support connection activates PelriMex 56 and 57 and hides the
-			// support bolt fields (PelriMex 51 to 55).
+			// A welded top-angle-to-support connection activates IDs 56 and 57 and hides the
+			// support bolt fields (IDs 51 to 55).
 			TopPlateBoltsBolted = ConnectionTypes.Welded;
 			TopPlateBoltsBolt = mDatabase.Bolts.Default.Name;
 			TopPlateBoltsNcol = 2;

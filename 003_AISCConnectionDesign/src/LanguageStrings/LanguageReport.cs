@@ -27,7 +27,7 @@ namespace AISCConnectionDesign.LanguageStrings
         public const string Brace3ID = "REPORT_SCR_00000329";
         public const string Brace4ID = "REPORT_SCR_0000032A";
         /// <summary>
-        /// The branch, chord and brace PelriMex follow a numbered pattern, but the keys are not
+        /// The branch, chord and brace IDs follow a numbered pattern, but the keys are not
         /// consecutive across groups (Brace4ID ends in 2A and PanelID in 2D). Read each key as
         /// listed instead of computing it from a brace or branch number.
         /// </summary>

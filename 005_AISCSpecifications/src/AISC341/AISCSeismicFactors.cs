@@ -93,13 +93,13 @@ namespace AISCSpecifications.AISC341
             return frameType == MomentFrameType.SMF ? ApplyFactor(1d) : ApplyFactor(0.9);
         }
 
-        protected override double GetPhiForDuctileAldaDors(MomentFrameType frameType)
+        protected override double GetPhiForDuctileLimitStates(MomentFrameType frameType)
         {
             // Only OMF uses 0.9, and every other frame type uses 1.0.
             return frameType == MomentFrameType.OMF ? ApplyFactor(0.9) : ApplyFactor(1);
         }
 
-        protected override double GetPhiForNonDuctileAldaDors(MomentFrameType frameType)
+        protected override double GetPhiForNonDuctileLimitStates(MomentFrameType frameType)
         {
             return ApplyFactor(0.9);
         }

@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC341
             return 1.6;
         }
 
-        protected override double GetPhiForDuctileAldaDors(MomentFrameType frameType)
+        protected override double GetPhiForDuctileLimitStates(MomentFrameType frameType)
         {
             // Table D2.2 page 16-134
             return frameType == MomentFrameType.OMF ? 1.67 : 1.50;

@@ -442,7 +442,7 @@ namespace AISCSpecifications.AISC341
         /// <summary>
         /// Computes design strength from AISC 341-05 Eq 18.3-4.
         /// To check with Mp computed directly (Mp: ASD or LRFD)
-        /// the variable PhiForDuctileAldaDorsAnalysis must be applied in order to get nominal strength.
+        /// the variable PhiForDuctileLimitStatesAnalysis must be applied in order to get nominal strength.
         /// </summary>
         public double SeismicMpr(double Fy, double Fu, double Ry,
             double diameter, double d, double bf, double tf, double Zxx, double RBSc,
@@ -451,14 +451,14 @@ namespace AISCSpecifications.AISC341
             double BeamFlexuralZe = GetBeamFlexuralZe(diameter, d, bf, tf, Zxx, RBSc, PlateType, HoleType, Ncol, VertSlot, symmetricFlanges, HasDogBone);
 
             // This overload applies a ductility factor of 1.0; the frame-type overload below uses
-            // PhiForDuctileAldaDors instead.
+            // PhiForDuctileLimitStates instead.
             return EqProbableMaximumMomentAtPlasticHinge.Calc(SeismicPeakConnectionStrengthCpr(Fy, Fu), 1.0, Ry, Fy, BeamFlexuralZe);
         }
 
         /// <summary>
         /// Computes design strength from AISC 341-05 Eq 18.3-4.
         /// To check with Mp computed directly (Mp: ASD or LRFD)
-        /// the variable PhiForDuctileAldaDorsAnalysis must be applied in order to get nominal strength.
+        /// the variable PhiForDuctileLimitStatesAnalysis must be applied in order to get nominal strength.
         /// </summary>
         public double SeismicMpr(MomentFrameType frameType, double Fy, double Fu, double Ry,
             double diameter, double d, double bf, double tf, double Zxx, double RBSc,
@@ -466,7 +466,7 @@ namespace AISCSpecifications.AISC341
         {
             double BeamFlexuralZe = GetBeamFlexuralZe(diameter, d, bf, tf, Zxx, RBSc, PlateType, HoleType, Ncol, VertSlot, symmetricFlanges, HasDogBone);
 
-            return EqProbableMaximumMomentAtPlasticHinge.Calc(SeismicPeakConnectionStrengthCpr(Fy, Fu), this.PhiForDuctileAldaDors(frameType), Ry, Fy, BeamFlexuralZe);
+            return EqProbableMaximumMomentAtPlasticHinge.Calc(SeismicPeakConnectionStrengthCpr(Fy, Fu), this.PhiForDuctileLimitStates(frameType), Ry, Fy, BeamFlexuralZe);
         }
 
         /// <summary>
@@ -500,7 +500,7 @@ namespace AISCSpecifications.AISC341
             double d, double tf, double Zxx, double RBSc, bool HasDogBone)
         {
             double BeamFlexuralZe = GetWeldedBeamFlexuralZe(d, tf, Zxx, RBSc, HasDogBone);
-            return EqProbableMaximumMomentAtPlasticHinge.Calc(SeismicPeakConnectionStrengthCprforDW(HasDogBone, Fy, Fu), this.PhiForDuctileAldaDors(frameType), Ry, Fy, BeamFlexuralZe);
+            return EqProbableMaximumMomentAtPlasticHinge.Calc(SeismicPeakConnectionStrengthCprforDW(HasDogBone, Fy, Fu), this.PhiForDuctileLimitStates(frameType), Ry, Fy, BeamFlexuralZe);
 
         }
         private double SeismicPeakConnectionStrengthCprforDW(bool HasDogBone, double Fy, double Fu)
@@ -517,7 +517,7 @@ namespace AISCSpecifications.AISC341
         /// <summary>
         /// Computes design strength from AISC 341-05 Eq 18.3-4.
         /// To check with Mp computed directly (Mp: ASD or LRFD)
-        /// the variable PhiForDuctileAldaDorsAnalysis must be applied in order to get nominal strength.
+        /// the variable PhiForDuctileLimitStatesAnalysis must be applied in order to get nominal strength.
         /// </summary>
         public double SeismicMprMEP(double Fy, double Fu, double Ry,
             double diameter, double d, double bf, double tf, double Zxx, double RBSc,

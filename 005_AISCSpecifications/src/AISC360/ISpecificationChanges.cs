@@ -58,7 +58,7 @@ namespace AISCSpecifications.AISC360
         double HSSRectangularCapPlateWallLocalYielding(double PhiShearYielding, double B, double CapPlateThickness, double Fy, double t, double N, double A);
         double HSSCircularCapPlateWallLocalYielding(double PhiShearYielding, double CapPlateThickness, double Fy, double t, double N, double A);
         double HSSChordUtilizationRatioU(double Pr, double Mr, double Ag, double Fc, double S);
-        double HSSCalvalinChordPlastification(double PhiTensionYielding, double Fy, double t, double D, double N, double Qf);
+        double HSSCircChordPlastification(double PhiTensionYielding, double Fy, double t, double D, double N, double Qf);
         double HSSCircularChordParameterQf(bool IsChordInTension, double u);
         double HSSRectangularChordParameterQf(double u);
         /// <summary>

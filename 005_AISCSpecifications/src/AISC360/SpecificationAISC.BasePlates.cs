@@ -256,8 +256,8 @@ namespace AISCSpecifications.AISC360
                     return EqBasePlateDeltaDimI.Calc(ColDepth, ColWidth);
                 case SectionShapes.HSS_RECT:
                     return EqBasePlateDeltaDimHSSRect.Calc(ColDepth, ColWidth);
-                case SectionShapes.HSS_CALVALIN:
-                    return EqBasePlateDeltaDimHSSCalvalin.Calc();
+                case SectionShapes.HSS_CIRC:
+                    return EqBasePlateDeltaDimHSSCirc.Calc();
             }
             return 0;
         }
@@ -389,7 +389,7 @@ namespace AISCSpecifications.AISC360
                     return EqCantileverDimParallelMomentI.CalcTrue(BPLength, ColDepth);
                 case SectionShapes.HSS_RECT:
                     return EqCantileverDimParallelMomentHSSr.CalcTrue(BPLength, ColDepth);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqCantileverDimParallelMomentHSSc.CalcTrue(BPLength, ColDepth);
             }
             return 0;
@@ -405,7 +405,7 @@ namespace AISCSpecifications.AISC360
                     return EqCantileverDimParallelMomentI.CalcFalse(BPLength, ColBf);
                 case SectionShapes.HSS_RECT:
                     return EqCantileverDimParallelMomentHSSr.CalcFalse(BPLength, ColBf);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqCantileverDimParallelMomentHSSc.CalcFalse(BPLength, ColBf);
             }
             return 0;
@@ -435,7 +435,7 @@ namespace AISCSpecifications.AISC360
                     return EqCantileverDimPerpMomentI.CalcTrue(BPWidth, ColBf);
                 case SectionShapes.HSS_RECT:
                     return EqCantileverDimPerpMomentHSSr.CalcTrue(BPWidth, ColBf);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqCantileverDimPerpMomentHSSc.CalcTrue(BPWidth, ColBf);
             }
             return 0;
@@ -451,7 +451,7 @@ namespace AISCSpecifications.AISC360
                     return EqCantileverDimPerpMomentI.CalcFalse(BPWidth, ColDepth);
                 case SectionShapes.HSS_RECT:
                     return EqCantileverDimPerpMomentHSSr.CalcFalse(BPWidth, ColDepth);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqCantileverDimPerpMomentHSSc.CalcFalse(BPWidth, ColDepth);
             }
             return 0;
@@ -507,7 +507,7 @@ namespace AISCSpecifications.AISC360
                 case SectionShapes.I2C:
                     return EqColumnWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqColumnHSSWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
             }
             return 0;

@@ -755,7 +755,7 @@ namespace AISCSpecifications.AISC360
       {
         case SectionShapes.HSS_RECT:
           return m_specificationChanges.HSSRectangularChordParameterQf(u);
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
           // For circular chords, the sign of Pr is passed on as a flag, with the comparison made
           // against MathEx.ZERO rather than an exact zero.
           return m_specificationChanges.HSSCircularChordParameterQf(Pr>MathEx.ZERO, u);
@@ -765,11 +765,11 @@ namespace AISCSpecifications.AISC360
     }
 
     #endregion
-    #region HSS Calvalin Specific
+    #region HSS Circ Specific
 
-    public double HSSCalvalinChordPlastification(double Fy, double t, double D, double N, double Qf)
+    public double HSSCircChordPlastification(double Fy, double t, double D, double N, double Qf)
     {
-      return m_specificationChanges.HSSCalvalinChordPlastification(PhiTensionYielding,Fy,t,D,N,Qf);
+      return m_specificationChanges.HSSCircChordPlastification(PhiTensionYielding,Fy,t,D,N,Qf);
     }
 
     #endregion

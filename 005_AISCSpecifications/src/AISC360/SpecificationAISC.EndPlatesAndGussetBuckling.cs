@@ -833,7 +833,7 @@ namespace AISCSpecifications.AISC360
         }
 
         /// <summary>
-        /// Formula for Myeild AldaDor. Formula is described in AMCBC - Eq. D-8-79. Returns the Result.
+        /// Formula for Myeild Limit State. Formula is described in AMCBC - Eq. D-8-79. Returns the Result.
         /// </summary>
         /// <param name="Fy">Light-section specified minimum material yield stress (MPa).</param>
         /// <param name="Sx">DOESN'T Mentioned in AMCBC.</param>
@@ -854,7 +854,7 @@ namespace AISCSpecifications.AISC360
         }
 
         /// <summary>
-        /// Formula for Determination of Moment Capacity between Yielding AldaDor and LTB AldaDor. Formula is described in AMCBC - Eq. D-8-80. Returns the Result.
+        /// Formula for Determination of Moment Capacity between Yielding Limit State and LTB Limit State. Formula is described in AMCBC - Eq. D-8-80. Returns the Result.
         /// </summary>
         /// <param name="Cb">The modifier factor between 1 to 2.</param>
         /// <param name="Lb">The gusset's length large enough to ensure that local buckling would not affect the LTB.</param>
@@ -870,7 +870,7 @@ namespace AISCSpecifications.AISC360
         }
 
         /// <summary>
-        /// Formula that Determines the Strength of the Beam by LTB AldaDor in Section 5.3.3. Formula is described in AMCBC - Eq. D-8-85. Returns the Result.
+        /// Formula that Determines the Strength of the Beam by LTB Limit State in Section 5.3.3. Formula is described in AMCBC - Eq. D-8-85. Returns the Result.
         /// </summary>
         /// <param name="Fcr">The Critical Stress described by Eq. D-8-86.</param>
         /// <param name="Sx">DOESN'T Mentioned in AMCBC.</param>
@@ -1047,7 +1047,7 @@ namespace AISCSpecifications.AISC360
         /// <param name="plateStrengthSubjectedToOutOfPlaneTransverseLoad">Whether the shear or Section 7.4 (false) checks to apply. Shear Check is Clause 9.3.3.1.</param>
         public double? WebPlateStrengthSubjectedToOutOfPlaneTransverseLoad(double tw, double Fy, double a, double b, double T, double L, bool plateStrengthSubjectedToOutOfPlaneTransverseLoad)
         {
-            // The boolean selects which aldador the edition-specific calculation applies.
+            // The boolean selects which limit state the edition-specific calculation applies.
             return m_specificationChanges.WebPlateStrengthSubjectedToOutOfPlaneTransverseLoad(
                 PhiShearYielding, tw, Fy, a, b, T, L, plateStrengthSubjectedToOutOfPlaneTransverseLoad);
         }

@@ -577,7 +577,7 @@ namespace AISCSpecifications.AISC360
 		#region Rect T/Y X/KO Applies
 
 		/// <summary>
-		/// These Applies methods only decide whether a aldador is checked. A false result means
+		/// These Applies methods only decide whether a limit state is checked. A false result means
 		/// the matching strength should not be used, not that the strength is zero.
 		/// </summary>
 		public bool Rect_YT_X_ChordPlastificationApplies(double beta)

@@ -23,7 +23,7 @@ namespace AISCSpecifications.AISC360
         /// </summary>
         public double HSSMitredKneeWidthToThicknessRatio(SectionShapes shape, double b, double t)
         {
-            if (shape == SectionShapes.HSS_CALVALIN)
+            if (shape == SectionShapes.HSS_CIRC)
             {
                 return EqWidthToThicknessRatioCHS.Calc(b, t);
             }
@@ -31,7 +31,7 @@ namespace AISCSpecifications.AISC360
         }
         public double HSSMitredKneeWidthToThicknessMaxRatio(SectionShapes shape, double E, double F_y)
         {
-            if(shape == SectionShapes.HSS_CALVALIN)
+            if(shape == SectionShapes.HSS_CIRC)
             {
                 return EqWidthToThicknessMaxRatioCHS.Calc(E, F_y);
             }
@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC360
         }
         public double HSSMitredKneeWidthToThicknessMinRatio(SectionShapes shape)
         {
-            if (shape == SectionShapes.HSS_CALVALIN)
+            if (shape == SectionShapes.HSS_CIRC)
             {
                 return EqWidthToThicknessMinRatioCHS.Calc();
             }
@@ -47,7 +47,7 @@ namespace AISCSpecifications.AISC360
         }
         public double HSSMitredKneePlateThicknessMin(SectionShapes shape, double t)
         {
-            if (shape == SectionShapes.HSS_CALVALIN)
+            if (shape == SectionShapes.HSS_CIRC)
             {
                 return EqPlateThicknesMinCHS.Calc(t);
             }

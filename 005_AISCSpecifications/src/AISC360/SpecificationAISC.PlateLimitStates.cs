@@ -20,8 +20,8 @@ namespace AISCSpecifications.AISC360
 					// corner radii before the ratio is taken. For example, b = 8 and t = 0.5 give
 					// 6.5.
 					return EqHSSRectWebSlendernessRatio.Calc(b - 3 * t, t, a - 3 * t);
-				case SectionShapes.HSS_CALVALIN:
-					return EqHSSCalvalinWebSlendernessRatio.Calc(d, t);
+				case SectionShapes.HSS_CIRC:
+					return EqHSSCircWebSlendernessRatio.Calc(d, t);
 				// Shapes without a web rule return 0, so a caller comparing this against a limit
 				// will see a zero ratio rather than an error.
 				default:

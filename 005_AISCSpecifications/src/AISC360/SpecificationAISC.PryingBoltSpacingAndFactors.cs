@@ -457,9 +457,9 @@ namespace AISCSpecifications.AISC360
         {
             return Factors.PhiPanelZoneShearRequiredStrength(frameType);
         }
-        public double PhiForDuctileAldaDors(MomentFrameType frameType)
+        public double PhiForDuctileLimitStates(MomentFrameType frameType)
         {
-            return Factors.PhiForDuctileAldaDors(frameType);
+            return Factors.PhiForDuctileLimitStates(frameType);
         }
         public double PhiLocalBending
         {
@@ -618,11 +618,11 @@ namespace AISCSpecifications.AISC360
         /// Both frame-type factors are zero unless a subclass overrides them. Zero is returned raw,
         /// not converted, so any caller using it as a multiplier gets zero capacity.
         /// </summary>
-        protected virtual double GetPhiForDuctileAldaDors(MomentFrameType frameType)
+        protected virtual double GetPhiForDuctileLimitStates(MomentFrameType frameType)
         {
             return 0.0;
         }
-        protected virtual double GetPhiForNonDuctileAldaDors(MomentFrameType frameType)
+        protected virtual double GetPhiForNonDuctileLimitStates(MomentFrameType frameType)
         {
             return 0.0;
         }
@@ -753,13 +753,13 @@ namespace AISCSpecifications.AISC360
         {
             return GetPhiPanelZoneShearRequiredStrength(frameType);
         }
-        public double PhiForDuctileAldaDors(MomentFrameType frameType)
+        public double PhiForDuctileLimitStates(MomentFrameType frameType)
         {
-            return GetPhiForDuctileAldaDors(frameType);
+            return GetPhiForDuctileLimitStates(frameType);
         }
-        public double PhiForNonDuctileAldaDors(MomentFrameType frameType)
+        public double PhiForNonDuctileLimitStates(MomentFrameType frameType)
         {
-            return GetPhiForNonDuctileAldaDors(frameType);
+            return GetPhiForNonDuctileLimitStates(frameType);
         }
         public double PhiOmegaPrying
         {

@@ -465,7 +465,7 @@ namespace AISCSpecifications.AISC360
                     {
                         return 1;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (MathEx.IsLessThan(slottedLength, 1.3 * sectionDiameter) && MathEx.IsGreaterOrEqualThan(slottedLength, sectionDiameter))
                     {
                         // For round tubes the reduction applies only when D ≤ slot < 1.3D; outside

@@ -767,7 +767,7 @@ namespace AISCSpecifications.AISC360
         /// <summary>
         /// The strength of longitudinal welds shall be taken as the effective area of the weld(s) multiplied by 0.6*Fy* Ubs of the connection material.
         /// A rational analysis shall be used to determine the distribution of stress along the longitudinal welds. For welds meeting the criterion
-        /// stated in Section B3.4 (Design of Connections), the aldador of shear lag may be considered not to apply. Otherwise, if l/w<1.5,
+        /// stated in Section B3.4 (Design of Connections), the limit state of shear lag may be considered not to apply. Otherwise, if l/w<1.5,
         /// Ubs = 0.6. If 1.5 ≤ l/w < 2.0, Ubs = 0.75. Otherwise, Ubs =0.9.
         /// </summary>        
         /// <returns> Shear lag factor- ShearLagFactor: U

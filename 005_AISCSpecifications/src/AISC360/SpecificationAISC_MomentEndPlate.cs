@@ -897,7 +897,7 @@ namespace AISCSpecifications.AISC360
         }
 
         #endregion
-        #region Moment Main End Plate - Prying Action AldaDor
+        #region Moment Main End Plate - Prying Action Limit State
         /// <summary>
         ///  Eq. IIA-43 (Check) 
         /// </summary>

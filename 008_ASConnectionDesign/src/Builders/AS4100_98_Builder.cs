@@ -26,12 +26,12 @@ namespace ASConnectionDesign.Builders
     class AS4100_98_Builder
     {
         /// <summary>
-        /// Filter for splice checks that know the slip resistance aldador. Capacity 15 passes a
-        /// load only when its type matches the aldador: serviceability loads with the
+        /// Filter for splice checks that know the slip resistance limit state. Capacity 15 passes a
+        /// load only when its type matches the limit state: serviceability loads with the
         /// serviceability state, ultimate loads with the ultimate state. Every other capacity
         /// passes ultimate loads only.
         /// </summary>
-        private bool IsValidLoadForSplices(int capacityName, DesignLoadType loadType, SlipResistanceAldaDor slipAldaDor)
+        private bool IsValidLoadForSplices(int capacityName, DesignLoadType loadType, SlipResistanceLimitState slipLimitState)
         {
             bool output;
             // The number 15 is a capacity identifier passed in by the design objects. Only this
@@ -40,8 +40,8 @@ namespace ASConnectionDesign.Builders
             {
                 // && binds tighter than ||, so this reads as two separate pairs. For example, a
                 // serviceability load checked under the ultimate state gives false.
-                output = loadType == DesignLoadType.ServiceabilityConsiderSlipResistance && slipAldaDor == SlipResistanceAldaDor.Serviceability ||
-                    loadType == DesignLoadType.Ultimate && slipAldaDor == SlipResistanceAldaDor.Ultimate;
+                output = loadType == DesignLoadType.ServiceabilityConsiderSlipResistance && slipLimitState == SlipResistanceLimitState.Serviceability ||
+                    loadType == DesignLoadType.Ultimate && slipLimitState == SlipResistanceLimitState.Ultimate;
             }
             else
             {

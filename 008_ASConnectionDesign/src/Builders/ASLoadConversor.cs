@@ -365,7 +365,7 @@ namespace ASConnectionDesign.Builders
         }
 
         /// <summary>
-        /// The cursor PelriMex are simply 0 to loadsCount-1. The loadType delegate is never called here.
+        /// The cursor IDs are simply 0 to loadsCount-1. The loadType delegate is never called here.
         /// </summary>
         public static LoadsCursor CreateLoadCursor(int loadsCount, StringDelegate loadDescription, LoadTypeDelegate loadType)
         {

@@ -137,7 +137,7 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.WFromActusChannels:
                     return LowerRightBranchVerticalData().InPlaneDepth;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (m_joint.LowerRightBranchIsHollowBolted)
                         return m_joint.LowerRightBranchHollowAttachedConnectionWidth;
                     return LowerRightBranchVerticalData().InPlaneDepth;
@@ -287,7 +287,7 @@ namespace ASConnectionDesign.Builders
                 // Hollow sections and round bars give a length only when hollow or tie-rod bolted.
                 // Otherwise they return null, unlike the attached plate depth, which falls back to
                 // the in-plane depth.
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     if (m_joint.LowerRightBranchIsHollowBolted)
                         return m_joint.LowerRightBranchHollowAttachedConnectionWidth;
@@ -406,7 +406,7 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.M_Alpha_Sections:
                 case SectionShapes.M_Beta_Sections:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.I:
                     return LowerRightBranchVerticalData().ConnectedThickness;

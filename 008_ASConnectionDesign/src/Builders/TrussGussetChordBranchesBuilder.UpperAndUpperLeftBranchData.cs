@@ -62,7 +62,7 @@ namespace ASConnectionDesign.Builders
             switch (m_joint.UpperBranchSection.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.C:
                 case SectionShapes.L:
@@ -281,7 +281,7 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.T2L:
                 case SectionShapes.T:
                     return UpperLeftBranchVerticalData().InPlaneDepth;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     // A hollow-bolted CHS or RHS is measured by the attached connection width, not
                     // the tube's in-plane depth.
@@ -461,7 +461,7 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.C:
                 case SectionShapes.T2L:
                     return UpperLeftBranchVerticalData().InPlaneDepth - UpperLeftBranchVerticalData().OutstandingLegThickness;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     // A CHS or RHS that is not hollow bolted has no transverse bolting length and
                     // returns null. It does not fall back to the section depth.
@@ -594,7 +594,7 @@ namespace ASConnectionDesign.Builders
             switch (m_joint.UpperLeftBranchSection.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.C:
                 case SectionShapes.L:
@@ -797,7 +797,7 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.T2L:
                 case SectionShapes.T:
                     return LowerLeftBranchVerticalData().InPlaneDepth;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     // A hollow-bolted CHS or RHS uses the attached connection width. Otherwise it
                     // uses the in-plane depth.

@@ -105,7 +105,7 @@ namespace ASConnectionDesign.Builders
                     // the in-plane depth.
                     return UpperRightBranchVerticalData().InPlaneDepth;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (m_joint.UpperRightBranchIsHollowBolted)
                     {
                         return m_joint.UpperRightBranchHollowAttachedConnectionWidth;
@@ -318,7 +318,7 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.NA_USHAPE:
                     return UpperRightBranchVerticalData().InPlaneDepth - UpperRightBranchVerticalData().OutstandingLegThickness;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // Hollow and tie-rod shapes that are not bolted give null here, whereas the
                     // plate depth falls back to the in-plane depth.
                     if (m_joint.UpperRightBranchIsHollowBolted)
@@ -473,7 +473,7 @@ namespace ASConnectionDesign.Builders
                 {
                     case SectionShapes.I:
                     case SectionShapes.HSS_RECT:
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                     case SectionShapes.NA_TSHAPE:
                     case SectionShapes.C:
                     case SectionShapes.L:
@@ -719,7 +719,7 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.NA_USHAPE:
                     return UpperBranchVerticalData().InPlaneDepth;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (m_joint.UpperBranchIsHollowBolted)
                     {
                         return m_joint.UpperBranchHollowAttachedConnectionWidth;
@@ -928,7 +928,7 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.NA_USHAPE:
                     return UpperBranchVerticalData().InPlaneDepth - UpperBranchVerticalData().OutstandingLegThickness;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // Hollow and tie-rod shapes that are not bolted give null, unlike the plate
                     // depth, which falls back to the in-plane depth.
                     if (m_joint.UpperBranchIsHollowBolted)

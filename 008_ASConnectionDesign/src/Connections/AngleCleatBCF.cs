@@ -85,7 +85,7 @@ namespace ASConnectionDesign.Connections
    CangleMaterial = mDatabase.Materials.DefaultSteel.Name;
    ShortSideOnBeam = true;
    // A double angle is the default, with one column and two rows of bolts on each leg. Two rows is
-   // the minimum HasError accepts (PelriMex 32 and 46).
+   // the minimum HasError accepts (IDs 32 and 46).
    Double = true;
    Length = Quantity.ParsePersistenceString("140 mm");
    PosC = ConnectionPosition.CenterLocated;
@@ -132,9 +132,9 @@ namespace ASConnectionDesign.Connections
   }
 
   /// <summary>
-  /// Maps a field ID to its localized label. Some PelriMex share a label, for example 29 and 43, or 33
+  /// Maps a field ID to its localized label. Some IDs share a label, for example 29 and 43, or 33
   /// and 47. This is because the beam-side and support-side groups use the same captions. Unknown
-  /// PelriMex give an empty string rather than an error.
+  /// IDs give an empty string rather than an error.
   /// </summary>
   protected override string VariableName(int ID)
   {
@@ -460,7 +460,7 @@ namespace ASConnectionDesign.Connections
       return 5;
      break;
    }
-   // Null means "no error". PelriMex without a case, such as the enum and bool fields, are never
+   // Null means "no error". IDs without a case, such as the enum and bool fields, are never
    // reported.
    return null;
   }
@@ -917,7 +917,7 @@ namespace ASConnectionDesign.Connections
   /// <summary>
   /// Decides whether a field is shown and editable. EqualData, AcquireData and
   /// ObtainEditionVariableData also use it, so an inactive field is ignored by comparison, by
-  /// reading back from the joint, and by the edition export. PelriMex not listed here fall back to the
+  /// reading back from the joint, and by the edition export. IDs not listed here fall back to the
   /// base rule.
   /// </summary>
   public override bool IsActive(int ID)
@@ -1605,7 +1605,7 @@ namespace ASConnectionDesign.Connections
   public Boolean ASAngleCleatHSS_Visible()
   {
       Boolean _log3;
-      bool _val3 = MatchesShape(this.SupportSection, SectionShapes.HSS_CALVALIN);
+      bool _val3 = MatchesShape(this.SupportSection, SectionShapes.HSS_CIRC);
       _log3 = _val3;
       Boolean _log4;
       bool _val4 = this.BeamPlateBoltsBolted == ConnectionTypes.Bolted;

@@ -361,7 +361,7 @@ namespace ASConnectionDesign.Connections
 
         #region Connection definitions
         /// <summary>
-        /// Descriptor PelriMex run from 0 to 57. In the code shown, the PelriMex follow the declaration order
+        /// Descriptor IDs run from 0 to 57. In the code shown, the IDs follow the declaration order
         /// of the descriptors: OppositeConnection is 2, BeamSection 7, and
         /// SupportPlateWeldsWeldSize 57. Adding a descriptor means updating this count and every
         /// switch in this class.
@@ -372,7 +372,7 @@ namespace ASConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Returns the label for a descriptor ID, and an empty string for PelriMex without one. Some
+        /// Returns the label for a descriptor ID, and an empty string for IDs without one. Some
         /// labels are shared, for example 13 and 22, and the bolt labels of the two legs.
         /// </summary>
         protected override string VariableName(int ID)
@@ -769,7 +769,7 @@ namespace ASConnectionDesign.Connections
                     break;
                 }
             }
-            // Null means no error for this descriptor, including PelriMex with no rule here.
+            // Null means no error for this descriptor, including IDs with no rule here.
             return null;
         }
         /// <summary>
@@ -860,7 +860,7 @@ namespace ASConnectionDesign.Connections
         /// <summary>
         /// Decides whether a descriptor applies to the current input. Inactive descriptors are
         /// skipped by EqualData, AcquireData and ObtainEditionVariableData, so a change here also
-        /// changes comparison, reading back and the drawing. PelriMex not listed fall through to the
+        /// changes comparison, reading back and the drawing. IDs not listed fall through to the
         /// base class.
         /// </summary>
         public override bool IsActive(int ID)

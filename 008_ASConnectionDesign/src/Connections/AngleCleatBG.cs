@@ -117,14 +117,14 @@ namespace ASConnectionDesign.Connections
 
     protected override int GetDataCount()
     {
-      // The variable PelriMex used by VariableName, HasError, IsActive, EqualData and AcquireData run
+      // The variable IDs used by VariableName, HasError, IsActive, EqualData and AcquireData run
       // from 1 to 58. Keep this count in step with them whenever a variable is added or removed.
       return 59;
     }
 
     /// <summary>
     /// Returns the localized label for a variable ID. Any ID not listed gets an empty string. Some
-    /// PelriMex share a label, such as 15 and 23, or 31 and 45, because the beam side and the support
+    /// IDs share a label, such as 15 and 23, or 31 and 45, because the beam side and the support
     /// side show the same caption.
     /// </summary>
     protected override string VariableName(int ID)
@@ -195,7 +195,7 @@ namespace ASConnectionDesign.Connections
 
     /// <summary>
     /// Returns an error code for the variable with this ID, or null when the value is acceptable.
-    /// PelriMex not listed are never reported as errors. Codes are shared across variables: 0 means the
+    /// IDs not listed are never reported as errors. Codes are shared across variables: 0 means the
     /// name is blank, 1 means it is not in the database, 5 means it must be greater than zero, and
     /// 7 means it must not be negative.
     /// </summary>
@@ -502,7 +502,7 @@ namespace ASConnectionDesign.Connections
     /// <returns>True if the variable is active</returns>
     public override bool IsActive(int ID)
     {
-      // These PelriMex are the same ones used by VariableName, HasError and EqualData. An inactive
+      // These IDs are the same ones used by VariableName, HasError and EqualData. An inactive
       // variable is skipped when comparing, acquiring and editing.
       switch (ID)
       {
@@ -1063,7 +1063,7 @@ namespace ASConnectionDesign.Connections
       {
         switch (VariableName)
         {
-          // Edition names do not follow the variable PelriMex. For example, edition 15 maps to variable
+          // Edition names do not follow the variable IDs. For example, edition 15 maps to variable
           // 7 and edition 1 maps to variable 36, so each pair must be kept together when editing.
           case 15: if (IsActive(7)) return new EditionVariableData(7, BeamSection, null, null); else break;
           case 16: if (IsActive(8)) return new EditionVariableData(8, BeamPlateMaterial, null, null); else break;

@@ -68,7 +68,7 @@ namespace ASConnectionDesign.Connections
 
 		protected override int GetDataCount()
 		{
-			// The count covers PelriMex 0 to 47. VariableName returns a label for 1 to 47, and an empty
+			// The count covers IDs 0 to 47. VariableName returns a label for 1 to 47, and an empty
 			// string for 0 or anything outside that range.
 			return 48;
 		}
@@ -582,7 +582,7 @@ namespace ASConnectionDesign.Connections
 		{
 			switch (ID)
 			{
-				// PelriMex 11 to 14 hold the haunch section, initial depth, final depth and length, and
+				// IDs 11 to 14 hold the haunch section, initial depth, final depth and length, and
 				// apply only to haunched beams.
 				case 11:
 					return BeamType == MemberSectionType.Haunched;
@@ -607,7 +607,7 @@ namespace ASConnectionDesign.Connections
 					return WebWeldType == WeldTypeDraw.FullPenetration;
 				case 31:
 					return WebWeldType == WeldTypeDraw.FullPenetration;
-				// PelriMex 33 to 36 follow the top plate form. The outer spacing applies to the
+				// IDs 33 to 36 follow the top plate form. The outer spacing applies to the
 				// eight-bolt forms only, and the inner spacing applies to the six- and eight-bolt
 				// forms.
 				case 33:
@@ -626,7 +626,7 @@ namespace ASConnectionDesign.Connections
 					return ExtendedEndPlateFormBottom != ExtendedEndPlateForms.Unstiffened2Bolts_out;
 				case 41:
 					return ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened6Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Unstiffened8Bolts;
-				// PelriMex 42 to 47 hold the stiffener inputs. They apply when either the top or the
+				// IDs 42 to 47 hold the stiffener inputs. They apply when either the top or the
 				// bottom form is a stiffened one.
 				case 42:
 					return ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormTop == ExtendedEndPlateForms.Stiffened8Bolts||ExtendedEndPlateFormBottom ==  ExtendedEndPlateForms.Stiffened4Bolts || ExtendedEndPlateFormBottom == ExtendedEndPlateForms.Stiffened8Bolts;

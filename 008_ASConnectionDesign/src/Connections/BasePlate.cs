@@ -192,7 +192,7 @@ namespace ASConnectionDesign.Connections
 
         #region Override SteelConnection
         /// <summary>
-        /// PelriMex 1..86 plus an unused slot 0 give 87 entries. The count must grow together with the
+        /// IDs 1..86 plus an unused slot 0 give 87 entries. The count must grow together with the
         /// switch in VariableName.
         /// </summary>
         protected override int GetDataCount()
@@ -201,8 +201,8 @@ namespace ASConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Maps a setting ID to its display label. Several PelriMex share the same label string, for
-        /// example the material fields 23, 34, 42, 60 and 75. PelriMex with no case, including 0, get an
+        /// Maps a setting ID to its display label. Several IDs share the same label string, for
+        /// example the material fields 23, 34, 42, 60 and 75. IDs with no case, including 0, get an
         /// empty string.
         /// </summary>
         protected override string VariableName(int ID)
@@ -446,7 +446,7 @@ namespace ASConnectionDesign.Connections
 
         /// <summary>
         /// Tells whether a setting is currently relevant given the other choices. Inactive settings
-        /// are skipped by EqualData, AcquireData and the editing lookup. PelriMex with no case fall
+        /// are skipped by EqualData, AcquireData and the editing lookup. IDs with no case fall
         /// through to the base class.
         /// </summary>
         public override bool IsActive(int ID)
@@ -483,9 +483,9 @@ namespace ASConnectionDesign.Connections
 
                 // Circular hollow columns hide the connection type and, through it, the stiffener
                 // channel section (ID 27).
-                case 26: return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+                case 26: return !MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
 
-                case 27: return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && (BasePlateConnectionType == BasePlateType.ChannelStiffened);
+                case 27: return !MatchesShape(ColumnSection, SectionShapes.HSS_CIRC) && (BasePlateConnectionType == BasePlateType.ChannelStiffened);
 
                 // The longitudinal plate offset is used only for locations other than these three.
                 // The transversal offset below excludes a different set, so the two offsets are
@@ -1072,7 +1072,7 @@ namespace ASConnectionDesign.Connections
         /// <summary>
         /// Reads results back from the design joint, for example optimised plate sizes. Only active
         /// settings are taken, so values the user cannot see are left as they were. The
-        /// design-parameter settings (PelriMex 2-7, 40, 41, 76, 77) are not read back.
+        /// design-parameter settings (IDs 2-7, 40, 41, 76, 77) are not read back.
         /// </summary>
         public override void AcquireData(Joint Joint, Object DesignParameters)
         {
@@ -1540,7 +1540,7 @@ namespace ASConnectionDesign.Connections
         {
             // Returns editing data for a variable shown on a drawing. Only location 0 is
             // supported, and any other location throws. Drawing variable numbers differ from the
-            // setting PelriMex, for example drawing 51 maps to ID 31. Unknown variable numbers throw,
+            // setting IDs, for example drawing 51 maps to ID 31. Unknown variable numbers throw,
             // while known but inactive ones return an invalid entry.
             if (Location == 0)
             {
@@ -1696,9 +1696,9 @@ namespace ASConnectionDesign.Connections
             return this.MatchesShape(this.ColumnSection, SectionShapes.HSS_RECT);
         }
 
-        public bool ASBasePlateShapeHSSCalvalin_Visible()
+        public bool ASBasePlateShapeHSSCirc_Visible()
         {
-            return this.MatchesShape(this.ColumnSection, SectionShapes.HSS_CALVALIN);
+            return this.MatchesShape(this.ColumnSection, SectionShapes.HSS_CIRC);
         }
 
         public bool ASNZSBasePlateShapeC_Visible()
@@ -2191,7 +2191,7 @@ namespace ASConnectionDesign.Connections
 
         /// <summary>
         /// Row and per-row counts are plain integers with no range check here. They matter only for
-        /// the generated patterns (PelriMex 65 and 66).
+        /// the generated patterns (IDs 65 and 66).
         /// </summary>
         [Descriptor]
         public int AnchorsNrRows

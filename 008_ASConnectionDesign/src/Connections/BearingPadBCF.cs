@@ -95,9 +95,9 @@ namespace ASConnectionDesign.Connections
 			return 31;
 		}
 		/// <summary>
-		/// The PelriMex here are the single numbering used by HasError, IsActive, EqualData, AcquireData
+		/// The IDs here are the single numbering used by HasError, IsActive, EqualData, AcquireData
 		/// and ObtainEditionVariableData. Renumbering one of them means renumbering all of them.
-		/// The PelriMex in use run from 1 to 30, and any other ID gets an empty label.
+		/// The IDs in use run from 1 to 30, and any other ID gets an empty label.
 		/// </summary>
 		protected override string VariableName(int ID)
 		{
@@ -141,7 +141,7 @@ namespace ASConnectionDesign.Connections
 		/// means the name is not in the database, 12 or 30 means the section has the wrong shape, 4
 		/// means invalid material, 9 invalid weld, 10 invalid bolt, and 5 means a length that is
 		/// not above zero. The checks run in order, so the database is never queried for an empty
-		/// name. PelriMex not listed always pass.
+		/// name. IDs not listed always pass.
 		/// </summary>
 		protected override int? HasError(int ID)
 		{
@@ -786,7 +786,7 @@ namespace ASConnectionDesign.Connections
 		#endregion
 		#region From IEditableConection2
 		/// <summary>
-		/// Maps the drawing editor's variable codes to the PelriMex above. Only location 0 exists. An
+		/// Maps the drawing editor's variable codes to the IDs above. Only location 0 exists. An
 		/// unknown code or location throws, while a known code whose field is inactive returns an
 		/// invalid result instead.
 		/// </summary>

@@ -81,15 +81,15 @@ namespace ASConnectionDesign.Connections
 
         protected override int GetDataCount()
         {
-            // The count covers variable PelriMex 0 to 31; VariableName, HasError, IsActive and
-            // EqualData all index by these PelriMex, so adding a variable means raising this count and
+            // The count covers variable IDs 0 to 31; VariableName, HasError, IsActive and
+            // EqualData all index by these IDs, so adding a variable means raising this count and
             // extending every switch in step.
             return 32;
         }
 
         protected override string VariableName(int ID)
         {
-            // Several PelriMex share one label (for example 4, 8 and 24-family pairs), so labels are
+            // Several IDs share one label (for example 4, 8 and 24-family pairs), so labels are
             // not unique keys; code should go by ID, not by label text.
             switch (ID) {
                 case 1:
@@ -732,7 +732,7 @@ namespace ASConnectionDesign.Connections
             // Only location 0 is supported; any other location throws.
             if (Location == 0) {
                 // The switch maps drawing variable codes (the case values) to connection variable
-                // PelriMex; an unknown code throws, while a known code whose variable is inactive
+                // IDs; an unknown code throws, while a known code whose variable is inactive
                 // returns an invalid entry.
                 switch (VariableName) {
                     case 15:

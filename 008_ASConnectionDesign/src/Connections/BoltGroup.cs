@@ -78,7 +78,7 @@ namespace ASConnectionDesign.Connections
             PlateType2 = PlateComponentType.Plate;
             OptimizeBolt = false;
             // The default limits of 1 to 4 columns and 2 to 12 rows already meet the rules checked
-            // by HasError for PelriMex 32 to 35.
+            // by HasError for IDs 32 to 35.
             MinCols = 1;
             MaxCols = 4;
             MinRows = 2;
@@ -87,16 +87,16 @@ namespace ASConnectionDesign.Connections
 
         protected override int GetDataCount()
         {
-            // This count covers PelriMex up to 35 in the switch statements. VariableName returns an
+            // This count covers IDs up to 35 in the switch statements. VariableName returns an
             // empty string for any ID it does not list.
             return 36;
         }
 
         protected override string VariableName(int ID)
         {
-            // These PelriMex are shared with HasError, IsActive, EqualData, AcquireData and
+            // These IDs are shared with HasError, IsActive, EqualData, AcquireData and
             // ObtainEditionVariableData, so renumbering a field means changing it in every one of
-            // them. Unlisted PelriMex return an empty string.
+            // them. Unlisted IDs return an empty string.
             switch (ID)
             {
                 case 1: return LanguageStrings.ASStrings.LABEL_SER_0000001E;// 'Loads'
@@ -680,7 +680,7 @@ namespace ASConnectionDesign.Connections
             {
                 switch (VariableName)
                 {
-                    // External variable codes are mapped to this class's own field PelriMex. Inactive
+                    // External variable codes are mapped to this class's own field IDs. Inactive
                     // fields return an invalid entry instead of a value.
                     case 30:
                         if (IsActive(10)) return new EditionVariableData(10, Bolt, null, null);

@@ -202,14 +202,14 @@ namespace ASConnectionDesign.Connections
         #region Implementacion CDFConnection
 
         /// <summary>
-        /// Number of input PelriMex, counting ID 0 for the connection itself. It must stay one more than
+        /// Number of input IDs, counting ID 0 for the connection itself. It must stay one more than
         /// the highest case in the switches below (110).
         /// </summary>
         protected override int GetDataCount() { return 111; }
 
         /// <summary>
-        /// Maps an input ID to its display label. Several PelriMex deliberately share a label, such as
-        /// the right and opposite beam groups (9–18 and 19–28). PelriMex with no label, including 0,
+        /// Maps an input ID to its display label. Several IDs deliberately share a label, such as
+        /// the right and opposite beam groups (9–18 and 19–28). IDs with no label, including 0,
         /// return an empty string.
         /// </summary>
         protected override string VariableName(int ID)
@@ -774,7 +774,7 @@ namespace ASConnectionDesign.Connections
                     break;
             }
 
-            // Null means no error, both for valid inputs and for PelriMex that have no validation.
+            // Null means no error, both for valid inputs and for IDs that have no validation.
             return null;
         }
 
@@ -1540,7 +1540,7 @@ WeldTypeDraw.Groove && !WebShearStiffenerWeldedFullLength;
             if (!(Other is BoltedEndPlateBCF)) return false;
             BoltedEndPlateBCF c = Other as BoltedEndPlateBCF;
 
-            // PelriMex 2–7 and 31 have no case in IsActive, so their state comes from the base class.
+            // IDs 2–7 and 31 have no case in IsActive, so their state comes from the base class.
             if (IsActive(2) &&
                c.EdgeType != EdgeType) return false;
             if (IsActive(3) &&

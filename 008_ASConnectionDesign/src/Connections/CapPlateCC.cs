@@ -86,7 +86,7 @@ namespace ASConnectionDesign.Connections
         //-----------------------------------------------------------------------------------------
         protected override int GetDataCount()
         {
-            // This count covers PelriMex 0 to 30. VariableName returns labels only for 1 to 30 and
+            // This count covers IDs 0 to 30. VariableName returns labels only for 1 to 30 and
             // returns an empty string for any other ID.
             return 31;
         }
@@ -348,7 +348,7 @@ namespace ASConnectionDesign.Connections
                     break;
                                  
             }	
-			// PelriMex that have no case here, such as 19 to 23 and 26, are never reported as errors.
+			// IDs that have no case here, such as 19 to 23 and 26, are never reported as errors.
 			return null;
         }  
         #endregion
@@ -412,7 +412,7 @@ namespace ASConnectionDesign.Connections
         public override bool IsActive(int ID)
         {
             // An inactive setting is skipped when comparing, acquiring from the engine and
-            // editing. PelriMex not listed here fall back to the base rule.
+            // editing. IDs not listed here fall back to the base rule.
             switch (ID)
             {                 
                 // BuiltUp (ID 8) always reports inactive. As a result it is never compared in

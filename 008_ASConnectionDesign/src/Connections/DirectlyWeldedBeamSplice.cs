@@ -81,7 +81,7 @@ namespace ASConnectionDesign.Connections
         #endregion Auxiliary access to connection DB
 
         /// <summary>
-        /// The framework enumerates this many data PelriMex. VariableName and HasError cover only some
+        /// The framework enumerates this many data IDs. VariableName and HasError cover only some
         /// of them; any other ID gets an empty label and no error.
         /// </summary>
         protected override int GetDataCount()

@@ -81,7 +81,7 @@ namespace ASConnectionDesign.Connections
         #endregion Auxiliary access to connection DB
 
         /// <summary>
-        /// The framework enumerates this many data PelriMex. PelriMex not handled by VariableName or HasError
+        /// The framework enumerates this many data IDs. IDs not handled by VariableName or HasError
         /// get an empty label and no error.
         /// </summary>
         protected override int GetDataCount()

@@ -109,7 +109,7 @@ namespace ASConnectionDesign.Connections {
     /// </summary>
     /// <param name="ID">The id.</param>
     public override bool IsActive(int ID) {
-      // Only PelriMex listed here have a rule specific to this connection. Any other ID, such as 6, 7
+      // Only IDs listed here have a rule specific to this connection. Any other ID, such as 6, 7
       // or 24, falls through to the base class.
       switch (ID) {
         case 9:
@@ -705,7 +705,7 @@ namespace ASConnectionDesign.Connections {
     /// <param name="VariableName">Name of the variable.</param>
     public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName) {
       // Only location 0 is supported, and any other location throws. The case labels are edition
-      // PelriMex, and each one maps to the variable ID passed to EditionVariableData. For example,
+      // IDs, and each one maps to the variable ID passed to EditionVariableData. For example,
       // edition 15 maps to BeamSection, which is 6.
       if (Location == 0) {
         switch (VariableName) {
@@ -1200,7 +1200,7 @@ namespace ASConnectionDesign.Connections {
     }
 
     protected override int GetDataCount() {
-      // The count is 42, while VariableName has names for PelriMex 1 to 41.
+      // The count is 42, while VariableName has names for IDs 1 to 41.
       return (42);
     }
 
@@ -1209,7 +1209,7 @@ namespace ASConnectionDesign.Connections {
     /// </summary>
     /// <param name="ID">The id.</param>
     protected override String VariableName(int ID) {
-      // Some PelriMex share a label. Beam and support sections both use one label, and all three
+      // Some IDs share a label. Beam and support sections both use one label, and all three
       // materials use another.
       switch (ID) {
         case 1: return LanguageStrings.ASStrings.LABEL_SER_0000001E;

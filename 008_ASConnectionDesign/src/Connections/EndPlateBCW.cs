@@ -164,7 +164,7 @@ EndPlateBoltVertSlot = SlotDirection.Vertical;
 }
 
 /// <summary>
-/// Must match the PelriMex handled in VariableName, HasError, IsActive and EqualData; PelriMex run 1 to 43
+/// Must match the IDs handled in VariableName, HasError, IsActive and EqualData; IDs run 1 to 43
 /// and 44 covers them with the unused 0 slot.
 /// </summary>
 protected override int GetDataCount()
@@ -173,7 +173,7 @@ return 44;
 }
 
 /// <summary>
-/// PelriMex here are offset from the ones used by HasError, IsActive, EqualData and AcquireData: those
+/// IDs here are offset from the ones used by HasError, IsActive, EqualData and AcquireData: those
 /// treat 8 as the beam section and 33 as the bolt, while here 7 is the beam section label and 33
 /// the bolts label. Change a field's position in one list and the other lists must move with it.
 /// </summary>
@@ -386,7 +386,7 @@ if (!(Leh.ToDouble()>0)){ return 5; /*invalid length*/ }
 break;
 default: break;
 }
-// PelriMex with no rule, including labels and enums, are always valid.
+// IDs with no rule, including labels and enums, are always valid.
 return null;
 }
 
@@ -455,7 +455,7 @@ CopySpreadsheetsTo(IEndPlateBCW);
 }
 
 /// <summary>
-/// PelriMex follow the HasError numbering. Inactive fields are hidden, skipped in EqualData and not read
+/// IDs follow the HasError numbering. Inactive fields are hidden, skipped in EqualData and not read
 /// back in AcquireData.
 /// </summary>
 public override bool IsActive(int ID)

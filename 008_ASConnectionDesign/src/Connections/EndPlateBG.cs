@@ -96,7 +96,7 @@ namespace ASConnectionDesign.Connections
         }
 
         /// <summary>
-        /// PelriMex 1 to 43 have labels in VariableName, HasError, IsActive and EqualData. Keep this
+        /// IDs 1 to 43 have labels in VariableName, HasError, IsActive and EqualData. Keep this
         /// count in step with those switches when an input is added or removed.
         /// </summary>
         protected override int GetDataCount() {
@@ -104,9 +104,9 @@ namespace ASConnectionDesign.Connections
         }
 
         /// <summary>
-        /// The label for each input ID. Several PelriMex share one label because they describe the same
+        /// The label for each input ID. Several IDs share one label because they describe the same
         /// kind of value for different parts: 8 and 21 are sections; 9, 22 and 27 are materials.
-        /// Unknown PelriMex get an empty string.
+        /// Unknown IDs get an empty string.
         /// </summary>
         protected override string VariableName(int ID) {
             switch (ID) {
@@ -485,7 +485,7 @@ namespace ASConnectionDesign.Connections
         #region IConnection Interface
         /// <summary>
         /// Decides which inputs are shown and, through EqualData, AcquireData and
-        /// ObtainEditionVariableData, which ones count. PelriMex not listed here defer to the base
+        /// ObtainEditionVariableData, which ones count. IDs not listed here defer to the base
         /// class.
         /// </summary>
         public override bool IsActive(int ID) {
@@ -503,7 +503,7 @@ namespace ASConnectionDesign.Connections
                     return MatchesShape(BeamSection, SectionShapes.I);
                 case 14:
                     return centered == GirderBeamAlignment.Centered;
-                // PelriMex 15, 23 and 25 are always inactive. The flange positions and the full depth
+                // IDs 15, 23 and 25 are always inactive. The flange positions and the full depth
                 // switch are therefore never compared, never read back from the joint and never
                 // edited through this class.
                 case 15:

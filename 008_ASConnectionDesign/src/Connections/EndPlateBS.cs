@@ -65,9 +65,9 @@ namespace ASConnectionDesign.Connections
         /// <summary>
         /// The circular layout, which does not depend on BoltsOnFourSides.
         /// </summary>
-        public bool ASNZSEPBeamSpliceCalvalin_Visible()
+        public bool ASNZSEPBeamSpliceCirc_Visible()
         {
-            return this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
+            return this.MatchesShape(this.BeamSection, SectionShapes.HSS_CIRC);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace ASConnectionDesign.Connections
 
         /// <summary>
         /// Activity drives everything else. EqualData compares, AcquireData reads and
-        /// ObtainEditionVariableData shows only active PelriMex. Changing a condition here changes which
+        /// ObtainEditionVariableData shows only active IDs. Changing a condition here changes which
         /// values count toward equality and which survive acquisition.
         /// </summary>
         public override bool IsActive(int ID)
@@ -139,7 +139,7 @@ namespace ASConnectionDesign.Connections
                     // The bolt count is entered directly only for circular sections. Rectangular
                     // ones use the Ncol and Nrow grid instead.
                     return !this.ConsiderAsMomentEndPlate &&
-                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN);
+                        this.MatchesShape(this.BeamSection, SectionShapes.HSS_CIRC);
                 case 22:
                     // Cases 22 to 24 do not test ConsiderAsMomentEndPlate, so spacing and vertical
                     // edge distance stay active for rectangular sections in both plate modes.
@@ -409,7 +409,7 @@ namespace ASConnectionDesign.Connections
 
         /// <summary>
         /// Only location 0 is supported, and any other location throws. VariableName here is a
-        /// separate numbering from the data PelriMex. For example, 50 maps to data ID 11 (tp), and each
+        /// separate numbering from the data IDs. For example, 50 maps to data ID 11 (tp), and each
         /// result carries the data ID.
         /// </summary>
         public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)
@@ -637,7 +637,7 @@ namespace ASConnectionDesign.Connections
         /// <summary>
         /// Each check returns the first failing code, so the order matters. An empty name gives 0
         /// and a name missing from the database gives 1, and only then is the entry itself checked
-        /// for suitability. Null means no error. PelriMex with no case are never reported as wrong.
+        /// for suitability. Null means no error. IDs with no case are never reported as wrong.
         /// </summary>
         protected override int? HasError(int ID)
         {
@@ -651,7 +651,7 @@ namespace ASConnectionDesign.Connections
                     // A plain end plate accepts either hollow shape. A moment end plate accepts
                     // only a rectangular one, which matches IsActive 17, the only layout input for
                     // moment plates.
-                    if (!this.ConsiderAsMomentEndPlate && !this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                    if (!this.ConsiderAsMomentEndPlate && !this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
                         return 56;
                     if (this.ConsiderAsMomentEndPlate && !this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT))
                         return 56;

@@ -100,7 +100,7 @@ namespace ASConnectionDesign.Connections
         /// <returns>Número de variables</returns>
         protected override int GetDataCount()
         {
-            // This count is the declared number of variables. It must be kept in line with the PelriMex
+            // This count is the declared number of variables. It must be kept in line with the IDs
             // handled in VariableName, HasError and IsActive, which run from 1 to 25.
             return 26;
         }
@@ -112,7 +112,7 @@ namespace ASConnectionDesign.Connections
         /// <returns>Name of variable</returns>
         protected override string VariableName(int ID)
         {
-            // PelriMex with no label fall through to an empty string.
+            // IDs with no label fall through to an empty string.
             switch (ID)
             {
                 case 1:
@@ -188,7 +188,7 @@ namespace ASConnectionDesign.Connections
                         return 1;
                     // Only rectangular and circular hollow sections are accepted. Any other shape
                     // reports 54.
-                    if (!MatchesShape(ColumnSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                    if (!MatchesShape(ColumnSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
                         return 54;
                     break;
 
@@ -371,7 +371,7 @@ namespace ASConnectionDesign.Connections
                     return MatchesShape(ColumnSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
 
                 case 18:
-                    return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+                    return MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
 
                 case 19:
                     return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
@@ -746,11 +746,11 @@ namespace ASConnectionDesign.Connections
         /// Visibility of the variables
         /// </summary>
         /// <returns>Is visible?</returns>
-        public bool ASNZSEPColumnSpliceCalvalin_Visible()
+        public bool ASNZSEPColumnSpliceCirc_Visible()
         {
             // A section that is neither a rectangular nor a circular hollow section makes all
             // three checks false.
-            return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+            return MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
         }
 
         /// <summary>

@@ -211,7 +211,7 @@ namespace ASConnectionDesign.Connections
             BottomFlangePlateWeldType = WeldTypeDraw.Fillet;
             BottomFlangePlateSupportWeldSize = Quantity.ParsePersistenceString("6 mm");
 
-            // With no transverse stiffeners, PelriMex 56 to 68 start inactive, so their defaults below
+            // With no transverse stiffeners, IDs 56 to 68 start inactive, so their defaults below
             // are kept but ignored by EqualData and AcquireData.
             TransverseStiffenersLocation = TransverseStiffenerLocation.None;
             IsFullDepth = false;
@@ -228,7 +228,7 @@ namespace ASConnectionDesign.Connections
             StiffenersWeld = mDatabase.Welds.Default.Name;
             StiffenersWeldSize = Quantity.ParsePersistenceString("3 mm");
 
-            // With no web stiffeners, PelriMex 70 to 86 start inactive, so their defaults below are
+            // With no web stiffeners, IDs 70 to 86 start inactive, so their defaults below are
             // kept but ignored.
             WebPanelZoneStiffenersType= WebStiffenerType.None;
             DoublerLocation = WebDoublerLocation.BothSide;
@@ -352,8 +352,8 @@ namespace ASConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Maps an input ID to its display label. PelriMex not listed, including 0, get an empty string.
-        /// Several PelriMex share one label (for example 35 and 47), so the ID, not the label, tells top
+        /// Maps an input ID to its display label. IDs not listed, including 0, get an empty string.
+        /// Several IDs share one label (for example 35 and 47), so the ID, not the label, tells top
         /// and bottom plate inputs apart.
         /// </summary>
         protected override String VariableName(Int32 ID)
@@ -980,7 +980,7 @@ namespace ASConnectionDesign.Connections
         /// <summary>
         /// Decides whether an input applies under the current choices. EqualData, AcquireData and
         /// ObtainEditionVariableData all consult it, so changing a condition here changes what is
-        /// compared, read back from the design engine and offered for editing. PelriMex not listed fall
+        /// compared, read back from the design engine and offered for editing. IDs not listed fall
         /// through to the base class.
         /// </summary>
         public override bool IsActive(int ID)

@@ -87,7 +87,7 @@ public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
     #region Variable enable control
 
     /// <summary>
-    /// Tells which variables matter for the current choices. PelriMex 10 and 13 are always off; PelriMex
+    /// Tells which variables matter for the current choices. IDs 10 and 13 are always off; IDs
     /// without a case fall to the base, which decides 1 to 6 and all the others not listed.
     /// </summary>
     public override bool IsActive(int ID)

@@ -24,7 +24,7 @@ public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
     /// <summary>
     /// Returns the editable value for one variable as text. Only location 0 is supported, and an
     /// unknown variable number or location throws. The incoming numbers are an external numbering,
-    /// mapped here to this class's PelriMex, e.g. 15 to ID 7 and 518 to ID 19.
+    /// mapped here to this class's IDs, e.g. 15 to ID 7 and 518 to ID 19.
     /// </summary>
     public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)
     {

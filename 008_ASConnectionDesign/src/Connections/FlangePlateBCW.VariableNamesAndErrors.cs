@@ -21,14 +21,14 @@ public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
     #region Error control
 
     /// <summary>
-    /// PelriMex run from 1 to 47 in VariableName, HasError and IsActive; keep this count in step when
+    /// IDs run from 1 to 47 in VariableName, HasError and IsActive; keep this count in step when
     /// adding a variable.
     /// </summary>
     protected override int GetDataCount() => 48;
 
     /// <summary>
-    /// Maps a variable ID to its display label. PelriMex 1 to 6 mirror the six properties copied first
-    /// in CopyDataTo; unknown PelriMex give an empty label.
+    /// Maps a variable ID to its display label. IDs 1 to 6 mirror the six properties copied first
+    /// in CopyDataTo; unknown IDs give an empty label.
     /// </summary>
     protected override string VariableName(int ID)
     {
@@ -199,7 +199,7 @@ public partial class FlangePlateBCW : SteelConnectionElements.SteelConnection
                 if (!(BottomFlangePlateSupportWeldSize.ToDouble() > 0)) return 5;
                 break;
         }
-        // PelriMex with no case, including the enumerations and flags, never report an error.
+        // IDs with no case, including the enumerations and flags, never report an error.
         return null;
     }
 

@@ -26,12 +26,12 @@ namespace ASConnectionDesign.Connections
          /// </summary>
          protected override string VariableName(int ID)
             {
-            // Many PelriMex deliberately return the same string, for example LABEL_SER_00000033 appears
+            // Many IDs deliberately return the same string, for example LABEL_SER_00000033 appears
             // in every block. Duplicate labels are expected, but duplicate case values are not: C#
             // rejects two identical case labels at compile time.
             switch (ID)
                {
-                // PelriMex 1 to 23 form a single header group with no repeated counterpart.
+                // IDs 1 to 23 form a single header group with no repeated counterpart.
                 case 1:
                    return ASStrings.LABEL_SER_0000001E;
                case 2:
@@ -80,7 +80,7 @@ namespace ASConnectionDesign.Connections
                    return ASStrings.LABEL_SER_00000166;
                case 24:
                    return ASStrings.LABEL_SER_00000076;
-               // PelriMex 24 to 29 are two groups of three with the same labels: 0076, 0033, 0167. Case
+               // IDs 24 to 29 are two groups of three with the same labels: 0076, 0033, 0167. Case
                // 30 starts a third copy, but that copy is folded into the block that follows.
                case 25:
                    return ASStrings.LABEL_SER_00000033;
@@ -92,7 +92,7 @@ namespace ASConnectionDesign.Connections
                    return ASStrings.LABEL_SER_00000033;
                case 29:
                    return ASStrings.LABEL_SER_00000167;
-               // PelriMex 30 to 81 are four blocks of 13, each starting at 30, 43, 56 or 69. Each block
+               // IDs 30 to 81 are four blocks of 13, each starting at 30, 43, 56 or 69. Each block
                // opens with 0076 and 0033, then runs 0226 through 0172. A label at ID n in the
                // first block is also at n + 13, n + 26 and n + 39, for example 0169 at 34, 47, 60
                // and 73.
@@ -200,7 +200,7 @@ namespace ASConnectionDesign.Connections
                    return ASStrings.LABEL_SER_00000171;
                case 81:
                    return ASStrings.LABEL_SER_00000172;
-               // PelriMex 82 to 163 are an 82-entry block, from 0019A to MAD_0000001B. It repeats
+               // IDs 82 to 163 are an 82-entry block, from 0019A to MAD_0000001B. It repeats
                // exactly at 164 to 245, so ID n and n + 82 share a label, for example 130 and 212
                // both give MAD_00000005. Edits to one block need the same edit at the offset ID to
                // keep the two in step.
@@ -534,7 +534,7 @@ namespace ASConnectionDesign.Connections
                    return ASStrings.LABEL_MAD_0000001A;
                case 245:
                    return ASStrings.LABEL_MAD_0000001B;
-               // PelriMex 246 to 969 are four blocks of 181 entries, starting at 246, 427, 608 and 789.
+               // IDs 246 to 969 are four blocks of 181 entries, starting at 246, 427, 608 and 789.
                // ID n and n + 181, n + 362 and n + 543 share a label. For example 0181 appears at
                // 246, 427, 608 and 789, and 0180 closes each block at 426, 607, 788 and 969.
                case 246:
@@ -749,7 +749,7 @@ namespace ASConnectionDesign.Connections
                  return ASStrings.LABEL_SER_00000138;
              case 347:
                  return ASStrings.LABEL_SER_0000008F;
-             // PelriMex 348 to 377 reuse labels from the 82-entry block (0032, 0033, 0173, and so on).
+             // IDs 348 to 377 reuse labels from the 82-entry block (0032, 0033, 0173, and so on).
              // Here, though, 0138 sits where that block has 0017C or 0017F, so these cannot be
              // collapsed into the earlier block by offset.
              case 348:
@@ -898,7 +898,7 @@ namespace ASConnectionDesign.Connections
                  return ASStrings.LABEL_SER_00000130;
              case 419:
                  return ASStrings.LABEL_SER_00000128;
-             // In the 397 to 426 run, PelriMex 418 to 421 use 0130, 0128, 0019F and 001A0. The matching
+             // In the 397 to 426 run, IDs 418 to 421 use 0130, 0128, 0019F and 001A0. The matching
              // positions in the 348 to 377 run use 0014A, 0128, 0179 and 0132 instead.
              case 420:
                  return ASStrings.LABEL_SER_0000019F;
@@ -2006,7 +2006,7 @@ namespace ASConnectionDesign.Connections
             // Highest mapped ID. Anything above 969 falls through to the default.
             case 969:
              return ASStrings.LABEL_SER_00000180;
-                // Unknown PelriMex yield an empty label rather than an exception, so callers see a
+                // Unknown IDs yield an empty label rather than an exception, so callers see a
                 // blank caption instead of a failure.
                 default:
                    return String.Empty;

@@ -235,7 +235,7 @@ namespace ASConnectionDesign.Connections
 			WebWeld = mDatabase.Welds.Default.Name;
 			WebWeldSize = Quantity.ParsePersistenceString("10 mm");
 			
-			// Both ends default to the four-bolt unstiffened form. In that form PelriMex 44/47 and
+			// Both ends default to the four-bolt unstiffened form. In that form IDs 44/47 and
 			// 49/52 (the extra bolt spacings) are inactive, and the stiffener fields 55–60 are
 			// inactive as well.
 			ExtendedEndPlateFormTop = ExtendedEndPlateForms.Unstiffened4Bolts;
@@ -274,7 +274,7 @@ namespace ASConnectionDesign.Connections
 		protected override int GetDataCount()
 		{
 			// This is the size of the variable ID space used by the base class. Labels here are
-			// defined for PelriMex 1 to 60, and other PelriMex get an empty label.
+			// defined for IDs 1 to 60, and other IDs get an empty label.
 			return 61;
 		}
 
@@ -349,7 +349,7 @@ namespace ASConnectionDesign.Connections
 		/// </summary>
 		protected override string VariableName(int ID)
 		{
-			// Several PelriMex share one label because the same caption is reused for beam and column,
+			// Several IDs share one label because the same caption is reused for beam and column,
 			// for flange and web welds, and for top and bottom bolt groups. The ID, not the label,
 			// tells these fields apart.
 			switch (ID)
@@ -424,22 +424,22 @@ namespace ASConnectionDesign.Connections
 		/// <listheader>
 		///		<description>Index - Error</description>
 		/// </listheader>
-		///	<item><description>0 - PELRIMEX_ERROR_EMPTY_FIELD</description></item>
-		///	<item><description>1 - PELRIMEX_ERROR_GENERIC</description></item>
-		///	<item><description>2 - PELRIMEX_ERROR_INCORRECT_SHAPE</description></item>
-		///	<item><description>3 - PELRIMEX_ERROR_CONNECTABLE</description></item>
-		///	<item><description>4 - PELRIMEX_ERROR_MATERIAL_FY</description></item>
-		///	<item><description>5 - PELRIMEX_ERROR_QUANTITY_MINIMUM_ZERO_VALUE</description></item>
-		///	<item><description>6 - PELRIMEX_ERROR_ANGLE</description></item>
-		///	<item><description>7 - PELRIMEX_ERROR_QUANTITY_MINIMUM_POSITIVO</description></item>
-		///	<item><description>12 - PELRIMEX_ERROR_INCORRECT_BUILT_UP_SHAPE</description></item>
-		///	<item><description>21 - PELRIMEX_ERROR_INCORRECT_BUILT_UP_HAUNCH_SHAPE</description></item>
+		///	<item><description>0 - IDS_ERROR_EMPTY_FIELD</description></item>
+		///	<item><description>1 - IDS_ERROR_GENERIC</description></item>
+		///	<item><description>2 - IDS_ERROR_INCORRECT_SHAPE</description></item>
+		///	<item><description>3 - IDS_ERROR_CONNECTABLE</description></item>
+		///	<item><description>4 - IDS_ERROR_MATERIAL_FY</description></item>
+		///	<item><description>5 - IDS_ERROR_QUANTITY_MINIMUM_ZERO_VALUE</description></item>
+		///	<item><description>6 - IDS_ERROR_ANGLE</description></item>
+		///	<item><description>7 - IDS_ERROR_QUANTITY_MINIMUM_POSITIVO</description></item>
+		///	<item><description>12 - IDS_ERROR_INCORRECT_BUILT_UP_SHAPE</description></item>
+		///	<item><description>21 - IDS_ERROR_INCORRECT_BUILT_UP_HAUNCH_SHAPE</description></item>
 		/// </list>
 		/// </summary>
 		protected override int? HasError(int ID)
 		{
 			// Each check is written as !(value > 0) rather than value <= 0, so a NaN quantity is
-			// also reported as an error. PelriMex without a case return null, meaning no error.
+			// also reported as an error. IDs without a case return null, meaning no error.
 			switch (ID)
 			{
 				case 8:
@@ -1183,7 +1183,7 @@ namespace ASConnectionDesign.Connections
 			if (IsActive(42))
 				WebWeldSize = Quantity.FromSample(mitredKneeJoint.WebWeldSize, WebWeldSize);
 			
-			// The form is always read back, since it decides whether PelriMex 44–47 are active in the
+			// The form is always read back, since it decides whether IDs 44–47 are active in the
 			// checks that follow.
 			ExtendedEndPlateFormTop = mitredKneeJoint.ExtendedEndPlateFormTop;
 			if (IsActive(44))
@@ -1195,7 +1195,7 @@ namespace ASConnectionDesign.Connections
 			if (IsActive(47))
 				InnerTopBoltSpaV = Quantity.FromSample(mitredKneeJoint.InnerTopBoltSpaV, InnerTopBoltSpaV);
 			
-			// The form is always read back, since it decides whether PelriMex 49–52 are active in the
+			// The form is always read back, since it decides whether IDs 49–52 are active in the
 			// checks that follow.
 			ExtendedEndPlateFormBottom = mitredKneeJoint.ExtendedEndPlateFormBottom;
 			if (IsActive(49))

@@ -21,7 +21,7 @@ namespace ASConnectionDesign.Connections
 {
     /// <summary>
     /// Exposes the input of a seated beam-to-column-flange connection to the framework. The integer
-    /// PelriMex used by VariableName, HasError, IsActive, EqualData, AcquireData and
+    /// IDs used by VariableName, HasError, IsActive, EqualData, AcquireData and
     /// ObtainEditionVariableData all refer to the same fields, so one ID must mean the same field
     /// in every method. For example, 7 is always BeamSection and 31 is always
     /// SupportConnectionType.
@@ -33,7 +33,7 @@ namespace ASConnectionDesign.Connections
     public class SeatedBCF : SteelConnection, ISeatedBCF
     {
         /// <summary>
-        /// The field IDs (PelriMex) by name, as IsActive and the other ID-keyed methods take them.
+        /// The field IDs (IDs) by name, as IsActive and the other ID-keyed methods take them.
         /// </summary>
         public enum Property
         {
@@ -394,7 +394,7 @@ namespace ASConnectionDesign.Connections
         #region Inherited Properties
 
         /// <summary>
-        /// The count covers PelriMex 0 to 67. VariableName returns an empty label for 0 and for any ID
+        /// The count covers IDs 0 to 67. VariableName returns an empty label for 0 and for any ID
         /// it does not map.
         /// </summary>
         protected override int GetDataCount()
@@ -404,8 +404,8 @@ namespace ASConnectionDesign.Connections
 
         /// <summary>
         /// Maps a field ID to its display label. The same label string is reused for fields that
-        /// play the same role in different groups. For example, the section label appears for PelriMex
-        /// 7, 12 and 17, and the material label for PelriMex 8, 13 and 18.
+        /// play the same role in different groups. For example, the section label appears for IDs
+        /// 7, 12 and 17, and the material label for IDs 8, 13 and 18.
         /// </summary>
         protected override string VariableName(int ID)
         {
@@ -905,7 +905,7 @@ namespace ASConnectionDesign.Connections
                             return 5;
                         break;
                     }
-                // PelriMex without a case have no validation of their own and always return null.
+                // IDs without a case have no validation of their own and always return null.
                 default:
                     break;
             }
@@ -1069,7 +1069,7 @@ namespace ASConnectionDesign.Connections
                 case 65: return TopAngleSupportConnectionType == ConnectionTypes.Bolted;
                 case 66: return TopAngleSupportConnectionType == ConnectionTypes.Welded;
                 case 67: return TopAngleSupportConnectionType == ConnectionTypes.Welded;
-                // Unlisted PelriMex fall back to the base class, which decides for PelriMex such as 1 to 8,
+                // Unlisted IDs fall back to the base class, which decides for IDs such as 1 to 8,
                 // 10, 12, 13 and 47 to 52.
                 default: return base.IsActive(ID);
             }

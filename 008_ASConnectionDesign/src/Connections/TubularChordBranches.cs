@@ -558,7 +558,7 @@ namespace ASConnectionDesign.Connections
                         if (string.IsNullOrWhiteSpace(ChordSection)) return 0;
                         if (mDatabase.Sections[ChordSection] == null) return 1;
                         // The chord must be a round or rectangular hollow section.
-                        if (!MatchesShape(ChordSection, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT)) return 61;
+                        if (!MatchesShape(ChordSection, SectionShapes.HSS_CIRC, SectionShapes.HSS_RECT)) return 61;
                         break;
                     }
                 case Variables.ChordMaterial:
@@ -572,7 +572,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(URBranch_Section)) return 0;
                         if (mDatabase.Sections[URBranch_Section] == null) return 1;
-                        if (!MatchesShape(URBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT))
+                        if (!MatchesShape(URBranch_Section, SectionShapes.HSS_CIRC, SectionShapes.HSS_RECT))
                             return 62;
                         // Every branch section is checked against the chord, so changing
                         // ChordSection can make a branch field report 62 even though it was not
@@ -602,7 +602,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(UBranch_Section)) return 0;
                         if (mDatabase.Sections[UBranch_Section] == null) return 1;
-                        if (!MatchesShape(UBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT))
+                        if (!MatchesShape(UBranch_Section, SectionShapes.HSS_CIRC, SectionShapes.HSS_RECT))
                             return 62;
                         if (!ChordBranchConfigurationApply(UBranch_Section, ChordSection))
                             return 62;
@@ -625,7 +625,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(ULBranch_Section)) return 0;
                         if (mDatabase.Sections[ULBranch_Section] == null) return 1;
-                        if (!MatchesShape(ULBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT))
+                        if (!MatchesShape(ULBranch_Section, SectionShapes.HSS_CIRC, SectionShapes.HSS_RECT))
                             return 62;
                         if (!ChordBranchConfigurationApply(ULBranch_Section, ChordSection))
                             return 62;
@@ -652,7 +652,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(LLBranch_Section)) return 0;
                         if (mDatabase.Sections[LLBranch_Section] == null) return 1;
-                        if (!MatchesShape(LLBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT))
+                        if (!MatchesShape(LLBranch_Section, SectionShapes.HSS_CIRC, SectionShapes.HSS_RECT))
                             return 62;
                         if (!ChordBranchConfigurationApply(LLBranch_Section, ChordSection))
                             return 62;
@@ -679,7 +679,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(LBranch_Section)) return 0;
                         if (mDatabase.Sections[LBranch_Section] == null) return 1;
-                        if (!MatchesShape(LBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT))
+                        if (!MatchesShape(LBranch_Section, SectionShapes.HSS_CIRC, SectionShapes.HSS_RECT))
                             return 62;
                         if (!ChordBranchConfigurationApply(LBranch_Section, ChordSection))
                             return 62;
@@ -700,7 +700,7 @@ namespace ASConnectionDesign.Connections
                     {
                         if (string.IsNullOrWhiteSpace(LRBranch_Section)) return 0;
                         if (mDatabase.Sections[LRBranch_Section] == null) return 1;
-                        if (!MatchesShape(LRBranch_Section, SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT))
+                        if (!MatchesShape(LRBranch_Section, SectionShapes.HSS_CIRC, SectionShapes.HSS_RECT))
                             return 62;
                         if (!ChordBranchConfigurationApply(LRBranch_Section, ChordSection))
                             return 62;

@@ -172,7 +172,7 @@ namespace ASConnectionDesign.Connections
                     // wrong shape reports 54.
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 54;
+                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)) return 54;
                     break;
 
                 case 5:
@@ -282,7 +282,7 @@ namespace ASConnectionDesign.Connections
                 // EqualData, AcquireData and ObtainEditionVariableData all skip it.
                 case 7: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 // All plate inputs depend on the stiffening plate option. When the plate is
-                // excluded, these PelriMex are ignored for equality, acquisition and editing, so stale
+                // excluded, these IDs are ignored for equality, acquisition and editing, so stale
                 // plate values do not make two connections differ.
                 case 10: return IncludeStiffeningPlate;
                 case 11: return IncludeStiffeningPlate;
@@ -300,7 +300,7 @@ namespace ASConnectionDesign.Connections
 
             var Typed = Other as TubularMitredKneeBCW;
 
-            // Only active PelriMex are compared. Two connections that differ only in inactive fields
+            // Only active IDs are compared. Two connections that differ only in inactive fields
             // are treated as equal.
             if (IsActive(2))
                 if (Typed.WeldCategory != WeldCategory) return false;
@@ -498,7 +498,7 @@ namespace ASConnectionDesign.Connections
             // Only location 0 is supported; any other location throws.
             if (Location == 0)
             {
-                // The keys here are external variable numbers mapped onto data PelriMex; for example,
+                // The keys here are external variable numbers mapped onto data IDs; for example,
                 // 15 maps to ID 4 and 600 maps to ID 16. An unmapped key throws. A mapped key
                 // whose ID is inactive falls through to the invalid result.
                 switch (VariableName)
@@ -549,11 +549,11 @@ namespace ASConnectionDesign.Connections
         }
 
         //Visible----------------------------------------------------------
-        public bool ASHSSMitredStiffenedCalvalin_Visible()
+        public bool ASHSSMitredStiffenedCirc_Visible()
         {
             // The four visibility tests are mutually exclusive. At most one is true, and none are
             // true when the beam and support shapes differ.
-            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CIRC) && MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
 
         public bool ASHSSMitredStiffenedRect_Visible()
@@ -561,9 +561,9 @@ namespace ASConnectionDesign.Connections
             return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
-        public bool ASHSSMitredUnstiffenedCalvalin_Visible()
+        public bool ASHSSMitredUnstiffenedCirc_Visible()
         {
-            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CIRC) && MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
 
         public bool ASHSSMitredUnstiffenedRect_Visible()

@@ -222,7 +222,7 @@ namespace ASConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Descriptor PelriMex run from 1 to 42. ID 0 and unknown PelriMex get an empty label from
+        /// Descriptor IDs run from 1 to 42. ID 0 and unknown IDs get an empty label from
         /// VariableName.
         /// </summary>
         protected override int GetDataCount()
@@ -254,7 +254,7 @@ namespace ASConnectionDesign.Connections
                 case 17: return ASStrings.LABEL_SER_0000002B;			
                 case 18: return ASStrings.LABEL_SER_0000002C;			
                 case 19: return ASStrings.LABEL_SER_0000002D;			
-                // PelriMex 7, 21 and 25 share one label text, because beam, support and plate each have
+                // IDs 7, 21 and 25 share one label text, because beam, support and plate each have
                 // their own material entry under the same caption.
                 case 20: return ASStrings.LABEL_SER_00000076;			
                 case 21: return ASStrings.LABEL_SER_00000033;			
@@ -287,7 +287,7 @@ namespace ASConnectionDesign.Connections
 
             switch (ID)
             {
-                // Each case number is a descriptor ID, and the same PelriMex are used by VariableName,
+                // Each case number is a descriptor ID, and the same IDs are used by VariableName,
                 // IsActive, EqualData, AcquireData and ObtainEditionVariableData. Renumbering one
                 // case means renumbering all of them. A null return means the ID has no error.
                 case 7:
@@ -338,7 +338,7 @@ namespace ASConnectionDesign.Connections
                 case 20:
                     if (String.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 8;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)) return 8;
                     break;
                 case 21:
                     if (String.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -471,7 +471,7 @@ namespace ASConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Inactive PelriMex are hidden from the user and skipped by EqualData and AcquireData. Changing
+        /// Inactive IDs are hidden from the user and skipped by EqualData and AcquireData. Changing
         /// a condition here changes comparison and read-back as well as the display.
         /// </summary>
         public override bool IsActive(int ID)
@@ -681,7 +681,7 @@ namespace ASConnectionDesign.Connections
 
         /// <summary>
         /// Only active descriptors are read back from the design engine. MemberLength1, ColumnEnd
-        /// and the PelriMex 2 to 6 are never read back, so they keep their current values. A null
+        /// and the IDs 2 to 6 are never read back, so they keep their current values. A null
         /// section, material, bolt or weld from the joint leaves the current name unchanged.
         /// </summary>
         public override void AcquireData(Joint Joint, object DesignParameters)
@@ -843,7 +843,7 @@ namespace ASConnectionDesign.Connections
 
         /// <summary>
         /// Maps a model-table column number to a descriptor ID and its display text. The case
-        /// labels are table column numbers, not descriptor PelriMex. A known column whose descriptor is
+        /// labels are table column numbers, not descriptor IDs. A known column whose descriptor is
         /// inactive returns an invalid entry. An unknown column, or any location other than the
         /// input component table, throws.
         /// </summary>
@@ -1028,7 +1028,7 @@ namespace ASConnectionDesign.Connections
 
         public bool ASWebSidePlateCHS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+            return MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
 
         /// <summary>

@@ -154,8 +154,8 @@ namespace ASConnectionDesign.Connections
 
         }
         /// <summary>
-        /// This count must stay in step with the PelriMex used by VariableName, HasError, IsActive,
-        /// EqualData, AcquireData and ObtainEditionVariableData. Those PelriMex run from 1 to 46.
+        /// This count must stay in step with the IDs used by VariableName, HasError, IsActive,
+        /// EqualData, AcquireData and ObtainEditionVariableData. Those IDs run from 1 to 46.
         /// </summary>
         protected override int GetDataCount()
         {
@@ -289,7 +289,7 @@ namespace ASConnectionDesign.Connections
 
                     if (string.IsNullOrWhiteSpace(SupportSection)) { return 0; }
                     if (mDatabase.Sections[SupportSection] == null) { return 1; }
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
                     { return 8; }
                     break;
                 case 25:
@@ -457,7 +457,7 @@ namespace ASConnectionDesign.Connections
                 case 13: return MatchesShape(BeamSection, SectionShapes.I);
                 case 16: return MatchesShape(SupportSection, SectionShapes.I);
                 case 17: return !IsBeamEndInsideSupport && MatchesShape(SupportSection, SectionShapes.I);
-                // PelriMex 18 and 27 are always inactive, so the flange positions are never compared or
+                // IDs 18 and 27 are always inactive, so the flange positions are never compared or
                 // read back from the joint. They are still saved, loaded and copied.
                 case 18: return false;
                 case 19: return MatchesShape(BeamSection, SectionShapes.C);
@@ -785,7 +785,7 @@ namespace ASConnectionDesign.Connections
                 case 0:
                     switch (VariableName)
                     {
-                        // The view codes differ from the input PelriMex. For example, code 15 maps to
+                        // The view codes differ from the input IDs. For example, code 15 maps to
                         // ID 9 and code 86 maps to ID 14, so both numbers must be kept paired when
                         // editing this table.
                         case 15:
@@ -913,7 +913,7 @@ namespace ASConnectionDesign.Connections
 
         public bool ASWebSidePlateCHS_Visible()
         {
-            return (MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN));
+            return (MatchesShape(SupportSection, SectionShapes.HSS_CIRC));
         }
 
         /// <summary>

@@ -214,7 +214,7 @@ namespace ASConnectionDesign.Connections
             this.Leh = Quantity.ParsePersistenceString("50 mm");
             this.PlateBoltsHT = SteelFrameConnectionElements.HoleTypes.Standard;
             // The slot direction only matters once the hole type is oversized or slotted. With standard
-            // holes, PelriMex 43 and 45 are inactive.
+            // holes, IDs 43 and 45 are inactive.
             this.PlateBoltsVertSlot = SlotDirection.Vertical;
             this.BeamPlateBoltsHT = SteelFrameConnectionElements.HoleTypes.Standard;
             this.BeamPlateBoltsVertSlot = SlotDirection.Vertical;
@@ -574,7 +574,7 @@ namespace ASConnectionDesign.Connections
                 // ID 45 is BeamPlateBoltsVertSlot.
                 case 45: //BeamHoleVert
                     return BeamPlateBoltsHT == HoleTypes.Oversize || BeamPlateBoltsHT == HoleTypes.Slotted;
-                // PelriMex not listed here fall back to the base rule.
+                // IDs not listed here fall back to the base rule.
                 default: //All the other variables
                     return base.IsActive(ID);
 

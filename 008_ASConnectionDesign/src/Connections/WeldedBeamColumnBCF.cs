@@ -302,7 +302,7 @@ namespace ASConnectionDesign.Connections
 		/// </summary>
 		protected override int GetDataCount()
 		{
-		    // The count covers PelriMex 0 to 57 used by VariableName, HasError, IsActive and EqualData.
+		    // The count covers IDs 0 to 57 used by VariableName, HasError, IsActive and EqualData.
 		    // Adding a variable means raising it and extending every one of those switches in
 		    // step.
 		    return 58;
@@ -313,7 +313,7 @@ namespace ASConnectionDesign.Connections
 		/// </summary>
 		protected override string VariableName(int ID)
 		{
-		    // Several PelriMex share a label, for example 7 and 13, 11, 35 and 48, and 38 and 51. The
+		    // Several IDs share a label, for example 7 and 13, 11, 35 and 48, and 38 and 51. The
 		    // same label text appears under different groups of inputs.
 		    switch (ID)
 		    {
@@ -445,7 +445,7 @@ namespace ASConnectionDesign.Connections
 		{
 		    // Return values index the warning list. In this switch, 0 means an empty name, 1 a
 		    // name not in the database, 4 an unusable material, 9 an unusable weld, 5 a
-		    // non-positive size, and 2, 6 and 12 mark shape or angle problems. PelriMex with no case
+		    // non-positive size, and 2, 6 and 12 mark shape or angle problems. IDs with no case
 		    // are never in error.
 		    switch (ID)
 		    {
@@ -598,7 +598,7 @@ namespace ASConnectionDesign.Connections
 				break;
 			}
 
-			// Null means no error, including for PelriMex whose checks pass and PelriMex with no validation
+			// Null means no error, including for IDs whose checks pass and IDs with no validation
 			// at all.
 			return null;
 		}
@@ -700,7 +700,7 @@ namespace ASConnectionDesign.Connections
 		{
 		    // Visibility rules for each variable ID. Most panel zone and stiffener inputs appear
 		    // only for a BuiltUp support section, and they narrow further by stiffener type and
-		    // weld type. PelriMex not listed fall through to the base class.
+		    // weld type. IDs not listed fall through to the base class.
 		    switch (ID)
 		    {
 			case 4:
@@ -709,7 +709,7 @@ namespace ASConnectionDesign.Connections
 			case 8:
 				return MatchesShape(SupportSection, SectionShapes.I);
 				
-			// PelriMex 9 and 14 are always hidden, so their values never take part in equality or in
+			// IDs 9 and 14 are always hidden, so their values never take part in equality or in
 			// results read back from the joint.
 			case 9:
 				return false;
@@ -1372,7 +1372,7 @@ namespace ASConnectionDesign.Connections
 				if (Location!=0)
 					throw new ArgumentException();
 				
-				// The switch keys are spreadsheet cell names, not variable PelriMex. Each case maps one
+				// The switch keys are spreadsheet cell names, not variable IDs. Each case maps one
 				// to the variable ID it edits, so case 15 edits ID 5 (BeamSection) and case 35
 				// edits ID 15 (SupportSection). Keep both numbering schemes in step when adding a
 				// case.

@@ -1364,7 +1364,7 @@ namespace ASConnectionDesign.LanguageStrings {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Combined factored loadings has exceeded the buckling aldador for {0}..
+        ///   Looks up a localized string similar to Combined factored loadings has exceeded the buckling limit state for {0}..
         /// </summary>
         public static string REPORT_SER_000003E5 {
             get {
@@ -1427,7 +1427,7 @@ namespace ASConnectionDesign.LanguageStrings {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cope depth should exceed the web buckling aldador..
+        ///   Looks up a localized string similar to Cope depth should exceed the web buckling limit state..
         /// </summary>
         public static string REPORT_SER_000003EC {
             get {

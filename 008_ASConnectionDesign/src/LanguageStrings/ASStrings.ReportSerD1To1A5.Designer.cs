@@ -261,7 +261,7 @@ namespace ASConnectionDesign.LanguageStrings {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to  LS/[ ALDADOR ] ;.
+        ///   Looks up a localized string similar to  LS/[ LIMIT STATE ] ;.
         /// </summary>
         public static string REPORT_SER_000000ED {
             get {
@@ -432,7 +432,7 @@ namespace ASConnectionDesign.LanguageStrings {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to  LS/[ALDADOR ];.
+        ///   Looks up a localized string similar to  LS/[LIMIT STATE ];.
         /// </summary>
         public static string REPORT_SER_00000100 {
             get {
@@ -441,7 +441,7 @@ namespace ASConnectionDesign.LanguageStrings {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to LS/[ALDADOR ];.
+        ///   Looks up a localized string similar to LS/[LIMIT STATE ];.
         /// </summary>
         public static string REPORT_SER_00000101 {
             get {
@@ -1107,7 +1107,7 @@ namespace ASConnectionDesign.LanguageStrings {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to  LS/ ALDADOR ;.
+        ///   Looks up a localized string similar to  LS/ LIMIT STATE ;.
         /// </summary>
         public static string REPORT_SER_0000014B {
             get {

@@ -244,7 +244,7 @@ namespace ASConnectionDesign.LanguageStrings
                     return ASStrings.DROPDOWN_SER_0000002A;
                 case SteelFrameConnectionElements.ConnectionTypes.Manual:
                     return ASStrings.DROPDOWN_SER_0000000B;
-                case SteelFrameConnectionElements.ConnectionTypes.AldaDor:
+                case SteelFrameConnectionElements.ConnectionTypes.LimitState:
                     return ASStrings.DROPDOWN_SER_0000000C;
                 default:
                     return string.Empty;
@@ -658,17 +658,17 @@ namespace ASConnectionDesign.LanguageStrings
         }
 
         /// <summary>
-        /// Gets the description of the slip resistance aldador.
+        /// Gets the description of the slip resistance limit state.
         /// </summary>
-        /// <param name="p">The type of aldador of slip resistance.</param>
-        /// <returns>The description of the slip resistance aldador.</returns>
-        public static string Description(this SlipResistanceAldaDor p)
+        /// <param name="p">The type of limit state of slip resistance.</param>
+        /// <returns>The description of the slip resistance limit state.</returns>
+        public static string Description(this SlipResistanceLimitState p)
         {
             switch (p)
             {
-                case SlipResistanceAldaDor.Ultimate:
+                case SlipResistanceLimitState.Ultimate:
                     return ASStrings.DROPDOWN_SER_00000070;
-                case SlipResistanceAldaDor.Serviceability:
+                case SlipResistanceLimitState.Serviceability:
                     return ASStrings.DROPDOWN_SER_00000071;
                 default:
                     return string.Empty;

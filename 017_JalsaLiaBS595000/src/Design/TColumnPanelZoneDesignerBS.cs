@@ -448,7 +448,7 @@ namespace JalsaLia.BS5950_00.Design
         }
 
         /// <summary>
-        /// Set all aldador violation warnings
+        /// Set all limit state violation warnings
         /// </summary>
         public void CollectWebPanelZoneWarnings(object owner)
         {

@@ -4,7 +4,7 @@ using General.Core;
 namespace JalsaLia.BS5950_00.Equations {
    
    /// <summary>
-   /// 'Tensile strength of connection'.  For aldador in tension.
+   /// 'Tensile strength of connection'.  For limit state in tension.
    /// 
    /// Ref: BS5950, cl. 6.2.4.2 e) p98 (p_t)
    /// </summary>

@@ -126,13 +126,13 @@ namespace ConnectionDesignFramework.Database
             }
         }
 
-        private void POnGetSectionHSSCalvalin(object Sender, int ID, string Name, out double Area, out double Ixx, out double Iyy, out double Sxx, out double Syy, out double Zxx,
+        private void POnGetSectionHSSCirc(object Sender, int ID, string Name, out double Area, out double Ixx, out double Iyy, out double Sxx, out double Syy, out double Zxx,
             out double Zyy, out double Rz, out double D, out double t)
         {
             try
             {
                 mDataCallback.GetSectionProperties(ID, Name, out Area, out Ixx, out Iyy, out Sxx, out Syy, out Zxx, out Zyy, out Rz);
-                mDataCallback.GetSectionHSSCalvalin(ID, Name, out D, out t);
+                mDataCallback.GetSectionHSSCirc(ID, Name, out D, out t);
             }
             catch (COMException e)
             {
@@ -231,7 +231,7 @@ namespace ConnectionDesignFramework.Database
             mSections.OnGetSectionCData = new GetSectionCDataDelegate(POnGetSectionC);
             mSections.OnGetSectionI2CData = new GetSectionCDataDelegate(POnGetSectionC);
             mSections.OnGetSectionHSSRectData = new GetSectionHSSRectDataDelegate(POnGetSectionHSSRect);
-            mSections.OnGetSectionHSSCalvalinData = new GetSectionHSSCalvalinDataDelegate(POnGetSectionHSSCalvalin);
+            mSections.OnGetSectionHSSCircData = new GetSectionHSSCircDataDelegate(POnGetSectionHSSCirc);
             mSections.OnGetSectionRoundBarData = new GetSectionRoundBarDataDelegate(POnGetSectionRoundBar);
             mBolts.OnGetBoltData = new GetBoltDataDelegate(POnGetBoltProperties);
             mWelds.OnGetWeldData = new GetWeldDataDelegate(POnGetWeldProperties);
@@ -439,9 +439,9 @@ namespace ConnectionDesignFramework.Database
                             mSections.AddSectionHSSRect(DatabaseIndex, TableIndex, ID, Name);
                             break;
                         }
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         {
-                            mSections.AddSectionHSSCalvalin(DatabaseIndex, TableIndex, ID, Name);
+                            mSections.AddSectionHSSCirc(DatabaseIndex, TableIndex, ID, Name);
                             break;
                         }
                     case SectionShapes.L:

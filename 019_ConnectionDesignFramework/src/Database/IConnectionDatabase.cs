@@ -18,7 +18,7 @@ namespace ConnectionDesignFramework.Database
     public delegate void GetSectionDataDelegate(object Sender, out double Area, out double Ixx, out double Iyy,
         out double Sxx, out double Syy, out double Zxx, out double Zyy, out double Rz);
 
-    public delegate void GetSectionHSSCalvalinDataDelegate(object Sender, int ID, string Name, out double Area, out double Ixx,
+    public delegate void GetSectionHSSCircDataDelegate(object Sender, int ID, string Name, out double Area, out double Ixx,
         out double Iyy, out double Sxx, out double Syy, out double Zxx, out double Zyy, out double Rz, out double D,
         out double t);
 

@@ -63,7 +63,7 @@ namespace ConnectionDesignFramework.Database
 
         /// <summary>
         /// Added after the bolt and weld methods, so its DispId follows the reset methods; the
-        /// DispPelrimex must not be renumbered.
+        /// DispIds must not be renumbered.
         /// </summary>
         [DispId(15)]
         void AddAnchor(int DataBaseIndex, int TableIndex, int ID, string Name);
@@ -106,7 +106,7 @@ namespace ConnectionDesignFramework.Database
         void GetSectionHSSRect(int ID, string Name, out double a, out double b, out double t);
 
         [DispId(7)]
-        void GetSectionHSSCalvalin(int ID, string Name, out double d, out double t);
+        void GetSectionHSSCirc(int ID, string Name, out double d, out double t);
 
         [DispId(8)]
         void GetSectionL(int ID, string Name, out double a, out double b, out double t, out double k);
@@ -376,7 +376,7 @@ namespace ConnectionDesignFramework.Database
     {
         I,
         HSS_RECT,
-        HSS_CALVALIN,
+        HSS_CIRC,
         L,
         T,
         C,

@@ -796,18 +796,18 @@ namespace ConnectionDesignFramework.Database
 
     #region Section HSS Circular
 
-    public class SectionHSSCalvalin : Section
+    public class SectionHSSCirc : Section
     {
         private double FD, Ft;
-        private GetSectionHSSCalvalinDataDelegate FOnGetSectionHSSCalvalin;
+        private GetSectionHSSCircDataDelegate FOnGetSectionHSSCirc;
 
-        private void POnGetSectionHSSCalvalinData(object Sender, out double Area, out double Ixx, out double Iyy,
+        private void POnGetSectionHSSCircData(object Sender, out double Area, out double Ixx, out double Iyy,
                                         out double Sxx, out double Syy, out double Zxx, out double Zyy,
                                         out double Rz)
         {
-            if (FOnGetSectionHSSCalvalin != null)
+            if (FOnGetSectionHSSCirc != null)
             {
-                FOnGetSectionHSSCalvalin(this, ID, Name, out Area, out Ixx, out Iyy, out Sxx, out Syy, out Zxx, out Zyy,
+                FOnGetSectionHSSCirc(this, ID, Name, out Area, out Ixx, out Iyy, out Sxx, out Syy, out Zxx, out Zyy,
                                       out Rz, out FD, out Ft);
             }
             else
@@ -825,23 +825,23 @@ namespace ConnectionDesignFramework.Database
             }
         }
 
-        private XYZ.xyz[] GetHSSCalvalinBorder(double Radius)
+        private XYZ.xyz[] GetHSSCircBorder(double Radius)
         {
             return EllipsePoints.Points(Radius, Radius, 0, 360);
         }
 
         protected override SectionShapes GetShape()
         {
-            return SectionShapes.HSS_CALVALIN;
+            return SectionShapes.HSS_CIRC;
         }
 
         protected override XYZ.xyz[][] GetBorder()
         {
             ValidateData();
             var EllipsePolyLine = new XYZ.xyz[2][];
-            EllipsePolyLine[0] = GetHSSCalvalinBorder(FD / 2.0);
+            EllipsePolyLine[0] = GetHSSCircBorder(FD / 2.0);
             // The second ring is the inner wall face: radius D/2 - t.
-            EllipsePolyLine[1] = GetHSSCalvalinBorder(FD / 2.0 - Ft);
+            EllipsePolyLine[1] = GetHSSCircBorder(FD / 2.0 - Ft);
             return EllipsePolyLine;
         }
 
@@ -873,17 +873,17 @@ namespace ConnectionDesignFramework.Database
             return Ft;
         }
 
-        public SectionHSSCalvalin(int DataBaseIndex, int TableIndex, int ID, string Name, GetSectionHSSCalvalinDataDelegate OnGetSectionHSSCalvalinData)
+        public SectionHSSCirc(int DataBaseIndex, int TableIndex, int ID, string Name, GetSectionHSSCircDataDelegate OnGetSectionHSSCircData)
             : base(DataBaseIndex, TableIndex, ID, Name)
         {
-            FOnGetSectionHSSCalvalin = OnGetSectionHSSCalvalinData;
-            AssignOnGetSectionData(POnGetSectionHSSCalvalinData);
+            FOnGetSectionHSSCirc = OnGetSectionHSSCircData;
+            AssignOnGetSectionData(POnGetSectionHSSCircData);
         }
 
-        public GetSectionHSSCalvalinDataDelegate OnGetSectionHSSCalvalinData
+        public GetSectionHSSCircDataDelegate OnGetSectionHSSCircData
         {
-            get { return FOnGetSectionHSSCalvalin; }
-            set { FOnGetSectionHSSCalvalin = value; }
+            get { return FOnGetSectionHSSCirc; }
+            set { FOnGetSectionHSSCirc = value; }
         }
     }
 

@@ -19,7 +19,7 @@ namespace ConnectionDesignFramework.Database
         // Handler for linked events.
         private GetSectionIDataDelegate                 FOnGetSectionIData;
         private GetSectionHSSRectDataDelegate           FOnGetSectionHSSRectData;
-        private GetSectionHSSCalvalinDataDelegate           FOnGetSectionHSSCalvalinData;
+        private GetSectionHSSCircDataDelegate           FOnGetSectionHSSCircData;
         private GetSectionTDataDelegate                 FOnGetSectionTData;
         private GetSectionLDataDelegate                 FOnGetSectionLData;
         private GetSectionLDataDelegate                 FOnGetSectionT2LData;
@@ -253,9 +253,9 @@ namespace ConnectionDesignFramework.Database
         /// <param name="TableIndex"></param>
         /// <param name="ID"></param>
         /// <param name="Name"></param>
-        public void AddSectionHSSCalvalin(int DataBaseIndex, int TableIndex, int ID, string Name)
+        public void AddSectionHSSCirc(int DataBaseIndex, int TableIndex, int ID, string Name)
         {
-            Section New = new SectionHSSCalvalin(DataBaseIndex, TableIndex, ID, Name, OnGetSectionHSSCalvalinData);
+            Section New = new SectionHSSCirc(DataBaseIndex, TableIndex, ID, Name, OnGetSectionHSSCircData);
             AddItem(New);
             AssignDefaultSectionsIfEmpty(New);
         }
@@ -336,7 +336,7 @@ namespace ConnectionDesignFramework.Database
                     SelectedFilters = new [] { typeof(SectionHSSRect) };
                 break;
                 case SectionFilter.HSSCIRCLE:
-                    SelectedFilters = new [] { typeof(SectionHSSCalvalin) };
+                    SelectedFilters = new [] { typeof(SectionHSSCirc) };
                 break;
                 case SectionFilter.L:
                     SelectedFilters = new [] { typeof(SectionL) };
@@ -357,7 +357,7 @@ namespace ConnectionDesignFramework.Database
                     SelectedFilters = new [] { typeof(SectionI), typeof(SectionHSSRect) };
                 break;
                 case SectionFilter.I_HSSRECT_HSSCIRCLE:
-                    SelectedFilters = new [] { typeof(SectionI), typeof(SectionHSSRect), typeof(SectionHSSCalvalin) };
+                    SelectedFilters = new [] { typeof(SectionI), typeof(SectionHSSRect), typeof(SectionHSSCirc) };
                 break;
                 case SectionFilter.T_L:
                     SelectedFilters = new [] { typeof(SectionT), typeof(SectionL) };
@@ -366,14 +366,14 @@ namespace ConnectionDesignFramework.Database
                     SelectedFilters = new [] { typeof(SectionL), typeof(SectionT2L) };
                 break;
                 case SectionFilter.HSSRECT_HSSCIRCLE:
-                    SelectedFilters = new [] { typeof(SectionHSSRect), typeof(SectionHSSCalvalin) };
+                    SelectedFilters = new [] { typeof(SectionHSSRect), typeof(SectionHSSCirc) };
                 break;
                 case SectionFilter.I_I2C_HSSRECT_HSSCIRCLE:
-                    SelectedFilters = new [] { typeof(SectionI), typeof(SectionI2C), typeof(SectionHSSRect), typeof(SectionHSSCalvalin) };
+                    SelectedFilters = new [] { typeof(SectionI), typeof(SectionI2C), typeof(SectionHSSRect), typeof(SectionHSSCirc) };
                 break;
                 case SectionFilter.GUSSET_BRACE:
                     SelectedFilters = new Type[] { typeof(SectionI), typeof(SectionT), typeof(SectionT2L), typeof(SectionC), typeof(SectionI2C), typeof(SectionL),
-                        typeof(SectionT2L), typeof(SectionHSSRect), typeof(SectionHSSCalvalin) };
+                        typeof(SectionT2L), typeof(SectionHSSRect), typeof(SectionHSSCirc) };
                 break;
                 default:
                     SelectedFilters = null;
@@ -396,7 +396,7 @@ namespace ConnectionDesignFramework.Database
 
         public Section DefaultI2C => GetDefault(SectionShapes.I2C);
 
-        public Section DefaultHssCalvalin => GetDefault(SectionShapes.HSS_CALVALIN);
+        public Section DefaultHssCirc => GetDefault(SectionShapes.HSS_CIRC);
 
         public Section DefaultL => GetDefault(SectionShapes.L);
 
@@ -433,10 +433,10 @@ namespace ConnectionDesignFramework.Database
             set { FOnGetSectionHSSRectData = value; }
         }
 
-        public GetSectionHSSCalvalinDataDelegate OnGetSectionHSSCalvalinData
+        public GetSectionHSSCircDataDelegate OnGetSectionHSSCircData
         {
-            get { return FOnGetSectionHSSCalvalinData; }
-            set { FOnGetSectionHSSCalvalinData = value; }
+            get { return FOnGetSectionHSSCircData; }
+            set { FOnGetSectionHSSCircData = value; }
         }
 
         public GetSectionLDataDelegate OnGetSectionLData

@@ -162,7 +162,7 @@ namespace ConnectionDesignFramework.Database
         /// <returns></returns>
         public string ItemNameByID(int ID)
         {
-            // Linear scan. It returns the first match in dictionary order when PelriMex repeat, or an
+            // Linear scan. It returns the first match in dictionary order when IDs repeat, or an
             // empty string when none match.
             foreach (T Item in mArticles.Values)
             {

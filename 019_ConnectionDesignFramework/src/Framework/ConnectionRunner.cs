@@ -367,11 +367,11 @@ namespace ConnectionDesignFramework.Framework
 		/// </summary>
 		public IErrors ModelJointErrors(ConnectionDesignFramework.Model.IModelJoint ModelJoint)
 		{
-			int[] pelrimex;
-			if (!mConnection.CanAssignModelJoint(ModelJoint, out pelrimex))
+			int[] ids;
+			if (!mConnection.CanAssignModelJoint(ModelJoint, out ids))
 			{
 				List<string> errors = new List<string>();
-				foreach (int id in pelrimex)
+				foreach (int id in ids)
 					errors.Add(mConnectionClass.TextProvider.ErrorMessage(id));
 				return new Errors(errors.ToArray());
 			}

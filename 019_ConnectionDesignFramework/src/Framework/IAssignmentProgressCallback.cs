@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace ConnectionDesignFramework.Framework
 {
     /// <summary>
-    /// Progress sink the assigner reports through. The GUID and DispPelrimex are the COM contract, so
+    /// Progress sink the assigner reports through. The GUID and DispIds are the COM contract, so
     /// changing either breaks compiled clients.
     /// </summary>
     [ComVisible(true)]

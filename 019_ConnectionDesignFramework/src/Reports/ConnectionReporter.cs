@@ -5,15 +5,15 @@ using ConnectionDesignFramework.Design;
 
 namespace ConnectionDesignFramework.Reports
 {
-  using ConnectionPelriMex = List<Guid>;
+  using ConnectionIDs = List<Guid>;
 
   /// <summary>
-  /// Collects connection PelriMex and reports them in the order they were included; duplicates are
+  /// Collects connection IDs and reports them in the order they were included; duplicates are
   /// reported again.
   /// </summary>
   internal class ConnectionReporter : IReporter
   {
-    private readonly ConnectionPelriMex mGuidList = new List<Guid>();
+    private readonly ConnectionIDs mGuidList = new List<Guid>();
     private readonly Framework.IConnections mConnections;
 
     public ConnectionReporter( Framework.IConnections Connections)

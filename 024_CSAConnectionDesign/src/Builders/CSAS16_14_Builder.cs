@@ -641,7 +641,7 @@ namespace CSAConnectionDesign.Builders
 			// loads IsValidLoadForSplices allows.
 			var objects = new CSAS16_14_DesignObjects(configuration, cursor, (capacityName, location, loadID) =>
 			                                                                 {
-				                                                                 // loadID indexes loads.LoadType directly, so the PelriMex
+				                                                                 // loadID indexes loads.LoadType directly, so the IDs
 				                                                                 // handed to the filter must stay in the cursor's
 				                                                                 // load order.
 				                                                                 return IsValidLoadForSplices(capacityName,

@@ -301,7 +301,7 @@ namespace CSAConnectionDesign.Builders
                     if (m_joint.LowerRightBranchIsHollowBolted)
                         return m_joint.LowerRightBranchHollowAttachedConnectionWidth;
                     return LowerRightBranchVerticalData().InPlaneDepth;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // Round bars use the tie-rod connection width only when tie-rod bolted.
                     if (m_joint.LowerRightBranchIsTieRodBolted)
                         return m_joint.LowerRightBranchTieRodAttachedConnectionWidth;
@@ -468,7 +468,7 @@ namespace CSAConnectionDesign.Builders
                 case SectionShapes.TEE:
                     // Tees use the full depth with no deduction.
                     return LowerRightBranchVerticalData().InPlaneDepth;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (m_joint.LowerRightBranchIsTieRodBolted)
                         return m_joint.LowerRightBranchTieRodAttachedConnectionWidth;
                     // Round bars have a bolting length only through a tie-rod plate.

@@ -36,7 +36,7 @@ namespace CSAConnectionDesign.Builders {
                 case SectionShapes.TwoL_LLBB:
                 case SectionShapes.TwoL_SLBB:
                     return LowerLeftBranchVerticalData().InPlaneDepth;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     if (m_joint.LowerLeftBranchIsHollowBolted)
                         return m_joint.LowerLeftBranchHollowAttachedConnectionWidth;
@@ -204,7 +204,7 @@ namespace CSAConnectionDesign.Builders {
                         - LowerLeftBranchVerticalData().OutstandingLegThickness;
                 // Welded hollow sections return null because no transverse bolting length applies
                 // to them. The same holds for unbolted TwoL_BB below.
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     if (m_joint.LowerLeftBranchIsHollowBolted)
                         return m_joint.LowerLeftBranchHollowAttachedConnectionWidth;
@@ -320,7 +320,7 @@ namespace CSAConnectionDesign.Builders {
                 switch (m_joint.LowerLeftBranchSection.Shape)
                 {
                     case SectionShapes.I:
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                     case SectionShapes.HSS_RECT:
                     case SectionShapes.TwoC_o:
                     case SectionShapes.L:
@@ -532,7 +532,7 @@ namespace CSAConnectionDesign.Builders {
                 case SectionShapes.TwoL_LLBB:
                 case SectionShapes.TwoL_SLBB:
                     return LowerBranchVerticalData().InPlaneDepth;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     if (m_joint.LowerBranchIsHollowBolted)
                         return m_joint.LowerBranchHollowAttachedConnectionWidth;
@@ -697,7 +697,7 @@ namespace CSAConnectionDesign.Builders {
                     return
                         LowerBranchVerticalData().InPlaneDepth
                         - LowerBranchVerticalData().OutstandingLegThickness;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     if (m_joint.LowerBranchIsHollowBolted)
                         return m_joint.LowerBranchHollowAttachedConnectionWidth;

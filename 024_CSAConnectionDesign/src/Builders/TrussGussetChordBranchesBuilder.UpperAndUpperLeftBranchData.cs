@@ -66,7 +66,7 @@ namespace CSAConnectionDesign.Builders {
             switch (m_joint.UpperBranchSection.Shape) {
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.T:
                 case SectionShapes.C:
                 case SectionShapes.L:
@@ -253,7 +253,7 @@ namespace CSAConnectionDesign.Builders {
           return UpperLeftBranchVerticalData().InPlaneDepth;
 
         case SectionShapes.HSS_RECT:
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
           // Hollow sections use the attached connection width only when bolted. Otherwise they use
           // the in-plane depth.
           if (m_joint.UpperLeftBranchIsHollowBolted)
@@ -398,7 +398,7 @@ namespace CSAConnectionDesign.Builders {
           return UpperLeftBranchVerticalData().InPlaneDepth - UpperLeftBranchVerticalData().OutstandingLegThickness;
 
         case SectionShapes.HSS_RECT:
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
           if (m_joint.UpperLeftBranchIsHollowBolted)
             return m_joint.UpperLeftBranchHollowAttachedConnectionWidth;
           else
@@ -494,7 +494,7 @@ namespace CSAConnectionDesign.Builders {
             switch (m_joint.UpperLeftBranchSection.Shape) {
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.T:
                 case SectionShapes.C:
                 case SectionShapes.L:

@@ -24,7 +24,7 @@ namespace CSAConnectionDesign.Builders
    {
     case SectionShapes.L:
     case SectionShapes.HSS_RECT:
-    case SectionShapes.HSS_CALVALIN:
+    case SectionShapes.HSS_CIRC:
     case SectionShapes.WideFlangeAttachedToItsStem:
     case SectionShapes.WTFlush:
     case SectionShapes.WTTaped:
@@ -268,7 +268,7 @@ namespace CSAConnectionDesign.Builders
       return null;
 
     case SectionShapes.L:
-    case SectionShapes.HSS_CALVALIN:
+    case SectionShapes.HSS_CIRC:
     case SectionShapes.WTFlush:
      // One and a half leg thicknesses are taken off the in-plane depth. For example, a depth of
      // 100 and a thickness of 10 leave 100 − 15 = 85.
@@ -408,7 +408,7 @@ namespace CSAConnectionDesign.Builders
      case SectionShapes.DoubleAngleLopSidedWithInterlocking:
      case SectionShapes.DoubleAngleShortLegsTogetherWithInterlocking:
      case SectionShapes.HSS_RECT:
-     case SectionShapes.HSS_CALVALIN:
+     case SectionShapes.HSS_CIRC:
      case SectionShapes.WideFlangeAttachedToItsStem:
       return UpperRightBranchVerticalData().ConnectedThickness;
 
@@ -664,7 +664,7 @@ namespace CSAConnectionDesign.Builders
     case SectionShapes.WTFlush:
     case SectionShapes.L:
     case SectionShapes.HSS_RECT:
-    case SectionShapes.HSS_CALVALIN:
+    case SectionShapes.HSS_CIRC:
     case SectionShapes.WideFlangeAttachedToItsStem:
     case SectionShapes.WTTaped:
      return UpperBranchVerticalData().InPlaneDepth;
@@ -876,7 +876,7 @@ namespace CSAConnectionDesign.Builders
       return null;
 
     case SectionShapes.L:
-    case SectionShapes.HSS_CALVALIN:
+    case SectionShapes.HSS_CIRC:
     case SectionShapes.WTFlush:
      // For example, a depth of 100 and a thickness of 10 give 85.
      return UpperBranchVerticalData().InPlaneDepth - 1.5 * UpperBranchVerticalData().OutstandingLegThickness;

@@ -120,7 +120,7 @@ namespace CSAConnectionDesign.Connections
         public LoadsV2Ax Loads { get; private set; }
 
         /// <summary>
-        /// PelriMex run from 1 to 56, and the count returned is one past the highest ID. Adding a field
+        /// IDs run from 1 to 56, and the count returned is one past the highest ID. Adding a field
         /// means raising this number together with every ID switch in the class.
         /// </summary>
         protected override int GetDataCount()
@@ -129,7 +129,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Maps a field ID to its display label. Unknown PelriMex return an empty string rather than
+        /// Maps a field ID to its display label. Unknown IDs return an empty string rather than
         /// throwing.
         /// </summary>
         protected override string VariableName(int ID)
@@ -220,7 +220,7 @@ namespace CSAConnectionDesign.Connections
                     return CSAStrings.LABEL_DEP_0000003B;
                 case 42:
                     return CSAStrings.LABEL_DEP_0000003C;
-                // PelriMex 43 and 44 reuse the labels of 29 and 30, and PelriMex 53 and 54 reuse those of 39
+                // IDs 43 and 44 reuse the labels of 29 and 30, and IDs 53 and 54 reuse those of 39
                 // and 40. The support-side connection type, bolt, hole type and slot direction
                 // share their captions with the beam side.
                 case 43:
@@ -336,7 +336,7 @@ namespace CSAConnectionDesign.Connections
                         return 2;
                     }
                     break;
-                // Cope depths and lengths (PelriMex 14 to 17) may be zero, meaning no cope. Only
+                // Cope depths and lengths (IDs 14 to 17) may be zero, meaning no cope. Only
                 // negative values are rejected.
                 case 14:
                     if (Dc1.ToDouble() < 0)
@@ -679,7 +679,7 @@ namespace CSAConnectionDesign.Connections
                 // Thread position in the shear plane matters only when the beam side is bolted.
                 case 3: return (BeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 case 5: return (ConsiderSlipResistanceAtBeam);
-                // PelriMex 8, 12 and 45 always report inactive. As a result, skew angle, beam flange
+                // IDs 8, 12 and 45 always report inactive. As a result, skew angle, beam flange
                 // position and support column count are never compared in EqualData, never read
                 // back in AcquireData and never offered for editing. They are still sent to the
                 // joint in AssingData.
@@ -728,7 +728,7 @@ namespace CSAConnectionDesign.Connections
                 case 54: return (SupportPlateBoltsBolted == ConnectionTypes.Bolted && (SupSidePlateBoltHT == HoleTypes.Oversize || SupSidePlateBoltHT == HoleTypes.ShortSlot));
                 case 55: return (SupportPlateBoltsBolted == ConnectionTypes.Welded);
                 case 56: return (SupportPlateBoltsBolted == ConnectionTypes.Welded);
-                // PelriMex not listed here, such as 1, 2, 4, 6 and 7, fall through to the base class.
+                // IDs not listed here, such as 1, 2, 4, 6 and 7, fall through to the base class.
                 default: return base.IsActive(ID);
             }
         }
@@ -1425,7 +1425,7 @@ namespace CSAConnectionDesign.Connections
         /// <summary>
         /// Maps the editor's variable number to a field ID and its display text, and only when that
         /// field is active. An inactive field yields an invalid marker. The editor numbering is
-        /// separate from the field PelriMex: for example, editor 15 is BeamSection (ID 6) and editor 1
+        /// separate from the field IDs: for example, editor 15 is BeamSection (ID 6) and editor 1
         /// is vertical beam bolt spacing (ID 34). Any location other than 0, or any editor number
         /// not listed, throws ArgumentException.
         /// </summary>

@@ -101,7 +101,7 @@ namespace CSAConnectionDesign.Connections
 
         protected override int GetDataCount()
         {
-            // VariableName labels PelriMex 1 to 57 and returns an empty string for any other ID,
+            // VariableName labels IDs 1 to 57 and returns an empty string for any other ID,
             // including 0. When you add a variable, raise this count and extend VariableName,
             // HasError, IsActive, EqualData and the copy, save and load methods to match.
             return 58;
@@ -109,7 +109,7 @@ namespace CSAConnectionDesign.Connections
 
         protected override string VariableName(int ID)
         {
-            // Some PelriMex share a label: 13 and 22, 30 and 44, 31 and 45, 40 and 54, 41 and 55. The
+            // Some IDs share a label: 13 and 22, 30 and 44, 31 and 45, 40 and 54, 41 and 55. The
             // beam-side and support-side groups show the same text.
             switch (ID)
             {
@@ -228,7 +228,7 @@ namespace CSAConnectionDesign.Connections
                 case 57:
                     return LanguageStrings.CSAStrings.LABEL_DEP_00000046;
             }
-            // PelriMex outside 1 to 57 get an empty label rather than an exception.
+            // IDs outside 1 to 57 get an empty label rather than an exception.
             return String.Empty;
         }
 
@@ -376,7 +376,7 @@ namespace CSAConnectionDesign.Connections
                     if (!(SupportPlateWeldsWeldSize.ToDouble() > 0)) return 5;
                     break;
             }
-            // Null means the variable has no error. PelriMex with no case here are never reported as
+            // Null means the variable has no error. IDs with no case here are never reported as
             // errors.
             return null;
         }
@@ -476,7 +476,7 @@ namespace CSAConnectionDesign.Connections
                     return BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 6:
                     return ConsiderSlipResistanceAtBeam == true;
-                // PelriMex 9, 13, 22, 30 and 46 are always inactive. Skew, beam flange position,
+                // IDs 9, 13, 22, 30 and 46 are always inactive. Skew, beam flange position,
                 // support flange position and both bolted types, plus the support column count,
                 // are never compared or acquired from the joint.
                 case 9:
@@ -1044,7 +1044,7 @@ namespace CSAConnectionDesign.Connections
         {
             if ((Location == 0))
             {
-                // The incoming number is a separate numbering from the PelriMex: for example, 15 maps
+                // The incoming number is a separate numbering from the IDs: for example, 15 maps
                 // to ID 7 and 86 maps to ID 11.
                 if ((VariableName) == 15)
                 {

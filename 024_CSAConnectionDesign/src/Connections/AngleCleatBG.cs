@@ -226,7 +226,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Field PelriMex run from 1 to 58. The same PelriMex key VariableName, HasError, IsActive,
+        /// Field IDs run from 1 to 58. The same IDs key VariableName, HasError, IsActive,
         /// EqualData, AcquireData and the edition mapping, so a field added or moved must change
         /// all of them together and keep this count one above the highest ID.
         /// </summary>
@@ -302,7 +302,7 @@ namespace CSAConnectionDesign.Connections
                 case 56: return CSAStrings.LABEL_DEP_0000003A;
                 case 57: return CSAStrings.LABEL_DEP_00000045;
                 case 58: return CSAStrings.LABEL_DEP_00000059;
-                // PelriMex outside 1 to 58 have no label and yield an empty string.
+                // IDs outside 1 to 58 have no label and yield an empty string.
                 default:
                     return string.Empty;
             }
@@ -311,7 +311,7 @@ namespace CSAConnectionDesign.Connections
         /// <summary>
         /// Returns null when the field is valid, otherwise an error code. The shared codes are 0
         /// for an empty name, 1 for a name missing from the database, and 5 for a value that must
-        /// be greater than zero. PelriMex with no case are never reported as errors.
+        /// be greater than zero. IDs with no case are never reported as errors.
         /// </summary>
         protected override int? HasError(int ID)
         {
@@ -350,7 +350,7 @@ namespace CSAConnectionDesign.Connections
                     break;
 
                 case 14:
-                    // Setback and the four cope values (PelriMex 17 to 20) may be zero but not
+                    // Setback and the four cope values (IDs 17 to 20) may be zero but not
                     // negative. Dimensions checked against 0 with a strict greater-than must be
                     // positive.
                     if (!(Setback.ToDouble() >= 0))
@@ -618,7 +618,7 @@ namespace CSAConnectionDesign.Connections
         /// <summary>
         /// Decides which fields apply to the current configuration, and this drives EqualData,
         /// AcquireData and the edition view. Fields for bolting apply only when that side is
-        /// EndPlateBolted, and fields for welding only when it is Welding. PelriMex 11, 15, 23 and 47
+        /// EndPlateBolted, and fields for welding only when it is Welding. IDs 11, 15, 23 and 47
         /// always return false, so those fields are never compared or read back from the joint.
         /// </summary>
         public override bool IsActive(int ID)

@@ -107,7 +107,7 @@ namespace CSAConnectionDesign.Connections
 		[Descriptor()] public BEPBoltConfiguration BottomBoltConfiguration { get; set; }
 		[Descriptor()] public BEPBoltConfiguration BottomBoltConfigurationSeismic { get; set; }
 		/// <summary>
-		/// Same selection as TopBoltConfigurationValue, for the bottom bolts (PelriMex 40 and 41).
+		/// Same selection as TopBoltConfigurationValue, for the bottom bolts (IDs 40 and 41).
 		/// </summary>
 		public BEPBoltConfiguration BottomBoltConfigurationValue => SeismicProvisions ? BottomBoltConfigurationSeismic
 			: BottomBoltConfiguration;
@@ -161,7 +161,7 @@ namespace CSAConnectionDesign.Connections
 			EndPlateSpaH = Quantity.ParsePersistenceString("140 mm");
 			EndPlateHoleType = HoleTypes.Standard;
 			EndPlateVertSlot = SlotDirection.Vertical;
-			// Because the default flange weld is a groove weld, the flange weld name and size (PelriMex
+			// Because the default flange weld is a groove weld, the flange weld name and size (IDs
 			// 30 and 31) start out inactive.
 			FlangeWeldType = WeldTypeDraw.Groove;
 			FlangeWeld = mDatabase.Welds.Default.Name;
@@ -187,7 +187,7 @@ namespace CSAConnectionDesign.Connections
 		}
 
 		/// <summary>
-		/// PelriMex run from 1 to 49. The count of 50 includes the unused slot 0, for which VariableName
+		/// IDs run from 1 to 49. The count of 50 includes the unused slot 0, for which VariableName
 		/// returns an empty label.
 		/// </summary>
 		protected override int GetDataCount()
@@ -196,7 +196,7 @@ namespace CSAConnectionDesign.Connections
 		}
 
 		/// <summary>
-		/// Several PelriMex share a label, for example 11 and 14, 29 and 32, and 35, 36, 40 and 41.
+		/// Several IDs share a label, for example 11 and 14, 29 and 32, and 35, 36, 40 and 41.
 		/// Paired inputs (beam and haunch section, flange and web weld, top and bottom bolts) show
 		/// the same caption. Any ID not listed, including 0, gets an empty string.
 		/// </summary>
@@ -309,7 +309,7 @@ namespace CSAConnectionDesign.Connections
 		/// <summary>
 		/// Returns an error code for the input with this ID, or null when it passes or has no
 		/// check. Name inputs go through three checks in order: 0 for blank, 1 for not found in the
-		/// database, then a type-specific code. The first failure wins. Only the shown PelriMex are
+		/// database, then a type-specific code. The first failure wins. Only the shown IDs are
 		/// checked; the others never report an error here. Checks run whether or not the input is
 		/// active.
 		/// </summary>
@@ -553,7 +553,7 @@ namespace CSAConnectionDesign.Connections
 
 		/// <summary>
 		/// Decides whether an input is editable and meaningful. EqualData and AcquireData skip
-		/// inactive inputs, so a rule added here also changes equality and read-back. PelriMex not
+		/// inactive inputs, so a rule added here also changes equality and read-back. IDs not
 		/// listed defer to the base class.
 		/// </summary>
 		public override bool IsActive(int ID)
@@ -592,7 +592,7 @@ namespace CSAConnectionDesign.Connections
 				case 28:
 					return EndPlateHoleType == HoleTypes.Oversize
 						|| EndPlateHoleType == HoleTypes.HTDoubleSize;
-				// Weld name and size are entered only for fillet welds. Other weld types leave PelriMex
+				// Weld name and size are entered only for fillet welds. Other weld types leave IDs
 				// 30, 31, 33 and 34 inactive.
 				case 30:
 					return FlangeWeldType == WeldTypeDraw.Fillet;

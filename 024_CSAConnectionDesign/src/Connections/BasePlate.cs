@@ -102,7 +102,7 @@ namespace CSAConnectionDesign.Connections {
             ShearKeyType = ShearKeyType.None;
             ShearLugMaterial = mDatabase.Materials.DefaultSteel.Name;
             ShearLugOrientation = BasePlateShearLugOrientation.Transversal;
-            // While this is true the separate lug width input is inactive (PelriMex 50 and 52).
+            // While this is true the separate lug width input is inactive (IDs 50 and 52).
             ConsiderShearLugWidthAsBasePlate = true;
             ShearLugDepth=Quantity.ParsePersistenceString("100 mm");
             ShearLugWidth=Quantity.ParsePersistenceString("100 mm");
@@ -114,7 +114,7 @@ namespace CSAConnectionDesign.Connections {
             ShearLugWeldSize=Quantity.ParsePersistenceString("6 mm");
             SupportWithPedestal=false;
             // The pedestal and plain-support sizes start equal. Only one pair is active, chosen by
-            // SupportWithPedestal (PelriMex 58-61).
+            // SupportWithPedestal (IDs 58-61).
             SupportPedestalLongitudinalDim=Quantity.ParsePersistenceString("1200 mm");
             SupportPedestalTransversalDim=Quantity.ParsePersistenceString("800 mm");
             SupportLongitudinalDim=Quantity.ParsePersistenceString("1200 mm");
@@ -157,7 +157,7 @@ namespace CSAConnectionDesign.Connections {
         }
 
         /// <summary>
-        /// The count covers PelriMex 0 to 94. VariableName and the other switches use 1 to 94, so a new
+        /// The count covers IDs 0 to 94. VariableName and the other switches use 1 to 94, so a new
         /// input needs this count raised as well.
         /// </summary>
         protected override int GetDataCount() {
@@ -166,7 +166,7 @@ namespace CSAConnectionDesign.Connections {
 
         /// <summary>
         /// Returns the display label for an input ID, or an empty string for an ID with no case.
-        /// Several PelriMex share a label. For example, 28, 39, 46, 63 and 79 are all material inputs,
+        /// Several IDs share a label. For example, 28, 39, 46, 63 and 79 are all material inputs,
         /// and 13/16 and 14/17 are the max/min pairs for the two plate directions.
         /// </summary>
         protected override string VariableName(int ID) {
@@ -389,7 +389,7 @@ namespace CSAConnectionDesign.Connections {
 
         /// <summary>
         /// Decides which inputs apply under the current settings. An inactive input is skipped by
-        /// EqualData and AcquireData and gives an invalid result in ObtainEditionVariableData. PelriMex
+        /// EqualData and AcquireData and gives an invalid result in ObtainEditionVariableData. IDs
         /// without a case here fall back to the base class.
         /// </summary>
         public override bool IsActive(int ID) {
@@ -421,8 +421,8 @@ namespace CSAConnectionDesign.Connections {
                 case 30: return BasePlateConnectionType==BasePlateType.I_BasePlate && (BasePlateDesignAxis==BasePlateDesignAxisOption.Minor || BasePlateDesignAxis==BasePlateDesignAxisOption.MajorMinor);
                 // A circular hollow section has no plate-type choice. The type applies only to an
                 // I-type column.
-                case 31: return !this.MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && ColumnType==MemberSectionType.IShape;
-                case 32: return !this.MatchesShape(ColumnSection,SectionShapes.HSS_CALVALIN) && BasePlateConnectionType==BasePlateType.ChannelStiffened && ColumnType==MemberSectionType.IShape;
+                case 31: return !this.MatchesShape(ColumnSection, SectionShapes.HSS_CIRC) && ColumnType==MemberSectionType.IShape;
+                case 32: return !this.MatchesShape(ColumnSection,SectionShapes.HSS_CIRC) && BasePlateConnectionType==BasePlateType.ChannelStiffened && ColumnType==MemberSectionType.IShape;
                 // The longitudinal plate offset is inactive for Center, Edge and Custom. The
                 // transversal one (ID 35) is inactive for Center, Side and Corner. Each location
                 // enum value therefore enables a fixed subset of the two offsets.
@@ -471,7 +471,7 @@ namespace CSAConnectionDesign.Connections {
                 case 83: return SeismicProvisions;
                 case 84: return SeismicProvisions;
                 // Tension reinforcement bar inputs apply only when that reinforcement is enabled
-                // and of the post-installed type. The shear bars (PelriMex 91-94) follow the same rule.
+                // and of the post-installed type. The shear bars (IDs 91-94) follow the same rule.
                 case 87: return AnchorTensionReinforcement && AnchorReinforcementType==AnchorReinforcementType.PostInstalled;
                 case 88: return AnchorTensionReinforcement && AnchorReinforcementType==AnchorReinforcementType.PostInstalled;
                 case 89: return AnchorTensionReinforcement && AnchorReinforcementType==AnchorReinforcementType.PostInstalled;
@@ -720,7 +720,7 @@ namespace CSAConnectionDesign.Connections {
 
         /// <summary>
         /// Reads design results back, but only for inputs active under the current settings. Inputs
-        /// that live in the design parameters (PelriMex 2-5, 7, 40, 64, 80-84) are never read back.
+        /// that live in the design parameters (IDs 2-5, 7, 40, 64, 80-84) are never read back.
         /// Entries resolved from the database are taken by name and skipped when the joint holds
         /// null, so the previous name is kept.
         /// </summary>
@@ -1273,8 +1273,8 @@ namespace CSAConnectionDesign.Connections {
         /// For circular hollow sections the sketch ignores the plate type, which matches the type
         /// input being inactive for them (ID 31).
         /// </summary>
-        public bool BasePlateShapeHSSCalvalin_Visible() {
-            return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+        public bool BasePlateShapeHSSCirc_Visible() {
+            return MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
         }
 
         public bool BasePlateShapeBuiltUpI_Visible() {

@@ -77,7 +77,7 @@ namespace CSAConnectionDesign.Connections
 
         protected override int GetDataCount()
         {
-            // The variable PelriMex used by VariableName, HasError, IsActive and EqualData run from 1
+            // The variable IDs used by VariableName, HasError, IsActive and EqualData run from 1
             // to 26, so this count assumes ID 0 is unused or reserved by the base class; adding a
             // variable means raising this number and extending every ID switch together.
             return 27;
@@ -165,7 +165,7 @@ namespace CSAConnectionDesign.Connections
                         return 4;
                     break;
                 // The beam flange position is checked against the beam section shape rather than
-                // its own value, so a non-built-up beam section is reported on both PelriMex 2 and 4.
+                // its own value, so a non-built-up beam section is reported on both IDs 2 and 4.
                 case 4:
 
                     if (!MatchesShape(BeamSection, SectionShapes.I))
@@ -722,7 +722,7 @@ namespace CSAConnectionDesign.Connections
                 switch (VariableName)
                 {
                     // The case labels are the caller's variable numbers and differ from this
-                    // class's PelriMex; each case maps one to the other, as 15 to ID 2 here.
+                    // class's IDs; each case maps one to the other, as 15 to ID 2 here.
                     case 15:
                         if (IsActive(2))
                             return new EditionVariableData(2, BeamSection);

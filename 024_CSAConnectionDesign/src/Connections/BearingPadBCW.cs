@@ -81,7 +81,7 @@ namespace CSAConnectionDesign.Connections
             BearingPadWeldAcrossPadBottom = true;
         }
         /// <summary>
-        /// The data PelriMex used by VariableName, HasError, IsActive and EqualData run up to 27. This
+        /// The data IDs used by VariableName, HasError, IsActive and EqualData run up to 27. This
         /// count has to grow with them when a field is added.
         /// </summary>
         protected override int GetDataCount()
@@ -151,7 +151,7 @@ namespace CSAConnectionDesign.Connections
         #region ConnectionDesignFramework.Framework.CDFConnection members
 
         /// <summary>
-        /// Maps a data ID to its display label. Several PelriMex share a label, for example 4, 7, 10 and
+        /// Maps a data ID to its display label. Several IDs share a label, for example 4, 7, 10 and
         /// 21 all use the same material label. Any ID not listed, including 0, gets an empty label.
         /// </summary>
         protected override string VariableName(int ID)
@@ -193,7 +193,7 @@ namespace CSAConnectionDesign.Connections
         /// <summary>
         /// Returns null when the field is valid, otherwise an error code. 0 means blank, 1 means
         /// the name is not in the database, and the other numbers come from the shape, material,
-        /// weld or bolt checks. PelriMex not listed are never reported as errors.
+        /// weld or bolt checks. IDs not listed are never reported as errors.
         /// </summary>
         protected override int? HasError(int ID)
         {

@@ -216,7 +216,7 @@ namespace CSAConnectionDesign.Connections
             OptimizeBolt = false;
 
             // The default search range for the bolt optimiser is 1 to 4 columns and 2 to 12 rows.
-            // It passes the checks under PelriMex 28 to 31, because MinRows of 2 avoids the single-bolt
+            // It passes the checks under IDs 28 to 31, because MinRows of 2 avoids the single-bolt
             // case.
             MinCols = 1;
             MaxCols = 4;
@@ -229,13 +229,13 @@ namespace CSAConnectionDesign.Connections
         #region CDFConnection methods
 
         /// <summary>
-        /// PelriMex run from 1 to 31, so the count of 32 also covers the unused slot 0. It must grow if
+        /// IDs run from 1 to 31, so the count of 32 also covers the unused slot 0. It must grow if
         /// a descriptor is added.
         /// </summary>
         protected override int GetDataCount() => 32;
 
         /// <summary>
-        /// Returns the display label for a descriptor ID. Unknown PelriMex, including 0, get an empty
+        /// Returns the display label for a descriptor ID. Unknown IDs, including 0, get an empty
         /// string.
         /// </summary>
         protected override string VariableName(int ID)
@@ -329,7 +329,7 @@ namespace CSAConnectionDesign.Connections
                 case 29:
                     return CSAStrings.LABEL_GON_00000015;
 
-                // PelriMex 30 and 31 reuse the labels of PelriMex 28 and 29 because they are the row
+                // IDs 30 and 31 reuse the labels of IDs 28 and 29 because they are the row
                 // counterparts of the column minimum and maximum.
                 case 30:
                     return CSAStrings.LABEL_GON_00000014;
@@ -519,7 +519,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// PelriMex not listed here fall back to the base rules.
+        /// IDs not listed here fall back to the base rules.
         /// </summary>
         public override bool IsActive(int ID)
         {
@@ -529,7 +529,7 @@ namespace CSAConnectionDesign.Connections
                     return ConsiderSlipResistanceAtBeam;
 
                 // Explicit coordinates (ID 10) apply only to a variable layout, while counts,
-                // spacings and the optimiser range (PelriMex 11 to 14 and 28 to 31) apply only to a
+                // spacings and the optimiser range (IDs 11 to 14 and 28 to 31) apply only to a
                 // uniform one. The two sets never apply together.
                 case 10:
                     return ArrangementType == ArrangementType.Custom;

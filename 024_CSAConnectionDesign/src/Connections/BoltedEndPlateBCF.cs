@@ -162,13 +162,13 @@ namespace CSAConnectionDesign.Connections
             BeamStiffenerWeldSize = Quantity.ParsePersistenceString("5 mm");
             BeamStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
             
-            // With no column flange doubler, PelriMex 79 and 80 are inactive. Their thickness and
+            // With no column flange doubler, IDs 79 and 80 are inactive. Their thickness and
             // material defaults still stay filled in for when a location is chosen.
             ColumnFlangeDoublerLocation = ColumnFlangeDoublerLocation.None;
             ColumnFlangeDoublerThickness = Quantity.ParsePersistenceString("20 mm");
             ColumnFlangeDoublerMaterial = mDatabase.Materials.DefaultSteel.Name;
             
-            // With no transverse stiffeners, PelriMex 82 to 92 are inactive, but their defaults are
+            // With no transverse stiffeners, IDs 82 to 92 are inactive, but their defaults are
             // kept.
             TransverseStiffenersLocation = TransverseStiffenerLocation.None;
             IsFullDepth = false;
@@ -183,7 +183,7 @@ namespace CSAConnectionDesign.Connections
             StiffenersWeld = mDatabase.Welds.Default.Name;
             StiffenersWeldSize = Quantity.ParsePersistenceString("6 mm");
             
-            // With no web panel-zone stiffener, PelriMex 94 to 104 are inactive. DoublerLocation still
+            // With no web panel-zone stiffener, IDs 94 to 104 are inactive. DoublerLocation still
             // defaults to Both for when doublers are selected.
             WebPanelZoneStiffenersType = WebStiffenerType.None;
             DoublerLocation = WebDoublerLocation.Both;
@@ -200,7 +200,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// The number of data PelriMex, counted so that VariableName answers for PelriMex 1 to 104. The same
+        /// The number of data IDs, counted so that VariableName answers for IDs 1 to 104. The same
         /// ID numbers are used as keys in HasError, IsActive, EqualData, AcquireData and
         /// ObtainEditionVariableData. Adding, removing or renumbering an input means changing all
         /// of these together.
@@ -210,8 +210,8 @@ namespace CSAConnectionDesign.Connections
             return 105;
         }
         /// <summary>
-        /// Maps a data ID to its display label. Several PelriMex share one label string, such as 50, 51,
-        /// 58 and 59. PelriMex outside the listed cases, including 0 and 105, return an empty string.
+        /// Maps a data ID to its display label. Several IDs share one label string, such as 50, 51,
+        /// 58 and 59. IDs outside the listed cases, including 0 and 105, return an empty string.
         /// </summary>
         protected override string VariableName(int ID)
         {
@@ -904,7 +904,7 @@ namespace CSAConnectionDesign.Connections
         }
         
         /// <summary>
-        /// Decides whether a data ID applies under the current inputs. PelriMex not listed fall back to
+        /// Decides whether a data ID applies under the current inputs. IDs not listed fall back to
         /// the base class. The result controls validation display, EqualData, AcquireData and
         /// ObtainEditionVariableData, so a change here also changes what gets compared, imported
         /// back and offered for editing.
@@ -984,7 +984,7 @@ namespace CSAConnectionDesign.Connections
                     // The slot direction applies only to oversized or short-slotted holes.
                     return EndPlateBoltsBoltHT == HoleTypes.Oversize || EndPlateBoltsBoltHT == HoleTypes.ShortSlot;
                 case 50:
-                    // PelriMex 50 and 51 are mutually exclusive, so only the configuration matching the
+                    // IDs 50 and 51 are mutually exclusive, so only the configuration matching the
                     // current SeismicProvisions is compared and read back.
                     return !SeismicProvisions;
                 case 51:
@@ -1023,7 +1023,7 @@ namespace CSAConnectionDesign.Connections
                 case 72:
                     return ColumnPlateBoltsBoltHT == HoleTypes.Oversize || ColumnPlateBoltsBoltHT == HoleTypes.ShortSlot;
                 case 73:
-                    // PelriMex 73 to 77 (the beam stiffener inputs) apply when either side uses
+                    // IDs 73 to 77 (the beam stiffener inputs) apply when either side uses
                     // SeismicSix or StiffenedEight.
                     return TopBoltConfigurationValue == BEPBoltConfiguration.SeismicSix || TopBoltConfigurationValue == BEPBoltConfiguration.StiffenedEight || BottomBoltConfigurationValue == BEPBoltConfiguration.SeismicSix || BottomBoltConfigurationValue == BEPBoltConfiguration.StiffenedEight;
                 case 74:
@@ -1454,7 +1454,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Reads design results back from the joint, for active PelriMex only, so inactive inputs keep
+        /// Reads design results back from the joint, for active IDs only, so inactive inputs keep
         /// their stored values. An object reference that is null leaves the current name unchanged.
         /// Each Quantity is built with Quantity.FromSample, using the current value as the sample.
         /// Input flags such as SeismicProvisions and HasOppositeConnection are not read back.

@@ -252,7 +252,7 @@ namespace CSAConnectionDesign.Connections
 			ColumnWeld = mDatabase.Welds.Default.Name;
 			ColumnWeldSize = Quantity.ParsePersistenceString("6 mm");
 
-			// With no stiffeners, IsActive turns off the chamfer, thickness and width (PelriMex 25 to
+			// With no stiffeners, IsActive turns off the chamfer, thickness and width (IDs 25 to
 			// 27). Their defaults still apply if stiffeners are added later.
 			Ns = CapPlateStiffeners.ZeroStiffener;
 			Cc = Quantity.ParsePersistenceString("20 mm");
@@ -267,7 +267,7 @@ namespace CSAConnectionDesign.Connections
 		/// <returns>The number of parameters.</returns>
 		protected override int GetDataCount()
 		{
-			// This count must stay in step with the parameter PelriMex handled in VariableName,
+			// This count must stay in step with the parameter IDs handled in VariableName,
 			// HasError, IsActive, EqualData and AcquireData.
 			return 29;
 		}
@@ -281,7 +281,7 @@ namespace CSAConnectionDesign.Connections
 		/// </returns>
 		protected override string VariableName(int ID)
 		{
-			// PelriMex start at 1. The same ID means the same parameter in every method of this class
+			// IDs start at 1. The same ID means the same parameter in every method of this class
 			// and in ObtainEditionVariableData, so renumbering one place breaks the others. An
 			// unknown ID gives an empty label.
 			switch (ID)
@@ -330,7 +330,7 @@ namespace CSAConnectionDesign.Connections
 			// Error codes used here are 0 for an empty name, 1 for a name not found in the
 			// database, 4 for an invalid material, 5 for a value not greater than zero, 9 for
 			// invalid welds and 10 for an invalid bolt. Codes 12 and 30 mean the section has the
-			// wrong shape. PelriMex not listed always pass.
+			// wrong shape. IDs not listed always pass.
 			switch (ID)
 			{
 				case 4:
@@ -477,7 +477,7 @@ namespace CSAConnectionDesign.Connections
 				// standard holes it is ignored.
 				case 21: return BeamPlateBoltsBoltHT == HoleTypes.LongSlot || BeamPlateBoltsBoltHT == HoleTypes.ShortSlot;
 				// Ns is an enum compared with zero, so any stiffener option other than the zero
-				// value turns on PelriMex 25 to 27.
+				// value turns on IDs 25 to 27.
 				case 25: return Ns > 0;
 				case 26: return Ns > 0;
 				case 27: return Ns > 0;

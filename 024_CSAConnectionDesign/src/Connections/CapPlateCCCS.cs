@@ -108,7 +108,7 @@ namespace CSAConnectionDesign.Connections
 
 		/// <summary>
 		/// Only location 0 is supported. VariableName is a separate numbering from the parameter
-		/// PelriMex; each case returns the matching parameter ID with its display text. An inactive
+		/// IDs; each case returns the matching parameter ID with its display text. An inactive
 		/// parameter returns an invalid entry, and an unknown code throws ArgumentException.
 		/// </summary>
 		public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)

@@ -168,7 +168,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Returns the display label for an input ID. Unknown PelriMex, including 0, return an empty
+        /// Returns the display label for an input ID. Unknown IDs, including 0, return an empty
         /// string.
         /// </summary>
         protected override string VariableName(int ID)
@@ -289,7 +289,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Returns null when the input with this ID is acceptable, or an error code otherwise. PelriMex
+        /// Returns null when the input with this ID is acceptable, or an error code otherwise. IDs
         /// without a case are never flagged. Across the lookup inputs, 0 means the name is blank
         /// and 1 means the name is not found in the database.
         /// </summary>

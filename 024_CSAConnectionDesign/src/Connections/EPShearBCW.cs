@@ -19,7 +19,7 @@ namespace CSAConnectionDesign.Connections
     /// <summary>
     /// Defines the shear end plate connection of a beam framing into a column web. Each input has
     /// an integer ID. VariableName, HasError, IsActive, EqualData, AcquireData and
-    /// ObtainEditionVariableData all key off the same PelriMex, so renumbering one property means
+    /// ObtainEditionVariableData all key off the same IDs, so renumbering one property means
     /// updating every switch together.
     /// </summary>
     [Connection("Bentley.CSA.EPShearBCW", "EP", "EPShearBCW.html", "{0CF7CCC6-5922-4ECA-8033-88961F36A737}")]
@@ -89,7 +89,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Must stay consistent with the highest ID used in the switches. VariableName covers PelriMex 1
+        /// Must stay consistent with the highest ID used in the switches. VariableName covers IDs 1
         /// to 37.
         /// </summary>
         protected override int GetDataCount()
@@ -138,7 +138,7 @@ namespace CSAConnectionDesign.Connections
                 case 35: return LanguageStrings.CSAStrings.LABEL_DEP_00000044;
                 case 36: return LanguageStrings.CSAStrings.LABEL_DEP_0000010E;
                 case 37: return LanguageStrings.CSAStrings.LABEL_DEP_0000010F;
-                // PelriMex outside 1 to 37 have no label and yield an empty string.
+                // IDs outside 1 to 37 have no label and yield an empty string.
                 default: return string.Empty;
             }
         }
@@ -412,7 +412,7 @@ namespace CSAConnectionDesign.Connections
                     }
                 break;
             }
-            // Returning null means the ID has no error. PelriMex without a case, such as the boolean
+            // Returning null means the ID has no error. IDs without a case, such as the boolean
             // options, never report one.
             return null;
         }
@@ -491,7 +491,7 @@ namespace CSAConnectionDesign.Connections
                     SectionShapes.I });
                 case 10: return this.MatchesShape(BeamSection, new SectionShapes[]{
                     SectionShapes.I});
-                // PelriMex 12 and 21 are always inactive, so their values are never compared, acquired
+                // IDs 12 and 21 are always inactive, so their values are never compared, acquired
                 // or offered for editing, whatever is stored.
                 case 12: return false;
                 case 13: return this.MatchesShape(this.BeamSection, new SectionShapes[]{
@@ -620,7 +620,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Reads the joint's values back into the inputs, but only for active PelriMex. For section,
+        /// Reads the joint's values back into the inputs, but only for active IDs. For section,
         /// material, weld and bolt references, a null on the joint keeps the current name instead
         /// of clearing it.
         /// </summary>

@@ -98,7 +98,7 @@ namespace CSAConnectionDesign.Connections
 
         }
         /// <summary>
-        /// Input PelriMex run from 1 to 37. VariableName, HasError, IsActive and EqualData all use the
+        /// Input IDs run from 1 to 37. VariableName, HasError, IsActive and EqualData all use the
         /// same numbering, so adding an input means updating every one of them together.
         /// </summary>
         protected override int GetDataCount()
@@ -108,7 +108,7 @@ namespace CSAConnectionDesign.Connections
 
         /// <summary>
         /// This returns the display label for an input ID, or an empty string for an ID outside 1
-        /// to 37. PelriMex 13 and 21 share one label because both describe a flange position.
+        /// to 37. IDs 13 and 21 share one label because both describe a flange position.
         /// </summary>
         protected override string VariableName(int ID)
         {
@@ -401,7 +401,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// This decides which inputs are editable and compared. PelriMex not listed fall back to the
+        /// This decides which inputs are editable and compared. IDs not listed fall back to the
         /// base rule.
         /// </summary>
         public override bool IsActive(int ID)

@@ -298,7 +298,7 @@ namespace CSAConnectionDesign.Connections
     {
       switch (ID)
       {
-        // Item PelriMex line up with VariableName, HasError, EqualData and AcquireData; renumbering one
+        // Item IDs line up with VariableName, HasError, EqualData and AcquireData; renumbering one
         // item means changing it in all of them, or labels, errors and copying drift apart.
         case 11:
           return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.I);
@@ -527,7 +527,7 @@ namespace CSAConnectionDesign.Connections
           switch (VariableName)
           {
 
-            // Editor variable numbers map to item PelriMex (15 to 4, 16 to 5, and so on); an inactive
+            // Editor variable numbers map to item IDs (15 to 4, 16 to 5, and so on); an inactive
             // item returns an invalid marker instead of a stale value.
             case 15:
               if (IsActive(4))
@@ -645,7 +645,7 @@ namespace CSAConnectionDesign.Connections
       return MatchesShape(BeamSection, SectionShapes.I) && BoltsOnFourSides;
     }
 
-    public bool AISCCSAEndPlateBeamSpliceCalvalin_Visible()
+    public bool AISCCSAEndPlateBeamSpliceCirc_Visible()
     {
       // Despite the name, this drawing is shown for rectangular HSS sections.
       return MatchesShape(BeamSection, SectionShapes.HSS_RECT);

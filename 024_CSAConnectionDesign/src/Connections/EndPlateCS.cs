@@ -770,7 +770,7 @@ namespace CSAConnectionDesign.Connections
         {
             return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.I }) && BoltsOnFourSides;
         }
-        public bool CSAEPColumnSpliceCalvalin_Visible()
+        public bool CSAEPColumnSpliceCirc_Visible()
         {
             return MatchesShape(ColumnSection, new SectionShapes[] { SectionShapes.HSS_RECT });
         }

@@ -160,7 +160,7 @@ namespace CSAConnectionDesign.Connections
 
     /// <summary>
     /// Decides whether an input applies under the current choices. That decision is used for
-    /// display, for comparison in EqualData and for what AcquireData reads back. PelriMex not listed
+    /// display, for comparison in EqualData and for what AcquireData reads back. IDs not listed
     /// fall through to the base class.
     /// </summary>
     public override bool IsActive(int ID)

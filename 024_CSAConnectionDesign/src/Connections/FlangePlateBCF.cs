@@ -143,8 +143,8 @@ namespace CSAConnectionDesign.Connections
     }
 
     /// <summary>
-    /// This is the number of input PelriMex the framework iterates over. VariableName, HasError and
-    /// IsActive use PelriMex 1 to 80, so this count must change whenever an ID is added or removed.
+    /// This is the number of input IDs the framework iterates over. VariableName, HasError and
+    /// IsActive use IDs 1 to 80, so this count must change whenever an ID is added or removed.
     /// </summary>
     protected override int GetDataCount()
     {
@@ -152,7 +152,7 @@ namespace CSAConnectionDesign.Connections
     }
 
     /// <summary>
-    /// Maps an input ID to its localized label. PelriMex with no case, including 0 and 81, return an
+    /// Maps an input ID to its localized label. IDs with no case, including 0 and 81, return an
     /// empty string.
     /// </summary>
     protected override string VariableName(int ID)
@@ -160,7 +160,7 @@ namespace CSAConnectionDesign.Connections
       switch (ID)
       {
         // Some labels repeat on purpose where top and bottom plate inputs share a caption, for
-        // example 39 and 51, 40 and 52, and 41 and 53. PelriMex 16, 65 and 77 also share one label, as
+        // example 39 and 51, 40 and 52, and 41 and 53. IDs 16, 65 and 77 also share one label, as
         // do 67 and 79.
         case 1: return CSAStrings.LABEL_DEP_00000014;
         case 2: return CSAStrings.LABEL_DEP_00000015;
@@ -716,7 +716,7 @@ namespace CSAConnectionDesign.Connections
           break;
       }
       
-      // PelriMex with no case, and PelriMex whose checks pass, report no error.
+      // IDs with no case, and IDs whose checks pass, report no error.
       return null;
     }
     #endregion

@@ -359,7 +359,7 @@ namespace CSAConnectionDesign.Connections
 			// only then.
 			WeldsBeamArrangeF = FilletArrangeType.Full;
 			TopFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
-			// The ReinforcingFace default keeps the support weld sizes (PelriMex 33 and 44) active.
+			// The ReinforcingFace default keeps the support weld sizes (IDs 33 and 44) active.
 			// Those fields depend on the weld type, not on the connection type.
 			TopFlangePlateWeldType = WeldTypeDraw.ReinforcingFace;
 			TopFlangePlateSupportWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -398,7 +398,7 @@ namespace CSAConnectionDesign.Connections
         #region IConnectionPrivateDataValues
 
         /// <summary>
-        /// The framework uses this count to walk the data PelriMex. The PelriMex named in this class run from
+        /// The framework uses this count to walk the data IDs. The IDs named in this class run from
         /// 1 to 44.
         /// </summary>
         protected override int GetDataCount()
@@ -467,7 +467,7 @@ namespace CSAConnectionDesign.Connections
                     return CSAStrings.LABEL_DEP_0000013E;
                 case 26:
                     return CSAStrings.LABEL_DEP_0000013F;
-                // The top plate (PelriMex 27, 28, 29) and the bottom plate (PelriMex 39, 40, 41) share
+                // The top plate (IDs 27, 28, 29) and the bottom plate (IDs 39, 40, 41) share
                 // labels for hole type, slot direction and weld, so the two plates show the same
                 // caption.
                 case 27:
@@ -482,7 +482,7 @@ namespace CSAConnectionDesign.Connections
                     return CSAStrings.LABEL_DEP_00000141;
                 case 32:
                     return CSAStrings.LABEL_DEP_00000142;
-                // PelriMex 32 and 43 share one label, which is used for the top and bottom weld type.
+                // IDs 32 and 43 share one label, which is used for the top and bottom weld type.
                 case 33:
                     return CSAStrings.LABEL_DEP_00000143;
                 case 34:
@@ -581,7 +581,7 @@ namespace CSAConnectionDesign.Connections
 				}
 				break;
 				// ID 8 is never active (see IsActive), so this shape check only has an effect if a
-				// caller asks for errors on inactive PelriMex.
+				// caller asks for errors on inactive IDs.
 				case 8:
 				{
 					if (!MatchesShape(BeamSection, SectionShapes.I))
@@ -938,7 +938,7 @@ namespace CSAConnectionDesign.Connections
         /// Decides which inputs apply to the current configuration. Most of them depend on
         /// BeamConnectionType: bolt data is used for BoltedFlange, and plate length, width and beam
         /// weld data are used for FullWeld. An inactive ID is skipped by EqualData, AcquireData and
-        /// ObtainEditionVariableData. PelriMex not listed here fall back to the base rule.
+        /// ObtainEditionVariableData. IDs not listed here fall back to the base rule.
         /// </summary>
         public override bool IsActive(int ID)
         {
@@ -946,7 +946,7 @@ namespace CSAConnectionDesign.Connections
             {
                 case 3:
                     return BeamConnectionType == ConnectionTypes.BoltedFlange;
-                // The beam and support flange positions (PelriMex 8 and 11) are always inactive.
+                // The beam and support flange positions (IDs 8 and 11) are always inactive.
                 // Because of that they are never compared and never read back from the joint,
                 // although they are still saved and passed to the joint.
                 case 8:
@@ -1276,8 +1276,8 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Reads design results back, but only into inputs that are active. PelriMex are visited in
-        /// ascending order, and BeamConnectionType (ID 13) is read before the PelriMex that depend on
+        /// Reads design results back, but only into inputs that are active. IDs are visited in
+        /// ascending order, and BeamConnectionType (ID 13) is read before the IDs that depend on
         /// it. The later IsActive checks therefore use the joint's connection type, not the
         /// previous one.
         /// </summary>
@@ -1938,7 +1938,7 @@ namespace CSAConnectionDesign.Connections
 		}
 		/// <summary>
 		/// Plate length and width are hidden for a full weld, which is the opposite of IsActive,
-		/// where PelriMex 22, 23, 34 and 35 are active only for FullWeld.
+		/// where IDs 22, 23, 34 and 35 are active only for FullWeld.
 		/// </summary>
 		public bool TopFlangePlateLength_Visible()
 		{

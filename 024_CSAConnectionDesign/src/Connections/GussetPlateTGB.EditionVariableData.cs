@@ -48,7 +48,7 @@ namespace CSAConnectionDesign.Connections
                     break;
                 case 5:
                     // Each branch location (5, 6, 7, 8, 9, 10) repeats the same set of input
-                    // codes, each with its own block of IsActive pelrimex. Adding an input to one
+                    // codes, each with its own block of IsActive IDs. Adding an input to one
                     // branch without the others makes that code throw at the other locations.
                     switch (VariableName)
                     {
@@ -179,7 +179,7 @@ namespace CSAConnectionDesign.Connections
                     }
                     break;
                 case 6:
-                    // Same layout as location 5, using the UBranch fields and their pelrimex.
+                    // Same layout as location 5, using the UBranch fields and their IDs.
                     switch (VariableName)
                     {
                         case 15:
@@ -277,7 +277,7 @@ namespace CSAConnectionDesign.Connections
                     }
                     break;
                 case 7:
-                    // Same layout as location 5, using the ULBranch fields and their pelrimex.
+                    // Same layout as location 5, using the ULBranch fields and their IDs.
                     switch (VariableName)
                     {
                         case 15:
@@ -474,7 +474,7 @@ namespace CSAConnectionDesign.Connections
                     }
                     break;
                 case 8:
-                    // Same layout as location 5, using the LBranch fields and their pelrimex.
+                    // Same layout as location 5, using the LBranch fields and their IDs.
                     switch (VariableName)
                     {
                         case 15:
@@ -572,7 +572,7 @@ namespace CSAConnectionDesign.Connections
                     }
                     break;
                 case 10:
-                    // Same layout as location 5, using the LRBranch fields and their pelrimex.
+                    // Same layout as location 5, using the LRBranch fields and their IDs.
                     switch (VariableName)
                     {
                         case 15:

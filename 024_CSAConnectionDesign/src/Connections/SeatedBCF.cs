@@ -78,14 +78,14 @@ namespace CSAConnectionDesign.Connections
             ColumnEnd = false;
 
             // With an angle seat and a welded support (set further down), the bolt fields for the
-            // seat (PelriMex 29–39) start inactive and the support weld (PelriMex 40–41) starts active.
+            // seat (IDs 29–39) start inactive and the support weld (IDs 40–41) starts active.
             ConnectorType = SeatConnectorType.Angle;
             SeatAngleSection = mDatabase.Sections.DefaultL.Name;
             SeatAngleMaterial = mDatabase.Materials.DefaultSteel.Name;
             AngleShortSideOnBeam = true;
             AngleLengthWhenWelded = Quantity.ParsePersistenceString("80 mm");
             // With no stiffener, stiffener thickness (ID 19) is inactive. The stiffener material
-            // and weld (PelriMex 20–22) stay inactive only while the connector is an angle.
+            // and weld (IDs 20–22) stay inactive only while the connector is an angle.
             HasAngleStiffener = false;
             StiffenerThickness = Quantity.ParsePersistenceString("10 mm");
             SeatStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -134,7 +134,7 @@ namespace CSAConnectionDesign.Connections
             TopAngleShortSideOnBeam = true;
             TopAngleBeamConnectionType = ConnectionTypes.Bolted;
             TopAngleBeamBolts = mDatabase.Bolts.Default.Name;
-            // Two columns is the smallest count HasError accepts for PelriMex 51 and 59 (error 18 below
+            // Two columns is the smallest count HasError accepts for IDs 51 and 59 (error 18 below
             // 2).
             TopAngleBeamBoltsNcol = 2;
             TopAngleBeamBoltsSpaH = Quantity.ParsePersistenceString("70 mm");
@@ -153,7 +153,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// PelriMex handled by the switches in this class run from 1 to 64. Adding an ID means raising
+        /// IDs handled by the switches in this class run from 1 to 64. Adding an ID means raising
         /// this count and giving the ID an entry in VariableName.
         /// </summary>
         protected override int GetDataCount()
@@ -162,9 +162,9 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Maps a data ID to its display label. PelriMex 4, 9 and 14 share one label, as do 5, 10 and
+        /// Maps a data ID to its display label. IDs 4, 9 and 14 share one label, as do 5, 10 and
         /// 15, because each names the section or material of a different part. The same holds for
-        /// the repeated bolt, weld and spacing labels in the top-angle PelriMex. Any ID not listed gets
+        /// the repeated bolt, weld and spacing labels in the top-angle IDs. Any ID not listed gets
         /// an empty string.
         /// </summary>
         protected override string VariableName(int ID)
@@ -305,7 +305,7 @@ namespace CSAConnectionDesign.Connections
                 case 20:
                     if (string.IsNullOrWhiteSpace(SeatStiffenerMaterial)) return 0;
                     if (mDatabase.Materials[SeatStiffenerMaterial] == null) return 1;
-                    // Material failure here returns 2, not the 4 used by the other material PelriMex.
+                    // Material failure here returns 2, not the 4 used by the other material IDs.
                     // Callers that interpret codes per ID have to keep this distinction.
                     if (!ValidMaterial(SeatStiffenerMaterial)) return 2;
                     break;
@@ -577,7 +577,7 @@ namespace CSAConnectionDesign.Connections
         /// Decides whether the field with a given ID applies to the current configuration.
         /// EqualData, AcquireData and ObtainEditionVariableData all consult it, so changing a
         /// condition here also changes what is compared, read back from the joint, and offered for
-        /// editing. PelriMex not listed fall back to the base class.
+        /// editing. IDs not listed fall back to the base class.
         /// </summary>
         public override bool IsActive(int ID)
         {
@@ -586,7 +586,7 @@ namespace CSAConnectionDesign.Connections
                 // Thread position only matters when bolts fasten the angle seat to the support.
                 case 3: return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted;
                 case 6: return MatchesShape(SupportSection, SectionShapes.I);
-                // Beam flange position, the stiffener flag and the support bolt column count (PelriMex
+                // Beam flange position, the stiffener flag and the support bolt column count (IDs
                 // 8, 18, 31) are never active. As a result they are skipped by EqualData,
                 // AcquireData and editing, although they are still copied, saved and passed to the
                 // joint.
@@ -600,7 +600,7 @@ namespace CSAConnectionDesign.Connections
                 case 19: return ConnectorType == SeatConnectorType.Angle && HasAngleStiffener;
                 // && binds tighter than ||, so this reads as (angle with stiffener) or tee. A tee
                 // seat always uses the stiffener material and weld fields, whatever
-                // HasAngleStiffener holds. PelriMex 21 and 22 use the same rule.
+                // HasAngleStiffener holds. IDs 21 and 22 use the same rule.
                 case 20: return ConnectorType == SeatConnectorType.Angle && HasAngleStiffener || ConnectorType == SeatConnectorType.Tee;
                 case 21: return ConnectorType == SeatConnectorType.Angle && HasAngleStiffener || ConnectorType == SeatConnectorType.Tee;
                 case 22: return ConnectorType == SeatConnectorType.Angle && HasAngleStiffener || ConnectorType == SeatConnectorType.Tee;
@@ -610,7 +610,7 @@ namespace CSAConnectionDesign.Connections
                 case 26: return ConnectorType == SeatConnectorType.Tee;
                 case 27: return ConnectorType == SeatConnectorType.Tee;
                 // The support connection type only has a choice for an angle seat. A tee seat is
-                // taken as welded: PelriMex 40–41 below are active for every tee.
+                // taken as welded: IDs 40–41 below are active for every tee.
                 case 28: return ConnectorType == SeatConnectorType.Angle;
                 case 29: return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted;
                 case 30: return ConnectorType == SeatConnectorType.Angle && SupportConnectionType == ConnectionTypes.Bolted;

@@ -109,7 +109,7 @@ namespace CSAConnectionDesign.Connections
 		    TopAngleShortSideOnBeam = true;
 		    TopAngleBeamConnectionType = ConnectionTypes.Bolted;
 		    TopAngleBeamBolts = mDatabase.Bolts.Default.Name;
-		    // Two columns is the smallest count HasError accepts for top angle bolts; see PelriMex 52
+		    // Two columns is the smallest count HasError accepts for top angle bolts; see IDs 52
 		    // and 60.
 		    TopAngleBeamBoltsNcol = 2;
 		    TopAngleBeamBoltsSpaH = Quantity.ParsePersistenceString("70 mm");
@@ -128,7 +128,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// PelriMex 1 to 65 are used by VariableName, HasError, IsActive and EqualData. This count has
+        /// IDs 1 to 65 are used by VariableName, HasError, IsActive and EqualData. This count has
         /// to move with them whenever a setting is added or removed.
         /// </summary>
         protected override int GetDataCount()
@@ -137,7 +137,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Maps a setting ID to its label. Several PelriMex share one label, for example 5, 10 and 15,
+        /// Maps a setting ID to its label. Several IDs share one label, for example 5, 10 and 15,
         /// which are each a section. Any ID outside 1 to 65 yields an empty string.
         /// </summary>
         protected override string VariableName(int ID)
@@ -564,7 +564,7 @@ namespace CSAConnectionDesign.Connections
 
         /// <summary>
         /// Reports whether a setting applies to the current options. EqualData and AcquireData skip
-        /// any setting that is inactive, and ObtainEditionVariableData returns invalid for it. PelriMex
+        /// any setting that is inactive, and ObtainEditionVariableData returns invalid for it. IDs
         /// without a case fall back to the base.
         /// </summary>
         public override bool IsActive(int ID)
@@ -578,7 +578,7 @@ namespace CSAConnectionDesign.Connections
 				case 7:
         			return MatchesShape(SupportSection, SectionShapes.I);
 				case 9:
-        			// PelriMex 9, 12, 19 and 32 are always inactive. Their values are still saved,
+        			// IDs 9, 12, 19 and 32 are always inactive. Their values are still saved,
         			// copied and sent to the joint, but they are never compared or acquired back.
         			return false;
 				case 12:
@@ -693,7 +693,7 @@ namespace CSAConnectionDesign.Connections
         {
             if (!(Other is SeatedBCW)) return false;
             SeatedBCW casted = Other as SeatedBCW;
-            // PelriMex 2 and 3 have no case in IsActive, so the base decides whether they take part.
+            // IDs 2 and 3 have no case in IsActive, so the base decides whether they take part.
             if (IsActive(2) && casted.OppositeConnection != this.OppositeConnection) return false;
             if (IsActive(3) && casted.ShearedEdges != this.ShearedEdges) return false;
             if (IsActive(4) && casted.ThreadsIncludedInShearPlane != this.ThreadsIncludedInShearPlane) return false;

@@ -355,7 +355,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// PelriMex run from 1 to 39, so the count is 40. VariableName returns an empty string for 0 and
+        /// IDs run from 1 to 39, so the count is 40. VariableName returns an empty string for 0 and
         /// for any ID it does not list.
         /// </summary>
         protected override int GetDataCount()
@@ -365,7 +365,7 @@ namespace CSAConnectionDesign.Connections
 
        
         /// <summary>
-        /// These PelriMex are shared with HasError, IsActive, EqualData, AcquireData and
+        /// These IDs are shared with HasError, IsActive, EqualData, AcquireData and
         /// ObtainEditionVariableData. Renumbering one place means renumbering all of them.
         /// </summary>
         protected override string VariableName(int ID)
@@ -509,7 +509,7 @@ namespace CSAConnectionDesign.Connections
                 case 18:
                     if(string.IsNullOrWhiteSpace(this.SupportSection)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
                     if (this.mDatabase.Sections[this.SupportSection] == null) {  return (int)ConnectionErrors.ObjectDoesNotExist; }
-                    if (!this.MatchesShape(this.SupportSection , SectionShapes.I , SectionShapes.HSS_RECT , SectionShapes.HSS_CALVALIN)) { return (int)ConnectionErrors.MustBeValid_I_RECT_CALVALIN; }
+                    if (!this.MatchesShape(this.SupportSection , SectionShapes.I , SectionShapes.HSS_RECT , SectionShapes.HSS_CIRC)) { return (int)ConnectionErrors.MustBeValid_I_RECT_CIRC; }
                     break;
                 case 19:
                     if(string.IsNullOrWhiteSpace(this.SupportPlateMaterial)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
@@ -573,7 +573,7 @@ namespace CSAConnectionDesign.Connections
         
         
         /// <summary>
-        /// PelriMex not listed here fall back to the base class. Inactive variables are skipped by
+        /// IDs not listed here fall back to the base class. Inactive variables are skipped by
         /// EqualData, AcquireData and the edit screen.
         /// </summary>
         public override bool IsActive(int ID)
@@ -906,7 +906,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public bool CSAWebSidePlateBCF_Visible() { return (this.MatchesShape(this.SupportSection, SectionShapes.I)) != false; }
         public bool CSAWebSidePlateRHS_Visible() { return (this.MatchesShape(this.SupportSection, SectionShapes.HSS_RECT)) != false; }
-        public bool CSAWebSidePlateCHS_Visible() { return(this.MatchesShape(this.SupportSection, SectionShapes.HSS_CALVALIN)) != false; }
+        public bool CSAWebSidePlateCHS_Visible() { return(this.MatchesShape(this.SupportSection, SectionShapes.HSS_CIRC)) != false; }
         /// <summary>
         /// At most one cope drawing is visible: top only, bottom only, or both. A cope counts only
         /// when both its depth and its length are above zero.
@@ -917,7 +917,7 @@ namespace CSAConnectionDesign.Connections
         public bool DistFromTopBoltToBeamTopEdge_Visible() { return (this.PosC != ConnectionPosition.TopLocated) != false; }
 
         /// <summary>
-        /// Maps screen field numbers to variable PelriMex and returns the current value as text. Only
+        /// Maps screen field numbers to variable IDs and returns the current value as text. Only
         /// location 0 is supported.
         /// </summary>
         public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)
@@ -931,94 +931,94 @@ namespace CSAConnectionDesign.Connections
                     // Modify a specific variable from a screen
 
                     // Principal      
-                    case 15/*PelriMex for variable Beam W Shapes -Readonly  */ :
+                    case 15/*IDs for variable Beam W Shapes -Readonly  */ :
                         // An inactive variable breaks out of the switch and ends in
                         // CreateAsInvalid. An unknown field number throws instead.
                         if(!this.IsActive(6)) { break; }
                         return new EditionVariableData(6, this.BeamSection); 
-                    case 16/*PelriMex for variable Beam W Shapes Material Beam-Modificable or new entry*/ :
+                    case 16/*IDs for variable Beam W Shapes Material Beam-Modificable or new entry*/ :
                         if(!this.IsActive(7)) { break; }
                         return new EditionVariableData(7, this.BeamPlateMaterial); 
-                    case 12/*PelriMex for variable Skew Angle*/ :
+                    case 12/*IDs for variable Skew Angle*/ :
                         if(!this.IsActive(8)) { break; }
                         // The angles are formatted as plain doubles with DataType.Length, not as
                         // unit quantities.
                         return new EditionVariableData(8, this.SkewAngle.ToSmartString(DataType.Length)); 
-                    case 13/*PelriMex for variable Slope Angle */ :
+                    case 13/*IDs for variable Slope Angle */ :
                         if(!this.IsActive(9)) { break; }
                         return new EditionVariableData(9, this.slopeAngle.ToSmartString(DataType.Length)); 
-                    case 86/*PelriMex for variable ConEcc*/ :
+                    case 86/*IDs for variable ConEcc*/ :
                         if(!this.IsActive(10)) { break; }
                         // Quantities are converted to the active unit system before formatting.
                         return new EditionVariableData(10, this.ConnEcc.ToUnitSystem().ToSmartString()); 
-                    case 14/*PelriMex for variable Setback */ :
+                    case 14/*IDs for variable Setback */ :
                         if(!this.IsActive(11)) { break; }
                         return new EditionVariableData(11, this.Setback.ToUnitSystem().ToSmartString()); 
 
                     // Coped Section Group
 
-                    case 18   /*PelriMex for variable Top Copy Depth*/ :
+                    case 18   /*IDs for variable Top Copy Depth*/ :
                         if(!this.IsActive(14)) { break; }
                         return new EditionVariableData(14, this.dc1.ToUnitSystem().ToSmartString()); 
-                    case 17/*PelriMex for variable Top Copy Lengh*/ :
+                    case 17/*IDs for variable Top Copy Lengh*/ :
                         if(!this.IsActive(15)) { break; }
                         return new EditionVariableData(15, this.ct.ToUnitSystem().ToSmartString()); 
-                    case 20:  /*PelriMex for variable Bottom Top Copy Depth*/
+                    case 20:  /*IDs for variable Bottom Top Copy Depth*/
                         if(!this.IsActive(16)) { break; }
                         return new EditionVariableData(16, this.dc2.ToUnitSystem().ToSmartString()); 
-                    case 19/*PelriMex for variable Bottom Copy Lengh*/ :
+                    case 19/*IDs for variable Bottom Copy Lengh*/ :
                         if(!this.IsActive(17)) { break; }
                         return new EditionVariableData(17, this.cb.ToUnitSystem().ToSmartString()); 
 
                     //  Support Members Group
 
-                    case 35/*PelriMex for variable Support W Shapes -Modificable or new entry - Show only when column is Selected */ :
+                    case 35/*IDs for variable Support W Shapes -Modificable or new entry - Show only when column is Selected */ :
                         if(!this.IsActive(18)) { break; }
                         return new EditionVariableData(18, this.SupportSection); 
-                    case 36/*PelriMex for variable Support end 2 Material - Show only Column is Selected */ :
+                    case 36/*IDs for variable Support end 2 Material - Show only Column is Selected */ :
                         if(!this.IsActive(19)) { break; }
                         return new EditionVariableData(19, this.SupportPlateMaterial); 
 
                     // Col Group
 
-                    case 50/*PelriMex for variable Thickness Plate*/ :
+                    case 50/*IDs for variable Thickness Plate*/ :
                         if(!this.IsActive(22)) { break; }
                         return new EditionVariableData(22, this.plateTp.ToUnitSystem().ToSmartString()); 
-                    case 54/*PelriMex for variable Steel Grade Plates*/ :
+                    case 54/*IDs for variable Steel Grade Plates*/ :
                         if(!this.IsActive(23)) { break; }
                         return new EditionVariableData(23, this.PlateMaterial); 
-                    case 6/*PelriMex for variable Bolt list */ :
+                    case 6/*IDs for variable Bolt list */ :
                         if(!this.IsActive(25)) { break; }
                         return new EditionVariableData(25, this.Bolt); 
                     case 84/*Distancia Parafuso Filete*/ :
                         if(!this.IsActive(27)) { break; }
                         return new EditionVariableData(27, this.A.ToUnitSystem().ToSmartString()); 
-                    case 2/*PelriMex for variable Hor. Spacing*/ :
+                    case 2/*IDs for variable Hor. Spacing*/ :
                         if(!this.IsActive(30)) { break; }
                         return new EditionVariableData(30, this.SpaH.ToUnitSystem().ToSmartString()); 
-                    case 1/*PelriMex for variable Vert. Spacing */ :
+                    case 1/*IDs for variable Vert. Spacing */ :
                         if(!this.IsActive(31)) { break; }
                         return new EditionVariableData(31, this.SpaV.ToUnitSystem().ToSmartString()); 
-                    case 4/*PelriMex for variable Lev */ :
+                    case 4/*IDs for variable Lev */ :
                         if(!this.IsActive(32)) { break; }
                         return new EditionVariableData(32, this.Lev.ToUnitSystem().ToSmartString()); 
-                    case 5/*PelriMex for variable Leh */ :
+                    case 5/*IDs for variable Leh */ :
                         if(!this.IsActive(33)) { break; }
                         return new EditionVariableData(33, this.Leh.ToUnitSystem().ToSmartString()); 
-                    case 9/*PelriMex for variable Col HoleType */ :
+                    case 9/*IDs for variable Col HoleType */ :
                         if(!this.IsActive(34)) { break; }
                         // Hole types and slot directions are shown by their Description text.
                         return new EditionVariableData(34, this.PlateBoltsHT.Description()); 
-                    case 10/*PelriMex for variable slot oriantation  */ :
+                    case 10/*IDs for variable slot oriantation  */ :
                         if(!this.IsActive(35)) { break; }
                         return new EditionVariableData(35, this.PlateBoltsVertSlot.Description()); 
-                    case 7/*PelriMex for variable Beam HoleType */ :
+                    case 7/*IDs for variable Beam HoleType */ :
                         if(!this.IsActive(36)) { break; }
                         return new EditionVariableData(36, this.BeamPlateBoltsHT.Description()); 
-                    case 8/*PelriMex for variable slot oriantation  */ :
+                    case 8/*IDs for variable slot oriantation  */ :
                         if(!this.IsActive(37)) { break; }
                         return new EditionVariableData(37, this.BeamPlateBoltsVertSlot.Description()); 
-                    case 37/*PelriMex for variable Weld Size  */ :
+                    case 37/*IDs for variable Weld Size  */ :
                         if(!this.IsActive(39)) { break; }
                         return new EditionVariableData(39, this.WeldSize.ToUnitSystem().ToSmartString()); 
 

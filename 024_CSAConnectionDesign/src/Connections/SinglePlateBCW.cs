@@ -161,7 +161,7 @@ namespace CSAConnectionDesign.Connections
                 case 20:
                     return CSAStrings.LABEL_DEP_00000023;
                 case 21:
-                    // PelriMex 7 and 21 share a label, and PelriMex 8, 22 and 26 share a label.
+                    // IDs 7 and 21 share a label, and IDs 8, 22 and 26 share a label.
                     return CSAStrings.LABEL_DEP_0000006E;
                 case 22:
                     return CSAStrings.LABEL_DEP_00000029;
@@ -258,7 +258,7 @@ namespace CSAConnectionDesign.Connections
                 case 21: // SupportSection
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 8;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)) return 8;
                     break;
                 case 22: // SupportPlateMaterial
                     if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -398,7 +398,7 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Fields not listed fall back to the base class. PelriMex 15 and 24 are always inactive, so
+        /// Fields not listed fall back to the base class. IDs 15 and 24 are always inactive, so
         /// they are never compared, read back or edited.
         /// </summary>
         public override bool IsActive(int ID)
@@ -951,7 +951,7 @@ namespace CSAConnectionDesign.Connections
                 switch (VariableName)
                 {
                     // The incoming variable numbers are editor numbers and differ from the field
-                    // PelriMex, e.g. editor variable 15 maps to field 7 (BeamSection); the returned
+                    // IDs, e.g. editor variable 15 maps to field 7 (BeamSection); the returned
                     // EditionVariableData carries the field ID.
                     case 15: // BeamFlangePosition
                         if (IsActive(7))
@@ -1231,7 +1231,7 @@ namespace CSAConnectionDesign.Connections
         #region Helper Functions
         public bool CSAWebSidePlateBCW_Visible() => MatchesShape(SupportSection, SectionShapes.I);
         public bool CSAWebSidePlateRHS_Visible() => MatchesShape(SupportSection, SectionShapes.HSS_RECT);
-        public bool CSAWebSidePlateCHS_Visible() => MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+        public bool CSAWebSidePlateCHS_Visible() => MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
 
         /// <summary>
         /// Top-only cope: both top dimensions are positive and at least one bottom dimension is

@@ -301,7 +301,7 @@ namespace CSAConnectionDesign.Connections
 
         protected override int GetDataCount()
         {
-			// VariableName labels PelriMex 1 to 43, and any other ID gets an empty label.
+			// VariableName labels IDs 1 to 43, and any other ID gets an empty label.
 			return 44;
         }
 
@@ -411,7 +411,7 @@ namespace CSAConnectionDesign.Connections
         {
 			// Each case returns the first check that fails, in this order: empty name, then
 			// catalog lookup, then shape or validity. The catalog check runs first so the later
-			// helpers are only reached for names that exist in the database. PelriMex with no case
+			// helpers are only reached for names that exist in the database. IDs with no case
 			// always pass.
 			switch (ID)
 			{
@@ -739,7 +739,7 @@ namespace CSAConnectionDesign.Connections
 
 				
 				default:
-					// PelriMex not handled here, such as the sheared-edge and threads options, defer to
+					// IDs not handled here, such as the sheared-edge and threads options, defer to
 					// the base class.
 					return base.IsActive(ID);
 			}

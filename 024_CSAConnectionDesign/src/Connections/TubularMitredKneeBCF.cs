@@ -71,12 +71,12 @@ namespace CSAConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Input PelriMex run from 1 to 14 as numbered in VariableName.
+        /// Input IDs run from 1 to 14 as numbered in VariableName.
         /// </summary>
         protected override int GetDataCount() { return 15; }
 
         /// <summary>
-        /// ID 1 is the members heading. PelriMex 3–6 are beam inputs, 7–8 support inputs, 9–12 plate
+        /// ID 1 is the members heading. IDs 3–6 are beam inputs, 7–8 support inputs, 9–12 plate
         /// inputs and 13–14 weld inputs. The beam and support share the section and material
         /// labels.
         /// </summary>
@@ -116,7 +116,7 @@ namespace CSAConnectionDesign.Connections
                     // section.
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0; // Empty label
                     else if (mDatabase.Sections[BeamSection] == null) return 1; // Invalid article
-                    else if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 60; // Invalid article shape
+                    else if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)) return 60; // Invalid article shape
                     break;
 
                 case 4:
@@ -378,7 +378,7 @@ namespace CSAConnectionDesign.Connections
 
         /// <summary>
         /// Maps external variable numbers, such as 15 for beam section or 600 for weld size, to
-        /// this connection's input PelriMex. An inactive input gives an invalid entry. Any other number
+        /// this connection's input IDs. An inactive input gives an invalid entry. Any other number
         /// or location throws.
         /// </summary>
         public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)
@@ -432,11 +432,11 @@ namespace CSAConnectionDesign.Connections
         /// For matching shapes, exactly one of these four visibility checks is true. If the beam
         /// and support shapes differ, none of them is.
         /// </summary>
-        public bool AISC_CSAHSSMitredStiffenedCalvalin_Visible()
+        public bool AISC_CSAHSSMitredStiffenedCirc_Visible()
         {
             return IncludeStiffeningPlate &&
-                   MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) &&
-                   MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+                   MatchesShape(BeamSection, SectionShapes.HSS_CIRC) &&
+                   MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
 
         public bool AISC_CSAHSSMitredStiffenedRect_Visible()
@@ -446,11 +446,11 @@ namespace CSAConnectionDesign.Connections
                    MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
-        public bool AISC_CSAHSSMitredUnstiffenedCalvalin_Visible()
+        public bool AISC_CSAHSSMitredUnstiffenedCirc_Visible()
         {
             return !IncludeStiffeningPlate &&
-                   MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) &&
-                   MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+                   MatchesShape(BeamSection, SectionShapes.HSS_CIRC) &&
+                   MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
 
         public bool AISC_CSAHSSMitredUnstiffenedRect_Visible()

@@ -132,7 +132,7 @@ namespace CSAConnectionDesign.Connections
         case 3:
           if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
           if (mDatabase.Sections[BeamSection] == null) return 1;
-          if (!MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 60;
+          if (!MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)) return 60;
           break;
         case 4:
           if (string.IsNullOrWhiteSpace(BeamMaterial)) return 0;
@@ -408,14 +408,14 @@ namespace CSAConnectionDesign.Connections
     /// These four pick which diagram is shown: stiffened or unstiffened, and only when beam and
     /// support share the same circular or rectangular shape; any other mix shows none.
     /// </summary>
-    public bool AISC_CSAHSSMitredStiffenedCalvalin_Visible() { return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN); }
+    public bool AISC_CSAHSSMitredStiffenedCirc_Visible() { return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CIRC) && MatchesShape(SupportSection, SectionShapes.HSS_CIRC); }
     public bool AISC_CSAHSSMitredStiffenedRect_Visible() { return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && MatchesShape(SupportSection, SectionShapes.HSS_RECT); }
-    public bool AISC_CSAHSSMitredUnstiffenedCalvalin_Visible() { return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN); }
+    public bool AISC_CSAHSSMitredUnstiffenedCirc_Visible() { return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CIRC) && MatchesShape(SupportSection, SectionShapes.HSS_CIRC); }
     public bool AISC_CSAHSSMitredUnstiffenedRect_Visible() { return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && MatchesShape(SupportSection, SectionShapes.HSS_RECT); }
 
     /// <summary>
     /// Rotation only applies to a rectangular beam, and the plate material and sizes only when a
-    /// stiffening plate is included. All other PelriMex defer to the base class.
+    /// stiffening plate is included. All other IDs defer to the base class.
     /// </summary>
     public override bool IsActive(int ID)
     {

@@ -22,7 +22,7 @@ namespace CSAConnectionDesign.LanguageStrings
         public const int MustBeGreaterThanZero = 5;
         public const int MustBeLessThanMaximumAllowed = 6;
         public const int MustBeGreaterThanOrEqualToZero = 7;
-        public const int MustBeValid_I_RECT_CALVALIN = 8;
+        public const int MustBeValid_I_RECT_CIRC = 8;
         public const int MustBeValidWeld = 9;
         public const int MustBeValidBolt = 10;
         public const int MustBeInt1OrMore = 11;
@@ -63,13 +63,13 @@ namespace CSAConnectionDesign.LanguageStrings
         /// </summary>
         public const int MustBeGreaterThanZeroForFixedOrLessThanTwoForPinned = 39;
         public const int InvalidSymmetricSpliceConfiguration = 40;
-        public const int MustBeValid_I_I2C_RECT_CALVALIN = 41;
-        public const int NotAllowedHSSCalvalinWithStiffeners = 42;
+        public const int MustBeValid_I_I2C_RECT_CIRC = 41;
+        public const int NotAllowedHSSCircWithStiffeners = 42;
         public const int BasePlateStiffenersNotForTaperedColumns = 43;
         public const int SeismicProvisionsForFlangePlateNotFulfilled = 44;
         public const int BeamsMustBeEqual = 45;
         public const int OnlyAllowedToBeZeroWithHaunches = 46;
-        public const int MustBeValid_I_C_I2C_RECT_CALVALIN = 47;
+        public const int MustBeValid_I_C_I2C_RECT_CIRC = 47;
         public const int MustBeIorCSection = 48;
         public const int MustBeIShapedBeamToAllowAngles = 49;
         public const int PryingFactorOutOfRange = 50;
@@ -132,7 +132,7 @@ namespace CSAConnectionDesign.LanguageStrings
                     return CSAStrings.ERROR_DEP_00000006;
                 case MustBeGreaterThanOrEqualToZero:
                     return CSAStrings.ERROR_DEP_00000007;
-                case MustBeValid_I_RECT_CALVALIN:
+                case MustBeValid_I_RECT_CIRC:
                     return CSAStrings.ERROR_DEP_00000008;
                 case MustBeValidWeld:
                     return CSAStrings.ERROR_DEP_00000004;
@@ -198,9 +198,9 @@ namespace CSAConnectionDesign.LanguageStrings
                     return CSAStrings.ERROR_DEP_00000025;
                 case InvalidSymmetricSpliceConfiguration:
                     return CSAStrings.ERROR_DEP_00000026;
-                case MustBeValid_I_I2C_RECT_CALVALIN:
+                case MustBeValid_I_I2C_RECT_CIRC:
                     return CSAStrings.ERROR_DEP_00000027;
-                case NotAllowedHSSCalvalinWithStiffeners:
+                case NotAllowedHSSCircWithStiffeners:
                     return CSAStrings.ERROR_DEP_00000028;
                 case BasePlateStiffenersNotForTaperedColumns:
                     return CSAStrings.ERROR_DEP_00000029;
@@ -214,7 +214,7 @@ namespace CSAConnectionDesign.LanguageStrings
                     // therefore do not follow the code values. Look a string up by its full name,
                     // never by counting from a neighbour.
                     return CSAStrings.ERROR_SER_00000001;
-                case MustBeValid_I_C_I2C_RECT_CALVALIN:
+                case MustBeValid_I_C_I2C_RECT_CIRC:
                     return CSAStrings.ERROR_SER_00000002;
                 case MustBeIorCSection:
                     return CSAStrings.ERROR_SER_00000003;

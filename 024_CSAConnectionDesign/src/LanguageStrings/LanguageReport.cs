@@ -306,13 +306,13 @@ namespace CSAConnectionDesign.LanguageStrings
       }
     }
 
-    public static string Description(this SlipResistanceAldaDor p)
+    public static string Description(this SlipResistanceLimitState p)
     {
       switch (p)
       {
-        case SlipResistanceAldaDor.Serviceability:
+        case SlipResistanceLimitState.Serviceability:
           return CSAStrings.DROPDOWN_DEP_00000073;
-        case SlipResistanceAldaDor.Ultimate:
+        case SlipResistanceLimitState.Ultimate:
           return CSAStrings.DROPDOWN_DEP_00000072;
         default:
           return string.Empty;

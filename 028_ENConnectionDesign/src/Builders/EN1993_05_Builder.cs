@@ -30,16 +30,16 @@ namespace ENConnectionDesign.Builders
 {
     class EN1993_05_Builder
     {
-        private bool IsValidLoadForSplices(int capacityName, DesignLoadType loadType, SlipResistanceAldaDor slipAldaDor)
+        private bool IsValidLoadForSplices(int capacityName, DesignLoadType loadType, SlipResistanceLimitState slipLimitState)
         {
-            // Capacity 28 is the one check that compares the load's type with the slip aldador
+            // Capacity 28 is the one check that compares the load's type with the slip limit state
             // chosen in the design parameters. A serviceability load counts only when the slip
             // state is Serviceability, and an ultimate load only when it is Ultimate, so each load
             // is used by exactly one slip check.
             if (capacityName == 28)
             {
-                return (loadType == DesignLoadType.Service && slipAldaDor == SlipResistanceAldaDor.Serviceability) ||
-                    (loadType == DesignLoadType.Ultimate && slipAldaDor == SlipResistanceAldaDor.Ultimate);
+                return (loadType == DesignLoadType.Service && slipLimitState == SlipResistanceLimitState.Serviceability) ||
+                    (loadType == DesignLoadType.Ultimate && slipLimitState == SlipResistanceLimitState.Ultimate);
             }
 
             // Every other capacity is checked only against ultimate loads, so serviceability load
@@ -239,7 +239,7 @@ namespace ENConnectionDesign.Builders
             // DesignLoadType. The index has to be valid for Loads.LoadType, and every stored value
             // has to map onto a DesignLoadType member.
             EN1993_05_DesignObjects designObjects = new EN1993_05_DesignObjects(configuration, cursor,
-                (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor),
+                (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState),
                 designParameters);
 
             MemberDesignLoadsShearConnectionsEN designLoads = ENLoadConversor.ConvertLoadsLoadsSerV2M3Ax(cursor, Loads, joint);
@@ -259,7 +259,7 @@ namespace ENConnectionDesign.Builders
             // Same filter as the web cover plate beam splice: only the slip check with capacity 28
             // can take serviceability loads.
             EN1993_05_DesignObjects designObjects = new EN1993_05_DesignObjects(configuration, cursor,
-                (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor), designParameters);
+                (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState), designParameters);
 
             MemberDesignLoadsShearConnectionsEN designLoads = ENLoadConversor.ConvertLoadsLoadsSerCV2M3Ax(cursor, Loads, joint);
             if (designLoads == null)
@@ -278,7 +278,7 @@ namespace ENConnectionDesign.Builders
             // Same filter as the web cover plate beam splice: only the slip check with capacity 28
             // can take serviceability loads.
             EN1993_05_DesignObjects designObjects = new EN1993_05_DesignObjects(configuration, cursor,
-                (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor), designParameters);
+                (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState), designParameters);
 
             MemberDesignLoadsMomentConnectionsEN designLoads = ENLoadConversor.ConvertLoadsLoadsSerM3M2Ax(cursor, Loads, joint);
             if (designLoads == null)
@@ -297,7 +297,7 @@ namespace ENConnectionDesign.Builders
             // Same filter as the web cover plate beam splice: only the slip check with capacity 28
             // can take serviceability loads.
             EN1993_05_DesignObjects designObjects = new EN1993_05_DesignObjects(configuration, cursor,
-                (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor), designParameters);
+                (capacityName, location, loadID) => IsValidLoadForSplices(capacityName, (DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState), designParameters);
 
             MemberDesignLoadsMomentConnectionsEN designLoads = ENLoadConversor.ConvertLoadsLoadsSerCM3M2Ax(cursor, Loads, joint);
             if (designLoads == null)

@@ -138,7 +138,7 @@ namespace ENConnectionDesign.Builders {
         private delegate double DoubleDelegate(int LoadIndex);
 
         /// <summary>
-        /// Cursor PelriMex are simply 0 to LoadsCount - 1, so here a cursor position and a sheet row are
+        /// Cursor IDs are simply 0 to LoadsCount - 1, so here a cursor position and a sheet row are
         /// the same.
         /// </summary>
         public static LoadsCursor CreateLoadCursor(int LoadsCount, StringDelegate LoadDescription)

@@ -200,7 +200,7 @@ namespace ENConnectionDesign.Builders
                                               beamSectionInfo.SyyBot, beamSectionInfo.Zxx,
                                               beamSectionInfo.Zyy);
             }
-            else if (m_joint.BeamSection.Shape == SectionShapes.HSS_CALVALIN)
+            else if (m_joint.BeamSection.Shape == SectionShapes.HSS_CIRC)
             {
                 // Round HSS has no separate top and bottom, so each pair of arguments gets the
                 // same value. The last argument is d - 2k. Example: d = 200 and k = 10 give 180.
@@ -210,7 +210,7 @@ namespace ENConnectionDesign.Builders
                     m_joint.BeamSection.tw, m_joint.BeamSection.tw,
                     m_joint.BeamSection.d - 2 * m_joint.BeamSection.k);
 
-                sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_CALVALIN,
+                sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_CIRC,
                     m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Iyy,
                     m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Syy,
                     m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy);
@@ -256,7 +256,7 @@ namespace ENConnectionDesign.Builders
                                               beamSectionInfo.SyyBot, beamSectionInfo.Zxx,
                                               beamSectionInfo.Zyy);
             }
-            else if (m_joint.BeamSection.Shape == SectionShapes.HSS_CALVALIN)
+            else if (m_joint.BeamSection.Shape == SectionShapes.HSS_CIRC)
             {
                 sectionDimensions = new SectionDimensionsInfo(m_joint.BeamSection.d,
                     m_joint.BeamSection.bf, m_joint.BeamSection.bf, m_joint.BeamSection.tf,
@@ -264,7 +264,7 @@ namespace ENConnectionDesign.Builders
                     m_joint.BeamSection.tw, m_joint.BeamSection.tw,
                     m_joint.BeamSection.d - 2 * m_joint.BeamSection.k);
 
-                sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_CALVALIN,
+                sectionProperties = new SectionPropertiesInfo(SectionShapes.HSS_CIRC,
                     m_joint.BeamSection.Area, m_joint.BeamSection.Ixx, m_joint.BeamSection.Iyy,
                     m_joint.BeamSection.Sxx, m_joint.BeamSection.Sxx, m_joint.BeamSection.Syy,
                     m_joint.BeamSection.Syy, m_joint.BeamSection.Zxx, m_joint.BeamSection.Zyy);

@@ -39,7 +39,7 @@ namespace ENConnectionDesign.Builders
                     
                     return UpperRightBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     
                     if (m_joint.UpperRightBranchIsTieRodBolted)
                     {
@@ -205,7 +205,7 @@ namespace ENConnectionDesign.Builders
                 case SectionShapes.L:
                     return UpperRightBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     
                     if (m_joint.UpperRightBranchIsTieRodBolted)
                     {
@@ -523,7 +523,7 @@ namespace ENConnectionDesign.Builders
                     
                     return UpperBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     
                     if (m_joint.UpperBranchIsTieRodBolted)
                     {
@@ -689,7 +689,7 @@ namespace ENConnectionDesign.Builders
                 case SectionShapes.L:
                     return UpperBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     
                     if (m_joint.UpperBranchIsTieRodBolted)
                     {
@@ -1016,7 +1016,7 @@ namespace ENConnectionDesign.Builders
                     
                     return UpperLeftBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     
                     if (m_joint.UpperLeftBranchIsTieRodBolted)
                     {
@@ -1182,7 +1182,7 @@ namespace ENConnectionDesign.Builders
                 case SectionShapes.L:
                     return UpperLeftBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     
                     if (m_joint.UpperLeftBranchIsTieRodBolted)
                     {
@@ -1509,7 +1509,7 @@ namespace ENConnectionDesign.Builders
                     
                     return LowerLeftBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     
                     if (m_joint.LowerLeftBranchIsTieRodBolted)
                     {
@@ -1675,7 +1675,7 @@ namespace ENConnectionDesign.Builders
                 case SectionShapes.L:
                     return LowerLeftBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     
                     if (m_joint.LowerLeftBranchIsTieRodBolted)
                     {
@@ -1993,7 +1993,7 @@ namespace ENConnectionDesign.Builders
                     
                     return LowerBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     
                     if (m_joint.LowerBranchIsTieRodBolted)
                     {
@@ -2159,7 +2159,7 @@ namespace ENConnectionDesign.Builders
                 case SectionShapes.L:
                     return LowerBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     
                     if (m_joint.LowerBranchIsTieRodBolted)
                     {

@@ -57,7 +57,7 @@ namespace ENConnectionDesign.Builders
                     
                     return LowerRightBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     
                     if (m_joint.LowerRightBranchIsTieRodBolted)
                     {
@@ -256,7 +256,7 @@ namespace ENConnectionDesign.Builders
                 case SectionShapes.L:
                     return LowerRightBranchVerticalData().InPlaneDepth;
                 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     
                     if (m_joint.LowerRightBranchIsTieRodBolted)
                     {

@@ -826,7 +826,7 @@ namespace ENConnectionDesign.Connections
 		/// <returns>Returns the name of the variable (String) in the UI to Edit.</returns>
 		protected override string VariableName(int ID)
 		{
-			// The PelriMex run from 1 to 87. Any other ID, including 0, returns an empty name.
+			// The IDs run from 1 to 87. Any other ID, including 0, returns an empty name.
 			switch (ID)
 			{
 				case  1: return LanguageStrings.ENStrings.LABEL_SCR_00000016;
@@ -872,7 +872,7 @@ namespace ENConnectionDesign.Connections
 				case 41: return LanguageStrings.ENStrings.LABEL_SCR_000000A4;
 				case 42: return LanguageStrings.ENStrings.LABEL_SCR_000000A5;
 
-				// PelriMex 43/46, 44/47 and 45/49 share labels because each pair describes the same
+				// IDs 43/46, 44/47 and 45/49 share labels because each pair describes the same
 				// quantity for the mini haunch and for the haunch, and only one member of each
 				// pair is active at a time.
 				case 43: return LanguageStrings.ENStrings.LABEL_SCR_00000048;
@@ -929,7 +929,7 @@ namespace ENConnectionDesign.Connections
 		#region has error
 
 		/// <summary>
-		/// This returns null when the input is acceptable and an error code otherwise. PelriMex without
+		/// This returns null when the input is acceptable and an error code otherwise. IDs without
 		/// a case are never flagged, and this check does not consult IsActive.
 		/// </summary>
 		protected override int? HasError(int ID)
@@ -1589,7 +1589,7 @@ namespace ENConnectionDesign.Connections
 		public override bool IsActive(Int32 ID)
 		{
 			// Each case decides whether one numbered input applies to the current configuration;
-			// PelriMex not listed fall through to the base class. EqualData, AcquireData and
+			// IDs not listed fall through to the base class. EqualData, AcquireData and
 			// ObtainEditionVariableData all consult this, so an input made inactive here is no
 			// longer compared, read back from the joint or offered for editing.
 			switch (ID)
@@ -1605,7 +1605,7 @@ namespace ENConnectionDesign.Connections
 			case 34: return LateralTorsionBucklingAlphaLTFactorType     == ModificationFactor.Equation;
 			case 36: return LateralTorsionBucklingModificationFactorType == ModificationFactor.Constant;
 			case 42: return BeamType == MemberSectionType.Prismatic;
-			// PelriMex 43–45 (the mini haunch) and 46, 47 and 49 (the haunch) depend on rolled versus
+			// IDs 43–45 (the mini haunch) and 46, 47 and 49 (the haunch) depend on rolled versus
 			// welded, so they are never active together. VariableName and
 			// ObtainEditionVariableData rely on this by sharing labels and edit slots between the
 			// two groups.

@@ -244,7 +244,7 @@ namespace ENConnectionDesign.Connections
 
         /// <summary>
         /// Returns whether the input field with this ID should be enabled for the current choices.
-        /// PelriMex not listed here fall through to the base class. These PelriMex must match the ones the
+        /// IDs not listed here fall through to the base class. These IDs must match the ones the
         /// dialogs use, so renumbering a field means updating its case here.
         /// </summary>
         public override bool IsActive(int ID)
@@ -594,7 +594,7 @@ namespace ENConnectionDesign.Connections
                     return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
             }
 
-            // PelriMex not handled above are decided by the base class.
+            // IDs not handled above are decided by the base class.
             return base.IsActive(ID);
         }
     }

@@ -20,7 +20,7 @@ namespace ENConnectionDesign.Connections
         protected override int? HasError(int ID)
         {
             // Each case checks only the one input named by ID and returns the first failing code;
-            // a null result means that input is acceptable. PelriMex without a case are never rejected
+            // a null result means that input is acceptable. IDs without a case are never rejected
             // here.
             switch (ID)
 

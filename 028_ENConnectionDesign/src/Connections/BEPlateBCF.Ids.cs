@@ -126,7 +126,7 @@ namespace ENConnectionDesign.Connections
     /// each member taking the number after the case before it (the bare cases 57 to 59 and 121 to 145
     /// included).
     /// </summary>
-    internal enum BEPlateBCFCompPelriMex
+    internal enum BEPlateBCFCompIDs
     {
         COMP_ENDPLATETHICK = 1,
         COMP_ENDPLATEWIDTH = 2,

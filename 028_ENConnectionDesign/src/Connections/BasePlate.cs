@@ -125,7 +125,7 @@ namespace ENConnectionDesign.Connections
       //Lateral Torsional Buckling
       LateralTorsionBucklingLambdaLT_x1 = 0.40;
       LateralTorsionBucklingLambdaLT_x2 = 0.00;
-      // With Table selected, the two AlphaLT inputs (PelriMex 48 and 49) are inactive, because IsActive
+      // With Table selected, the two AlphaLT inputs (IDs 48 and 49) are inactive, because IsActive
       // enables them only for Equation.
       LateralTorsionBucklingAlphaLTFactorType = ModificationFactor.Table;
       LateralTorsionBucklingAlphaLT_x1 = 0.40;
@@ -140,7 +140,7 @@ namespace ENConnectionDesign.Connections
       ColumnMaterial = mDatabase.Materials.DefaultSteel.Name;
       ColumnLongitudinalOffset = Quantity.ParsePersistenceString("0 cm");
       ColumnTransversalOffset = Quantity.ParsePersistenceString("0 cm");
-      // With a Center location, both plate offsets (PelriMex 58 and 59) are inactive, so their 25 mm
+      // With a Center location, both plate offsets (IDs 58 and 59) are inactive, so their 25 mm
       // defaults are neither compared nor read back.
       BasePlateLocation = BasePlateLocationOnSupport.Center;
       BasePlateLongitudinalOffset = Quantity.ParsePersistenceString("25 mm");
@@ -154,7 +154,7 @@ namespace ENConnectionDesign.Connections
       OverrideConcreteAreaPlateAreaRatio = false;
       ConcreteAreaPlateAreaRatio = 1;
 
-      // No shear key is fitted by default, so every lug and stub input (PelriMex 69 to 82) starts
+      // No shear key is fitted by default, so every lug and stub input (IDs 69 to 82) starts
       // inactive.
       ShearKeyType = ShearKeyType.None;
       ShearLugMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -485,7 +485,7 @@ namespace ENConnectionDesign.Connections
     #endregion // Reinforcement: AnchorTensionReinforcement, AnchorTensionReinforcementDiameter, AnchorTensionReinforcementGrade, AnchorTensionReinforcementBarsNumber, AnchorShearReinforcement, AnchorShearReinforcementSurface, AnchorShearReinforcementDiameter, AnchorShearReinforcementGrade, AnchorShearReinforcementBarsNumberMajorAxis, AnchorShearReinforcementBarsNumberMinorAxis
     /// <summary>
     /// This must stay one more than the highest variable ID. VariableName, IsActive and EqualData
-    /// use PelriMex 1 to 120, so 121 covers them.
+    /// use IDs 1 to 120, so 121 covers them.
     /// </summary>
     protected override int GetDataCount()
     {
@@ -496,7 +496,7 @@ namespace ENConnectionDesign.Connections
 
     /// <summary>
     /// Maps a variable ID to its display label, and returns an empty string for an unknown ID.
-    /// Several PelriMex share a label: 12 and 15, 13 and 16, and the ID 54, 63, 69, 79, 89 and 105
+    /// Several IDs share a label: 12 and 15, 13 and 16, and the ID 54, 63, 69, 79, 89 and 105
     /// group. Each pair or group stands for the same quantity in a different section.
     /// </summary>
     protected override string VariableName(int ID)
@@ -912,14 +912,14 @@ namespace ENConnectionDesign.Connections
     {
       switch (ID)
       {
-        // PelriMex 2 and 3 are always inactive. BiaxialDesignProcedure and BasePlateDesignAxis are
+        // IDs 2 and 3 are always inactive. BiaxialDesignProcedure and BasePlateDesignAxis are
         // therefore never compared, even though they are saved, loaded and passed to the design
         // parameters.
         case 2:
           return false;
         case 3:
           return false;
-        // The thickness range and step (PelriMex 8 to 10) only matter while plate thickness
+        // The thickness range and step (IDs 8 to 10) only matter while plate thickness
         // optimisation is on.
         case 8:
           return OptimizePlateThickness;
@@ -1011,7 +1011,7 @@ namespace ENConnectionDesign.Connections
           return !SupportWithPedestal;
         case 91:
           return SupportConsiderGrout;
-        // PelriMex 93 to 95 are always inactive. AnchorGeometry, AnchorCoordinates and AnchorsNrRows
+        // IDs 93 to 95 are always inactive. AnchorGeometry, AnchorCoordinates and AnchorsNrRows
         // are therefore never compared and never read back from the joint.
         case 93:
           return false;
@@ -1568,7 +1568,7 @@ namespace ENConnectionDesign.Connections
 
     /// <summary>
     /// Reads values back from the joint after design, but only for active inputs. National annex,
-    /// design-parameter-only fields and PelriMex 2, 3, 93 to 95, 100 and 106 to 110 are never read back.
+    /// design-parameter-only fields and IDs 2, 3, 93 to 95, 100 and 106 to 110 are never read back.
     /// </summary>
     public override void AcquireData(Joint Joint, object DesignParameters)
     {
@@ -2343,9 +2343,9 @@ namespace ENConnectionDesign.Connections
       return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
     }
 
-    public bool BasePlateShapeHSSCalvalin_Visible()
+    public bool BasePlateShapeHSSCirc_Visible()
     {
-      return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+      return MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
     }
 
     public bool BasePlateShapeCEN_Visible()

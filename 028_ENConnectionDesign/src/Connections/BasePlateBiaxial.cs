@@ -589,8 +589,8 @@ namespace ENConnectionDesign.Connections
                 case 56: return (BasePlateDesignAxis == BasePlateDesignAxisOption.WeakAxis || BasePlateDesignAxis == BasePlateDesignAxisOption.Both);
                 // A circular column has no connection type choice, and the channel stiffener
                 // section also requires stiffeners on both sides.
-                case 57: return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
-                case 58: return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && BasePlateConnectionType == BasePlateType.StiffenerBoth;
+                case 57: return !MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
+                case 58: return !MatchesShape(ColumnSection, SectionShapes.HSS_CIRC) && BasePlateConnectionType == BasePlateType.StiffenerBoth;
                 // Each plate offset is hidden for the support positions listed here. Both offsets
                 // are hidden for a plate on top of a centred pedestal.
                 case 60: return BasePlateLocation != BasePlateLocationOnSupport.OnTopOfCenteredPedestal &&
@@ -1660,7 +1660,7 @@ namespace ENConnectionDesign.Connections
 
         public bool BasePlateShapeIWithoutStiffener_Visible() => MatchesShape(ColumnSection, SectionShapes.IWideFlange) || MatchesShape(ColumnSection, SectionShapes.T);
         public bool BasePlateShapeHSSRectWithoutStiffener_Visible() => MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
-        public bool BasePlateShapeHSSCalvalin_Visible() => MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+        public bool BasePlateShapeHSSCirc_Visible() => MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
         public bool BasePlateShapeCEN_Visible() => MatchesShape(ColumnSection, SectionShapes.C);        
         /// <summary>
         /// Reports every reason the model joint cannot use this connection, not just the first.

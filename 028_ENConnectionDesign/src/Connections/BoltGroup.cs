@@ -217,7 +217,7 @@ namespace ENConnectionDesign.Connections
     public int MaxRows { get; set; }
 
     /// <summary>
-    /// Field PelriMex run from 1 to 61, so the count is one above the highest ID. ID 0 and any other
+    /// Field IDs run from 1 to 61, so the count is one above the highest ID. ID 0 and any other
     /// unlisted ID get an empty label from VariableName.
     /// </summary>
     protected override int GetDataCount() => 62;
@@ -350,7 +350,7 @@ namespace ENConnectionDesign.Connections
         case 59:
           return ENStrings.LABEL_GON_00000018;
         case 60:
-          // PelriMex 60 and 61 reuse the labels of 58 and 59, so the row limits show the same captions
+          // IDs 60 and 61 reuse the labels of 58 and 59, so the row limits show the same captions
           // as the column limits.
           return ENStrings.LABEL_GON_00000017;
         case 61:
@@ -361,7 +361,7 @@ namespace ENConnectionDesign.Connections
     }
 
     /// <summary>
-    /// Returns null when the field is valid, otherwise an error code. PelriMex not listed here are never
+    /// Returns null when the field is valid, otherwise an error code. IDs not listed here are never
     /// flagged.
     /// </summary>
     protected override int? HasError(int ID)
@@ -451,7 +451,7 @@ namespace ENConnectionDesign.Connections
           if (PartialSafetyFactorsGammaMp > 0.0)
             break;
           return 6;
-        // PelriMex 26 and 28 hold the Equation/Constant choice and have no check. Only the constant
+        // IDs 26 and 28 hold the Equation/Constant choice and have no check. Only the constant
         // values are checked, and IsActive shows them only when the choice is Constant.
         case 27:
           if (FastenersPartialSafetyFactorsGammaMsTension > 0.0)
@@ -1300,7 +1300,7 @@ namespace ENConnectionDesign.Connections
 
     /// <summary>
     /// Serves editable values to an external editor. Only location 0 exists, and the external
-    /// variable numbers (30, 27, 200…) map to local field PelriMex (38, 43, 44…). Any other location or
+    /// variable numbers (30, 27, 200…) map to local field IDs (38, 43, 44…). Any other location or
     /// number throws ArgumentException.
     /// </summary>
     public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)

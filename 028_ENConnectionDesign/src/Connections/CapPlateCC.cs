@@ -51,7 +51,7 @@ namespace ENConnectionDesign.Connections
             // into this method, so calling the virtual ResetToDefaults here would recurse forever.
             base.ResetToDefaults();
 
-            // From here on the order follows the descriptor PelriMex 2 to 60 used by VariableName,
+            // From here on the order follows the descriptor IDs 2 to 60 used by VariableName,
             // HasError, IsActive and EqualData. Keep that order when adding a value so the lists
             // stay easy to compare.
             ShearPlanePassesThroughBoltThreads = true;
@@ -89,7 +89,7 @@ namespace ENConnectionDesign.Connections
             FastenersPartialSafetyFactorsGammaMsShear = 1.0;
             LateralTorsionBucklingLambdaLT_x1 = 0.4;
             LateralTorsionBucklingLambdaLT_x2 = 0;
-            // With the Table type the alpha_LT x1 and x2 values are inactive. IsActive enables PelriMex
+            // With the Table type the alpha_LT x1 and x2 values are inactive. IsActive enables IDs
             // 31 and 32 only for Equation.
             LateralTorsionBucklingAlphaLTFactorType = ModificationFactor.Table;
             LateralTorsionBucklingAlphaLT_x1 = 0.4;
@@ -125,7 +125,7 @@ namespace ENConnectionDesign.Connections
             ColumnWeld = mDatabase.Welds.Default.Name;
             ColumnWeldSize = Quantity.ParsePersistenceString("6 mm");
             // No stiffeners by default, so IsActive leaves the stiffener chamfer, thickness and
-            // width (PelriMex 57 to 59) inactive until Ns is raised.
+            // width (IDs 57 to 59) inactive until Ns is raised.
             Ns = SteelFrameConnectionElements.CapPlateStiffeners.ZeroStiffener;
             Cc = Quantity.ParsePersistenceString("20 mm");
             Ts = Quantity.ParsePersistenceString("20 mm");
@@ -136,7 +136,7 @@ namespace ENConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Number of descriptor entries. VariableName names PelriMex 1 to 60, and ID 0 falls to the
+        /// Number of descriptor entries. VariableName names IDs 1 to 60, and ID 0 falls to the
         /// default branch. Raise this together with the switches when a variable is added.
         /// </summary>
         protected override int GetDataCount()
@@ -216,7 +216,7 @@ namespace ENConnectionDesign.Connections
                 case 59: return ENStrings.LABEL_MAR_0000001C;
                 case 60: return ENStrings.LABEL_MAR_0000001D;
 
-                // Unknown PelriMex get an empty label instead of an exception, so a caller looping up
+                // Unknown IDs get an empty label instead of an exception, so a caller looping up
                 // to GetDataCount also passes through ID 0 safely.
                 default:
                     return string.Empty;
@@ -234,7 +234,7 @@ namespace ENConnectionDesign.Connections
         protected override int? HasError(int ID)
         {
             // Returns an error code for the given descriptor ID, or null when the value is
-            // acceptable. PelriMex not listed are never flagged. The switch only maps conditions to
+            // acceptable. IDs not listed are never flagged. The switch only maps conditions to
             // codes; the framework resolves what each code means.
             switch (ID)
             {
@@ -268,7 +268,7 @@ namespace ENConnectionDesign.Connections
                         return 6;
                     break;
                 }
-                // PelriMex 10 to 23 are the partial safety factors. Each must be strictly positive;
+                // IDs 10 to 23 are the partial safety factors. Each must be strictly positive;
                 // zero is rejected like a negative value.
                 case 10:
                 {
@@ -354,7 +354,7 @@ namespace ENConnectionDesign.Connections
                         return 6;
                     break;
                 }
-                // PelriMex 24 and 26 (the fastener factor types) are enums and have no check. Only the
+                // IDs 24 and 26 (the fastener factor types) are enums and have no check. Only the
                 // constant gamma values are validated.
                 case 25:
                 {
@@ -369,7 +369,7 @@ namespace ENConnectionDesign.Connections
                     break;
                 }
                 // Only the x1 values of lambda_LT and alpha_LT must be positive. The x2 values
-                // (PelriMex 29 and 32) have no check, so the lambda_LT x2 default of 0 is not an error.
+                // (IDs 29 and 32) have no check, so the lambda_LT x2 default of 0 is not an error.
                 case 28:
                 {
                     if (!(LateralTorsionBucklingLambdaLT_x1 > 0))
@@ -681,7 +681,7 @@ namespace ENConnectionDesign.Connections
                 case 60: return false;
             }
 
-            // PelriMex not listed, including all national annex values, follow the base class rule.
+            // IDs not listed, including all national annex values, follow the base class rule.
             return base.IsActive(ID);
         }
 
@@ -924,7 +924,7 @@ namespace ENConnectionDesign.Connections
         public override void AcquireData(Joint Joint, object DesignParameters)
         {
             // Reads back only the values the user can change on the joint, and only for active
-            // PelriMex, so hidden values keep their current settings. National annex values are never
+            // IDs, so hidden values keep their current settings. National annex values are never
             // read back here.
             CapPlateJointDxf joint = Joint as CapPlateJointDxf;
 

@@ -146,7 +146,7 @@ namespace ENConnectionDesign.Connections
 		#region Functions
 		#region Overrides
 		/// <summary>
-		/// Size of the data item table, item PelriMex 0 to 83. ID 0 has no label (VariableName returns
+		/// Size of the data item table, item IDs 0 to 83. ID 0 has no label (VariableName returns
 		/// empty), so the count must be raised together with any new item ID.
 		/// </summary>
 		protected override int GetDataCount()
@@ -155,8 +155,8 @@ namespace ENConnectionDesign.Connections
 		}
 
 		/// <summary>
-		/// Label shown for each data item. Several PelriMex share a label because the same kind of input
-		/// appears for the beam and the support legs, e.g. 41, 54 and 59. Unknown PelriMex give an empty
+		/// Label shown for each data item. Several IDs share a label because the same kind of input
+		/// appears for the beam and the support legs, e.g. 41, 54 and 59. Unknown IDs give an empty
 		/// string.
 		/// </summary>
 		protected override string VariableName(int ID)
@@ -868,7 +868,7 @@ namespace ENConnectionDesign.Connections
 
 		/// <summary>
 		/// Decides which items apply given the current choices. Inactive items are hidden from
-		/// editing and are skipped by EqualData, AcquireData and the summary. PelriMex not listed fall
+		/// editing and are skipped by EqualData, AcquireData and the summary. IDs not listed fall
 		/// to the base class.
 		/// </summary>
 		public override bool IsActive(int ID)

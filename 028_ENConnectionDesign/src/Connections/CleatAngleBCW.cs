@@ -28,7 +28,7 @@ namespace ENConnectionDesign.Connections
     {
         /// <summary>
         /// Each member's ID in the framework's per-variable hooks (VariableName, HasError,
-        /// IsActive, EqualData, AcquireData and edition data). PelriMex run from 1 to 84 with no gaps,
+        /// IsActive, EqualData, AcquireData and edition data). IDs run from 1 to 84 with no gaps,
         /// so changing a number moves a variable onto another member's label, checks and activity
         /// rule.
         /// </summary>
@@ -121,7 +121,7 @@ namespace ENConnectionDesign.Connections
         }
 
         /// <summary>
-        /// PelriMex that the editing side asks for in ObtainEditionVariableData. The numbering has gaps,
+        /// IDs that the editing side asks for in ObtainEditionVariableData. The numbering has gaps,
         /// and the numbers are only mapped here, never computed, so each value must stay as it is
         /// even where no case handles it.
         /// </summary>
@@ -528,7 +528,7 @@ namespace ENConnectionDesign.Connections
         }
 
         /// <summary>
-        /// PelriMex run from 1 to 84, so the count is the highest ID plus one. A variable added to the
+        /// IDs run from 1 to 84, so the count is the highest ID plus one. A variable added to the
         /// Variables enum needs this number raised as well, or its ID falls outside the range the
         /// base class walks.
         /// </summary>
@@ -948,7 +948,7 @@ namespace ENConnectionDesign.Connections
         /// <summary>
         /// Decides which variables are shown and edited, and also which ones EqualData compares and
         /// AcquireData reads back. Making a variable inactive here silently removes it from
-        /// equality and from acquisition. Unlisted PelriMex fall back to the base class.
+        /// equality and from acquisition. Unlisted IDs fall back to the base class.
         /// </summary>
         public override Boolean IsActive(int ID)
         {

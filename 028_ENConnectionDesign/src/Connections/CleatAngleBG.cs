@@ -91,7 +91,7 @@ namespace ENConnectionDesign.Connections
         [Descriptor] public double LateralTorsionBucklingLambdaLT_x1 { get; set; }
         [Descriptor] public double LateralTorsionBucklingLambdaLT_x2 { get; set; }
         /// <summary>
-        /// With Equation, both AlphaLT_x1 and AlphaLT_x2 become active (PelriMex 36 and 37). With the
+        /// With Equation, both AlphaLT_x1 and AlphaLT_x2 become active (IDs 36 and 37). With the
         /// default Table, they are inactive.
         /// </summary>
         [Descriptor] public ModificationFactor LateralTorsionBucklingAlphaLTFactorType { get; set; }
@@ -292,7 +292,7 @@ namespace ENConnectionDesign.Connections
         #region SteelConnection Members
 
         /// <summary>
-        /// The number of variable slots. PelriMex 1 to 85 are used, and VariableName returns an empty
+        /// The number of variable slots. IDs 1 to 85 are used, and VariableName returns an empty
         /// string for 0 and for anything unmapped.
         /// </summary>
         protected override int GetDataCount()
@@ -301,7 +301,7 @@ namespace ENConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Returns the localized label for an input ID. Several PelriMex reuse the same label for the
+        /// Returns the localized label for an input ID. Several IDs reuse the same label for the
         /// beam-side and support-side counterparts of one input, for example 56 and 60 or 76 and
         /// 64.
         /// </summary>
@@ -859,7 +859,7 @@ namespace ENConnectionDesign.Connections
 
         /// <summary>
         /// Decides which inputs apply to the current configuration. Inactive inputs are skipped by
-        /// EqualData, AcquireData and ObtainEditionVariableData. PelriMex not listed here fall back to
+        /// EqualData, AcquireData and ObtainEditionVariableData. IDs not listed here fall back to
         /// the base class.
         /// </summary>
         public override bool IsActive(int ID)

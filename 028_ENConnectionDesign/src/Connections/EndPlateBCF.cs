@@ -133,7 +133,7 @@ namespace ENConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Input PelriMex run from 1 to 74; the count of 75 leaves room for ID 0, which has no label.
+        /// Input IDs run from 1 to 74; the count of 75 leaves room for ID 0, which has no label.
         /// </summary>
         protected override int GetDataCount()
         {
@@ -141,9 +141,9 @@ namespace ENConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Maps an input ID to its screen label. Some labels are shared: PelriMex 40 and 52 use the same
-        /// text, and 41, 53 and 58 share another, so labels do not identify PelriMex uniquely. Unknown
-        /// PelriMex give an empty string.
+        /// Maps an input ID to its screen label. Some labels are shared: IDs 40 and 52 use the same
+        /// text, and 41, 53 and 58 share another, so labels do not identify IDs uniquely. Unknown
+        /// IDs give an empty string.
         /// </summary>
         protected override string VariableName(int ID)
         {
@@ -416,7 +416,7 @@ namespace ENConnectionDesign.Connections
 
                 case 46:
                     // ID 46 is never active, so this check only matters to callers that test
-                    // inactive PelriMex.
+                    // inactive IDs.
                     if (!MatchesShape(this.BeamSection, SectionShapes.I))
                         return 2;
                     break;
@@ -1113,7 +1113,7 @@ namespace ENConnectionDesign.Connections
         {
             SimpleEndPlateJoint simpleJoint = Joint as SimpleEndPlateJoint;
 
-            // Values come back from the joint only for PelriMex active under the current options, so a
+            // Values come back from the joint only for IDs active under the current options, so a
             // hidden input keeps its stored value even if the engine changed the joint.
             // Database-backed names are kept when the joint holds null.
             if (IsActive(40) && simpleJoint.BeamSection != null)

@@ -127,7 +127,7 @@ namespace ENConnectionDesign.Connections
         }
 
         /// <summary>
-        /// The PelriMex used by VariableName, HasError, IsActive, EqualData, AcquireData and
+        /// The IDs used by VariableName, HasError, IsActive, EqualData, AcquireData and
         /// ObtainEditionVariableData are one shared numbering. Adding or moving a field means
         /// updating every switch and this count together.
         /// </summary>
@@ -214,7 +214,7 @@ namespace ENConnectionDesign.Connections
 			default : return string.Empty;}}
         /// <summary>
         /// A null result means the field is valid. Otherwise the code of the first failing check is
-        /// returned. PelriMex with no case here are never reported as errors.
+        /// returned. IDs with no case here are never reported as errors.
         /// </summary>
         protected override int? HasError(int ID) { switch(ID) {
 			// Kc must lie in (0, 1]. The default 1.0 passes and 0 fails.
@@ -420,7 +420,7 @@ namespace ENConnectionDesign.Connections
 
         /// <summary>
         /// IsActive decides which fields are shown, compared, read back from the joint and offered
-        /// for editing. PelriMex not listed here fall back to the base class.
+        /// for editing. IDs not listed here fall back to the base class.
         /// </summary>
         public override bool IsActive(int ID)
         {
@@ -464,7 +464,7 @@ namespace ENConnectionDesign.Connections
 
         /// <summary>
         /// Only fields that IsActive reports as active are compared. Two connections that differ
-        /// only in hidden values count as equal. PelriMex 47 and 56 are always inactive, so
+        /// only in hidden values count as equal. IDs 47 and 56 are always inactive, so
         /// BeamFlangePosition and SupportFlangePosition never take part.
         /// </summary>
         public override bool EqualData(CDFConnection Other)
@@ -875,7 +875,7 @@ namespace ENConnectionDesign.Connections
 
         /// <summary>
         /// Only location 0 is supported, and any other location throws. VariableName here is a
-        /// separate numbering from the field PelriMex; for example, 15 maps to field 41. Unknown numbers
+        /// separate numbering from the field IDs; for example, 15 maps to field 41. Unknown numbers
         /// throw, and inactive fields return an invalid entry instead.
         /// </summary>
         public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)

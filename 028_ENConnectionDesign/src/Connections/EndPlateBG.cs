@@ -348,7 +348,7 @@ namespace ENConnectionDesign.Connections
 
         protected override int GetDataCount()
         {
-            // The count is one more than the highest variable ID (75), so PelriMex 1 to 75 are
+            // The count is one more than the highest variable ID (75), so IDs 1 to 75 are
             // addressable; a new variable needs this number, VariableName, HasError, IsActive,
             // EqualData and the copy, save and load lists changed together.
             var count = 76;
@@ -356,8 +356,8 @@ namespace ENConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Maps a variable ID to its screen label; PelriMex outside 1 to 75 yield an empty string.
-        /// Several PelriMex share a label, for example 41 and 54 both use the same section label,
+        /// Maps a variable ID to its screen label; IDs outside 1 to 75 yield an empty string.
+        /// Several IDs share a label, for example 41 and 54 both use the same section label,
         /// because beam and support have matching fields.
         /// </summary>
         protected override string VariableName(int ID)
@@ -530,7 +530,7 @@ namespace ENConnectionDesign.Connections
                     if ((!(PartialSafetyFactorsGammaMp > 0)))
                         return 6;
                     break;
-                // PelriMex 29, 31, 35 and 38 are enum selectors and need no range check; only the
+                // IDs 29, 31, 35 and 38 are enum selectors and need no range check; only the
                 // values they switch on are checked here.
                 case 30:
                     if ((!(FastenersPartialSafetyFactorsGammaMsTension > 0)))
@@ -811,8 +811,8 @@ namespace ENConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Decides which inputs are shown, checked for equality and taken from a joint. PelriMex not
-        /// listed here fall back to the base class, which for this class's own PelriMex is taken as
+        /// Decides which inputs are shown, checked for equality and taken from a joint. IDs not
+        /// listed here fall back to the base class, which for this class's own IDs is taken as
         /// active.
         /// </summary>
         public override bool IsActive(int ID)

@@ -184,7 +184,7 @@ namespace ENConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Returns an error code for the setting with this ID, or null when it passes. PelriMex without
+        /// Returns an error code for the setting with this ID, or null when it passes. IDs without
         /// a case are never reported as errors.
         /// </summary>
         protected override int? HasError(int ID)
@@ -299,7 +299,7 @@ namespace ENConnectionDesign.Connections
                         return 1;
                     // A moment end plate is accepted only on rectangular hollow sections.
                     // Otherwise both rectangular and circular hollow sections are allowed.
-                    if ((!ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) 
+                    if ((!ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)) 
                         || (ConsiderAsMomentEndPlate && !MatchesShape(BeamSection, SectionShapes.HSS_RECT)))
                         return 53;
                     break;
@@ -466,7 +466,7 @@ namespace ENConnectionDesign.Connections
         /// <summary>
         /// Inactive settings are hidden from editing, skipped by EqualData and not overwritten by
         /// AcquireData. Several results depend on ConsiderAsMomentEndPlate, BoltsOnFourSides, the
-        /// bolt hole type and the shape of BeamSection, so changing those can switch other PelriMex on
+        /// bolt hole type and the shape of BeamSection, so changing those can switch other IDs on
         /// or off.
         /// </summary>
         public override bool IsActive(int ID)
@@ -485,7 +485,7 @@ namespace ENConnectionDesign.Connections
                 case 45: return ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 case 47: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
                 case 48: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT);
-                case 49: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
+                case 49: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_CIRC);
                 case 50: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 case 51: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 case 52: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
@@ -732,7 +732,7 @@ namespace ENConnectionDesign.Connections
 
         /// <summary>
         /// Reads back only the settings that are active at the time of each check.
-        /// ConsiderAsMomentEndPlate and BeamSection are read before the bolt settings because PelriMex
+        /// ConsiderAsMomentEndPlate and BeamSection are read before the bolt settings because IDs
         /// 44 to 52 depend on them, so the order of these steps matters.
         /// </summary>
         public override void AcquireData(Joint Joint, object DesignParameters)
@@ -1090,9 +1090,9 @@ namespace ENConnectionDesign.Connections
         {
             return MatchesShape(BeamSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
         }
-        public bool ENEndPlateBeamSpliceCalvalin_Visible()
+        public bool ENEndPlateBeamSpliceCirc_Visible()
         {
-            return MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
+            return MatchesShape(BeamSection, SectionShapes.HSS_CIRC);
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace ENConnectionDesign.Connections {
             FastenersPartialSafetyFactorsGammaMsShear = 1;
             LateralTorsionBucklingLambdaLT_x1 = 0.4;
             LateralTorsionBucklingLambdaLT_x2 = 0.0;
-            // With the alpha LT type at Table, IsActive reports PelriMex 31 and 32 as inactive. That
+            // With the alpha LT type at Table, IsActive reports IDs 31 and 32 as inactive. That
             // means the two alpha values are neither compared nor validated until the type is
             // switched to Equation.
             LateralTorsionBucklingAlphaLTFactorType = ModificationFactor.Table;
@@ -104,7 +104,7 @@ namespace ENConnectionDesign.Connections {
 		}
 
 		/// <summary>
-		/// Returns the label for a setting ID. Unknown PelriMex get an empty string rather than an
+		/// Returns the label for a setting ID. Unknown IDs get an empty string rather than an
 		/// exception.
 		/// </summary>
 		protected override string VariableName(int ID) {
@@ -203,7 +203,7 @@ namespace ENConnectionDesign.Connections {
                         return 0;
                     if (mDatabase.Sections[ColumnSection] == null)
                         return 1;
-                    if (!MatchesShape(ColumnSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                    if (!MatchesShape(ColumnSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
                         return 29;
                     break;
                 case 37:
@@ -492,20 +492,20 @@ namespace ENConnectionDesign.Connections {
 		}
 
 		/// <summary>
-		/// Makes some settings depend on a type selector or on the section shape. Setting PelriMex not
+		/// Makes some settings depend on a type selector or on the section shape. Setting IDs not
 		/// listed here fall back to the base rule.
 		/// </summary>
 		public override bool IsActive(int ID) {
             switch(ID) {
                 // The constant gamma values for fasteners apply only when the matching type is
-                // Constant. The default type is Equation, so PelriMex 25 and 27 start out inactive.
+                // Constant. The default type is Equation, so IDs 25 and 27 start out inactive.
                 case 25: return FastenersTensionPartialSafetyFactorsType == ModificationFactor.Constant;
                 case 27: return FastenersShearPartialSafetyFactorsType == ModificationFactor.Constant;
                 case 31: return LateralTorsionBucklingAlphaLTFactorType == ModificationFactor.Equation;
                 case 32: return LateralTorsionBucklingAlphaLTFactorType == ModificationFactor.Equation;
                 case 34: return LateralTorsionBucklingModificationFactorType == ModificationFactor.Constant;
                 case 43: return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
-                case 44: return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+                case 44: return MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
                 case 45: return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
                 case 46: return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
                 // The slot direction matters only for the KN and KL hole types. The default hole
@@ -1020,8 +1020,8 @@ namespace ENConnectionDesign.Connections {
             return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
         }
 
-        public bool ENEndPlateColumnSpliceCalvalin_Visible() {
-            return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+        public bool ENEndPlateColumnSpliceCirc_Visible() {
+            return MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
         }
 
         public bool EndPlateLength_Visible() {

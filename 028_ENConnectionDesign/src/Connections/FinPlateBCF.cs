@@ -53,7 +53,7 @@ namespace ENConnectionDesign.Connections
             ShearPlanePassesThroughBoltThreads = true;
             IsCorrosionExposed = false;
             ConsiderStructuralIntegrity = false;
-            // With the restraint on, PelriMex 2 and 7 (kc and the Mcr method) are inactive, so they are
+            // With the restraint on, IDs 2 and 7 (kc and the Mcr method) are inactive, so they are
             // hidden and left out of EqualData until the flag is cleared.
             HasCLTRestraint = true;
             McrCalculationMethod = ElasticBucklingMomentMethod.Simplified;
@@ -77,7 +77,7 @@ namespace ENConnectionDesign.Connections
             PartialSafetyFactorsGammaMu = 1.10;
             PartialSafetyFactorsGammaMsre = 1.15;
             PartialSafetyFactorsGammaMp = 1.50;
-            // With Equation as the fastener factor type, the constant values below (PelriMex 29 and 31)
+            // With Equation as the fastener factor type, the constant values below (IDs 29 and 31)
             // stay inactive; they only take part when the type is Constant.
             FastenersTensionPartialSafetyFactorsType = ModificationFactor.Equation;
             FastenersPartialSafetyFactorsGammaMsTension = 1.0;
@@ -85,7 +85,7 @@ namespace ENConnectionDesign.Connections
             FastenersPartialSafetyFactorsGammaMsShear = 1.0;
             LateralTorsionBucklingLambdaLT_x1 = 0.4;
             LateralTorsionBucklingLambdaLT_x2 = 0.0;
-            // With Table as the type, the alpha_LT values (PelriMex 35 and 36) are inactive; they only
+            // With Table as the type, the alpha_LT values (IDs 35 and 36) are inactive; they only
             // become editable under Equation.
             LateralTorsionBucklingAlphaLTFactorType = ModificationFactor.Table;
             LateralTorsionBucklingAlphaLT_x1 = 0.4;
@@ -128,7 +128,7 @@ namespace ENConnectionDesign.Connections
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("50 mm");
             A = Quantity.ParsePersistenceString("50 mm");
-            // Standard holes keep the slot direction variables (PelriMex 70 and 72) inactive; they
+            // Standard holes keep the slot direction variables (IDs 70 and 72) inactive; they
             // apply only to Slotted or LTSlotted holes.
             PlateBoltsHT = SteelFrameConnectionElements.HoleTypes.Standard;
             PlateBoltsVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
@@ -148,7 +148,7 @@ namespace ENConnectionDesign.Connections
         /// <returns></returns>
         protected override int GetDataCount()
         {
-            // PelriMex run from 1 to 74; ID 0 and anything past 74 get an empty name from VariableName
+            // IDs run from 1 to 74; ID 0 and anything past 74 get an empty name from VariableName
             // and no error from HasError.
             return 75;
         }
@@ -163,7 +163,7 @@ namespace ENConnectionDesign.Connections
             // Assign a custom name for each ID
             switch (ID)
             {
-                // These PelriMex are shared with HasError, IsActive, EqualData, AcquireData and
+                // These IDs are shared with HasError, IsActive, EqualData, AcquireData and
                 // ObtainEditionVariableData, so renumbering one case means renumbering it in all
                 // of them.
                 case 1:
@@ -317,7 +317,7 @@ namespace ENConnectionDesign.Connections
                 case 74:
                     return ENStrings.LABEL_SCR_0000015F;
 
-                // Unknown PelriMex get an empty name instead of an exception.
+                // Unknown IDs get an empty name instead of an exception.
                 default:
                     return string.Empty;
             }
@@ -637,7 +637,7 @@ namespace ENConnectionDesign.Connections
                         return 1;
 
                     // Check if is valid
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
                         return 9;
                     break;
                 case 54:
@@ -903,7 +903,7 @@ namespace ENConnectionDesign.Connections
         /// <returns></returns>
         public override bool IsActive(int ID)
 		{
-			// Lists only the PelriMex whose availability depends on other inputs; every other ID is
+			// Lists only the IDs whose availability depends on other inputs; every other ID is
 			// left to the base class.
 			switch (ID)
 			{
@@ -1626,7 +1626,7 @@ namespace ENConnectionDesign.Connections
 	    /// <remarks></remarks>
 	    public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)
         {
-            // Maps editor variable numbers to this class's PelriMex. For example, editor number 15 is
+            // Maps editor variable numbers to this class's IDs. For example, editor number 15 is
             // the beam section (ID 40) and editor number 1 is the vertical spacing (ID 65).
             if (Location == 0)
             {
@@ -1932,7 +1932,7 @@ namespace ENConnectionDesign.Connections
         /// <returns></returns>
         public bool ENFinPlateCHS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+            return MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
 
         /// <summary>

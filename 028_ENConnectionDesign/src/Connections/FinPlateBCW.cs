@@ -46,7 +46,7 @@ namespace ENConnectionDesign.Connections
         public bool IsCorrosionExposed { get; set; }
         
         /// <summary>
-        /// Check structural integrity in accidental aldador.
+        /// Check structural integrity in accidental limit state.
         /// </summary>
         [Descriptor()]
         public bool ConsiderStructuralIntegrity { get; set; }
@@ -612,8 +612,8 @@ namespace ENConnectionDesign.Connections
         /// <returns>Number of variables</returns>
         protected override int GetDataCount()
         {
-            // This count must match the number of variable PelriMex used across VariableName, HasError,
-            // IsActive and EqualData. PelriMex run from 1 to 78, and ID 0 falls to the empty default
+            // This count must match the number of variable IDs used across VariableName, HasError,
+            // IsActive and EqualData. IDs run from 1 to 78, and ID 0 falls to the empty default
             // label.
             return 79;
         }
@@ -625,7 +625,7 @@ namespace ENConnectionDesign.Connections
         /// <returns>The name of the variable</returns>
         protected override string VariableName(int ID)
         {
-            // Several PelriMex share a label, for example 43, 58 and 62 all use the same material
+            // Several IDs share a label, for example 43, 58 and 62 all use the same material
             // string, and 51 and 60 share another. The ID, not the label, is what tells the
             // variables apart.
             switch ((int)ID )
@@ -974,7 +974,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[SupportSection] == null)
                         return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
                         return 9;
                     break;
                 case 58:
@@ -1228,7 +1228,7 @@ namespace ENConnectionDesign.Connections
                 case 76:
                     return BeamPlateBoltsHT == HoleTypes.Slotted || BeamPlateBoltsHT == HoleTypes.Oversize;    // #76 BeamPlateBoltsVertSlot
             }
-            // PelriMex without a rule here fall back to the base class, which decides whether they are
+            // IDs without a rule here fall back to the base class, which decides whether they are
             // active.
             return base.IsActive(ID);
         }
@@ -1772,7 +1772,7 @@ namespace ENConnectionDesign.Connections
             {
                 switch ((int)VariableName )
                 {        
-                    // The cases use the edit-tab name codes, which differ from the variable PelriMex;
+                    // The cases use the edit-tab name codes, which differ from the variable IDs;
                     // for example code 15 maps to ID 42, the beam section.
                     case 15:
                         if (IsActive(42)) return new EditionVariableData(42, BeamSection);
@@ -1935,7 +1935,7 @@ namespace ENConnectionDesign.Connections
 
         public bool ENFinPlateCHS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+            return MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
 
         public bool ENSingleNotchedSup_Visible()

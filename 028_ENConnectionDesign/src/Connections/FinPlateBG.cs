@@ -320,7 +320,7 @@ namespace ENConnectionDesign.Connections
             FastenersPartialSafetyFactorsGammaMsShear = 1.0d;
             LateralTorsionBucklingLambdaLT_x1 = 0.4d;
             LateralTorsionBucklingLambdaLT_x2 = 0.0d;
-            // Table is the default, so the alpha_LT x1 and x2 values (PelriMex 37 and 38) start
+            // Table is the default, so the alpha_LT x1 and x2 values (IDs 37 and 38) start
             // inactive. They only become active, compared and checked when the type is Equation.
             LateralTorsionBucklingAlphaLTFactorType = ModificationFactor.Table;
             LateralTorsionBucklingAlphaLT_x1 = 0.4d;
@@ -371,7 +371,7 @@ namespace ENConnectionDesign.Connections
             Lev = Quantity.ParsePersistenceString("40 mm");
             Leh = Quantity.ParsePersistenceString("50 mm");
             A = Quantity.ParsePersistenceString("50 mm");
-            // Standard holes make the slot direction fields (PelriMex 74 and 76) inactive. Those fields
+            // Standard holes make the slot direction fields (IDs 74 and 76) inactive. Those fields
             // only apply to the SSL and LSL hole types.
             PlateBoltsHT = HoleTypes.Standard;
             PlateBoltsVertSlot = SlotDirection.Short;
@@ -382,15 +382,15 @@ namespace ENConnectionDesign.Connections
         }
         /// <summary>
         /// This count must cover every variable ID that VariableName, HasError, IsActive and
-        /// EqualData use. The PelriMex used here run up to 78, so any new ID needs this number raised.
+        /// EqualData use. The IDs used here run up to 78, so any new ID needs this number raised.
         /// </summary>
         protected override int GetDataCount()
         {
             return 79;
         }
         /// <summary>
-        /// Maps a variable ID to its display label. PelriMex with no case, including 0, return an empty
-        /// string. Some labels are shared between PelriMex: 42 and 58, 43/59/62, and 52 and 60 use the
+        /// Maps a variable ID to its display label. IDs with no case, including 0, return an empty
+        /// string. Some labels are shared between IDs: 42 and 58, 43/59/62, and 52 and 60 use the
         /// same text.
         /// </summary>
         protected override string VariableName(int ID)
@@ -733,7 +733,7 @@ namespace ENConnectionDesign.Connections
                     {
                         return 1;
                     }
-                    if (!base.MatchesShape(BeamSection, SectionShapes.I, SectionShapes.HSS_CALVALIN))
+                    if (!base.MatchesShape(BeamSection, SectionShapes.I, SectionShapes.HSS_CIRC))
                     {
                         return 45;
                     }
@@ -1070,9 +1070,9 @@ namespace ENConnectionDesign.Connections
         }
         /// <summary>
         /// Decides whether the variable with this ID applies to the current inputs. EqualData and
-        /// AcquireData both skip inactive PelriMex, and ObtainEditionVariableData returns an invalid
+        /// AcquireData both skip inactive IDs, and ObtainEditionVariableData returns an invalid
         /// entry for them. Changing a condition here therefore also changes what counts as equal
-        /// and what is read back from a joint. PelriMex not listed fall back to the base class.
+        /// and what is read back from a joint. IDs not listed fall back to the base class.
         /// </summary>
         public override bool IsActive(int ID)
         {
@@ -1108,14 +1108,14 @@ namespace ENConnectionDesign.Connections
                     return !IsBeamEndInsideSupport;
                 case 51:
                     return centered == GirderBeamAlignment.Top;
-                // Beam and support flange positions (PelriMex 52 and 60) are never active. They are
+                // Beam and support flange positions (IDs 52 and 60) are never active. They are
                 // therefore never compared in EqualData and never read back in AcquireData,
                 // although they are still saved, copied and passed to the joint.
                 case 52:
                     return false;
                 // Rotation only applies to circular hollow beams.
                 case 53:
-                    return base.MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
+                    return base.MatchesShape(BeamSection, SectionShapes.HSS_CIRC);
                 case 60:
                     return false;
                 case 64:
@@ -1443,7 +1443,7 @@ namespace ENConnectionDesign.Connections
             Joint_.UpdateData();
         }
         /// <summary>
-        /// Reads the design results back into the inputs. Only active PelriMex are read, and a null
+        /// Reads the design results back into the inputs. Only active IDs are read, and a null
         /// section, material, bolt or weld object leaves the current name unchanged. Each Quantity
         /// is rebuilt from the joint's double with Quantity.FromSample, taking the current value as
         /// the sample. DesignParameters is not read. Fields not listed here, such as the national

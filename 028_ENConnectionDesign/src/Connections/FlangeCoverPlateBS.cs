@@ -69,7 +69,7 @@ namespace ENConnectionDesign.Connections
             IsCorrosionExposed = false;
             ConsiderStructuralIntegrity = false;
             ConsiderSlipResistance = false;
-            SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            SlipLimitState = SlipResistanceLimitState.Ultimate;
             NationalAnnexDescription = "General national annex";
             AllowedBoltGrades = "Class 4.6; Class 4.8; Class 5.6; Class 5.8; Class 6.8; Class 8.8; Class 10.9";
             TriangularLimitCalculationMethod = TriangularLimitMethod.Standard;
@@ -421,7 +421,7 @@ namespace ENConnectionDesign.Connections
             target.IsCorrosionExposed = IsCorrosionExposed;
             target.ConsiderStructuralIntegrity = ConsiderStructuralIntegrity;
             target.ConsiderSlipResistance = ConsiderSlipResistance;
-            target.SlipAldaDor = SlipAldaDor;
+            target.SlipLimitState = SlipLimitState;
             target.NationalAnnexDescription = NationalAnnexDescription;
             target.AllowedBoltGrades = AllowedBoltGrades;
             target.TriangularLimitCalculationMethod = TriangularLimitCalculationMethod;
@@ -498,7 +498,7 @@ namespace ENConnectionDesign.Connections
             if (IsActive(3) && other.IsCorrosionExposed != IsCorrosionExposed) return false;
             if (IsActive(4) && other.ConsiderStructuralIntegrity != ConsiderStructuralIntegrity) return false;
             if (IsActive(5) && other.ConsiderSlipResistance != ConsiderSlipResistance) return false;
-            if (IsActive(6) && other.SlipAldaDor != SlipAldaDor) return false;
+            if (IsActive(6) && other.SlipLimitState != SlipLimitState) return false;
             if (IsActive(7) && DiffersFrom(other.NationalAnnexDescription, NationalAnnexDescription)) return false;
             if (IsActive(8) && DiffersFrom(other.AllowedBoltGrades, AllowedBoltGrades)) return false;
             if (IsActive(9) && other.TriangularLimitCalculationMethod != TriangularLimitCalculationMethod) return false;
@@ -611,7 +611,7 @@ namespace ENConnectionDesign.Connections
                 designParameters.ShearPlanePassesThroughBoltThreads = ShearPlanePassesThroughBoltThreads;
                 designParameters.ConsiderStructuralIntegrity = ConsiderStructuralIntegrity;
                 designParameters.ConsiderSlipResistance = ConsiderSlipResistance;
-                designParameters.SlipAldaDor = SlipAldaDor;
+                designParameters.SlipLimitState = SlipLimitState;
 
                 var annex = designParameters.NationalAnnexParameters;
                 annex.Description = NationalAnnexDescription;
@@ -712,7 +712,7 @@ namespace ENConnectionDesign.Connections
             Data.Write("IsCorrosionExposed", IsCorrosionExposed);
             Data.Write("ConsiderStructuralIntegrity", ConsiderStructuralIntegrity);
             Data.Write("ConsiderSlipResistance", ConsiderSlipResistance);
-            Data.Write("SlipAldaDor", (int)SlipAldaDor);
+            Data.Write("SlipLimitState", (int)SlipLimitState);
             Data.Write("NationalAnnexDescription", NationalAnnexDescription);
             Data.Write("AllowedBoltGrades", AllowedBoltGrades);
             Data.Write("TriangularLimitCalculationMethod", (int)TriangularLimitCalculationMethod);
@@ -787,7 +787,7 @@ namespace ENConnectionDesign.Connections
             IsCorrosionExposed = Data.Read("IsCorrosionExposed", IsCorrosionExposed);
             ConsiderStructuralIntegrity = Data.Read("ConsiderStructuralIntegrity", ConsiderStructuralIntegrity);
             ConsiderSlipResistance = Data.Read("ConsiderSlipResistance", ConsiderSlipResistance);
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
             NationalAnnexDescription = Data.Read("NationalAnnexDescription", NationalAnnexDescription);
             AllowedBoltGrades = Data.Read("AllowedBoltGrades", AllowedBoltGrades);
             TriangularLimitCalculationMethod = (TriangularLimitMethod)Data.Read("TriangularLimitCalculationMethod", (int)TriangularLimitCalculationMethod);
@@ -1155,16 +1155,16 @@ namespace ENConnectionDesign.Connections
         {
             IModelJointBeamSplice Joint = ModelJoint as IModelJointBeamSplice;
             object DesignParameters = ModelJoint.DesignParameters;
-            List<int> errorsPelriMex = new List<int>();
+            List<int> errorsIDs = new List<int>();
 
-            if (!Joint.AreMembersPrismatic) errorsPelriMex.Add(17);
-            if (Joint.LeftBeam.HasAngles) errorsPelriMex.Add(23);
-            if (Joint.RightBeam.HasAngles) errorsPelriMex.Add(23);
-            if (!Joint.IsFixed) errorsPelriMex.Add(26);
+            if (!Joint.AreMembersPrismatic) errorsIDs.Add(17);
+            if (Joint.LeftBeam.HasAngles) errorsIDs.Add(23);
+            if (Joint.RightBeam.HasAngles) errorsIDs.Add(23);
+            if (!Joint.IsFixed) errorsIDs.Add(26);
 
-            Errors = errorsPelriMex.ToArray();
+            Errors = errorsIDs.ToArray();
 
-            return errorsPelriMex.Count == 0;
+            return errorsIDs.Count == 0;
         }
 
         #endregion
@@ -1201,7 +1201,7 @@ namespace ENConnectionDesign.Connections
         [Descriptor]
         public bool ConsiderSlipResistance { get; set; }
         [Descriptor]
-        public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        public SlipResistanceLimitState SlipLimitState { get; set; }
 
         [Descriptor]
         public string NationalAnnexDescription { get; set; }

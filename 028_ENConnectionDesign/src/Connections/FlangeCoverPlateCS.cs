@@ -51,7 +51,7 @@ namespace ENConnectionDesign.Connections
             this.ShearPlanePassesThroughBoltThreads = true;
             this.IsCorrosionExposed = false;
             this.ConsiderSlipResistance = false;
-            this.SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            this.SlipLimitState = SlipResistanceLimitState.Ultimate;
             this.ConsiderStructuralIntegrity = false;
             this.VerticalPermanentAndVariableLoadReaction = Quantity.ParsePersistenceString("0 kn");
             this.NationalAnnexDescription = "General national annex";
@@ -501,7 +501,7 @@ namespace ENConnectionDesign.Connections
             target.ShearPlanePassesThroughBoltThreads = ShearPlanePassesThroughBoltThreads;
             target.IsCorrosionExposed = IsCorrosionExposed;
             target.ConsiderSlipResistance = ConsiderSlipResistance;
-            target.SlipAldaDor = SlipAldaDor;
+            target.SlipLimitState = SlipLimitState;
             target.ConsiderStructuralIntegrity = ConsiderStructuralIntegrity;
             target.VerticalPermanentAndVariableLoadReaction = VerticalPermanentAndVariableLoadReaction;
             target.NationalAnnexDescription = NationalAnnexDescription;
@@ -583,7 +583,7 @@ namespace ENConnectionDesign.Connections
             {
                 case 4: // Variable: FlangeCoverSpliceEN, IsCorrosionExposed, label
                     return BotFPlateBoltsBolted == ConnectionTypes.Bolted || TopFPlateBoltsBolted == ConnectionTypes.Bolted;
-                case 6: // Variable: FlangeCoverSpliceEN, SlipAldaDor, active
+                case 6: // Variable: FlangeCoverSpliceEN, SlipLimitState, active
                     return ConsiderSlipResistance;
                 case 8: // Variable: FlangeCoverSpliceEN, VerticalPermanentAndVariableLoadReaction, label
                     return ConsiderStructuralIntegrity;
@@ -670,7 +670,7 @@ namespace ENConnectionDesign.Connections
             if (IsActive(3) && peer.ShearPlanePassesThroughBoltThreads != this.ShearPlanePassesThroughBoltThreads) return false;
             if (IsActive(4) && peer.IsCorrosionExposed != this.IsCorrosionExposed) return false;
             if (IsActive(5) && peer.ConsiderSlipResistance != this.ConsiderSlipResistance) return false;
-            if (IsActive(6) && peer.SlipAldaDor != this.SlipAldaDor) return false;
+            if (IsActive(6) && peer.SlipLimitState != this.SlipLimitState) return false;
             if (IsActive(7) && peer.ConsiderStructuralIntegrity != this.ConsiderStructuralIntegrity) return false;
             if (IsActive(8) && peer.VerticalPermanentAndVariableLoadReaction != this.VerticalPermanentAndVariableLoadReaction) return false;
             if (IsActive(9) && !peer.NationalAnnexDescription.Equals(this.NationalAnnexDescription, StringComparison.OrdinalIgnoreCase)) return false;
@@ -794,7 +794,7 @@ namespace ENConnectionDesign.Connections
             if (design != null)
                 design.ConsiderSlipResistance = ConsiderSlipResistance;
             if (design != null)
-                design.SlipAldaDor = SlipAldaDor;
+                design.SlipLimitState = SlipLimitState;
             if (design != null)
                 design.ConsiderStructuralIntegrity = ConsiderStructuralIntegrity;
             if (design != null)
@@ -927,7 +927,7 @@ namespace ENConnectionDesign.Connections
             Data.Write("ShearPlanePassesThroughBoltThreads", ShearPlanePassesThroughBoltThreads);
             Data.Write("IsCorrosionExposed", IsCorrosionExposed);
             Data.Write("ConsiderSlipResistance", ConsiderSlipResistance);
-            Data.Write("SlipAldaDor", (int)SlipAldaDor);
+            Data.Write("SlipLimitState", (int)SlipLimitState);
             Data.Write("ConsiderStructuralIntegrity", ConsiderStructuralIntegrity);
             QuantityRepositoryTools.Write(Data, "VerticalPermanentAndVariableLoadReaction", VerticalPermanentAndVariableLoadReaction);
             Data.Write("NationalAnnexDescription", NationalAnnexDescription);
@@ -1007,7 +1007,7 @@ namespace ENConnectionDesign.Connections
             ShearPlanePassesThroughBoltThreads = Data.Read("ShearPlanePassesThroughBoltThreads", ShearPlanePassesThroughBoltThreads);
             IsCorrosionExposed = Data.Read("IsCorrosionExposed", IsCorrosionExposed);
             ConsiderSlipResistance = Data.Read("ConsiderSlipResistance", ConsiderSlipResistance);
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
             ConsiderStructuralIntegrity = Data.Read("ConsiderStructuralIntegrity", ConsiderStructuralIntegrity);
             VerticalPermanentAndVariableLoadReaction = QuantityRepositoryTools.Read(Data, "VerticalPermanentAndVariableLoadReaction", VerticalPermanentAndVariableLoadReaction);
             NationalAnnexDescription = Data.Read("NationalAnnexDescription", NationalAnnexDescription);
@@ -1384,7 +1384,7 @@ namespace ENConnectionDesign.Connections
         public bool ConsiderSlipResistance { get; set; }
 
         [Descriptor]
-        public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        public SlipResistanceLimitState SlipLimitState { get; set; }
 
         [Descriptor]
         public bool ConsiderStructuralIntegrity { get; set; }

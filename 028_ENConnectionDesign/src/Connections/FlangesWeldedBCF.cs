@@ -300,9 +300,9 @@ namespace ENConnectionDesign.Connections
             return 80;
         }
         /// <summary>
-        /// Maps an input ID to its display label. Several PelriMex share a label because the same kind
+        /// Maps an input ID to its display label. Several IDs share a label because the same kind
         /// of value appears in different groups; for example, 44 and 38 both use
-        /// LABEL_SCR_000000A1. Unmapped PelriMex, including 0, return an empty string.
+        /// LABEL_SCR_000000A1. Unmapped IDs, including 0, return an empty string.
         /// </summary>
         protected override string VariableName(int ID)
         {
@@ -471,7 +471,7 @@ namespace ENConnectionDesign.Connections
             }
         }
         /// <summary>
-        /// Returns an error code for input ID, or null when the value is acceptable. PelriMex without a
+        /// Returns an error code for input ID, or null when the value is acceptable. IDs without a
         /// case, such as enums and booleans, are never reported. The checks run regardless of
         /// IsActive, so the caller decides whether an inactive input's error matters.
         /// </summary>
@@ -865,7 +865,7 @@ namespace ENConnectionDesign.Connections
         /// <summary>
         /// Decides which inputs apply under the current settings. EqualData, AcquireData and
         /// ObtainEditionVariableData all follow it, so a change here changes comparison, read-back
-        /// and drawing editing as well. PelriMex without a case fall through to the base class.
+        /// and drawing editing as well. IDs without a case fall through to the base class.
         /// </summary>
         public override bool IsActive(int ID)
         {

@@ -185,8 +185,8 @@ namespace ENConnectionDesign.Connections
         /// <returns>It returns the string with the name for the item</returns>
         protected override string VariableName(int ID)
         {
-            // The PelriMex fall into groups: 1 to 33 are national annex items, 34 to 39 beam items, 40
-            // to 43 column web items and 44 to 53 extension plate and weld items. PelriMex 39 and 43
+            // The IDs fall into groups: 1 to 33 are national annex items, 34 to 39 beam items, 40
+            // to 43 column web items and 44 to 53 extension plate and weld items. IDs 39 and 43
             // share one label.
             switch (ID)
             {
@@ -260,7 +260,7 @@ namespace ENConnectionDesign.Connections
             // Error codes used below: 0 means the name is blank, 1 means the name is not in the
             // database, 8, 14 and 15 mean the section shape, material or weld is not accepted, 6
             // means the value is not positive and 5 means it is negative. Other codes mark
-            // item-specific checks. PelriMex with no case have no check.
+            // item-specific checks. IDs with no case have no check.
             switch (ID)
             {
                 case 3: return AreValidBoltGrades(AllowedBoltGrades) == false ? (int?)36 : null; // Allowed bolt grades

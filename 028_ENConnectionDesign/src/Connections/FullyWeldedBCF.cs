@@ -137,7 +137,7 @@ namespace ENConnectionDesign.Connections
 
 		protected override int GetDataCount()
 		{
-            // Every switch in this class uses input PelriMex up to 82. A new input needs a new ID in
+            // Every switch in this class uses input IDs up to 82. A new input needs a new ID in
             // VariableName, HasError, IsActive and EqualData, and this count must be kept in step
             // with them.
             return 83;
@@ -739,7 +739,7 @@ namespace ENConnectionDesign.Connections
                 case 39:
                     return MatchesShape(SupportSection, Database.SectionShapes.I);
                 case 40:
-                    // PelriMex 40 and 45 are never active here, so they are never compared, acquired or
+                    // IDs 40 and 45 are never active here, so they are never compared, acquired or
                     // offered for editing. Their values still reach the joint through AssingData.
                     return false;
                 case 41:

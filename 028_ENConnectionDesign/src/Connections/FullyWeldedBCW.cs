@@ -90,7 +90,7 @@ namespace ENConnectionDesign.Connections {
             PartialSafetyFactorsGammaMu = 1.1;
             PartialSafetyFactorsGammaMsre = 1.15;
             PartialSafetyFactorsGammaMp = 1.5;
-            // With Equation as the default, the constant gamma values for tension and shear (PelriMex
+            // With Equation as the default, the constant gamma values for tension and shear (IDs
             // 23 and 25) stay inactive until the type is switched to Constant.
             FastenersTensionPartialSafetyFactorsType = ModificationFactor.Equation;
             FastenersPartialSafetyFactorsGammaMsTension = 1.0;
@@ -98,7 +98,7 @@ namespace ENConnectionDesign.Connections {
             FastenersPartialSafetyFactorsGammaMsShear = 1.0;
             LateralTorsionBucklingLambdaLT_x1 = 0.4;
             LateralTorsionBucklingLambdaLT_x2 = 0.0;
-            // With Table as the default, the alpha LT values (PelriMex 29 and 30) stay inactive,
+            // With Table as the default, the alpha LT values (IDs 29 and 30) stay inactive,
             // because IsActive enables them only for Equation.
             LateralTorsionBucklingAlphaLTFactorType = ModificationFactor.Table;
             LateralTorsionBucklingAlphaLT_x1 = 0.4;
@@ -134,14 +134,14 @@ namespace ENConnectionDesign.Connections {
         }
 
         /// <summary>
-        /// Setting PelriMex run from 0 to 55, so the count is the highest ID plus one. Adding a setting
+        /// Setting IDs run from 0 to 55, so the count is the highest ID plus one. Adding a setting
         /// means raising this count and adding its label, checks, activity, copy, comparison, save
         /// and load entries under the same ID.
         /// </summary>
         protected override int GetDataCount() { return 56; }
 
         /// <summary>
-        /// Maps a setting ID to its display label. PelriMex with no case, including 0, get an empty
+        /// Maps a setting ID to its display label. IDs with no case, including 0, get an empty
         /// string.
         /// </summary>
         protected override string VariableName(int ID) {

@@ -38,7 +38,7 @@ namespace ENConnectionDesign.Connections
                     }
                     break;
                 // Right beam. Variables 15 and 16 mean section and material here, and the left
-                // beam at location 1 uses the same variable numbers with its own pelrimex.
+                // beam at location 1 uses the same variable numbers with its own IDs.
                 case 2:
                     switch (VariableName)
                     {
@@ -99,7 +99,7 @@ namespace ENConnectionDesign.Connections
                         case 29: if (IsActive(128)) return new EditionVariableData(128, RightColumnLeh.ToUnitSystem().ToSmartString());
                             break;
                         case 91: if (IsActive(130)) return new EditionVariableData(130, RightColumnOuterTopBoltSpaV.ToUnitSystem().ToSmartString());
-                            // Variable numbers and pelrimex do not rise together in this block, for
+                            // Variable numbers and IDs do not rise together in this block, for
                             // example 91 maps to 130 and 87 to 131. Copy the pairs and do not
                             // renumber them in sequence.
                             break;
@@ -200,7 +200,7 @@ namespace ENConnectionDesign.Connections
                 // Upper right brace. Several variables can belong to two alternative connection
                 // types. The first IsActive test covers the one with the DC prefix; only if that
                 // id is inactive is the Splice (or for welds the second DC) id tried, and if
-                // neither is active the invalid result is returned. If both pelrimex were ever active
+                // neither is active the invalid result is returned. If both IDs were ever active
                 // at once, the first one would always win.
                 case 5:
                     switch (VariableName)
@@ -296,7 +296,7 @@ namespace ENConnectionDesign.Connections
                         default:throw new System.ArgumentException();
                     }
                     break;
-                // Upper left brace. Same case list and fallback order as location 5, with pelrimex
+                // Upper left brace. Same case list and fallback order as location 5, with IDs
                 // offset by 77 (189 becomes 266, 238 becomes 315).
                 case 7:
                     switch (VariableName)
@@ -361,7 +361,7 @@ namespace ENConnectionDesign.Connections
                         default:throw new System.ArgumentException();
                     }
                     break;
-                // Lower left corner weld locations, pelrimex 333/332 and 335/334.
+                // Lower left corner weld locations, IDs 333/332 and 335/334.
                 case 16:
                     switch (VariableName)
                     {
@@ -382,7 +382,7 @@ namespace ENConnectionDesign.Connections
                         default:throw new System.ArgumentException();
                     }
                     break;
-                // Lower left brace. Same layout as location 5 with pelrimex offset by 154.
+                // Lower left brace. Same layout as location 5 with IDs offset by 154.
                 case 9:
                     switch (VariableName)
                     {
@@ -446,7 +446,7 @@ namespace ENConnectionDesign.Connections
                         default:throw new System.ArgumentException();
                     }
                     break;
-                // Lower right corner weld locations, pelrimex 410/409 and 412/411.
+                // Lower right corner weld locations, IDs 410/409 and 412/411.
                 case 18:
                     switch (VariableName)
                     {
@@ -467,7 +467,7 @@ namespace ENConnectionDesign.Connections
                         default:throw new System.ArgumentException();
                     }
                     break;
-                // Lower right brace. Same layout as location 5 with pelrimex offset by 231.
+                // Lower right brace. Same layout as location 5 with IDs offset by 231.
                 case 10:
                     switch (VariableName)
                     {

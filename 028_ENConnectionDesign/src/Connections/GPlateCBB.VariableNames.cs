@@ -16,7 +16,7 @@ namespace ENConnectionDesign.Connections
             // Folds three more groups of 77 onto the base group 174..250, which is exactly 77
             // cases long. 251 maps to 174 and 481 maps to 250. For example, 300 gives 174 + (126 %
             // 77) = 174 + 49 = 223. The modulus, the bounds and the length of the base group must
-            // change together, or pelrimex will land outside it and come back empty.
+            // change together, or IDs will land outside it and come back empty.
             if (id >= 251 && id <= 481)
                 id = 174 + (id - 174) % 77;
             else if (id >= 141 && id <= 173)
@@ -26,12 +26,12 @@ namespace ENConnectionDesign.Connections
             else if (id >= 53 && id <= 55)
                 id -= 3;
 
-            // Only pelrimex that survive the folding above reach this switch. A case added for a number
+            // Only IDs that survive the folding above reach this switch. A case added for a number
             // inside a folded range, such as 80 or 300, would never be matched. That number's
             // label is controlled by its base case instead.
             switch (id)
             {
-                // Pelrimex 1..49 have no repeats and are looked up as given.
+                // IDs 1..49 have no repeats and are looked up as given.
                 case 1: return ENStrings.LABEL_SCR_00000016;
                 case 2: return ENStrings.LABEL_SCR_00000193;
                 case 3: return ENStrings.LABEL_SER_00000006;

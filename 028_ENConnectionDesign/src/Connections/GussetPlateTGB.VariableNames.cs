@@ -25,8 +25,8 @@ namespace ENConnectionDesign.Connections
         {
             // The identifiers run from 1 to 535 with no gaps. Any other value, including zero and
             // negatives, falls through to the default branch. The numbers are laid out in groups.
-            // PelriMex 1 to 47 are single entries. PelriMex 48 to 113 are six back-to-back copies of an
-            // eleven-entry sequence, and 114 to 127 are two copies of a seven-entry sequence. PelriMex
+            // IDs 1 to 47 are single entries. IDs 48 to 113 are six back-to-back copies of an
+            // eleven-entry sequence, and 114 to 127 are two copies of a seven-entry sequence. IDs
             // 128 to 535 are six copies of a sixty-eight-entry sequence. Within a repeated group,
             // the identifier only picks a slot: the same key comes back at the same offset in
             // every copy. Many keys are also shared across groups, so a label text cannot be
@@ -83,7 +83,7 @@ namespace ENConnectionDesign.Connections
                 case 41: return ENStrings.LABEL_JOA_0000000A;   //"MAXIMUM SHORT GRIP NET AREA";
                 case 42: return ENStrings.LABEL_JOA_0000000B;   //"END SHEAR ALONG LENGTH checK";
                 case 43: return ENStrings.LABEL_JOA_0000000C;   //"END SHEAR ALONG DEPTH checK";
-                // PelriMex 44 and 45 return the same keys as 48 and 49. PelriMex 46 and 47, however, return
+                // IDs 44 and 45 return the same keys as 48 and 49. IDs 46 and 47, however, return
                 // JOA_0000000D and JOA_0000000E, where the next group has JOA_0000000F and
                 // JOA_00000010. So 44 to 47 is a separate four-entry run, not an extra copy of the
                 // eleven-entry sequence. Editing it in step with that sequence would change the
@@ -97,7 +97,7 @@ namespace ENConnectionDesign.Connections
                 // + 44 + 6 = 98, which returns SCR_0000019F, the same key as 54, 65, 76, 87 and
                 // 109. The sixth copy ends at 113 and 114 starts a different group at once. A
                 // twelfth entry therefore has no free number and would force a renumbering of
-                // every later case and of every caller that passes these PelriMex.
+                // every later case and of every caller that passes these IDs.
                 case 48: return ENStrings.LABEL_SCR_00000048;   //"REQUIRED DEPTH-END SHEAR CHECK"; 
                 case 49: return ENStrings.LABEL_SCR_00000049;   //"REQUIRED WIDTH-BLOCK SHEAR CHECK";
                 case 50: return ENStrings.LABEL_JOA_0000000F;   //"TENSION ROUPTURE CHECK";
@@ -185,7 +185,7 @@ namespace ENConnectionDesign.Connections
                 case 118: return ENStrings.LABEL_JOA_00000019;   //"BLOCK SHEAR BREAK WIDTH CHECK";
                 case 119: return ENStrings.LABEL_SCR_00000155;   //"GUSSET END WELD SIZE CHECK";
                 // SCR_0000005E here is also returned at 127 and at offsets 35 and 41 of the
-                // sixty-eight-entry sequence, so its text appears under several different PelriMex.
+                // sixty-eight-entry sequence, so its text appears under several different IDs.
                 case 120: return ENStrings.LABEL_SCR_0000005E;   //"BLOCK SHEAR BREAK WIDTH";
                 // Second copy, starting at 114 + 7 = 121 and ending at 127. Case 128 starts the
                 // next group with no gap, so this sequence cannot grow without renumbering.
@@ -212,11 +212,11 @@ namespace ENConnectionDesign.Connections
                 case 133: return ENStrings.LABEL_SCR_000001B4;   //"ERROR! WIDTH IS INSUFFICIENT FOR THE WELD SIZE PROVIDED";
                 // SCR_00000049 sits at offsets 6, 10, 31, 44 and 55 of this sequence (134, 138,
                 // 159, 172, 183). It also appears in every copy of the earlier groups and at case
-                // 45. In total it is returned for 39 PelriMex, more than any other key here, so a
+                // 45. In total it is returned for 39 IDs, more than any other key here, so a
                 // change to that resource text alters the most report lines.
                 case 134: return ENStrings.LABEL_SCR_00000049;   //"REQUIRED WIDTH-BLOCK SHEAR CHECK";
                 // SCR_00000048 at offset 7 is the same key as case 44 and offset 0 of the
-                // eleven-entry sequence. It is returned for 13 PelriMex in all.
+                // eleven-entry sequence. It is returned for 13 IDs in all.
                 case 135: return ENStrings.LABEL_SCR_00000048;   //"REQUIRED DEPTH-END SHEAR CHECK";
                 case 136: return ENStrings.LABEL_SER_00000009;   //"AMERICAN";
                 case 137: return ENStrings.LABEL_SER_0000000A;   //"CHORD SQUARING COEFFICIENT (JT-SEC 15.6.15.12)";
@@ -238,7 +238,7 @@ namespace ENConnectionDesign.Connections
                 case 151: return ENStrings.LABEL_SER_00000014;   //"MAJORAXIS KL/R USED";
                 case 152: return ENStrings.LABEL_SER_00000015;   //"MINORAXIS KL/R USED";
                 // SER_0000001C occurs at offsets 25, 47 and 57 of each copy (153, 175, 185). So
-                // there are three slots per copy, eighteen PelriMex in all, with the same text.
+                // there are three slots per copy, eighteen IDs in all, with the same text.
                 case 153: return ENStrings.LABEL_SER_0000001C;   //"MINIMUM THICKNESS USED BASED ON NET AREA FROM BC IN-5E";
                 case 154: return ENStrings.LABEL_SER_0000001D;   //"BASED ON TRIBUTARY AREA FROM BC IN-5E";
                 case 155: return ENStrings.LABEL_SCR_00000116;   //"MAXIMUM CONNECTOR SPACING COEFFICIENT";

@@ -24,10 +24,10 @@ namespace ENConnectionDesign.Connections
         bool IsCorrosionExposed { get; set; }
         bool ConsiderStructuralIntegrity { get; set; }
         /// <summary>
-        /// SlipAldaDor only has an effect when this is set.
+        /// SlipLimitState only has an effect when this is set.
         /// </summary>
         bool ConsiderSlipResistance { get; set; }
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        SlipResistanceLimitState SlipLimitState { get; set; }
         #endregion
 
         #region NationalAnnex

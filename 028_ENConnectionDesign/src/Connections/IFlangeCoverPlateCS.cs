@@ -26,10 +26,10 @@ namespace ENConnectionDesign.Connections
         bool ShearPlanePassesThroughBoltThreads { get; set; }
         bool IsCorrosionExposed { get; set; }
         /// <summary>
-        /// SlipAldaDor only has an effect when this is set.
+        /// SlipLimitState only has an effect when this is set.
         /// </summary>
         bool ConsiderSlipResistance { get; set; }
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        SlipResistanceLimitState SlipLimitState { get; set; }
         bool ConsiderStructuralIntegrity { get; set; }
         /// <summary>
         /// Held apart from the main loads and entered as a Quantity.

@@ -36,7 +36,7 @@ namespace ENConnectionDesign.Connections
         /// <summary>
         /// Read only when ConsiderSlipResistance is true.
         /// </summary>
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        SlipResistanceLimitState SlipLimitState { get; set; }
         #endregion
 
         #region Connection

@@ -31,7 +31,7 @@ namespace ENConnectionDesign.Connections
         bool IsCorrosionExposed { get; set; }
         bool ConsiderStructuralIntegrity { get; set; }
         bool ConsiderSlipResistance { get; set; }
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        SlipResistanceLimitState SlipLimitState { get; set; }
         #endregion
 
         #region Connection

@@ -4,7 +4,7 @@ namespace ENConnectionDesign.Connections
     // those reports use. The numbers are the connection's own, as its EqualData and AcquireData
     // number its inputs.
 
-    public static class SteelEN1993Pelrimex
+    public static class SteelEN1993Ids
     {
         /// <summary>Variable IDs of EndPlateCS's inputs, as EndPlateCS_Report names them.</summary>
         public enum eENEndPlateCSInfo

@@ -268,7 +268,7 @@ namespace ENConnectionDesign.Connections
 		/// </summary>
 		protected override int GetDataCount()
 		{
-			// Variable PelriMex run from 1 to 46. VariableName, HasError, IsActive and EqualData all
+			// Variable IDs run from 1 to 46. VariableName, HasError, IsActive and EqualData all
 			// key on these same numbers, so adding a variable means updating every switch and this
 			// count together.
 			return 47;
@@ -279,7 +279,7 @@ namespace ENConnectionDesign.Connections
 		/// </summary>
 		protected override string VariableName(int ID)
 		{
-			// The PelriMex are fixed positions shared with the UI and the other switches. PelriMex 35 and 39
+			// The IDs are fixed positions shared with the UI and the other switches. IDs 35 and 39
 			// both show "Section", and 36 and 40 both show "Material". The first of each pair
 			// belongs to the beam, the second to the support.
 			switch (ID)
@@ -527,7 +527,7 @@ namespace ENConnectionDesign.Connections
 
 						// Only rectangular or circular hollow sections are allowed for the beam.
 						// The support inherits this through the same-shape check on ID 39.
-						if (!this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+						if (!this.MatchesShape(this.BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
 							return 29; // "This connection only support Circular and Rectangular sections.";
 					}
 
@@ -640,7 +640,7 @@ namespace ENConnectionDesign.Connections
 					break;
 			}
 
-			// Null means no error. PelriMex without a case, such as 28, 31, 42 and 43, always return
+			// Null means no error. IDs without a case, such as 28, 31, 42 and 43, always return
 			// null here.
 			return null;
 		}
@@ -1192,7 +1192,7 @@ namespace ENConnectionDesign.Connections
 			{
 				switch (VariableName)
 				{
-					// The UI variable numbers differ from the connection's variable PelriMex. For
+					// The UI variable numbers differ from the connection's variable IDs. For
 					// example, UI 15 maps to ID 35 (beam section), and UI 50 maps to ID 44 (plate
 					// thickness).
 					case 15:
@@ -1298,13 +1298,13 @@ namespace ENConnectionDesign.Connections
 		}
 
 		/// <summary>
-		/// Returns if the ASHSSMitredStiffenedCalvalin NoteField is visible.
+		/// Returns if the ASHSSMitredStiffenedCirc NoteField is visible.
 		/// </summary>
-		public bool ASHSSMitredStiffenedCalvalin_Visible()
+		public bool ASHSSMitredStiffenedCirc_Visible()
 		{
 			// The four visibility checks below are mutually exclusive. At most one note is shown,
 			// and none when the beam and support shapes differ.
-			return IncludeStiffeningPlate && MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(this.SupportSection, SectionShapes.HSS_CALVALIN);
+			return IncludeStiffeningPlate && MatchesShape(this.BeamSection, SectionShapes.HSS_CIRC) && MatchesShape(this.SupportSection, SectionShapes.HSS_CIRC);
 		}
 
 		/// <summary>
@@ -1316,11 +1316,11 @@ namespace ENConnectionDesign.Connections
 		}
 
 		/// <summary>
-		/// Returns if the ASHSSMitredUnstiffenedCalvalin NoteField is visible.
+		/// Returns if the ASHSSMitredUnstiffenedCirc NoteField is visible.
 		/// </summary>
-		public bool ASHSSMitredUnstiffenedCalvalin_Visible()
+		public bool ASHSSMitredUnstiffenedCirc_Visible()
 		{
-			return !IncludeStiffeningPlate && MatchesShape(this.BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(this.SupportSection, SectionShapes.HSS_CALVALIN);
+			return !IncludeStiffeningPlate && MatchesShape(this.BeamSection, SectionShapes.HSS_CIRC) && MatchesShape(this.SupportSection, SectionShapes.HSS_CIRC);
 		}
 
 		/// <summary>

@@ -39,7 +39,7 @@ namespace ENConnectionDesign.Connections
             IncludeStiffeningPlate = true;
             NationalAnnexDescription = @"General national annex";
             // The default bolt grades and buckling-curve limits are stored as semicolon-separated
-            // text. HasError validates them through the base parsers (PelriMex 4 and 7), so keep the
+            // text. HasError validates them through the base parsers (IDs 4 and 7), so keep the
             // same format when editing these defaults.
             AllowedBoltGrades = @"Class 4.6; Class 4.8; Class 5.6; Class 5.8; Class 6.8; Class 8.8; Class 10.9";
             TriangularLimitCalculationMethod = TriangularLimitMethod.Standard;
@@ -91,7 +91,7 @@ namespace ENConnectionDesign.Connections
         }
         /// <summary>
         /// The count must stay one more than the highest ID handled in VariableName, because the
-        /// PelriMex run from 1 to 46. If a variable is added without raising this, the new ID is never
+        /// IDs run from 1 to 46. If a variable is added without raising this, the new ID is never
         /// reached.
         /// </summary>
         protected override int GetDataCount()
@@ -99,9 +99,9 @@ namespace ENConnectionDesign.Connections
             return 47;
         }
         /// <summary>
-        /// Returns the display label for a data ID. The PelriMex 1 to 46 are the same keys used by
+        /// Returns the display label for a data ID. The IDs 1 to 46 are the same keys used by
         /// HasError, IsActive, EqualData, AcquireData and ObtainEditionVariableData, so renumbering
-        /// one case means renumbering it in all of them. PelriMex 39 and 40 reuse the labels of PelriMex 35
+        /// one case means renumbering it in all of them. IDs 39 and 40 reuse the labels of IDs 35
         /// and 36 (section and material), so the beam and support rows show the same captions. Any
         /// ID outside the switch, including 0, gets an empty label.
         /// </summary>
@@ -207,7 +207,7 @@ namespace ENConnectionDesign.Connections
         }
         /// <summary>
         /// Returns null when the value for the given ID is valid, and otherwise an error code from
-        /// the base framework's table. PelriMex with no case are always valid. Every positive-value
+        /// the base framework's table. IDs with no case are always valid. Every positive-value
         /// check is written as !(x &gt; 0.0), so NaN fails as well as zero and negative values.
         /// </summary>
         protected override int? HasError(int ID)
@@ -318,7 +318,7 @@ namespace ENConnectionDesign.Connections
                     return 0;
                 if (mDatabase.Sections[BeamSection] == null)
                     return 1;
-                if (!base.MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                if (!base.MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
                     return 29;
                 break;
             case 36:
@@ -363,7 +363,7 @@ namespace ENConnectionDesign.Connections
                     return 14;
                 break;
             case 44:
-                // Only thickness is checked here. Length and width (PelriMex 42 and 43) have no
+                // Only thickness is checked here. Length and width (IDs 42 and 43) have no
                 // validation case, and the thickness check applies even when the plate is
                 // inactive.
                 if (!(PlateThickness.ToDouble() > 0.0))
@@ -694,7 +694,7 @@ namespace ENConnectionDesign.Connections
             TheJoint.UpdateData();
         }
         /// <summary>
-        /// The reverse of AssingData, but only for the stiffening flag and the geometry (PelriMex 2 and
+        /// The reverse of AssingData, but only for the stiffening flag and the geometry (IDs 2 and
         /// 35 to 46). National-annex values are never read back from the design parameters. Only
         /// active fields are read, so hidden plate values keep their current settings.
         /// </summary>
@@ -884,7 +884,7 @@ namespace ENConnectionDesign.Connections
                 switch (VariableName)
                 {
                 // The caller's numbers (15, 16, 13, 35, 36, 54, 51, 52, 50, 600) form a separate
-                // scheme from the data PelriMex, so keep the pairing in each case intact when
+                // scheme from the data IDs, so keep the pairing in each case intact when
                 // renumbering either side.
                 case 15:
                     if (IsActive(35))
@@ -1039,17 +1039,17 @@ namespace ENConnectionDesign.Connections
         /// rectangular support makes all four false. For matching shapes exactly one is true,
         /// decided by IncludeStiffeningPlate.
         /// </summary>
-        public bool ASHSSMitredStiffenedCalvalin_Visible()
+        public bool ASHSSMitredStiffenedCirc_Visible()
         {
-            return IncludeStiffeningPlate && base.MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && base.MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+            return IncludeStiffeningPlate && base.MatchesShape(BeamSection, SectionShapes.HSS_CIRC) && base.MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
         public bool ASHSSMitredStiffenedRect_Visible()
         {
             return IncludeStiffeningPlate && base.MatchesShape(BeamSection, SectionShapes.HSS_RECT) && base.MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
-        public bool ASHSSMitredUnstiffenedCalvalin_Visible()
+        public bool ASHSSMitredUnstiffenedCirc_Visible()
         {
-            return !IncludeStiffeningPlate && base.MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && base.MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+            return !IncludeStiffeningPlate && base.MatchesShape(BeamSection, SectionShapes.HSS_CIRC) && base.MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
         public bool ASHSSMitredUnstiffenedRect_Visible()
         {

@@ -57,7 +57,7 @@ namespace ENConnectionDesign.Connections
 			IsCorrosionExposed = false;
 			ConsiderStructuralIntegrity = false;
 			ConsiderSlipResistance = false;
-			SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+			SlipLimitState = SlipResistanceLimitState.Ultimate;
 			NationalAnnexDescription = "General national annex";
 			// Semicolon-separated list of bolt grades. HasError case 8 checks it with
 			// AreValidBoltGrades.
@@ -140,7 +140,7 @@ namespace ENConnectionDesign.Connections
 		}
 		
 		/// <summary>
-		/// Variable PelriMex run from 0 to 78, which gives 79 slots. The same PelriMex are shared by
+		/// Variable IDs run from 0 to 78, which gives 79 slots. The same IDs are shared by
 		/// VariableName, HasError, IsActive, EqualData, AcquireData and ObtainEditionVariableData,
 		/// so adding a field means bumping this count and updating every one of those switches.
 		/// </summary>
@@ -647,7 +647,7 @@ namespace ENConnectionDesign.Connections
 			casted__.IsCorrosionExposed = IsCorrosionExposed;
 			casted__.ConsiderStructuralIntegrity = ConsiderStructuralIntegrity;
 			casted__.ConsiderSlipResistance = ConsiderSlipResistance;
-			casted__.SlipAldaDor = SlipAldaDor;
+			casted__.SlipLimitState = SlipLimitState;
 			casted__.NationalAnnexDescription = NationalAnnexDescription;
 			casted__.AllowedBoltGrades = AllowedBoltGrades;
 			casted__.TriangularLimitCalculationMethod = TriangularLimitCalculationMethod;
@@ -731,7 +731,7 @@ namespace ENConnectionDesign.Connections
 		{
 			switch (ID)
 			{
-				// The slip aldador only matters when slip resistance is considered.
+				// The slip limit state only matters when slip resistance is considered.
 				case 6:
 					return ConsiderSlipResistance;
 				// An explicit gamma value applies only when the factor type is Constant. With
@@ -740,7 +740,7 @@ namespace ENConnectionDesign.Connections
 					return FastenersTensionPartialSafetyFactorsType == ModificationFactor.Constant;
 				case 30:
 					return FastenersShearPartialSafetyFactorsType == ModificationFactor.Constant;
-				// Both alpha LT coefficients, PelriMex 34 and 35, apply only when the alpha LT factor
+				// Both alpha LT coefficients, IDs 34 and 35, apply only when the alpha LT factor
 				// type is Equation.
 				case 34:
 					return LateralTorsionBucklingAlphaLTFactorType == ModificationFactor.Equation;
@@ -748,7 +748,7 @@ namespace ENConnectionDesign.Connections
 					return LateralTorsionBucklingAlphaLTFactorType == ModificationFactor.Equation;
 				case 37:
 					return LateralTorsionBucklingModificationFactorType == ModificationFactor.Constant;
-				// Flange positions for the left and right members, PelriMex 43 and 47, are never
+				// Flange positions for the left and right members, IDs 43 and 47, are never
 				// active.
 				case 43:
 					return false;
@@ -774,7 +774,7 @@ namespace ENConnectionDesign.Connections
 				case 65:
 					return LPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.OversizeShortSlot ||
 						LPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.OversizeLongSlot;
-				// Right-side bolt and plate inputs, PelriMex 67 to 78, are editable only for an
+				// Right-side bolt and plate inputs, IDs 67 to 78, are editable only for an
 				// unsymmetrical connection. Right-side spacing and slot direction also carry the
 				// same column and slot conditions as the left side.
 				case 67:
@@ -839,7 +839,7 @@ namespace ENConnectionDesign.Connections
 			{
 				return false;
 			}
-			if (this.IsActive(6) && casted__.SlipAldaDor != SlipAldaDor)
+			if (this.IsActive(6) && casted__.SlipLimitState != SlipLimitState)
 			{
 				return false;
 			}
@@ -1206,7 +1206,7 @@ namespace ENConnectionDesign.Connections
 			if (parameters != null)
 				parameters.ConsiderSlipResistance = ConsiderSlipResistance;
 			if (parameters != null)
-				parameters.SlipAldaDor = SlipAldaDor;
+				parameters.SlipLimitState = SlipLimitState;
 			if (parameters != null)
 				parameters.NationalAnnexParameters.Description = NationalAnnexDescription;
 			if (parameters != null)
@@ -1485,7 +1485,7 @@ namespace ENConnectionDesign.Connections
 			Data.Write("ConsiderSlipResistance", ConsiderSlipResistance);
 			// Enums are stored as their integer values, so reordering or renumbering an enum
 			// changes the meaning of saved files.
-			Data.Write("SlipAldaDor", (int)SlipAldaDor);
+			Data.Write("SlipLimitState", (int)SlipLimitState);
 			Data.Write("NationalAnnexDescription", NationalAnnexDescription);
 			Data.Write("AllowedBoltGrades", AllowedBoltGrades);
 			Data.Write("TriangularLimitCalculationMethod", (int)TriangularLimitCalculationMethod);
@@ -1577,7 +1577,7 @@ namespace ENConnectionDesign.Connections
 			ConsiderSlipResistance = Data.Read("ConsiderSlipResistance", ConsiderSlipResistance);
 			// The stored integer is cast back to the enum without a range check, so an unknown
 			// number becomes an undefined enum value.
-			SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+			SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
 			NationalAnnexDescription = Data.Read("NationalAnnexDescription", NationalAnnexDescription);
 			AllowedBoltGrades = Data.Read("AllowedBoltGrades", AllowedBoltGrades);
 			TriangularLimitCalculationMethod = (TriangularLimitMethod)Data.Read("TriangularLimitCalculationMethod", (int)TriangularLimitCalculationMethod);
@@ -1692,7 +1692,7 @@ namespace ENConnectionDesign.Connections
 								return new EditionVariableData(42, LMemberPlateMaterial);
 							}
 							break;
-						// Plate thickness and plate material, PelriMex 49 and 50, appear under both
+						// Plate thickness and plate material, IDs 49 and 50, appear under both
 						// sides because a single plate definition serves the joint.
 						case 50:
 							if (IsActive(49))
@@ -2014,7 +2014,7 @@ namespace ENConnectionDesign.Connections
 		[Descriptor]
 		public bool ConsiderSlipResistance { get; set; }
 		[Descriptor]
-		public SlipResistanceAldaDor SlipAldaDor { get; set; }
+		public SlipResistanceLimitState SlipLimitState { get; set; }
 		[Descriptor]
 		public string NationalAnnexDescription { get; set; }
 		[Descriptor]

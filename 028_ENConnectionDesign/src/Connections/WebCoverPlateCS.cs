@@ -35,7 +35,7 @@ namespace ENConnectionDesign.Connections
 		[Descriptor]
 		public Boolean ConsiderSlipResistance { get; set; }
 		[Descriptor]
-		public ENConnectionDesign.SlipResistanceAldaDor SlipAldaDor { get; set; }
+		public ENConnectionDesign.SlipResistanceLimitState SlipLimitState { get; set; }
 		[Descriptor]
 		public string NationalAnnexDescription { get; set; }
 		[Descriptor]
@@ -192,7 +192,7 @@ namespace ENConnectionDesign.Connections
 			IsCorrosionExposed = false;
 			ConsiderStructuralIntegrity = false;
 			ConsiderSlipResistance = false;
-			SlipAldaDor = ENConnectionDesign.SlipResistanceAldaDor.Ultimate;
+			SlipLimitState = ENConnectionDesign.SlipResistanceLimitState.Ultimate;
 			NationalAnnexDescription = "General national annex";
 			// The bolt grades are stored as one semicolon-separated string that HasError checks
 			// with AreValidBoltGrades. Editing this default must keep that format.
@@ -268,7 +268,7 @@ namespace ENConnectionDesign.Connections
 			RmemberPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
 		}
 		/// <summary>
-		/// This must equal the count of PelriMex handled by VariableName, 0x01 through 0x49, which is 73
+		/// This must equal the count of IDs handled by VariableName, 0x01 through 0x49, which is 73
 		/// entries. Together with 0x00 that makes 74 slots.
 		/// </summary>
 		protected override int GetDataCount()
@@ -277,7 +277,7 @@ namespace ENConnectionDesign.Connections
 		}
 		/// <summary>
 		/// This maps each setting ID to its screen label. Left and right entries share label
-		/// strings where they show the same kind of value. Unknown PelriMex return an empty string.
+		/// strings where they show the same kind of value. Unknown IDs return an empty string.
 		/// </summary>
 		protected override string VariableName(int ID)
 		{
@@ -746,7 +746,7 @@ namespace ENConnectionDesign.Connections
 			Connection.IsCorrosionExposed = this.IsCorrosionExposed;
 			Connection.ConsiderStructuralIntegrity = this.ConsiderStructuralIntegrity;
 			Connection.ConsiderSlipResistance = this.ConsiderSlipResistance;
-			Connection.SlipAldaDor = this.SlipAldaDor;
+			Connection.SlipLimitState = this.SlipLimitState;
 			Connection.NationalAnnexDescription = this.NationalAnnexDescription;
 			Connection.AllowedBoltGrades = this.AllowedBoltGrades;
 			Connection.TriangularLimitCalculationMethod = this.TriangularLimitCalculationMethod;
@@ -830,7 +830,7 @@ namespace ENConnectionDesign.Connections
 				case 0x0000001E:
 					return FastenersShearPartialSafetyFactorsType == ModificationFactor.Constant;
 				case 0x00000022:
-					// The alpha LT values belong to PelriMex 0x22 and 0x23, which are active only under
+					// The alpha LT values belong to IDs 0x22 and 0x23, which are active only under
 					// Equation. The default type is Table, so by default both stay inactive even
 					// though they have values.
 					return LateralTorsionBucklingAlphaLTFactorType == ModificationFactor.Equation;
@@ -854,7 +854,7 @@ namespace ENConnectionDesign.Connections
 					return LmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversize || LmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted;
 				case 0x0000003E:
 					// Every right-side setting is active only when the connection is not
-					// symmetrical, because a symmetrical connection mirrors the left side. PelriMex
+					// symmetrical, because a symmetrical connection mirrors the left side. IDs
 					// 0x41, 0x47 and 0x49 also add the same Ncol and hole-type conditions that the
 					// left side uses.
 					return !SymmetricalConnection;
@@ -881,7 +881,7 @@ namespace ENConnectionDesign.Connections
 				case 0x00000049:
 					return !SymmetricalConnection && (RmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversize || RmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted);
 			}
-			// PelriMex not listed here, including the first loads ID, fall back to the base rule.
+			// IDs not listed here, including the first loads ID, fall back to the base rule.
 			return base.IsActive(ID);
 		}
 		public override bool EqualData(CDFConnection Other)
@@ -895,7 +895,7 @@ namespace ENConnectionDesign.Connections
 			if (IsActive(0x00000003) && Connection.IsCorrosionExposed != IsCorrosionExposed) return false;
 			if (IsActive(0x00000004) && Connection.ConsiderStructuralIntegrity != ConsiderStructuralIntegrity) return false;
 			if (IsActive(0x00000005) && Connection.ConsiderSlipResistance != ConsiderSlipResistance) return false;
-			if (IsActive(0x00000006) && Connection.SlipAldaDor != SlipAldaDor) return false;
+			if (IsActive(0x00000006) && Connection.SlipLimitState != SlipLimitState) return false;
 			// Names and text settings are compared ignoring case, as text. A null string on the
 			// other object throws here instead of returning false.
 			if (IsActive(0x00000007) && !Connection.NationalAnnexDescription.Equals(NationalAnnexDescription, StringComparison.OrdinalIgnoreCase)) return false;
@@ -1033,7 +1033,7 @@ namespace ENConnectionDesign.Connections
 			if (Cast_DesignParameters != null) Cast_DesignParameters.ShearPlanePassesThroughBoltThreads = ShearPlanePassesThroughBoltThreads;
 			if (Cast_DesignParameters != null) Cast_DesignParameters.ConsiderStructuralIntegrity = ConsiderStructuralIntegrity;
 			if (Cast_DesignParameters != null) Cast_DesignParameters.ConsiderSlipResistance = ConsiderSlipResistance;
-			if (Cast_DesignParameters != null) Cast_DesignParameters.SlipAldaDor = SlipAldaDor;
+			if (Cast_DesignParameters != null) Cast_DesignParameters.SlipLimitState = SlipLimitState;
 			if (Cast_DesignParameters != null) Cast_DesignParameters.NationalAnnexParameters.Description = NationalAnnexDescription;
 			if (Cast_DesignParameters != null) Cast_DesignParameters.NationalAnnexParameters.AllowedBoltGradesStr = AllowedBoltGrades;
 			if (Cast_DesignParameters != null) Cast_DesignParameters.NationalAnnexParameters.EffectiveResistancesOfBoltRows = TriangularLimitCalculationMethod;
@@ -1109,7 +1109,7 @@ namespace ENConnectionDesign.Connections
 			if (IsActive(0x0000003F)) RMemberPlateBoltsNcol = Cast_Joint.BottomColumnPlateNrow;
 			if (IsActive(0x00000040)) RMemberPlateBoltsNrow = Cast_Joint.BottomColumnPlateNcol;
 			// The right-side values are read back with the same crossing as the left side. Each
-			// one is gated by IsActive, and most right-side PelriMex are active only when
+			// one is gated by IsActive, and most right-side IDs are active only when
 			// SymmetricalConnection is false. A symmetrical connection therefore keeps its stored
 			// right-side values, even though AssingData still sent them to the bottom column.
 			if (IsActive(0x00000041)) RMemberPlateBoltsSpaH = Quantity.FromSample(Cast_Joint.BottomColumnPlateSpaV, RMemberPlateBoltsSpaH);
@@ -1145,7 +1145,7 @@ namespace ENConnectionDesign.Connections
 				Data.Write("ConsiderSlipResistance", (Boolean)ConsiderSlipResistance);
 				// Enums are stored as ints, so reordering or renumbering an enum would change what
 				// existing files mean.
-				Data.Write("SlipAldaDor", (int)SlipAldaDor);
+				Data.Write("SlipLimitState", (int)SlipLimitState);
 				Data.Write("NationalAnnexDescription", (string)NationalAnnexDescription);
 				Data.Write("AllowedBoltGrades", (string)AllowedBoltGrades);
 				Data.Write("TriangularLimitCalculationMethod", (int)TriangularLimitCalculationMethod);
@@ -1226,7 +1226,7 @@ namespace ENConnectionDesign.Connections
 				IsCorrosionExposed = Data.Read("IsCorrosionExposed", (Boolean)IsCorrosionExposed);
 				ConsiderStructuralIntegrity = Data.Read("ConsiderStructuralIntegrity", (Boolean)ConsiderStructuralIntegrity);
 				ConsiderSlipResistance = Data.Read("ConsiderSlipResistance", (Boolean)ConsiderSlipResistance);
-				SlipAldaDor = (ENConnectionDesign.SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+				SlipLimitState = (ENConnectionDesign.SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
 				NationalAnnexDescription = Data.Read("NationalAnnexDescription", (string)NationalAnnexDescription);
 				AllowedBoltGrades = Data.Read("AllowedBoltGrades", (string)AllowedBoltGrades);
 				TriangularLimitCalculationMethod = (ENConnectionDesign.TriangularLimitMethod)Data.Read("TriangularLimitCalculationMethod", (int)TriangularLimitCalculationMethod);
@@ -1465,7 +1465,7 @@ namespace ENConnectionDesign.Connections
 						}
 						// The plate thickness and plate material are shared, so both column
 						// locations return the same LPlateTp and LPlateMaterial under the same
-						// PelriMex.
+						// IDs.
 						case 0x00000032:
 						{
 							if (IsActive(0x0000002E))

@@ -74,7 +74,7 @@ namespace ENConnectionDesign.Connections
             FastenersPartialSafetyFactorsGammaMsShear = 1.0;
             LateralTorsionBucklingLambdaLT_x1 = 0.4;
             LateralTorsionBucklingLambdaLT_x2 = 0.0;
-            // With the Table type, the alpha_LT values (PelriMex 29 and 30) are inactive. IsActive
+            // With the Table type, the alpha_LT values (IDs 29 and 30) are inactive. IsActive
             // makes them active only for Equation.
             LateralTorsionBucklingAlphaLTFactorType = ModificationFactor.Table;
             LateralTorsionBucklingAlphaLT_x1 = 0.40;
@@ -90,7 +90,7 @@ namespace ENConnectionDesign.Connections
             // again by that name.
             Weld = mDatabase.Welds.Default.Name;
             // Every default size here is greater than zero, so a freshly reset connection passes
-            // the size checks in HasError (PelriMex 35 and 38 to 40).
+            // the size checks in HasError (IDs 35 and 38 to 40).
             WeldSize = Quantity.ParsePersistenceString("8 mm");
             WeldGroupType = FilletWeldGroupType.Line;
             ShearResistedForAlignedElementsOnly = false;
@@ -101,7 +101,7 @@ namespace ENConnectionDesign.Connections
 
         /// <summary>
         /// This is the size of the variable ID space. VariableName, HasError, IsActive and
-        /// EqualData use PelriMex 1 to 40. Adding a variable means raising this count and extending
+        /// EqualData use IDs 1 to 40. Adding a variable means raising this count and extending
         /// every one of those switches with the same ID.
         /// </summary>
         protected override int GetDataCount()
@@ -163,7 +163,7 @@ namespace ENConnectionDesign.Connections
         }
 
         /// <summary>
-        /// This returns an error code for a variable ID, or null when the value is acceptable. PelriMex
+        /// This returns an error code for a variable ID, or null when the value is acceptable. IDs
         /// with no case here are never reported as errors by this class.
         /// </summary>
         protected override int? HasError(int ID)
@@ -245,7 +245,7 @@ namespace ENConnectionDesign.Connections
                     if (!(PartialSafetyFactorsGammaMp > 0)) return 6;
                     break;
 
-                // PelriMex 22, 24, 28 and 31 are enum selections and ID 27 and ID 30 have no range
+                // IDs 22, 24, 28 and 31 are enum selections and ID 27 and ID 30 have no range
                 // rule, so they have no case here.
                 case 23:
                     if (!(FastenersPartialSafetyFactorsGammaMsTension > 0)) return 6;
@@ -389,7 +389,7 @@ namespace ENConnectionDesign.Connections
                 case 25:
                     return FastenersShearPartialSafetyFactorsType == ModificationFactor.Constant;
 
-                // PelriMex 29 and 30 share one rule: both alpha_LT coordinates are active only when the
+                // IDs 29 and 30 share one rule: both alpha_LT coordinates are active only when the
                 // alpha_LT factor type is Equation.
                 case 29:
                     return LateralTorsionBucklingAlphaLTFactorType == ModificationFactor.Equation;
@@ -781,7 +781,7 @@ namespace ENConnectionDesign.Connections
         }
 
         /// <summary>
-        /// This maps the editor's identifiers to variable PelriMex: 37 maps to 35 (weld size), and 4000,
+        /// This maps the editor's identifiers to variable IDs: 37 maps to 35 (weld size), and 4000,
         /// 4001 and 4002 map to 38, 39 and 40 (D, B and A). It returns the value as text in the
         /// current unit system.
         /// </summary>
@@ -1053,7 +1053,7 @@ namespace ENConnectionDesign.Connections
         [DescriptorAttribute]
         public Quantity WeldSize { get; set; }
         /// <summary>
-        /// Changing this property changes which of the PelriMex 37, 39 and 40 are active. That in turn
+        /// Changing this property changes which of the IDs 37, 39 and 40 are active. That in turn
         /// changes what EqualData compares and what AcquireData reads back.
         /// </summary>
         [DescriptorAttribute]

@@ -39,7 +39,7 @@ namespace ENConnectionDesign.LanguageStrings
 
         public const int MustBeISection = 8;
 
-        public const int MustBeValid_I_RECT_CALVALIN = 9;
+        public const int MustBeValid_I_RECT_CIRC = 9;
 
         public const int MustBeInt1OrMore = 10;
 
@@ -120,9 +120,9 @@ namespace ENConnectionDesign.LanguageStrings
 
         public const int ConnectionDoesNotSupportBeamSlope = 42;
 
-        public const int MustBeValid_I_I2C_RECT_CALVALIN = 43;
+        public const int MustBeValid_I_I2C_RECT_CIRC = 43;
 
-        public const int MustBeValid_I_C_I2C_RECT_CALVALIN = 44;
+        public const int MustBeValid_I_C_I2C_RECT_CIRC = 44;
 
         public const int MustBeIorCSection = 45;
 
@@ -197,7 +197,7 @@ namespace ENConnectionDesign.LanguageStrings
                     return ENStrings.ERROR_SCR_00000008;
                 case ENConnectionDesign.LanguageStrings.ConnectionErrors.MustBeISection:
                     return ENStrings.ERROR_SCR_00000009;
-                case ENConnectionDesign.LanguageStrings.ConnectionErrors.MustBeValid_I_RECT_CALVALIN:
+                case ENConnectionDesign.LanguageStrings.ConnectionErrors.MustBeValid_I_RECT_CIRC:
                     return ENStrings.ERROR_SCR_0000000A;
                 case ENConnectionDesign.LanguageStrings.ConnectionErrors.MustBeInt1OrMore:
                     return ENStrings.ERROR_SCR_0000000B;
@@ -270,9 +270,9 @@ namespace ENConnectionDesign.LanguageStrings
                     return ENStrings.ERROR_SCR_00000026;
                 case ENConnectionDesign.LanguageStrings.ConnectionErrors.ConnectionDoesNotSupportBeamSlope:
                     return ENStrings.ERROR_JOA_00000001;
-                case ENConnectionDesign.LanguageStrings.ConnectionErrors.MustBeValid_I_I2C_RECT_CALVALIN:
+                case ENConnectionDesign.LanguageStrings.ConnectionErrors.MustBeValid_I_I2C_RECT_CIRC:
                     return ENStrings.ERROR_SER_00000004;
-                case ENConnectionDesign.LanguageStrings.ConnectionErrors.MustBeValid_I_C_I2C_RECT_CALVALIN:
+                case ENConnectionDesign.LanguageStrings.ConnectionErrors.MustBeValid_I_C_I2C_RECT_CIRC:
                     return ENStrings.ERROR_SER_00000001;
                 case ENConnectionDesign.LanguageStrings.ConnectionErrors.MustBeIorCSection:
                     return ENStrings.ERROR_SER_00000002;

@@ -473,18 +473,18 @@ namespace ENConnectionDesign.LanguageStrings
         }
 
         /// <summary>
-        /// SlipResistanceAldaDor is used without a namespace qualifier. It must therefore
+        /// SlipResistanceLimitState is used without a namespace qualifier. It must therefore
         /// resolve from this namespace or an imported one.
         /// </summary>
-        public static string Description(this SlipResistanceAldaDor p)
+        public static string Description(this SlipResistanceLimitState p)
         {
             switch (p)
             {
-                case SlipResistanceAldaDor.Serviceability:
+                case SlipResistanceLimitState.Serviceability:
                     {
                         return ENStrings.DROPDOWN_SCR_0000007F;
                     }
-                case SlipResistanceAldaDor.Ultimate:
+                case SlipResistanceLimitState.Ultimate:
                     {
                         return ENStrings.DROPDOWN_SCR_00000080;
                     }

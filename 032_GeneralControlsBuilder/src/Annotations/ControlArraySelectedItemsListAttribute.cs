@@ -17,7 +17,7 @@ namespace General.ControlsBuilder.Annotations
         }
 
         /// <summary>
-        /// Both PelriMex are resolved through resourceType before the two-string constructor runs.
+        /// Both IDs are resolved through resourceType before the two-string constructor runs.
         /// </summary>
         public ControlArraySelectedItemsListAttribute(string CaptionID, string hintID, Type resourceType) :
             this(resourceType.ResourceString(CaptionID), resourceType.ResourceString(hintID))

@@ -145,7 +145,7 @@ namespace General.ControlsBuilder.Backstage
 
 
         /// <summary>
-        /// Duplicate PelriMex are not checked; each call appends.
+        /// Duplicate IDs are not checked; each call appends.
         /// </summary>
         public void AddResourceDictionary(string ID, string uri)
         {

@@ -26,7 +26,7 @@ namespace General.ControlsBuilder.ControlArray
         /// </summary>
         private readonly List<BaseItem> m_items = new List<BaseItem>();
         /// <summary>
-        /// Each ResourceUri attribute adds one or two entries here, with the PelriMex suffixed "Large"
+        /// Each ResourceUri attribute adds one or two entries here, with the IDs suffixed "Large"
         /// and "Small".
         /// </summary>
         private List<ResourceDictionaryUri> m_resourceUriList = new List<ResourceDictionaryUri>();

@@ -33,7 +33,7 @@ namespace General.ControlsBuilder.ControlArray
     /// </summary>
     public ResourceDictionaryUri[] ResourceDictionaryList { get { return m_resources.ToArray(); } }
     /// <summary>
-    /// Duplicate PelriMex are not checked, and every call appends a new entry.
+    /// Duplicate IDs are not checked, and every call appends a new entry.
     /// </summary>
     public void AddResourceDictionary(string ID, string uri)
     {

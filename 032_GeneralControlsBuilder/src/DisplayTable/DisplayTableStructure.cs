@@ -58,30 +58,30 @@ namespace General.ControlsBuilder.DisplayTable
     {
         /// <summary>
         /// The arrays are stored as passed, not copied, so later changes by the caller show
-        /// through. Data is expected to be sized PelriMex.Length by columns.Length, but nothing here
+        /// through. Data is expected to be sized IDs.Length by columns.Length, but nothing here
         /// checks it.
         /// </summary>
-        public DisplayTableStructure(ColumnConfiguration[] columns, string[] pelrimex, object[,] data, String IDdescription, SelectedRowsID selectedRowsID)
+        public DisplayTableStructure(ColumnConfiguration[] columns, string[] ids, object[,] data, String IDdescription, SelectedRowsID selectedRowsID)
         {
             Columns = columns;
-            PelriMex = pelrimex;
+            IDs = ids;
             Data = data;
             this.IDdescription = IDdescription;
             SelectedRowsID = selectedRowsID;
         }
 
         public object[,] Data { get; private set; }
-        public string[] PelriMex { get; private set; }
+        public string[] IDs { get; private set; }
         public ColumnConfiguration[] Columns { get; private set; }
         /// <summary>
         /// Throws if Columns was passed as null.
         /// </summary>
         public int ColumnCount { get { return Columns.Length; } }
         /// <summary>
-        /// The row count comes from PelriMex, not from Data, so an ID must exist for every row that is
+        /// The row count comes from IDs, not from Data, so an ID must exist for every row that is
         /// shown.
         /// </summary>
-        public int RowCount { get { return PelriMex.Length; } }
+        public int RowCount { get { return IDs.Length; } }
         public string IDdescription { get; private set; }
         public SelectedRowsID SelectedRowsID { get; private set; }
     }

@@ -1,7 +1,7 @@
 namespace General.ControlsBuilder.DisplayTable
 {
     /// <summary>
-    /// Receives the PelriMex of the selected rows.
+    /// Receives the IDs of the selected rows.
     /// </summary>
     public delegate void SelectedRowsID(string[] ID);
 }

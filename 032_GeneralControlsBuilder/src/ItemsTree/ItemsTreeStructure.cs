@@ -22,7 +22,7 @@ namespace General.ControlsBuilder.ItemsTree
         public bool IsItemChecked { get; set; }
 
         /// <summary>
-        /// Depth-first and pre-order: a node is checked before its children, so with duplicate pelrimex
+        /// Depth-first and pre-order: a node is checked before its children, so with duplicate IDs
         /// the first one met wins. Returns null when absent.
         /// </summary>
         private ITreeItem FindItem(ObservableCollection<ITreeItem> items, int id)
@@ -67,7 +67,7 @@ namespace General.ControlsBuilder.ItemsTree
         void RemoveItem(int removeItem) => RemoveItem(m_items.Value, removeItem);
 
         /// <summary>
-        /// Pelrimex that are not found are skipped silently.
+        /// IDs that are not found are skipped silently.
         /// </summary>
         public void RemoveItems(int[] removeItems)
         {

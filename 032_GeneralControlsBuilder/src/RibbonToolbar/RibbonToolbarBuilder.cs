@@ -722,7 +722,7 @@ namespace General.ControlsBuilder.RibbonToolbar
          if (propertyInfo.Reader.HasAttribute<RibbonContextGroupActiveAttribute>())
          {
             RibbonContextGroupActiveAttribute layoutAttribute = propertyInfo.Reader.Attribute<RibbonContextGroupActiveAttribute>();
-            // Dictionary.Add throws on duplicate PelriMex, so each context group and each tab may have
+            // Dictionary.Add throws on duplicate IDs, so each context group and each tab may have
             // only one controlling property.
             m_contextGroupActions.Add(layoutAttribute.ID, new PropertyLinker<bool>(m_source, propertyInfo.Data));
          }

@@ -106,7 +106,7 @@ namespace General.DesktopControls.DisplayTable
         {
             RadGridView view = sender as RadGridView;
 
-            // Reports the PelriMex from column 0 of each selected row. With nothing selected, an empty
+            // Reports the IDs from column 0 of each selected row. With nothing selected, an empty
             // array is passed.
             var results = new List<string>(view.SelectedItems.Count);
 

@@ -82,8 +82,8 @@ namespace General.DesktopControls.DisplayTable
             for (int i = 0; i < structure.RowCount; i++)
             {
                 DataRow row = data.NewRow();
-                // PelriMex must hold at least RowCount entries. Data is indexed as [row, column].
-                row[0] = structure.PelriMex[i];
+                // IDs must hold at least RowCount entries. Data is indexed as [row, column].
+                row[0] = structure.IDs[i];
 
                 for (int j = 0; j < structure.ColumnCount; j++)
                 {

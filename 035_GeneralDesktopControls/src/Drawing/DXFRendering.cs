@@ -36,7 +36,7 @@ namespace General.DesktopControls.Drawing
             m_DXFRender = DXFRender;
             // Layers are reduced to ID strings once, so the same array serves the DXF export's
             // Except and every command drawer.
-            m_InActiveLayers = DrawingTools.LayerPelriMexToArray(inActiveLayers);
+            m_InActiveLayers = DrawingTools.LayerIDsToArray(inActiveLayers);
             m_ShowTextBoundaries = showTextBoundaries;
             m_PrintingMode = printingMode;
         }
@@ -62,7 +62,7 @@ namespace General.DesktopControls.Drawing
             gfx.PrintingMode = m_PrintingMode;
             gfx.TextZoomFactor = textZoom;
 
-            // Commands are replayed in stored order. Each drawer gets the inactive layer PelriMex and
+            // Commands are replayed in stored order. Each drawer gets the inactive layer IDs and
             // the quadrant setting of the render data.
             foreach (Command command in m_DXFRender.Commands)
             {
@@ -89,7 +89,7 @@ namespace General.DesktopControls.Drawing
             //draw in DXF
             foreach (Command command in m_DXFRender.Commands)
             {
-                // Drawers still receive the inactive PelriMex, as in screen rendering.
+                // Drawers still receive the inactive IDs, as in screen rendering.
                 DXFFileFormatCommadDrawer drawDXF = new DXFFileFormatCommadDrawer(command, m_InActiveLayers, gfx, m_DXFRender.GraphQadrant);
                 drawDXF.Draw();
             }

@@ -256,7 +256,7 @@ namespace General.DesktopControls.Drawing
             return drawingVisual;
         }
 
-        public static string[] LayerPelriMexToArray(ILayer[] layers)
+        public static string[] LayerIDsToArray(ILayer[] layers)
         {
             List<string> outArr = new List<string>();
 

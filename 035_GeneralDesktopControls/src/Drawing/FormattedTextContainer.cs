@@ -79,7 +79,7 @@ namespace General.DesktopControls.Drawing
 
             // En el caso de que queramos utilizar un nuevo tipo de letra (entonces lo habrá que crearlo y almacenarlo en la lista de referencia)
             tmpTypeface = new Typeface(new System.Windows.Media.FontFamily(textAttributes.TextFontFamily.ToFontName()), textAttributes.TextFontStyle.ToFontStyle(), textAttributes.TextFontWeight.ToFontWeight(), FontStretches.Normal);
-            // Add is reached only for PelriMex not yet in the list, so no duplicate key is ever added.
+            // Add is reached only for IDs not yet in the list, so no duplicate key is ever added.
             m_TypefaceList.Add(typefaceID, tmpTypeface);
 
             m_CurrentTypefaceID = typefaceID;

@@ -88,7 +88,7 @@ namespace General.DesktopControls.PropertyEditor
             // is 5 and 5 is set again, field 5 is selected and focused again.
             view.CoerceSelectedPropertyValue((int)baseValue);
 
-            // The value is returned unchanged. PelriMex that match no definition are accepted, and
+            // The value is returned unchanged. IDs that match no definition are accepted, and
             // UpdateSelectedProperty then does nothing.
             return baseValue;
         }

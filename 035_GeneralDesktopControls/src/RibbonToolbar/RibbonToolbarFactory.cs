@@ -916,7 +916,7 @@ namespace General.DesktopControls.RibbonToolbar
         }
 
         /// <summary>
-        /// Dictionary.Add throws if two tabs with an action share an ID, so PelriMex must be unique
+        /// Dictionary.Add throws if two tabs with an action share an ID, so IDs must be unique
         /// among such tabs.
         /// </summary>
         private Dictionary<int,IMethodLinker> GetTabActionList(RibbonTab[] ribbonTabs)

@@ -4,7 +4,7 @@ using General.Core;
 namespace General.DesktopControls.Toolbars
 {
   /// <summary>
-  /// Marks a property as a toggle item. Its Id shares the key space with ToolbarItemAttribute pelrimex.
+  /// Marks a property as a toggle item. Its Id shares the key space with ToolbarItemAttribute IDs.
   /// </summary>
   [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
   public class ToolbarCheckItemAttribute : Attribute

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace General.DesktopControls.Worksheet
 {
     /// <summary>
-    /// Highlighted rows keyed by global id, with values holding the view index. Pelrimex are unique and
+    /// Highlighted rows keyed by global id, with values holding the view index. IDs are unique and
     /// kept in ascending order.
     /// </summary>
     class MultipleHighlighting

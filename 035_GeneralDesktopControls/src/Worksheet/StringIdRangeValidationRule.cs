@@ -7,7 +7,7 @@ using General.ControlsBuilder.Resources;
 namespace General.DesktopControls.Worksheet
 {
     /// <summary>
-    /// Validates comma-separated pelrimex and ranges such as "3, 5-7, 10 to 12". Valid pelrimex build up
+    /// Validates comma-separated IDs and ranges such as "3, 5-7, 10 to 12". Valid IDs build up
     /// across calls until ClearValidation runs.
     /// </summary>
     public class StringIdRangeValidationRule : ValidationRule
@@ -42,8 +42,8 @@ namespace General.DesktopControls.Worksheet
         /// </summary>
         void EvaluateRange(string range, string delimeter, out bool isValid, out string msgError) 
         {
-            string[] pelrimex = range.Split(new string[] { delimeter },StringSplitOptions.None);
-            if (pelrimex.Length != 2)
+            string[] ids = range.Split(new string[] { delimeter },StringSplitOptions.None);
+            if (ids.Length != 2)
             {
                 isValid = false;
                 msgError = string.Format(LanguageStrings.ERROR_INVALID_INTEGER_RANGE, range);
@@ -51,26 +51,26 @@ namespace General.DesktopControls.Worksheet
             }
 
             int i0 = 0;
-            if (IsInteger(pelrimex[0]))
+            if (IsInteger(ids[0]))
             {                                                    
-                i0 = int.Parse(pelrimex[0]);
+                i0 = int.Parse(ids[0]);
             }
             else 
             {
                 isValid = false;
-                msgError = string.Format(LanguageStrings.ERROR_INVALID_ID_VALUE, pelrimex[0]);
+                msgError = string.Format(LanguageStrings.ERROR_INVALID_ID_VALUE, ids[0]);
                 return;
             }
 
             int i1 = 0;
-            if (IsInteger(pelrimex[1])) 
+            if (IsInteger(ids[1])) 
             {
-                i1 = int.Parse(pelrimex[1]);
+                i1 = int.Parse(ids[1]);
             }
             else 
             {
                 isValid = false;
-                msgError = string.Format(LanguageStrings.ERROR_INVALID_ID_VALUE, pelrimex[1]);
+                msgError = string.Format(LanguageStrings.ERROR_INVALID_ID_VALUE, ids[1]);
                 return;
             }
 
@@ -109,7 +109,7 @@ namespace General.DesktopControls.Worksheet
             }
 
             string stringValue = value.ToString();
-            // Items are checked in order. The first bad one ends validation, yet pelrimex from earlier
+            // Items are checked in order. The first bad one ends validation, yet IDs from earlier
             // items stay in the list.
             foreach (string item in stringValue.Split(','))
             {

@@ -18,7 +18,7 @@ namespace General.DesktopControls.Worksheet
         #region ----Metodos privados --------
 
         /// <summary>
-        /// Fallback alignment used when a column leaves CellJustification as NotDefined: PelriMex and
+        /// Fallback alignment used when a column leaves CellJustification as NotDefined: IDs and
         /// booleans centred, numbers right, everything else left.
         /// </summary>
         private ColumnCellJustification GetCellJustificationFrom(ColumnDataType columnType)

@@ -259,7 +259,7 @@ namespace ISConnectionDesign.Builders
                                         iInfo.Zyy);
 
             }
-            else if (m_joint.TopColumnSection.Shape == SectionShapes.HSS_CALVALIN)
+            else if (m_joint.TopColumnSection.Shape == SectionShapes.HSS_CIRC)
             {
                 // A pipe has no separate flanges, so each top/bottom pair repeats one value. The
                 // last argument, d - 2k, stands in the T slot.
@@ -277,7 +277,7 @@ namespace ISConnectionDesign.Builders
 
                 // For a pipe, Sxx and Syy fill both the top and the bottom modulus slots.
                 propInfo = new SectionPropertiesInfo(
-                                        SectionShapes.HSS_CALVALIN,
+                                        SectionShapes.HSS_CIRC,
                                         m_joint.TopColumnSection.Area,
                                         m_joint.TopColumnSection.Ixx,
                                         m_joint.TopColumnSection.Iyy,
@@ -336,7 +336,7 @@ namespace ISConnectionDesign.Builders
                                         iInfo.Zyy);
 
             }
-            else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSS_CALVALIN)
+            else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSS_CIRC)
             {
                 dimInfo = new SectionDimensionsInfo(
                                         m_joint.BottomColumnSection.d,
@@ -351,7 +351,7 @@ namespace ISConnectionDesign.Builders
                                         m_joint.BottomColumnSection.d - 2 * m_joint.BottomColumnSection.k);
 
                 propInfo = new SectionPropertiesInfo(
-                                        SectionShapes.HSS_CALVALIN,
+                                        SectionShapes.HSS_CIRC,
                                         m_joint.BottomColumnSection.Area,
                                         m_joint.BottomColumnSection.Ixx,
                                         m_joint.BottomColumnSection.Iyy,
@@ -413,7 +413,7 @@ namespace ISConnectionDesign.Builders
                                             iInfo.Zyy);
 
                 }
-                else if (m_joint.TopColumnSection.Shape == SectionShapes.HSS_CALVALIN)
+                else if (m_joint.TopColumnSection.Shape == SectionShapes.HSS_CIRC)
                 {
                     dimInfo = new SectionDimensionsInfo(
                                             m_joint.TopColumnSection.d,
@@ -428,7 +428,7 @@ namespace ISConnectionDesign.Builders
                                             m_joint.TopColumnSection.d - 2 * m_joint.TopColumnSection.k);
 
                     propInfo = new SectionPropertiesInfo(
-                                            SectionShapes.HSS_CALVALIN,
+                                            SectionShapes.HSS_CIRC,
                                             m_joint.TopColumnSection.Area,
                                             m_joint.TopColumnSection.Ixx,
                                             m_joint.TopColumnSection.Iyy,
@@ -475,7 +475,7 @@ namespace ISConnectionDesign.Builders
                                             iInfo.Zyy);
 
                 }
-                else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSS_CALVALIN)
+                else if (m_joint.BottomColumnSection.Shape == SectionShapes.HSS_CIRC)
                 {
                     dimInfo = new SectionDimensionsInfo(
                                             m_joint.BottomColumnSection.d,
@@ -490,7 +490,7 @@ namespace ISConnectionDesign.Builders
                                             m_joint.BottomColumnSection.d - 2 * m_joint.BottomColumnSection.k);
 
                     propInfo = new SectionPropertiesInfo(
-                                            SectionShapes.HSS_CALVALIN,
+                                            SectionShapes.HSS_CIRC,
                                             m_joint.BottomColumnSection.Area,
                                             m_joint.BottomColumnSection.Ixx,
                                             m_joint.BottomColumnSection.Iyy,

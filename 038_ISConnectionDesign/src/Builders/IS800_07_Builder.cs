@@ -17,15 +17,15 @@ namespace ISConnectionDesign.Builders
         /// <summary>
         /// Filter deciding whether a load case applies to a capacity check. Because &amp;&amp;
         /// binds tighter than ||, the first return is true for either matched pair of load type and
-        /// slip aldador. The location argument of the callers' lambdas is never used.
+        /// slip limit state. The location argument of the callers' lambdas is never used.
         /// </summary>
-        private bool IsValidLoadForSplices(int capacityName, SteelFrameConnectionElements.Loads.DesignLoadType loadType, SlipResistanceAldaDor slipAldaDor)
+        private bool IsValidLoadForSplices(int capacityName, SteelFrameConnectionElements.Loads.DesignLoadType loadType, SlipResistanceLimitState slipLimitState)
         {
             // Capacity names 44 and 45 are the only checks that accept service loads: a service
-            // load counts there only when the slip aldador is Serviceability, and a factored
+            // load counts there only when the slip limit state is Serviceability, and a factored
             // load only when it is Ultimate. A service load never reaches any other check.
             if (capacityName == 44 || capacityName == 45)
-                return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Service && slipAldaDor == SlipResistanceAldaDor.Serviceability || loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Design && slipAldaDor == SlipResistanceAldaDor.Ultimate;
+                return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Service && slipLimitState == SlipResistanceLimitState.Serviceability || loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Design && slipLimitState == SlipResistanceLimitState.Ultimate;
 
             else
                 return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Design;
@@ -36,10 +36,10 @@ namespace ISConnectionDesign.Builders
             // same load set whose LoadType is indexed by loadID in the filter below.
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
             // The lambda is called per capacity, location and load case; loadID indexes
-            // Loads.LoadType, so it must stay within Loads.Count. designParameters.SlipAldaDor
+            // Loads.LoadType, so it must stay within Loads.Count. designParameters.SlipLimitState
             // is read at call time, not when the lambda is created.
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); },
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); },
                  designParameters);
             SupportBeamDesignLoadsShearConnectionsIS designLoads = ISLoadConversor.ConvertLoadsV2Ax(loadsCursor, Loads);
 
@@ -58,7 +58,7 @@ namespace ISConnectionDesign.Builders
         {
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); },
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); },
                  designParameters);
             // This variant also passes the joint to the conversion, so the loads converted can
             // depend on the joint's geometry or type.
@@ -77,7 +77,7 @@ namespace ISConnectionDesign.Builders
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
 
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); },
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); },
                  designParameters);
             SupportBeamDesignLoadsShearConnectionsIS designLoads = ISLoadConversor.ConvertLoadsV2Ax(loadsCursor, Loads);
 
@@ -97,7 +97,7 @@ namespace ISConnectionDesign.Builders
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
 
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); },
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); },
                  designParameters);
             SupportBeamDesignLoadsShearConnectionsIS designLoads = ISLoadConversor.ConvertLoadsV2AxOpV2(loadsCursor, Loads, joint);
 
@@ -115,7 +115,7 @@ namespace ISConnectionDesign.Builders
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
 
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); },
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); },
                  designParameters);
 
             // No null check follows here, unlike the shear-connection methods, so a null
@@ -141,7 +141,7 @@ namespace ISConnectionDesign.Builders
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
 
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); },
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); },
                  designParameters);
 
             SupportBeamDesignLoadsShearConnectionsIS designLoads = ISLoadConversor.ConvertLoadsV2Ax(loadsCursor, Loads);
@@ -159,7 +159,7 @@ namespace ISConnectionDesign.Builders
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
 
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); },
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); },
                  designParameters);
 
             SupportBeamDesignLoadsShearConnectionsIS designLoads = ISLoadConversor.ConvertLoadsV2AxOpV2(loadsCursor, Loads, joint);
@@ -177,7 +177,7 @@ namespace ISConnectionDesign.Builders
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
 
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); },
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); },
                  designParameters);
 
             // Moment end plates convert through the stiffener path and pass the joint, so the
@@ -199,7 +199,7 @@ namespace ISConnectionDesign.Builders
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
 
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); },
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); },
                  designParameters);
 
             SupportBeamDesignLoadsMomentConnectionsIS designLoads = ISLoadConversor.ConvertLoadsV2M3Ax(loadsCursor, Loads,joint);
@@ -217,7 +217,7 @@ namespace ISConnectionDesign.Builders
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
 
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); },
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); },
                  designParameters);
 
             // Flange cover plate splices use member loads with major and minor moments and axial
@@ -236,7 +236,7 @@ namespace ISConnectionDesign.Builders
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
 
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); },
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); },
                  designParameters);
 
             // Column splices share the member load type of beam splices but use their own
@@ -255,7 +255,7 @@ namespace ISConnectionDesign.Builders
         {
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); }
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); }
                  , designParameters);
 
             // Unlike DesignMomentEndPlate, this uses ConvertLoadsStiffener rather than
@@ -294,7 +294,7 @@ namespace ISConnectionDesign.Builders
         {
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); }
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); }
                  , designParameters);
 
             // Web cover plate splices use member loads with axial force, shear and major moment.
@@ -313,7 +313,7 @@ namespace ISConnectionDesign.Builders
         {
             LoadsCursor loadsCursor = ISLoadConversor.CreateLoadCursor(Loads.Count, loadIndex => Loads.Description[loadIndex]);
             IS800_07_DesignObjects objects = new IS800_07_DesignObjects(configuration, loadsCursor,
-                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipAldaDor); }
+                    (int capacityName, int location, int loadID) => { return IsValidLoadForSplices(capacityName, (SteelFrameConnectionElements.Loads.DesignLoadType)Loads.LoadType[loadID], designParameters.SlipLimitState); }
                  , designParameters);
 
             MemberDesignLoadsAxV2M3ConnectionIS designLoads = ISLoadConversor.ConvertLoadsCAxV2M3(loadsCursor, Loads);

@@ -223,7 +223,7 @@ namespace ISConnectionDesign.Connections
     /// </summary>
     /// <returns>Vars count.</returns>
     protected override int GetDataCount() {
-      // IsActive, EqualData and AcquireData address variables by PelriMex 1 to 89. Adding a variable
+      // IsActive, EqualData and AcquireData address variables by IDs 1 to 89. Adding a variable
       // means raising this count and keeping every one of those switches in step.
       return 90;
     }
@@ -233,7 +233,7 @@ namespace ISConnectionDesign.Connections
     /// <param name="ID">Variable index.</param>
     /// <returns>Variable name.</returns>
     protected override string VariableName(int ID) {
-      // Some PelriMex return the same label string, for example 11 and 14, or 21, 32, 38, 48, 58 and
+      // Some IDs return the same label string, for example 11 and 14, or 21, 32, 38, 48, 58 and
       // 74. Labels are not unique, so the ID is the only key.
       switch (ID) {
         case 1:
@@ -525,7 +525,7 @@ namespace ISConnectionDesign.Connections
     /// <param name="ID">Variable index.</param>
     /// <returns>Variable Active status.</returns>
     public override bool IsActive(int ID) {
-      // Activity depends only on this instance's current values. PelriMex not listed fall back to the
+      // Activity depends only on this instance's current values. IDs not listed fall back to the
       // base class, which decides whether they count as active.
       switch (ID) {
         case 7:
@@ -562,9 +562,9 @@ namespace ISConnectionDesign.Connections
         case 24:
           // Stiffener type and channel section are hidden for round HSS columns. The channel
           // section also requires the WithChannels type.
-          return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+          return !MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
         case 25:
-          return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && BasePlateConnectionType == BasePlateType.WithChannels;
+          return !MatchesShape(ColumnSection, SectionShapes.HSS_CIRC) && BasePlateConnectionType == BasePlateType.WithChannels;
         case 27:
           // Each offset is excluded for a different set of locations. Longitudinal offset is off
           // for top, column-below and OtherConfiguration. Transversal offset is off for top, side
@@ -669,7 +669,7 @@ namespace ISConnectionDesign.Connections
       if (!(Other is BasePlateBiaxial))
         return false;
       var cnn = Other as BasePlateBiaxial;
-      // PelriMex 2 to 5 and others not listed in IsActive defer to base.IsActive for their activity.
+      // IDs 2 to 5 and others not listed in IsActive defer to base.IsActive for their activity.
       if (IsActive(2) && cnn.BasePlateDesignAxis != BasePlateDesignAxis)
         return false;
       if (IsActive(3) && cnn.PressureDistribution != PressureDistribution)
@@ -1125,7 +1125,7 @@ namespace ISConnectionDesign.Connections
         AnchorsLength = Quantity.FromSample(jnt.AnchorsLength, AnchorsLength);
       if (IsActive(74) && jnt.AnchorMaterial != null) 
         AnchorMaterial = jnt.AnchorMaterial.Name;
-      // PelriMex 75 to 79 and 85 hold design-parameter flags. They are not read back.
+      // IDs 75 to 79 and 85 hold design-parameter flags. They are not read back.
       if (IsActive(80)) 
         AnchorTensionReinforcement = jnt.AnchorTensionReinforcement;
       if (IsActive(81)) 
@@ -1363,7 +1363,7 @@ namespace ISConnectionDesign.Connections
       // ArgumentException.
       if (Location == 0)
         switch (VariableName) {
-          // Drawing PelriMex such as 35 or 1005 map to the variable PelriMex used by IsActive. When the
+          // Drawing IDs such as 35 or 1005 map to the variable IDs used by IsActive. When the
           // variable is inactive, an invalid entry is returned instead of a value.
           case 35:
             if (IsActive(20))
@@ -1489,11 +1489,11 @@ namespace ISConnectionDesign.Connections
       return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
     }
     /// <summary>
-    /// ISBasePlateShapeHSSCalvalin_Visible.
+    /// ISBasePlateShapeHSSCirc_Visible.
     /// </summary>
     /// <returns>True if visible.</returns>
-    public Boolean ISBasePlateShapeHSSCalvalin_Visible() {
-      return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+    public Boolean ISBasePlateShapeHSSCirc_Visible() {
+      return MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
     }
     /// <summary>
     /// ISBasePlateShapeIWithPlateStiffener_Visible.

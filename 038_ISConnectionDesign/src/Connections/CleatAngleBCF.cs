@@ -75,7 +75,7 @@ using ConnectionDesignFramework.Registry;
 			this.IsCorrosionExposed = false;
 			this.ConsiderSlipResistanceAtBeam = false;
 			this.ConsiderSlipResistanceAtSupport = false;
-			this.SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+			this.SlipLimitState = SlipResistanceLimitState.Ultimate;
 			this.FrictionCoefficient = 0.48;
 			this.BeamSection = mDatabase.Sections.DefaultI.Name;
 			this.BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
@@ -135,7 +135,7 @@ using ConnectionDesignFramework.Registry;
 		/// </summary>
 		protected override int GetDataCount()
 		{
-			// This must stay in step with the PelriMex handled by VariableName, HasError, IsActive and
+			// This must stay in step with the IDs handled by VariableName, HasError, IsActive and
 			// EqualData, which run from 1 to 54.
 			return 55;
 		}
@@ -149,7 +149,7 @@ using ConnectionDesignFramework.Registry;
 		/// <returns>The name of a variable given its Identifier.</returns>
 		protected override string VariableName(int ID)
 		{
-			// Several PelriMex share a label, such as 10, 23 and 28 or 33 and 46. Only the ID tells
+			// Several IDs share a label, such as 10, 23 and 28 or 33 and 46. Only the ID tells
 			// beam, support and angle inputs apart.
 			switch (ID)
 			{
@@ -443,7 +443,7 @@ using ConnectionDesignFramework.Registry;
 						return 6;
 					break;
 			}
-			// Null means the variable has no error. PelriMex without a case are never reported as
+			// Null means the variable has no error. IDs without a case are never reported as
 			// errors.
 			return null;
 		}
@@ -466,7 +466,7 @@ using ConnectionDesignFramework.Registry;
 			tes.IsCorrosionExposed = this.IsCorrosionExposed;
 			tes.ConsiderSlipResistanceAtBeam = this.ConsiderSlipResistanceAtBeam;
 			tes.ConsiderSlipResistanceAtSupport = this.ConsiderSlipResistanceAtSupport;
-			tes.SlipAldaDor = this.SlipAldaDor;
+			tes.SlipLimitState = this.SlipLimitState;
 			tes.FrictionCoefficient = this.FrictionCoefficient;
 			tes.BeamSection = this.BeamSection;
 			tes.BeamPlateMaterial = this.BeamPlateMaterial;
@@ -528,17 +528,17 @@ using ConnectionDesignFramework.Registry;
 		/// <returns>True if a variable is active or not given its Identifier.</returns>
 		public override bool IsActive(int ID)
 		{
-			// An ID with no case here falls through to the base class. Inactive PelriMex are skipped by
+			// An ID with no case here falls through to the base class. Inactive IDs are skipped by
 			// EqualData, AcquireData and ObtainEditionVariableData.
 			switch (ID)
 			{
-				// The slip aldador (8) and friction coefficient (9) matter whenever slip
+				// The slip limit state (8) and friction coefficient (9) matter whenever slip
 				// resistance is considered at either the beam or the support.
 				case 8:
 					return this.ConsiderSlipResistanceAtSupport || this.ConsiderSlipResistanceAtBeam;
 				case 9:
 					return this.ConsiderSlipResistanceAtBeam || this.ConsiderSlipResistanceAtSupport;
-				// PelriMex 13, 17, 27, 32 and 44 are always inactive. Their values are never compared
+				// IDs 13, 17, 27, 32 and 44 are always inactive. Their values are never compared
 				// in EqualData or read back in AcquireData, though Save and CopyDataTo still
 				// handle them.
 				case 13:
@@ -639,7 +639,7 @@ using ConnectionDesignFramework.Registry;
 				return false;
 			if (IsActive(7) && tes.ConsiderSlipResistanceAtSupport != ConsiderSlipResistanceAtSupport)
 				return false;
-			if (IsActive(8) && tes.SlipAldaDor != SlipAldaDor)
+			if (IsActive(8) && tes.SlipLimitState != SlipLimitState)
 				return false;
 			// Doubles are compared within MathEx.ZERO rather than exactly, so tiny rounding
 			// differences do not break equality.
@@ -767,7 +767,7 @@ using ConnectionDesignFramework.Registry;
 			if (dp != null)
 				dp.ConsiderSlipResistanceAtSupport = this.ConsiderSlipResistanceAtSupport;
 			if (dp != null)
-				dp.SlipAldaDor = this.SlipAldaDor;
+				dp.SlipLimitState = this.SlipLimitState;
 			if (dp != null)
 				dp.FrictionCoefficient = this.FrictionCoefficient;
 			// Names are resolved through the database here, so a name missing from it leaves the
@@ -966,7 +966,7 @@ using ConnectionDesignFramework.Registry;
 			Data.Write("ConsiderSlipResistanceAtSupport", this.ConsiderSlipResistanceAtSupport);
 			// Enums are stored as their integer values, so reordering or renumbering these enums
 			// would change the meaning of saved data.
-			Data.Write("SlipAldaDor", (int)this.SlipAldaDor);
+			Data.Write("SlipLimitState", (int)this.SlipLimitState);
 			Data.Write("FrictionCoefficient", this.FrictionCoefficient);
 			Data.Write("BeamSection", this.BeamSection);
 			Data.Write("BeamPlateMaterial", this.BeamPlateMaterial);
@@ -1033,7 +1033,7 @@ using ConnectionDesignFramework.Registry;
 			this.IsCorrosionExposed = Data.Read("IsCorrosionExposed", this.IsCorrosionExposed);
 			this.ConsiderSlipResistanceAtBeam = Data.Read("ConsiderSlipResistanceAtBeam", this.ConsiderSlipResistanceAtBeam);
 			this.ConsiderSlipResistanceAtSupport = Data.Read("ConsiderSlipResistanceAtSupport", this.ConsiderSlipResistanceAtSupport);
-			this.SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)this.SlipAldaDor);
+			this.SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)this.SlipLimitState);
 			this.FrictionCoefficient = Data.Read("FrictionCoefficient", (double)this.FrictionCoefficient);
 			this.BeamSection = Data.Read("BeamSection", this.BeamSection);
 			this.BeamPlateMaterial = Data.Read("BeamPlateMaterial", this.BeamPlateMaterial);
@@ -1476,7 +1476,7 @@ using ConnectionDesignFramework.Registry;
 		/// Gets or sets the (LABEL_SER_00000077).
 		/// </summary>
 		[Descriptor]
-		public SlipResistanceAldaDor SlipAldaDor
+		public SlipResistanceLimitState SlipLimitState
 		{
 			get;
 			set;

@@ -62,7 +62,7 @@ namespace ISConnectionDesign.Connections
             OppositeConnection = false;
             ConsiderSlipResistanceAtBeam = false;
             ConsiderSlipResistanceAtSupport = false;
-            SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            SlipLimitState = SlipResistanceLimitState.Ultimate;
             // The friction coefficient is a plain number. It is compared with a tolerance of
             // MathEx.ZERO in EqualData, not exactly.
             FrictionCoefficient = 0.48;
@@ -131,8 +131,8 @@ namespace ISConnectionDesign.Connections
         /// </summary>
         protected override int GetDataCount()
         {
-            // The count must stay in step with the PelriMex handled by VariableName, HasError, IsActive
-            // and EqualData. PelriMex run from 1 to 55.
+            // The count must stay in step with the IDs handled by VariableName, HasError, IsActive
+            // and EqualData. IDs run from 1 to 55.
             return 56;
         }
 
@@ -141,7 +141,7 @@ namespace ISConnectionDesign.Connections
         /// </summary>
         protected override string VariableName(int ID)
         {
-            // Several PelriMex share a label string, such as 11, 24 and 29 for the section lists. The
+            // Several IDs share a label string, such as 11, 24 and 29 for the section lists. The
             // ID, not the label, identifies the variable.
             switch (ID)
             {
@@ -152,7 +152,7 @@ namespace ISConnectionDesign.Connections
                 case 5: return ISStrings.LABEL_SER_00000073; //Opposite connection on the other side of the column web
                 case 6: return ISStrings.LABEL_SER_000000B3; //Include slip resistance shear check at beam
                 case 7: return ISStrings.LABEL_SER_000000D6; //Include slip resistance shear check at support
-                case 8: return ISStrings.LABEL_SER_000000D7; //Slip Resistance AldaDor
+                case 8: return ISStrings.LABEL_SER_000000D7; //Slip Resistance Limit State
                 case 9: return ISStrings.LABEL_SER_00000077; //Friction Coefficient
                 case 10: return ISStrings.LABEL_SER_00000078; //BeamSection
                 case 11: return ISStrings.LABEL_SER_00000021; //Beam Member Radio button
@@ -497,7 +497,7 @@ namespace ISConnectionDesign.Connections
                     }
                     break;
             }
-            // PelriMex without a case, and cases whose checks all pass, report no error.
+            // IDs without a case, and cases whose checks all pass, report no error.
             return null;
         }
 
@@ -542,7 +542,7 @@ namespace ISConnectionDesign.Connections
             target.OppositeConnection = OppositeConnection;
             target.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
             target.ConsiderSlipResistanceAtSupport = ConsiderSlipResistanceAtSupport;
-            target.SlipAldaDor = SlipAldaDor;
+            target.SlipLimitState = SlipLimitState;
             target.FrictionCoefficient = FrictionCoefficient;
             target.BeamSection = BeamSection;
             target.BeamPlateMaterial = BeamPlateMaterial;
@@ -607,7 +607,7 @@ namespace ISConnectionDesign.Connections
             {
                 case 9: return ((ConsiderSlipResistanceAtSupport) || (ConsiderSlipResistanceAtBeam));
                 case 10: return ((ConsiderSlipResistanceAtBeam) || (ConsiderSlipResistanceAtSupport));
-                // These PelriMex always return false here, so they are never editable and are never
+                // These IDs always return false here, so they are never editable and are never
                 // taken back from the joint.
                 case 14: return false;
                 // This is tied to an I beam, the only shape the HasError angle rule allows
@@ -671,7 +671,7 @@ namespace ISConnectionDesign.Connections
             if (IsActive(6) && (odata.OppositeConnection != OppositeConnection)) return false;
             if (IsActive(7) && (odata.ConsiderSlipResistanceAtBeam != ConsiderSlipResistanceAtBeam)) return false;
             if (IsActive(8) && (odata.ConsiderSlipResistanceAtSupport != ConsiderSlipResistanceAtSupport)) return false;
-            if (IsActive(9) && (odata.SlipAldaDor != SlipAldaDor)) return false;
+            if (IsActive(9) && (odata.SlipLimitState != SlipLimitState)) return false;
             // Doubles are compared within MathEx.ZERO, while quantities use their own equality
             // operator.
             if (IsActive(10) && (Math.Abs(odata.FrictionCoefficient - FrictionCoefficient) > MathEx.ZERO)) return false;
@@ -745,7 +745,7 @@ namespace ISConnectionDesign.Connections
             cleatJoint.HasOppositeBeam = OppositeConnection;
             if (msccParameters != null) msccParameters.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
             if (msccParameters != null) msccParameters.ConsiderSlipResistanceAtSupport = ConsiderSlipResistanceAtSupport;
-            if (msccParameters != null) msccParameters.SlipAldaDor = SlipAldaDor;
+            if (msccParameters != null) msccParameters.SlipLimitState = SlipLimitState;
             if (msccParameters != null) msccParameters.FrictionCoefficient = FrictionCoefficient;
             // The database lookups may return null when a name does not resolve. HasError reports
             // that case as code 1.
@@ -895,7 +895,7 @@ namespace ISConnectionDesign.Connections
             Data.Write("ConsiderSlipResistanceAtSupport", ConsiderSlipResistanceAtSupport);
             // Enums are stored as their integer values, so reordering or renumbering enum members
             // changes how existing files load.
-            Data.Write("SlipAldaDor", (int)SlipAldaDor);
+            Data.Write("SlipLimitState", (int)SlipLimitState);
             Data.Write("FrictionCoefficient", FrictionCoefficient);
             Data.Write("BeamSection", BeamSection);
             Data.Write("BeamPlateMaterial", BeamPlateMaterial);
@@ -967,7 +967,7 @@ namespace ISConnectionDesign.Connections
             ConsiderSlipResistanceAtSupport = Data.Read("ConsiderSlipResistanceAtSupport", ConsiderSlipResistanceAtSupport);
             // The stored integer is cast back without a range check. An unknown number becomes an
             // undefined enum value rather than an error.
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
             FrictionCoefficient = Data.Read("FrictionCoefficient", FrictionCoefficient);
             BeamSection = Data.Read("BeamSection", BeamSection);
             BeamPlateMaterial = Data.Read("BeamPlateMaterial", BeamPlateMaterial);
@@ -1023,8 +1023,8 @@ namespace ISConnectionDesign.Connections
         public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)
         {
             // Location 0 is the only one handled. Its VariableName values are dialog codes that
-            // are mapped to this class's variable PelriMex, so the case labels do not match the
-            // returned PelriMex.
+            // are mapped to this class's variable IDs, so the case labels do not match the
+            // returned IDs.
             if (Location == 0)//<<<<---On beam
                 switch (VariableName)
                 {
@@ -1336,10 +1336,10 @@ namespace ISConnectionDesign.Connections
         public bool ConsiderSlipResistanceAtSupport { get; set; }
 
         /// <summary>
-        /// Slip Resistance AldaDor
+        /// Slip Resistance Limit State
         /// </summary>
         [Descriptor]
-        public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        public SlipResistanceLimitState SlipLimitState { get; set; }
 
         /// <summary>
         /// Friction Coefficient

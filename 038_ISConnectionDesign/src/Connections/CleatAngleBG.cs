@@ -55,7 +55,7 @@ namespace ISConnectionDesign.Connections
       OppositeConnection = false;
       ConsiderSlipResistanceAtBeam = false;
       ConsiderSlipResistanceAtSupport = false;
-      SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+      SlipLimitState = SlipResistanceLimitState.Ultimate;
       FrictionCoefficient = 0.48;
       // Default section, material and bolt names are read from the database. mDatabase must
       // therefore be assigned before this routine runs.
@@ -130,7 +130,7 @@ namespace ISConnectionDesign.Connections
     /// <returns>Variable name</returns>
     protected override string VariableName(int ID)
     {
-      // Maps input PelriMex 1 to 56 to their labels; several PelriMex share one label. Any other ID gives an
+      // Maps input IDs 1 to 56 to their labels; several IDs share one label. Any other ID gives an
       // empty string.
       switch (ID)
       {
@@ -625,7 +625,7 @@ namespace ISConnectionDesign.Connections
           break;
       }
 
-      // Null means no error. PelriMex that have no case, and cases whose checks all pass, both reach
+      // Null means no error. IDs that have no case, and cases whose checks all pass, both reach
       // here.
       return null;
     }
@@ -664,7 +664,7 @@ namespace ISConnectionDesign.Connections
       target.OppositeConnection = OppositeConnection;
       target.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
       target.ConsiderSlipResistanceAtSupport = ConsiderSlipResistanceAtSupport;
-      target.SlipAldaDor = SlipAldaDor;
+      target.SlipLimitState = SlipLimitState;
       target.FrictionCoefficient = FrictionCoefficient;
       target.BeamSection = BeamSection;
       target.BeamPlateMaterial = BeamPlateMaterial;
@@ -727,7 +727,7 @@ namespace ISConnectionDesign.Connections
       switch (ID)
       {
         case 9:
-          // The slip aldador (9) and the friction coefficient (10) matter only when slip
+          // The slip limit state (9) and the friction coefficient (10) matter only when slip
           // resistance is considered at the beam or at the support. Either flag alone switches
           // both on.
           return ConsiderSlipResistanceAtSupport || ConsiderSlipResistanceAtBeam;
@@ -736,7 +736,7 @@ namespace ISConnectionDesign.Connections
         case 15:
           // The distance to the top of the girder applies only when the alignment is eccentric.
           return centered == GirderBeamAlignment.eccentric;
-        // PelriMex 16, 20, 28, 29, 34 and 46 always report inactive here. EqualData therefore never
+        // IDs 16, 20, 28, 29, 34 and 46 always report inactive here. EqualData therefore never
         // compares them, and AcquireData never reads them back from the joint.
         case 16:
           return false;
@@ -809,7 +809,7 @@ namespace ISConnectionDesign.Connections
                  && (SupSidePlateBoltHT == HoleTypes.Oversize || SupSidePlateBoltHT == HoleTypes.LS);
       }
 
-      // Any ID without a case here takes the base rule. That covers PelriMex 2 to 8, 11 to 14, 18, 19,
+      // Any ID without a case here takes the base rule. That covers IDs 2 to 8, 11 to 14, 18, 19,
       // 22 to 27, 30 to 32 and 47.
       return base.IsActive(ID);
     }
@@ -856,7 +856,7 @@ namespace ISConnectionDesign.Connections
       {
         return false;
       }
-      if (IsActive(9) && target.SlipAldaDor != SlipAldaDor)
+      if (IsActive(9) && target.SlipLimitState != SlipLimitState)
       {
         return false;
       }
@@ -1101,7 +1101,7 @@ namespace ISConnectionDesign.Connections
       }
       if (designParameters != null)
       {
-        designParameters.SlipAldaDor = SlipAldaDor;
+        designParameters.SlipLimitState = SlipLimitState;
       }
       if (designParameters != null)
       {
@@ -1388,7 +1388,7 @@ namespace ISConnectionDesign.Connections
       Data.Write("ConsiderSlipResistanceAtSupport", ConsiderSlipResistanceAtSupport);
       // Enums are stored by integer value, so renumbering an enum changes how saved files read
       // back.
-      Data.Write("SlipAldaDor", (int)SlipAldaDor);
+      Data.Write("SlipLimitState", (int)SlipLimitState);
       Data.Write("FrictionCoefficient", FrictionCoefficient);
       Data.Write("BeamSection", BeamSection);
       Data.Write("BeamPlateMaterial", BeamPlateMaterial);
@@ -1454,7 +1454,7 @@ namespace ISConnectionDesign.Connections
       ConsiderSlipResistanceAtSupport = Data.Read("ConsiderSlipResistanceAtSupport", ConsiderSlipResistanceAtSupport);
       // The stored int is cast back without a range check, so an unknown number becomes an
       // undefined enum value.
-      SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+      SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
       FrictionCoefficient = Data.Read("FrictionCoefficient", FrictionCoefficient);
       BeamSection = Data.Read("BeamSection", BeamSection);
       BeamPlateMaterial = Data.Read("BeamPlateMaterial", BeamPlateMaterial);
@@ -1899,10 +1899,10 @@ namespace ISConnectionDesign.Connections
     public bool ConsiderSlipResistanceAtSupport { get; set; }
 
     /// <summary>
-    /// SlipAldaDor
+    /// SlipLimitState
     /// </summary>
     [Registry.Descriptor]
-    public SlipResistanceAldaDor SlipAldaDor { get; set; }
+    public SlipResistanceLimitState SlipLimitState { get; set; }
 
     /// <summary>
     /// FrictionCoefficient

@@ -54,7 +54,7 @@ namespace ISConnectionDesign.Connections
             this.BoltsBearingStrengthReductionForNonStandardHoles = false;
             this.IsCorrosionExposed = false;
             this.ConsiderSlipResistanceAtSupport = false;
-            this.SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            this.SlipLimitState = SlipResistanceLimitState.Ultimate;
             this.FrictionCoefficient = 0.48;
             // The section, material, weld and bolt defaults are whatever the connected database
             // marks as default. The same call can therefore give different names with a different
@@ -99,12 +99,12 @@ namespace ISConnectionDesign.Connections
             this.EndPlateBoltVertSlot = SlotDirection.Below;
         }
         /// <summary>
-        /// The data count is 44, but VariableName labels only PelriMex 1 to 43. Any other ID gets an
+        /// The data count is 44, but VariableName labels only IDs 1 to 43. Any other ID gets an
         /// empty label.
         /// </summary>
         protected override int GetDataCount() { return 44; }
         /// <summary>
-        /// This maps a data ID to its display label. The same label can serve several PelriMex, as 9 and
+        /// This maps a data ID to its display label. The same label can serve several IDs, as 9 and
         /// 21, 10, 22 and 27 do.
         /// </summary>
         protected override string VariableName(int ID)
@@ -290,7 +290,7 @@ namespace ISConnectionDesign.Connections
             t.BoltsBearingStrengthReductionForNonStandardHoles = BoltsBearingStrengthReductionForNonStandardHoles;
             t.IsCorrosionExposed = IsCorrosionExposed;
             t.ConsiderSlipResistanceAtSupport = ConsiderSlipResistanceAtSupport;
-            t.SlipAldaDor = SlipAldaDor;
+            t.SlipLimitState = SlipLimitState;
             t.FrictionCoefficient = FrictionCoefficient;
             t.BeamSection = BeamSection;
             t.BeamPlateMaterial = BeamPlateMaterial;
@@ -332,13 +332,13 @@ namespace ISConnectionDesign.Connections
         /// <summary>
         /// This decides which inputs are shown and used. EqualData, AcquireData and
         /// ObtainEditionVariableData all skip an inactive ID, so changing a rule here also changes
-        /// comparison, read-back and sketch editing. PelriMex not listed fall to the base class.
+        /// comparison, read-back and sketch editing. IDs not listed fall to the base class.
         /// </summary>
         public override bool IsActive(int ID)
         {
             switch (ID)
             {
-                // The aldador and the friction coefficient matter only when slip resistance at
+                // The limit state and the friction coefficient matter only when slip resistance at
                 // the support is considered.
                 case 7: return this.ConsiderSlipResistanceAtSupport;
                 case 8: return this.ConsiderSlipResistanceAtSupport;
@@ -384,7 +384,7 @@ namespace ISConnectionDesign.Connections
             if (IsActive(4) && t.BoltsBearingStrengthReductionForNonStandardHoles != BoltsBearingStrengthReductionForNonStandardHoles) return false;
             if (IsActive(5) && t.IsCorrosionExposed != IsCorrosionExposed) return false;
             if (IsActive(6) && t.ConsiderSlipResistanceAtSupport != ConsiderSlipResistanceAtSupport) return false;
-            if (IsActive(7) && t.SlipAldaDor != SlipAldaDor) return false;
+            if (IsActive(7) && t.SlipLimitState != SlipLimitState) return false;
             // Doubles are compared within MathEx.ZERO, not exactly.
             if (IsActive(8) && Math.Abs(t.FrictionCoefficient - FrictionCoefficient) > MathEx.ZERO) return false;
             // Database names are compared ignoring case, so "W12" and "w12" count as the same
@@ -440,7 +440,7 @@ namespace ISConnectionDesign.Connections
             if (tDesignParameters != null) tDesignParameters.BoltsBearingStrengthReductionForNonStandardHoles = BoltsBearingStrengthReductionForNonStandardHoles;
             if (tDesignParameters != null) tDesignParameters.IsCorrosionExposed = IsCorrosionExposed;
             if (tDesignParameters != null) tDesignParameters.ConsiderSlipResistanceAtSupport = ConsiderSlipResistanceAtSupport;
-            if (tDesignParameters != null) tDesignParameters.SlipAldaDor = SlipAldaDor;
+            if (tDesignParameters != null) tDesignParameters.SlipLimitState = SlipLimitState;
             if (tDesignParameters != null) tDesignParameters.FrictionCoefficient = FrictionCoefficient;
             // Names are turned into database objects here. A name the database does not hold gives
             // whatever the indexer returns for a missing entry, which HasError reports as code 1.
@@ -556,7 +556,7 @@ namespace ISConnectionDesign.Connections
             Data.Write(nameof(ConsiderSlipResistanceAtSupport), ConsiderSlipResistanceAtSupport);
             // Enums are stored as their integer values. Renumbering an enum changes what saved
             // files mean.
-            Data.Write(nameof(SlipAldaDor), (int)SlipAldaDor);
+            Data.Write(nameof(SlipLimitState), (int)SlipLimitState);
             Data.Write(nameof(FrictionCoefficient), FrictionCoefficient);
             Data.Write(nameof(BeamSection), BeamSection);
             Data.Write(nameof(BeamPlateMaterial), BeamPlateMaterial);
@@ -607,7 +607,7 @@ namespace ISConnectionDesign.Connections
             BoltsBearingStrengthReductionForNonStandardHoles = Data.Read(nameof(BoltsBearingStrengthReductionForNonStandardHoles), BoltsBearingStrengthReductionForNonStandardHoles);
             IsCorrosionExposed = Data.Read(nameof(IsCorrosionExposed), IsCorrosionExposed);
             ConsiderSlipResistanceAtSupport = Data.Read(nameof(ConsiderSlipResistanceAtSupport), ConsiderSlipResistanceAtSupport);
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read(nameof(SlipAldaDor), (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read(nameof(SlipLimitState), (int)SlipLimitState);
             FrictionCoefficient = Data.Read(nameof(FrictionCoefficient), FrictionCoefficient);
             BeamSection = Data.Read(nameof(BeamSection), BeamSection);
             BeamPlateMaterial = Data.Read(nameof(BeamPlateMaterial), BeamPlateMaterial);
@@ -657,7 +657,7 @@ namespace ISConnectionDesign.Connections
                 case 0:
                     switch (VariableName)
                     {
-                        // The sketch numbers in these cases are not the input PelriMex. For example,
+                        // The sketch numbers in these cases are not the input IDs. For example,
                         // sketch 15 edits ID 9, and sketch 18 edits ID 17.
                         case 15: if (!IsActive(9)) break;
                             return new EditionVariableData(9, BeamSection, null, null);
@@ -784,7 +784,7 @@ namespace ISConnectionDesign.Connections
         [Descriptor]
         public bool ConsiderSlipResistanceAtSupport { get; set; }
         [Descriptor]
-        public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        public SlipResistanceLimitState SlipLimitState { get; set; }
         [Descriptor]
         public double FrictionCoefficient { get; set; }
         [Descriptor]

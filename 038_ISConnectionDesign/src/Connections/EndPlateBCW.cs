@@ -67,7 +67,7 @@ namespace ISConnectionDesign.Connections {
 			this.IsCorrosionExposed = false;
 			this.OppositeConnection = false;
 			this.ConsiderSlipResistanceAtSupport = false;
-			this.SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+			this.SlipLimitState = SlipResistanceLimitState.Ultimate;
 			this.FrictionCoefficient = 0.48;
 
 			//Beam
@@ -130,8 +130,8 @@ namespace ISConnectionDesign.Connections {
 		#region IConnection members and overriders
 
 		/// <summary>
-		/// One more than the highest ID with a label (44). This suggests PelriMex are counted from 0
-		/// with slot 0 unused. PelriMex 1 to 44 are shared by VariableName, HasError, IsActive,
+		/// One more than the highest ID with a label (44). This suggests IDs are counted from 0
+		/// with slot 0 unused. IDs 1 to 44 are shared by VariableName, HasError, IsActive,
 		/// EqualData and AcquireData, so adding an input means updating all of them together.
 		/// </summary>
 		protected override int GetDataCount() {
@@ -139,8 +139,8 @@ namespace ISConnectionDesign.Connections {
 		}
 
 		/// <summary>
-		/// Maps a data ID to its display label. Several PelriMex share a label, for example 10 and 22,
-		/// or 11, 23 and 28. PelriMex with no case, such as 0 or 45, get an empty string.
+		/// Maps a data ID to its display label. Several IDs share a label, for example 10 and 22,
+		/// or 11, 23 and 28. IDs with no case, such as 0 or 45, get an empty string.
 		/// </summary>
 		protected override string VariableName(int ID) {
 			switch (ID) {
@@ -281,7 +281,7 @@ namespace ISConnectionDesign.Connections {
 		/// <summary>
 		/// Returns null when the input with this ID is acceptable, otherwise an error code. For
 		/// named items, 0 means blank, 1 means not found in the database, and higher codes mean the
-		/// item exists but is unsuitable. PelriMex without a case are never flagged.
+		/// item exists but is unsuitable. IDs without a case are never flagged.
 		/// </summary>
 		protected override int? HasError(int ID) {
 			switch (ID) {
@@ -454,7 +454,7 @@ namespace ISConnectionDesign.Connections {
 			Copy.IsCorrosionExposed = IsCorrosionExposed;
 			Copy.OppositeConnection = OppositeConnection;
 			Copy.ConsiderSlipResistanceAtSupport = ConsiderSlipResistanceAtSupport;
-			Copy.SlipAldaDor = this.SlipAldaDor;
+			Copy.SlipLimitState = this.SlipLimitState;
 			Copy.FrictionCoefficient = FrictionCoefficient;
 
 			Copy.BeamSection = BeamSection;
@@ -504,12 +504,12 @@ namespace ISConnectionDesign.Connections {
 
 		/// <summary>
 		/// Decides which inputs apply to the current configuration. EqualData, AcquireData and
-		/// ObtainEditionVariableData all skip inactive PelriMex, so a change here also changes
+		/// ObtainEditionVariableData all skip inactive IDs, so a change here also changes
 		/// comparison and data transfer.
 		/// </summary>
 		public override Boolean IsActive(int ID) {
 			switch (ID) {
-				// The slip aldador (8) and friction coefficient (9) only matter when slip
+				// The slip limit state (8) and friction coefficient (9) only matter when slip
 				// resistance at the support is considered.
 				case (8):
 					return this.ConsiderSlipResistanceAtSupport;
@@ -519,7 +519,7 @@ namespace ISConnectionDesign.Connections {
 					return this.MatchesShape(this.BeamSection,SectionShapes.I);
 				case (14):
 					return this.MatchesShape(this.BeamSection,SectionShapes.I);
-				// PelriMex 16 and 25 (the flange positions) are never active. They are never compared
+				// IDs 16 and 25 (the flange positions) are never active. They are never compared
 				// or acquired, though they are still saved, copied and sent to the joint.
 				case (16):
 					return false;
@@ -580,7 +580,7 @@ namespace ISConnectionDesign.Connections {
 			if (IsActive(5) && Comp.IsCorrosionExposed != IsCorrosionExposed) return false;
 			if (IsActive(6) && Comp.OppositeConnection != OppositeConnection) return false;
 			if (IsActive(7) && Comp.ConsiderSlipResistanceAtSupport != ConsiderSlipResistanceAtSupport) return false;
-			if (IsActive(8) && Comp.SlipAldaDor != SlipAldaDor) return false;
+			if (IsActive(8) && Comp.SlipLimitState != SlipLimitState) return false;
 			// Doubles are compared within the MathEx.ZERO tolerance so that small rounding
 			// differences do not count as a change.
 			if (IsActive(9) && Math.Abs(Comp.FrictionCoefficient - FrictionCoefficient) > MathEx.ZERO) return false;
@@ -652,7 +652,7 @@ namespace ISConnectionDesign.Connections {
 			// so does the column end flag below.
 			EPJoint.HasOppositeBeam = OppositeConnection;
 			if (IS!=null) IS.ConsiderSlipResistanceAtSupport = ConsiderSlipResistanceAtSupport;
-			if (IS!=null) IS.SlipAldaDor = SlipAldaDor;
+			if (IS!=null) IS.SlipLimitState = SlipLimitState;
 			if (IS!=null) IS.FrictionCoefficient = FrictionCoefficient;
 
 			// Names are resolved through the database here. A name that is not found passes along
@@ -786,7 +786,7 @@ namespace ISConnectionDesign.Connections {
 			Data.Write("IsCorrosionExposed",IsCorrosionExposed);
 			Data.Write("OppositeConnection",OppositeConnection);
 			Data.Write("ConsiderSlipResistanceAtSupport",ConsiderSlipResistanceAtSupport);
-			Data.Write("SlipAldaDor",(int)SlipAldaDor);
+			Data.Write("SlipLimitState",(int)SlipLimitState);
 			Data.Write("FrictionCoefficient",FrictionCoefficient);
 
 			Data.Write("BeamSection",BeamSection);
@@ -848,7 +848,7 @@ namespace ISConnectionDesign.Connections {
 			IsCorrosionExposed=Data.Read("IsCorrosionExposed",IsCorrosionExposed);
 			OppositeConnection=Data.Read("OppositeConnection",OppositeConnection);
 			ConsiderSlipResistanceAtSupport=Data.Read("ConsiderSlipResistanceAtSupport",ConsiderSlipResistanceAtSupport);
-			SlipAldaDor=(SlipResistanceAldaDor)Data.Read("SlipAldaDor",(int)SlipAldaDor);
+			SlipLimitState=(SlipResistanceLimitState)Data.Read("SlipLimitState",(int)SlipLimitState);
 			FrictionCoefficient=Data.Read("FrictionCoefficient",FrictionCoefficient);
 			
 			BeamSection=Data.Read("BeamSection",BeamSection);
@@ -896,7 +896,7 @@ namespace ISConnectionDesign.Connections {
 
 		/// <summary>
 		/// Maps a drawing variable number at location 0 to the ID and text of the input it edits.
-		/// The variable numbers differ from the data PelriMex, for example 15 edits ID 10. An inactive
+		/// The variable numbers differ from the data IDs, for example 15 edits ID 10. An inactive
 		/// input returns an invalid entry, and an unknown variable or location throws
 		/// ArgumentException.
 		/// </summary>
@@ -1050,7 +1050,7 @@ namespace ISConnectionDesign.Connections {
 		public bool ConsiderSlipResistanceAtSupport { get; set; }
 
 		[Descriptor]
-		public SlipResistanceAldaDor SlipAldaDor { get; set; }
+		public SlipResistanceLimitState SlipLimitState { get; set; }
 
 		[Descriptor]
 		public double FrictionCoefficient { get; set; }

@@ -55,7 +55,7 @@ namespace ISConnectionDesign.Connections
         [DescriptorAttribute]
         public bool ConsiderSlipResistanceAtSupport { get; set; }
         [DescriptorAttribute]
-        public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        public SlipResistanceLimitState SlipLimitState { get; set; }
         [DescriptorAttribute]
         public double FrictionCoefficient { get; set; }
         [DescriptorAttribute]
@@ -151,7 +151,7 @@ namespace ISConnectionDesign.Connections
             IsCorrosionExposed = false;
             OppositeConnection = false;
             ConsiderSlipResistanceAtSupport = false;
-            SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            SlipLimitState = SlipResistanceLimitState.Ultimate;
             // Used only when slip resistance at the support is considered, because IsActive ties
             // inputs 8 and 9 to that flag.
             FrictionCoefficient = 0.48;
@@ -195,14 +195,14 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Returns 45 while the PelriMex handled run from 1 to 44. This count must stay in step with the
+        /// Returns 45 while the IDs handled run from 1 to 44. This count must stay in step with the
         /// numbering used by the switches below.
         /// </summary>
         protected override int GetDataCount() { return 45; }
 
         /// <summary>
         /// Returns the display label for an input ID, or an empty string for an unknown ID. Some
-        /// PelriMex share a label because they describe the same kind of field on the beam and on the
+        /// IDs share a label because they describe the same kind of field on the beam and on the
         /// support.
         /// </summary>
         protected override string VariableName(int ID)
@@ -450,7 +450,7 @@ namespace ISConnectionDesign.Connections
             trg.IsCorrosionExposed = IsCorrosionExposed;
             trg.OppositeConnection = OppositeConnection;
             trg.ConsiderSlipResistanceAtSupport = ConsiderSlipResistanceAtSupport;
-            trg.SlipAldaDor = SlipAldaDor;
+            trg.SlipLimitState = SlipLimitState;
             trg.FrictionCoefficient = FrictionCoefficient;
             trg.BeamSection = BeamSection;
             trg.BeamPlateMaterial = BeamPlateMaterial;
@@ -491,7 +491,7 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Decides which inputs apply under the current values. PelriMex not listed fall through to the
+        /// Decides which inputs apply under the current values. IDs not listed fall through to the
         /// base. Equality, acquisition and editing all skip inactive inputs, so a change here also
         /// changes what those methods compare and accept.
         /// </summary>
@@ -545,7 +545,7 @@ namespace ISConnectionDesign.Connections
             if (IsActive(5) && other.IsCorrosionExposed != IsCorrosionExposed) return false;
             if (IsActive(6) && other.OppositeConnection != OppositeConnection) return false;
             if (IsActive(7) && other.ConsiderSlipResistanceAtSupport != ConsiderSlipResistanceAtSupport) return false;
-            if (IsActive(8) && other.SlipAldaDor != SlipAldaDor) return false;
+            if (IsActive(8) && other.SlipLimitState != SlipLimitState) return false;
             if (IsActive(9) && Math.Abs(other.FrictionCoefficient - FrictionCoefficient) > MathEx.ZERO) return false;
             if (IsActive(10) && !other.BeamSection.Equals(BeamSection, StringComparison.OrdinalIgnoreCase)) return false;
             if (IsActive(11) && !other.BeamPlateMaterial.Equals(BeamPlateMaterial, StringComparison.OrdinalIgnoreCase)) return false;
@@ -602,7 +602,7 @@ namespace ISConnectionDesign.Connections
             // runs even when the design parameters are absent.
             if (dp != null) dp.HasOppositeConnectionOnWeb = OppositeConnection; joint.HasOppositeBeam = OppositeConnection;
             if (dp != null) dp.ConsiderSlipResistanceAtSupport = ConsiderSlipResistanceAtSupport;
-            if (dp != null) dp.SlipAldaDor = SlipAldaDor;
+            if (dp != null) dp.SlipLimitState = SlipLimitState;
             if (dp != null) dp.FrictionCoefficient = FrictionCoefficient;
             // Looks names up in the database. A name that is not found gives the joint whatever
             // the indexer returns, which is null in the cases HasError already reports as code 1.
@@ -748,7 +748,7 @@ namespace ISConnectionDesign.Connections
             Data.Write("IsCorrosionExposed", IsCorrosionExposed);
             Data.Write("OppositeConnection", OppositeConnection);
             Data.Write("ConsiderSlipResistanceAtSupport", ConsiderSlipResistanceAtSupport);
-            Data.Write("SlipAldaDor", (int)SlipAldaDor);
+            Data.Write("SlipLimitState", (int)SlipLimitState);
             Data.Write("FrictionCoefficient", FrictionCoefficient);
             Data.Write("BeamSection", BeamSection);
             Data.Write("BeamPlateMaterial", BeamPlateMaterial);
@@ -800,7 +800,7 @@ namespace ISConnectionDesign.Connections
             IsCorrosionExposed = Data.Read("IsCorrosionExposed", IsCorrosionExposed);
             OppositeConnection = Data.Read("OppositeConnection", OppositeConnection);
             ConsiderSlipResistanceAtSupport = Data.Read("ConsiderSlipResistanceAtSupport", ConsiderSlipResistanceAtSupport);
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
             FrictionCoefficient = Data.Read("FrictionCoefficient", (double)FrictionCoefficient);
             BeamSection = Data.Read("BeamSection", BeamSection);
             BeamPlateMaterial = Data.Read("BeamPlateMaterial", BeamPlateMaterial);
@@ -879,7 +879,7 @@ namespace ISConnectionDesign.Connections
 
         /// <summary>
         /// Maps a main-sheet field number to the input ID and its display text. The field numbers
-        /// differ from the input PelriMex. An inactive input returns an invalid marker. Any other
+        /// differ from the input IDs. An inactive input returns an invalid marker. Any other
         /// location or field number throws, so every field the sheet asks for must be listed here.
         /// </summary>
         public override ConnectionDesignFramework.Framework.EditionVariableData ObtainEditionVariableData(int Location, int VariableName) {

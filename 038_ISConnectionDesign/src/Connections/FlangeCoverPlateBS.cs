@@ -64,7 +64,7 @@ namespace ISConnectionDesign.Connections
             ShearedEdges = true;
             IsCorrosionExposed = false;
             ConsiderSlipResistanceAtBeam = false;
-            SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            SlipLimitState = SlipResistanceLimitState.Ultimate;
             FrictionCoefficient = 0.48;
             BeamFlangesCarryWholeMoment = false;
 
@@ -308,7 +308,7 @@ namespace ISConnectionDesign.Connections
             target.ShearedEdges = ShearedEdges;
             target.IsCorrosionExposed = IsCorrosionExposed;
             target.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-            target.SlipAldaDor = SlipAldaDor;
+            target.SlipLimitState = SlipLimitState;
             target.FrictionCoefficient = FrictionCoefficient;
             target.BeamFlangesCarryWholeMoment = BeamFlangesCarryWholeMoment;
             target.Section = Section;
@@ -356,7 +356,7 @@ namespace ISConnectionDesign.Connections
             if (IsActive(4) && other.ShearedEdges != ShearedEdges) return false;
             if (IsActive(5) && other.IsCorrosionExposed != IsCorrosionExposed) return false;
             if (IsActive(6) && other.ConsiderSlipResistanceAtBeam != ConsiderSlipResistanceAtBeam) return false;
-            if (IsActive(7) && other.SlipAldaDor != SlipAldaDor) return false;
+            if (IsActive(7) && other.SlipLimitState != SlipLimitState) return false;
             if (IsActive(8) && DiffersFrom(other.FrictionCoefficient, FrictionCoefficient)) return false;
             if (IsActive(9) && other.BeamFlangesCarryWholeMoment != BeamFlangesCarryWholeMoment) return false;
             if (IsActive(10) && DiffersFrom(other.Section, Section)) return false;
@@ -438,7 +438,7 @@ namespace ISConnectionDesign.Connections
                 designParameters.ShearedEdges = ShearedEdges;
                 designParameters.IsCorrosionExposed = IsCorrosionExposed;
                 designParameters.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-                designParameters.SlipAldaDor = SlipAldaDor;
+                designParameters.SlipLimitState = SlipLimitState;
                 designParameters.FrictionCoefficient = FrictionCoefficient;
                 designParameters.BeamFlangesCarryWholeMoment = BeamFlangesCarryWholeMoment;
             }
@@ -496,7 +496,7 @@ namespace ISConnectionDesign.Connections
             Data.Write("ShearedEdges", ShearedEdges);
             Data.Write("IsCorrosionExposed", IsCorrosionExposed);
             Data.Write("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-            Data.Write("SlipAldaDor", (int)SlipAldaDor);
+            Data.Write("SlipLimitState", (int)SlipLimitState);
             Data.Write("FrictionCoefficient", FrictionCoefficient);
             Data.Write("BeamFlangesCarryWholeMoment", BeamFlangesCarryWholeMoment);
             Data.Write("Section", Section);
@@ -542,7 +542,7 @@ namespace ISConnectionDesign.Connections
             ShearedEdges = Data.Read("ShearedEdges", ShearedEdges);
             IsCorrosionExposed = Data.Read("IsCorrosionExposed", IsCorrosionExposed);
             ConsiderSlipResistanceAtBeam = Data.Read("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
             FrictionCoefficient = Data.Read("FrictionCoefficient", FrictionCoefficient);
             BeamFlangesCarryWholeMoment = Data.Read("BeamFlangesCarryWholeMoment", BeamFlangesCarryWholeMoment);
             Section = Data.Read("Section", Section);
@@ -728,7 +728,7 @@ namespace ISConnectionDesign.Connections
         [Descriptor] public bool ShearedEdges { get; set; }
         [Descriptor] public bool IsCorrosionExposed { get; set; }
         [Descriptor] public bool ConsiderSlipResistanceAtBeam { get; set; }
-        [Descriptor] public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        [Descriptor] public SlipResistanceLimitState SlipLimitState { get; set; }
         [Descriptor] public double FrictionCoefficient { get; set; }
         [Descriptor] public bool BeamFlangesCarryWholeMoment { get; set; }
 

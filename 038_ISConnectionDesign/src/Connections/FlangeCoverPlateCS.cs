@@ -54,7 +54,7 @@ namespace ISConnectionDesign.Connections
             ShearedEdges = true;
             IsCorrosionExposed = false;
             ConsiderSlipResistanceAtBeam = false;
-            SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            SlipLimitState = SlipResistanceLimitState.Ultimate;
             FrictionCoefficient = 0.48;
             BeamFlangesCarryWholeMoment = false;
             // Setback has to stay at zero or above (HasError ID 10). The 10 mm default meets that
@@ -102,13 +102,13 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// The count is one more than the highest ID, which is 43, because PelriMex start at 1. Raise it
+        /// The count is one more than the highest ID, which is 43, because IDs start at 1. Raise it
         /// whenever a new ID is added.
         /// </summary>
         protected override int GetDataCount() => 44;
 
         /// <summary>
-        /// Returns the label for an ID. Several PelriMex share a label, for example 11/14, 12/15 and
+        /// Returns the label for an ID. Several IDs share a label, for example 11/14, 12/15 and
         /// 13/16 for the top and bottom column. An unknown ID gets an empty string.
         /// </summary>
         protected override string VariableName(int ID)
@@ -166,7 +166,7 @@ namespace ISConnectionDesign.Connections
         /// <summary>
         /// Returns an error code for an ID, or null when its value is accepted. Across the lookups
         /// here, 0 means the name is blank, 1 means it is not in the database, and 6 means the
-        /// value must be greater than zero. PelriMex with no case are never flagged.
+        /// value must be greater than zero. IDs with no case are never flagged.
         /// </summary>
         protected override int? HasError(int ID)
         {
@@ -466,7 +466,7 @@ namespace ISConnectionDesign.Connections
             Connection.ShearedEdges = ShearedEdges;
             Connection.IsCorrosionExposed = IsCorrosionExposed;
             Connection.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-            Connection.SlipAldaDor = SlipAldaDor;
+            Connection.SlipLimitState = SlipLimitState;
             Connection.FrictionCoefficient = FrictionCoefficient;
             Connection.BeamFlangesCarryWholeMoment = BeamFlangesCarryWholeMoment;
             Connection.Setback = Setback;
@@ -508,7 +508,7 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Decides which inputs are shown and which take part in comparison and acquisition. PelriMex
+        /// Decides which inputs are shown and which take part in comparison and acquisition. IDs
         /// 16, 26 and 35 are never active, so the bottom flange position and both connection types
         /// are never compared in EqualData or overwritten in AcquireData.
         /// </summary>
@@ -579,7 +579,7 @@ namespace ISConnectionDesign.Connections
                 return false;
             if (IsActive(6) && LocalOther.ConsiderSlipResistanceAtBeam != ConsiderSlipResistanceAtBeam)
                 return false;
-            if (IsActive(7) && LocalOther.SlipAldaDor != SlipAldaDor)
+            if (IsActive(7) && LocalOther.SlipLimitState != SlipLimitState)
                 return false;
             // The friction coefficient is a double, so it is compared within the MathEx.ZERO
             // tolerance instead of by exact equality.
@@ -718,7 +718,7 @@ namespace ISConnectionDesign.Connections
                 LocalDesignParameters.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
 
             if (LocalDesignParameters != null)
-                LocalDesignParameters.SlipAldaDor = SlipAldaDor;
+                LocalDesignParameters.SlipLimitState = SlipLimitState;
 
             if (LocalDesignParameters != null)
                 LocalDesignParameters.FrictionCoefficient = FrictionCoefficient;
@@ -850,7 +850,7 @@ namespace ISConnectionDesign.Connections
             Data.Write("ShearedEdges", ShearedEdges);
             Data.Write("IsCorrosionExposed", IsCorrosionExposed);
             Data.Write("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-            Data.Write("SlipAldaDor", (int)SlipAldaDor);
+            Data.Write("SlipLimitState", (int)SlipLimitState);
             Data.Write("FrictionCoefficient", FrictionCoefficient);
             Data.Write("BeamFlangesCarryWholeMoment", BeamFlangesCarryWholeMoment);
             Data.Write("Setback", Setback);
@@ -906,7 +906,7 @@ namespace ISConnectionDesign.Connections
             ConsiderSlipResistanceAtBeam = Data.Read("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
             // The stored int is cast straight back to the enum. It is not checked against the
             // defined members.
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
             FrictionCoefficient = Data.Read("FrictionCoefficient", FrictionCoefficient);
             BeamFlangesCarryWholeMoment = Data.Read("BeamFlangesCarryWholeMoment", BeamFlangesCarryWholeMoment);
             Setback = Data.Read("Setback", Setback);
@@ -1088,7 +1088,7 @@ namespace ISConnectionDesign.Connections
                             }
                             break;
                         // The bottom location shows the shared thickness (ID 19), bolt and column
-                        // hole inputs (PelriMex 20 to 22) and width (ID 25), so editing them here also
+                        // hole inputs (IDs 20 to 22) and width (ID 25), so editing them here also
                         // changes the top side.
                         case 517:
                             {
@@ -1275,7 +1275,7 @@ namespace ISConnectionDesign.Connections
         [Descriptor]
         public bool ConsiderSlipResistanceAtBeam { set; get; }
         [Descriptor]
-        public SlipResistanceAldaDor SlipAldaDor { set; get; }
+        public SlipResistanceLimitState SlipLimitState { set; get; }
         [Descriptor]
         public double FrictionCoefficient { set; get; }
         [Descriptor]

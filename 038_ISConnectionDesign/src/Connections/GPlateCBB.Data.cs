@@ -26,7 +26,7 @@ namespace ISConnectionDesign.Connections
             ShearedEdges = true;
             IsCorrosionExposed = false;
             ConsiderSlipResistanceAtBeam = false;
-            SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            SlipLimitState = SlipResistanceLimitState.Ultimate;
             FrictionCoefficient = 0.48;
         }
 
@@ -904,7 +904,7 @@ namespace ISConnectionDesign.Connections
                 designParameters.ShearedEdges = ShearedEdges;
                 designParameters.IsCorrosionExposed = IsCorrosionExposed;
                 designParameters.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-                designParameters.SlipAldaDor = SlipAldaDor;
+                designParameters.SlipLimitState = SlipLimitState;
                 designParameters.FrictionCoefficient = FrictionCoefficient;
             }
             MyJoint.ManualGeometry = Manual;

@@ -196,7 +196,7 @@ namespace ISConnectionDesign.Connections
         [Descriptor()]
         public bool ConsiderSlipResistanceAtBeam { get; set; }
         [Descriptor()]
-        public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        public SlipResistanceLimitState SlipLimitState { get; set; }
 
         [Descriptor()]
         public double FrictionCoefficient { get; set; }

@@ -12,25 +12,25 @@ namespace ISConnectionDesign.Connections
     {
         /// <summary>
         /// Returns the display label for a numbered design-check variable of this connection. Valid
-        /// PelriMex run from 1 to 938. Every ID in that range has its own case. Any other value,
+        /// IDs run from 1 to 938. Every ID in that range has its own case. Any other value,
         /// including 0 and negatives, falls to the default and gets String.Empty rather than an
         /// exception. Callers that show the result should therefore expect an empty label, not
-        /// null, for an unknown ID. Many PelriMex share the same ISStrings entry, so the mapping is
+        /// null, for an unknown ID. Many IDs share the same ISStrings entry, so the mapping is
         /// many-to-one. A label cannot be turned back into a unique ID, and editing the text of one
         /// shared entry relabels every ID that points at it.
         /// </summary>
         protected override String VariableName(int ID)
         {
-            // The PelriMex are contiguous and grouped into runs that repeat the same label sequence.
+            // The IDs are contiguous and grouped into runs that repeat the same label sequence.
             // The number of an ID fixes both its run and its place inside that run. Inserting or
             // removing a case in the middle would shift every later ID onto a different label. New
             // variables therefore belong after 938, not between existing cases.
             switch (ID)
             {
-                // PelriMex 1 to 26 form a single run with no repeated copy. Each of these PelriMex, apart
+                // IDs 1 to 26 form a single run with no repeated copy. Each of these IDs, apart
                 // from 25, maps to a label that appears nowhere else in the first 26 cases.
                 case 1: return ISStrings.LABEL_SER_00000010;
-                // PelriMex 27 to 29 and 30 to 32 are two copies of one three-label pattern. The first
+                // IDs 27 to 29 and 30 to 32 are two copies of one three-label pattern. The first
                 // two labels are the same pair that opens each of the following 13-entry groups.
                 // If the pattern changes, both copies should change together so the two sets stay
                 // aligned.
@@ -38,11 +38,11 @@ namespace ISConnectionDesign.Connections
                 case 3: return ISStrings.LABEL_SER_00000200;
                 case 4: return ISStrings.LABEL_SER_00000071;
                 // Second copy of the three-label pattern begun at 27. Each entry here matches the
-                // entry three PelriMex earlier, so 30 matches 27, 31 matches 28 and 32 matches 29.
+                // entry three IDs earlier, so 30 matches 27, 31 matches 28 and 32 matches 29.
                 case 5: return ISStrings.LABEL_SER_00000072;
                 case 6: return ISStrings.LABEL_SER_000000D5;
                 case 7: return ISStrings.LABEL_SER_00000073;
-                // PelriMex 33 to 84 are four back-to-back groups of 13 labels each: 33 to 45, 46 to 58,
+                // IDs 33 to 84 are four back-to-back groups of 13 labels each: 33 to 45, 46 to 58,
                 // 59 to 71 and 72 to 84. Within a group, the position is the ID minus the group
                 // start. For example, 61 is position 2 of the third group, the same label as 35,
                 // 48 and 74. A change to one position is normally mirrored in all four groups.
@@ -59,7 +59,7 @@ namespace ISConnectionDesign.Connections
                 case 18: return ISStrings.LABEL_SER_00000181;
                 case 19: return ISStrings.LABEL_SER_00000182;
                 case 20: return ISStrings.LABEL_SER_00000183;
-                // Second 13-entry group. Each case here equals the case 13 PelriMex earlier, so 46
+                // Second 13-entry group. Each case here equals the case 13 IDs earlier, so 46
                 // matches 33 and 58 matches 45.
                 case 21: return ISStrings.LABEL_SER_00000184;
                 case 22: return ISStrings.LABEL_SER_00000185;
@@ -104,7 +104,7 @@ namespace ISConnectionDesign.Connections
                 case 57: return ISStrings.LABEL_SER_00000192;
                 case 58: return ISStrings.LABEL_SER_00000193;
                 case 59: return ISStrings.LABEL_SER_00000021;
-                // PelriMex 85 to 163 form a 79-entry run that is repeated exactly at 164 to 242. The
+                // IDs 85 to 163 form a 79-entry run that is repeated exactly at 164 to 242. The
                 // offset between the two copies is 79, so for example 100 and 179 both return the
                 // same label. Keeping the two copies identical keeps the matching variables of
                 // both sets labelled alike in the report.
@@ -276,7 +276,7 @@ namespace ISConnectionDesign.Connections
                 case 215: return ISStrings.LABEL_SER_000001AF;
                 case 216: return ISStrings.LABEL_SER_000001B0;
                 case 217: return ISStrings.LABEL_SER_000001B1;
-                // PelriMex 243 to 938 are four identical 174-entry runs: 243 to 416, 417 to 590, 591 to
+                // IDs 243 to 938 are four identical 174-entry runs: 243 to 416, 417 to 590, 591 to
                 // 764 and 765 to 938. The label for any ID in this range equals the label for that
                 // ID minus a whole multiple of 174. For example, 600 minus 2 times 174 gives 252,
                 // so 600 and 252 return the same label, as do 426 and 774. The last ID, 938, is
@@ -821,7 +821,7 @@ namespace ISConnectionDesign.Connections
                 case 738: return ISStrings.LABEL_SER_000001A1;
                 case 739: return ISStrings.LABEL_SER_000001AB;
                 // Fourth and final 174-entry run, at offset 522 from the first. For example, 765
-                // matches 243 and 938 matches 416. Adding a fifth run would mean new PelriMex from 939
+                // matches 243 and 938 matches 416. Adding a fifth run would mean new IDs from 939
                 // to 1112 and would move the default boundary.
                 case 740: return ISStrings.LABEL_SER_000001A4;
                 case 741: return ISStrings.LABEL_SER_00000093;

@@ -138,7 +138,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.T:
                 case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.L: //angle 
-                case SectionShapes.HSS_CALVALIN: // circular Hollow
+                case SectionShapes.HSS_CIRC: // circular Hollow
                 case SectionShapes.Rectangular: // FB
                 case SectionShapes.ROUND_BAR: // circular Rod
                     return false;
@@ -166,7 +166,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.T:
                 case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.L: //angle 
-                case SectionShapes.HSS_CALVALIN: // circular Hollow
+                case SectionShapes.HSS_CIRC: // circular Hollow
                 case SectionShapes.ROUND_BAR: // circular Rod
                     return true;
 
@@ -196,7 +196,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
-                case SectionShapes.HSS_CALVALIN: // circular Hollow
+                case SectionShapes.HSS_CIRC: // circular Hollow
                 case SectionShapes.ROUND_BAR: // circular Rod
                     return true;
 
@@ -230,7 +230,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
-                case SectionShapes.HSS_CALVALIN: // circular Hollow
+                case SectionShapes.HSS_CIRC: // circular Hollow
                     return true;
 
                 case SectionShapes.Rectangular: // FB 
@@ -277,7 +277,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
-                case SectionShapes.HSS_CALVALIN: // circular Hollow
+                case SectionShapes.HSS_CIRC: // circular Hollow
                 case SectionShapes.Rectangular:
                     return false;
 
@@ -312,7 +312,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.C: // channel
                 case SectionShapes.T:
                 case SectionShapes.L: //angle 
-                case SectionShapes.HSS_CALVALIN: // circular Hollow
+                case SectionShapes.HSS_CIRC: // circular Hollow
                 case SectionShapes.ROUND_BAR: // circular Rod
                     return false;
 
@@ -441,7 +441,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.T:
                 case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.L: //angle 
-                case SectionShapes.HSS_CALVALIN: // circular Hollow
+                case SectionShapes.HSS_CIRC: // circular Hollow
                     return true;
 
                 case SectionShapes.ROUND_BAR: // circular Rod
@@ -471,7 +471,7 @@ namespace ISConnectionDesign.Connections
                 case SectionShapes.HSSSquare: // square hollow
                 case SectionShapes.C: // channel
                 case SectionShapes.L: //angle 
-                case SectionShapes.HSS_CALVALIN: // circular Hollow
+                case SectionShapes.HSS_CIRC: // circular Hollow
                 case SectionShapes.ROUND_BAR: // circular Rod
                     return true;
 

@@ -63,10 +63,10 @@ namespace ISConnectionDesign.Connections
         /// </value>
         bool ConsiderSlipResistanceAtSupport { get; set; }
         /// <summary>
-        /// Gets or sets the slip check aldador.
+        /// Gets or sets the slip check limit state.
         /// </summary>
-        /// <value>The slip aldador.</value>
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        /// <value>The slip limit state.</value>
+        SlipResistanceLimitState SlipLimitState { get; set; }
         /// <summary>
         /// Gets or sets the friction coefficient between faying surfaces.
         /// </summary>

@@ -27,7 +27,7 @@ namespace ISConnectionDesign.Connections
         bool IsCorrosionExposed { get; set; }
         bool OppositeConnection { get; set; }
         bool ConsiderSlipResistanceAtSupport { get; set; }
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        SlipResistanceLimitState SlipLimitState { get; set; }
         double FrictionCoefficient { get; set; }
         string BeamSection { get; set; }
         string BeamPlateMaterial { get; set; }

@@ -17,7 +17,7 @@ namespace ISConnectionDesign.Connections
         bool ShearedEdges { get; set; }
         bool IsCorrosionExposed { get; set; }
         bool ConsiderSlipResistanceAtBeam { get; set; }
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        SlipResistanceLimitState SlipLimitState { get; set; }
         double FrictionCoefficient { get; set; }
         bool BeamFlangesCarryWholeMoment { get; set; }
         string Section { get; set; }

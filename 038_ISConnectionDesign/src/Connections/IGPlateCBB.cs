@@ -21,7 +21,7 @@ namespace ISConnectionDesign.Connections
         bool ShearedEdges { get; set; }
         bool IsCorrosionExposed { get; set; }
         bool ConsiderSlipResistanceAtBeam { get; set; }
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        SlipResistanceLimitState SlipLimitState { get; set; }
         double FrictionCoefficient { get; set; }
         bool Continuous { get; set; }
         bool HasFullEndPlateAtRightSide { get; set; }

@@ -19,7 +19,7 @@ namespace ISConnectionDesign.Connections
         bool AssumePryingForces { get; set; }
         PryingMethod PryingActionMethod { get; set; }
         bool ConsiderSlipResistanceAtBeam { get; set; }
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        SlipResistanceLimitState SlipLimitState { get; set; }
         double FrictionCoefficient { get; set; }
         double SlopeAngle { get; set; }
         MemberSectionType BeamType { get; set; }

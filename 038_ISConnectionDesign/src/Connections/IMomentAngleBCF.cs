@@ -18,7 +18,7 @@ namespace ISConnectionDesign.Connections
         Boolean ShearedEdges { get; set; }
         Boolean IsCorrosionExposed { get; set; }
         Boolean ConsiderSlipResistanceAtBeam { get; set; }
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        SlipResistanceLimitState SlipLimitState { get; set; }
         Double FrictionCoefficient { get; set; }
         Boolean HasOppositeConnection { get; set; }
         Boolean CenteredBeamMembers { get; set; }

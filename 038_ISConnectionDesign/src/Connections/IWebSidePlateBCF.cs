@@ -25,7 +25,7 @@ namespace ISConnectionDesign.Connections
         bool ShearedEdges { get; set; }
         bool IsCorrosionExposed { get; set; }
         bool ConsiderSlipResistanceAtBeam { get; set; }
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        SlipResistanceLimitState SlipLimitState { get; set; }
         double FrictionCoefficient { get; set; }
         string BeamSection { get; set; }
         string BeamPlateMaterial { get; set; }

@@ -25,7 +25,7 @@ namespace ISConnectionDesign.Connections
 
         bool ConsiderSlipResistanceAtBeam { get; set; }
 
-        SlipResistanceAldaDor SlipAldaDor { get; set; }
+        SlipResistanceLimitState SlipLimitState { get; set; }
 
         double FrictionCoefficient { get; set; }
 

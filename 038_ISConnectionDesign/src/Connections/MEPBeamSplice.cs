@@ -63,7 +63,7 @@ namespace ISConnectionDesign.Connections
             AssumePryingForces = true;
             PryingActionMethod = PryingMethod.Method2;
             ConsiderSlipResistanceAtBeam = false;
-            SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            SlipLimitState = SlipResistanceLimitState.Ultimate;
             // This friction value only reaches the design when IsActive(9) is on, which requires
             // ConsiderSlipResistanceAtBeam. The default for that flag is false.
             FrictionCoefficient = 0.48;
@@ -142,14 +142,14 @@ namespace ISConnectionDesign.Connections
 
         protected override int GetDataCount()
         {
-            // Reports 60 entries, while VariableName answers PelriMex 1 to 59. Adding or removing an
+            // Reports 60 entries, while VariableName answers IDs 1 to 59. Adding or removing an
             // input means changing this count together with every ID-keyed switch below.
             return 60;
         }
 
         /// <summary>
         /// Gives the display label for an input ID. Any ID with no case gets an empty string, not
-        /// an exception. PelriMex 15 and 18 share a label, as do 16 and 19, because each pair describes
+        /// an exception. IDs 15 and 18 share a label, as do 16 and 19, because each pair describes
         /// the mini haunch and the full haunch, and IsActive never shows both.
         /// </summary>
         protected override string VariableName(int ID)
@@ -229,7 +229,7 @@ namespace ISConnectionDesign.Connections
         /// Returns an error code for the input with the given ID, or null when that input is
         /// acceptable. The shown codes are: 0 for a blank name, 1 for a name not found in the
         /// database, 6 for a length that is zero or negative, 4 for too steep a slope, and 8, 14,
-        /// 15, 16 or 32 for an entry of the wrong kind. PelriMex with no case are never flagged.
+        /// 15, 16 or 32 for an entry of the wrong kind. IDs with no case are never flagged.
         /// </summary>
         protected override int? HasError(int ID)
         {
@@ -522,7 +522,7 @@ namespace ISConnectionDesign.Connections
         public bool ConsiderSlipResistanceAtBeam { get; set; }
           
         [DescriptorAttribute()]
-        public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        public SlipResistanceLimitState SlipLimitState { get; set; }
           
         [DescriptorAttribute()] 
         public double FrictionCoefficient { get; set; }
@@ -702,7 +702,7 @@ namespace ISConnectionDesign.Connections
             TargetConnection.AssumePryingForces = this.AssumePryingForces;
             TargetConnection.PryingActionMethod = this.PryingActionMethod;
             TargetConnection.ConsiderSlipResistanceAtBeam = this.ConsiderSlipResistanceAtBeam;
-            TargetConnection.SlipAldaDor = this.SlipAldaDor;
+            TargetConnection.SlipLimitState = this.SlipLimitState;
             TargetConnection.FrictionCoefficient = this.FrictionCoefficient;
             TargetConnection.SlopeAngle = this.SlopeAngle;
             TargetConnection.BeamType = this.BeamType;
@@ -765,7 +765,7 @@ namespace ISConnectionDesign.Connections
         /// Decides which inputs are shown. It also controls which fields EqualData compares and
         /// which fields AcquireData reads back from the joint. Any ID not listed falls back to the
         /// base class. The haunch rule "WBeam, or IBeam with IncludeMiniHaunch" repeats across many
-        /// PelriMex and must stay the same in all of them.
+        /// IDs and must stay the same in all of them.
         /// </summary>
         public override bool IsActive(int ID)
         {
@@ -901,7 +901,7 @@ namespace ISConnectionDesign.Connections
                 return false;
             if (IsActive(7) && T.ConsiderSlipResistanceAtBeam != this.ConsiderSlipResistanceAtBeam)
                 return false;
-            if (IsActive(8) && T.SlipAldaDor != this.SlipAldaDor)
+            if (IsActive(8) && T.SlipLimitState != this.SlipLimitState)
                 return false;
             // A tolerance is used instead of != because the coefficient is a double. For example,
             // a value of 0.48 and one that differs only in floating-point rounding count as equal.
@@ -1046,7 +1046,7 @@ namespace ISConnectionDesign.Connections
             if (VoidParameters != null)
                 VoidParameters.ConsiderSlipResistanceAtBeam = this.ConsiderSlipResistanceAtBeam;
             if (VoidParameters != null)
-                VoidParameters.SlipAldaDor = this.SlipAldaDor;
+                VoidParameters.SlipLimitState = this.SlipLimitState;
             if (VoidParameters != null)
                 VoidParameters.FrictionCoefficient = this.FrictionCoefficient;
 
@@ -1118,7 +1118,7 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Reads design results back into the inputs, but only for active PelriMex. The order matters.
+        /// Reads design results back into the inputs, but only for active IDs. The order matters.
         /// BeamType, IncludeMiniHaunch, BEPlateType, the weld types, BoltColumns, the hole type and
         /// the row counts are read before the fields whose IsActive depends on them. This way those
         /// later checks use the joint's values. A null section, material, weld or bolt in the joint
@@ -1202,7 +1202,7 @@ namespace ISConnectionDesign.Connections
         /// The string keys are the stored format. Renaming a key makes older data fall back to its
         /// default on Load. Enums are written as int, so changing the numeric values of
         /// PryingMethod, MemberSectionType, ExtendedPlateConfiguration, WeldTypeDraw, HoleTypes,
-        /// SlotDirection or SlipResistanceAldaDor changes what old data means.
+        /// SlotDirection or SlipResistanceLimitState changes what old data means.
         /// </summary>
         public override void Save(General.DataRepository.IData Data)
         {
@@ -1221,7 +1221,7 @@ namespace ISConnectionDesign.Connections
             Data.Write("AssumePryingForces", AssumePryingForces);
             Data.Write("PryingActionMethod", (int)PryingActionMethod);
             Data.Write("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-            Data.Write("SlipAldaDor", (int)SlipAldaDor);
+            Data.Write("SlipLimitState", (int)SlipLimitState);
             Data.Write("FrictionCoefficient", FrictionCoefficient);
 
             Data.Write("SlopeAngle", SlopeAngle);
@@ -1298,7 +1298,7 @@ namespace ISConnectionDesign.Connections
             AssumePryingForces = Data.Read("AssumePryingForces", AssumePryingForces);
             PryingActionMethod = (PryingMethod)Data.Read("PryingActionMethod", (int)PryingActionMethod);
             ConsiderSlipResistanceAtBeam = Data.Read("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
             FrictionCoefficient = Data.Read("FrictionCoefficient", FrictionCoefficient);
 
             SlopeAngle = Data.Read("SlopeAngle", SlopeAngle);

@@ -50,7 +50,7 @@ namespace ISConnectionDesign.Connections
             IsCorrosionExposed = false;
             BoltsBearingStrengthReductionForNonStandardHoles = false;
             ConsiderSlipResistanceAtBeam = false;
-            SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            SlipLimitState = SlipResistanceLimitState.Ultimate;
             FrictionCoefficient = 0.48;
             AssumePryingForces = true;
             PryingActionMethod = PryingMethod.Method2;
@@ -326,7 +326,7 @@ namespace ISConnectionDesign.Connections
             trg.PryingActionMethod = this.PryingActionMethod;
             trg.BoltsBearingStrengthReductionForNonStandardHoles = this.BoltsBearingStrengthReductionForNonStandardHoles;
             trg.ConsiderSlipResistanceAtBeam = this.ConsiderSlipResistanceAtBeam;
-            trg.SlipAldaDor = this.SlipAldaDor;
+            trg.SlipLimitState = this.SlipLimitState;
             trg.FrictionCoefficient = this.FrictionCoefficient;
             // connections hold the same instance afterwards, and a later change made through one
             // of them is seen by the other.
@@ -749,7 +749,7 @@ namespace ISConnectionDesign.Connections
                     return MatchesShape(SupportSection, SectionShapes.I) && WebPanelZoneStiffenersType != WebStiffenerType.None;
             }
 
-            // PelriMex not handled above are decided by the base class.
+            // IDs not handled above are decided by the base class.
             return base.IsActive(ID);
         }
 
@@ -769,7 +769,7 @@ namespace ISConnectionDesign.Connections
             if (IsActive(5) && O.AssumePryingForces != this.AssumePryingForces) return false;
             if (IsActive(6) && O.PryingActionMethod != this.PryingActionMethod) return false;
             if (IsActive(7) && O.ConsiderSlipResistanceAtBeam != this.ConsiderSlipResistanceAtBeam) return false;
-            if (IsActive(8) && O.SlipAldaDor != this.SlipAldaDor) return false;
+            if (IsActive(8) && O.SlipLimitState != this.SlipLimitState) return false;
             if (IsActive(9) && Math.Abs(O.FrictionCoefficient - this.FrictionCoefficient) > MathEx.ZERO) return false;
             if (IsActive(10) && O.HasOppositeConnection != this.HasOppositeConnection) return false;
             if (IsActive(11) && O.CenteredBeamMembers != this.CenteredBeamMembers) return false;
@@ -909,7 +909,7 @@ namespace ISConnectionDesign.Connections
             if (de != null) de.PryingActionMethod = PryingActionMethod;
             if (de != null) de.BoltsBearingStrengthReductionForNonStandardHoles = BoltsBearingStrengthReductionForNonStandardHoles;
             if (de != null) de.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-            if (de != null) de.SlipAldaDor = SlipAldaDor;
+            if (de != null) de.SlipLimitState = SlipLimitState;
             if (de != null) de.FrictionCoefficient = FrictionCoefficient;
 
 
@@ -1486,7 +1486,7 @@ namespace ISConnectionDesign.Connections
 			Data.Write("PryingActionMethod", (int)PryingActionMethod);
 			Data.Write("BoltsBearingStrengthReductionForNonStandardHoles", BoltsBearingStrengthReductionForNonStandardHoles);
 			Data.Write("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-			Data.Write("SlipAldaDor", (int)SlipAldaDor);
+			Data.Write("SlipLimitState", (int)SlipLimitState);
 			Data.Write("FrictionCoefficient", FrictionCoefficient);
 			Data.Write("HasOppositeConnection", HasOppositeConnection);
 			Data.Write("CenteredBeamMembers", CenteredBeamMembers);
@@ -1609,7 +1609,7 @@ namespace ISConnectionDesign.Connections
             PryingActionMethod = (PryingMethod)Data.Read("PryingActionMethod", (int)PryingActionMethod);
             BoltsBearingStrengthReductionForNonStandardHoles = Data.Read("BoltsBearingStrengthReductionForNonStandardHoles", BoltsBearingStrengthReductionForNonStandardHoles);
             ConsiderSlipResistanceAtBeam = Data.Read("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
             FrictionCoefficient = Data.Read("FrictionCoefficient", FrictionCoefficient);
             HasOppositeConnection = Data.Read("HasOppositeConnection", HasOppositeConnection);
             CenteredBeamMembers = Data.Read("CenteredBeamMembers", CenteredBeamMembers);
@@ -2109,7 +2109,7 @@ namespace ISConnectionDesign.Connections
         [Descriptor] public bool AssumePryingForces { get; set; }
         [Descriptor] public PryingMethod PryingActionMethod { get; set; }
         [Descriptor] public bool ConsiderSlipResistanceAtBeam { get; set; }
-        [Descriptor] public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        [Descriptor] public SlipResistanceLimitState SlipLimitState { get; set; }
         [Descriptor] public double FrictionCoefficient { get; set; }
         [Descriptor] public bool HasOppositeConnection { get; set; }
         [Descriptor] public bool CenteredBeamMembers { get; set; }

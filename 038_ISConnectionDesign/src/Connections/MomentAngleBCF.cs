@@ -58,9 +58,9 @@ namespace ISConnectionDesign.Connections {
             this.IsCorrosionExposed = false;
 
             this.ConsiderSlipResistanceAtBeam = false;
-            this.SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            this.SlipLimitState = SlipResistanceLimitState.Ultimate;
             // This is the default slip coefficient. It is only used when
-            // ConsiderSlipResistanceAtBeam is true, because PelriMex 7 and 8 are active only then.
+            // ConsiderSlipResistanceAtBeam is true, because IDs 7 and 8 are active only then.
             this.FrictionCoefficient = 0.48;
             this.HasOppositeConnection = false;
             this.CenteredBeamMembers = false;
@@ -184,9 +184,9 @@ namespace ISConnectionDesign.Connections {
         #region "Overrides"
 
         /// <summary>
-        /// VariableName labels PelriMex 1 to 76 and returns the empty string for anything else,
+        /// VariableName labels IDs 1 to 76 and returns the empty string for anything else,
         /// including 0. Every switch in this class (HasError, IsActive, EqualData, AcquireData,
-        /// ObtainEditionVariableData) uses these same PelriMex. Renumbering one entry means changing all
+        /// ObtainEditionVariableData) uses these same IDs. Renumbering one entry means changing all
         /// of them together.
         /// </summary>
         protected override int GetDataCount() { return 77; }
@@ -201,7 +201,7 @@ namespace ISConnectionDesign.Connections {
                 case 5: return ISStrings.LABEL_SER_00000073; //"Corrosion exposed";
 
                 case 6: return ISStrings.LABEL_SER_00000076; //"Consider slip resistance";
-                case 7: return ISStrings.LABEL_SER_00000077; //"Slip aldador";
+                case 7: return ISStrings.LABEL_SER_00000077; //"Slip limit state";
                 case 8: return ISStrings.LABEL_SER_00000078; //"Slip coefficient";
                 case 9: return ISStrings.LABEL_SER_000000B3; //"Opposite connection";
                 case 10: return ISStrings.LABEL_SER_000000B4; //"Beam centreline";
@@ -535,7 +535,7 @@ namespace ISConnectionDesign.Connections {
             spConn.ShearedEdges = this.ShearedEdges;
             spConn.IsCorrosionExposed = this.IsCorrosionExposed;
             spConn.ConsiderSlipResistanceAtBeam = this.ConsiderSlipResistanceAtBeam;
-            spConn.SlipAldaDor = this.SlipAldaDor;
+            spConn.SlipLimitState = this.SlipLimitState;
             spConn.FrictionCoefficient = this.FrictionCoefficient;
             spConn.HasOppositeConnection = this.HasOppositeConnection;
             spConn.CenteredBeamMembers = this.CenteredBeamMembers;
@@ -623,14 +623,14 @@ namespace ISConnectionDesign.Connections {
             this.CopySpreadsheetsTo(spConn);
         }
         /// <summary>
-        /// Decides which PelriMex are relevant for the current values. EqualData, AcquireData and
-        /// ObtainEditionVariableData all depend on it. PelriMex not listed fall to the base class.
+        /// Decides which IDs are relevant for the current values. EqualData, AcquireData and
+        /// ObtainEditionVariableData all depend on it. IDs not listed fall to the base class.
         /// </summary>
         public override bool IsActive(int ID)
         {
             switch(ID)
             {
-                case 7://"Slip aldador";
+                case 7://"Slip limit state";
                     return this.ConsiderSlipResistanceAtBeam;
                 case 8://"Slip coefficient";
                     return this.ConsiderSlipResistanceAtBeam;
@@ -693,7 +693,7 @@ namespace ISConnectionDesign.Connections {
                     return this.BeamBoltsNrow > 1;
 
                 case 45:
-                    // The slot direction PelriMex (45, 47, 53, 55) apply only to oversized or
+                    // The slot direction IDs (45, 47, 53, 55) apply only to oversized or
                     // short-slotted holes, not to standard holes.
                     return this.AngleBeamBoltsHoleType == HoleTypes.Oversize || this.AngleBeamBoltsHoleType == HoleTypes.ShortSlot;
 
@@ -787,7 +787,7 @@ namespace ISConnectionDesign.Connections {
             if(this.IsActive(5) && spOther.IsCorrosionExposed != this.IsCorrosionExposed) return false; //"Corrosion exposed";
 
             if(this.IsActive(6) && spOther.ConsiderSlipResistanceAtBeam != this.ConsiderSlipResistanceAtBeam) return false; //"Consider slip resistance";
-            if(this.IsActive(7) && spOther.SlipAldaDor != this.SlipAldaDor) return false; // "Slip aldador";
+            if(this.IsActive(7) && spOther.SlipLimitState != this.SlipLimitState) return false; // "Slip limit state";
             if(this.IsActive(8) && Math.Abs(spOther.FrictionCoefficient - this.FrictionCoefficient) > MathEx.ZERO ) return false; // "Slip coefficient";
 
 
@@ -897,7 +897,7 @@ namespace ISConnectionDesign.Connections {
             if(spDesign != null) spDesign.IsCorrosionExposed = this.IsCorrosionExposed;
             
             if(spDesign != null) spDesign.ConsiderSlipResistanceAtBeam = this.ConsiderSlipResistanceAtBeam;
-            if(spDesign != null) spDesign.SlipAldaDor = this.SlipAldaDor;
+            if(spDesign != null) spDesign.SlipLimitState = this.SlipLimitState;
             if(spDesign != null) spDesign.FrictionCoefficient = this.FrictionCoefficient;
 
             if(spDesign != null) spDesign.HasOppositeConnection = this.HasOppositeConnection;
@@ -1004,7 +1004,7 @@ namespace ISConnectionDesign.Connections {
             spJoint.UpdateData();
         }
         /// <summary>
-        /// Reads the design result back, but only for PelriMex active on this instance. Inactive inputs
+        /// Reads the design result back, but only for IDs active on this instance. Inactive inputs
         /// keep their edited value. Sections, materials, bolts and welds are kept when the joint
         /// holds null. FromSample is given the current quantity as its sample.
         /// </summary>
@@ -1012,7 +1012,7 @@ namespace ISConnectionDesign.Connections {
         {
             FlangeAnglesJoint spJoint = Joint as FlangeAnglesJoint;
             // IsActive is evaluated line by line against values already overwritten above. For
-            // example, LeftBeamType (16) is read before PelriMex 19, 21, 23 to 29 are tested.
+            // example, LeftBeamType (16) is read before IDs 19, 21, 23 to 29 are tested.
             if(this.IsActive(10))	this.CenteredBeamMembers = spJoint.CenteredBeamMembers;
             if(this.IsActive(11)&& spJoint.BeamSection != null) this.BeamSection = spJoint.BeamSection.Name;
             if(this.IsActive(12)&& spJoint.BeamMaterial != null) this.BeamMaterial = spJoint.BeamMaterial.Name;
@@ -1113,7 +1113,7 @@ namespace ISConnectionDesign.Connections {
             Data.Write("IsCorrosionExposed", this.IsCorrosionExposed);
 
             Data.Write("ConsiderSlipResistanceAtBeam", this.ConsiderSlipResistanceAtBeam);
-            Data.Write("SlipAldaDor", (Int32)this.SlipAldaDor);
+            Data.Write("SlipLimitState", (Int32)this.SlipLimitState);
             Data.Write("FrictionCoefficient", this.FrictionCoefficient);
             Data.Write("HasOppositeConnection", this.HasOppositeConnection);
             Data.Write("CenteredBeamMembers", this.CenteredBeamMembers);
@@ -1213,7 +1213,7 @@ namespace ISConnectionDesign.Connections {
             this.ShearedEdges = Data.Read("ShearedEdges", this.ShearedEdges);
             this.IsCorrosionExposed = Data.Read("IsCorrosionExposed", this.IsCorrosionExposed);
             this.ConsiderSlipResistanceAtBeam = Data.Read("ConsiderSlipResistanceAtBeam", this.ConsiderSlipResistanceAtBeam);
-            this.SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (Int32)this.SlipAldaDor);
+            this.SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (Int32)this.SlipLimitState);
             this.FrictionCoefficient = Data.Read("FrictionCoefficient", (Double)this.FrictionCoefficient);
             this.HasOppositeConnection = Data.Read("HasOppositeConnection", this.HasOppositeConnection);
             this.CenteredBeamMembers = Data.Read("CenteredBeamMembers", this.CenteredBeamMembers);
@@ -1297,7 +1297,7 @@ namespace ISConnectionDesign.Connections {
 
         /// <summary>
         /// Maps a location and an editor variable number to a connection ID and its display text.
-        /// The variable numbers differ from the connection PelriMex, so 15 maps to 11, 86 maps to 13,
+        /// The variable numbers differ from the connection IDs, so 15 maps to 11, 86 maps to 13,
         /// and so on. Location 0 covers beam, support and stiffener values, and location 4 covers
         /// angle and bolt values. Any other location, or any unlisted variable number within a
         /// location, throws ArgumentException. A listed variable whose ID is inactive falls through
@@ -1534,7 +1534,7 @@ namespace ISConnectionDesign.Connections {
             set;
         }
         [DescriptorAttribute]
-        public SlipResistanceAldaDor SlipAldaDor
+        public SlipResistanceLimitState SlipLimitState
         {
             get;
             set;

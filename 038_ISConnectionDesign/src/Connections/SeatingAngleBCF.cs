@@ -61,7 +61,7 @@ namespace ISConnectionDesign.Connections
                 ShearedEdges = true;
                 IsCorrosionExposed = false;
                 ConsiderSlipResistanceAtBeam = false;
-                SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+                SlipLimitState = SlipResistanceLimitState.Ultimate;
                 // A plain double, not a Quantity, because a friction coefficient has no unit.
                 // EqualData compares it within MathEx.ZERO for the same reason.
                 FrictionCoefficient = 0.48;
@@ -119,7 +119,7 @@ namespace ISConnectionDesign.Connections
                 TopAngleShortSideOnBeam = true;
                 TopAngleBeamConnectionType = ConnectionTypes.Bolted;
                 TopAngleBeamBolts = mDatabase.Bolts.Default.Name;
-                // The default of 2 columns meets the rule in HasError that PelriMex 50 and 58 need at
+                // The default of 2 columns meets the rule in HasError that IDs 50 and 58 need at
                 // least 2 columns.
                 TopAngleBeamBoltsNcol = 2;
                 TopAngleBeamBoltsSpaH = Quantity.ParsePersistenceString("70 mm");
@@ -138,7 +138,7 @@ namespace ISConnectionDesign.Connections
             }
       #region CONSTRUCTOR
       /// <summary>
-      /// Upper bound on input PelriMex for the base class. The PelriMex used in this class run from 1 to 63,
+      /// Upper bound on input IDs for the base class. The IDs used in this class run from 1 to 63,
       /// and none is higher.
       /// </summary>
       protected override int GetDataCount()
@@ -152,7 +152,7 @@ namespace ISConnectionDesign.Connections
         /// </summary>
         protected override string VariableName(int ID)
         {
-            // Several PelriMex share one label, for example 23, 29, 48 and 56. The bolt and weld groups
+            // Several IDs share one label, for example 23, 29, 48 and 56. The bolt and weld groups
             // for the seat and for the top angle repeat the same field names under different
             // headings.
             switch (ID)
@@ -628,7 +628,7 @@ namespace ISConnectionDesign.Connections
 
             CT.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
 
-            CT.SlipAldaDor = SlipAldaDor;
+            CT.SlipLimitState = SlipLimitState;
 
             CT.FrictionCoefficient = FrictionCoefficient;
 
@@ -745,7 +745,7 @@ namespace ISConnectionDesign.Connections
 
         /// <summary>
         /// Decides whether an input applies under the current choices. Inactive inputs are skipped
-        /// by EqualData, AcquireData and ObtainEditionVariableData. PelriMex without a case fall through
+        /// by EqualData, AcquireData and ObtainEditionVariableData. IDs without a case fall through
         /// to base.IsActive.
         /// </summary>
         public override bool IsActive(int ID)
@@ -883,7 +883,7 @@ namespace ISConnectionDesign.Connections
             if (IsActive(7) && CE.ConsiderSlipResistanceAtBeam != this.ConsiderSlipResistanceAtBeam)
                 return false;
 
-            if (IsActive(8) && CE.SlipAldaDor != this.SlipAldaDor)
+            if (IsActive(8) && CE.SlipLimitState != this.SlipLimitState)
                 return false;
 
             // A tolerance is used instead of exact equality, so very small floating-point
@@ -1092,7 +1092,7 @@ namespace ISConnectionDesign.Connections
                 DPF.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
 
             if (DPF != null)
-                DPF.SlipAldaDor = SlipAldaDor;
+                DPF.SlipLimitState = SlipLimitState;
 
             if (DPF != null)
                 DPF.FrictionCoefficient = FrictionCoefficient;
@@ -1230,7 +1230,7 @@ namespace ISConnectionDesign.Connections
         /// <summary>
         /// Reads back values the design engine may have changed, but only for active inputs. For
         /// sections, materials, bolts and welds, a null result from the engine keeps the current
-        /// name. PelriMex 1 to 9 and the design parameters are not read back.
+        /// name. IDs 1 to 9 and the design parameters are not read back.
         /// </summary>
         public override void AcquireData(Joint Joint, object DesignParameters)
         {
@@ -1524,7 +1524,7 @@ namespace ISConnectionDesign.Connections
 
             Data.Write("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
 
-            Data.Write("SlipAldaDor", (int)SlipAldaDor);
+            Data.Write("SlipLimitState", (int)SlipLimitState);
 
             Data.Write("FrictionCoefficient", FrictionCoefficient);
 
@@ -1662,7 +1662,7 @@ namespace ISConnectionDesign.Connections
 
             // The int is cast back without a range check. An unknown stored number becomes an enum
             // value that has no name.
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
 
             FrictionCoefficient = Data.Read("FrictionCoefficient", FrictionCoefficient);
 
@@ -1788,7 +1788,7 @@ namespace ISConnectionDesign.Connections
                 case 0:
                     switch (VariableName)
                     {
-                        // Editor variable numbers are not input PelriMex. For example, variable 15 at
+                        // Editor variable numbers are not input IDs. For example, variable 15 at
                         // location 0 maps to input 10. The same variable number maps to different
                         // inputs at different locations, such as 57 for the top angle section at
                         // location 0 and the seat angle section at location 4.
@@ -2079,7 +2079,7 @@ namespace ISConnectionDesign.Connections
         public bool ConsiderSlipResistanceAtBeam { get; set; }
 
         [Descriptor]
-        public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        public SlipResistanceLimitState SlipLimitState { get; set; }
 
         [Descriptor]
         public double FrictionCoefficient { get; set; }

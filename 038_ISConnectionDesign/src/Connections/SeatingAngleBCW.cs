@@ -63,7 +63,7 @@ namespace ISConnectionDesign.Connections
 			ShearedEdges = true;
 			IsCorrosionExposed = false;
 			ConsiderSlipResistanceAtBeam = false;
-			SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+			SlipLimitState = SlipResistanceLimitState.Ultimate;
 			// Plain friction coefficient, not a length. EqualData compares it with a tolerance
 			// rather than exactly.
 			FrictionCoefficient = 0.48;
@@ -131,7 +131,7 @@ namespace ISConnectionDesign.Connections
 		}
 
 		/// <summary>
-		/// Input PelriMex run from 1 to 63. This count and the PelriMex used in VariableName, HasError,
+		/// Input IDs run from 1 to 63. This count and the IDs used in VariableName, HasError,
 		/// IsActive, EqualData and AcquireData must move together when an input is added or
 		/// removed.
 		/// </summary>
@@ -141,7 +141,7 @@ namespace ISConnectionDesign.Connections
 		}
 
 		/// <summary>
-		/// Maps an input ID to its display label. Some labels repeat across PelriMex because the seat
+		/// Maps an input ID to its display label. Some labels repeat across IDs because the seat
 		/// angle and the top angle have parallel inputs. An ID outside 1 to 63 gives an empty
 		/// string.
 		/// </summary>
@@ -653,7 +653,7 @@ namespace ISConnectionDesign.Connections
 			tmp.ShearedEdges = ShearedEdges;
 			tmp.IsCorrosionExposed = IsCorrosionExposed;
 			tmp.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-			tmp.SlipAldaDor = SlipAldaDor;
+			tmp.SlipLimitState = SlipLimitState;
 			tmp.FrictionCoefficient = FrictionCoefficient;
 			tmp.BeamSection = BeamSection;
 			tmp.BeamMaterial = BeamMaterial;
@@ -729,7 +729,7 @@ namespace ISConnectionDesign.Connections
 				    return SupportConnectionType == ConnectionTypes.Bolted;
 				case 05: 
 				    return SupportConnectionType == ConnectionTypes.Bolted;
-				// Slip aldador and friction coefficient matter only when slip resistance at
+				// Slip limit state and friction coefficient matter only when slip resistance at
 				// the beam is considered.
 				case 08:
 					return ConsiderSlipResistanceAtBeam;
@@ -820,7 +820,7 @@ namespace ISConnectionDesign.Connections
 					return TopAngleSupportConnectionType == ConnectionTypes.Welded;
 				case 63: 
 					return TopAngleSupportConnectionType == ConnectionTypes.Welded;
-				// PelriMex not listed, including the top angle location and the connection-type
+				// IDs not listed, including the top angle location and the connection-type
 				// selectors, follow the base rule.
 				default:
                     return base.IsActive(ID);
@@ -853,7 +853,7 @@ namespace ISConnectionDesign.Connections
 				return false;
 			else if(IsActive(07) && (tmp.ConsiderSlipResistanceAtBeam != ConsiderSlipResistanceAtBeam))
 				return false;
-			else if(IsActive(8) && (tmp.SlipAldaDor != SlipAldaDor))
+			else if(IsActive(8) && (tmp.SlipLimitState != SlipLimitState))
 				return false;
 			else if(IsActive(9) && (Math.Abs(tmp.FrictionCoefficient - FrictionCoefficient) > MathEx.ZERO))
 				return false;
@@ -984,7 +984,7 @@ namespace ISConnectionDesign.Connections
 			if(tmpDesignParameters != null)
 				tmpDesignParameters.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
 			if(tmpDesignParameters != null)
-				tmpDesignParameters.SlipAldaDor = SlipAldaDor;
+				tmpDesignParameters.SlipLimitState = SlipLimitState;
 			if(tmpDesignParameters != null)
 				tmpDesignParameters.FrictionCoefficient = FrictionCoefficient;
 			tmpJoint.BeamSection = mDatabase.Sections[BeamSection];
@@ -1202,7 +1202,7 @@ namespace ISConnectionDesign.Connections
 			Data.Write("ShearedEdges", ShearedEdges);
 			Data.Write("IsCorrosionExposed", IsCorrosionExposed);
 			Data.Write("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-			Data.Write("SlipAldaDor", (int)SlipAldaDor);
+			Data.Write("SlipLimitState", (int)SlipLimitState);
 			Data.Write("FrictionCoefficient", FrictionCoefficient);
 			Data.Write("BeamSection", BeamSection);
 			Data.Write("BeamMaterial", BeamMaterial);
@@ -1274,7 +1274,7 @@ namespace ISConnectionDesign.Connections
 			ShearedEdges = Data.Read("ShearedEdges", ShearedEdges);
 			IsCorrosionExposed = Data.Read("IsCorrosionExposed", IsCorrosionExposed);
 			ConsiderSlipResistanceAtBeam = Data.Read("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-			SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+			SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
 			FrictionCoefficient = Data.Read("FrictionCoefficient", FrictionCoefficient);
 			BeamSection = Data.Read("BeamSection", BeamSection);
 			BeamMaterial = Data.Read("BeamMaterial", BeamMaterial);
@@ -1615,7 +1615,7 @@ namespace ISConnectionDesign.Connections
 		[Descriptor()]
 		public bool ConsiderSlipResistanceAtBeam { get; set; }
 		[Descriptor()]
-		public SlipResistanceAldaDor SlipAldaDor { get; set; }
+		public SlipResistanceLimitState SlipLimitState { get; set; }
 		[Descriptor()]
 		public double FrictionCoefficient { get; set; }
 		[Descriptor()]

@@ -52,8 +52,8 @@ namespace ISConnectionDesign.Connections
                 ShearedEdges = true;
                 IsCorrosionExposed = false;
                 ConsiderSlipResistanceAtBeam = false;
-                SlipAldaDor = SlipResistanceAldaDor.Ultimate;
-                // Read only when slip resistance is considered, because PelriMex 7 and 8 are active
+                SlipLimitState = SlipResistanceLimitState.Ultimate;
+                // Read only when slip resistance is considered, because IDs 7 and 8 are active
                 // only then.
                 FrictionCoefficient = 0.48;
                 BeamFlangesCarryWholeMoment = false;
@@ -74,7 +74,7 @@ namespace ISConnectionDesign.Connections
                 // thickness or material exists.
                 PlateTp = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
                 LPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-                // Symmetrical by default, so right-side bolt inputs (PelriMex 38 to 49) start inactive
+                // Symmetrical by default, so right-side bolt inputs (IDs 38 to 49) start inactive
                 // even though they receive values below.
                 SymmetricalConnection = true;
                 PlateNp = true;
@@ -114,7 +114,7 @@ namespace ISConnectionDesign.Connections
             }
         
 			/// <summary>
-			/// Count of input slots reported to the framework. The PelriMex handled below run from 1 to
+			/// Count of input slots reported to the framework. The IDs handled below run from 1 to
 			/// 49.
 			/// </summary>
 			protected override int GetDataCount()
@@ -124,7 +124,7 @@ namespace ISConnectionDesign.Connections
         
             /// <summary>
             /// Returns the display label for an input ID. Left and right inputs of the same kind
-            /// share a label, for example 12 and 16, or 26 and 38. Unknown PelriMex give an empty
+            /// share a label, for example 12 and 16, or 26 and 38. Unknown IDs give an empty
             /// string.
             /// </summary>
             protected override string VariableName(int ID)
@@ -185,7 +185,7 @@ namespace ISConnectionDesign.Connections
             }
         
             /// <summary>
-            /// Returns an error code for the input with this ID, or null when it passes. Only PelriMex
+            /// Returns an error code for the input with this ID, or null when it passes. Only IDs
             /// listed here are checked. Any other ID always passes.
             /// </summary>
             protected override int? HasError(int ID)
@@ -435,7 +435,7 @@ namespace ISConnectionDesign.Connections
                 target.ShearedEdges = ShearedEdges;
                 target.IsCorrosionExposed = IsCorrosionExposed;
                 target.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-                target.SlipAldaDor = SlipAldaDor;
+                target.SlipLimitState = SlipLimitState;
                 target.FrictionCoefficient = FrictionCoefficient;
                 target.BeamFlangesCarryWholeMoment = BeamFlangesCarryWholeMoment;
                 target.CenteredMembers = CenteredMembers;
@@ -490,7 +490,7 @@ namespace ISConnectionDesign.Connections
             { 
                 switch (ID)
                 {
-                    // Slip aldador and friction coefficient matter only when slip resistance
+                    // Slip limit state and friction coefficient matter only when slip resistance
                     // is considered.
                     case 7: return (ConsiderSlipResistanceAtBeam);
                     case 8: return (ConsiderSlipResistanceAtBeam);
@@ -546,7 +546,7 @@ namespace ISConnectionDesign.Connections
                 if ((IsActive(4) && (other.ShearedEdges != ShearedEdges))) return false;
                 if ((IsActive(5) && (other.IsCorrosionExposed != IsCorrosionExposed))) return false;
                 if ((IsActive(6) && (other.ConsiderSlipResistanceAtBeam != ConsiderSlipResistanceAtBeam))) return false;
-                if ((IsActive(7) && (other.SlipAldaDor != SlipAldaDor))) return false;
+                if ((IsActive(7) && (other.SlipLimitState != SlipLimitState))) return false;
                 // The double is compared within a tolerance, not exactly.
                 if ((IsActive(8) && (Math.Abs(other.FrictionCoefficient - FrictionCoefficient) > MathExtensions.MathEx.ZERO))) return false;
                 if ((IsActive(9) && (other.BeamFlangesCarryWholeMoment != BeamFlangesCarryWholeMoment))) return false;
@@ -607,7 +607,7 @@ namespace ISConnectionDesign.Connections
             [ConnectionDesignFramework.Registry.DescriptorAttribute] public bool ShearedEdges { get; set; }
             [ConnectionDesignFramework.Registry.DescriptorAttribute] public bool IsCorrosionExposed { get; set; }
             [ConnectionDesignFramework.Registry.DescriptorAttribute] public bool ConsiderSlipResistanceAtBeam { get; set; }
-            [ConnectionDesignFramework.Registry.DescriptorAttribute] public SlipResistanceAldaDor SlipAldaDor { get; set; }
+            [ConnectionDesignFramework.Registry.DescriptorAttribute] public SlipResistanceLimitState SlipLimitState { get; set; }
             [ConnectionDesignFramework.Registry.DescriptorAttribute] public double FrictionCoefficient { get; set; }
             [ConnectionDesignFramework.Registry.DescriptorAttribute] public bool BeamFlangesCarryWholeMoment { get; set; }
             [ConnectionDesignFramework.Registry.DescriptorAttribute] public bool CenteredMembers { get; set; }
@@ -712,7 +712,7 @@ namespace ISConnectionDesign.Connections
                 if (designParameters != null) designParameters.ShearedEdges= ShearedEdges;
                 if (designParameters != null) designParameters.IsCorrosionExposed= IsCorrosionExposed;
                 if (designParameters != null) designParameters.ConsiderSlipResistanceAtBeam= ConsiderSlipResistanceAtBeam;
-                if (designParameters != null) designParameters.SlipAldaDor= SlipAldaDor;
+                if (designParameters != null) designParameters.SlipLimitState= SlipLimitState;
                 if (designParameters != null) designParameters.FrictionCoefficient= FrictionCoefficient;
                 if (designParameters != null) designParameters.BeamFlangesCarryWholeMoment= BeamFlangesCarryWholeMoment;
                 joint.LeftBeamFlangePosition= LeftBeamFlangePosition;
@@ -804,7 +804,7 @@ namespace ISConnectionDesign.Connections
                 Data.Write("ShearedEdges", ShearedEdges);
                 Data.Write("IsCorrosionExposed", IsCorrosionExposed);
                 Data.Write("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-                Data.Write("SlipAldaDor", (int) SlipAldaDor);
+                Data.Write("SlipLimitState", (int) SlipLimitState);
                 Data.Write("FrictionCoefficient", FrictionCoefficient);
                 Data.Write("BeamFlangesCarryWholeMoment", BeamFlangesCarryWholeMoment);
                 Data.Write("CenteredMembers", CenteredMembers);
@@ -865,7 +865,7 @@ namespace ISConnectionDesign.Connections
                 ConsiderSlipResistanceAtBeam = Data.Read("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
                 // Stored ints are cast straight back to enums. A value outside the enum is kept as
                 // it is.
-                SlipAldaDor = (SlipResistanceAldaDor) Data.Read("SlipAldaDor", (int) SlipAldaDor);
+                SlipLimitState = (SlipResistanceLimitState) Data.Read("SlipLimitState", (int) SlipLimitState);
                 FrictionCoefficient = Data.Read("FrictionCoefficient", (double) FrictionCoefficient);
                 BeamFlangesCarryWholeMoment = Data.Read("BeamFlangesCarryWholeMoment", BeamFlangesCarryWholeMoment);
                 CenteredMembers = Data.Read("CenteredMembers", CenteredMembers);
@@ -934,7 +934,7 @@ namespace ISConnectionDesign.Connections
                             case 15: {if (IsActive(12)) return new EditionVariableData(12, LMemberSection); break;}
                             case 16: {if (IsActive(13)) return new EditionVariableData(13, LMemberPlateMaterial); break;}
                             // Plate thickness and plate material appear on both sides but map to
-                            // the same PelriMex, 20 and 21, so editing either side changes the shared
+                            // the same IDs, 20 and 21, so editing either side changes the shared
                             // value.
                             case 50: {if (IsActive(20)) return new EditionVariableData(20, PlateTp.ToUnitSystem().ToSmartString()); break;}
                             case 54: {if (IsActive(21)) return new EditionVariableData(21, LPlateMaterial); break;}

@@ -48,7 +48,7 @@ namespace ISConnectionDesign.Connections
 			ShearedEdges = true;
 			IsCorrosionExposed = false;
 			ConsiderSlipResistanceAtBeam = false;
-			SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+			SlipLimitState = SlipResistanceLimitState.Ultimate;
 			FrictionCoefficient = 0.48;
 			BeamFlangesCarryWholeMoment = false;
 
@@ -92,7 +92,7 @@ namespace ISConnectionDesign.Connections
 		}
 
 		/// <summary>
-		/// 45 slots, PelriMex 0 to 44, which must line up with the PelriMex used by VariableName, HasError,
+		/// 45 slots, IDs 0 to 44, which must line up with the IDs used by VariableName, HasError,
 		/// IsActive and EqualData. ID 0 and any unlisted ID have no label here.
 		/// </summary>
 		protected override int GetDataCount() { return 45; }
@@ -114,7 +114,7 @@ namespace ISConnectionDesign.Connections
 				case 11: return ISStrings.LABEL_SER_00000021;
 				case 12: return ISStrings.LABEL_SER_00000022;
 				case 13: return ISStrings.LABEL_SER_000000DA;
-				// PelriMex 14 to 16 reuse the labels of 11 to 13 (section, material, flange position)
+				// IDs 14 to 16 reuse the labels of 11 to 13 (section, material, flange position)
 				// for the bottom column.
 				case 14: return ISStrings.LABEL_SER_00000021;
 				case 15: return ISStrings.LABEL_SER_00000022;
@@ -135,7 +135,7 @@ namespace ISConnectionDesign.Connections
 				case 30: return ISStrings.LABEL_SER_00000095;
 				case 31: return ISStrings.LABEL_SER_00000119;
 				case 32: return ISStrings.LABEL_SER_0000011A;
-				// PelriMex 33 to 44 repeat the labels of the top-plate group 21 to 32, in the same
+				// IDs 33 to 44 repeat the labels of the top-plate group 21 to 32, in the same
 				// order, for the bottom plate.
 				case 33: return ISStrings.LABEL_SER_00000093;
 				case 34: return ISStrings.LABEL_SER_0000012E;
@@ -312,7 +312,7 @@ namespace ISConnectionDesign.Connections
 			t.ShearedEdges = ShearedEdges;
 			t.IsCorrosionExposed = IsCorrosionExposed;
 			t.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-			t.SlipAldaDor = SlipAldaDor;
+			t.SlipLimitState = SlipLimitState;
 			t.FrictionCoefficient = FrictionCoefficient;
 			t.BeamFlangesCarryWholeMoment = BeamFlangesCarryWholeMoment;
 			t.Setback = Setback;
@@ -404,7 +404,7 @@ namespace ISConnectionDesign.Connections
 			if (IsActive(4) && o.ShearedEdges != ShearedEdges) return false;
 			if (IsActive(5) && o.IsCorrosionExposed != IsCorrosionExposed) return false;
 			if (IsActive(6) && o.ConsiderSlipResistanceAtBeam != ConsiderSlipResistanceAtBeam) return false;
-			if (IsActive(7) && o.SlipAldaDor != SlipAldaDor) return false;
+			if (IsActive(7) && o.SlipLimitState != SlipLimitState) return false;
 			// The friction coefficient is a double, so it is compared within the MathEx.ZERO
 			// tolerance instead of with exact equality.
 			if (IsActive(8) && Math.Abs(o.FrictionCoefficient - FrictionCoefficient) > MathEx.ZERO) return false;
@@ -506,7 +506,7 @@ namespace ISConnectionDesign.Connections
 			if (DP != null) DP.ShearedEdges = ShearedEdges;
 			if (DP != null) DP.IsCorrosionExposed = IsCorrosionExposed;
 			if (DP != null) DP.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-			if (DP != null) DP.SlipAldaDor = SlipAldaDor;
+			if (DP != null) DP.SlipLimitState = SlipLimitState;
 			if (DP != null) DP.FrictionCoefficient = FrictionCoefficient;
 			if (DP != null) DP.BeamFlangesCarryWholeMoment = BeamFlangesCarryWholeMoment;
 			J.TopColumnFlangePosition = TopColumnFlangePosition;
@@ -586,7 +586,7 @@ namespace ISConnectionDesign.Connections
 			Data.Write("ShearedEdges", ShearedEdges);
 			Data.Write("IsCorrosionExposed", IsCorrosionExposed);
 			Data.Write("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-			Data.Write("SlipAldaDor", (int) SlipAldaDor);
+			Data.Write("SlipLimitState", (int) SlipLimitState);
 			Data.Write("FrictionCoefficient", FrictionCoefficient);
 			Data.Write("BeamFlangesCarryWholeMoment", BeamFlangesCarryWholeMoment);
 			Data.Write("Setback", Setback);
@@ -641,7 +641,7 @@ namespace ISConnectionDesign.Connections
 			IsCorrosionExposed = Data.Read("IsCorrosionExposed", IsCorrosionExposed);
 			ConsiderSlipResistanceAtBeam = Data.Read("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
 			// The stored int is cast back to the enum without a range check.
-			SlipAldaDor  = (SlipResistanceAldaDor) Data.Read("SlipAldaDor", (int) SlipAldaDor);
+			SlipLimitState  = (SlipResistanceLimitState) Data.Read("SlipLimitState", (int) SlipLimitState);
 			FrictionCoefficient = Data.Read("FrictionCoefficient", (double) FrictionCoefficient);
 			BeamFlangesCarryWholeMoment = Data.Read("BeamFlangesCarryWholeMoment", BeamFlangesCarryWholeMoment);
 			Setback = Data.Read("Setback", Setback);
@@ -802,7 +802,7 @@ namespace ISConnectionDesign.Connections
 		public bool ConsiderSlipResistanceAtBeam { get; set; }
 
 		[DescriptorAttribute()]
-		public SlipResistanceAldaDor SlipAldaDor { get; set; }
+		public SlipResistanceLimitState SlipLimitState { get; set; }
 
 		[DescriptorAttribute()]
 		public double FrictionCoefficient { get; set; }

@@ -59,7 +59,7 @@ namespace ISConnectionDesign.Connections
             ShearedEdges = true;
             IsCorrosionExposed = false;
             ConsiderSlipResistanceAtBeam = false;
-            SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            SlipLimitState = SlipResistanceLimitState.Ultimate;
             FrictionCoefficient = 0.48;
             // Catalogue defaults come from the connection's database, so they depend on the
             // database passed to the constructor.
@@ -113,7 +113,7 @@ namespace ISConnectionDesign.Connections
         /// </summary>
         protected override int GetDataCount()
         {
-            // This count must match the variable PelriMex used by VariableName, HasError, IsActive and
+            // This count must match the variable IDs used by VariableName, HasError, IsActive and
             // the edition mapping, which run from 1 up to this number.
             return 44;
         }
@@ -125,8 +125,8 @@ namespace ISConnectionDesign.Connections
         /// <returns>Output string which identifies the variable.</returns>
         protected override string VariableName(int ID)
         {
-            // Each variable ID returns the label of its input; PelriMex without a case return an empty
-            // string. Some PelriMex share one label.
+            // Each variable ID returns the label of its input; IDs without a case return an empty
+            // string. Some IDs share one label.
             switch (ID)
             {
                 case 1:
@@ -272,7 +272,7 @@ namespace ISConnectionDesign.Connections
         {
             // Returns null when the variable is valid. Code 0 means the name is empty or
             // whitespace and 1 means the name is not in the connection's database; the other codes
-            // are specific to each check. PelriMex without a case always report no error.
+            // are specific to each check. IDs without a case always report no error.
             switch (ID)
             {
                 case 9:
@@ -336,7 +336,7 @@ namespace ISConnectionDesign.Connections
                 case 22:
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 9;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)) return 9;
                     break;
                 
                 case 23:
@@ -456,7 +456,7 @@ namespace ISConnectionDesign.Connections
             connection.ShearedEdges = ShearedEdges;
             connection.IsCorrosionExposed = IsCorrosionExposed;
             connection.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-            connection.SlipAldaDor = SlipAldaDor;
+            connection.SlipLimitState = SlipLimitState;
             connection.FrictionCoefficient = FrictionCoefficient;
             connection.BeamSection = BeamSection;
             connection.BeamPlateMaterial = BeamPlateMaterial;
@@ -508,7 +508,7 @@ namespace ISConnectionDesign.Connections
         {
             switch (ID)
             {
-                // The slip aldador and friction coefficient can be edited only while slip
+                // The slip limit state and friction coefficient can be edited only while slip
                 // resistance at the beam is considered.
                 case 7:
                     return ConsiderSlipResistanceAtBeam;
@@ -580,7 +580,7 @@ namespace ISConnectionDesign.Connections
             if (IsActive(4) && (connection.ShearedEdges != ShearedEdges)) return false;
             if (IsActive(5) && (connection.IsCorrosionExposed != IsCorrosionExposed)) return false;
             if (IsActive(6) && (connection.ConsiderSlipResistanceAtBeam != ConsiderSlipResistanceAtBeam)) return false;
-            if (IsActive(7) && (connection.SlipAldaDor != SlipAldaDor)) return false;
+            if (IsActive(7) && (connection.SlipLimitState != SlipLimitState)) return false;
             // Doubles are compared within MathEx.ZERO rather than exactly, so values that went
             // through arithmetic or unit conversion still match.
             if (IsActive(8) && Math.Abs(connection.FrictionCoefficient - FrictionCoefficient) > MathEx.ZERO) return false;
@@ -649,7 +649,7 @@ namespace ISConnectionDesign.Connections
             if (designParameters != null) designParameters.ShearedEdges = ShearedEdges;
             if (designParameters != null) designParameters.IsCorrosionExposed = IsCorrosionExposed;
             if (designParameters != null) designParameters.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-            if (designParameters != null) designParameters.SlipAldaDor = SlipAldaDor;
+            if (designParameters != null) designParameters.SlipLimitState = SlipLimitState;
             if (designParameters != null) designParameters.FrictionCoefficient = FrictionCoefficient;
             // Catalogue names are turned into database objects here; a name that is not in the
             // database gives whatever the indexer returns for it, which HasError reports as code
@@ -777,7 +777,7 @@ namespace ISConnectionDesign.Connections
             Data.Write("ShearedEdges", ShearedEdges);
             Data.Write("IsCorrosionExposed", IsCorrosionExposed);
             Data.Write("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-            Data.Write("SlipAldaDor", (int)SlipAldaDor);
+            Data.Write("SlipLimitState", (int)SlipLimitState);
             Data.Write("FrictionCoefficient", FrictionCoefficient);
             Data.Write("BeamSection", BeamSection);
             Data.Write("BeamPlateMaterial", BeamPlateMaterial);
@@ -836,7 +836,7 @@ namespace ISConnectionDesign.Connections
             IsCorrosionExposed = Data.Read("IsCorrosionExposed", IsCorrosionExposed);
             ConsiderSlipResistanceAtBeam = Data.Read("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
             // Enums are read back as ints and cast, matching the way Save writes them.
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
             FrictionCoefficient = Data.Read("FrictionCoefficient", (double)FrictionCoefficient);
             BeamSection = Data.Read("BeamSection", BeamSection);
             BeamPlateMaterial = Data.Read("BeamPlateMaterial", BeamPlateMaterial);
@@ -886,7 +886,7 @@ namespace ISConnectionDesign.Connections
         public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)
         {
             // Only location 0 is handled; any other location throws. The VariableName numbers are
-            // edition identifiers, not variable PelriMex, and each case maps one of them to the
+            // edition identifiers, not variable IDs, and each case maps one of them to the
             // variable ID passed to EditionVariableData. Example: edition identifier 15 maps to
             // variable 9, the beam section.
             if (Location == 0)
@@ -1067,7 +1067,7 @@ namespace ISConnectionDesign.Connections
         /// <returns>Bolean.</returns>
         public bool ISWebSidePlateCHS_Visible()
         {
-            return MatchesShape(SupportSection,SectionShapes.HSS_CALVALIN);
+            return MatchesShape(SupportSection,SectionShapes.HSS_CIRC);
         }
         /// <summary>
         /// Returns if connection is available. i.e the variable "ENSingleNotchedSup".
@@ -1168,10 +1168,10 @@ namespace ISConnectionDesign.Connections
         public bool ConsiderSlipResistanceAtBeam { get; set; }
 
         /// <summary>
-        /// Gets or sets the SlipAldaDor.
+        /// Gets or sets the SlipLimitState.
         /// </summary>
         [Descriptor]
-        public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        public SlipResistanceLimitState SlipLimitState { get; set; }
 
         /// <summary>
         /// Gets or sets the FrictionCoefficient.

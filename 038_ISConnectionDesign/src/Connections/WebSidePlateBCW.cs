@@ -56,7 +56,7 @@ namespace ISConnectionDesign.Connections
             ShearedEdges = true;
             IsCorrosionExposed = false;
             ConsiderSlipResistanceAtBeam = false;
-            SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            SlipLimitState = SlipResistanceLimitState.Ultimate;
             FrictionCoefficient = 0.48;
             OppositeConnection = false;
             OppositeShearConnectionLength = Quantity.ParsePersistenceString("50 mm");
@@ -105,7 +105,7 @@ namespace ISConnectionDesign.Connections
 
         /// <summary>
         /// The data count is 48, one above the highest ID handled in this class (47). The same
-        /// numeric PelriMex key VariableName, HasError, IsActive, EqualData, AcquireData and
+        /// numeric IDs key VariableName, HasError, IsActive, EqualData, AcquireData and
         /// ObtainEditionVariableData, so adding or renumbering an input means updating every one of
         /// those switches together.
         /// </summary>
@@ -116,7 +116,7 @@ namespace ISConnectionDesign.Connections
 
         /// <summary>
         /// Maps each input ID to its display label. An ID with no case, including 0 and anything
-        /// above 47, gets an empty string. Several PelriMex share a label (11 and 26, and 12, 27 and
+        /// above 47, gets an empty string. Several IDs share a label (11 and 26, and 12, 27 and
         /// 31), so labels cannot be used to tell inputs apart.
         /// </summary>
         protected override string VariableName(int ID)
@@ -296,7 +296,7 @@ namespace ISConnectionDesign.Connections
                     }
                     // Supports may be I, RHS or CHS sections. Which drawing is shown depends on
                     // the ISWeb*_Visible methods below.
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
                     {
                         return 9;
                     }
@@ -468,7 +468,7 @@ namespace ISConnectionDesign.Connections
             WebSidePlateBCW.ShearedEdges = ShearedEdges;
             WebSidePlateBCW.IsCorrosionExposed = IsCorrosionExposed;
             WebSidePlateBCW.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-            WebSidePlateBCW.SlipAldaDor = SlipAldaDor;
+            WebSidePlateBCW.SlipLimitState = SlipLimitState;
             WebSidePlateBCW.FrictionCoefficient = FrictionCoefficient;
             WebSidePlateBCW.OppositeConnection = OppositeConnection;
             WebSidePlateBCW.OppositeShearConnectionLength = OppositeShearConnectionLength;
@@ -515,7 +515,7 @@ namespace ISConnectionDesign.Connections
 
         /// <summary>
         /// Decides which inputs currently apply. EqualData, AcquireData and
-        /// ObtainEditionVariableData all skip inactive PelriMex, so changing a rule here changes
+        /// ObtainEditionVariableData all skip inactive IDs, so changing a rule here changes
         /// comparison, read-back and editing together. Any ID not listed falls through to the base
         /// class.
         /// </summary>
@@ -603,7 +603,7 @@ namespace ISConnectionDesign.Connections
             {
                 return false;
             }
-            if (IsActive(7) && (comp.SlipAldaDor != SlipAldaDor))
+            if (IsActive(7) && (comp.SlipLimitState != SlipLimitState))
             {
                 return false;
             }
@@ -798,7 +798,7 @@ namespace ISConnectionDesign.Connections
             if (DPIS != null)
                 DPIS.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
             if (DPIS != null)
-                DPIS.SlipAldaDor = SlipAldaDor;
+                DPIS.SlipLimitState = SlipLimitState;
             if (DPIS != null)
                 DPIS.FrictionCoefficient = FrictionCoefficient;
             if (DPIS != null)
@@ -855,10 +855,10 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Reads the design results back into the inputs. Only active PelriMex are read. Section,
+        /// Reads the design results back into the inputs. Only active IDs are read. Section,
         /// material, bolt and weld names are replaced only when the joint holds a non-null object,
         /// otherwise the current name stays. Quantities are rebuilt with the current value as the
-        /// sample. The design-parameter-only inputs (PelriMex 2 to 10, 13 and 28) are not read back
+        /// sample. The design-parameter-only inputs (IDs 2 to 10, 13 and 28) are not read back
         /// here.
         /// </summary>
         public override void AcquireData(Joint Joint, Object DesignParameters)
@@ -962,7 +962,7 @@ namespace ISConnectionDesign.Connections
             Data.Write("ShearedEdges", ShearedEdges);
             Data.Write("IsCorrosionExposed", IsCorrosionExposed);
             Data.Write("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-            Data.Write("SlipAldaDor", (int)SlipAldaDor);
+            Data.Write("SlipLimitState", (int)SlipLimitState);
             Data.Write("FrictionCoefficient", FrictionCoefficient);
             Data.Write("OppositeConnection", OppositeConnection);
             QuantityRepositoryTools.Write(Data, "OppositeShearConnectionLength", OppositeShearConnectionLength);
@@ -1021,7 +1021,7 @@ namespace ISConnectionDesign.Connections
             ShearedEdges = Data.Read("ShearedEdges", ShearedEdges);
             IsCorrosionExposed = Data.Read("IsCorrosionExposed", IsCorrosionExposed);
             ConsiderSlipResistanceAtBeam = Data.Read("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
             FrictionCoefficient = Data.Read("FrictionCoefficient", FrictionCoefficient);
             OppositeConnection = Data.Read("OppositeConnection", OppositeConnection);
             OppositeShearConnectionLength = QuantityRepositoryTools.Read(Data, "OppositeShearConnectionLength", OppositeShearConnectionLength);
@@ -1247,7 +1247,7 @@ namespace ISConnectionDesign.Connections
         }
 
         [Descriptor]
-        public SlipResistanceAldaDor SlipAldaDor
+        public SlipResistanceLimitState SlipLimitState
         {
             get;
             set;
@@ -1548,7 +1548,7 @@ namespace ISConnectionDesign.Connections
         }
         public bool ISWebSidePlateCHS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+            return MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
         /// <summary>
         /// True only for a top cope alone: dc1 and ct are both positive, and the bottom cope is not

@@ -54,7 +54,7 @@ namespace ISConnectionDesign.Connections
             ShearedEdges = true;
             IsCorrosionExposed = false;
             ConsiderSlipResistanceAtBeam = false;
-            SlipAldaDor = SlipResistanceAldaDor.Ultimate;
+            SlipLimitState = SlipResistanceLimitState.Ultimate;
             FrictionCoefficient = 0.48;
             OppositeConnection = false;
             OppositeShearConnectionLength = Quantity.ParsePersistenceString("50 mm");
@@ -107,7 +107,7 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// VariableName names PelriMex 1 to 47. Any other ID gets an empty label.
+        /// VariableName names IDs 1 to 47. Any other ID gets an empty label.
         /// </summary>
         protected override int GetDataCount() => 48;
 
@@ -376,7 +376,7 @@ namespace ISConnectionDesign.Connections
             Conversion.ShearedEdges = ShearedEdges;
             Conversion.IsCorrosionExposed = IsCorrosionExposed;
             Conversion.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-            Conversion.SlipAldaDor = SlipAldaDor;
+            Conversion.SlipLimitState = SlipLimitState;
             Conversion.FrictionCoefficient = FrictionCoefficient;
             Conversion.OppositeConnection = OppositeConnection;
             Conversion.OppositeShearConnectionLength = OppositeShearConnectionLength;
@@ -431,7 +431,7 @@ namespace ISConnectionDesign.Connections
         {
             switch (ID)
             {
-                // The slip aldador and friction coefficient (PelriMex 7 and 8) only matter while
+                // The slip limit state and friction coefficient (IDs 7 and 8) only matter while
                 // slip resistance at the beam is considered.
                 case 7:
                     return ConsiderSlipResistanceAtBeam;
@@ -496,7 +496,7 @@ namespace ISConnectionDesign.Connections
             if (IsActive(4) && Target.ShearedEdges != ShearedEdges) return false;
             if (IsActive(5) && Target.IsCorrosionExposed != IsCorrosionExposed) return false;
             if (IsActive(6) && Target.ConsiderSlipResistanceAtBeam != ConsiderSlipResistanceAtBeam) return false;
-            if (IsActive(7) && Target.SlipAldaDor != SlipAldaDor) return false;
+            if (IsActive(7) && Target.SlipLimitState != SlipLimitState) return false;
             // Doubles are compared within MathEx.ZERO, not exactly.
             if (IsActive(8) && Math.Abs(Target.FrictionCoefficient - FrictionCoefficient) > MathEx.ZERO) return false;
             if (IsActive(9) && Target.OppositeConnection != OppositeConnection) return false;
@@ -560,7 +560,7 @@ namespace ISConnectionDesign.Connections
             if (SteelParam != null) SteelParam.ShearedEdges = ShearedEdges;
             if (SteelParam != null) SteelParam.IsCorrosionExposed = IsCorrosionExposed;
             if (SteelParam != null) SteelParam.ConsiderSlipResistanceAtBeam = ConsiderSlipResistanceAtBeam;
-            if (SteelParam != null) SteelParam.SlipAldaDor = SlipAldaDor;
+            if (SteelParam != null) SteelParam.SlipLimitState = SlipLimitState;
             if (SteelParam != null) SteelParam.FrictionCoefficient = FrictionCoefficient;
             if (SteelParam != null) SteelParam.HasOppositeConnectionOnWeb = OppositeConnection;
             // The opposite connection goes to both the design parameters and the joint.
@@ -611,7 +611,7 @@ namespace ISConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Reads the design joint's values back into active fields only. PelriMex 1 to 10, 13 and the
+        /// Reads the design joint's values back into active fields only. IDs 1 to 10, 13 and the
         /// loads are never read back.
         /// </summary>
         public override void AcquireData(Joint Joint, object DesignParameters)
@@ -680,7 +680,7 @@ namespace ISConnectionDesign.Connections
             Data.Write("ShearedEdges", ShearedEdges);
             Data.Write("IsCorrosionExposed", IsCorrosionExposed);
             Data.Write("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
-            Data.Write("SlipAldaDor", (int)SlipAldaDor);
+            Data.Write("SlipLimitState", (int)SlipLimitState);
             Data.Write("FrictionCoefficient", FrictionCoefficient);
             Data.Write("OppositeConnection", OppositeConnection);
             QuantityRepositoryTools.Write(Data, "OppositeShearConnectionLength", OppositeShearConnectionLength);
@@ -740,7 +740,7 @@ namespace ISConnectionDesign.Connections
             ConsiderSlipResistanceAtBeam = Data.Read("ConsiderSlipResistanceAtBeam", ConsiderSlipResistanceAtBeam);
             // The stored int is cast back without a range check, so an unknown number becomes an
             // undefined enum value.
-            SlipAldaDor = (SlipResistanceAldaDor)Data.Read("SlipAldaDor", (int)SlipAldaDor);
+            SlipLimitState = (SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
             FrictionCoefficient = Data.Read("FrictionCoefficient", (double)FrictionCoefficient);
             OppositeConnection = Data.Read("OppositeConnection", OppositeConnection);
             OppositeShearConnectionLength = QuantityRepositoryTools.Read(Data, "OppositeShearConnectionLength", OppositeShearConnectionLength);
@@ -985,7 +985,7 @@ namespace ISConnectionDesign.Connections
         [Descriptor]
         public bool ConsiderSlipResistanceAtBeam { get; set; }
         [Descriptor]
-        public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        public SlipResistanceLimitState SlipLimitState { get; set; }
         /// <summary>
         /// The default is 0.48. It is used only while ConsiderSlipResistanceAtBeam is true.
         /// </summary>

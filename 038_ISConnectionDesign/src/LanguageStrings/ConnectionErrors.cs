@@ -19,7 +19,7 @@ namespace ISConnectionDesign.LanguageStrings
         public const int MustBeGreaterThanZero = 6;
         public const int MustBeIOrRectSection = 7;
         public const int MustBeISection = 8;
-        public const int MustBeValid_I_RECT_CALVALIN = 9;
+        public const int MustBeValid_I_RECT_CIRC = 9;
         public const int MustBeInt1OrMore = 10;
         public const int MustBeInt2OrMore = 11;
         public const int MustBeWeldedIfSupportRectangular = 12;
@@ -50,7 +50,7 @@ namespace ISConnectionDesign.LanguageStrings
         public const int ConnectionDoesNotSupportHaunchedColumn = 37;
         public const int BeamsDepthsMustBeApproximatelyEqual = 38;
         public const int ConnectionDoesNotSupportBeamSlope = 39;
-        public const int MustBeValid_I_C_I2C_RECT_CALVALIN = 40;
+        public const int MustBeValid_I_C_I2C_RECT_CIRC = 40;
         public const int MustBeIorCSection = 41;
         public const int MustBeIShapedBeamToAllowAngles = 42;
         public const int MustBeIShapedToAdmitInnerPlate = 43;
@@ -96,7 +96,7 @@ namespace ISConnectionDesign.LanguageStrings
                     return ISStrings.ERROR_SER_00000008;
                 case ConnectionErrors.MustBeISection:
                     return ISStrings.ERROR_SER_00000009;
-                case ConnectionErrors.MustBeValid_I_RECT_CALVALIN:
+                case ConnectionErrors.MustBeValid_I_RECT_CIRC:
                     return ISStrings.ERROR_SER_0000000A;
                 case ConnectionErrors.MustBeInt1OrMore:
                     return ISStrings.ERROR_SER_0000000B;
@@ -153,7 +153,7 @@ namespace ISConnectionDesign.LanguageStrings
                 case ConnectionErrors.ConnectionDoesNotSupportTaperedColumn:
                     return ISStrings.ERROR_JOA_00000002;
                 // The SER resource numbering is not contiguous with the code numbers from here on.
-                // For example, code 38 maps to ...24 and code 43 maps to ...2A. Resource pelrimex
+                // For example, code 38 maps to ...24 and code 43 maps to ...2A. Resource IDs
                 // cannot be derived from the code and must be looked up case by case.
                 case ConnectionErrors.MustBeValid_I_I2C_RECT:
                     return ISStrings.ERROR_SER_00000021;
@@ -163,7 +163,7 @@ namespace ISConnectionDesign.LanguageStrings
                     return ISStrings.ERROR_SER_00000024;
                 case ConnectionErrors.ConnectionDoesNotSupportBeamSlope:
                     return ISStrings.ERROR_JOA_00000001;
-                case ConnectionErrors.MustBeValid_I_C_I2C_RECT_CALVALIN:
+                case ConnectionErrors.MustBeValid_I_C_I2C_RECT_CIRC:
                     return ISStrings.ERROR_SER_00000025;
                 case ConnectionErrors.MustBeIorCSection:
                     return ISStrings.ERROR_SER_00000026;

@@ -87,7 +87,7 @@ namespace ISConnectionDesign.LanguageStrings
                     return ISStrings.REPORT_JOA_00000002;
                 case InsufficientMemberEdgeDistance: 
                     return ISStrings.REPORT_SER_000003B7;
-                // The resource pelrimex jump here, skipping ...3B8, and later to ...46A. Texts must be
+                // The resource IDs jump here, skipping ...3B8, and later to ...46A. Texts must be
                 // matched by case, not computed from the code.
                 case FullDepthEndPlateDoesNotFitInSupportGirder:
                     return ISStrings.REPORT_SER_000003B9;

@@ -21,18 +21,18 @@ namespace NZSConnectionDesign.Builders
     internal class NZS3404_97_Builder
 	{
 		/// <summary>
-		/// Filter for a slip-resistance aldador. Capacity 17 is the only capacity checked
+		/// Filter for a slip-resistance limit state. Capacity 17 is the only capacity checked
 		/// against both load types, and a load counts only when its type matches the chosen slip
-		/// aldador. Every other capacity is checked with ultimate loads only.
+		/// limit state. Every other capacity is checked with ultimate loads only.
 		/// </summary>
-		private bool IsValidLoadForSplices(int capacityName, SteelFrameConnectionElements.Loads.DesignLoadType loadType, SlipResistanceAldaDor slipAldaDor)
+		private bool IsValidLoadForSplices(int capacityName, SteelFrameConnectionElements.Loads.DesignLoadType loadType, SlipResistanceLimitState slipLimitState)
 		{
 			if (capacityName == 17)
 			{
 				//only serviceability loads
-				return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Service && slipAldaDor == SlipResistanceAldaDor.Serviceability ||
+				return loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Service && slipLimitState == SlipResistanceLimitState.Serviceability ||
 						//only ultimate loads
-						loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Ultimate && slipAldaDor == SlipResistanceAldaDor.Ultimate;
+						loadType == SteelFrameConnectionElements.Loads.DesignLoadType.Ultimate && slipLimitState == SlipResistanceLimitState.Ultimate;
 			}
 			else
 			{

@@ -449,7 +449,7 @@ namespace NZSConnectionDesign.Builders
         }
 
         /// <summary>
-        /// Registers cursor PelriMex 0 to loadsCount - 1 with their descriptions, so each ID equals its
+        /// Registers cursor IDs 0 to loadsCount - 1 with their descriptions, so each ID equals its
         /// sheet row index.
         /// </summary>
         public static LoadsCursor CreateLoadCursor(int loadsCount, StringDelegate loadDescription, LoadTypeDelegate loadType)
@@ -666,7 +666,7 @@ namespace NZSConnectionDesign.Builders
             for (int i = 0; i < loadsCursor.Count; i++)
             {
                 // This indexes the sheet and loadType by the cursor position i, not by
-                // cursor.ID(i). The two agree only when PelriMex match positions, as CreateLoadCursor
+                // cursor.ID(i). The two agree only when IDs match positions, as CreateLoadCursor
                 // builds them.
                 ULSloads.Assign(i , loads.Description[i], loads.Axial[i].ToDouble(), loads.V2[i].ToDouble(), 0, loadType(i));
             }

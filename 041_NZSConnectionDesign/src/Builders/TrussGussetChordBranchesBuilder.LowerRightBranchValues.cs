@@ -46,7 +46,7 @@ namespace NZSConnectionDesign.Builders
                 case SectionShapes.TimberTrapezoidal:
                 case SectionShapes.I:
                     return LowerRightBranchVerticalData().InPlaneDepth;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.TimberCircular:
                     // Hollow-bolted circular sections take the connector width as the plate depth,
                     // and unbolted ones take the section depth. Any shape not listed throws an
@@ -163,7 +163,7 @@ namespace NZSConnectionDesign.Builders
                 case SectionShapes.I:
                     // The bolting length is the depth less one outstanding leg thickness.
                     return LowerRightBranchVerticalData().InPlaneDepth - LowerRightBranchVerticalData().OutstandingLegThickness;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.TimberCircular:
                     if (m_joint.LowerRightBranchIsHollowBolted) return m_joint.LowerRightBranchHollowAttachedConnectionWidth; //Added end connector bolted length
                     return null;
@@ -270,7 +270,7 @@ namespace NZSConnectionDesign.Builders
             switch (s)
             {
                 case SectionShapes.C:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.TimberCircular:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.BeamI:

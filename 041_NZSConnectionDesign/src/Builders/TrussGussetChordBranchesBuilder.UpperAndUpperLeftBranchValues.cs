@@ -199,7 +199,7 @@ namespace NZSConnectionDesign.Builders
 				case SectionShapes.I_Beam:
 					return UpperLeftBranchVerticalData().InPlaneDepth;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					// A hollow RHS or CHS bolted through an end connection uses the connection
 					// width, not the section depth. A bolted round rod below does the same with
 					// its tie-rod width.
@@ -324,7 +324,7 @@ namespace NZSConnectionDesign.Builders
 				case SectionShapes.ChannelBackToBack:
 					return UpperLeftBranchVerticalData().InPlaneDepth - UpperLeftBranchVerticalData().OutstandingLegThickness;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					// This is null for a hollow or rod branch that is not bolted through its end
 					// connection, so callers must accept null as a valid result.
 					return m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : (double?)null;
@@ -440,7 +440,7 @@ namespace NZSConnectionDesign.Builders
 			{
 				case SectionShapes.SHS:
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 				case SectionShapes.C:
 				case SectionShapes.I_Beam:
 				case SectionShapes.L:
@@ -627,7 +627,7 @@ namespace NZSConnectionDesign.Builders
 				case SectionShapes.I_Beam:
 					return LowerLeftBranchVerticalData().InPlaneDepth;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_joint.LowerLeftBranchIsHollowBolted ? m_joint.LowerLeftBranchHollowAttachedConnectionWidth : LowerLeftBranchVerticalData().InPlaneDepth;
 				case SectionShapes.ROUND_BAR:
 					return m_joint.LowerLeftBranchIsTieRodBolted ? m_joint.LowerLeftBranchTieRodAttachedConnectionWidth : LowerLeftBranchVerticalData().InPlaneDepth;

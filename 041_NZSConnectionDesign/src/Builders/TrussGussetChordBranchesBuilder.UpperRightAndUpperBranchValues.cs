@@ -26,7 +26,7 @@ namespace NZSConnectionDesign.Builders
                 case SectionShapes.SWRhsRectanglularSection:
                     return UpperRightBranchVerticalData().InPlaneDepth;
 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.SWShsBoxSection:
                     // Hollow and box sections use the attached connection width only when hollow
                     // bolted; otherwise they use the in-plane depth.
@@ -167,7 +167,7 @@ namespace NZSConnectionDesign.Builders
                 case SectionShapes.SWRhsRectanglularSection:
                     return UpperRightBranchVerticalData().InPlaneDepth - UpperRightBranchVerticalData().OutstandingLegThickness;
 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.SWShsBoxSection:
                     // Null means there is no transverse bolting length, because this shape is only
                     // bolted through the hollow-bolted end.
@@ -290,7 +290,7 @@ namespace NZSConnectionDesign.Builders
             switch (m_joint.UpperRightBranchSection.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.SWShsBoxSection:
                 case SectionShapes.RHSRoundVertical:
                 case SectionShapes.RHSRectVertical:
@@ -503,7 +503,7 @@ namespace NZSConnectionDesign.Builders
                 case SectionShapes.SWRhsRectanglularSection:
                     return UpperBranchVerticalData().InPlaneDepth;
 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.SWShsBoxSection:
                     return m_joint.UpperBranchIsHollowBolted ? m_joint.UpperBranchHollowAttachedConnectionWidth : UpperBranchVerticalData().InPlaneDepth;
 
@@ -629,7 +629,7 @@ namespace NZSConnectionDesign.Builders
                 case SectionShapes.SWRhsRectanglularSection:
                     return UpperBranchVerticalData().InPlaneDepth - UpperBranchVerticalData().OutstandingLegThickness;
 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.SWShsBoxSection:
                     return m_joint.UpperBranchIsHollowBolted ? (double?)m_joint.UpperBranchHollowAttachedConnectionWidth : null;
 
@@ -732,7 +732,7 @@ namespace NZSConnectionDesign.Builders
             switch (m_joint.UpperBranchSection.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.SWShsBoxSection:
                 case SectionShapes.RHSRoundVertical:
                 case SectionShapes.RHSRectVertical:

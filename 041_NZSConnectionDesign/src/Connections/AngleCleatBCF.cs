@@ -100,14 +100,14 @@ namespace NZSConnectionDesign.Connections {
 
     /// <summary>
     /// Must cover every ID used by the switches below, whose highest is 61. Raising it without
-    /// adding cases yields empty labels and no validation for the new PelriMex.
+    /// adding cases yields empty labels and no validation for the new IDs.
     /// </summary>
     protected override int GetDataCount() {
       return 62;
     }
 
     /// <summary>
-    /// Maps each input ID to its display label, and unknown PelriMex give an empty string. The support
+    /// Maps each input ID to its display label, and unknown IDs give an empty string. The support
     /// bolt group (48 to 61) reuses several labels from the beam bolt group (34 to 47), so matching
     /// inputs show the same caption on both legs.
     /// </summary>
@@ -181,7 +181,7 @@ namespace NZSConnectionDesign.Connections {
     /// <summary>
     /// Returns null when the input with this ID is valid, otherwise an error code. Across the name
     /// checks, 0 means blank, 1 means not found in the database, and a higher code means found but
-    /// of the wrong kind. PelriMex with no case here are never reported as errors.
+    /// of the wrong kind. IDs with no case here are never reported as errors.
     /// </summary>
     protected override int? HasError(int ID) {
       switch (ID) {
@@ -459,7 +459,7 @@ namespace NZSConnectionDesign.Connections {
 		public override bool IsActive(int ID) {
       switch (ID) {
       case 3: return this.SeismicProvisions;
-      // Bolt settings (PelriMex 6 and 7) apply if either leg is bolted. Weld category (ID 10) applies
+      // Bolt settings (IDs 6 and 7) apply if either leg is bolted. Weld category (ID 10) applies
       // if either leg is welded, so both can be active together.
       case 6: return (this.BeamPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted ||
                       this.SupportPlateBoltsBolted == SteelFrameConnectionElements.ConnectionTypes.Bolted);
@@ -524,7 +524,7 @@ namespace NZSConnectionDesign.Connections {
       
       // Only fields active on this instance are compared, so inputs hidden by the current options
       // never make two connections differ. The other object's own active state is not consulted,
-      // and PelriMex not handled in IsActive here (2, 4, 5, 8 and others) fall back to the base rule.
+      // and IDs not handled in IsActive here (2, 4, 5, 8 and others) fall back to the base rule.
       if (!(Other is NZSConnectionDesign.Connections.AngleCleatBCF)) return false;
       var t = Other as NZSConnectionDesign.Connections.AngleCleatBCF;
 
@@ -885,7 +885,7 @@ namespace NZSConnectionDesign.Connections {
 
     /// <summary>
     /// Only location 0 is supported. The numbers in the switch are editor variable numbers, not
-    /// input PelriMex, so each case maps one to the other (for example, editor variable 15 maps to ID
+    /// input IDs, so each case maps one to the other (for example, editor variable 15 maps to ID
     /// 11). An inactive input returns an invalid marker, while an unknown editor number throws.
     /// </summary>
     public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName) {

@@ -123,7 +123,7 @@ namespace NZSConnectionDesign.Connections
             BeamPlateBoltsBoltVertSlot = SlotDirection.LongVertical;
             BeamSidePlateBoltHT = HoleTypes.Standard;
             BeamSidePlateBoltVertSlot = SlotDirection.LongVertical;
-            // The weld values are only used when this side is welded. PelriMex 45 and 46 are active
+            // The weld values are only used when this side is welded. IDs 45 and 46 are active
             // only for ConnectionTypes.Welded.
             BeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
             BeamPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -150,7 +150,7 @@ namespace NZSConnectionDesign.Connections
 
 
         /// <summary>
-        /// Tells the base class how many PelriMex to visit. The switches below use PelriMex 1 to 60.
+        /// Tells the base class how many IDs to visit. The switches below use IDs 1 to 60.
         /// </summary>
         protected override int GetDataCount() // NUMERO TOTAL DE VARIABLES QUE TENGO EN MI COMPONENTE
         {
@@ -496,7 +496,7 @@ namespace NZSConnectionDesign.Connections
                     // Weld category applies while either side is welded.
                     return BeamPlateBoltsBolted == ConnectionTypes.Welded || SupportPlateBoltsBolted == ConnectionTypes.Welded;
                 case 12:
-                    // PelriMex that always return false are never compared in EqualData and never read
+                    // IDs that always return false are never compared in EqualData and never read
                     // back in AcquireData. For 12 and 13 that covers skew and slope, which are
                     // still sent to the joint and saved.
                     return false;

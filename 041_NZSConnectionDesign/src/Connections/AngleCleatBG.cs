@@ -104,7 +104,7 @@ namespace NZSConnectionDesign.Connections
             SupportPlateBoltsSpaH = Quantity.ParsePersistenceString("50 mm");
             // Every parameter is variable 1 to 61 in the base framework's scheme, and
             // VariableName, HasError, IsActive, EqualData, AcquireData and
-            // ObtainEditionVariableData all index by the same PelriMex. Moving a field to another ID
+            // ObtainEditionVariableData all index by the same IDs. Moving a field to another ID
             // means changing every one of those switches together.
             SupportPlateBoltsSpaV = Quantity.ParsePersistenceString("70 mm");
             SupSidePlateLev = Quantity.ParsePersistenceString("35 mm");
@@ -193,7 +193,7 @@ namespace NZSConnectionDesign.Connections
 
         /// <summary>
         /// This returns null when the field is valid, and otherwise a code from Codes, UIMessage or
-        /// NZSMessage. PelriMex with no case are never reported as errors.
+        /// NZSMessage. IDs with no case are never reported as errors.
         /// </summary>
         protected override int? HasError(int ID)
         {
@@ -865,7 +865,7 @@ namespace NZSConnectionDesign.Connections
         /// <summary>
         /// Location 0 is the only supported location. The VariableName codes here (for example 15
         /// for the beam section, 86 for the eccentricity) are a separate numbering from the field
-        /// PelriMex, and each case returns its field's own ID. An inactive field yields an invalid
+        /// IDs, and each case returns its field's own ID. An inactive field yields an invalid
         /// entry, and an unknown code throws ArgumentException.
         /// </summary>
         public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)

@@ -329,7 +329,7 @@ namespace NZSConnectionDesign.Connections
         protected override int GetDataCount()
         {
             // This count must match the highest ID used by VariableName, HasError, IsActive and
-            // EqualData; VariableName handles PelriMex 1 to 56 and gives an empty string for any other
+            // EqualData; VariableName handles IDs 1 to 56 and gives an empty string for any other
             // ID.
             return 57;
         }
@@ -342,7 +342,7 @@ namespace NZSConnectionDesign.Connections
                 case 2: return NZSStrings.LABEL_CAR_00000002;
                 case 3: return NZSStrings.LABEL_CAR_00000003;
                 case 4: return NZSStrings.LABEL_CAR_00000004;
-                // Several PelriMex share one label, for example 9 and 11, and the top and bottom bolt
+                // Several IDs share one label, for example 9 and 11, and the top and bottom bolt
                 // groups at 27 to 34 and 35 to 42, so labels alone do not identify a field.
                 case 5: return NZSStrings.LABEL_CAR_00000007;
                 case 6: return NZSStrings.LABEL_CAR_000000A0;

@@ -161,7 +161,7 @@ namespace NZSConnectionDesign.Connections
     /// <returns></returns>
     protected override string VariableName(int ID)
     {
-      // Some PelriMex share a label string, for example 16 and 19, 17 and 20, and the material entries
+      // Some IDs share a label string, for example 16 and 19, 17 and 20, and the material entries
       // 26, 37, 44, 62 and 77. Labels therefore cannot be used to tell variables apart.
       switch (ID)
       {
@@ -543,12 +543,12 @@ namespace NZSConnectionDesign.Connections
         case 29: // BasePlateConnectionType
           // A circular hollow column has no base plate type choice, so the stored type is ignored
           // for it.
-          return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+          return !MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
 
         case 30: // StiffenerChannelSection
           // The channel section is only needed for the on-stiffener type, and never for a circular
           // hollow column.
-          return !MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN) && BasePlateConnectionType == BasePlateType.ChannelStiffened;
+          return !MatchesShape(ColumnSection, SectionShapes.HSS_CIRC) && BasePlateConnectionType == BasePlateType.ChannelStiffened;
 
         case 32: // BasePlateLongitudinalOffset
           // The longitudinal offset is hidden for None, MinimumCover and FilledInStiffenerFlange,
@@ -670,7 +670,7 @@ namespace NZSConnectionDesign.Connections
           return AnchorShearReinforcement;
 
         default:
-          // PelriMex not listed here, including 1 and 89 and above, are decided by the base class.
+          // IDs not listed here, including 1 and 89 and above, are decided by the base class.
           return base.IsActive(ID);
       }
     }
@@ -1103,7 +1103,7 @@ namespace NZSConnectionDesign.Connections
       lJoint.AnchorShearReinforcementGrade = AnchorShearReinforcementGrade.ToDouble();
       lJoint.AnchorShearReinforcementBarsNumberMajorAxis = AnchorShearReinforcementBarsNumberMajorAxis;
       lJoint.AnchorShearReinforcementBarsNumberMinorAxis = AnchorShearReinforcementBarsNumberMinorAxis;
-      // Same rule as IsActive for PelriMex 27 and 28. It tells the joint which column offsets are in
+      // Same rule as IsActive for IDs 27 and 28. It tells the joint which column offsets are in
       // effect for the chosen design axis.
       lJoint.ConsiderColumnLongitudinalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.Major || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
       lJoint.ConsiderColumnTransversalOffset = BasePlateDesignAxis == BasePlateDesignAxisOption.Minor || BasePlateDesignAxis == BasePlateDesignAxisOption.Both;
@@ -1126,8 +1126,8 @@ namespace NZSConnectionDesign.Connections
       var lJoint = Joint as BasePlateJoint;
 
       // Only active variables are read back, and IsActive is evaluated on values already updated
-      // above. For example, reading OptimizePlateThickness first decides whether PelriMex 12 to 14 are
-      // taken. This is why the PelriMex run in ascending order, with each controlling flag before the
+      // above. For example, reading OptimizePlateThickness first decides whether IDs 12 to 14 are
+      // taken. This is why the IDs run in ascending order, with each controlling flag before the
       // values it controls.
       if (IsActive(11))
         OptimizePlateThickness = lJoint.OptimizePlateThickness;
@@ -1336,7 +1336,7 @@ namespace NZSConnectionDesign.Connections
       if (IsActive(77) && lJoint.AnchorMaterial != null)
         AnchorMaterial = lJoint.AnchorMaterial.Name;
 
-      // PelriMex 1 to 10, 43, 78 and 79 are not acquired. Those options keep their current values
+      // IDs 1 to 10, 43, 78 and 79 are not acquired. Those options keep their current values
       // whatever the joint holds.
       if (IsActive(80))
         AnchorTensionReinforcement = lJoint.AnchorTensionReinforcement;
@@ -1772,9 +1772,9 @@ namespace NZSConnectionDesign.Connections
       return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
     }
 
-    public bool NZSBasePlateShapeHSSCalvalin_Visible()
+    public bool NZSBasePlateShapeHSSCirc_Visible()
     {
-      return MatchesShape(ColumnSection, SectionShapes.HSS_CALVALIN);
+      return MatchesShape(ColumnSection, SectionShapes.HSS_CIRC);
     }
 
     public bool ASNZSBasePlateShapeC_Visible()

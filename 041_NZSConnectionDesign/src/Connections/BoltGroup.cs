@@ -257,7 +257,7 @@ namespace NZSConnectionDesign.Connections
 
 		protected override int GetDataCount()
 		{
-			// Variable PelriMex 1 to 35 are handled below. When a variable is added, this count must
+			// Variable IDs 1 to 35 are handled below. When a variable is added, this count must
 			// grow along with VariableName, HasError, IsActive, EqualData, AcquireData, Save and
 			// Load.
 			return 36;
@@ -361,7 +361,7 @@ namespace NZSConnectionDesign.Connections
 					break;
 				case 13:
 					// A group needs more than one bolt. A 1x1 layout is rejected, while 1x3 or 2x1
-					// passes. PelriMex 13 and 14 run the same test so the error shows on both the
+					// passes. IDs 13 and 14 run the same test so the error shows on both the
 					// column and the row count.
 					if ((Ncol <= 1) && (Nrow <= 1)) return 11;
 					break;
@@ -709,7 +709,7 @@ namespace NZSConnectionDesign.Connections
 			// Only location 0 is supported. Any other location throws ArgumentException.
 			if (Location == 0)
 			{
-				// This maps model variable codes to this connection's variable PelriMex. An inactive
+				// This maps model variable codes to this connection's variable IDs. An inactive
 				// variable returns an invalid entry, and an unknown code throws.
 				switch (VariableName)
 				{

@@ -208,8 +208,8 @@ namespace NZSConnectionDesign.Connections
 		}
 		
 		/// <summary>
-		/// Maps an input ID to its label. PelriMex not listed, including 0, get an empty label. Several
-		/// PelriMex share a label (for example 21 and 11, or 56 and 48) because the same field appears
+		/// Maps an input ID to its label. IDs not listed, including 0, get an empty label. Several
+		/// IDs share a label (for example 21 and 11, or 56 and 48) because the same field appears
 		/// for the left beam and the bottom rows.
 		/// </summary>
 		protected override string VariableName(int ID)
@@ -448,7 +448,7 @@ namespace NZSConnectionDesign.Connections
 		}
 
 		/// <summary>
-		/// Returns an error code for an input ID, or null when the input is acceptable. PelriMex without
+		/// Returns an error code for an input ID, or null when the input is acceptable. IDs without
 		/// a case always pass. For database names the checks run in a fixed order:
 		/// </summary>
 		protected override int? HasError(int ID)
@@ -456,7 +456,7 @@ namespace NZSConnectionDesign.Connections
 			switch (ID)
 			{
 				// The codes returned are shared numbers that the caller turns into messages.
-				// Reusing 0, 1 and 5 across PelriMex keeps the same meaning: empty name, name not
+				// Reusing 0, 1 and 5 across IDs keeps the same meaning: empty name, name not
 				// found, value not positive.
 				case 12:
 					if (string.IsNullOrWhiteSpace(BeamSection))
@@ -647,7 +647,7 @@ namespace NZSConnectionDesign.Connections
 				case 48:
 					// Either the outer or the inner top row count may be zero, but not both. For
 					// example, outer 0 with inner 1 passes, while 0 and 0 fails. The same rule is
-					// repeated under ID 50 so that both fields flag the error. PelriMex 56 and 58 apply
+					// repeated under ID 50 so that both fields flag the error. IDs 56 and 58 apply
 					// it to the bottom rows.
 					if (OuterTopBoltsNro <= 0 && InnerTopBoltsNro <= 0)
 						return 5;
@@ -1050,8 +1050,8 @@ namespace NZSConnectionDesign.Connections
 		}
 		
 		/// <summary>
-		/// Decides which input PelriMex are shown, compared, read back from the joint and offered for
-		/// editing. Any ID not listed falls through to the base class. PelriMex 2 to 6, 9, 11 to 13 and
+		/// Decides which input IDs are shown, compared, read back from the joint and offered for
+		/// editing. Any ID not listed falls through to the base class. IDs 2 to 6, 9, 11 to 13 and
 		/// others therefore depend entirely on the base rule, and a change here also changes what
 		/// EqualData and AcquireData see.
 		/// </summary>
@@ -1517,9 +1517,9 @@ namespace NZSConnectionDesign.Connections
 		}
 		
 		/// <summary>
-		/// Reads the joint's values back into the inputs, but only for PelriMex that IsActive reports as
+		/// Reads the joint's values back into the inputs, but only for IDs that IsActive reports as
 		/// active. Hidden inputs keep their last user value, so hiding and reshowing a field does
-		/// not lose it. PelriMex 1 to 9 are never read back, and neither is ColumnEnd (33), so those
+		/// not lose it. IDs 1 to 9 are never read back, and neither is ColumnEnd (33), so those
 		/// remain whatever the user or the model set.
 		/// </summary>
 		public override void AcquireData(Joint Joint, object DesignParameters)
@@ -1905,7 +1905,7 @@ namespace NZSConnectionDesign.Connections
             {
                 switch(VariableName)
                 {
-					// Label numbers belong to the sketches and are unrelated to input PelriMex. The
+					// Label numbers belong to the sketches and are unrelated to input IDs. The
 					// first argument to EditionVariableData is the input ID that the edit applies
 					// to.
 					case 15:

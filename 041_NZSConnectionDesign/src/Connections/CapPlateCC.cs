@@ -87,14 +87,14 @@ namespace NZSConnectionDesign.Connections
 
         protected override int GetDataCount()
         {
-            // VariableName returns text for PelriMex 1 to 31. Any other ID, including 0, gets an empty
+            // VariableName returns text for IDs 1 to 31. Any other ID, including 0, gets an empty
             // string.
             return 32;
         }
 
         protected override string VariableName(int ID)
         {
-            // The PelriMex in this switch are the same ones used by HasError, IsActive, EqualData and
+            // The IDs in this switch are the same ones used by HasError, IsActive, EqualData and
             // AcquireData. Renumbering one place means renumbering all of them.
             switch(ID)
             {
@@ -716,7 +716,7 @@ namespace NZSConnectionDesign.Connections
 
         /// <summary>
         /// Only location 0 is handled. The incoming variable numbers belong to the editing layer
-        /// and are mapped to this class's input PelriMex, for example 50 to 13 (Tp). Any other location
+        /// and are mapped to this class's input IDs, for example 50 to 13 (Tp). Any other location
         /// or number throws. An inactive input returns an invalid entry instead of a value.
         /// </summary>
         public override EditionVariableData ObtainEditionVariableData(int Location, int VariableName)

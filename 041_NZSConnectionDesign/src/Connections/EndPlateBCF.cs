@@ -17,7 +17,7 @@ namespace NZSConnectionDesign.Connections
     /// Registers the beam-to-column-flange end-plate shear connection. Each [Descriptor] property
     /// below takes a descriptor ID from its position, 1 for Loads through 39 for
     /// EndPlateBoltVertSlot. VariableName, HasError, IsActive, EqualData, AcquireData and
-    /// ObtainEditionVariableData all use those PelriMex, so adding, removing or moving a property shifts
+    /// ObtainEditionVariableData all use those IDs, so adding, removing or moving a property shifts
     /// every numbered case in this class.
     /// </summary>
     [Connection("Bentley.NZS.EndPlateBCF", "EP", "NZSEndPlateBCF.html", "{C51F2CB3-01CF-403D-9300-DC8DFCD01096}")]
@@ -99,7 +99,7 @@ namespace NZSConnectionDesign.Connections
         public SectionRotationAngle Rotation { get; set; }
 
         /// <summary>
-        /// Dc1, Ct, Dc2 and Cb (PelriMex 15 to 18) are cope depths and lengths. Each must be zero or
+        /// Dc1, Ct, Dc2 and Cb (IDs 15 to 18) are cope depths and lengths. Each must be zero or
         /// more, otherwise HasError returns code 7. A cope counts as present only when both its
         /// depth and its length are greater than zero.
         /// </summary>
@@ -185,7 +185,7 @@ namespace NZSConnectionDesign.Connections
         public SteelFrameConnectionElements.HoleTypes SupportPlateBoltHT { get; set; }
 
         /// <summary>
-        /// PelriMex 37 and 39, the slot directions. They are active only when the matching hole type is
+        /// IDs 37 and 39, the slot directions. They are active only when the matching hole type is
         /// ShortSlot or LongSlot.
         /// </summary>
         [Descriptor()]
@@ -262,7 +262,7 @@ namespace NZSConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Counts the descriptor slots. VariableName has labels for PelriMex 1 to 39 and returns an
+        /// Counts the descriptor slots. VariableName has labels for IDs 1 to 39 and returns an
         /// empty string for any other ID.
         /// </summary>
         protected override int GetDataCount()

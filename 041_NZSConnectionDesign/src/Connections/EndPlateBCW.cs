@@ -86,7 +86,7 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
     }
 
     /// <summary>
-    /// The count is kept by hand next to Keys: 42 covers PelriMex 0 through 41. It has to be changed
+    /// The count is kept by hand next to Keys: 42 covers IDs 0 through 41. It has to be changed
     /// whenever a key is added or removed.
     /// </summary>
     protected override int GetDataCount()
@@ -971,7 +971,7 @@ public class EndPlateBCW : SteelConnection, IEndPlateBCW
     #region Keys Enum
 
     /// <summary>
-    /// Key values run from 1 (Loadv2) to 41 (EndPlateBoltVertSlot). They are used as variable PelriMex
+    /// Key values run from 1 (Loadv2) to 41 (EndPlateBoltVertSlot). They are used as variable IDs
     /// by VariableName, HasError, IsActive and EditionVariableData, so inserting a member in the
     /// middle renumbers every key after it.
     /// </summary>

@@ -109,7 +109,7 @@ namespace NZSConnectionDesign.Connections
         #region Connection information
 
         /// <summary>
-        /// Number of variable PelriMex the framework iterates over.
+        /// Number of variable IDs the framework iterates over.
         /// </summary>
         protected override int GetDataCount()
         {
@@ -117,8 +117,8 @@ namespace NZSConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Maps a variable ID to its display label. PelriMex without a case, including 0, get an empty
-        /// string. Several PelriMex share one label (9 and 22, 10/23/27, 16 and 24), so the labels alone
+        /// Maps a variable ID to its display label. IDs without a case, including 0, get an empty
+        /// string. Several IDs share one label (9 and 22, 10/23/27, 16 and 24), so the labels alone
         /// do not tell the section, material or flange inputs apart.
         /// </summary>
         protected override string VariableName(int ID)
@@ -181,9 +181,9 @@ namespace NZSConnectionDesign.Connections
             {
                 case 9:  // BeamSection
                     if (string.IsNullOrWhiteSpace(BeamSection))
-                        return 0; // PELRIMEX_CAR_UNDEFINED_VALUE
+                        return 0; // IDS_CAR_UNDEFINED_VALUE
                     if (mDatabase.Sections[BeamSection] == null)
-                        return 1; // PELRIMEX_CAR_VALUE_OUT_OF_INTERVAL
+                        return 1; // IDS_CAR_VALUE_OUT_OF_INTERVAL
                     if (!MatchesShape(BeamSection,
                             SectionShapes.I,
                             SectionShapes.I))
@@ -201,23 +201,23 @@ namespace NZSConnectionDesign.Connections
 
                 case 10:  // BeamPlateMaterial
                     if (string.IsNullOrWhiteSpace(BeamPlateMaterial))
-                        return 0; // PELRIMEX_CAR_UNDEFINED_VALUE
+                        return 0; // IDS_CAR_UNDEFINED_VALUE
                     if (mDatabase.Materials[BeamPlateMaterial] == null)
-                        return 1; // PELRIMEX_CAR_VALUE_OUT_OF_INTERVAL
+                        return 1; // IDS_CAR_VALUE_OUT_OF_INTERVAL
                     if (!ValidMaterial(BeamPlateMaterial))
-                        return 4; //PELRIMEX_CAR_NOT_VALID
+                        return 4; //IDS_CAR_NOT_VALID
                     break;
 
                 case 11:    // MemberLength1
                     if (MemberLength1.ToDouble() <= 0)
-                        return 5; // PELRIMEX_CAR_NOT_POSITIVE
+                        return 5; // IDS_CAR_NOT_POSITIVE
                     break;
 
                 case 12:  // SkewAngle
                     // The limit is exclusive of 60 within the tolerance, so a magnitude of 60 or
                     // more gives 6. For example, -59.9 passes and 60 fails.
                     if (Math.Abs(SkewAngle) >= (60 + MathEx.ZERO))
-                        return 6; // PELRIMEX_CAR_INVALID_VALUE
+                        return 6; // IDS_CAR_INVALID_VALUE
                     break;
 
                 case 15:  // DistTopGirder
@@ -225,7 +225,7 @@ namespace NZSConnectionDesign.Connections
                     // <= 0 (MemberLength1, tp, weld size, spacings, edge distances) must be
                     // strictly positive.
                     if (DistTopGirder.ToDouble() < 0)
-                        return 7; // PELRIMEX_CAR_NOT_POSITIVE_NOR_ZERO
+                        return 7; // IDS_CAR_NOT_POSITIVE_NOR_ZERO
                     break;
 
                 case 16:  // BeamFlangePosition
@@ -239,29 +239,29 @@ namespace NZSConnectionDesign.Connections
                 // cope visibility methods below.
                 case 18:  // Dc1
                     if (Dc1.ToDouble() < 0)
-                        return 7;   // PELRIMEX_CAR_NOT_POSITIVE_NOR_ZERO
+                        return 7;   // IDS_CAR_NOT_POSITIVE_NOR_ZERO
                     break;
 
                 case 19:    // Ct
                     if (Ct.ToDouble() < 0)
-                        return 7;   // PELRIMEX_CAR_NOT_POSITIVE_NOR_ZERO
+                        return 7;   // IDS_CAR_NOT_POSITIVE_NOR_ZERO
                     break;
 
                 case 20:  // Dc2
                     if (Dc2.ToDouble() < 0)
-                        return 7;   // PELRIMEX_CAR_NOT_POSITIVE_NOR_ZERO
+                        return 7;   // IDS_CAR_NOT_POSITIVE_NOR_ZERO
                     break;
 
                 case 21:    // Cb
                     if (Cb.ToDouble() < 0)
-                        return 7;   // PELRIMEX_CAR_NOT_POSITIVE_NOR_ZERO
+                        return 7;   // IDS_CAR_NOT_POSITIVE_NOR_ZERO
                     break;
 
                 case 22:  // SupportSection
                     if (string.IsNullOrWhiteSpace(SupportSection))
-                        return 0; // PELRIMEX_CAR_UNDEFINED_VALUE
+                        return 0; // IDS_CAR_UNDEFINED_VALUE
                     if (mDatabase.Sections[SupportSection] == null)
-                        return 1; // PELRIMEX_CAR_VALUE_OUT_OF_INTERVAL
+                        return 1; // IDS_CAR_VALUE_OUT_OF_INTERVAL
                     // Only IPE shapes are accepted as the supporting girder.
                     if (!MatchesShape(SupportSection, SectionShapes.I))
                         return 12;
@@ -269,11 +269,11 @@ namespace NZSConnectionDesign.Connections
 
                 case 23:  // SupportPlateMaterial
                     if (string.IsNullOrWhiteSpace(SupportPlateMaterial))
-                        return 0; // PELRIMEX_CAR_UNDEFINED_VALUE
+                        return 0; // IDS_CAR_UNDEFINED_VALUE
                     if (mDatabase.Materials[SupportPlateMaterial] == null)
-                        return 1; // PELRIMEX_CAR_VALUE_OUT_OF_INTERVAL
+                        return 1; // IDS_CAR_VALUE_OUT_OF_INTERVAL
                     if (!ValidMaterial(SupportPlateMaterial))
-                        return 4; // PELRIMEX_CAR_NOT_VALID.
+                        return 4; // IDS_CAR_NOT_VALID.
                     break;
 
                 case 24:  // SupportFlangePosition
@@ -289,11 +289,11 @@ namespace NZSConnectionDesign.Connections
 
                 case 27:  // EndPlateMaterial
                     if (string.IsNullOrWhiteSpace(EndPlateMaterial))
-                        return 0; // PELRIMEX_CAR_UNDEFINED_VALUE
+                        return 0; // IDS_CAR_UNDEFINED_VALUE
                     if (mDatabase.Materials[EndPlateMaterial] == null)
-                        return 1; // PELRIMEX_CAR_VALUE_OUT_OF_INTERVAL
+                        return 1; // IDS_CAR_VALUE_OUT_OF_INTERVAL
                     if (!ValidMaterial(EndPlateMaterial))
-                        return 4; //PELRIMEX_CAR_NOT_VALID
+                        return 4; //IDS_CAR_NOT_VALID
                     break;
 
                 // Depends on the beam section, top cope depth Dc1 and vertical edge distance Lev
@@ -308,11 +308,11 @@ namespace NZSConnectionDesign.Connections
 
                 case 30:  // EndPlateWeldsWeld
                     if (string.IsNullOrWhiteSpace(EndPlateWeldsWeld))
-                        return 0; // PELRIMEX_CAR_UNDEFINED_VALUE
+                        return 0; // IDS_CAR_UNDEFINED_VALUE
                     if (mDatabase.Welds[EndPlateWeldsWeld] == null)
-                        return 1; // PELRIMEX_CAR_VALUE_OUT_OF_INTERVAL
+                        return 1; // IDS_CAR_VALUE_OUT_OF_INTERVAL
                     if (!ValidWelds(EndPlateWeldsWeld))
-                        return 9; //PELRIMEX_CAR_NOT_VALID_IDENT
+                        return 9; //IDS_CAR_NOT_VALID_IDENT
                     break;
 
                 case 31:  // EndPlateWeldsWeldSize
@@ -355,7 +355,7 @@ namespace NZSConnectionDesign.Connections
                         return 5;
                     break;
             }
-            // Null means no error, including for PelriMex that have no case.
+            // Null means no error, including for IDs that have no case.
             return null;
         }
 
@@ -432,7 +432,7 @@ namespace NZSConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Active inputs are edited, compared in EqualData and read back in AcquireData. PelriMex
+        /// Active inputs are edited, compared in EqualData and read back in AcquireData. IDs
         /// without a case fall back to the base rule.
         /// </summary>
         public override bool IsActive(int ID)
@@ -477,7 +477,7 @@ namespace NZSConnectionDesign.Connections
                 // HoleTypeSupport
                 case 39:
                     // The slot direction only matters for long-slotted or double-slot holes.
-                    // Standard clearance holes hide PelriMex 39 and 41.
+                    // Standard clearance holes hide IDs 39 and 41.
                     return SupportPlateBoltHT == HoleTypes.LongSlot ||
                         SupportPlateBoltHT == HoleTypes.DoubleSlot;
 
@@ -621,7 +621,7 @@ namespace NZSConnectionDesign.Connections
             if (_parameters != null)
                 _parameters.OppositeShearConnectionLength = OppositeShearConnectionLength.ToDouble();
 
-            // PELRIMEX_METAL_WELD_M_CATEGORY will not be searched in spreadsheet
+            // IDS_METAL_WELD_M_CATEGORY will not be searched in spreadsheet
 
             // WeldCategory
             if (_parameters != null)
@@ -1265,7 +1265,7 @@ namespace NZSConnectionDesign.Connections
         public LoadsV2AxOpV2 Loads { get; private set; }
 
         /// <summary>
-        /// Variables marked as Descriptor are the inputs the framework exposes. Their order and PelriMex
+        /// Variables marked as Descriptor are the inputs the framework exposes. Their order and IDs
         /// are fixed by the ID switches above.
         /// </summary>
         [Descriptor]

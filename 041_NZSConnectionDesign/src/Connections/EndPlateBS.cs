@@ -277,7 +277,7 @@ namespace NZSConnectionDesign.Connections
                     // error code.
                     if (!ConsiderAsMomentEndPlate)
                     {
-                        if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                        if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
                             return DATAERROR_OnlySupportedInRectHSS;
                     }
                     else if (ConsiderAsMomentEndPlate)
@@ -413,7 +413,7 @@ namespace NZSConnectionDesign.Connections
                 case DATA_Nrow: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 // An explicit bolt count is used only for round sections, which have no row and
                 // column grid.
-                case DATA_Nbolts: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
+                case DATA_Nbolts: return !ConsiderAsMomentEndPlate && MatchesShape(BeamSection, SectionShapes.HSS_CIRC);
                 case DATA_SpaH: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 case DATA_SpaV: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
                 case DATA_Lev: return MatchesShape(BeamSection, SectionShapes.HSS_RECT);
@@ -794,9 +794,9 @@ namespace NZSConnectionDesign.Connections
         {
             return MatchesShape(BeamSection, SectionShapes.HSS_RECT) && BoltsOnFourSides;
         }
-        public bool ASNZSEPBeamSpliceCalvalin_Visible()
+        public bool ASNZSEPBeamSpliceCirc_Visible()
         {
-            return MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN);
+            return MatchesShape(BeamSection, SectionShapes.HSS_CIRC);
         }
         /// <summary>
         /// Collects every reason the model joint cannot be used rather than stopping at the first.

@@ -69,7 +69,7 @@ namespace NZSConnectionDesign.Connections
 
         #region Base Class Overrdies
         /// <summary>
-        /// Reports 26 variable slots; PelriMex 1 to 25 are mapped below, so any new variable needs this
+        /// Reports 26 variable slots; IDs 1 to 25 are mapped below, so any new variable needs this
         /// count, VariableName, HasError, IsActive, EqualData, AcquireData and
         /// ObtainEditionVariableData kept in step.
         /// </summary>
@@ -546,7 +546,7 @@ namespace NZSConnectionDesign.Connections
             return MatchesShape(ColumnSection, SectionShapes.I) && BoltsOnFourSides;
         }
 
-        public bool ASNZSEPColumnSpliceCalvalin_Visible()
+        public bool ASNZSEPColumnSpliceCirc_Visible()
         {
             return MatchesShape(ColumnSection, SectionShapes.HSS_RECT);
         }

@@ -111,7 +111,7 @@ namespace NZSConnectionDesign.Connections
             BottomFlangePlateBeamWeldSize = Quantity.ParsePersistenceString("8 mm");
             BottomFlangePlateWeldType = WeldTypeDraw.Fillet;   // Default: Fillet
             BottomFlangePlateSupportWeldSize = Quantity.ParsePersistenceString("6 mm");
-            // With no transverse stiffener location, all the transverse stiffener inputs (PelriMex 58
+            // With no transverse stiffener location, all the transverse stiffener inputs (IDs 58
             // to 70) start inactive.
             TransverseStiffenersLocation = TransverseStiffenerLocation.None;   // Default: None
             IsFullDepth = false;   // Default: -UnChecked-
@@ -128,7 +128,7 @@ namespace NZSConnectionDesign.Connections
             StiffenersWeld = mDatabase.Welds.Default.Name;
             StiffenersWeldSize = Quantity.ParsePersistenceString("3 mm");
             // With no web panel zone stiffener type, the doubler and diagonal stiffener inputs
-            // (PelriMex 72 to 88) start inactive.
+            // (IDs 72 to 88) start inactive.
             WebPanelZoneStiffenersType = WebStiffenerType.None;   // Default: None
             DoublerLocation = WebDoublerLocation.SingleCenter;   // Default: CenteredColumnWeb
             WebStiffenerWidth = Quantity.ParsePersistenceString("75 mm");
@@ -152,7 +152,7 @@ namespace NZSConnectionDesign.Connections
         }
 
 		/// <summary>
-		/// Variable PelriMex run from 1 to 88. The count is one more than the highest ID, so a new
+		/// Variable IDs run from 1 to 88. The count is one more than the highest ID, so a new
 		/// variable needs this count, VariableName, HasError, IsActive, EqualData, AcquireData,
 		/// Save and Load to be changed together.
 		/// </summary>
@@ -348,7 +348,7 @@ namespace NZSConnectionDesign.Connections
 				return NZSStrings.LABEL_CAR_000000EA;   // Weld full length
 			case 88:
 				return NZSStrings.LABEL_CAR_000000EB;   // Length
-			// PelriMex without a label, including 0 and anything above 88, give an empty name.
+			// IDs without a label, including 0 and anything above 88, give an empty name.
 			default:
 				return string.Empty;
 			}
@@ -722,7 +722,7 @@ namespace NZSConnectionDesign.Connections
 					return 5;
 				break;
 			}
-			// PelriMex without a case, and cases whose checks all pass, report no error.
+			// IDs without a case, and cases whose checks all pass, report no error.
 			return null;
 		}
     /// <summary>
@@ -856,7 +856,7 @@ namespace NZSConnectionDesign.Connections
     public override bool IsActive(int ID)
     {
       // Each case returns whether a variable takes part in the current configuration. The result
-      // gates equality, reading back from the design and the edit data. PelriMex not listed defer to
+      // gates equality, reading back from the design and the edit data. IDs not listed defer to
       // the base class.
       switch (ID)
       {

@@ -64,7 +64,7 @@ namespace NZSConnectionDesign.Connections
             SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             SupportFlangePosition = BuiltUpIFlangePosition.Top;
             ColumnEnd = false;
-            // The bolted default decides which PelriMex start out active; see IsActive.
+            // The bolted default decides which IDs start out active; see IsActive.
             BeamConnectionType = SteelFrameConnectionElements.ConnectionTypes.Bolted;
             FlangePlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             PlateType = PlateComponentType.Plate;
@@ -171,8 +171,8 @@ namespace NZSConnectionDesign.Connections
                 case 26:
                     return global::NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_CAR_00000068;
                 case 27:
-                    // The bottom-plate PelriMex reuse the top-plate labels. The bottom group has no
-                    // weld-arrangement entry (top ID 32), so from the weld on its PelriMex are offset
+                    // The bottom-plate IDs reuse the top-plate labels. The bottom group has no
+                    // weld-arrangement entry (top ID 32), so from the weld on its IDs are offset
                     // by one from the top: top 31, 33, 34, 35 match bottom 43, 44, 45, 46.
                     return global::NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_CAR_0000010B;
                 case 28:
@@ -480,7 +480,7 @@ namespace NZSConnectionDesign.Connections
         }
         /// <summary>
         /// Copies every setting to the target whether active or not, unlike EqualData, which
-        /// compares active PelriMex only. The target must implement IFlangePlateBCW.
+        /// compares active IDs only. The target must implement IFlangePlateBCW.
         /// </summary>
         public override void CopyDataTo(IConnection Target)
         {
@@ -546,7 +546,7 @@ namespace NZSConnectionDesign.Connections
                     return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 3:
                     return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
-                // PelriMex 9 and 12 (beam and support flange position) are never active. EqualData
+                // IDs 9 and 12 (beam and support flange position) are never active. EqualData
                 // therefore never compares them, and AcquireData never reads them back from the
                 // joint. CopyDataTo, Save, Load, AssingData and AssignModelData still carry them.
                 case 9:
@@ -561,7 +561,7 @@ namespace NZSConnectionDesign.Connections
                     return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
                 case 20:
                     // The slot direction only matters for oversize or short-slotted holes. With
-                    // the default STANDARD hole, PelriMex 20, 30 and 42 stay inactive.
+                    // the default STANDARD hole, IDs 20, 30 and 42 stay inactive.
                     return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted && (BeamHoleType == HoleTypes.Oversize || BeamHoleType == HoleTypes.ShortSlot);
                 case 21:
                     return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted;
@@ -572,9 +572,9 @@ namespace NZSConnectionDesign.Connections
                     // is active. Setting FlangePlateBeamNrow to 1 drops it.
                     return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted && FlangePlateBeamNrow > 1;
                 case 24:
-                    // PelriMex 24, 25, 32, 33, 36, 37 and 44 apply only to welded beam connections.
+                    // IDs 24, 25, 32, 33, 36, 37 and 44 apply only to welded beam connections.
                     // With the BOLTED default they are all inactive, while the bolt and
-                    // edge-distance PelriMex 17 to 23, 27 to 30 and 39 to 42 are active.
+                    // edge-distance IDs 17 to 23, 27 to 30 and 39 to 42 are active.
                     return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 25:
                     return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
@@ -611,9 +611,9 @@ namespace NZSConnectionDesign.Connections
                     return BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded;
                 case 46:
                     return BottomFlangePlateWeldType == WeldTypeDraw.Fillet;
-                // PelriMex not listed here get their activity from the base class. These include
+                // IDs not listed here get their activity from the base class. These include
                 // thickness 26 and 38, the weld names 31 and 43, the weld types 34 and 45, and the
-                // global PelriMex 2 to 8, 10, 11 and 13 to 16.
+                // global IDs 2 to 8, 10, 11 and 13 to 16.
                 default:
                     return base.IsActive(ID);
             }
@@ -906,7 +906,7 @@ namespace NZSConnectionDesign.Connections
             joint.UpdateData();
         }
         /// <summary>
-        /// Reads design results back from the joint. Only active PelriMex are taken, so inactive fields
+        /// Reads design results back from the joint. Only active IDs are taken, so inactive fields
         /// keep their current values.
         /// </summary>
         public override void AcquireData(Joint Joint, object DesignParameters)
@@ -945,7 +945,7 @@ namespace NZSConnectionDesign.Connections
                 SupportFlangePosition = joint.SupportFlangePosition;
             }
 
-            // ColumnEnd (ID 13) and PelriMex 2 to 5 are not read back. They keep the values set on this
+            // ColumnEnd (ID 13) and IDs 2 to 5 are not read back. They keep the values set on this
             // connection.
             if (IsActive(14))
             {
@@ -1216,8 +1216,8 @@ namespace NZSConnectionDesign.Connections
             {
                 switch (VariableName)
                 {
-                    // The switch values are edition codes, not data PelriMex; each case names the data
-                    // ID it maps to (edition code 15 is data ID 6). No case maps to PelriMex 21, 31,
+                    // The switch values are edition codes, not data IDs; each case names the data
+                    // ID it maps to (edition code 15 is data ID 6). No case maps to IDs 21, 31,
                     // 32, 34, 43 or 45.
                     case 15:
                         if (!IsActive(6))

@@ -17,14 +17,14 @@ namespace NZSConnectionDesign.Connections
         /// </summary>
         protected override string VariableName(int ID)
         {
-            // Labels are not unique across PelriMex. LABEL_CAR_0000001A alone is returned for 24, 27,
+            // Labels are not unique across IDs. LABEL_CAR_0000001A alone is returned for 24, 27,
             // 30, 43, 56, 69, 85 and 100, among others. A label string therefore cannot be mapped
             // back to one ID, and changing a shared NZSStrings entry changes the text for every ID
             // that returns it. C# rejects a repeated case value at compile time, so each ID has
             // exactly one label here.
             switch (ID)
             {
-                // PelriMex 1 to 22 each return a different label; none of these labels recurs within
+                // IDs 1 to 22 each return a different label; none of these labels recurs within
                 // this run.
                 case 1:
                     // Each case returns its NZSStrings member unchanged. Nothing here caches,
@@ -92,7 +92,7 @@ namespace NZSConnectionDesign.Connections
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_CAR_0000005F;
                 case 30:
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_CAR_0000001A;
-                // PelriMex 31 to 69 are three copies of one 13-entry sequence: JOA_00000001,
+                // IDs 31 to 69 are three copies of one 13-entry sequence: JOA_00000001,
                 // JOA_00000002, SER_00000016 through SER_0000001E, then CAR_0000005F and
                 // CAR_0000001A. Here ID n and n + 13 share a label, so 31, 44 and 57 all return
                 // JOA_00000001.
@@ -201,7 +201,7 @@ namespace NZSConnectionDesign.Connections
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_SER_0000001D;
                 case 80:
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_SER_0000001E;
-                // PelriMex 81 to 162 form an 82-entry sequence that 163 to 244 repeats label for label.
+                // IDs 81 to 162 form an 82-entry sequence that 163 to 244 repeats label for label.
                 // Within those two ranges ID n and n + 82 give the same text: 95 and 177 both
                 // return JOA_0000001D, and 162 and 244 both return SER_00000045. A label changed
                 // in one copy is not picked up by the other.
@@ -247,7 +247,7 @@ namespace NZSConnectionDesign.Connections
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_CAR_00000077;
                 case 98:
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_SER_00000020;
-                // PelriMex 99 to 104 return CAR_00000019, CAR_0000001A, SER_0000001F, SER_00000020,
+                // IDs 99 to 104 return CAR_00000019, CAR_0000001A, SER_0000001F, SER_00000020,
                 // SER_00000021 and SER_00000022. The same six recur at 181 and at 346, and the
                 // latter repeats at 346 + 181, 346 + 362 and 346 + 543. The run at 396 starts the
                 // same way but has SER_00000061 and SER_00000029 in the third and fifth places, so
@@ -552,7 +552,7 @@ namespace NZSConnectionDesign.Connections
                 // 426 to 606, 607 to 787 and 788 to 968. Since 245 + 4 × 181 = 969, the last copy
                 // ends exactly at 968, the highest mapped ID. Within this range ID n and n + 181
                 // give the same label. For example, 250, 431, 612 and 793 all return JOA_0000000B.
-                // Editing one copy leaves the matching PelriMex in the other three unchanged.
+                // Editing one copy leaves the matching IDs in the other three unchanged.
                 case 245:
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_SER_00000046;
                 case 246:
@@ -625,7 +625,7 @@ namespace NZSConnectionDesign.Connections
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_JOA_00000008;
                 case 279:
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_JOA_00000009;
-                // PelriMex 280 to 285 return SER_00000055, SER_00000056, CAR_000000F7, SER_00000057,
+                // IDs 280 to 285 return SER_00000055, SER_00000056, CAR_000000F7, SER_00000057,
                 // SER_00000058 and SER_00000059. The same six recur at 315 to 320 within this
                 // copy, so they appear twice in each 181-entry copy.
                 case 280:
@@ -720,7 +720,7 @@ namespace NZSConnectionDesign.Connections
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_CAR_0000013A;
                 case 325:
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_SER_00000020;
-                // PelriMex 326 to 339 match 81 to 94 label for label, from SER_0000005E through
+                // IDs 326 to 339 match 81 to 94 label for label, from SER_0000005E through
                 // CAR_00000027. The match stops at 340, which returns CAR_00000168 where 95
                 // returns JOA_0000001D. The 181-entry sequence is therefore not a copy of the
                 // 82-entry one, and no single offset maps one onto the other.
@@ -838,7 +838,7 @@ namespace NZSConnectionDesign.Connections
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_MAR_00000024;
                 case 382:
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_CAR_0000001A;
-                // PelriMex 383 to 393 repeat 331 to 341. The next entry breaks the match: 394 returns
+                // IDs 383 to 393 repeat 331 to 341. The next entry breaks the match: 394 returns
                 // MAR_0000002A, while 342 returns JOA_0000001F.
                 case 383:
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_CAR_00000021;
@@ -895,7 +895,7 @@ namespace NZSConnectionDesign.Connections
                 case 408:
                     return NZSConnectionDesign.LanguageStrings.NZSStrings.LABEL_CAR_00000025;
                 // This is the seven-entry run again, but 409 and 410 that follow it return
-                // SER_00000026 and SER_00000027. After the run at 352, PelriMex 359 and 360 return
+                // SER_00000026 and SER_00000027. After the run at 352, IDs 359 and 360 return
                 // JOA_00000013 and JOA_00000014 instead. Likewise 421 and 422 return SER_0000002A
                 // and SER_00000027, where 371 and 372 return JOA_00000020 and JOA_00000014.
                 case 409:

@@ -13,7 +13,7 @@ namespace NZSConnectionDesign.Connections
         /// <summary>
         /// Returns the display data for one editable variable, picked first by joint Location and
         /// then by VariableName. An unknown Location, or a VariableName not listed under a known
-        /// Location, throws ArgumentException. A known pair whose candidate pelrimex are all inactive
+        /// Location, throws ArgumentException. A known pair whose candidate IDs are all inactive
         /// falls through to the invalid result at the end. In every branch the id passed to
         /// IsActive is the same id passed to EditionVariableData, so the returned data always names
         /// the id that was checked.
@@ -69,7 +69,7 @@ namespace NZSConnectionDesign.Connections
                     }
                     break;
 
-                // This mirrors location 2 but uses the left-beam fields and the 26/27 pelrimex.
+                // This mirrors location 2 but uses the left-beam fields and the 26/27 IDs.
                 case 1:
                     switch( VariableName )
                     {
@@ -86,7 +86,7 @@ namespace NZSConnectionDesign.Connections
                     }
                     break;
 
-                // Right column connection. Many VariableName values here have two candidate pelrimex,
+                // Right column connection. Many VariableName values here have two candidate IDs,
                 // one for each connection style. The first id that IsActive reports wins. If both
                 // were active, the second would never be shown, so the order of the checks sets
                 // which one is preferred.
@@ -287,7 +287,7 @@ namespace NZSConnectionDesign.Connections
                     break;
 
                 // Left column connection. It mirrors location 19 case for case, using the
-                // LColCnx_/LeftColumn fields and pelrimex 166 to 244. The pelrimex sit 82 above their
+                // LColCnx_/LeftColumn fields and IDs 166 to 244. The IDs sit 82 above their
                 // right-column counterparts. A change to one side usually needs the same change on
                 // the other.
                 case 20:
@@ -857,7 +857,7 @@ namespace NZSConnectionDesign.Connections
                     }
                     break;
 
-                // Upper-left brace. It mirrors location 5, with pelrimex 181 higher (257 maps to 438).
+                // Upper-left brace. It mirrors location 5, with IDs 181 higher (257 maps to 438).
                 case 7:
                     switch( VariableName )
                     {
@@ -984,7 +984,7 @@ namespace NZSConnectionDesign.Connections
                     }
                     break;
 
-                // Upper-left column connection. It mirrors location 12, with pelrimex 181 higher.
+                // Upper-left column connection. It mirrors location 12, with IDs 181 higher.
                 case 14:
                     switch( VariableName )
                     {
@@ -1103,7 +1103,7 @@ namespace NZSConnectionDesign.Connections
                     }
                     break;
 
-                // Upper-left beam connection. It mirrors location 11, with pelrimex 181 higher.
+                // Upper-left beam connection. It mirrors location 11, with IDs 181 higher.
                 case 13:
                     switch( VariableName )
                     {
@@ -1222,7 +1222,7 @@ namespace NZSConnectionDesign.Connections
                     }
                     break;
 
-                // Lower-left brace. It mirrors location 5, with pelrimex 362 higher.
+                // Lower-left brace. It mirrors location 5, with IDs 362 higher.
                 case 9:
                     switch( VariableName )
                     {
@@ -1349,7 +1349,7 @@ namespace NZSConnectionDesign.Connections
                     }
                     break;
 
-                // Lower-left column connection. It mirrors location 12, with pelrimex 362 higher.
+                // Lower-left column connection. It mirrors location 12, with IDs 362 higher.
                 case 16:
                     switch( VariableName )
                     {
@@ -1468,7 +1468,7 @@ namespace NZSConnectionDesign.Connections
                     }
                     break;
 
-                // Lower-left beam connection. It mirrors location 11, with pelrimex 362 higher.
+                // Lower-left beam connection. It mirrors location 11, with IDs 362 higher.
                 case 15:
                     switch( VariableName )
                     {
@@ -1587,7 +1587,7 @@ namespace NZSConnectionDesign.Connections
                     }
                     break;
 
-                // Lower-right brace. It mirrors location 5, with pelrimex 543 higher.
+                // Lower-right brace. It mirrors location 5, with IDs 543 higher.
                 case 10:
                     switch( VariableName )
                     {
@@ -1714,7 +1714,7 @@ namespace NZSConnectionDesign.Connections
                     }
                     break;
 
-                // Lower-right column connection. It mirrors location 12, with pelrimex 543 higher.
+                // Lower-right column connection. It mirrors location 12, with IDs 543 higher.
                 case 18:
                     switch( VariableName )
                     {
@@ -1833,7 +1833,7 @@ namespace NZSConnectionDesign.Connections
                     }
                     break;
 
-                // Lower-right beam connection. It mirrors location 11, with pelrimex 543 higher.
+                // Lower-right beam connection. It mirrors location 11, with IDs 543 higher.
                 case 17:
                     switch( VariableName )
                     {
@@ -1958,7 +1958,7 @@ namespace NZSConnectionDesign.Connections
             }
 
             // Reached only through a break, meaning the pair was recognized but none of its
-            // candidate pelrimex was active. The caller gets an invalid marker rather than an
+            // candidate IDs was active. The caller gets an invalid marker rather than an
             // exception.
             return EditionVariableData.CreateAsInvalid();
         }

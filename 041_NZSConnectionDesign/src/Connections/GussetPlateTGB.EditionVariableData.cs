@@ -34,7 +34,7 @@ namespace NZSConnectionDesign.Connections
             switch (Location)
             {
                 #region switch Chord (Location)
-                // Chord: only its section and material are read here, under pelrimex 13 and 14.
+                // Chord: only its section and material are read here, under IDs 13 and 14.
                 case 0:
                     switch (VariableName)
                     {
@@ -76,17 +76,17 @@ namespace NZSConnectionDesign.Connections
                     break;
                 #endregion
                 #region switch Upper Right Branch EM (Location) (XIsUniversal, YIsUniversal, ColumnSection, ColumnMaterial, UniversalRight, UniversalLeft, Face and PlateOrientation are omitted)
-                // Upper right branch. Its own section and material use pelrimex 17 and 18. Its
+                // Upper right branch. Its own section and material use IDs 17 and 18. Its
                 // connection settings use a block starting at 105: end tee / end plate settings
                 // from 105, cleat settings from 148, splice settings from 160. The other branches
-                // repeat this layout with shifted pelrimex. Each offset from the block start is
+                // repeat this layout with shifted IDs. Each offset from the block start is
                 // therefore the same at every branch, for example +11 for the end weld and +55 for
                 // the splice material.
                 case 5:
                     switch (VariableName)
                     {
                         #region Section Properties - Beam Sections ()
-                        // Branch section pelrimex step by 11 from one branch to the next: 17 here, then
+                        // Branch section IDs step by 11 from one branch to the next: 17 here, then
                         // 28, 39, 50, 61 and 72, each followed by the material id one above.
                         case 15: //brancheQ_NZS.URBranch_Section
                             if (IsActive(17))
@@ -328,7 +328,7 @@ namespace NZSConnectionDesign.Connections
                             }
                         #endregion
                         #region Section Properties - Cleat
-                        // Cleat settings use pelrimex 148 to 158, the block start + 43 to + 53, and
+                        // Cleat settings use IDs 148 to 158, the block start + 43 to + 53, and
                         // none of them has a fallback.
                         case 207: //brancheQ_NZS.URBranch_Claw_Angle
                             if (IsActive(148))
@@ -418,7 +418,7 @@ namespace NZSConnectionDesign.Connections
                 #endregion
                 #region switch Upper Branch EM (Location) (XIsUniversal, YIsUniversal, ColumnSection, ColumnMaterial, UniversalRight, UniversalLeft, Face and PlateOrientation are omitted)
                 // Upper branch: section 28, material 29, connection block from 180. Each branch
-                // block is 75 pelrimex above the previous one: 105, 180, 255, 330, 405, 480.
+                // block is 75 IDs above the previous one: 105, 180, 255, 330, 405, 480.
                 case 6:
                     switch (VariableName)
                     {
@@ -542,7 +542,7 @@ namespace NZSConnectionDesign.Connections
                             {
                                 break;
                             }
-                        // End connection pelrimex come before splice pelrimex throughout: bolt 198 before
+                        // End connection IDs come before splice IDs throughout: bolt 198 before
                         // 237, _HT 199 before 245, spacings 205/206 before 240/241, and edge
                         // distances 207/208 before 242/243.
                         case 234: //brancheQ_NZS.UBranch_DC_Bolts_bolt
@@ -643,7 +643,7 @@ namespace NZSConnectionDesign.Connections
                             }
                         #endregion
                         #region Section Properties - Cleat
-                        // Cleat pelrimex for this branch run from 223 to 233 (180 + 43 to 180 + 53).
+                        // Cleat IDs for this branch run from 223 to 233 (180 + 43 to 180 + 53).
                         case 207: //brancheQ_NZS.UBranch_Claw_Angle
                             if (IsActive(223))
                             {
@@ -728,8 +728,8 @@ namespace NZSConnectionDesign.Connections
                     break;
                 #endregion
                 #region switch Upper Left Branch EM (Location) (XIsUniversal, YIsUniversal, ColumnSection, ColumnMaterial, UniversalRight, UniversalLeft, Face and PlateOrientation are omitted)
-                // Upper left branch: section 39, material 40, connection block from 255, cleat pelrimex
-                // from 298, splice pelrimex from 310.
+                // Upper left branch: section 39, material 40, connection block from 255, cleat IDs
+                // from 298, splice IDs from 310.
                 case 7:
                     switch (VariableName)
                     {
@@ -1035,8 +1035,8 @@ namespace NZSConnectionDesign.Connections
                     break;
                 #endregion
                 #region switch Lower Left Branch EM (Location) (XIsUniversal, YIsUniversal, ColumnSection, ColumnMaterial, UniversalRight, UniversalLeft, Face and PlateOrientation are omitted)
-                // Lower left is location 9, but its pelrimex (section 50, block 330) fall between upper
-                // left (255) and lower (405). The pelrimex run upper right, upper, upper left, lower
+                // Lower left is location 9, but its IDs (section 50, block 330) fall between upper
+                // left (255) and lower (405). The IDs run upper right, upper, upper left, lower
                 // left, lower, lower right, which is not Location order. Listing this block before
                 // location 8 does not affect matching.
                 case 9:
@@ -1345,7 +1345,7 @@ namespace NZSConnectionDesign.Connections
                 #endregion
                 #region switch Lower Branch EM (Location) (XIsUniversal, YIsUniversal, ColumnSection, ColumnMaterial, UniversalRight, UniversalLeft, Face and PlateOrientation are omitted)
                 // Lower branch, location 8: section 61, material 62, connection block from 405,
-                // cleat pelrimex from 448, splice pelrimex from 460.
+                // cleat IDs from 448, splice IDs from 460.
                 case 8:
                     switch (VariableName)
                     {
@@ -1652,7 +1652,7 @@ namespace NZSConnectionDesign.Connections
                 #endregion
                 #region switch Lower Right Branch EM (Location) (XIsUniversal, YIsUniversal, ColumnSection, ColumnMaterial, UniversalRight, UniversalLeft, Face and PlateOrientation are omitted)
                 // Lower right branch: section 72, material 73, connection block from 480, cleat
-                // pelrimex from 523, splice pelrimex from 535. This is the last branch block; its highest id
+                // IDs from 523, splice IDs from 535. This is the last branch block; its highest id
                 // is 545 (480 + 65).
                 case 10:
                     switch (VariableName)
@@ -1960,7 +1960,7 @@ namespace NZSConnectionDesign.Connections
                 #endregion
                 #region switch Upper Chord Connection (Location) (ChordIsUniversal, LeftSection, LeftMaterial, LeftBrace, RightSection, RightMaterial and RightBrace are omitted)
                 // Upper chord connection: only the butt plate weld type and its size are read,
-                // under pelrimex 89 and 90. Request codes 260 and 261 mean weld size and weld type
+                // under IDs 89 and 90. Request codes 260 and 261 mean weld size and weld type
                 // here, just as at the branches.
                 case 21:
                     switch (VariableName)
@@ -1995,7 +1995,7 @@ namespace NZSConnectionDesign.Connections
                     break;
                 #endregion
                 #region switch Lower Chord Connection (Location) (ChordIsUniversal, LeftSection, LeftMaterial, LeftBrace, RightSection, RightMaterial and RightBrace are omitted)
-                // Lower chord connection: pelrimex 97 and 98, each 8 above the matching upper chord
+                // Lower chord connection: IDs 97 and 98, each 8 above the matching upper chord
                 // connection id.
                 case 22:
                     switch (VariableName)

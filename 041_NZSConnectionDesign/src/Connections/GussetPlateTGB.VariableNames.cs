@@ -12,24 +12,24 @@ namespace NZSConnectionDesign.Connections
     public partial class GussetPlateTGB : SteelConnection, IGussetPlateTGB
     {
         /// <summary>
-        /// Maps a numeric variable ID to its display label for this connection. Only PelriMex 1 to 548
+        /// Maps a numeric variable ID to its display label for this connection. Only IDs 1 to 548
         /// have a label. Every other int, including 0, negatives and anything above 548, falls to
         /// the default and yields String.Empty without throwing. Labels are not unique: the same
-        /// NZSStrings entry is returned for many PelriMex, so a label cannot be mapped back to a single
+        /// NZSStrings entry is returned for many IDs, so a label cannot be mapped back to a single
         /// ID. Two values that show the same text are still distinct values.
         /// </summary>
         protected override string VariableName(int ID)
         {
 
-            // The cases fall into runs that repeat with a fixed period. PelriMex 17 to 82 repeat every
-            // 11, PelriMex 83 to 98 every 8, and PelriMex 99 to 548 every 75. If a label changes at one
+            // The cases fall into runs that repeat with a fixed period. IDs 17 to 82 repeat every
+            // 11, IDs 83 to 98 every 8, and IDs 99 to 548 every 75. If a label changes at one
             // offset of a run, the same offset in every other copy of that run needs the same
             // change, or the copies stop matching. C# rejects a duplicate case value at compile
             // time, so a new ID cannot hide an existing one. Nothing checks that the repeated runs
             // stay aligned with each other.
             switch (ID)
             {
-                // PelriMex 1 to 16 form a header that appears once. PelriMex 2 to 12 and 15 to 16 use labels
+                // IDs 1 to 16 form a header that appears once. IDs 2 to 12 and 15 to 16 use labels
                 // that do not occur again later in the table.
                 case 1:
                     return NZSStrings.LABEL_CAR_00000001;
@@ -55,8 +55,8 @@ namespace NZSConnectionDesign.Connections
                     return NZSStrings.LABEL_SER_00000082;
                 case 12:
                     return NZSStrings.LABEL_SER_00000083;
-                // PelriMex 13 and 14 return the same pair as the start of every 11-wide run,
-                // CAR_0000005F then CAR_0000001A. They are still part of the header, because PelriMex
+                // IDs 13 and 14 return the same pair as the start of every 11-wide run,
+                // CAR_0000005F then CAR_0000001A. They are still part of the header, because IDs
                 // 15 and 16 follow with header-only labels before the first run begins at 17.
                 case 13:
                     return NZSStrings.LABEL_CAR_0000005F;
@@ -211,7 +211,7 @@ namespace NZSConnectionDesign.Connections
                     return NZSStrings.LABEL_SER_0000008A;
                 case 82:
                     return NZSStrings.LABEL_SER_0000008B;
-                // PelriMex 83 to 90 and 91 to 98 are two identical 8-wide runs. For n from 83 to 98,
+                // IDs 83 to 90 and 91 to 98 are two identical 8-wide runs. For n from 83 to 98,
                 // the label equals that of ID 83 + (n - 83) % 8. For example, ID 95 gives 12 % 8 =
                 // 4, so it matches ID 87, SER_0000008D. CAR_0000001A and CAR_000000A7 are shared
                 // with the 75-wide runs below, but at different offsets.
@@ -231,7 +231,7 @@ namespace NZSConnectionDesign.Connections
                     return NZSStrings.LABEL_CAR_0000010D;
                 case 90:
                     return NZSStrings.LABEL_CAR_00000077;
-                // This is the second and last 8-wide run. It keeps the order of PelriMex 83 to 90,
+                // This is the second and last 8-wide run. It keeps the order of IDs 83 to 90,
                 // which the offset rule above depends on.
                 case 91:
                     return NZSStrings.LABEL_SER_00000046;
@@ -267,8 +267,8 @@ namespace NZSConnectionDesign.Connections
                 case 104:
                     return NZSStrings.LABEL_SER_0000004D;
                 // CAR_0000001A occurs five times inside each 75-wide run, at offsets 6, 10, 35, 50
-                // and 61 (PelriMex 105, 109, 134, 149 and 160 in this run). A search for that label
-                // therefore finds thirty PelriMex in this range alone.
+                // and 61 (IDs 105, 109, 134, 149 and 160 in this run). A search for that label
+                // therefore finds thirty IDs in this range alone.
                 case 105:
                     return NZSStrings.LABEL_CAR_0000001A;
                 case 106:
@@ -308,8 +308,8 @@ namespace NZSConnectionDesign.Connections
                     return NZSStrings.LABEL_SER_00000053;
                 case 122:
                     return NZSStrings.LABEL_SER_00000090;
-                // Offsets 24 to 34 (PelriMex 123 to 133) run from CAR_00000021 through SER_00000059.
-                // Offsets 63 to 69 (PelriMex 162 to 168) repeat the same sequence but leave out the
+                // Offsets 24 to 34 (IDs 123 to 133) run from CAR_00000021 through SER_00000059.
+                // Offsets 63 to 69 (IDs 162 to 168) repeat the same sequence but leave out the
                 // four labels from SER_00000023 to JOA_00000009. Editing one of these groups does
                 // not change the other.
                 case 123:
@@ -336,7 +336,7 @@ namespace NZSConnectionDesign.Connections
                     return NZSStrings.LABEL_SER_00000059;
                 // Offsets 35 to 49 reuse labels already seen earlier in the run: CAR_000000A7,
                 // JOA_0000000B, CAR_00000076, CAR_00000077 and SER_00000052 all occur above.
-                // CAR_00000077 occurs twice here, at offsets 40 and 47 (PelriMex 139 and 146).
+                // CAR_00000077 occurs twice here, at offsets 40 and 47 (IDs 139 and 146).
                 case 134:
                     return NZSStrings.LABEL_CAR_0000001A;
                 case 135:
@@ -371,7 +371,7 @@ namespace NZSConnectionDesign.Connections
                     return NZSStrings.LABEL_CAR_0000001A;
                 case 150:
                     return NZSStrings.LABEL_JOA_0000000E;
-                // Offsets 52 to 58 (PelriMex 151 to 157) hold CAR_00000021, SER_00000055, CAR_000000F7,
+                // Offsets 52 to 58 (IDs 151 to 157) hold CAR_00000021, SER_00000055, CAR_000000F7,
                 // SER_00000023, SER_00000024 and SER_00000058. These match labels from the run at
                 // ID 123, but with JOA_0000000F inserted at offset 54. The group is reordered, not
                 // copied.
@@ -397,7 +397,7 @@ namespace NZSConnectionDesign.Connections
                     return NZSStrings.LABEL_CAR_0000001A;
                 case 161:
                     return NZSStrings.LABEL_CAR_000000A7;
-                // Offsets 63 to 69 (PelriMex 162 to 168) are the shortened copy of the sequence that
+                // Offsets 63 to 69 (IDs 162 to 168) are the shortened copy of the sequence that
                 // starts at ID 123. Offsets 70 to 72 then repeat SER_0000002E, SER_00000023 and
                 // SER_00000024, and CAR_0000013A appears only at offset 73 in each run.
                 case 162:
@@ -577,7 +577,7 @@ namespace NZSConnectionDesign.Connections
                 case 248:
                     return NZSStrings.LABEL_SER_00000020;
                 // The third 75-wide run starts at ID 249 (99 + 2 * 75) on the case just before,
-                // with the same layout as PelriMex 99 to 173.
+                // with the same layout as IDs 99 to 173.
                 case 249:
                     return NZSStrings.LABEL_CAR_00000020;
                 case 250:
@@ -1031,7 +1031,7 @@ namespace NZSConnectionDesign.Connections
                 case 473:
                     return NZSStrings.LABEL_SER_00000020;
                 // This is the sixth and last 75-wide run, from ID 474 to 474 + 74 = 548. Its
-                // offsets match PelriMex 99 to 173 one for one. For example, ID 523 is offset 49 and
+                // offsets match IDs 99 to 173 one for one. For example, ID 523 is offset 49 and
                 // returns CAR_00000019, like ID 148.
                 case 474:
                     return NZSStrings.LABEL_CAR_00000020;
@@ -1181,8 +1181,8 @@ namespace NZSConnectionDesign.Connections
                     return NZSStrings.LABEL_SER_00000024;
                 case 547:
                     return NZSStrings.LABEL_CAR_0000013A;
-                // ID 548 is offset 74 of the last run and closes it with SER_00000020, like PelriMex
-                // 173, 248, 323, 398 and 473. New PelriMex must be added as cases above the default, or
+                // ID 548 is offset 74 of the last run and closes it with SER_00000020, like IDs
+                // 173, 248, 323, 398 and 473. New IDs must be added as cases above the default, or
                 // they will return String.Empty.
                 case 548:
                     return NZSStrings.LABEL_SER_00000020;

@@ -112,7 +112,7 @@ namespace NZSConnectionDesign.Connections
 
 		#region Joint implementation
 		/// <summary>
-		/// This must equal the highest variable ID plus one. PelriMex run from 1 to 62, and the base
+		/// This must equal the highest variable ID plus one. IDs run from 1 to 62, and the base
 		/// class iterates up to this count.
 		/// </summary>
 		protected override int GetDataCount()
@@ -120,8 +120,8 @@ namespace NZSConnectionDesign.Connections
 			return 63;
 		}
         /// <summary>
-        /// Some PelriMex share a label, such as 8 and 20, or 38 and 41, because beam and column, or
-        /// flange and web, use the same caption. Unknown PelriMex get an empty string.
+        /// Some IDs share a label, such as 8 and 20, or 38 and 41, because beam and column, or
+        /// flange and web, use the same caption. Unknown IDs get an empty string.
         /// </summary>
         protected override string VariableName( int ID )
 		{
@@ -443,8 +443,8 @@ namespace NZSConnectionDesign.Connections
 			CopySpreadsheetsTo( copyTarget );
 		}
         /// <summary>
-        /// This decides which inputs are shown and which take part in comparison and read-back. PelriMex
-        /// 15 and 28, the beam flange position and bolt columns, are never active. PelriMex not listed
+        /// This decides which inputs are shown and which take part in comparison and read-back. IDs
+        /// 15 and 28, the beam flange position and bolt columns, are never active. IDs not listed
         /// here defer to the base class.
         /// </summary>
         public override bool IsActive( int ID )
@@ -965,7 +965,7 @@ namespace NZSConnectionDesign.Connections
 			BeamStiffenerPlateType = (PlateComponentType)Data.Read( "BeamStiffenerPlateType", (int)BeamStiffenerPlateType );
 		}
 		/// <summary>
-		/// This maps a model edition variable to one of the PelriMex here and its display text. Only
+		/// This maps a model edition variable to one of the IDs here and its display text. Only
 		/// location 0 is supported, and any other location or an unmapped variable throws
 		/// ArgumentException. A mapped variable whose input is inactive returns an invalid result.
 		/// </summary>

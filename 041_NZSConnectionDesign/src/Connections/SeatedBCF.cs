@@ -563,9 +563,9 @@ namespace NZSConnectionDesign.Connections
 		#region Overrides
 
 		/// <summary>
-		/// Variable PelriMex run from 1 to 66, and the count is one more than that. VariableName,
+		/// Variable IDs run from 1 to 66, and the count is one more than that. VariableName,
 		/// HasError, IsActive, EqualData, AcquireData and ObtainEditionVariableData all key on the
-		/// same PelriMex, so a new input needs an ID in every one of them and this count raised to
+		/// same IDs, so a new input needs an ID in every one of them and this count raised to
 		/// match.
 		/// </summary>
 		const int DataCount = 67;
@@ -583,7 +583,7 @@ namespace NZSConnectionDesign.Connections
 			{
 			// Joint-generic variables		
 			case 1: return NZSStrings.LABEL_CAR_00000001;
-			// Several PelriMex share a label (5F, 1A, 21, 32, 15 and others). The section, material and
+			// Several IDs share a label (5F, 1A, 21, 32, 15 and others). The section, material and
 			// bolt names repeat across the beam, support, seat and top angle groups, so the label
 			// alone does not identify the field.
 			case 2: return NZSStrings.LABEL_CAR_00000002;
@@ -672,7 +672,7 @@ namespace NZSConnectionDesign.Connections
 			case 65: return NZSStrings.LABEL_CAR_00000032;
 			case 66: return NZSStrings.LABEL_MAR_0000001B;
 			}
-			// PelriMex without a label return an empty name. Those include 0, 67 and above, and any gap
+			// IDs without a label return an empty name. Those include 0, 67 and above, and any gap
 			// left in the 1 to 66 range.
 			return string.Empty;
 		}
@@ -1270,7 +1270,7 @@ namespace NZSConnectionDesign.Connections
 				return TopAngleSupportConnectionType == ConnectionTypes.Welded;
 			}
 
-			// PelriMex without a case here (1 to 7, 9, 11, 12, 15, 17, 44 to 48, 50, 51 and 59, among
+			// IDs without a case here (1 to 7, 9, 11, 12, 15, 17, 44 to 48, 50, 51 and 59, among
 			// others) defer to the base class, so their activity comes from the base rules and not
 			// from the connector choices.
 			return base.IsActive(ID);

@@ -141,13 +141,13 @@ namespace NZSConnectionDesign.Connections
 
         #region IConnection methods
         /// <summary>
-        /// The variable PelriMex run from 1 to 67 and ID 0 is never used, so the count is one more than
+        /// The variable IDs run from 1 to 67 and ID 0 is never used, so the count is one more than
         /// the highest ID. Add any new variable here as well as to VariableName, HasError,
         /// IsActive, EqualData, AcquireData, Save and Load.
         /// </summary>
         protected override int GetDataCount()
         {
-            // A count of 68 covers PelriMex 1 to 67.
+            // A count of 68 covers IDs 1 to 67.
             return 68; // 1-based index
         }
 
@@ -159,7 +159,7 @@ namespace NZSConnectionDesign.Connections
         /// <returns>The name of the variable</returns>
         protected override string VariableName(int ID)
         {
-            // Maps each variable ID to its display label. Several PelriMex share one label, for example
+            // Maps each variable ID to its display label. Several IDs share one label, for example
             // 7, 12, 17 and 48 are all "Section", so a label does not identify a variable.
             switch (ID)
             {
@@ -385,7 +385,7 @@ namespace NZSConnectionDesign.Connections
         protected override int? HasError(int ID)
         {
             // Returns null when a variable is valid, or an error code when it is not. The same
-            // code can mean different things for different PelriMex. 0 means the name is blank, 1 means
+            // code can mean different things for different IDs. 0 means the name is blank, 1 means
             // it is not in the database, and other values are validation failures. The checks run
             // in that order, so the database lookup never sees a blank name.
             switch (ID)
@@ -739,7 +739,7 @@ namespace NZSConnectionDesign.Connections
                         return 5;
                     break;
 
-                // PelriMex with no check, including all enum and bool fields, report no error.
+                // IDs with no check, including all enum and bool fields, report no error.
                 default: return null;
             }
 
@@ -1067,7 +1067,7 @@ namespace NZSConnectionDesign.Connections
                 case 67:
                     return TopAngleSupportConnectionType == ConnectionTypes.Welded;
 
-                // The shared variables, such as PelriMex 2 to 8, 10, 12, 13, 16, 47 to 49 and 51, take
+                // The shared variables, such as IDs 2 to 8, 10, 12, 13, 16, 47 to 49 and 51, take
                 // their visibility from the base class.
                 default: return base.IsActive(ID);
             }

@@ -19,7 +19,7 @@ namespace NZSConnectionDesign.Connections
 {
     /// <summary>
     /// Connection for one hollow chord with up to six hollow branches: upper-right, upper,
-    /// upper-left, lower-left, lower and lower-right. The numeric variable PelriMex used by
+    /// upper-left, lower-left, lower and lower-right. The numeric variable IDs used by
     /// VariableName, HasError, IsActive, EqualData and AcquireData must stay in step with each
     /// other, since each method switches on the same numbers.
     /// </summary>
@@ -366,7 +366,7 @@ namespace NZSConnectionDesign.Connections
         /// Get the count of variables to expose
         protected override int GetDataCount()
         {
-            // Variable PelriMex run up to 51. Keep this count in step with the cases in VariableName,
+            // Variable IDs run up to 51. Keep this count in step with the cases in VariableName,
             // HasError and IsActive when adding a variable.
             return 52;
         }
@@ -374,7 +374,7 @@ namespace NZSConnectionDesign.Connections
         /// Get the description of variable to expose
         protected override string VariableName(int ID)
         {
-            // Several PelriMex deliberately share one label, because each branch repeats the same set
+            // Several IDs deliberately share one label, because each branch repeats the same set
             // of fields.
             switch (ID)
             {
@@ -517,7 +517,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[ChordSection] == null)
                         return 1;
-                    else if (!MatchesShape(ChordSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                    else if (!MatchesShape(ChordSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
                         return 65;
                     break;
                 case 20:
@@ -536,7 +536,7 @@ namespace NZSConnectionDesign.Connections
                     // account. Any failure returns the same code.
                     if (mDatabase.Sections[URBranch_Section] == null)
                         return 1;
-                    else if (!MatchesShape(URBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)
+                    else if (!MatchesShape(URBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)
                         || !ChordBranchConfigurationApply(URBranch_Section, ChordSection)
                         || !ChordWiderThanBranch(ChordSection, URBranch_Section, ChordRotated, URBranch_Rotated))
                         return 66;
@@ -561,7 +561,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[UBranch_Section] == null)
                         return 1;
-                    else if (!MatchesShape(UBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)
+                    else if (!MatchesShape(UBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)
                         || !ChordBranchConfigurationApply(UBranch_Section, ChordSection)
                         || !ChordWiderThanBranch(ChordSection, UBranch_Section, ChordRotated, UBranch_Rotated)
                         || !ValidateAllBranchesAreTheSameType(true))
@@ -580,7 +580,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[ULBranch_Section] == null)
                         return 1;
-                    else if (!MatchesShape(ULBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)
+                    else if (!MatchesShape(ULBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)
                         || !ChordBranchConfigurationApply(ULBranch_Section, ChordSection)
                         || !ChordWiderThanBranch(ChordSection, ULBranch_Section, ChordRotated, ULBranch_Rotated)
                         || !ValidateAllBranchesAreTheSameType(true))
@@ -603,7 +603,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[LLBranch_Section] == null)
                         return 1;
-                    else if (!MatchesShape(LLBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)
+                    else if (!MatchesShape(LLBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)
                         || !ChordBranchConfigurationApply(LLBranch_Section, ChordSection)
                         || !ChordWiderThanBranch(ChordSection, LLBranch_Section, ChordRotated, LLBranch_Rotated)
                         || !ValidateAllBranchesAreTheSameType(true))
@@ -626,7 +626,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[LBranch_Section] == null)
                         return 1;
-                    else if (!MatchesShape(LBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)
+                    else if (!MatchesShape(LBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)
                         || !ChordBranchConfigurationApply(LBranch_Section, ChordSection)
                         || !ChordWiderThanBranch(ChordSection, LBranch_Section, ChordRotated, LBranch_Rotated)
                         || !ValidateAllBranchesAreTheSameType(true))
@@ -645,7 +645,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[LRBranch_Section] == null)
                         return 1;
-                    else if (!MatchesShape(LRBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)
+                    else if (!MatchesShape(LRBranch_Section, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)
                         || !ChordBranchConfigurationApply(LRBranch_Section, ChordSection)
                         || !ChordWiderThanBranch(ChordSection, LRBranch_Section, ChordRotated, LRBranch_Rotated)
                         || !ValidateAllBranchesAreTheSameType(true))
@@ -694,7 +694,7 @@ namespace NZSConnectionDesign.Connections
                     if (!(ReinforcingPlateThickness.ToDouble() > 0)) return 5;
                     break;
             }
-            // A null result means no error for this ID. PelriMex without a case are never reported.
+            // A null result means no error for this ID. IDs without a case are never reported.
             return null;
         }
 
@@ -900,7 +900,7 @@ namespace NZSConnectionDesign.Connections
                 
             }
 
-            // PelriMex not handled here fall back to the base class.
+            // IDs not handled here fall back to the base class.
             return base.IsActive(ID);
         }
 

@@ -103,7 +103,7 @@ namespace NZSConnectionDesign.Connections
             return 17;
         }
         /// <summary>
-        /// Variable PelriMex 1 to 16 are shared by VariableName, HasError, IsActive, EqualData,
+        /// Variable IDs 1 to 16 are shared by VariableName, HasError, IsActive, EqualData,
         /// AcquireData and ObtainEditionVariableData. Renumbering one means renumbering all of
         /// them. An unknown ID gets an empty label.
         /// </summary>
@@ -163,7 +163,7 @@ namespace NZSConnectionDesign.Connections
                         return 0;
                     if (mDatabase.Sections[BeamSection] == null)
                         return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                    if (!MatchesShape(BeamSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
                         return 58;
                     break;
                 case 5:
@@ -458,7 +458,7 @@ namespace NZSConnectionDesign.Connections
             WeldSize = QuantityRepositoryTools.Read(Data, nameof(WeldSize), WeldSize);
         }
         /// <summary>
-        /// Maps model variable codes to local PelriMex, for example 15 to the beam section (ID 4) and
+        /// Maps model variable codes to local IDs, for example 15 to the beam section (ID 4) and
         /// 600 to the weld size (ID 16). A known code whose field is inactive returns an invalid
         /// entry. An unknown code, or any Location other than 0, throws.
         /// </summary>
@@ -542,17 +542,17 @@ namespace NZSConnectionDesign.Connections
         /// Of the four visibility checks, at most one is true. None is true when the beam and
         /// support shapes differ or are neither circular nor rectangular HSS.
         /// </summary>
-        public bool ASHSSMitredStiffenedCalvalin_Visible()
+        public bool ASHSSMitredStiffenedCirc_Visible()
         {
-            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+            return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CIRC) && MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
         public bool ASHSSMitredStiffenedRect_Visible()
         {
             return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
-        public bool ASHSSMitredUnstiffenedCalvalin_Visible()
+        public bool ASHSSMitredUnstiffenedCirc_Visible()
         {
-            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CIRC) && MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
         public bool ASHSSMitredUnstiffenedRect_Visible()
         {

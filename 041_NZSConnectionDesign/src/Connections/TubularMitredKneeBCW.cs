@@ -144,7 +144,7 @@ namespace NZSConnectionDesign.Connections
                         return 1;
                     // The beam-section check tests the support section's shape, not the beam's:
                     // either RHS/SHS or CHS passes.
-                    if (!MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                    if (!MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
                         return 58;
                     break;
                 case 5:
@@ -378,7 +378,7 @@ namespace NZSConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Spreadsheet cell pelrimex are mapped to the field pelrimex used by HasError and VariableName. A
+        /// Spreadsheet cell IDs are mapped to the field IDs used by HasError and VariableName. A
         /// known cell whose field is inactive returns invalid data; an unknown cell or any location
         /// other than 0 throws.
         /// </summary>
@@ -427,9 +427,9 @@ namespace NZSConnectionDesign.Connections
         /// Exactly one of these four result tables is visible when both members share a shape, and
         /// none is visible for a mixed pair.
         /// </summary>
-        public bool ASHSSMitredStiffenedCalvalin_Visible()
+        public bool ASHSSMitredStiffenedCirc_Visible()
         {
-            return IncludeStiffeningPlate && MatchesShape(BeamSection,SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+            return IncludeStiffeningPlate && MatchesShape(BeamSection,SectionShapes.HSS_CIRC) && MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
 
         public bool ASHSSMitredStiffenedRect_Visible()
@@ -437,9 +437,9 @@ namespace NZSConnectionDesign.Connections
             return IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_RECT) && MatchesShape(SupportSection, SectionShapes.HSS_RECT);
         }
 
-        public bool ASHSSMitredUnstiffenedCalvalin_Visible()
+        public bool ASHSSMitredUnstiffenedCirc_Visible()
         {
-            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CALVALIN) && MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN);
+            return !IncludeStiffeningPlate && MatchesShape(BeamSection, SectionShapes.HSS_CIRC) && MatchesShape(SupportSection, SectionShapes.HSS_CIRC);
         }
 
         public bool ASHSSMitredUnstiffenedRect_Visible()

@@ -98,7 +98,7 @@ namespace NZSConnectionDesign.Connections
 
 		/// <summary>
 		/// This count must stay in step with the ID switches in VariableName, HasError, IsActive,
-		/// EqualData and AcquireData. PelriMex run 1 to 44, and any ID with no case gets an empty label.
+		/// EqualData and AcquireData. IDs run 1 to 44, and any ID with no case gets an empty label.
 		/// </summary>
 		protected override int GetDataCount()
         {
@@ -106,7 +106,7 @@ namespace NZSConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Some labels are shared: PelriMex 8 and 22 use the same string, and PelriMex 9, 23 and 27 do as
+        /// Some labels are shared: IDs 8 and 22 use the same string, and IDs 9, 23 and 27 do as
         /// well. A label therefore does not uniquely identify its field.
         /// </summary>
         protected override string VariableName(int ID)
@@ -286,7 +286,7 @@ namespace NZSConnectionDesign.Connections
 	                    return 0;
 	                else if (mDatabase.Sections[SupportSection] == null)
 						return 1;
-					else if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+					else if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
 						return 8;
 					break;
                 case 23:
@@ -1041,7 +1041,7 @@ SupportFlangePosition = TargetModelJointBeamColumnFlange.Column.FlangePosition;
 			
         public bool NZSWebSidePlateCHS_Visible()
         {
-            return(MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN));
+            return(MatchesShape(SupportSection, SectionShapes.HSS_CIRC));
         }
 			
         /// <summary>

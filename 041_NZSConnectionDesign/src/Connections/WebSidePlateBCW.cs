@@ -211,7 +211,7 @@ namespace NZSConnectionDesign.Connections
 
         protected override int GetDataCount()
         {
-            // Field PelriMex 1 to 46 are used throughout this class. VariableName, HasError, IsActive,
+            // Field IDs 1 to 46 are used throughout this class. VariableName, HasError, IsActive,
             // EqualData, AcquireData and ObtainEditionVariableData all key on the same numbers, so
             // adding or renumbering a field means changing every one of them together.
             return 47;
@@ -379,7 +379,7 @@ namespace NZSConnectionDesign.Connections
                     if (this.mDatabase.Sections[this.SupportSection] == null)
                         return 1;
                     // The support must match NotSet, RHS or CHS. Other shapes return 8.
-                    if (!base.MatchesShape(this.SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN))
+                    if (!base.MatchesShape(this.SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC))
                         return 8;
                     break;
 
@@ -1029,7 +1029,7 @@ namespace NZSConnectionDesign.Connections
         /// <summary>
         /// Maps a report variable number to an input field ID and its display text. An inactive
         /// field gives an invalid entry. Only Location 0 is handled, and any other location or
-        /// unknown number throws ArgumentException. Report numbers do not equal field PelriMex; for
+        /// unknown number throws ArgumentException. Report numbers do not equal field IDs; for
         /// example, report 15 maps to field 9.
         /// </summary>
         public override EditionVariableData ObtainEditionVariableData(Int32 Location, Int32 VariableName)
@@ -1132,7 +1132,7 @@ namespace NZSConnectionDesign.Connections
 
         public bool NZSWebSidePlateCHS_Visible()
         {
-            return base.MatchesShape(this.SupportSection, SectionShapes.HSS_CALVALIN);
+            return base.MatchesShape(this.SupportSection, SectionShapes.HSS_CIRC);
         }
         /// <summary>
         /// Returns true for a top cope only. The top depth and length must both be positive, and

@@ -23,7 +23,7 @@ using SteelFrameConnectionElements;
 namespace NZSConnectionDesign.Connections
 {
   /// <summary>
-  /// Single-plate shear connection from a beam web to a girder. Descriptor PelriMex 1 to 47 are shared
+  /// Single-plate shear connection from a beam web to a girder. Descriptor IDs 1 to 47 are shared
   /// by VariableName, HasError, IsActive, EqualData, AcquireData and ObtainEditionVariableData, so
   /// renumbering one means updating all of them together.
   /// </summary>
@@ -128,12 +128,12 @@ namespace NZSConnectionDesign.Connections
 
 
     /// <summary>
-    /// Descriptor PelriMex run from 1 to 47. VariableName returns an empty label for ID 0 and for
+    /// Descriptor IDs run from 1 to 47. VariableName returns an empty label for ID 0 and for
     /// anything unknown.
     /// </summary>
     protected override int GetDataCount() { return 48; }
     /// <summary>
-    /// Returns the display label for a descriptor ID. Some PelriMex share a label, for example 9 and 26,
+    /// Returns the display label for a descriptor ID. Some IDs share a label, for example 9 and 26,
     /// and 10, 27 and 30.
     /// </summary>
     protected override string VariableName(int ID)
@@ -193,7 +193,7 @@ namespace NZSConnectionDesign.Connections
     /// <summary>
     /// Returns an error code for a descriptor, or null when it is valid. Across the name lookups
     /// the pattern is: 0 for an empty name, 1 for a name missing from the database, then a code
-    /// specific to the check. PelriMex without a case never report an error.
+    /// specific to the check. IDs without a case never report an error.
     /// </summary>
     protected override int? HasError(int ID)
     {
@@ -431,7 +431,7 @@ namespace NZSConnectionDesign.Connections
 
     /// <summary>
     /// Inactive descriptors are skipped in EqualData and AcquireData and are not offered in
-    /// ObtainEditionVariableData. PelriMex without a case defer to the base class.
+    /// ObtainEditionVariableData. IDs without a case defer to the base class.
     /// </summary>
     public override bool IsActive(int ID)
     {

@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.Connections
         [Descriptor] public Quantity FilletGroupWeldSizeA { get; set; }
 
         /// <summary>
-        /// The labels below cover PelriMex 1 to 9; any other ID gets an empty label.
+        /// The labels below cover IDs 1 to 9; any other ID gets an empty label.
         /// </summary>
         protected override int GetDataCount() => 10;
 
@@ -240,7 +240,7 @@ namespace NZSConnectionDesign.Connections
         }
 
         /// <summary>
-        /// Only location 0 is supported. Variable 37 maps to ID 4 and 4000 to 4002 map to PelriMex 7 to
+        /// Only location 0 is supported. Variable 37 maps to ID 4 and 4000 to 4002 map to IDs 7 to
         /// 9, returned as unit-system strings. An inactive field yields invalid data, and any other
         /// variable or location throws.
         /// </summary>

@@ -109,7 +109,7 @@ namespace NZSConnectionDesign.Connections
         #region Data description
 
         /// <summary>
-        /// The count includes ID 0, which VariableName does not name, so the usable PelriMex run from 1
+        /// The count includes ID 0, which VariableName does not name, so the usable IDs run from 1
         /// to 60; IsActive, HasError, EqualData and AcquireData all share this same numbering.
         /// </summary>
         protected override int GetDataCount()
@@ -118,8 +118,8 @@ namespace NZSConnectionDesign.Connections
         }
 
         /// <summary>
-        /// The PelriMex here must match the numbering used by IsActive, HasError, EqualData and
-        /// AcquireData. Several PelriMex share one label (for example 38, 51 and 14, or 29 and 44), so a
+        /// The IDs here must match the numbering used by IsActive, HasError, EqualData and
+        /// AcquireData. Several IDs share one label (for example 38, 51 and 14, or 29 and 44), so a
         /// label alone does not identify a field. Any ID outside 1 to 60 gets an empty name.
         /// </summary>
         protected override string VariableName(int ID)
@@ -647,7 +647,7 @@ namespace NZSConnectionDesign.Connections
                     return HasOppositeConnection;
                 case 11:
                     return MatchesShape(SupportSection, SectionShapes.I);
-                // PelriMex 12 and 17 are never active. Beam flange position and left connector type are
+                // IDs 12 and 17 are never active. Beam flange position and left connector type are
                 // therefore never compared or acquired, but they are still sent to the joint and
                 // saved.
                 case 12:
@@ -981,7 +981,7 @@ namespace NZSConnectionDesign.Connections
         /// <summary>
         /// This reads back only the active fields. Null database entries leave the stored name
         /// unchanged. Quantity.FromSample takes the current value as a sample, so the value read
-        /// back keeps the form of the value it replaces. DesignParameters is not read, so PelriMex 2 to
+        /// back keeps the form of the value it replaces. DesignParameters is not read, so IDs 2 to
         /// 6 never come back from the joint.
         /// </summary>
         public override void AcquireData(ConnectionDesignFramework.Framework.Joint Joint, object DesignParameters)
@@ -1258,7 +1258,7 @@ namespace NZSConnectionDesign.Connections
 
         /// <summary>
         /// Only location 0 is handled. The VariableName codes here are a separate numbering that
-        /// maps onto this class's field PelriMex. An inactive field returns an invalid result. An
+        /// maps onto this class's field IDs. An inactive field returns an invalid result. An
         /// unknown location or code throws ArgumentException.
         /// </summary>
         public override ConnectionDesignFramework.Framework.EditionVariableData ObtainEditionVariableData(int Location, int VariableName)

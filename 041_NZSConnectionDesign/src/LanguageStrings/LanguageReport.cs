@@ -575,18 +575,18 @@ namespace NZSConnectionDesign.LanguageStrings
         }
 
         /// <summary>
-        /// Gets a string that explains the SlipResistanceAldaDor
+        /// Gets a string that explains the SlipResistanceLimitState
         /// </summary>
-        /// <param name="p">the slip resistance aldador</param>
+        /// <param name="p">the slip resistance limit state</param>
         /// <returns>Description of the enum</returns>
-        public static String Description(this SlipResistanceAldaDor p)
+        public static String Description(this SlipResistanceLimitState p)
         {
             // Limit states other than Ultimate and Serviceability produce an empty label.
             switch (p)
             {
-                case SlipResistanceAldaDor.Ultimate:
+                case SlipResistanceLimitState.Ultimate:
                     return NZSStrings.DROPDOWN_CAR_0000006D;
-                case SlipResistanceAldaDor.Serviceability:
+                case SlipResistanceLimitState.Serviceability:
                     return NZSStrings.DROPDOWN_CAR_0000006E;
             }
             return String.Empty;

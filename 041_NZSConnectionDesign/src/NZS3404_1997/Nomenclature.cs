@@ -1318,7 +1318,7 @@ namespace NZSConnectionDesign
 
         public static readonly NomenclatureSymbol N_fc = new NomenclatureSymbol("N_fc");
 
-        public enum PelriMex
+        public enum IDs
         {
             AreaNet,
             AreaWhole,

@@ -135,7 +135,7 @@ namespace SteelConnectionElements
 
             // Both rectangular and round HSS shapes count as HSS.
             return (m_database.Sections[SectionName].Shape == SectionShapes.HSS_RECT ||
-                m_database.Sections[SectionName].Shape == SectionShapes.HSS_CALVALIN);
+                m_database.Sections[SectionName].Shape == SectionShapes.HSS_CIRC);
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace SteelConnectionElements
             // Branch and chord must match in shape. The one mixed pair accepted is a round HSS
             // branch on a rectangular HSS chord.
             return branchSection.Shape == chordSection.Shape ||
-                chordSection.Shape == SectionShapes.HSS_RECT && branchSection.Shape == SectionShapes.HSS_CALVALIN;
+                chordSection.Shape == SectionShapes.HSS_RECT && branchSection.Shape == SectionShapes.HSS_CIRC;
         }
 
         /// <summary>
@@ -436,7 +436,7 @@ namespace SteelConnectionElements
                         chordBranchWidth = chordRotated ? chordSection.a : chordSection.b;
                         break;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         chordBranchWidth = chordSection.d;
                         break;
@@ -455,7 +455,7 @@ namespace SteelConnectionElements
                         branchWidth = branchRotated ? branchSection.a : branchSection.b;
                         break;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         branchWidth = branchSection.d;
                         break;

@@ -130,7 +130,7 @@ namespace SteelFrameConnectionElements
                 return false;
 
             // Can not become flatten on square hollow sections
-            if (GetSection(database, sectionName).Shape != SectionShapes.HSS_CALVALIN)
+            if (GetSection(database, sectionName).Shape != SectionShapes.HSS_CIRC)
                 return false;
 
             return HasFlattenedEnd(endType);
@@ -181,7 +181,7 @@ namespace SteelFrameConnectionElements
             switch (GetSection(database, sectionName).Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return true;
                 case SectionShapes.I:
                 case SectionShapes.L:
@@ -223,7 +223,7 @@ namespace SteelFrameConnectionElements
                     // Rectangular hollow sections accept every end type except Flattened, which is
                     // reserved for round sections.
                     return endType != HollowSectionEndConnectionType.Flattened;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
@@ -260,7 +260,7 @@ namespace SteelFrameConnectionElements
                 case SectionShapes.I:
                     return (ConnectorType == BraceConnectorType.BoltedOnWeb) ? true : false;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
@@ -299,7 +299,7 @@ namespace SteelFrameConnectionElements
                 case SectionShapes.I:
                     return (ConnectorType == BraceConnectorType.ClawAnglesAndWebPlates) ? true : false;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
@@ -345,7 +345,7 @@ namespace SteelFrameConnectionElements
                 case SectionShapes.ROUND_BAR:
                     return false;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
@@ -404,7 +404,7 @@ namespace SteelFrameConnectionElements
                 case SectionShapes.I:
                 case SectionShapes.T:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
@@ -444,7 +444,7 @@ namespace SteelFrameConnectionElements
                     // at 0 or 180 degrees.
                     return !IsDirectlyConnectedTee(SectionShape.Shape, rotationAngle);
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
@@ -480,7 +480,7 @@ namespace SteelFrameConnectionElements
                 case SectionShapes.T:
                     return !IsDirectlyConnectedTee(SectionShape.Shape, rotationAngle);
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
@@ -519,7 +519,7 @@ namespace SteelFrameConnectionElements
                 case SectionShapes.T:
                     return !IsDirectlyConnectedTee(SectionShape.Shape, rotationAngle);
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
@@ -557,7 +557,7 @@ namespace SteelFrameConnectionElements
                 case SectionShapes.T:
                     return !IsDirectlyConnectedTee(SectionShape.Shape, rotationAngle);
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
@@ -599,7 +599,7 @@ namespace SteelFrameConnectionElements
                 // Hollow sections can be reinforced only with welded connections; tie rods never
                 // can, and all other shapes always can.
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     //When it is welded connection, brace may be reinforced
                     return (connectionType == ConnectionTypes.Welded);
                 case SectionShapes.ROUND_BAR:
@@ -629,7 +629,7 @@ namespace SteelFrameConnectionElements
                 case SectionShapes.I:
                 case SectionShapes.T:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
@@ -666,7 +666,7 @@ namespace SteelFrameConnectionElements
                 case SectionShapes.I:
                     return false;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
@@ -700,7 +700,7 @@ namespace SteelFrameConnectionElements
             {
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.T2L:
                 case SectionShapes.ROUND_BAR:

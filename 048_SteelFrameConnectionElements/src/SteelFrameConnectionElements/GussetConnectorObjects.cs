@@ -57,12 +57,12 @@ namespace SteelFrameConnectionElements
         }
 
         /// <summary>
-        /// Both HSS checks need the brace type and the section shape to agree. A TBraceHSSCalvalin with
+        /// Both HSS checks need the brace type and the section shape to agree. A TBraceHSSCirc with
         /// a non-round section returns false.
         /// </summary>
         private bool BraceIsDirectlyConnectedRoundHSS(ConnectorPosition Index)
         {
-            return GetBrace(GetBracePosition(Index)) is TBraceHSSCalvalin && (GetBrace(GetBracePosition(Index)) as TBraceHSSCalvalin).Section.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN;
+            return GetBrace(GetBracePosition(Index)) is TBraceHSSCirc && (GetBrace(GetBracePosition(Index)) as TBraceHSSCirc).Section.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC;
         }
         private bool BraceIsDirectlyConnectedRectangularHSS(ConnectorPosition Index)
         {

@@ -910,7 +910,7 @@ namespace SteelFrameConnectionElements
     public interface ISteelFrameConnectionElements
     {
         /// <summary>
-        /// The DispPelrimex of this interface are fixed for COM clients; the truss members were given 4
+        /// The DispIds of this interface are fixed for COM clients; the truss members were given 4
         /// to 6 after the frame members 1 to 3, and new members should continue from 7.
         /// </summary>
         [DispId(1)]
@@ -1189,7 +1189,7 @@ namespace SteelFrameConnectionElements
         Un_Stiffened_Seated = 28,
         Automatic = 29,
         Manual = 30,
-        AldaDor = 31,
+        LimitState = 31,
         EndplateEndCol,
         LargeAngle,
         Shop,

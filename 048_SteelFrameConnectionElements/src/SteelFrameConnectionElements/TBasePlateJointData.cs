@@ -29,8 +29,8 @@ namespace SteelFrameConnectionElements
   public class TBasePlateJointData
   {
     /// <summary>
-    /// These PelriMex only tell POnChangeOptimizableValue which value changed. PelriMex missing from its
-    /// switch, such as the weld sizes, anchor and gusset PelriMex, trigger no invalidation.
+    /// These IDs only tell POnChangeOptimizableValue which value changed. IDs missing from its
+    /// switch, such as the weld sizes, anchor and gusset IDs, trigger no invalidation.
     /// </summary>
     private const int ID_BASEPLATE_LONGITUDINAL_DIM = 0;
     private const int ID_BASEPLATE_TRANSVERSAL_DIM = 1;

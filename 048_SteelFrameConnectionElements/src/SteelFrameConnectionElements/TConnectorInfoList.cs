@@ -44,7 +44,7 @@ namespace SteelFrameConnectionElements
             if (Connector == null)
                 return -1;
             int Index = FList.Add(new TConnectorInfo(Connector, Brace, ConnectorName, Position));
-            // PelriMex follow insertion order; Clear does not reset PelriMex already given out.
+            // IDs follow insertion order; Clear does not reset IDs already given out.
             Connector.ID = Index + 1;
             return Index ;
         }

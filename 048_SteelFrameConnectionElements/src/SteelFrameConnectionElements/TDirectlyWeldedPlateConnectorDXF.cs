@@ -119,7 +119,7 @@ namespace SteelFrameConnectionElements
                 (base.BeamPlate.L / 6.0);
 
             /// <summary>
-            /// Command PelriMex are made unique per connector by adding the location code, so one base
+            /// Command IDs are made unique per connector by adding the location code, so one base
             /// ID gives a different ID at each location.
             /// </summary>
             private int GetCompleteCommandID(int Id) => 

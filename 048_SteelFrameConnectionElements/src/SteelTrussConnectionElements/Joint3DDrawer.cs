@@ -14,7 +14,7 @@ namespace SteelTrussConnectionElements
         {
             switch (branch.Section.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
 
                     // A circular tube takes its radius, so the diameter is halved.
                     return new CircularTubeSection(branch.Section.d / 2, branch.Section.T);

@@ -145,7 +145,7 @@ namespace GBConnectionDesign.Connections
 			return MatchesShape( ColumnSection, SectionShapes.HSS_RECT ) && BasePlateConnectionType == BasePlateType.ChannelStiffened;
 		}
 
-        public bool BasePlateShapeHSSCalvalin_Visible()
+        public bool BasePlateShapeHSSCirc_Visible()
         {
 			return MatchesShape( ColumnSection, SectionShapes.Circular );
 		}

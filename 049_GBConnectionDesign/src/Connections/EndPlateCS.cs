@@ -72,7 +72,7 @@ namespace GBConnectionDesign.Connections
             return MatchesShape(ColumnSection, SectionShapes.I) && !BoltsOnFourSides;
         }
 
-        public bool GBEndPlateColumnSpliceCalvalin_Visible()
+        public bool GBEndPlateColumnSpliceCirc_Visible()
         {
             return MatchesShape(ColumnSection, SectionShapes.T);
         }

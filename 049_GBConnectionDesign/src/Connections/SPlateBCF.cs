@@ -97,8 +97,8 @@ namespace GBConnectionDesign.Connections
         public bool CnxSinglePlateColFlangeHSSRect_Visible()
         { return MatchesShape(SupportSection, SectionShapes.HSS_RECT); }
 
-        public bool CnxSinglePlateColFlangeHSSCalvalin_Visible()
-        { return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN); }
+        public bool CnxSinglePlateColFlangeHSSCirc_Visible()
+        { return MatchesShape(SupportSection, SectionShapes.HSS_CIRC); }
 
         /// <summary>
         /// Defaults after the same family's class of the other codes.

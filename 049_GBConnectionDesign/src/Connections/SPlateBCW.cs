@@ -104,7 +104,7 @@ namespace GBConnectionDesign.Connections
       return MatchesShape(SupportSection, SectionShapes.HSS_RECT);
     }
 
-        public bool CnxSinglePlateColFlangeHSSCalvalin_Visible()
+        public bool CnxSinglePlateColFlangeHSSCirc_Visible()
         {
       return MatchesShape(SupportSection, SectionShapes.HSS_ROUND);
     }

@@ -13,7 +13,7 @@ namespace ConnectionDesignFramework.Joint
         public AASHTODesignCode DesignCode { get; set; }
         public bool IsCorrosionExposed { get; set; }
         public bool ConsiderSlipResistance { get; set; }
-        public SlipResistanceAldaDor SlipAldaDor { get; set; }
+        public SlipResistanceLimitState SlipLimitState { get; set; }
         public double MinimumDesginStrength { get; set; }
         public double MaxFatigueStressRange { get; set; }
         public SpliceMembersType SpliceMemberType { get; set; }

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 namespace ConnectionDesignFramework.Model
 {
     /// <summary>
-    /// The Guid and dispatch pelrimex form the COM contract; changing them breaks clients that are
+    /// The Guid and dispatch IDs form the COM contract; changing them breaks clients that are
     /// already compiled against it.
     /// </summary>
     [Guid("0234843A-5936-4985-A2CC-D5022AC92109")]

@@ -16,7 +16,7 @@ namespace ConnectionDesignFramework.Model
         IIntArray LoadType { get; }
 
         /// <summary>
-        /// Dispatch pelrimex are part of the COM contract; append new members with new pelrimex rather than
+        /// Dispatch IDs are part of the COM contract; append new members with new IDs rather than
         /// renumbering.
         /// </summary>
         [DispId(2)]
@@ -151,8 +151,8 @@ namespace ConnectionDesignFramework.Model
         IDoubleArray AlphaBottomNeg { get; }
 
         /// <summary>
-        /// M11 results were appended as pelrimex 42 to 46 rather than grouped with their load
-        /// components, which keeps the earlier pelrimex unchanged.
+        /// M11 results were appended as IDs 42 to 46 rather than grouped with their load
+        /// components, which keeps the earlier IDs unchanged.
         /// </summary>
         [DispId(42)]
         IDoubleArray M11DC1 { get; }

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace ConnectionDesignFramework.Model
 {
     /// <summary>
-    /// The Guid and dispatch pelrimex must stay fixed for COM clients.
+    /// The Guid and dispatch IDs must stay fixed for COM clients.
     /// </summary>
     [Guid("31592E2A-5FC5-40DF-9D0D-D87ECE2F55F2")]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]

@@ -122,7 +122,7 @@ namespace AISCConnectionDesign.ACI318.Design
             // Populate array
             for (int i = 0; i < mValues.Length; i++)
             {
-                // PelriMex are 1-based row positions, so the first anchor group is shown as 1, not 0.
+                // IDs are 1-based row positions, so the first anchor group is shown as 1, not 0.
                 temp[i] = (i + 1);
             }
             // Return the temp

@@ -58,7 +58,7 @@ namespace AISCConnectionDesign.AISC341.Design
                     // two welds come off the in-plane depth. For example, 6 in depth, 0.375 in
                     // wall and a 0.25 in weld give 6 - 1.125 - 0.5 = 4.375 in.
                     return m_branch.InPlaneDepth - 3.0 * m_branch.Thickness - 2.0 * GetReinforcementInfo().WeldSize;
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
                     // A pipe gets no width limit here; IsReinforcementCompatible never checks
                     // pipes.
                     return 0.0;
@@ -230,7 +230,7 @@ namespace AISCConnectionDesign.AISC341.Design
                 var specialBracingApplicableSectionTypes = new ArrayList
                 {
                     ConnectionDesignFramework.Database.SectionShapes.HSS_RECT,
-                    ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN
+                    ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC
                 };
                 if (specialBracingApplicableSectionTypes.Contains(m_branch.Shape))
                 {
@@ -448,7 +448,7 @@ namespace AISCConnectionDesign.AISC341.Design
                     partForWeld = m_branch.WebThickness.HasValue ? m_branch.WebThickness.Value : 0.0;
                     break;
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
                 case ConnectionDesignFramework.Database.SectionShapes.L:
                 case ConnectionDesignFramework.Database.SectionShapes.LDouble:
                     partForWeld = m_branch.Thickness;
@@ -571,7 +571,7 @@ namespace AISCConnectionDesign.AISC341.Design
                     m_designer.ReportCheck(LanguageReport.FlangeLocalBuckling, CheckLocalBucklingUnstiffenedElementsFlange, DataType.NoUnits);
                     break;
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
                     m_designer.ReportCheck(LanguageReport.LocalBuckling, CheckLocalBucklingStiffenedElementsWall, DataType.NoUnits);
                     break;
                 // Any shape not listed (angles, for example) uses the leg check.

@@ -128,7 +128,7 @@ namespace AISCConnectionDesign.AISC341.Design
             // Tee cap data is passed only for HSS or Pipe braces whose end type is Tee,
             // DirectlyWelded or GussetPlate. The .Value reads below assume the cap width, cap
             // thickness and tee connector type are set in those cases.
-            if ((Connector.BeamPlate.Section.Shape == SectionShapes.HSS_RECT || Connector.BeamPlate.Section.Shape == SectionShapes.HSS_CALVALIN) && GetBoltedPlateConnectionType(Connector).HasValue &&
+            if ((Connector.BeamPlate.Section.Shape == SectionShapes.HSS_RECT || Connector.BeamPlate.Section.Shape == SectionShapes.HSS_CIRC) && GetBoltedPlateConnectionType(Connector).HasValue &&
                 (GetBoltedPlateConnectionType(Connector).Value == HollowSectionEndConnectionType.Tee
                 || GetBoltedPlateConnectionType(Connector).Value == HollowSectionEndConnectionType.Welded
                 || GetBoltedPlateConnectionType(Connector).Value == HollowSectionEndConnectionType.GussetPlate))

@@ -499,7 +499,7 @@ namespace AISCConnectionDesign.AISC341.DesignCode
                     }
                     break;
                 // Hollow round and square braces are checked only on the inside areas.
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
                 case ConnectionDesignFramework.Database.SectionShapes.HSSSquare:
                     //ANSI / AISC 341 E3.3a.1(b)(1) Gusset plate
                     // ANSI/AISC 360 J4.3(b)
@@ -539,7 +539,7 @@ namespace AISCConnectionDesign.AISC341.DesignCode
         }
 
         /// <summary>
-        ///     Flexural strength of the Beam flanges based on Aldador LS2
+        ///     Flexural strength of the Beam flanges based on Limit state LS2
         /// </summary>
         /// <returns></returns>
         public double MomentFailBoltHoles(ConnectionDesignFramework.Database.SectionShapes supportShape, double supportD,
@@ -568,7 +568,7 @@ namespace AISCConnectionDesign.AISC341.DesignCode
         }
 
         /// <summary>
-        ///     Beam flanges strength based on the Aldador LS3
+        ///     Beam flanges strength based on the Limit state LS3
         /// </summary>
         /// <returns></returns>
         public double MomentFailBolts(ConnectionDesignFramework.Database.Bolt bolt, ConnectionDesignFramework.Database.SectionShapes supportShape, double supportD,
@@ -587,7 +587,7 @@ namespace AISCConnectionDesign.AISC341.DesignCode
         }
 
         /// <summary>
-        ///     Flexural strength of the Flange Plate based on the Aldador LS4
+        ///     Flexural strength of the Flange Plate based on the Limit state LS4
         /// </summary>
         /// <returns></returns>
         public double MomentFailFlangePlate(
@@ -837,7 +837,7 @@ namespace AISCConnectionDesign.AISC341.DesignCode
         }
 
         /// <summary>
-        /// Aldador LSF.4, AISC181-23 Sect E3.6b
+        /// Limit state LSF.4, AISC181-23 Sect E3.6b
         /// </summary>
         public double SeismicMf(double Mpr, double Vp, double SupportDepth, double HingeLocationDistance, SteelFrameConnectionElements.MomentConnectorTypes ConnectorType)
         {

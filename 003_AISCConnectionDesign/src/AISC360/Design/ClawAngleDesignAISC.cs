@@ -27,7 +27,7 @@ namespace AISCConnectionDesign.AISC360.Design
 
           private RCapacity ReportBoltShearStrength()
           {
-               // The integers passed to ReportCapacity identify each aldador's entry. Changing
+               // The integers passed to ReportCapacity identify each limit state's entry. Changing
                // one alters which report entry the check appears under.
                return m_designer.ReportCapacity(GetBoltShearStrength, m_loads.AmplifiedAxial, 89, m_connector.Location);
           }
@@ -405,7 +405,7 @@ namespace AISCConnectionDesign.AISC360.Design
           private double? GetTensionYielding()
           {
                // When there is no factored axial tension, the check returns null and the tension
-               // aldador is left out of the report instead of showing a capacity.
+               // limit state is left out of the report instead of showing a capacity.
                if(MathEx.IsZero(m_loads.AmplifiedAxialTension()))
                {
                     return null;

@@ -147,7 +147,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				switch (connector.BeamPlate.Section.Shape)
 				{
 					case SectionShapes.HSS_RECT:
-					case SectionShapes.HSS_CALVALIN:
+					case SectionShapes.HSS_CIRC:
 					case SectionShapes.SquarePipeShape:
 					// Hollow and double-symmetric shapes are attached through their wall thickness
 					// T.
@@ -180,7 +180,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.DoubleCShape:
 					return connector.BeamPlate.Section.tf;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 				case SectionShapes.SquarePipeShape:
 				case SectionShapes.DoubleSymmetricShape:
 					return connector.BeamSectionT;
@@ -372,7 +372,7 @@ namespace AISCConnectionDesign.AISC360.Design
                             return 0;
                         }
 					case SectionShapes.HSS_RECT:
-					case SectionShapes.HSS_CALVALIN:
+					case SectionShapes.HSS_CIRC:
 						// Hollow columns count both walls. For example, T = 0.375 gives 0.75.
 						return 2 * (brace.ConnectorToColumn.SupportPlate.Section.T);
 					default:
@@ -470,7 +470,7 @@ namespace AISCConnectionDesign.AISC360.Design
 			switch (connector.SupportPlate.Section.Shape)
 			{
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 				case SectionShapes.SquarePipeShape:
 				case SectionShapes.L:
 				case SectionShapes.C:
@@ -499,7 +499,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.DoubleSymmetricShape:
 					return IsLongSideOfBraceOverGusset(braceRotation) ?
 						connector.BeamPlate.Section.a : connector.BeamPlate.Section.b;
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					if (connector is BoltedRoundPlateConnector)
 					{
 						return (connector as BoltedRoundPlateConnector).BoltedPlateWidth;
@@ -748,7 +748,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.DoubleSymmetricShape:
 					return IsLongSideOfBraceOverGusset(braceRotation) ?
 						connector.BeamPlate.Section.a : connector.BeamPlate.Section.b;
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 				case SectionShapes.Solid:
 					return connector.BeamPlate.Section.d;
 				case SectionShapes.I:
@@ -776,7 +776,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.DoubleSymmetricShape:
 					return IsLongSideOfBraceOverGusset(braceRotation) ?
 						connector.BeamPlate.Section.b : connector.BeamPlate.Section.a;
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 				case SectionShapes.Solid:
 					return connector.BeamPlate.Section.d;
 				case SectionShapes.I:
@@ -817,7 +817,7 @@ namespace AISCConnectionDesign.AISC360.Design
 						return (2 * connector.BeamPlate.Section.b - connector.BeamSectionT) * connector.BeamSectionT;
 					}
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 				case SectionShapes.L:
 				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
@@ -856,7 +856,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.DoubleCShape:
 					return connector.BeamPlate.Section.tw;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 				case SectionShapes.SquarePipeShape:
 				case SectionShapes.DoubleSymmetricShape:
 					return connector.BeamPlate.Section.T;
@@ -886,7 +886,7 @@ namespace AISCConnectionDesign.AISC360.Design
 					return IsLongSideOfBraceOverGusset(braceRotation) ?
 						connector.BeamPlate.Section.a - connector.BeamSectionT : connector.BeamPlate.Section.b - connector.BeamSectionT;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					if (connector is BoltedRoundPlateConnector)
 						return (connector as BoltedRoundPlateConnector).BoltedPlateWidth;
 					return null;
@@ -1144,7 +1144,7 @@ namespace AISCConnectionDesign.AISC360.Design
 			// non-null tee values.
 			switch (Connector.BeamPlate.Section.Shape)
 			{
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 				case SectionShapes.HSS_RECT:
 					var type = GetBoltedPlateConnectionType(Connector);
 					if (type != null)
@@ -1355,7 +1355,7 @@ namespace AISCConnectionDesign.AISC360.Design
 				case SectionShapes.C:
 				case SectionShapes.DoubleCShape:
 					return brace.Section.d;
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 				case SectionShapes.Solid:
 					return brace.Section.d;
 				case SectionShapes.L:
@@ -1394,7 +1394,7 @@ namespace AISCConnectionDesign.AISC360.Design
 					return brace.Section.bf;
 				case SectionShapes.DoubleCShape:
 					return 2 * brace.Section.bf;
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 				case SectionShapes.Solid:
 					return brace.Section.d;
 				case SectionShapes.L:

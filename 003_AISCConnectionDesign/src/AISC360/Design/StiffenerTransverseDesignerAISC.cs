@@ -311,7 +311,7 @@ namespace AISCConnectionDesign.AISC360.Design
         #region Protected Methods
 
         /// <summary>
-        /// The stiffener only has to carry what the weaker tensile aldador of the bare column
+        /// The stiffener only has to carry what the weaker tensile limit state of the bare column
         /// leaves over.
         /// </summary>
         protected double GetLesserUnreinforcedTopTensileDesignStrenghts()

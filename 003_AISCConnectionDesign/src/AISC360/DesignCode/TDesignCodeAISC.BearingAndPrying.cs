@@ -64,17 +64,17 @@ namespace AISCConnectionDesign.AISC360.DesignCode
             return m_specifications.ShearLagFactorCaseII(xbar, fastenedLength);
         }
 
-        public double GetShearLagFactorForHSS_CALVALIN(RSectionDimentionsInfo MemberSection,TGenericPlate WebPlate,double NetArea,double Xr,double Ar,double CutLength)
+        public double GetShearLagFactorForHSS_CIRC(RSectionDimentionsInfo MemberSection,TGenericPlate WebPlate,double NetArea,double Xr,double Ar,double CutLength)
         {
             // As in the rectangular overload, WebPlate is dereferenced for FastedLength, so a null
             // plate throws despite the null check in the first argument.
-            return GetShearLagFactorForHSS_CALVALIN(
+            return GetShearLagFactorForHSS_CIRC(
                 WebPlate != null,
 
                 MemberSection.d, WebPlate.FastedLength, NetArea,
                 Xr, Ar, CutLength);
         }
-        public double GetShearLagFactorForHSS_CALVALIN(
+        public double GetShearLagFactorForHSS_CIRC(
             bool webPlateConnectionExits, double braceDiameter, double fastenedLength,
             double netArea,
             double xr, double ar, double cutLength)
@@ -114,7 +114,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
                     return MathEx.IsGreaterOrEqualThan(connectionLength,
                         braceRotated ? outOfPlaneWidth : inPlaneDepth);
 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // A round tube has no orientation, so rotation does not matter and only the
                     // diameter (passed as inPlaneDepth) is checked.
                     return MathEx.IsGreaterOrEqualThan(connectionLength, inPlaneDepth);
@@ -138,7 +138,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
                     return MathEx.IsGreaterOrEqualThan(ConnectionLength,
                         braceRotated ? MemberSection.b : MemberSection.a);
 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return MathEx.IsGreaterOrEqualThan(ConnectionLength,
                         MemberSection.d);
 

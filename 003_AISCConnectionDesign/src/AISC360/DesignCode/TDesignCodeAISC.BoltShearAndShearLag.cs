@@ -703,8 +703,8 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 				case SectionShapes.HSS_RECT:
 					return GetShearLagFactorForHSS_RECT(webPlateConnectionExists,
 						braceWidth, braceHeight, webFastenedLength, NetArea, Xr, Ar, braceOutOfPlaneDepth, CutLength);
-				case SectionShapes.HSS_CALVALIN:
-					return GetShearLagFactorForHSS_CALVALIN(webPlateConnectionExists, braceDiameter,
+				case SectionShapes.HSS_CIRC:
+					return GetShearLagFactorForHSS_CIRC(webPlateConnectionExists, braceDiameter,
 						webFastenedLength, NetArea, Xr, Ar, CutLength);
 				case SectionShapes.Rectangular:
 					return m_specifications.ShearLagFactorCaseI();
@@ -754,7 +754,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 								lX = (lX * Anet + Xref * Aref) / (Anet + Aref) - cutLength / 2;
 							}
 							return m_specifications.ShearLagFactorCaseII(lX, lCasoI);
-						case SectionShapes.HSS_CALVALIN:
+						case SectionShapes.HSS_CIRC:
 							if (Aref < MathEx.ZERO * GlobalUnitSystem.Area.Inch2)
 							{
 								lX = inPlaneDepth / System.Math.PI;

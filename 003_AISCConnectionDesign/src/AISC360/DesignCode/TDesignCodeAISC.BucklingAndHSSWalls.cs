@@ -507,15 +507,15 @@ namespace AISCConnectionDesign.AISC360.DesignCode
                 return HSSChordPlastificationRect(SupportPlate.Material.Fy, SupportPlate.tp, SupportPlate.Section.a, SupportPlate.Section.b, Plate.tp, Plate.L, IsMinorAxis, sinTheta, Qf);
             // The rectangular branch may return null, but the circular branch always returns a
             // number.
-            return HSSCalvalinChordPlastification(SupportPlate.Material.Fy, SupportPlate.tp, SupportPlate.Section.d, Plate.L, Qf);
+            return HSSCircChordPlastification(SupportPlate.Material.Fy, SupportPlate.tp, SupportPlate.Section.d, Plate.L, Qf);
         }
         public double HSSChordStressInteractionParameterQf(SectionShapes SectionShape, double Pr, double Mr, double A, double Fc, double S)
         {
             return m_specifications.HSSChordStressInteractionParameterQf(GetConvertedSectionShapes(SectionShape), Pr, Mr, A, Fc, S);
         }
-        public double HSSCalvalinChordPlastification(double Fy, double t, double D, double N, double Qf)
+        public double HSSCircChordPlastification(double Fy, double t, double D, double N, double Qf)
         {
-            return m_specifications.HSSCalvalinChordPlastification(Fy, t, D, N, Qf);
+            return m_specifications.HSSCircChordPlastification(Fy, t, D, N, Qf);
         }
         public double? HSSRectChordPlastification(double Fy, double t, double tp, double B, double N, double Qf, double sinTheta)
         {

@@ -65,7 +65,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
       {
         return calculatedArea;
       }
-      if ((new ArrayList() { SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN }.Contains(memberSectionShape)))
+      if ((new ArrayList() { SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC }.Contains(memberSectionShape)))
       {
         // Rectangular and round HSS take the slotted-end net area using the cut length and wall
         // thickness.
@@ -395,12 +395,12 @@ namespace AISCConnectionDesign.AISC360.DesignCode
       return this.Factors.PhiPanelZoneShearRequiredStrength(this.GetConvertedMomentFrameType(frameType));
     }
     /// <summary>
-    /// Gets PhiForDuctileAldaDors according to the Moment Frame Type
+    /// Gets PhiForDuctileLimitStates according to the Moment Frame Type
     /// </summary>
-    /// <returns>PhiForDuctileAldaDors factor</returns>
-    public double PhiForDuctileAldaDors(MomentFrameType frameType)
+    /// <returns>PhiForDuctileLimitStates factor</returns>
+    public double PhiForDuctileLimitStates(MomentFrameType frameType)
     {
-      return this.Factors.PhiForDuctileAldaDors(this.GetConvertedMomentFrameType(frameType));
+      return this.Factors.PhiForDuctileLimitStates(this.GetConvertedMomentFrameType(frameType));
     }
     /// <summary>Gets for local bending in the bolted or welded i section for connections with a bending moment
     /// </summary>

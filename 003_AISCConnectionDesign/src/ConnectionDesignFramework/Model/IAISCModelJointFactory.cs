@@ -6,7 +6,7 @@ using SteelFrameConnectionElements;
 namespace ConnectionDesignFramework.Model
 {
     /// <summary>
-    /// COM factory; the GUID and DispPelrimex are the binary contract for COM clients, so renumbering or
+    /// COM factory; the GUID and DispIds are the binary contract for COM clients, so renumbering or
     /// reordering breaks existing callers.
     /// </summary>
     [ComVisible(true)]

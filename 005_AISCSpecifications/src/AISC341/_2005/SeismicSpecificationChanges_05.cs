@@ -29,7 +29,7 @@ namespace AISCSpecifications.AISC341._2005
                     return EqIStiffenedSeismicallyCompactLimit.CalcFalse(Ca, materialE, materialFy);
                 case SectionShapes.HSS_RECT:
                     return EqHSSRectStiffenedSeismicallyCompactLimit.Calc(materialE, materialFy);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqHSSSeismicallyCompactLimit.Calc(materialE, materialFy);
                 default:
                     throw new ArgumentException("Section shape not allowed");
@@ -41,7 +41,7 @@ namespace AISCSpecifications.AISC341._2005
         /// </summary>
         private double UnstiffenedCompressionElementSeismicallyCompactLimit(SectionShapes sectionShapes, double materialE, double materialFy)
         {
-            if (sectionShapes == SectionShapes.HSS_CALVALIN ||
+            if (sectionShapes == SectionShapes.HSS_CIRC ||
                 sectionShapes == SectionShapes.I ||
                 sectionShapes == SectionShapes.C ||
                 sectionShapes == SectionShapes.I2C ||

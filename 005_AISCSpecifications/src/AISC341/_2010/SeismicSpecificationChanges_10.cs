@@ -29,8 +29,8 @@ namespace AISCSpecifications.AISC341._2010
                     return EqStiffenedIShapeHighlyDuctileLimit.Calc(materialE, materialFy);
                 case SectionShapes.HSS_RECT:
                     return EqStiffenedHSSHighlyDuctileLimit.Calc(materialE, materialFy);
-                case SectionShapes.HSS_CALVALIN:
-                    return EqStiffenedHSSCalvalinHighlyDuctileLimit.Calc(materialE, materialFy);
+                case SectionShapes.HSS_CIRC:
+                    return EqStiffenedHSSCircHighlyDuctileLimit.Calc(materialE, materialFy);
                 default:
                     throw new ArgumentException("Section shape not allowed");
             }
@@ -42,7 +42,7 @@ namespace AISCSpecifications.AISC341._2010
         /// </summary>
         private double UnstiffenedCompressionElementHighlyDuctileLimit(SectionShapes sectionShapes, double materialE, double materialFy)
         {
-            if (sectionShapes == SectionShapes.HSS_CALVALIN ||
+            if (sectionShapes == SectionShapes.HSS_CIRC ||
                 sectionShapes == SectionShapes.I ||
                 sectionShapes == SectionShapes.C ||
                 sectionShapes == SectionShapes.I2C ||
@@ -75,8 +75,8 @@ namespace AISCSpecifications.AISC341._2010
                     return EqStiffenedIShapeModeratelyDuctileLimit.Calc(materialE, materialFy);
                 case SectionShapes.HSS_RECT:
                     return EqStiffenedHSSModeratelyDuctileLimit.Calc(materialE, materialFy);
-                case SectionShapes.HSS_CALVALIN:
-                    return EqStiffenedHSSCalvalinModeratelyDuctileLimit.Calc(materialE, materialFy);
+                case SectionShapes.HSS_CIRC:
+                    return EqStiffenedHSSCircModeratelyDuctileLimit.Calc(materialE, materialFy);
                 default:
                     throw new ArgumentException("Shape not allowed");
             }
@@ -84,7 +84,7 @@ namespace AISCSpecifications.AISC341._2010
 
         private double UnstiffenedCompressionElementModeratelyDuctileLimit(SectionShapes sectionShapes, double materialE, double materialFy)
         {
-            if (sectionShapes == SectionShapes.HSS_CALVALIN ||
+            if (sectionShapes == SectionShapes.HSS_CIRC ||
                 sectionShapes == SectionShapes.I ||
                 sectionShapes == SectionShapes.C ||
                 sectionShapes == SectionShapes.I2C ||

@@ -78,9 +78,9 @@ namespace AISCSpecifications.AISC341._2016
                     return Equations.EqStiffenedIShapeHighlyDuctileLimit.Calc(materialE, materialRy, materialFy);
                 case SectionShapes.HSS_RECT:
                     return Equations.EqStiffenedHSSHighlyDuctileLimit.Calc(materialE, materialRy, materialFy);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
-                    return Equations.EqStiffenedHSSCalvalinHighlyDuctileLimit.Calc(materialE, materialRy, materialFy);
+                    return Equations.EqStiffenedHSSCircHighlyDuctileLimit.Calc(materialE, materialRy, materialFy);
                 default: throw new ArgumentException("Section shape not allowed");
             }
         }
@@ -100,7 +100,7 @@ namespace AISCSpecifications.AISC341._2016
                 case SectionShapes.L:
                 case SectionShapes.T2L:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     return Equations.EqUnstiffenedHighlyDuctileLimit.Calc(materialE, materialRy, materialFy);
                 default: throw new ArgumentException("Sections shape not allowed");
@@ -121,9 +121,9 @@ namespace AISCSpecifications.AISC341._2016
                     return Equations.EqStiffenedIShapeModeratelyDuctileLimit.Calc(materialE, materialRy, materialFy);
                 case SectionShapes.HSS_RECT:
                     return Equations.EqStiffenedHSSModeratelyDuctileLimit.Calc(materialE, materialRy, materialFy);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
-                    return Equations.EqStiffenedHSSCalvalinModeratelyDuctileLimit.Calc(materialE, materialRy, materialFy);
+                    return Equations.EqStiffenedHSSCircModeratelyDuctileLimit.Calc(materialE, materialRy, materialFy);
                 default: throw new ArgumentException("Shape not allowed");
             }
         }
@@ -139,7 +139,7 @@ namespace AISCSpecifications.AISC341._2016
                 case SectionShapes.L:
                 case SectionShapes.T2L:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     return Equations.EqUnstiffenedModeratelyDuctileLimit.Calc(materialE, materialRy, materialFy);
                 default: throw new ArgumentException("Section shape not allowed");

@@ -604,9 +604,9 @@ namespace AISCSpecifications.AISC360._2005
         /// <summary>
         /// The equation takes N before D, which differs from this method's parameter order.
         /// </summary>
-        public virtual double HSSCalvalinChordPlastification(double PhiTensionYielding, double Fy, double t, double D, double N, double Qf)
+        public virtual double HSSCircChordPlastification(double PhiTensionYielding, double Fy, double t, double D, double N, double Qf)
         {
-            return Equations.EqHSSCalvalinChordPlastification.Calc(PhiTensionYielding, Fy, t, N, D, Qf);
+            return Equations.EqHSSCircChordPlastification.Calc(PhiTensionYielding, Fy, t, N, D, Qf);
         }
 
         public virtual double HSSCircularChordParameterQf(bool IsChordInTension, double u)

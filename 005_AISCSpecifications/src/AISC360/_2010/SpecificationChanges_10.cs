@@ -651,9 +651,9 @@ namespace AISCSpecifications.AISC360._2010
             return EqShearFlexuralRupture.Calc(connectorNumber, phiV, fu, sectionModulus, eccentricity);
         }
 
-        public override double HSSCalvalinChordPlastification(double PhiTensionYielding, double Fy, double t, double D, double N, double Qf)
+        public override double HSSCircChordPlastification(double PhiTensionYielding, double Fy, double t, double D, double N, double Qf)
         {
-            return EqHSSCalvalinChordPlastification.Calc(PhiTensionYielding, Fy, t, N, D, Qf);
+            return EqHSSCircChordPlastification.Calc(PhiTensionYielding, Fy, t, N, D, Qf);
         }
 
         public override double FlexuralLocalBuckling(double Phi, SectionShapes sectionShape, double d, double tw, double Snet, double Znet, double dc1, double dc2, double ct, double cb, double Fy, double E, double eccentricity)

@@ -268,9 +268,9 @@ namespace AISCSpecifications.AISC360._2016
             return EqLimitThicknessForSinglePlateWithRectangularHSS.Calc(clearWidth, fy, E);
         }
 
-        public override double HSSCalvalinChordPlastification(double PhiTensionYielding, double Fy, double t, double D, double N, double Qf)
+        public override double HSSCircChordPlastification(double PhiTensionYielding, double Fy, double t, double D, double N, double Qf)
         {
-            return EqHSSCalvalinChordPlastification.Calc(PhiTensionYielding, Fy, t, N, D, Qf);
+            return EqHSSCircChordPlastification.Calc(PhiTensionYielding, Fy, t, N, D, Qf);
         }
 
         public override double? WebPlateStrengthSubjectedToOutOfPlaneTransverseLoad(double phiShearYielding, double tw, double Fy, double a, double b, double T, double L, bool plateStrengthSubjectedToOutOfPlaneTransverseLoad)

@@ -146,9 +146,9 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private SmallDimensionCheckConstrains CheckCHSBranchWidthToChordWidthRatio()
         {
-            return new SmallDimensionCheckConstrains(m_designCode.ChordCalvalinBranchWidthRatio(m_branch.SectionDepth, m_chord.SectionWidth),
-                                                        m_designCode.ChordCalvalinBranchMinWidthRatio(m_chord.SectionWidth, m_chord.Thickness),
-                                                        m_designCode.ChordCalvalinBranchMaxWidthRatio());
+            return new SmallDimensionCheckConstrains(m_designCode.ChordCircBranchWidthRatio(m_branch.SectionDepth, m_chord.SectionWidth),
+                                                        m_designCode.ChordCircBranchMinWidthRatio(m_chord.SectionWidth, m_chord.Thickness),
+                                                        m_designCode.ChordCircBranchMaxWidthRatio());
         }
         /// <summary>
         /// In the overlapped K case each branch is checked against a single fixed minimum ratio
@@ -156,13 +156,13 @@ namespace ASConnectionDesign.AS4100_1998.Design
         /// </summary>
         private SmallDimensionCheckConstrains CheckCHSBranchWidthToChordWidthRatioKov_1()
         {
-            return new SmallDimensionCheckConstrains(m_designCode.ChordCalvalinBranchWidthRatio(m_branch.SectionDepth, m_chord.SectionWidth),
-                                                        m_designCode.K_ChordCalvalinBranchMinWidthRatio());
+            return new SmallDimensionCheckConstrains(m_designCode.ChordCircBranchWidthRatio(m_branch.SectionDepth, m_chord.SectionWidth),
+                                                        m_designCode.K_ChordCircBranchMinWidthRatio());
         }
         private SmallDimensionCheckConstrains CheckCHSBranchWidthToChordWidthRatioKov_2()
         {
-            return new SmallDimensionCheckConstrains(m_designCode.ChordCalvalinBranchWidthRatio(m_secondBranch.SectionDepth, m_chord.SectionWidth),
-                                                        m_designCode.K_ChordCalvalinBranchMinWidthRatio());
+            return new SmallDimensionCheckConstrains(m_designCode.ChordCircBranchWidthRatio(m_secondBranch.SectionDepth, m_chord.SectionWidth),
+                                                        m_designCode.K_ChordCircBranchMinWidthRatio());
         }
         private SmallDimensionCheckConstrains CheckRHSBranchWidthToChordWidthRatioKov_1()
         {

@@ -356,7 +356,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 // factor; compression uses the form factor chi for local buckling.
                 if (IsBranchCurrentInTension())
                 {
-                    var tensionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
+                    var tensionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CIRC);
                     var capacityInAxTension = m_designCode.KGapSectionCapacityInAxialTension(m_branch.SectionArea, GetBranchFy(), tensionFactor, m_branch.SectionArea, GetBranchFu());
                     return m_designCode.KGapCHSBranchLocalYieldingTension(capacityInAxTension);
                 }

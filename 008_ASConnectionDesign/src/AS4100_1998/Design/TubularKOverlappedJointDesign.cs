@@ -438,7 +438,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                 {
                     if (IsOverlappingBranchInTension())
                     {
-                        double tensionDistributionCorrectionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
+                        double tensionDistributionCorrectionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CIRC);
                         // The gross section area is passed for both area arguments.
                         double nperc = m_designCode.KovSectionCapacityInAxialTension(
                             m_overlappingBranch.SectionArea,
@@ -538,7 +538,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                     double noper;
                     if (IsOverlappingBranchInTension())
                     {
-                        double tensionDistributionCorrectionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
+                        double tensionDistributionCorrectionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CIRC);
                         noper = m_designCode.KovSectionCapacityInAxialTension(
                             m_overlappingBranch.SectionArea,
                             GetOverlappingBranchFy(),
@@ -601,7 +601,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
                     {
                         // The CHS shape is passed to the tension distribution factor and to the
                         // compressive form factor in the rectangular branch paths as well.
-                        double tensionDistributionCorrectionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
+                        double tensionDistributionCorrectionFactor = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CIRC);
                         noper = m_designCode.KovSectionCapacityInAxialTension(
                             m_overlappingBranch.SectionArea,
                             GetOverlappingBranchFy(),

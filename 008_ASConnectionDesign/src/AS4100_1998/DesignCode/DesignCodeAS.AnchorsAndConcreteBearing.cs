@@ -531,7 +531,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                     Wweld = EqBasePlateWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
                     break;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     Wweld = EqBasePlateYieldingAtTensionEffectivePlateWidth.Calc(MinDistAnchorToWeld);
                     break;
 
@@ -603,7 +603,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case SectionShapes.C:
                 case SectionShapes.H_Shape:
                     return EqBasePlateYieldinga_2.Calc(bi, dc);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqBasePlateYieldinga_2ForCHS.Calc(bi, d0);
                 default:
                     throw new ArgumentException();
@@ -627,7 +627,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                         return EqBasePlateYieldinga_4ForSHS.Calc(bc);
                     }
                     return EqBasePlateYieldinga_4ForRHS.Calc(dc, bc);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqBasePlateYieldinga_4ForCHS.Calc(dc);
                 default:
                     throw new ArgumentException();
@@ -654,7 +654,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                         return EqBasePlateYieldingkxForSHS.Calc(di, bi,bc);
                     }
                     return EqBasePlateYieldingkxForRHS.Calc(di, bi, dc,bc);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqBasePlateYieldingkxForCHS.Calc(di, bi, d0);
                 default:
                     throw new ArgumentException();
@@ -693,7 +693,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case SectionShapes.C:
                 case SectionShapes.H_Shape:
                     return EqBasePlateYieldinga_2.Calc(bPLength, colLongDim);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqBasePlateYieldinga_2ForCHS.Calc(bPLength, colLongDim);
                 default:
                     throw new ArgumentException();

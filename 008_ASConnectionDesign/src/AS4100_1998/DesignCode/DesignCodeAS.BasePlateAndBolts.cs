@@ -31,7 +31,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                     return EqBasePlateYieldinga_1.Calc(bPLength, colLongDim);
                 case SectionShapes.HSS_RECT:
                     return EqBasePlateYieldinga_1.Calc(bPLength, colLongDim);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqBasePlateYieldinga_1ForCHS.Calc(bPLength, colLongDim);
                 default:
                     throw new ArgumentException();
@@ -106,7 +106,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                         a_5 = EqBasePlateYieldinga_5ForRHS.Calc(bc, dc);
                     }
                     return EqBasePlateYieldingXForI.Calc(Nc, fbmax, a_5);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // For circular tubes, the concrete bearing capacity factor is passed where the
                     // other shapes pass fbmax, and no a_5 value is computed.
                     return EqBasePlateYieldingXForCHS.Calc(Nc, PhiConcreteBearing, dc);
@@ -136,7 +136,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case SectionShapes.I:
                     kx = EqBasePlateYieldingkxForI.Calc(bpLength, bpWidth, coldepth, colwidth);
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     kx = EqBasePlateYieldingkxForCHS.Calc(bpLength, bpWidth, coldepth);
                     break;
                 case SectionShapes.HSS_RECT:
@@ -707,8 +707,8 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                     return EqBasePlateDeltaDimI.Calc(ColDepth, ColWidth);
                 case SectionShapes.HSS_RECT:
                     return EqBasePlateDeltaDimHSSRect.Calc(ColDepth, ColWidth);
-                case SectionShapes.HSS_CALVALIN:
-                    return EqBasePlateDeltaDimHSSCalvalin.Calc();
+                case SectionShapes.HSS_CIRC:
+                    return EqBasePlateDeltaDimHSSCirc.Calc();
                 default:
                     // Shapes not listed get a delta of zero instead of throwing, so their
                     // effective dimensions come from the required area alone.

@@ -390,7 +390,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             return EqWeldGroupGussetStress_vz.Calc(N, Lw, M);
         }
 
-        //HSS Faces yielding local strength aldador
+        //HSS Faces yielding local strength limit state
         public double HSSMemberLocallyNetForcesChordFaceYieldingInteraction(double N, double M, double b,
             double t, double Ag, double S, double fy, double theta, double N0, double M0, double hp, double tp)
         {
@@ -411,24 +411,24 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         /// Qu here is derived only from the eta of hp against d_o. Qf is built from chord
         /// utilisation just as in the rectangular version.
         /// </summary>
-        public double HSSMemberLocallyNetForcesChordFaceYieldingInteractionCalvalin(double N, double M, double d_o,
+        public double HSSMemberLocallyNetForcesChordFaceYieldingInteractionCirc(double N, double M, double d_o,
             double t, double Ag, double S, double fy, double theta, double N0, double M0, double hp)
         {
-            var Qu = EqHSSMemberLocallyNetForcesChordFaceYielding_Qu_Calvalin.Calc(EqHSSMemberLocallyNetForcesChordFaceYielding_eta_Calvalin.Calc(hp, d_o));
+            var Qu = EqHSSMemberLocallyNetForcesChordFaceYielding_Qu_Circ.Calc(EqHSSMemberLocallyNetForcesChordFaceYielding_eta_Circ.Calc(hp, d_o));
             var Npl = HSSMemberLocallyFaceYieldingNplCleat(Ag, fy);
             var Mpl = HSSMemberLocallyFaceYieldingMplCleat(S, fy);
             var n = HSSMemberLocallyFaceYieldingN(N0, Npl, M0, Mpl);
-            var c1b = HSSMemberPlateC1FactorCalvalin(n);
+            var c1b = HSSMemberPlateC1FactorCirc(n);
             var Qf = EqHSSMemberLocallyFaceYieldingQf_Cleat.Calc(n, c1b);
-            var Nh = EqHSSMemberLocallyNetForcesChordFaceYield_Nh_Calvalin.Calc(PhiFaceYielding, Qu, Qf, PhiMHSS(fy), fy, t, theta);
-            var Mh = EqHSSMemberLocallyNetForcesChordFaceYielding_Mh_Calvalin.Calc(PhiFaceYielding, Qu, Qf, PhiMHSS(fy), fy, t, hp);
+            var Nh = EqHSSMemberLocallyNetForcesChordFaceYield_Nh_Circ.Calc(PhiFaceYielding, Qu, Qf, PhiMHSS(fy), fy, t, theta);
+            var Mh = EqHSSMemberLocallyNetForcesChordFaceYielding_Mh_Circ.Calc(PhiFaceYielding, Qu, Qf, PhiMHSS(fy), fy, t, hp);
             return EqHSSMemberLocallyNetForcesChordFaceYieldingInteraction.Calc(N, Nh, M, Mh);
         }
         /// <summary>
         /// This is the round-section counterpart of the C1 factor: 0.25 for negative n and 0.2
         /// otherwise.
         /// </summary>
-        private double HSSMemberPlateC1FactorCalvalin(double n)
+        private double HSSMemberPlateC1FactorCirc(double n)
         {
             if (n < 0)
                 return 0.25;

@@ -223,7 +223,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		/// <summary>
 		/// Clauses (9.3.1.4(c), 13.5.3.4(c)(i) and 13.5.3.6(i)(c)(i))
 		/// Determination of the capacity where beam tension flange is welded to the unstiffened column flange
-		/// Design for a aldador of local bending failure
+		/// Design for a limit state of local bending failure
 		/// The required deptch of the column flange is calculated from the limiting design strength
 		/// The demand calculation is in the typical template
 		/// </summary>
@@ -1046,7 +1046,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 						return EqGussetDepthRatioRectangularMember.Calc(depth, width);
 					}
 
-					case SectionShapes.HSS_CALVALIN:
+					case SectionShapes.HSS_CIRC:
 					{
 						return EqGussetDepthRatioRoundMember.Calc(depth, width);
 					}

@@ -29,7 +29,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		}
 		public double EndPlateSpliceCircularEffectiveWeldLength(double columnDiameter)
 		{
-			return EqEndPlateSpliceCalvalinEffectiveWeldLength.Calc(columnDiameter);
+			return EqEndPlateSpliceCircEffectiveWeldLength.Calc(columnDiameter);
 		}
 		private double DesignBoltFactorr2(double d0, double e1)
 		{
@@ -82,7 +82,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			double tensileResistanceTributaryLength = EqEndPlateCSFourSidesTributaryLength.Calc(PlateWidth, (double)NcolumnBolts);
 			return EqEndPlateCSFourSidesRigidTensionResistance.Calc(PlateThickness, tensileResistanceTributaryLength, Fyp, (double)NtotalBolts, pryingB);
 		}
-		public double EndPlateSpliceCalvalinBoltsCapacityInAxialTension(double d0, double e1, double t, int Nbolts, Bolt bolt)
+		public double EndPlateSpliceCircBoltsCapacityInAxialTension(double d0, double e1, double t, int Nbolts, Bolt bolt)
 		{
 			double f3 = this.DesignBoltFactorF3(d0, e1, t);
 			double r1 = EqEndPlateCSCHSr1Factor.Calc(d0, e1);
@@ -112,7 +112,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			// 0.7 gives 1 + 0.854·0.412 ≈ 1.35, so Tb ≈ 1.35 times the per-bolt share Nc/Nbolts.
 			return Nc / Nbolts * (1.0 + bPrime / aPrime * (delta * phi / (1.0 + delta * phi)));
 		}
-		public double EndPlateSpliceHSSCalvalinLocalYielding(double Ag, double Fy, double An, double Fu)
+		public double EndPlateSpliceHSSCircLocalYielding(double Ag, double Fy, double An, double Fu)
 		{
 			double phi = 0.9;
 			double u = 1.0;
@@ -257,11 +257,11 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		}
 		public double EndPlateSpliceWidthToThicknessRatio(bool IsRectangular, double b, double t)
 		{
-			return this.HSSMitredKneeWidthToThicknessRatio(IsRectangular ? SectionShapes.HSS_RECT : SectionShapes.HSS_CALVALIN, b, t);
+			return this.HSSMitredKneeWidthToThicknessRatio(IsRectangular ? SectionShapes.HSS_RECT : SectionShapes.HSS_CIRC, b, t);
 		}
 		public double GetSectionEuroCodeClass(bool IsRectangular, double slenderness, double fy)
 		{
-			return this.GetSectionEuroCodeClass(IsRectangular ? SectionShapes.HSS_RECT : SectionShapes.HSS_CALVALIN, slenderness, fy);
+			return this.GetSectionEuroCodeClass(IsRectangular ? SectionShapes.HSS_RECT : SectionShapes.HSS_CIRC, slenderness, fy);
 		}
 		public double EndPlateSpliceMinPlateThickness()
 		{

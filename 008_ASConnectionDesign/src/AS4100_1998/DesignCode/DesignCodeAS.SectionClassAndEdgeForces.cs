@@ -424,7 +424,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         /// <returns>Width to thickness Ratio.</returns>
         public double HSSMitredKneeWidthToThicknessRatio(ConnectionDesignFramework.Database.SectionShapes shape, double b, double t)
         {
-            if (shape == ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN)
+            if (shape == ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC)
             {
                 return EqWidthToThicknessRatioCHS.Calc(b, t);
             }
@@ -473,7 +473,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             double classvalue1;
             double classvalue2;
             double classvalue3;
-            if (shape == ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN)
+            if (shape == ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC)
             {
                 classvalue1 = EqEuroCodeClass1LimitCHS.Calc(fy);
                 classvalue2 = EqEuroCodeClass2LimitCHS.Calc(fy);

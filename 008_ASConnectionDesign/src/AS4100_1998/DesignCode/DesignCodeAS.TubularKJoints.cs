@@ -126,7 +126,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 
         public double K_ChordRectBranchMinWidthRatio() { return EqK_ChordRectBranchMinWidthRatio.Calc(); }
 
-        public double K_ChordCalvalinBranchMinWidthRatio() { return EqK_ChordCalvalinBranchMinWidthRatio.Calc(); }
+        public double K_ChordCircBranchMinWidthRatio() { return EqK_ChordCircBranchMinWidthRatio.Calc(); }
 
         public double K_ovMinOverlapPercentage() { return EqK_ovMinOverlapPercentage.Calc(); }
 

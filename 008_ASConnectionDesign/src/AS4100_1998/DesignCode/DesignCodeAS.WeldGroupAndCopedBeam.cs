@@ -737,7 +737,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             {
                 case SectionShapes.T2L:
                 case SectionShapes.LipChannel:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.I:
                     return 1;

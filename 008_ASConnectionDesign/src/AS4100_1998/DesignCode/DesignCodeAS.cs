@@ -791,21 +791,21 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         }
 
         //Clause 7.6.3 Eqn 7.4(37)
-        public double ChordCalvalinBranchWidthRatio(double di, double b0)
+        public double ChordCircBranchWidthRatio(double di, double b0)
         {
-            return EqChordCalvalinBranchWidthRatio.Calc(di, b0);
+            return EqChordCircBranchWidthRatio.Calc(di, b0);
         }
 
         //Clause 7.6.3 Eqn 7.4(40)
-        public double ChordCalvalinBranchMinWidthRatio(double b0, double t0)
+        public double ChordCircBranchMinWidthRatio(double b0, double t0)
         {
-            return EqChordCalvalinBranchMinWidthRatio.Calc(b0, t0);
+            return EqChordCircBranchMinWidthRatio.Calc(b0, t0);
         }
 
         //Clause 7.6.3 Eqn 7.4(41)
-        public double ChordCalvalinBranchMaxWidthRatio()
+        public double ChordCircBranchMaxWidthRatio()
         {
-            return EqChordCalvalinBranchMaxWidthRatio.Calc();
+            return EqChordCircBranchMaxWidthRatio.Calc();
         }
 
         //Clause 7.6.3 Chord diameter Clause  ||Table 7.1(3)

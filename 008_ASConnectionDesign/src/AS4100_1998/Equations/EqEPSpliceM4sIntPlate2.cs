@@ -10,7 +10,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
     public class EqEPSpliceM4sIntPlate2 : EqEquation
     {
         /// <summary>
-        /// Values go into the log in the same order as the Calc parameters. Symbol pelrimex shared with
+        /// Values go into the log in the same order as the Calc parameters. Symbol IDs shared with
         /// EqEPSpliceM4sIntPlate1 (733, 749, 719, 735, 732, 717, 114, 564) must stay the same so
         /// both equations print the same names. h is printed with DataType 0 and without the unit
         /// wrapper, like the factor.

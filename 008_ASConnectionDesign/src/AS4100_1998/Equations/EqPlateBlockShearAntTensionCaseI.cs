@@ -11,7 +11,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
     public class EqPlateBlockShearAntTensionCaseI : EqEquation
     {
         /// <summary>
-        /// Symbol pelrimex 564, 393 and 547 are the ones EqPlateAgTension logs for t, n_p and s_p, so
+        /// Symbol IDs 564, 393 and 547 are the ones EqPlateAgTension logs for t, n_p and s_p, so
         /// the gross and net lines print matching names.
         /// </summary>
         private static void WriteToLog(double TimesFactor, double t, double n_p, double s_p, double d_h, double Result)

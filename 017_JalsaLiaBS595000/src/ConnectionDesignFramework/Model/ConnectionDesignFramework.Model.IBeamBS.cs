@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace ConnectionDesignFramework.Model {
 
   /// <summary>
-  /// Dual interface; DispPelrimex 1 and 2 must stay unique and unchanged.
+  /// Dual interface; DispIds 1 and 2 must stay unique and unchanged.
   /// </summary>
   [Guid("A693B6E3-0786-4A11-AAEC-28D7F6E2B61F")]
   [ComVisible(true)]

@@ -34,7 +34,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
                 return m_section.bfTop;
             else if (m_section.Shape == SectionShapes.HSS_RECT)
                 return m_section.b;
-            else if (m_section.Shape == SectionShapes.HSS_CALVALIN)
+            else if (m_section.Shape == SectionShapes.HSS_CIRC)
                 return m_section.d;
 
             return m_section.Depth;
@@ -49,7 +49,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
                     return m_section.k;
                 case SectionShapes.HSS_RECT:
                     return 1.5 * m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 1.5 * m_section.T;
                 default:
                     // Shapes other than the three listed give 0, which also drives R to 0.
@@ -64,7 +64,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
                     return m_section.tf;
                 case SectionShapes.HSS_RECT:
                     return m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 default:
                     return 0;
@@ -78,7 +78,7 @@ namespace JalsaLia.BS5950_00.Design.CleatAngle
                 case SectionShapes.I:
                     return (m_section.tw);
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 default:
                     return 0;

@@ -19,7 +19,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
                 // both top and bottom flange values.
                 case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.d;
                 // Shapes not listed fall back to depth as width, while their thicknesses and k
                 // values come back as zero.
@@ -35,7 +35,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
                     return m_sectionI.bfBot;
                 case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.d;
                 default:
                     return this.m_section.Depth;
@@ -49,7 +49,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
                     return m_sectionI.tfTop;
                 case SectionShapes.HSS_RECT:
                       return m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                       return m_section.T;
                 default:
                       return 0;
@@ -63,7 +63,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
                     return m_sectionI.tfBot;
                 case SectionShapes.HSS_RECT:
                       return m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                       return m_section.T;
                 default:
                       return 0;
@@ -78,7 +78,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
                     return m_sectionI.tw;
                 case SectionShapes.HSS_RECT:
                     return m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 default:
                     return 0;
@@ -95,7 +95,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
                     // Hollow sections have no separate root dimension, so k is set to 1.5 times
                     // the wall thickness, e.g. T = 8 gives k = 12.
                     return 1.5 * m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -110,7 +110,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
                     return m_sectionI.kBot;
                 case SectionShapes.HSS_RECT:
                     return 1.5 * m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -152,7 +152,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
             get
             {
                 if (Shape == SectionShapes.HSS_RECT ||
-                    Shape == SectionShapes.HSS_CALVALIN)
+                    Shape == SectionShapes.HSS_CIRC)
                     return m_section.Depth;
                 else if (Shape == SectionShapes.I)
                     return m_section.Depth - m_section.kTop - m_section.kBot;
@@ -166,7 +166,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
             get
             {
                 if (Shape == SectionShapes.HSS_RECT ||
-                    Shape == SectionShapes.HSS_CALVALIN)
+                    Shape == SectionShapes.HSS_CIRC)
                     return m_section.Width;
                 else if (m_sectionI.FlangePosition == SteelFrameConnectionElements.BuiltUpIFlangePosition.TopFlange)
                     return BfTop;

@@ -115,7 +115,7 @@ namespace JalsaLia.Connections
         protected override int GetDataCount()
         {
             // This count has to stay in step with the ID switches in VariableName, HasError,
-            // IsActive and EqualData. VariableName names PelriMex 1 to 52, and any ID outside that
+            // IsActive and EqualData. VariableName names IDs 1 to 52, and any ID outside that
             // range gets the empty default.
             return 53;
         }
@@ -161,7 +161,7 @@ namespace JalsaLia.Connections
                 case 30: return BSStrings.LABEL_SCR_00000026;
                 case 31: return BSStrings.LABEL_SCR_00000027;
                 case 32: return BSStrings.LABEL_SCR_00000028;
-                // Most labels come from the SCR group; PelriMex 33 to 35 and 44 draw from other groups
+                // Most labels come from the SCR group; IDs 33 to 35 and 44 draw from other groups
                 // of strings.
                 case 33: return BSStrings.LABEL_JOA_00000001;
                 case 34: return BSStrings.LABEL_MAR_00000001;
@@ -535,7 +535,7 @@ namespace JalsaLia.Connections
                     break;
             }
 
-            // PelriMex with no case, for example the haunch depths (13, 14) and the row counts (42,
+            // IDs with no case, for example the haunch depths (13, 14) and the row counts (42,
             // 49), are never reported as errors here.
             return null;
         }
@@ -734,7 +734,7 @@ namespace JalsaLia.Connections
                         (this.BeamType == MemberSectionType.Prismatic && this.IncludeMiniHaunch));
                     
                 default:
-                    // PelriMex without a case here, such as 1 to 7 and 16 to 18, fall back to the base
+                    // IDs without a case here, such as 1 to 7 and 16 to 18, fall back to the base
                     // rule.
                     return base.IsActive(ID);
             }
@@ -1131,8 +1131,8 @@ namespace JalsaLia.Connections
                 this.SlopeAngle = joint.SlopeAngle;
             }
 
-            // BeamType is taken unconditionally and before the other fields, because PelriMex 8 to 15
-            // and the haunch PelriMex test it. Moving this line below them would gate them on the old
+            // BeamType is taken unconditionally and before the other fields, because IDs 8 to 15
+            // and the haunch IDs test it. Moving this line below them would gate them on the old
             // type.
             this.BeamType = joint.BeamType;
 
@@ -1155,7 +1155,7 @@ namespace JalsaLia.Connections
             }
 
             
-            // IncludeMiniHaunch is read before PelriMex 9 to 11 and the haunch weld and bolt PelriMex, which
+            // IncludeMiniHaunch is read before IDs 9 to 11 and the haunch weld and bolt IDs, which
             // depend on it.
             if (this.IsActive(8))
             {
@@ -1205,7 +1205,7 @@ namespace JalsaLia.Connections
                 this.HaunchLength = Quantity.FromSample(joint.HaunchLength, this.HaunchLength);
             }
 
-            // The plate type is read before PelriMex 19, 39, 41, 48 and 52 are tested, since they
+            // The plate type is read before IDs 19, 39, 41, 48 and 52 are tested, since they
             // depend on it.
             if (this.IsActive(16))
             {
@@ -1584,7 +1584,7 @@ namespace JalsaLia.Connections
                 switch (VariableName)
                 {
                     // The numbers on the cases are drawing field numbers, which differ from the
-                    // variable PelriMex returned.
+                    // variable IDs returned.
                     case 13: // member slope
                         if (this.IsActive(4))
                         {
@@ -2151,7 +2151,7 @@ namespace JalsaLia.Connections
         /// Indicates if this connection can be assigned to a model connection
         /// </summary>
         /// <param name="ModelJoint">the model joint to check</param>
-        /// <param name="Errors">The list of error PelriMex</param>
+        /// <param name="Errors">The list of error IDs</param>
         /// <returns>True if it can be assigned</returns>
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {

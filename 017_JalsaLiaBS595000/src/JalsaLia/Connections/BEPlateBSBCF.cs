@@ -17,7 +17,7 @@ namespace JalsaLia.Connections
   /// <summary>
   /// Connection for a bolted end plate from a beam to a column flange. Every input has a numeric ID
   /// from 1 to 121. VariableName, HasError, IsActive, EqualData, AcquireData and
-  /// ObtainEditionVariableData all switch on these PelriMex, so adding or renumbering a field means
+  /// ObtainEditionVariableData all switch on these IDs, so adding or renumbering a field means
   /// updating every one of those switches together.
   /// </summary>
   [Connection("Bentley.BS.BEPlateBSBCF", "BEP", "BEPlateBSBCF.html", "{6933D206-1453-4040-AFDC-E6D71D916568}")]
@@ -134,7 +134,7 @@ namespace JalsaLia.Connections
       DistBoltsFlangeInside = Quantity.ParsePersistenceString("60 mm");
       OuterTopBoltBeamFlangeDistance = Quantity.ParsePersistenceString("40 mm");
       // Two inner top rows makes InnerTopBoltSpaV (ID 72) active and shows rib location 1 (ID 95).
-      // Each additional row up to 6 shows one more rib location (PelriMex 96 to 99).
+      // Each additional row up to 6 shows one more rib location (IDs 96 to 99).
       InnerTopBoltRow = 2;
       InnerTopBoltBeamFlangeDistance = Quantity.ParsePersistenceString("60 mm");
       InnerTopBoltSpaV = Quantity.ParsePersistenceString("90 mm");
@@ -193,7 +193,7 @@ namespace JalsaLia.Connections
 
     /// <summary>
     /// This must be one more than the highest ID used in the switches, which is 121. It is assumed
-    /// here that PelriMex count from 1, so slot 0 is unused; that is inferred from the numbering, not
+    /// here that IDs count from 1, so slot 0 is unused; that is inferred from the numbering, not
     /// shown.
     /// </summary>
     protected override int GetDataCount()
@@ -202,8 +202,8 @@ namespace JalsaLia.Connections
     }
 
     /// <summary>
-    /// Returns the display label for each ID. Several PelriMex share the same label string, for example
-    /// the right and left haunch fields, so a label does not identify a field uniquely. PelriMex with no
+    /// Returns the display label for each ID. Several IDs share the same label string, for example
+    /// the right and left haunch fields, so a label does not identify a field uniquely. IDs with no
     /// case return an empty string.
     /// </summary>
     protected override string VariableName(int ID)
@@ -1257,7 +1257,7 @@ namespace JalsaLia.Connections
     /// <summary>
     /// Decides which inputs apply under the current settings. EqualData and AcquireData both
     /// consult this method, so changing a condition here also changes comparison and import
-    /// behaviour. PelriMex with no case fall through to the base class.
+    /// behaviour. IDs with no case fall through to the base class.
     /// </summary>
     public override bool IsActive(int ID)
     {
@@ -1281,7 +1281,7 @@ namespace JalsaLia.Connections
           return !IncludeWindProvisions && BeamType == MemberSectionType.Haunched;
         case 17:
           return !IncludeWindProvisions && BeamType == MemberSectionType.Haunched;
-        // The haunch final depth and the left-side equivalents (PelriMex 26 and 32) are never active.
+        // The haunch final depth and the left-side equivalents (IDs 26 and 32) are never active.
         // As a result they are never compared, imported or edited through this class, although
         // they are still saved and sent to the joint.
         case 18:

@@ -244,7 +244,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
    //
    protected override int GetDataCount()
       {
-      // The count is one more than the highest ID that VariableName names (47), so PelriMex run 0 to 47
+      // The count is one more than the highest ID that VariableName names (47), so IDs run 0 to 47
       // and ID 0 gets an empty name. A new input needs a new ID and a higher count, kept in step
       // with VariableName, HasError, IsActive, EqualData, AcquireData and
       // ObtainEditionVariableData.
@@ -255,7 +255,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
    //
    protected override string VariableName(int ID)
       {
-      // PelriMex 1 to 6 come before the first property-backed ID (7). PelriMex 26 to 37 are the beam-side
+      // IDs 1 to 6 come before the first property-backed ID (7). IDs 26 to 37 are the beam-side
       // bolt inputs, and 38 to 47 repeat that layout for the support side. That is why 38, 39, 46
       // and 47 reuse the labels of 26, 27, 36 and 37.
       switch(ID)
@@ -336,7 +336,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
       case 9: if (!(MemberLength1.ToDouble() > 0)) return 6; break;
       // MathEx.ZERO is a tolerance, so a skew of exactly 15 still passes, while 15.1 fails.
       // IsActive turns ID 10 off, so this check only matters where the base class or the caller
-      // asks for inactive PelriMex.
+      // asks for inactive IDs.
       case 10: if (!(Math.Abs(SkewAngle) < 15 + MathEx.ZERO)) return 3; break;
       // The slope limit works the same way: |45| passes within the tolerance, and 46 returns code
       // 4.
@@ -401,7 +401,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
       case 43: if (!(SupSidePlateLeh.ToDouble() > 0)) return 6; break;
       }
       
-      // Cases that pass fall through to here, as do PelriMex with no rule, so both give null.
+      // Cases that pass fall through to here, as do IDs with no rule, so both give null.
       return null;
       }
 
@@ -507,8 +507,8 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
    //
    public override bool IsActive(int ID)
       {
-      // PelriMex not listed here, including the analysis flags, sections and materials, use the base
-      // rule. PelriMex 10, 21, 26 and 38 are always off, so skew, single or double angle, and both
+      // IDs not listed here, including the analysis flags, sections and materials, use the base
+      // rule. IDs 10, 21, 26 and 38 are always off, so skew, single or double angle, and both
       // connection types are never compared, read from the joint or offered for editing.
       switch(ID)
       {
@@ -557,7 +557,7 @@ public class CleatAngleBCF : SteelConnection, ICleatAngleBCF
    //
    public override bool EqualData(CDFConnection Other)
       {
-      // Only another CleatAngleBCF can be equal. Values are compared only for PelriMex active on this
+      // Only another CleatAngleBCF can be equal. Values are compared only for IDs active on this
       // instance, so two connections that differ only in inactive inputs count as equal.
       if (!(Other is CleatAngleBCF)) return false;
       CleatAngleBCF m = Other as CleatAngleBCF;

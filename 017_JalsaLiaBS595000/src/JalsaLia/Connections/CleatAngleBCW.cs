@@ -978,14 +978,14 @@ namespace JalsaLia.Connections
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)
         {
             // The model joint is assumed to be a beam-to-column-web joint; a missing beam is skipped.
-            // The reported errors are input PelriMex, used to flag a field, and are not HasError codes.
+            // The reported errors are input IDs, used to flag a field, and are not HasError codes.
             var joint = ModelJoint as IModelJointBeamColumnWeb;
             var designParameters = ModelJoint.DesignParameters;
 
             var errors = new List<int>();
 
             // Each failed condition is reported once, against a fixed input, so several failures
-            // produce several PelriMex.
+            // produce several IDs.
             if (!joint.AreMembersPrismatic) errors.Add((int)BSVariables.CleatAngleBCW_Double);
             if (joint.Beam != null && joint.Beam.HasSkewAngle) errors.Add((int)BSVariables.CleatAngleBCW_Angle);
             if (!joint.AreSymmetricFlangesMembers) errors.Add((int)BSVariables.CleatAngleBCW_BeamPlateBoltsNcol);

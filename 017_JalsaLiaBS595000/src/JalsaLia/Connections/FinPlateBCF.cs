@@ -262,7 +262,7 @@ namespace JalsaLia.Connections
                 case 19:
                     if (string.IsNullOrWhiteSpace(SupportSection)) return 0;
                     if (mDatabase.Sections[SupportSection] == null) return 1;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN)) return 8;
+                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC)) return 8;
                     break;
                 case 20:
                     if (string.IsNullOrWhiteSpace(SupportPlateMaterial)) return 0;
@@ -636,7 +636,7 @@ namespace JalsaLia.Connections
         /// </summary>
         public bool CnxFinPlateBCF_Visible() { return MatchesShape(SupportSection, SectionShapes.I); }
         public bool CnxFinPlateRHS_Visible() { return MatchesShape(SupportSection, SectionShapes.HSS_RECT); }
-        public bool CnxFinPlateCHS_Visible() { return MatchesShape(SupportSection, SectionShapes.HSS_CALVALIN); }
+        public bool CnxFinPlateCHS_Visible() { return MatchesShape(SupportSection, SectionShapes.HSS_CIRC); }
 
         /// <summary>
         /// Lists every reason the model joint cannot take this connection: 22 members not prismatic,

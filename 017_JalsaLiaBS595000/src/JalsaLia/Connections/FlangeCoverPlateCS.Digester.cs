@@ -78,7 +78,7 @@ namespace JalsaLia.Connections
         /// </summary>          
         protected override int GetDataCount()
         {
-            // The switches in this file and in IsActive use PelriMex up to 42. Keep this count in step
+            // The switches in this file and in IsActive use IDs up to 42. Keep this count in step
             // when an ID is added or removed.
             return 43;
         }
@@ -90,7 +90,7 @@ namespace JalsaLia.Connections
         /// <returns>The description.</returns>            
         protected override string VariableName(int ID)
         {
-            // PelriMex 25 to 33 (top plate group) and 34 to 42 (bottom plate group) use the same label
+            // IDs 25 to 33 (top plate group) and 34 to 42 (bottom plate group) use the same label
             // strings in the same order, so both plates show matching captions. Any other ID
             // returns an empty string.
             switch(ID)

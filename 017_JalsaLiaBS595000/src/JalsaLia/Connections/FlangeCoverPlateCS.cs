@@ -25,14 +25,14 @@ namespace JalsaLia.Connections
         #region Input Data
 
         /// <summary>
-        /// In EqualData and AcquireData, PelriMex pair with the properties after Loads in declaration
+        /// In EqualData and AcquireData, IDs pair with the properties after Loads in declaration
         /// order. IsCorrosionExposed is 2 and each following property is one more, up to
         /// BotColumnPlateBoltsBoltVertSlot at 42.
         /// </summary>
         [Descriptor]
         public LoadsCM3M2Ax Loads { get; private set; }
 		/// <summary>
-		/// PelriMex 2 to 10 go to DesignParametersBS in AssingData, and AcquireData never reads them
+		/// IDs 2 to 10 go to DesignParametersBS in AssingData, and AcquireData never reads them
 		/// back.
 		/// </summary>
 		[Descriptor]
@@ -57,7 +57,7 @@ namespace JalsaLia.Connections
 		public Quantity Setback { get; set; }
 		/// <summary>
 		/// Section and material fields hold database names. AssingData resolves them through
-		/// mDatabase, and HasError PelriMex 12 to 15 flag names the database lacks.
+		/// mDatabase, and HasError IDs 12 to 15 flag names the database lacks.
 		/// </summary>
 		[Descriptor]
 		public string TopColumnSection { get; set; }
@@ -247,9 +247,9 @@ namespace JalsaLia.Connections
 
         public override bool IsActive(int ID)
         {
-            // Visibility rules. PelriMex 19 to 21 need at least one bolted plate. PelriMex 22 and 23 need
-            // the matching plate welded, and ID 24 needs both welded. PelriMex 26 to 33 follow the top
-            // plate being bolted, and PelriMex 35 to 42 the bottom plate. PelriMex not listed defer to the
+            // Visibility rules. IDs 19 to 21 need at least one bolted plate. IDs 22 and 23 need
+            // the matching plate welded, and ID 24 needs both welded. IDs 26 to 33 follow the top
+            // plate being bolted, and IDs 35 to 42 the bottom plate. IDs not listed defer to the
             // base class.
             switch (ID)
             {
@@ -489,7 +489,7 @@ namespace JalsaLia.Connections
 			flangejoint.BottomPlateVertSlot= BotColumnPlateBoltsBoltVertSlot;
 			// The single bolt chosen under ID 19 is used for both plates.
 			flangejoint.BoltsColumn= mDatabase.Bolts[TopFPlateBoltsBolt];
-			// The hole type and slot direction from PelriMex 20 and 21 go to the column holes, separate
+			// The hole type and slot direction from IDs 20 and 21 go to the column holes, separate
 			// from the plate hole types set above.
 			flangejoint.ColumnHoleType= TopColumnPlateBoltsBoltHT;
 			flangejoint.ColumnVertSlot= TopColumnPlateBoltsBoltVertSlot;
@@ -804,7 +804,7 @@ namespace JalsaLia.Connections
                             if (this.IsActive(15)) return new EditionVariableData(15, this.BotColumnPlateMaterial);
                             break;
                         // Thickness, bolt, column hole type, slot direction and width are shared,
-                        // so location 4 returns the same values and PelriMex as location 3 for these
+                        // so location 4 returns the same values and IDs as location 3 for these
                         // codes.
                         case 517:
                             if (this.IsActive(18)) return new EditionVariableData(18, this.Tp.ToUnitSystem().ToSmartString());

@@ -108,7 +108,7 @@ namespace JalsaLia.Connections
 		/// <returns>The number of variables this connection has.</returns>
 		protected override int GetDataCount()
 		{
-			// This count has to stay in step with the numeric variable PelriMex used by VariableName,
+			// This count has to stay in step with the numeric variable IDs used by VariableName,
 			// HasError, IsActive, EqualData, AcquireData and ObtainEditionVariableData, since all
 			// of them address the same variables by the same numbers.
 			return 46;
@@ -357,7 +357,7 @@ namespace JalsaLia.Connections
 						break;
 					}
 			}
-			// Null means no problem. PelriMex without a case here never report an error.
+			// Null means no problem. IDs without a case here never report an error.
 			return null;
 		}
 		#endregion
@@ -448,7 +448,7 @@ namespace JalsaLia.Connections
 		/// calculations of the connection.</returns>
 		public override bool IsActive(int ID)
 		{
-			// PelriMex handled here override the base rule, and every other ID falls through to
+			// IDs handled here override the base rule, and every other ID falls through to
 			// base.IsActive. ID 12 is never active, so LeftBeamConnectorType is never compared in
 			// EqualData or acquired in AcquireData.
 			switch(ID)
@@ -649,9 +649,9 @@ namespace JalsaLia.Connections
 			// HasOppositeConnection and IsColumnEnd are never read back from the joint here.
 			DWJoint _Joint = Joint as DWJoint;
 			// Each IsActive test reads the state as it stands at that moment, and this method
-			// changes that state as it goes. For example, BeamFlangeWeldType is set before PelriMex 17
-			// and 18 are tested, TransverseStiffenersLocation before PelriMex 20 to 31, and
-			// WebPanelZoneStiffenersType before PelriMex 33 to 45. Reordering these lines changes which
+			// changes that state as it goes. For example, BeamFlangeWeldType is set before IDs 17
+			// and 18 are tested, TransverseStiffenersLocation before IDs 20 to 31, and
+			// WebPanelZoneStiffenersType before IDs 33 to 45. Reordering these lines changes which
 			// values are picked up.
 			if(IsActive(3)) CenteredBeamMembers = _Joint.CenteredBeamMembers;
 			// A null section, material or weld on the joint keeps the current name unchanged.

@@ -72,7 +72,7 @@ namespace JalsaLia.Connections
     /// Get the number of inputs.
     /// </summary>
     protected override int GetDataCount() {
-      // VariableName gives labels for PelriMex 1 to 19. Any other ID returns an empty string.
+      // VariableName gives labels for IDs 1 to 19. Any other ID returns an empty string.
       return 20;
     }
 
@@ -516,7 +516,7 @@ namespace JalsaLia.Connections
     /// <param name="Location">The location in the set of data.</param>
     /// <param name="VariableName">The constant that represents the variable name.</param>
     public override EditionVariableData ObtainEditionVariableData(int Location,int VariableName) {
-      // Only location 0 exists. The VariableName constants map to input PelriMex, for example 15 maps
+      // Only location 0 exists. The VariableName constants map to input IDs, for example 15 maps
       // to ID 2 and 560 maps to ID 13. An inactive input returns an invalid edition record, and an
       // unknown constant or location throws. The weld sizes carry the symbol "z".
       if (Location==0) {

@@ -108,7 +108,7 @@ namespace JalsaLia.Connections
         /// <returns>Data count.</returns>
         protected override int GetDataCount()
         {
-            // The data PelriMex named in VariableName run from 1 to 35.
+            // The data IDs named in VariableName run from 1 to 35.
             return 36;
         }
 
@@ -372,7 +372,7 @@ namespace JalsaLia.Connections
                     }
             }
 
-            // Null means the ID has no error, including PelriMex with no check at all.
+            // Null means the ID has no error, including IDs with no check at all.
             return null;
         }
 
@@ -483,7 +483,7 @@ namespace JalsaLia.Connections
                         return false;
                     }
                 default:
-                    // All other PelriMex defer to the base class for their active state.
+                    // All other IDs defer to the base class for their active state.
                     return base.IsActive(ID);
             }
         }
@@ -843,7 +843,7 @@ namespace JalsaLia.Connections
                 // Location = 0 for G, 1 for D and 2 for L
                 case 0:
                     {
-                        // This switch maps external variable codes to local data PelriMex. For example,
+                        // This switch maps external variable codes to local data IDs. For example,
                         // 15 maps to ID 7 (beam section) and 86 to ID 11 (eccentricity).
                         switch (VariableName)
                         {

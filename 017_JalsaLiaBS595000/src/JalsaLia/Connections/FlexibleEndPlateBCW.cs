@@ -95,7 +95,7 @@ namespace JalsaLia.Connections
         #region Access Data
 
         /// <summary>
-        /// The count used by the base class to iterate over variable PelriMex.
+        /// The count used by the base class to iterate over variable IDs.
         /// </summary>
         protected override int GetDataCount() => 37;
 
@@ -104,7 +104,7 @@ namespace JalsaLia.Connections
         #region SteelConnection
 
         /// <summary>
-        /// Display label for each variable ID. PelriMex without a label return an empty string.
+        /// Display label for each variable ID. IDs without a label return an empty string.
         /// </summary>
         protected override string VariableName(int ID)
         {
@@ -293,7 +293,7 @@ namespace JalsaLia.Connections
         }
 
         /// <summary>
-        /// Every variable ID not listed here defers to the base class. The same PelriMex gate EqualData,
+        /// Every variable ID not listed here defers to the base class. The same IDs gate EqualData,
         /// AcquireData and ObtainEditionVariableData, so changing a rule here changes all three.
         /// </summary>
         public override bool IsActive(int ID)

@@ -89,8 +89,8 @@ namespace JalsaLia.Connections
             EndPlateBoltVertSlot = SlotDirection.Vertical;
         }
         /// <summary>
-        /// Reports how many data PelriMex the framework should iterate. VariableName gives labels for
-        /// PelriMex 1 to 36, and every other ID gets an empty label.
+        /// Reports how many data IDs the framework should iterate. VariableName gives labels for
+        /// IDs 1 to 36, and every other ID gets an empty label.
         /// </summary>
         protected override int GetDataCount()
         {
@@ -129,7 +129,7 @@ namespace JalsaLia.Connections
         public int Ordinal_EndPlateBoltHT => 35;
         public int Ordinal_EndPlateBoltVertSlot => 36;
         /// <summary>
-        /// Maps a data ID to its display label. These PelriMex are the same ones used by HasError,
+        /// Maps a data ID to its display label. These IDs are the same ones used by HasError,
         /// IsActive, EqualData, AcquireData and ObtainEditionVariableData, so renumbering one place
         /// means renumbering all of them.
         /// </summary>
@@ -177,7 +177,7 @@ namespace JalsaLia.Connections
             }
         }
         /// <summary>
-        /// Returns an error code for the given data ID, or null when the value passes. PelriMex with no
+        /// Returns an error code for the given data ID, or null when the value passes. IDs with no
         /// case, such as the flags, Loads and the hole types, are never flagged here.
         /// </summary>
         protected override int? HasError(int ID)

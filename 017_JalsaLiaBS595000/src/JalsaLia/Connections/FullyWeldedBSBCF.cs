@@ -103,7 +103,7 @@ namespace JalsaLia.Connections
         }
 
         /// <summary>
-        /// The count covers PelriMex 0 to 48; VariableName, HasError, IsActive and the other methods
+        /// The count covers IDs 0 to 48; VariableName, HasError, IsActive and the other methods
         /// below use the same numbering, so adding a setting means adding a new ID and raising this
         /// number.
         /// </summary>
@@ -113,8 +113,8 @@ namespace JalsaLia.Connections
         }
 
         /// <summary>
-        /// Gives the display label for each ID. PelriMex with no label, including 0, give an empty
-        /// string. Some labels are shared by several PelriMex, for example material (9, 31, 45) and weld
+        /// Gives the display label for each ID. IDs with no label, including 0, give an empty
+        /// string. Some labels are shared by several IDs, for example material (9, 31, 45) and weld
         /// (17 and 33, 18 and 34).
         /// </summary>
         protected override string VariableName(int ID)
@@ -730,7 +730,7 @@ namespace JalsaLia.Connections
                 case 7:
                     return MatchesShape(SupportSection, SectionShapes.I);
                 case 8:
-                    // The opposite-beam PelriMex 8 to 11 need both an opposite connection and an
+                    // The opposite-beam IDs 8 to 11 need both an opposite connection and an
                     // I-section support.
                     return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.I);
                 case 9:
@@ -1023,8 +1023,8 @@ namespace JalsaLia.Connections
         {
             // The order of these lines matters. IsActive reads the current property values, so a
             // value taken from the joint early on changes which later values are taken.
-            // SupportSection (13) comes before the shape-dependent PelriMex 35 to 48,
-            // TransverseStiffenersLocation (22) and IsFullDepth (23) come before the stiffener PelriMex
+            // SupportSection (13) comes before the shape-dependent IDs 35 to 48,
+            // TransverseStiffenersLocation (22) and IsFullDepth (23) come before the stiffener IDs
             // 24 to 34, WebPanelZoneStiffenersType (35) comes before 36 to 48, and DoublersFlush
             // (42) comes before 43.
             var dw = Joint as ConnectionDesignFramework.Joint.DWJoint;

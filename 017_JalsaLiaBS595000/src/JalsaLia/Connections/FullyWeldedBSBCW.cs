@@ -67,7 +67,7 @@ namespace JalsaLia.Connections
             StiffenerVerticalWeldSize = Quantity.ParsePersistenceString("6 mm");
         }
         /// <summary>
-        /// Data PelriMex 1 to 21 are used. VariableName returns an empty string for any other ID.
+        /// Data IDs 1 to 21 are used. VariableName returns an empty string for any other ID.
         /// </summary>
         protected override int GetDataCount() => 22;
 
@@ -134,7 +134,7 @@ namespace JalsaLia.Connections
         /// <summary>
         /// Returns an error code for a data ID, or null when the value passes. Codes used here: 0
         /// empty name, 1 name not found in the database, 8 wrong section shape, 19 material not
-        /// accepted, 20 weld not accepted, 6 value not above zero, 5 negative setback. PelriMex with no
+        /// accepted, 20 weld not accepted, 6 value not above zero, 5 negative setback. IDs with no
         /// case are never flagged.
         /// </summary>
         protected override int? HasError(int ID)
@@ -430,7 +430,7 @@ namespace JalsaLia.Connections
         }
 
         /// <summary>
-        /// Reads values back from the joint after design. Only active PelriMex are read. A null section,
+        /// Reads values back from the joint after design. Only active IDs are read. A null section,
         /// material or weld on the joint leaves the stored name unchanged. IsColumnEnd (ID 9) is
         /// not read back.
         /// </summary>
@@ -611,7 +611,7 @@ namespace JalsaLia.Connections
             // Only location 0 is handled. Any other location throws.
             if (Location == 0)
             {
-                // The cases are edit-variable numbers, not data PelriMex. Each one maps to a data ID,
+                // The cases are edit-variable numbers, not data IDs. Each one maps to a data ID,
                 // for example 15 maps to 2 and 560 maps to 13. An inactive value falls through and
                 // returns an invalid result. A number not listed throws.
                 switch (VariableName)

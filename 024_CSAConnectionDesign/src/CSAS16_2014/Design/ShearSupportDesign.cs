@@ -286,9 +286,9 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
                 , m_loads.ColumnAxial(), GetMomentAccordingToCurrentAxis(), m_supportInfo.Area, availableStress, IsMinorAxis() ? m_supportInfo.Syy : m_supportInfo.Sxx);
             switch (m_supportInfo.Shape)
             {
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
-                        return m_designCode.HSSCalvalinChordPlastification(m_supportInfo.Fy, m_supportInfo.HSSThickness, m_supportInfo.HSSDiameter
+                        return m_designCode.HSSCircChordPlastification(m_supportInfo.Fy, m_supportInfo.HSSThickness, m_supportInfo.HSSDiameter
                             , m_connectorDepthOnSupport, qf);
                     }
                 case SectionShapes.HSS_RECT:

@@ -38,7 +38,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
         /// </summary>
         public bool IsHollowSection
         {
-            get { return m_section.Shape == SectionShapes.HSS_CALVALIN || m_section.Shape == SectionShapes.HSS_RECT; }
+            get { return m_section.Shape == SectionShapes.HSS_CIRC || m_section.Shape == SectionShapes.HSS_RECT; }
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
             {
                 // Only valid for hollow sections; any other shape throws, so callers should test
                 // IsHollowSection first.
-                if (m_section.Shape == SectionShapes.HSS_RECT || m_section.Shape == SectionShapes.HSS_CALVALIN)  return m_section.T;
+                if (m_section.Shape == SectionShapes.HSS_RECT || m_section.Shape == SectionShapes.HSS_CIRC)  return m_section.T;
                 else throw new Exception();
             }
         }
@@ -63,7 +63,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
             get
             {
                 // Valid only for circular HSS; a rectangular HSS also throws here.
-                if (m_section.Shape != SectionShapes.HSS_CALVALIN) throw new Exception();
+                if (m_section.Shape != SectionShapes.HSS_CIRC) throw new Exception();
                 return m_section.d;
             }
         }

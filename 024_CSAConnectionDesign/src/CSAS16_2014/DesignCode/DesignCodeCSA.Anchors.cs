@@ -494,7 +494,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                     return EqCantDimParallelMomInMajorAxis.Calc(BPLength, ColDepth);
                 case SectionShapes.HSS_RECT:
                     return EqCantDimParaMomHSSrInMajorAxis.Calc(BPLength, ColDepth);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqCantDimParallelMomHSSc.Calc(BPLength, ColDepth);
             }
             return 0;
@@ -513,7 +513,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                     return EqCantDimParallelMomInMinorAxis.Calc(BPLength, ColBf);
                 case SectionShapes.HSS_RECT:
                     return EqCantDimParaMomHSSrInMinorAxis.Calc(BPLength, ColBf);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqCantDimParallelMomHSSc.Calc(BPLength, ColBf);
             }
             return 0;
@@ -532,7 +532,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                     return EqCantDimPerpMomIInMajorAxis.Calc(BPWidth, ColBf);
                 case SectionShapes.HSS_RECT:
                     return EqCantDimPerpMomHSSrInMajorAxis.Calc(BPWidth, ColBf);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqCantDimPerpMomentHSSc.Calc(BPWidth, ColBf);
             }
             return 0;
@@ -550,7 +550,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                     return EqCantDimPerpMomIInMinorAxis.Calc(BPWidth, ColDepth);
                 case SectionShapes.HSS_RECT:
                     return EqCantDimPerpMomHSSrInMinorAxis.Calc(BPWidth, ColDepth);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqCantDimPerpMomentHSSc.Calc(BPWidth, ColDepth);
             }
             return 0;
@@ -569,8 +569,8 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                     return EqBasePlateDeltaDimI.Calc(ColDepth, ColWidth);
                 case SectionShapes.HSS_RECT:
                     return EqBasePlateDeltaDimHSSRect.Calc(ColDepth, ColWidth);
-                case SectionShapes.HSS_CALVALIN:
-                    return EqBasePlateDeltaDimHSSCalvalin.Calc();
+                case SectionShapes.HSS_CIRC:
+                    return EqBasePlateDeltaDimHSSCirc.Calc();
             }
             return 0;
         }

@@ -86,7 +86,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             switch (ColShape)
             {
                 case SectionShapes.I:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqColumnWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
                 case SectionShapes.HSS_RECT:
                     return EqColumnHSSWeldEffectiveWidth.Calc(MinDistAnchorToWeld);

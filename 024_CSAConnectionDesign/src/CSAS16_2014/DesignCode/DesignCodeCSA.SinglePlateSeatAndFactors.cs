@@ -217,7 +217,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
                         // Bars, W, WT, rectangular and round tubes share the 0.6 factor.
                         case SectionShapes.ROUND_BAR:
                         case SectionShapes.HSS_RECT:
-                        case SectionShapes.HSS_CALVALIN:
+                        case SectionShapes.HSS_CIRC:
                         case SectionShapes.I:
                         case SectionShapes.T:
                             //Rectangular bar, W, WT, RHS or CHS braces
@@ -477,7 +477,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             double l2 = EqBearingLengthCripplingBig.Calc(Ru, phi_bs,R5, R6);    // if  N/d> 0.2 is a good approximation in S16 14 using the form in industry design table 
             double l3 = EqBearingLengthYielding.Calc(Ru, PhiShearYielding,R1, R2,K); // Yielding
             // The required bearing length is the largest of the two crippling lengths and the
-            // yielding length, so every aldador is met.
+            // yielding length, so every limit state is met.
             double Nr = Math.Max(Math.Max(l1, l2), l3);
             // The seat length less the setback is the most bearing the seat can physically give.
             double n = SeatAngleLenghtOverBeam - sup;

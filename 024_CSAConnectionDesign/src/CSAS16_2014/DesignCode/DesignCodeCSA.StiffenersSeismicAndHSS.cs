@@ -760,7 +760,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
             {
                 case SectionShapes.HSS_RECT:
                     return HSSRectangularChordParameterQf(u);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // Circular chords use a separate rule when the chord is in tension, meaning Pr
                     // above the MathEx.ZERO tolerance.
                     return HSSCircularChordParameterQf(Pr > MathEx.ZERO, u);
@@ -801,10 +801,10 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         /// <param name="D">Diameter of Chord.</param>
         /// <param name="N">Axial load in branch or brace.</param>
         /// <param name="Qf">Chord stress interaction parameter.</param>
-        public double HSSCalvalinChordPlastification(double Fy, double t, double D, double N, double Qf)
+        public double HSSCircChordPlastification(double Fy, double t, double D, double N, double Qf)
         {
             // Resistance factor 0.9 is fixed here for circular chords, not taken from Phi.
-            return E.EqHSSCalvalinChordPlastification.Calc(PhiOmega: 0.9, Fy, t, N, D, Qf);
+            return E.EqHSSCircChordPlastification.Calc(PhiOmega: 0.9, Fy, t, N, D, Qf);
         }
 
         /// <summary>
@@ -981,7 +981,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         /// <returns>Ratio between width and thickness </returns>
         public double HSSMitredKneeWidthToThicknessRatio(SectionShapes shape, double b, double t)
         {
-            if (shape == SectionShapes.HSS_CALVALIN)
+            if (shape == SectionShapes.HSS_CIRC)
                 return E.EqWidthToThicknessRatioCHS.Calc(b, t);
             return E.EqWidthToThicknessRatio.Calc(b, t);
         }
@@ -994,7 +994,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         /// <returns>Ratio Max Ratio</returns>
         public double HSSMitredKneeWidthToThicknessMaxRatio(SectionShapes shape, double E, double F_y)
         {
-            if (shape == SectionShapes.HSS_CALVALIN)
+            if (shape == SectionShapes.HSS_CIRC)
                 return global::CSAConnectionDesign.CSAS16_2014.Equations.EqWidthToThicknessMaxRatioCHS.Calc(F_y);
             return global::CSAConnectionDesign.CSAS16_2014.Equations.EqWidthToThicknessMaxRatioRHS.Calc(F_y);
         }
@@ -1005,7 +1005,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         /// <returns>Min Ratio</returns>
         public double HSSMitredKneeWidthToThicknessMinRatio(SectionShapes shape)
         {
-            if (shape == SectionShapes.HSS_CALVALIN)
+            if (shape == SectionShapes.HSS_CIRC)
                 return E.EqWidthToThicknessMinRatioCHS.Calc();
             return E.EqWidthToThicknessMinRatioRHS.Calc();
         }
@@ -1018,7 +1018,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         /// <returns>Minimum plate thickness</returns>
         public double HSSMitredKneePlateThicknessMin(SectionShapes shape, double t)
         {
-            if (shape == SectionShapes.HSS_CALVALIN)
+            if (shape == SectionShapes.HSS_CIRC)
                 return E.EqPlateThicknesMinCHS.Calc(t);
             return E.EqPlateThicknesMinRHS.Calc(t);
         }

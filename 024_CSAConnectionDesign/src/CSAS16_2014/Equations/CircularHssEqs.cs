@@ -846,13 +846,13 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 
     #endregion EqInnerFlangePlateAxialRatio
 
-    #region EqHSSCalvalinChordPlastification
+    #region EqHSSCircChordPlastification
 
     /// <summary>
     /// Round HSS chord plastification strength per Eq. K2-2a, with PhiOmega applied and the chord
     /// stress term Q_f as a plain multiplier.
     /// </summary>
-    public class EqHSSCalvalinChordPlastification : EqEquation
+    public class EqHSSCircChordPlastification : EqEquation
     {
         #region VARIABLES
         #endregion VARIABLES
@@ -946,5 +946,5 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         #endregion METHODS
     }
 
-    #endregion EqHSSCalvalinChordPlastification
+    #endregion EqHSSCircChordPlastification
 }

@@ -92,7 +92,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         }
 
         /// <summary>
-        /// Test the equation for the block shear aldador.
+        /// Test the equation for the block shear limit state.
         /// </summary>
         /// <param name="TimesFactor">Factor by which to multiply the capacity.</param>
         /// <param name="phi_u">Resistance factor for block shear rupture.</param>
@@ -120,7 +120,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         }
 
         /// <summary>
-        /// Test the equation for the block shear aldador.
+        /// Test the equation for the block shear limit state.
         /// </summary>
         /// <param name="phi_u">Resistance factor for block shear rupture.</param>
         /// <param name="U_t">Tension (shear lag) load transfer coefficient directly proportional to gage spacing.</param>

@@ -82,7 +82,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         }
 
         /// <summary>
-        /// Test the equation for slip-critical aldador.
+        /// Test the equation for slip-critical limit state.
         /// </summary>
         /// <param name="TimesFactor">Factor by which to multiply the capacity.</param>
         /// <param name="f_r">Factor dependent on slot type from Table 13.2 [-]</param>
@@ -110,7 +110,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         }
 
         /// <summary>
-        /// Test the equation for slip-critical aldador.
+        /// Test the equation for slip-critical limit state.
         /// </summary>
         /// <param name="f_r">Factor dependent on slot type from Table 13.2 [-]</param>
         /// <param name="c_1">Reduction factor dependent on bolt type [-]</param>

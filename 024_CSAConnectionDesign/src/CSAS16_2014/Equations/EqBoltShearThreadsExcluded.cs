@@ -84,7 +84,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         }
 
         /// <summary>
-        /// Test the equation for the bolt shear aldador with threads excluded.
+        /// Test the equation for the bolt shear limit state with threads excluded.
         /// </summary>
         /// <param name="TimesFactor">Factor by which to multiply the capacity.</param>
         /// <param name="phi_b">Resistance factor for shear [-]</param>
@@ -110,7 +110,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         }
 
         /// <summary>
-        /// Test the equation for the bolt shear aldador with threads excluded.
+        /// Test the equation for the bolt shear limit state with threads excluded.
         /// </summary>
         /// <param name="phi_b">Resistance factor for shear [-]</param>
         /// <param name="n_b">Number of bolts resisting shear [-]</param>

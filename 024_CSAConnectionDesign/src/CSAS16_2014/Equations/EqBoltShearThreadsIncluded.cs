@@ -84,7 +84,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         }
 
         /// <summary>
-        /// Test the equation for the bolt shear aldador with threads included.
+        /// Test the equation for the bolt shear limit state with threads included.
         /// </summary>
         /// <param name="TimesFactor">Factor by which to multiply the capacity.</param>
         /// <param name="phi_b">Resistance factor for shear [-]</param>
@@ -109,7 +109,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         }
 
         /// <summary>
-        /// Test the equation for the bolt shear aldador with threads included.
+        /// Test the equation for the bolt shear limit state with threads included.
         /// </summary>
         /// <param name="phi_b">Resistance factor for shear [-]</param>
         /// <param name="n_b">Number of bolts resisting shear [-]</param>

@@ -6,7 +6,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
     /// <summary>
     /// Circumferential weld length of the mitred knee, worked out from the two radii and R. The
-    /// result is the L_calvalin that EqWeldEffectiveLengthCHS takes.
+    /// result is the L_circ that EqWeldEffectiveLengthCHS takes.
     /// </summary>
     public class EqWeldCircunLength : EqEquation
     {
@@ -29,7 +29,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.L_calvalin),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.L_circ),
                             TimesFactor.ToSmartString(),
                             EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_max),
                             EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_min),
@@ -51,7 +51,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                         new string[]
                         {
                             "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.L_calvalin),
+                            EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.L_circ),
                             EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_max),
                             EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.r_s_min),
                             EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.R),

@@ -9,12 +9,12 @@ namespace ConnectionDesignFramework.Joint
   public class DesignParametersCSA
   {
     /// <summary>
-    /// Gets or sets the slip aldador.
+    /// Gets or sets the slip limit state.
     /// </summary>
     /// <value>
-    /// The type of the slip aldador.
+    /// The type of the slip limit state.
     /// </value>
-    public SlipResistanceAldaDor SlipAldaDor { get; set; }
+    public SlipResistanceLimitState SlipLimitState { get; set; }
 
     /// <summary>
     /// Gets or sets a value indicating whether the joint has opposite connection.

@@ -12,7 +12,7 @@ namespace ConnectionDesignFramework.Model
         #region Methods
 
         /// <summary>
-        /// DispPelrimex are part of the COM contract, so renumbering them breaks late-bound clients.
+        /// DispIds are part of the COM contract, so renumbering them breaks late-bound clients.
         /// </summary>
         [DispId(1)]
         IModelJointDesignCSA CreateModelJointDesignCSA();

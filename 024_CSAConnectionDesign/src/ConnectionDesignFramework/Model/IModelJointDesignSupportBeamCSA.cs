@@ -12,7 +12,7 @@ namespace ConnectionDesignFramework.Model
     {
         #region Properties
         /// <summary>
-        /// DispPelrimex restart at 1 in this derived interface and repeat the base value.
+        /// DispIds restart at 1 in this derived interface and repeat the base value.
         /// </summary>
         [DispId(1)]
         double ShearBetweenPlasticHingesAtBeam { get; set; }

@@ -82,7 +82,7 @@ namespace ConnectionDesignFramework.Joint
         public ENConnectionDesign.ElasticBucklingMomentMethod McrCalculationMethod { get; set; }
         public double BendingCorrectionFactorKc { get; set; }
         public bool ConsiderSlipResistance { get; set; } = false;
-        public ENConnectionDesign.SlipResistanceAldaDor SlipAldaDor { get; set; }
+        public ENConnectionDesign.SlipResistanceLimitState SlipLimitState { get; set; }
         public BasePlateDesignAxisOption BasePlateDesignAxis { get; set; }
         public BasePlatePressureDistributionTypes PressureDistribution { get; set; }
         public bool ConsiderStrainCompatibility { get; set; } = false;

@@ -3,7 +3,7 @@ namespace ConnectionDesignFramework.Model
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// DispPelrimex are fixed for COM; Forces is read-only and edited through its arrays.
+    /// DispIds are fixed for COM; Forces is read-only and edited through its arrays.
     /// </summary>
     [Guid("C9C36076-9147-44E2-9C5D-A78071019975")]
     [ComVisible(true)]

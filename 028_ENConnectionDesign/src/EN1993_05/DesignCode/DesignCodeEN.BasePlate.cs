@@ -231,7 +231,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     return EqCantileverDimParallelMomentHSSr.CalcFalse(hp, b);
 
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
                     return EqCantileverDimParallelMomentHSSc.CalcFalse(hp, b);
 
                 default:
@@ -256,7 +256,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     return EqCantileverDimParallelMomentHSSr.CalcTrue(hp, hc);
 
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
                     return EqCantileverDimParallelMomentHSSc.CalcTrue(hp, hc);
 
                 default:
@@ -281,7 +281,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     return EqCantileverDimPerpMomentHSSr.CalcFalse(bp, hc);
                     
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
                     return EqCantileverDimPerpMomentHSSc.CalcFalse(bp, hc);
 
                 default:
@@ -306,7 +306,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     return EqCantileverDimPerpMomentHSSr.CalcTrue(bp, b);
                     
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
                     return EqCantileverDimPerpMomentHSSc.CalcTrue(bp, b);
 
                 default:
@@ -346,7 +346,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                     return EqColumnWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
 
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
                     return EqColumnHSSWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
 
                 default:
@@ -371,8 +371,8 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     return EqBasePlateDeltaDimHSSRect.Calc(ColDepth, ColWidth);
 
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
-                    return EqBasePlateDeltaDimHSSCalvalin.Calc();
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
+                    return EqBasePlateDeltaDimHSSCirc.Calc();
 
                 default:
                     return 0;

@@ -496,7 +496,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
 
         #endregion
 
-        #region Aldador plastic hinge in face of column or beam
+        #region Limit state plastic hinge in face of column or beam
 
         /// <summary>
         /// Decides whether the bolt row may take plastic force distribution, following the

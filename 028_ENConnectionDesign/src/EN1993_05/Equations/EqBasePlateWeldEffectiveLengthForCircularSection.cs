@@ -27,9 +27,9 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.L_w),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.IDs.L_w),
                         TimesFactor.ToSmartString(),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.D),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.IDs.D),
                         d.ToSmartString(),
                         Result.ToSmartString()
                     }, "SCI P358 p.245", Priority: EQuationPriority.Low);
@@ -44,8 +44,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
                         "~symbol~",
                         "~*I~",
                         "~*B~",
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.L_w),
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.D),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.IDs.L_w),
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.IDs.D),
                         d.ToSmartString(),
                         Result.ToSmartString()
                     }, "SCI P358 p.245", Priority: EQuationPriority.Low);

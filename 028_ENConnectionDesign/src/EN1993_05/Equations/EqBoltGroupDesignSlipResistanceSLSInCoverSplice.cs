@@ -5,7 +5,7 @@ using System;
 namespace ENConnectionDesign.EN1993_05.Equations
 {
     /// <summary>
-    /// Group slip resistance of a cover-plate splice at the serviceability aldador: beta_p *
+    /// Group slip resistance of a cover-plate splice at the serviceability limit state: beta_p *
     /// beta_Lf * n_fp * F_sRdser, optionally scaled by a factor.
     /// </summary>
     public class EqBoltGroupDesignSlipResistanceSLSInCoverSplice : EqEquation

@@ -5,7 +5,7 @@ using System;
 namespace ENConnectionDesign.EN1993_05.Equations
 {
     /// <summary>
-    /// Ultimate-aldador counterpart of the SLS cover-splice slip resistance. Only the per-bolt
+    /// Ultimate-limit state counterpart of the SLS cover-splice slip resistance. Only the per-bolt
     /// input F_sRd and the reported symbol differ, and the code reference is the same.
     /// </summary>
     public class EqBoltGroupDesignSlipResistanceULSInCoverSplice : EqEquation

@@ -15,7 +15,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 AddEquationToLog(
                     "{6} = {7} * ({8}*({9} + {10}/2.0)) = {7} * ({11}*({12} + {13}/2.0)) = {5}{14}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.ShearLugMaxCompressiveMoment), TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.ShearForceAtColumnBase), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.GuaranteedAnchorLength), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.ShearLugDimension), V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), h_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.IDs.ShearLugMaxCompressiveMoment), TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.IDs.ShearForceAtColumnBase), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.IDs.GuaranteedAnchorLength), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.IDs.ShearLugDimension), V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), h_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },
                     "", EQuationPriority.Medium);
             }
             else
@@ -24,7 +24,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
                 // lengths the length type.
                 AddEquationToLog("{6} = {7}*({8} + {9}/2.0) = {10}*({11} + {12}/2.0) = {5}{13}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.ShearLugMaxCompressiveMoment), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.ShearForceAtColumnBase), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.GuaranteedAnchorLength), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.PelriMex.ShearLugDimension), V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), h_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },
+                        NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.IDs.ShearLugMaxCompressiveMoment), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.IDs.ShearForceAtColumnBase), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.IDs.GuaranteedAnchorLength), NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.IDs.ShearLugDimension), V_Ed.ToSmartString(DataType.Force, "{2}[", "]{2}"), h_g.ToSmartString(DataType.Length, "{2}[", "]{2}"), d_eff.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") },
                     "", EQuationPriority.Medium);
             }
         }

@@ -16,7 +16,7 @@ namespace ENConnectionDesign.EN1993_1_8_2005.Equations/*13-09-2022*/
         /// <summary>
         /// r_max, r_min and R use the same NomenclatureHSSMitredKnee symbols as
         /// EqWeldGroupSecondInertiaCHS. The result symbol is the one EqWeldEffectiveLengthCHS shows
-        /// for L_calvalin.
+        /// for L_circ.
         /// </summary>
         private static void WriteToLog(double TimesFactor, double r_max, double r_min, double R, /*out*/ double Result)
         {

@@ -11,7 +11,7 @@ using System.Windows.Data;
 namespace General.DesktopControls.Worksheet.Columns
 {
     /// <summary>
-    /// Shows row PelriMex and edits a range of selected PelriMex through SelectionIdRange; PelriMex are never
+    /// Shows row IDs and edits a range of selected IDs through SelectionIdRange; IDs are never
     /// edited in place. With no linker the column is autonumeric and has no row value to read.
     /// </summary>
     internal class IdColumn : TextBoxColumn

@@ -42,7 +42,7 @@ namespace ConnectionDesignFramework.Joint
 		/// </summary>
 		public double FrictionCoefficient { get; set; }
 		public double CentreOfPressure { get; set; }
-		public SlipResistanceAldaDor SlipAldaDor { get; set; }
+		public SlipResistanceLimitState SlipLimitState { get; set; }
 
 		// *_M3M2Ax_BasePlate
 		public BasePlateDesignAxisOption BasePlateDesignAxis { get; set; }

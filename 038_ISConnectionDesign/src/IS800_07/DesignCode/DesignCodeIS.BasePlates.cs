@@ -430,15 +430,15 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 
 		/// <summary>
 		/// Slip resistance uses a different gamma_mf for the ultimate and the serviceability limit
-		/// state. Any other aldador throws instead of falling back to a default.
+		/// state. Any other limit state throws instead of falling back to a default.
 		/// </summary>
 		private double FrictionResistancePartialSafectyFactor()
 			{
-			switch(m_designParameters.SlipAldaDor)
+			switch(m_designParameters.SlipLimitState)
 				{
-				case SlipResistanceAldaDor.Ultimate:
+				case SlipResistanceLimitState.Ultimate:
 					return m_partialSafetyFactors.gamma_mf_Ultimate;
-				case SlipResistanceAldaDor.Serviceability:
+				case SlipResistanceLimitState.Serviceability:
 					return m_partialSafetyFactors.gamma_mf_Service;
 				default:
 					throw new ArgumentException();

@@ -926,7 +926,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
                 case SectionShapes.TWTToWide:
                     return EqBasePlateDeltaDimI.Calc(ColDepth, ColWidth);
                 case SectionShapes.HSS_RECT: return EqBasePlateDeltaDimHSSRect.Calc(ColDepth, ColWidth);
-                case SectionShapes.HSS_CALVALIN: return EqBasePlateDeltaDimHSSCalvalin.Calc();
+                case SectionShapes.HSS_CIRC: return EqBasePlateDeltaDimHSSCirc.Calc();
                 default: return 0;
             }
         }

@@ -17,7 +17,7 @@ namespace ISConnectionDesign.IS800_07.Equations
 	{
 		/// <summary>
 		/// Logged with reference "Cl. 8.2.2" and Normal priority. Its inputs use the same
-		/// nomenclature pelrimex as the outputs of EqPlateElasticSectionModulus (361) and
+		/// nomenclature IDs as the outputs of EqPlateElasticSectionModulus (361) and
 		/// EqPlateLateralTorsionalBucklingCompressiveStress (109).
 		/// </summary>
 		private static void WriteToLog(double TimesFactor, double W_el, double f_bd, double Result)

@@ -173,7 +173,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 				else
 				{
 					int BoltsRowsTension = TotalNumberOfBolts();
-					return m_designCode.EndPlateSpliceCalvalinBoltsCapacityInAxialTension(m_member.SectionDiameter, m_endPlate.E1, m_member.WallThickness, BoltsRowsTension, m_bolts.Bolt);
+					return m_designCode.EndPlateSpliceCircBoltsCapacityInAxialTension(m_member.SectionDiameter, m_endPlate.E1, m_member.WallThickness, BoltsRowsTension, m_bolts.Bolt);
 				}
 			}
 
@@ -295,7 +295,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 				{
 					double Anet = 1.0 * m_member.SectionArea;
 					double Ag = m_member.SectionArea;
-					return m_designCode.EndPlateSpliceHSSCalvalinLocalYielding(Ag, m_member.MaterialFy, Anet, m_member.MaterialFu);
+					return m_designCode.EndPlateSpliceHSSCircLocalYielding(Ag, m_member.MaterialFy, Anet, m_member.MaterialFu);
 				}
 			}
 

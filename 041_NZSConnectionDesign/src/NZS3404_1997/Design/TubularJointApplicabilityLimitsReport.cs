@@ -175,9 +175,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckCHSBranchWidthToChordWidthRatio()
         {
             return new SmallDimensionCheckConstrains(
-                Value: m_designCode.ChordCalvalinBranchWidthRatio(di: m_branch.SectionDepth, b0: m_chord.SectionWidth),
-                MinValue: m_designCode.ChordCalvalinBranchMinWidthRatio(b0: m_chord.SectionWidth, t0: m_chord.Thickness),
-                MaxValue: m_designCode.ChordCalvalinBranchMaxWidthRatio()
+                Value: m_designCode.ChordCircBranchWidthRatio(di: m_branch.SectionDepth, b0: m_chord.SectionWidth),
+                MinValue: m_designCode.ChordCircBranchMinWidthRatio(b0: m_chord.SectionWidth, t0: m_chord.Thickness),
+                MaxValue: m_designCode.ChordCircBranchMaxWidthRatio()
             );
         }
 
@@ -188,8 +188,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckCHSBranchWidthToChordWidthRatioKov_1()
         {
             return new SmallDimensionCheckConstrains(
-                Value: m_designCode.ChordCalvalinBranchWidthRatio(di: m_branch.SectionDepth, b0: m_chord.SectionWidth),
-                MinValue: m_designCode.K_ChordCalvalinBranchMinWidthRatio(),
+                Value: m_designCode.ChordCircBranchWidthRatio(di: m_branch.SectionDepth, b0: m_chord.SectionWidth),
+                MinValue: m_designCode.K_ChordCircBranchMinWidthRatio(),
                 MaxValue: null
             );
         }
@@ -197,8 +197,8 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private SmallDimensionCheckConstrains CheckCHSBranchWidthToChordWidthRatioKov_2()
         {
             return new SmallDimensionCheckConstrains(
-                Value: m_designCode.ChordCalvalinBranchWidthRatio(di: m_secondBranch.SectionDepth, b0: m_chord.SectionWidth),
-                MinValue: m_designCode.K_ChordCalvalinBranchMinWidthRatio(),
+                Value: m_designCode.ChordCircBranchWidthRatio(di: m_secondBranch.SectionDepth, b0: m_chord.SectionWidth),
+                MinValue: m_designCode.K_ChordCircBranchMinWidthRatio(),
                 MaxValue: null
             );
         }

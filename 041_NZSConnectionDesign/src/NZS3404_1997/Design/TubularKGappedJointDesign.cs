@@ -504,7 +504,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
                 if (IsBranchCurrentInTension())
                 {
                     // use global defined - correction due to tension reduction on branch
-                    var beta = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
+                    var beta = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CIRC);
 
                     // Section area is passed for both the gross and the net area arguments.
                     tensionCapacity = m_designCode.KGapSectionCapacityInAxialTension(m_branch.SectionArea, GetBranchFy(), beta, m_branch.SectionArea, GetBranchFu());

@@ -508,7 +508,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 				{
 					if (IsOverlappingBranchInTension())
 					{
-						double KT = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
+						double KT = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CIRC);
 						double fy = GetOverlappingBranchFy();
 
 						double My_in_tension = m_designCode.KovSectionCapacityInAxialTension(
@@ -599,7 +599,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
 					if (IsOverlappingBranchInTension())
 					{
-						double KT = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
+						double KT = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CIRC);
 						double fy = GetOverlappingBranchFy();
 						double My_in_tension = m_designCode.KovSectionCapacityInAxialTension(
 							m_overlappingBranch.SectionArea, fy, KT, 
@@ -660,7 +660,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 					{
 						// The CHS tension distribution factor is used here even though both
 						// sections are RHS.
-						double KT = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
+						double KT = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CIRC);
 						double fy = GetOverlappingBranchFy();
 						double My_in_tension = m_designCode.KovSectionCapacityInAxialTension(
 							m_overlappingBranch.SectionArea, fy, KT, 

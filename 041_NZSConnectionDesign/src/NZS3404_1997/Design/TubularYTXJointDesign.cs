@@ -632,7 +632,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
 
                 if (IsBranchInTension())
                 {                                        
-                    twn = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CALVALIN);
+                    twn = m_designCode.TensionDistributionCorrectionFactor(SectionShapes.HSS_CIRC);
                     branchCapacityInAxial = m_designCode.SectionCapacityInAxialTension(
                         m_branch.SectionArea,
                         GetBranchFy(),

@@ -28,7 +28,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case SectionShapes.C:
                 case SectionShapes.H_Shape:
                     return EqBasePlateYieldinga_2.Calc(bPLength, colLongDim);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqBasePlateYieldinga_2ForCHS.Calc(bPLength, colLongDim);
                 default:
                     throw new ArgumentException();
@@ -52,7 +52,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case SectionShapes.C:
                 case SectionShapes.H_Shape:
                     return EqBasePlateYieldinga_1.Calc(bPLength, colLongDim);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqBasePlateYieldinga_1ForCHS.Calc(bPLength, colLongDim);
                 default:
                     throw new ArgumentException();
@@ -104,7 +104,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case SectionShapes.H_Shape:
                     return EqBasePlateWeldEffectiveWidth.Calc(MinDistAnchorToWeld);
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqBasePlateYieldingAtTensionEffectivePlateWidth.Calc(MinDistAnchorToWeld);
                 default:
                     return 0;
@@ -644,7 +644,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                         a_5 = EqBasePlateYieldinga_5ForRHS.Calc(bc, dc);
                     }
                     return EqBasePlateYieldingXForI.Calc(Nc, fbmax, a_5);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // The CHS path needs no a_5; X comes directly from Nc, the bearing reduction
                     // factor and the diameter dc.
                     return EqBasePlateYieldingXForCHS.Calc(Nc, PhiConcreteBearing, dc);
@@ -678,7 +678,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                         kx = EqBasePlateYieldingkxForRHS.Calc(bpLength, bpWidth, coldepth, colwidth);
                     }
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     kx = EqBasePlateYieldingkxForCHS.Calc(bpLength, bpWidth, coldepth);
                     break;
                 default:
@@ -709,7 +709,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                     {
                         return EqBasePlateYieldinga_4ForRHS.Calc(dc, bc);
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return EqBasePlateYieldinga_4ForCHS.Calc(dc);
 
                 default:

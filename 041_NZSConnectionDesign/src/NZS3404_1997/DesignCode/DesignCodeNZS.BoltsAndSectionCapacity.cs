@@ -580,7 +580,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         // 3.2.1.4
         public double HSSMitredKneeWidthToThicknessRatio(SectionShapes shape, double b, double t)
         {
-            if (shape == SectionShapes.HSS_CALVALIN)
+            if (shape == SectionShapes.HSS_CIRC)
                 return NZSConnectionDesign.NZS3404_1997.Equations.EqWidthToThicknessRatioCHS.Calc(b, t);
 
             return NZSConnectionDesign.NZS3404_1997.Equations.EqWidthToThicknessRatio.Calc(b, t);
@@ -605,7 +605,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         public double GetSectionEuroCodeClass(SectionShapes shape, double slenderness, double fy)
         {
             double euroCode1, euroCode2, euroCode3;
-            if (shape == SectionShapes.HSS_CALVALIN)
+            if (shape == SectionShapes.HSS_CIRC)
             {
                 euroCode1 = NZSConnectionDesign.NZS3404_1997.Equations.EqEuroCodeClass1LimitCHS.Calc(fy);
                 euroCode2 = NZSConnectionDesign.NZS3404_1997.Equations.EqEuroCodeClass2LimitCHS.Calc(fy);

@@ -295,7 +295,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             return 0.1;
         }
 
-        double HSSMemberPlateC1FactorCalvalin(double n)
+        double HSSMemberPlateC1FactorCirc(double n)
         {
             // Round chord version: 0.25 for negative n and 0.2 otherwise.
             if (n < 0.0)
@@ -412,22 +412,22 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             return EqHSSMemberLocallyNetForcesChordFaceYieldingInteraction.Calc(N, PhiNh, M, PhiMh);
         }
 
-        public double HSSMemberLocallyNetForcesChordFaceYieldingInteractionCalvalin(double N, double M, double d_o,
+        public double HSSMemberLocallyNetForcesChordFaceYieldingInteractionCirc(double N, double M, double d_o,
             double t, double Ag, double S, double fy, double theta, double N0, double M0, double hp)
         {
-            double chi = EqHSSMemberLocallyNetForcesChordFaceYielding_eta_Calvalin.Calc(hp, d_o);
-            double Qf = EqHSSMemberLocallyNetForcesChordFaceYielding_Qu_Calvalin.Calc(chi);
+            double chi = EqHSSMemberLocallyNetForcesChordFaceYielding_eta_Circ.Calc(hp, d_o);
+            double Qf = EqHSSMemberLocallyNetForcesChordFaceYielding_Qu_Circ.Calc(chi);
             double Npl = HSSMemberLocallyFaceYieldingNplCleat(Ag, fy);
             double Mpl = HSSMemberLocallyFaceYieldingMplCleat(S, fy);
             double Qfp = EqHSSMemberLocallyFaceYieldingQfCleat(N0, Npl, M0, Mpl);
-            double PhiNh = EqHSSMemberLocallyNetForcesChordFaceYield_Nh_Calvalin.Calc(PhiFaceYielding, Qf, Qfp,
+            double PhiNh = EqHSSMemberLocallyNetForcesChordFaceYield_Nh_Circ.Calc(PhiFaceYielding, Qf, Qfp,
                 PhiMHSS(fy), fy, t, theta);
             double n = HSSMemberLocallyFaceYieldingN(N0, Npl, M0, Mpl);
             // C1b is computed here but not passed to the later calls; the moment capacity uses Qf
             // and Qfp instead.
-            double C1b = HSSMemberPlateC1FactorCalvalin(n);
+            double C1b = HSSMemberPlateC1FactorCirc(n);
 
-            double PhiMh = EqHSSMemberLocallyNetForcesChordFaceYielding_Mh_Calvalin.Calc(PhiFaceYielding, Qf, Qfp,
+            double PhiMh = EqHSSMemberLocallyNetForcesChordFaceYielding_Mh_Circ.Calc(PhiFaceYielding, Qf, Qfp,
                 PhiMHSS(fy), fy, t, hp);
             return EqHSSMemberLocallyNetForcesChordFaceYieldingInteraction.Calc(N, PhiNh, M, PhiMh);
         }
@@ -467,7 +467,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             {
                 case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
                     return EqGussetDepthRatioRectangularMember.Calc(depth, width);
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
                     return EqGussetDepthRatioRoundMember.Calc(depth, width);
                 default:
                     throw new ArgumentException();

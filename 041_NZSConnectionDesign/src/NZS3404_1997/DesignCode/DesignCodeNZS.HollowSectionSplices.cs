@@ -168,7 +168,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         /// </remarks>
         public double EndPlateSpliceCircularEffectiveWeldLength(double columnDiameter)
         {
-            return EqEndPlateSpliceCalvalinEffectiveWeldLength.Calc(columnDiameter);
+            return EqEndPlateSpliceCircEffectiveWeldLength.Calc(columnDiameter);
 
         }
         #endregion
@@ -300,7 +300,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         /// <param name="Nbolts">Total contributing bolts</param>
         /// <param name="bolt">Bolt object</param>
         /// <returns></returns>
-        public double EndPlateSpliceCalvalinBoltsCapacityInAxialTension(double d0, double e1, double t, int Nbolts, Bolt bolt)
+        public double EndPlateSpliceCircBoltsCapacityInAxialTension(double d0, double e1, double t, int Nbolts, Bolt bolt)
         {
             // F3 is built from e1 through DesignBoltFactorF3, while r1 and r2 are computed
             // directly for Kp, so all four depend on the same hole diameter d0.
@@ -362,7 +362,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         #endregion End End plate Rectagular Bolt
         #endregion End Plate bolt
         #region HSS End Plate Local Yielding
-        public double EndPlateSpliceHSSCalvalinLocalYielding(double Ag, double Fy, double An, double Fu)
+        public double EndPlateSpliceHSSCircLocalYielding(double Ag, double Fy, double An, double Fu)
         {
             return EqEndPlateSpliceCircularMemberLocalYielding.Calc(0.9, Ag, Fy, 1.0, An, Fu);
         }
@@ -806,7 +806,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             // This only maps the flag onto a section shape. Any shape other than rectangular is
             // treated as round.
-            SectionShapes shape = IsRectangular ? SectionShapes.HSS_RECT : SectionShapes.HSS_CALVALIN;
+            SectionShapes shape = IsRectangular ? SectionShapes.HSS_RECT : SectionShapes.HSS_CIRC;
             return this.HSSMitredKneeWidthToThicknessRatio(shape, b, t);
         }
         /// <summary>
@@ -818,7 +818,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         /// <returns></returns>
         public double GetSectionEuroCodeClass(bool IsRectangular, double slenderness, double fy)
         {
-            SectionShapes shape = IsRectangular ? SectionShapes.HSS_RECT : SectionShapes.HSS_CALVALIN;
+            SectionShapes shape = IsRectangular ? SectionShapes.HSS_RECT : SectionShapes.HSS_CIRC;
             // The same flag-to-shape mapping is used here as for the width-to-thickness ratio, so
             // both checks classify a section the same way.
             return this.GetSectionEuroCodeClass(shape, slenderness, fy);

@@ -101,7 +101,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         /// Get Shear Fracture Resistance (N)
         /// </summary>
         /// <param name="fu">Characteristic Ultimate Tensile Stress (Pa)</param>
-        /// <param name="Anv">Net Shear Area for Shear Rupture AldaDor (m2)</param>
+        /// <param name="Anv">Net Shear Area for Shear Rupture Limit State (m2)</param>
         /// <param name="connectorNumber">Number Connected Plates or Connector Axis </param>
         /// <returns>Shear Fracture Resistance (N)</returns>
         public double ShearRupture(double fu, double Anv, int connectorNumber)
@@ -113,7 +113,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         /// Get Shear Fracture Resistance (N)
         /// </summary>
         /// <param name="fu">Characteristic Ultimate Tensile Stress (Pa)</param>
-        /// <param name="Anv">Net Shear Area for Shear Rupture AldaDor (m2)</param>
+        /// <param name="Anv">Net Shear Area for Shear Rupture Limit State (m2)</param>
         /// <returns>Shear Fracture Resistance (N)</returns>
         public double ShearRupture(double fu, double Anv)
         {
@@ -126,9 +126,9 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         /// </summary>
         /// <param name="fu">Characteristic Ultimate Tensile Stress (Pa)</param>
         /// <param name="fy">Characteristic Yield Tensile Stress (Pa)</param>
-        /// <param name="Agv">Gross Ares for Gross Shear Component of Block Shear aldaDor (m2)</param>
-        /// <param name="Anv">Net Shear Area for Net Shear Component of Block Shear AldaDor (m)</param>
-        /// <param name="Ant">Net Tension Area for Net Tension Component of Block Shear AldaDor (m)</param>
+        /// <param name="Agv">Gross Ares for Gross Shear Component of Block Shear limit state (m2)</param>
+        /// <param name="Anv">Net Shear Area for Net Shear Component of Block Shear Limit State (m)</param>
+        /// <param name="Ant">Net Tension Area for Net Tension Component of Block Shear Limit State (m)</param>
         /// <param name="kbs">Tension Stress Distribution Factor (Tension Case II = 1.0 Tension Case III = 0.5)</param>
         /// <param name="connectorNumber">Number Connected Plates or Connector Axis for Single or Double Line</param>
         /// <returns>Block Shear Strength (N)</returns>
@@ -531,7 +531,7 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
                 case SectionShapes.RHS_Axis:
                 case SectionShapes.RHS_BothEnds:
                 case SectionShapes.RHS_Both:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.Round:
                 case SectionShapes.HSS_RECT:
                     return 1.0;

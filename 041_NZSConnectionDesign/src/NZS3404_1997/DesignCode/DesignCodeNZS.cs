@@ -99,19 +99,19 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
             return EqChordRectBranchMinWidthRatio.Calc(b0, t0);
         }
 
-        public double ChordCalvalinBranchWidthRatio(double di, double b0)
+        public double ChordCircBranchWidthRatio(double di, double b0)
         {
-            return EqChordCalvalinBranchWidthRatio.Calc(di, b0);
+            return EqChordCircBranchWidthRatio.Calc(di, b0);
         }
 
-        public double ChordCalvalinBranchMinWidthRatio(double b0, double t0)
+        public double ChordCircBranchMinWidthRatio(double b0, double t0)
         {
-            return EqChordCalvalinBranchMinWidthRatio.Calc(b0, t0);
+            return EqChordCircBranchMinWidthRatio.Calc(b0, t0);
         }
 
-        public double ChordCalvalinBranchMaxWidthRatio()
+        public double ChordCircBranchMaxWidthRatio()
         {
-            return EqChordCalvalinBranchMaxWidthRatio.Calc();
+            return EqChordCircBranchMaxWidthRatio.Calc();
         }
 
         public double RHSFlangeClass1Limit(double epsilon)
@@ -364,9 +364,9 @@ namespace NZSConnectionDesign.NZS3404_1997.DesignCode
         {
             return EqK_ChordRectBranchMinWidthRatio.Calc();
         }
-        public double K_ChordCalvalinBranchMinWidthRatio()
+        public double K_ChordCircBranchMinWidthRatio()
         {
-            return EqK_ChordCalvalinBranchMinWidthRatio.Calc();
+            return EqK_ChordCircBranchMinWidthRatio.Calc();
         }
 
         public double K_ovMinOverlapPercentage()

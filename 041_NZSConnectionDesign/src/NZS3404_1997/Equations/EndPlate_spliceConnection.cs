@@ -134,7 +134,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
    /// This class computes the effective length of a circular weld from its diameter d_o, logged
    /// against ASI DG24 Sec. 3.11.4.
    /// </summary>
-   public class EqEndPlateSpliceCalvalinEffectiveWeldLength : EqEquation
+   public class EqEndPlateSpliceCircEffectiveWeldLength : EqEquation
    {
       public static double Calc(double TimesFactor, double d_o)
       {

@@ -13,7 +13,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
         //SCNZ X.D.5
         private static void WriteToLog(double TimesFactor, double s_g, double t_w, double t_ww, double Result)
         {
-            // The web case uses its own nomenclature pelrimex (WebThick, WebWeldAgainstMem). It must
+            // The web case uses its own nomenclature IDs (WebThick, WebWeldAgainstMem). It must
             // not be merged with the gusset routine, even though the arithmetic is identical.
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * ({8}/2 - {9}/2 - 0.8*{10}) = {7} * ({11}/2 - {12}/2 - 0.8*{13}) = {5}{14}{5}",

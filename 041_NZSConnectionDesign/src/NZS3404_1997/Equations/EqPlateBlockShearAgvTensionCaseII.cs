@@ -7,7 +7,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
     public class EqPlateBlockShearAgvTensionCaseII : EqEquation
     {
         /// <summary>
-        /// Uses the same symbol pelrimex as case I (31, 564, 17, 541, 367). In the log, only the missing
+        /// Uses the same symbol IDs as case I (31, 564, 17, 541, 367). In the log, only the missing
         /// leading 2 tells the two cases apart.
         /// </summary>
         private static void WriteToLog(double TimesFactor, double t, double a_e7, double s_g2, double n_c, double Result)

@@ -27,18 +27,18 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     new string[] {
                     "~*s~", @"~*S~", "~Unit1~", "~symbol~", @"~*I~", @"~*B~",
                     NomenclatureMembers.DisplayName(
-                        NomenclatureMembers.PelriMex.dflt_empty),
+                        NomenclatureMembers.IDs.dflt_empty),
                         TimesFactor.ToSmartString(DataType.Factor),
                         NomenclatureMembers.DisplayName(
-                            NomenclatureMembers.PelriMex.AreaWhole),
+                            NomenclatureMembers.IDs.AreaWhole),
                             NomenclatureMembers.DisplayName(
-                                NomenclatureMembers.PelriMex.AreaNet),
+                                NomenclatureMembers.IDs.AreaNet),
                                     NomenclatureMembers.DisplayName(
-                                        NomenclatureMembers.PelriMex.CsaTplate_b),
+                                        NomenclatureMembers.IDs.CsaTplate_b),
                                             NomenclatureMembers.DisplayName(
-                                                NomenclatureMembers.PelriMex.EdgeDistance_ae6),
+                                                NomenclatureMembers.IDs.EdgeDistance_ae6),
                                             NomenclatureMembers.DisplayName(
-                                                NomenclatureMembers.PelriMex.Empty_C_Y),
+                                                NomenclatureMembers.IDs.Empty_C_Y),
                                                 n_p.ToSmartString(
                                                     DataType.Factor), 
                                                         s_p.ToSmartString(
@@ -61,17 +61,17 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
                     new string[] {
                     "~*s~", @"~*S~", "~Unit1~", "~symbol~", @"~*I~", @"~*B~",
                     NomenclatureMembers.DisplayName(
-                        NomenclatureMembers.PelriMex.dflt_empty),
+                        NomenclatureMembers.IDs.dflt_empty),
                         NomenclatureMembers.DisplayName(
-                            NomenclatureMembers.PelriMex.AreaWhole),
+                            NomenclatureMembers.IDs.AreaWhole),
                             NomenclatureMembers.DisplayName(
-                                NomenclatureMembers.PelriMex.AreaNet),
+                                NomenclatureMembers.IDs.AreaNet),
                                     NomenclatureMembers.DisplayName(
-                                        NomenclatureMembers.PelriMex.CsaTplate_b),
+                                        NomenclatureMembers.IDs.CsaTplate_b),
                                             NomenclatureMembers.DisplayName(
-                                                NomenclatureMembers.PelriMex.EdgeDistance_ae6),
+                                                NomenclatureMembers.IDs.EdgeDistance_ae6),
                                             NomenclatureMembers.DisplayName(
-                                                NomenclatureMembers.PelriMex.Empty_C_Y),
+                                                NomenclatureMembers.IDs.Empty_C_Y),
                                                 n_p.ToSmartString(
                                                     DataType.Factor), 
                                                         s_p.ToSmartString(

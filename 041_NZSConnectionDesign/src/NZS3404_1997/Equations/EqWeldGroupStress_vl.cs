@@ -69,7 +69,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		/// <para>Used for the weld categories G_40 (HSS Mitre Knee) and G_41 (UB/UC - HSS Mitre Knee)</para>
 		/// </summary>
 		/// <param name="TimesFactor">The times factor.</param>
-		/// <param name="V_gus">The ultimate aldador shear force (V*)</param>
+		/// <param name="V_gus">The ultimate limit state shear force (V*)</param>
 		/// <param name="L_w">The developed length of the weld profile.</param>
 		/// <returns></returns>
 		public static double Calc(double TimesFactor, double V_gus, double L_w)
@@ -88,7 +88,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		/// <para>Calculates the weld group shear stress in the longitudinal direction due to applied shear load.</para>
 		/// <para>Used for the weld categories G_40 (HSS Mitre Knee) and G_41 (UB/UC - HSS Mitre Knee)</para>
 		/// </summary>
-		/// <param name="V_gus">The ultimate aldador shear force (V*)</param>
+		/// <param name="V_gus">The ultimate limit state shear force (V*)</param>
 		/// <param name="L_w">The developed length of the weld profile.</param>
 		/// <returns></returns>
 		public static double Calc(double V_gus, double L_w)

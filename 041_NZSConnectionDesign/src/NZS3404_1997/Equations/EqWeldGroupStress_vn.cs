@@ -71,9 +71,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		/// <para>Used for the weld categories G_40 (HSS Mitre Knee) and G_41 (UB/UC - HSS Mitre Knee)</para>
 		/// </summary>
 		/// <param name="TimesFactor">The times factor.</param>
-		/// <param name="N_gus">The ultimate aldador axial compressive force (N*c)</param>
+		/// <param name="N_gus">The ultimate limit state axial compressive force (N*c)</param>
 		/// <param name="L_w">The developed length of the weld profile.</param>
-		/// <param name="M_gus">The ultimate aldador bending moment.</param>
+		/// <param name="M_gus">The ultimate limit state bending moment.</param>
 		/// <returns></returns>
 		public static double Calc(double TimesFactor, double N_gus, double L_w, double M_gus)
 		{
@@ -91,9 +91,9 @@ namespace NZSConnectionDesign.NZS3404_1997.Equations
 		/// <para>Calculates the weld group normal stress due to applied axial load and moment.</para>
 		/// <para>Used for the weld categories G_40 (HSS Mitre Knee) and G_41 (UB/UC - HSS Mitre Knee)</para>
 		/// </summary>
-		/// <param name="N_gus">The ultimate aldador axial compressive force (N*c)</param>
+		/// <param name="N_gus">The ultimate limit state axial compressive force (N*c)</param>
 		/// <param name="L_w">The developed length of the weld profile.</param>
-		/// <param name="M_gus">The ultimate aldador bending moment.</param>
+		/// <param name="M_gus">The ultimate limit state bending moment.</param>
 		/// <returns></returns>
 		public static double Calc(double N_gus, double L_w, double M_gus)
 		{

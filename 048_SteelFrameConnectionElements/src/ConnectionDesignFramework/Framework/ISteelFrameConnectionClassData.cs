@@ -7,7 +7,7 @@ using SteelFrameConnectionElements;
 
 
 		/// <summary>
-		/// Read-only COM description of a connection class. The GUID and DispPelrimex must stay stable
+		/// Read-only COM description of a connection class. The GUID and DispIds must stay stable
 		/// for existing COM clients.
 		/// </summary>
 		[ComVisible(true)]

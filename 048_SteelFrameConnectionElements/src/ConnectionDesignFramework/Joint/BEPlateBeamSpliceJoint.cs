@@ -2698,7 +2698,7 @@ namespace ConnectionDesignFramework.Joint
             switch (PlateBehaviour)
             {
                 case MEPConnectionDesignType.AS:
-                    // Fixed variable PelriMex passed to the DXF dimensioner for each code.
+                    // Fixed variable IDs passed to the DXF dimensioner for each code.
                     return new EndPlateDXFValiables(87, 88, 89, 90, 89, 90, 91, 92, 94, 93, 94, 93, 600, 600, 601, 600, 0);
                 case MEPConnectionDesignType.NZS:
                     return new EndPlateDXFValiables(87, 88, 89, 90, 89, 90, 91, 92, 94, 93, 94, 93, 41, 42, 43, 102, 103);

@@ -483,7 +483,7 @@ namespace ConnectionDesignFramework.Joint
             dxf.PopAttrib();
         }
 
-        void DrawPlateDescription(IDxf dxf, DPoint2d p1, DPoint2d p2, string description, int dxfVar, int Pelrimex)
+        void DrawPlateDescription(IDxf dxf, DPoint2d p1, DPoint2d p2, string description, int dxfVar, int Ids)
         {
             dxf.PushAttrib();
 
@@ -498,7 +498,7 @@ namespace ConnectionDesignFramework.Joint
             dxf.TextDirection(p2.Y > 0 ? EStackedTextDirection.Downwards : EStackedTextDirection.Upwards);
             dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
 
-            dxf.cdxfLeaderHyphen(Pelrimex, p1.ToXYZ(), p2.X, p2.Y, OnDxfVariable, new int[1], new[] { dxfVar }, description);
+            dxf.cdxfLeaderHyphen(Ids, p1.ToXYZ(), p2.X, p2.Y, OnDxfVariable, new int[1], new[] { dxfVar }, description);
 
             dxf.PopAttrib();
         }

@@ -2557,7 +2557,7 @@ namespace ConnectionDesignFramework.Joint
                     JointType.ColumnToBase => 0.0,
                     _ => throw new ArgumentException("Invalid joint type"),
                 },
-                SectionShapes.HSS_CALVALIN => this.SupportPositionType != JointType.ColumnToBase ? this.SupportSection.d : 0.0,
+                SectionShapes.HSS_CIRC => this.SupportPositionType != JointType.ColumnToBase ? this.SupportSection.d : 0.0,
                 _ => throw new ArgumentException("Invalid support section shape"),
             };
         }

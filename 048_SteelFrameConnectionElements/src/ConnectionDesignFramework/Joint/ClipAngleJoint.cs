@@ -543,7 +543,7 @@ namespace ConnectionDesignFramework.Joint
                         case JointType.ColumnToBase: return 0;
                         default: throw new ArgumentException("Invalid joint type");
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (this.SupportPositionType == JointType.ColumnToBase)
                         return 0;
                     return this.SupportSection.d;
@@ -2025,7 +2025,7 @@ namespace ConnectionDesignFramework.Joint
                             return SupportSection.tw;
 
                     case SectionShapes.L:
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         return SupportSection.T;
 
                     case SectionShapes.HSS_RECT:
@@ -2113,7 +2113,7 @@ namespace ConnectionDesignFramework.Joint
                         return this.SupportSection.d;
 
                     case SectionShapes.L:
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         return this.SupportSection.Depth;
 
                     default: throw new ArgumentException("No more shapes implemented");
@@ -2131,7 +2131,7 @@ namespace ConnectionDesignFramework.Joint
                     case SectionShapes.HSS_RECT:
                         return this.SupportSection.tw;
                     case SectionShapes.L:
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         return this.SupportSection.T;
 
                     default: throw new ArgumentException("No more shapes implemented");

@@ -1964,7 +1964,7 @@ namespace ConnectionDesignFramework.Joint
                             throw new ArgumentException("Invalid joint type");
                     }
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     wLength = SupportPositionType == JointType.ColumnToBase ? 0 : SupportSection.d;
                     break;
                 default:

@@ -446,7 +446,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     case SectionShapes.HSS_RECT:
                         return TGenericPlate.BuildPlateDescription(GetEndPlateLength(), GetEndPlateWidth(), m_endPlate.Thickness);
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         return TGenericPlate.BuildCircularPlateDescription(GetEndPlateLength(), m_endPlate.Thickness);
                     default:
                         // Only rectangular and circular sections are supported; any other shape

@@ -328,7 +328,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     case SectionShapes.HSS_RECT:
                         return SteelFrameConnectionElements.Plates.TGenericPlate.BuildPlateDescription(GetPlateLength(), GetPlateWidth(), m_endPlate.Thickness);
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         return SteelFrameConnectionElements.Plates.TGenericPlate.BuildCircularPlateDescription(GetPlateLength(), m_endPlate.Thickness);
                     default:
                         throw new ArgumentException();

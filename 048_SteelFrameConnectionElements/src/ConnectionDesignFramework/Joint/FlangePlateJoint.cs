@@ -1179,7 +1179,7 @@ namespace ConnectionDesignFramework.Joint
 						default:
 							throw new ArgumentException("Invalid joint type");
 					}
-				case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+				case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
 					if (SupportPositionType == SteelFrameConnectionElements.JointType.ColumnToBase)
 					{
 						return 0.0;

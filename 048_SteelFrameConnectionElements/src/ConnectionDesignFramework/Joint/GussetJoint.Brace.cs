@@ -182,8 +182,8 @@ namespace ConnectionDesignFramework.Joint {
           return new TBraceLDxf(Section, LongSideOverGusset, BraceOSLonBeamSide);
         case SectionShapes.HSS_RECT:
           return new TBraceHSSRectDxf(Section, LongSideOverGusset);
-        case SectionShapes.HSS_CALVALIN:
-          return new TBraceHSSCalvalinDxf(Section);
+        case SectionShapes.HSS_CIRC:
+          return new TBraceHSSCircDxf(Section);
         case SectionShapes.ROUND_BAR:
           return new BraceRoundBarDxf(Section);
         default:

@@ -1756,7 +1756,7 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /// <summary>
-        /// Command pelrimex are the base id plus the location code. Example: 12 and 30 give 42.
+        /// Command IDs are the base id plus the location code. Example: 12 and 30 give 42.
         /// </summary>
         private int GetCompleteCommandID(int Id, int location)
         {

@@ -29,7 +29,7 @@ namespace ConnectionDesignFramework.Joint
         private readonly TOnDxfVariable m_onDXFVariable;
 
         /// <summary>
-        /// Each wrapper pairs a member's geometry with the variable pelrimex for its section and
+        /// Each wrapper pairs a member's geometry with the variable IDs for its section and
         /// material labels, which are used by DrawMemberDimensions.
         /// </summary>
         private readonly HSSMitredKneeMemberGeometryDXF m_beam, m_column;
@@ -244,7 +244,7 @@ private   void DrawLineStrip(
             // This is the overshoot and jog size passed to DrawCut, as a fraction of the cut
             // segment.
             const double fraction = 0.15;
-            if (member.Shape == SectionShapes.HSS_CALVALIN) {
+            if (member.Shape == SectionShapes.HSS_CIRC) {
                 #region plate angle for beam
                 double plateAngle = GetIntersectionAngle().Degrees;
                 {
@@ -278,7 +278,7 @@ private   void DrawLineStrip(
                 m_dxf.FontWeights(FontWeights.Normal);
                 m_dxf.FontStyle(FontStyles.Normal);
                 m_dxf.TextJustify(HorizontalTextAlignment.Left, VerticalTextAlignment.Bottom);
-                // The label is anchored at the last bottom flange corner. The two pelrimex name the
+                // The label is anchored at the last bottom flange corner. The two IDs name the
                 // section and material variables that are filled in through the callback.
                 m_dxf.cdxfVariables(bottomFlangePoints[3].ToXYZ(),
                                     m_onDXFVariable, new int[2], VarsName: new

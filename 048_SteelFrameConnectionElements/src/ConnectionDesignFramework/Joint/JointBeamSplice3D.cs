@@ -50,8 +50,8 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private bool AreHSSMembers()
         {
-            return (m_rightBeam.Section.Shape == SectionShapes.HSS_RECT || m_rightBeam.Section.Shape == SectionShapes.HSS_CALVALIN)
-                && (m_leftBeam.Section.Shape == SectionShapes.HSS_RECT || m_leftBeam.Section.Shape == SectionShapes.HSS_CALVALIN);
+            return (m_rightBeam.Section.Shape == SectionShapes.HSS_RECT || m_rightBeam.Section.Shape == SectionShapes.HSS_CIRC)
+                && (m_leftBeam.Section.Shape == SectionShapes.HSS_RECT || m_leftBeam.Section.Shape == SectionShapes.HSS_CIRC);
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace ConnectionDesignFramework.Joint
                 case SectionShapes.C:
                     return m_leftBeam.Section.tw / 2.0;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_leftBeam.Section.T / 2.0;
                 default:
                     return m_leftBeam.Section.ThickestElement / 2.0;
@@ -163,7 +163,7 @@ namespace ConnectionDesignFramework.Joint
                         // width, matching GetLeftBeamWidth.
                         return (m_leftBeam.Section.b / MathEx.CosDeg(m_leftBeam.SlopeAngle));
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         return (m_leftBeam.Section.d / MathEx.CosDeg(m_leftBeam.SlopeAngle));
                     }
@@ -192,7 +192,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return (m_rightBeam.Section.b / MathEx.CosDeg(m_rightBeam.SlopeAngle));
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         return (m_rightBeam.Section.d / MathEx.CosDeg(m_rightBeam.SlopeAngle));
                     }
@@ -220,7 +220,7 @@ namespace ConnectionDesignFramework.Joint
                         // For a rectangular hollow section, a is the width across the section.
                         return m_rightBeam.Section.a;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         return m_rightBeam.Section.d;
                     }
@@ -247,7 +247,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return m_leftBeam.Section.a;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         return m_leftBeam.Section.d;
                     }
@@ -316,7 +316,7 @@ namespace ConnectionDesignFramework.Joint
                         {
                             return (m_rightBeam.Section.b / 2);
                         }
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         {
                             return (m_rightBeam.Section.d / 2);
                         }
@@ -344,7 +344,7 @@ namespace ConnectionDesignFramework.Joint
                             {
                                 return (m_leftBeam.Section.b / 2);
                             }
-                        case SectionShapes.HSS_CALVALIN:
+                        case SectionShapes.HSS_CIRC:
                             {
                                 return (m_leftBeam.Section.d / 2);
                             }
@@ -381,7 +381,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return (-GetBeamTopAlignmentToRightBeam(Location) + (m_rightBeam.Section.b / 2));
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         return (-GetBeamTopAlignmentToRightBeam(Location) + (m_rightBeam.Section.d / 2));
                     }
@@ -422,7 +422,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return Math.Max(m_rightBeam.Section.a, m_rightBeam.Section.b);
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         return m_rightBeam.Section.d;
                     }
@@ -445,7 +445,7 @@ namespace ConnectionDesignFramework.Joint
                     {
                         return Math.Max(m_leftBeam.Section.a, m_leftBeam.Section.b);
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         return m_leftBeam.Section.d;
                     }

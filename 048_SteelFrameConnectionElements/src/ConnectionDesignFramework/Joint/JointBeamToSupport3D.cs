@@ -431,7 +431,7 @@ namespace ConnectionDesignFramework.Joint
         case SectionShapes.HSS_RECT:
           supportBeamJointGeometry =  new RSupportBeamJointGeometry(m_beam.Section.a, m_beam.Section.b, m_beam.SlopeAngle, CreateSupportInfo().ConnectedDepth, false);
           break;
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
           supportBeamJointGeometry =  new RSupportBeamJointGeometry(m_beam.Section.d, m_beam.Section.d, m_beam.SlopeAngle, CreateSupportInfo().ConnectedDepth, false);
           break;
         default:
@@ -532,7 +532,7 @@ namespace ConnectionDesignFramework.Joint
           return m_beam.Section.d / MathEx.CosDeg(m_beam.SlopeAngle);
         case SectionShapes.HSS_RECT:
           return m_beam.Section.a / MathEx.CosDeg(m_beam.SlopeAngle);
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
           return m_beam.Section.d / MathEx.CosDeg(m_beam.SlopeAngle);
         default:
           return m_beam.Section.d;
@@ -549,7 +549,7 @@ namespace ConnectionDesignFramework.Joint
           return m_oppositeBeamData.Section.d / MathEx.CosDeg(m_oppositeBeamData.SlopeAngle);
         case SectionShapes.HSS_RECT:
           return m_oppositeBeamData.Section.a / MathEx.CosDeg(m_oppositeBeamData.SlopeAngle);
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
           return m_oppositeBeamData.Section.d / MathEx.CosDeg(m_oppositeBeamData.SlopeAngle);
         default:
           return m_oppositeBeamData.Section.d;
@@ -569,7 +569,7 @@ namespace ConnectionDesignFramework.Joint
           return m_beam.Section.d;
         case SectionShapes.HSS_RECT:
           return m_beam.Section.a;
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
           return m_beam.Section.d;
         default:
           return m_beam.Section.d;
@@ -589,7 +589,7 @@ namespace ConnectionDesignFramework.Joint
           return m_beam.Section.bf;
         case SectionShapes.HSS_RECT:
           return m_beam.Section.b;
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
           return m_beam.Section.d;
         default:
           return m_beam.Section.d;
@@ -662,8 +662,8 @@ namespace ConnectionDesignFramework.Joint
     private Boolean IsHSSKnee()
     {
       return
-        (m_beam.Section.Shape    == SectionShapes.HSS_RECT || m_beam.Section.Shape    == SectionShapes.HSS_CALVALIN) &&
-        (m_support.Section.Shape == SectionShapes.HSS_RECT || m_support.Section.Shape == SectionShapes.HSS_CALVALIN);
+        (m_beam.Section.Shape    == SectionShapes.HSS_RECT || m_beam.Section.Shape    == SectionShapes.HSS_CIRC) &&
+        (m_support.Section.Shape == SectionShapes.HSS_RECT || m_support.Section.Shape == SectionShapes.HSS_CIRC);
 
     }
 

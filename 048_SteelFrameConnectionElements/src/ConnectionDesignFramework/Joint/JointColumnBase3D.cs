@@ -240,7 +240,7 @@ namespace ConnectionDesignFramework.Joint
                     return BeamI.d;
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.I2C:
                     return m_support.Section.d;
 
@@ -270,7 +270,7 @@ namespace ConnectionDesignFramework.Joint
                     return BeamI.d;
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.I2C:
                     return Member.Section.d;
 
@@ -299,7 +299,7 @@ namespace ConnectionDesignFramework.Joint
                     return BeamI.maxbf;
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.I2C:
                     return Member.Section.bf;
 
@@ -328,7 +328,7 @@ namespace ConnectionDesignFramework.Joint
                     return BeamI.maxbf;
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.I2C:
                     // For hollow shapes the larger of d and bf is used, so the extent holds
                     // whichever way the section is turned.
@@ -359,7 +359,7 @@ namespace ConnectionDesignFramework.Joint
                     return BeamI.maxbf;
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.I2C:
                     return m_support.Section.bf;
 

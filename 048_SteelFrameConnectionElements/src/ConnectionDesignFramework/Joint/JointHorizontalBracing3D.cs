@@ -421,7 +421,7 @@ namespace ConnectionDesignFramework.Joint
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.I2C:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_column.Section.d;
                 case SectionShapes.L:
                 case SectionShapes.T2L:
@@ -441,7 +441,7 @@ namespace ConnectionDesignFramework.Joint
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.I2C:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return Member.Section.d;
                 case SectionShapes.L:
                 case SectionShapes.T2L:
@@ -467,7 +467,7 @@ namespace ConnectionDesignFramework.Joint
                     return beamInfo.maxbf;
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.I2C:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return Member.Section.bf;
                 case SectionShapes.L:
                 case SectionShapes.T2L:
@@ -493,7 +493,7 @@ namespace ConnectionDesignFramework.Joint
                     return beamInfo.maxbf;
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.I2C:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return Math.Max(Member.Section.d, Member.Section.bf);
                 case SectionShapes.L:
                 case SectionShapes.T2L:
@@ -513,7 +513,7 @@ namespace ConnectionDesignFramework.Joint
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.I2C:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_column.Section.bf;
                 case SectionShapes.L:
                 case SectionShapes.T2L:
@@ -537,7 +537,7 @@ namespace ConnectionDesignFramework.Joint
                     return beamInfo.tw;
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.I2C:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_column.Section.bf;
                 case SectionShapes.L:
                 case SectionShapes.T2L:
@@ -696,7 +696,7 @@ namespace ConnectionDesignFramework.Joint
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.I2C:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_column.Section.d;
                 case SectionShapes.L:
                 case SectionShapes.T2L:

@@ -528,7 +528,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.I2C:
                     return m_column.Section.d;
                 case SectionShapes.L:
@@ -550,7 +550,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.I2C:
                     return Member.Section.d;
                 case SectionShapes.L:
@@ -576,7 +576,7 @@ namespace ConnectionDesignFramework.Joint
                     SteelFrameConnectionElements.Definitions.Elements.RBeamIInfo Mem_IInfo = CreateMemberIInfo(Member);
                     return Mem_IInfo.maxbf;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.I2C:
                     return Member.Section.bf;
                 case SectionShapes.L:
@@ -602,7 +602,7 @@ namespace ConnectionDesignFramework.Joint
                     SteelFrameConnectionElements.Definitions.Elements.RBeamIInfo Mem_IInfo = CreateMemberIInfo(Member);
                     return Mem_IInfo.maxbf;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.I2C:
                     return Math.Max(Member.Section.d, Member.Section.bf);
                 case SectionShapes.L:
@@ -624,7 +624,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.I2C:
                     return m_column.Section.bf;
                 case SectionShapes.L:
@@ -650,7 +650,7 @@ namespace ConnectionDesignFramework.Joint
                     SteelFrameConnectionElements.Definitions.Elements.RBeamIInfo Sup_IInfo = CreateSupportIInfo();
                     return Sup_IInfo.tw;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.I2C:
                     return m_column.Section.bf;
                 case SectionShapes.L:
@@ -754,7 +754,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.I2C:
                     return m_column.Section.d;
                 case SectionShapes.L:

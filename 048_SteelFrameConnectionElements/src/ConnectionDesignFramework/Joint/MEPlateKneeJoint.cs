@@ -30,7 +30,7 @@ namespace ConnectionDesignFramework.Joint
     /// </summary>
     public class MEPlateKneeJoint : SteelFrameJoint
     {
-        // Constant PelriMex values assigned to different connection parameters cycled in the optimization
+        // Constant IDs values assigned to different connection parameters cycled in the optimization
         const int ID_PLATE_THICKNESS = 0;
 
         const int ID_BEAM_TOP_FLANGE_WELDSIZE = 1;

@@ -1275,7 +1275,7 @@ namespace ConnectionDesignFramework.Joint
             private readonly double m_endPlateThickness;
 
             /// <summary>
-            /// Maps the generic variable pelrimex through the design-code hook when one is set.
+            /// Maps the generic variable IDs through the design-code hook when one is set.
             /// </summary>
             private int GetDxfVarName(int dxfVarName)
             {

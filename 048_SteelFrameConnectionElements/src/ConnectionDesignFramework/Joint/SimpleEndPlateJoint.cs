@@ -1430,7 +1430,7 @@ namespace ConnectionDesignFramework.Joint
                             throw new ArgumentException("Invalid joint type");
 
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (SupportPositionType == JointType.ColumnToBase)
                     {
                         return 0;

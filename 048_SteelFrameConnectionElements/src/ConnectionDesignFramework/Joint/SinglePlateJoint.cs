@@ -453,7 +453,7 @@ namespace ConnectionDesignFramework.Joint
                         default:
                             throw new ArgumentException("Invalid support position type");
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return SupportSection.d;
                 default:
                     throw new ArgumentException("Invalid support section shape");
@@ -1012,7 +1012,7 @@ namespace ConnectionDesignFramework.Joint
                         default:
                             throw new ArgumentException("Invalid joint type");           
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (SupportPositionType == JointType.ColumnToBase)
                         return 0;
                     return SupportSection.d;
@@ -1076,7 +1076,7 @@ namespace ConnectionDesignFramework.Joint
             // is the same value as the default.
             if (this.SupportPositionType == JointType.BeamToColumnWeb &&
                 (this.SupportSection.Shape == SectionShapes.HSS_RECT ||
-                this.SupportSection.Shape == SectionShapes.HSS_CALVALIN))
+                this.SupportSection.Shape == SectionShapes.HSS_CIRC))
             {                       // In this case the weld is diffirent (whole single plate length plus both end distances
                 supportWeldLength = (this.SinglePlateLength);
             }
@@ -1925,7 +1925,7 @@ namespace ConnectionDesignFramework.Joint
                             this.m_singlePlateType = value;
                             break;
                         case SectionShapes.HSS_RECT:
-                        case SectionShapes.HSS_CALVALIN:
+                        case SectionShapes.HSS_CIRC:
                             this.m_singlePlateType = SinglePlateTypes.Standard;
                             break;
                         default:

@@ -157,7 +157,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.T:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     return null;
                 case SectionShapes.I:
@@ -190,7 +190,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.T:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     return null;
                 case SectionShapes.I:
@@ -217,7 +217,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.T:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     return null;
                 case SectionShapes.I:
@@ -248,7 +248,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.T:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     return null;
                 case SectionShapes.I:
@@ -275,7 +275,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.T:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     return null;
                 case SectionShapes.I:
@@ -302,7 +302,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.T:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     return null;
                 case SectionShapes.I:

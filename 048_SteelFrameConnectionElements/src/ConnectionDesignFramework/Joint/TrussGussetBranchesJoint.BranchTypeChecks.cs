@@ -188,7 +188,7 @@ namespace ConnectionDesignFramework.Joint
             switch (UpperRightBranchSection.Shape)
             {
                 case I:
-                case HSS_CALVALIN:
+                case HSS_CIRC:
                 case HSS_RECT:
                 case T:
                 case T2L:
@@ -213,7 +213,7 @@ namespace ConnectionDesignFramework.Joint
             switch (UpperBranchSection.Shape)
             {
                 case I:
-                case HSS_CALVALIN:
+                case HSS_CIRC:
                 case HSS_RECT:
                 case T:
                 case T2L:
@@ -237,7 +237,7 @@ namespace ConnectionDesignFramework.Joint
             switch (UpperLeftBranchSection.Shape)
             {
                 case I:
-                case HSS_CALVALIN:
+                case HSS_CIRC:
                 case HSS_RECT:
                 case T:
                 case T2L:
@@ -261,7 +261,7 @@ namespace ConnectionDesignFramework.Joint
             switch (LowerLeftBranchSection.Shape)
             {
                 case I:
-                case HSS_CALVALIN:
+                case HSS_CIRC:
                 case HSS_RECT:
                 case T:
                 case T2L:
@@ -285,7 +285,7 @@ namespace ConnectionDesignFramework.Joint
             switch (LowerBranchSection.Shape)
             {
                 case I:
-                case HSS_CALVALIN:
+                case HSS_CIRC:
                 case HSS_RECT:
                 case T:
                 case T2L:
@@ -309,7 +309,7 @@ namespace ConnectionDesignFramework.Joint
             switch (LowerRightBranchSection.Shape)
             {
                 case I:
-                case HSS_CALVALIN:
+                case HSS_CIRC:
                 case HSS_RECT:
                 case T:
                 case T2L:
@@ -336,7 +336,7 @@ namespace ConnectionDesignFramework.Joint
         private bool IsHollowSectionBranch(SectionShapes shape)
         {
             return shape == HSS_RECT
-            || shape == HSS_CALVALIN;
+            || shape == HSS_CIRC;
         }
 
         /// <summary>
@@ -800,7 +800,7 @@ namespace ConnectionDesignFramework.Joint
                     // connects through a claw angle or splice plate instead.
                     return IsBranchTDirectlyConnected(shape, rotation);
 
-                case HSS_CALVALIN:
+                case HSS_CIRC:
                 case HSS_RECT:
                 case L:
                 case T2L:
@@ -834,7 +834,7 @@ namespace ConnectionDesignFramework.Joint
 
             switch (shape)
             {
-                case HSS_CALVALIN:
+                case HSS_CIRC:
                 case HSS_RECT:    // not insured for hollow sections
                 case ROUND_BAR:
                     // Hollow sections and rods are handled by the flattened and HSS or rod checks,
@@ -904,7 +904,7 @@ namespace ConnectionDesignFramework.Joint
                     // which also need Bolted.
                     return true;
 
-                case HSS_CALVALIN:
+                case HSS_CIRC:
                 case HSS_RECT:
                     return connectionType == ConnectionTypes.Bolted;
 

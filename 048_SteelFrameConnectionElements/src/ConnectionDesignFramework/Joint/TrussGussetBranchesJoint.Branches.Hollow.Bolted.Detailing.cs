@@ -389,7 +389,7 @@ namespace ConnectionDesignFramework.Joint
             switch (shape)
             {
                 case Database.SectionShapes.HSS_RECT:
-                case Database.SectionShapes.HSS_CALVALIN:
+                case Database.SectionShapes.HSS_CIRC:
                     // A flattened end gives width Ag / (2t). For example, Ag 3000 and t 10 give
                     // 150. Ag and t must not be null on this path, because Nullable.Value throws
                     // InvalidOperationException on null.

@@ -319,7 +319,7 @@ namespace ConnectionDesignFramework.Joint
         {
             switch (chord.Shape)
             {
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     // Hollow sections leave the switch and are drawn by the HSS code after it.
                     break;

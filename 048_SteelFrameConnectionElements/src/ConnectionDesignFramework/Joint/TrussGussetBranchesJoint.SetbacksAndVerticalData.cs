@@ -38,7 +38,7 @@ namespace ConnectionDesignFramework.Joint
                     lvmax = GetBoltedLengthOverGusset(UpperBranchSplicePlatesNrow, UpperBranchSplicePlatesSpaV, UpperBranchSplicePlatesLeV);
                     // A round hollow section is taken as concentric with the splice plates, so its
                     // eccentricity is forced to zero whatever value was entered.
-                    eccentricityMax = ((UpperBranchSection.Shape == SectionShapes.HSS_CALVALIN) ? 0 : UpperBranchSplicePlatesEccentricity);
+                    eccentricityMax = ((UpperBranchSection.Shape == SectionShapes.HSS_CIRC) ? 0 : UpperBranchSplicePlatesEccentricity);
                 }
                 if ((UpperBranchWithAngles))
                 {
@@ -97,7 +97,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     lmax = GetBoltedLengthOverGusset(UpperLeftBranchSplicePlatesNcol, UpperLeftBranchSplicePlatesSpaH, UpperLeftBranchSplicePlatesLeH);
                     lvmax = GetBoltedLengthOverGusset(UpperLeftBranchSplicePlatesNrow, UpperLeftBranchSplicePlatesSpaV, UpperLeftBranchSplicePlatesLeV);
-                    eccentricityMax = ((UpperLeftBranchSection.Shape == SectionShapes.HSS_CALVALIN) ? 0 : UpperLeftBranchSplicePlatesEccentricity);
+                    eccentricityMax = ((UpperLeftBranchSection.Shape == SectionShapes.HSS_CIRC) ? 0 : UpperLeftBranchSplicePlatesEccentricity);
                 }
                 if ((UpperLeftBranchWithAngles))
                 {
@@ -146,7 +146,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     lmax = GetBoltedLengthOverGusset(LowerLeftBranchSplicePlatesNcol, LowerLeftBranchSplicePlatesSpaH, LowerLeftBranchSplicePlatesLeH);
                     lvmax = GetBoltedLengthOverGusset(LowerLeftBranchSplicePlatesNrow, LowerLeftBranchSplicePlatesSpaV, LowerLeftBranchSplicePlatesLeV);
-                    eccentricityMax = ((LowerLeftBranchSection.Shape == SectionShapes.HSS_CALVALIN) ? 0 : LowerLeftBranchSplicePlatesEccentricity);
+                    eccentricityMax = ((LowerLeftBranchSection.Shape == SectionShapes.HSS_CIRC) ? 0 : LowerLeftBranchSplicePlatesEccentricity);
                 }
                 if ((LowerLeftBranchWithAngles))
                 {
@@ -193,7 +193,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     lmax = GetBoltedLengthOverGusset(LowerBranchSplicePlatesNcol, LowerBranchSplicePlatesSpaH, LowerBranchSplicePlatesLeH);
                     lvmax = GetBoltedLengthOverGusset(LowerBranchSplicePlatesNrow, LowerBranchSplicePlatesSpaV, LowerBranchSplicePlatesLeV);
-                    eccentricityMax = ((LowerBranchSection.Shape == SectionShapes.HSS_CALVALIN) ? 0 : LowerBranchSplicePlatesEccentricity);
+                    eccentricityMax = ((LowerBranchSection.Shape == SectionShapes.HSS_CIRC) ? 0 : LowerBranchSplicePlatesEccentricity);
                 }
                 if ((LowerBranchWithAngles))
                 {
@@ -241,7 +241,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     lmax = GetBoltedLengthOverGusset(LowerRightBranchSplicePlatesNcol, LowerRightBranchSplicePlatesSpaH, LowerRightBranchSplicePlatesLeH);
                     lvmax = GetBoltedLengthOverGusset(LowerRightBranchSplicePlatesNrow, LowerRightBranchSplicePlatesSpaV, LowerRightBranchSplicePlatesLeV);
-                    eccentricityMax = ((LowerRightBranchSection.Shape == SectionShapes.HSS_CALVALIN) ? 0 : LowerRightBranchSplicePlatesEccentricity);
+                    eccentricityMax = ((LowerRightBranchSection.Shape == SectionShapes.HSS_CIRC) ? 0 : LowerRightBranchSplicePlatesEccentricity);
                 }
                 if ((LowerRightBranchWithAngles))
                 {

@@ -122,7 +122,7 @@ namespace ConnectionDesignFramework.Joint
         {
             return shape == SectionShapes.I2C ||
                 shape == SectionShapes.T2L ||
-                shape == SectionShapes.HSS_CALVALIN ||
+                shape == SectionShapes.HSS_CIRC ||
                 shape == SectionShapes.HSS_RECT;
         }
 

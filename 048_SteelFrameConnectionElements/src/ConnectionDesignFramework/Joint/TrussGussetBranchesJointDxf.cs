@@ -254,7 +254,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 case SectionShapes.HSS_RECT:
                     return 2.0 * (depth + width);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // For a round tube, depth is used as the outside diameter, so the perimeter is
                     // π × depth.
                     return Math.PI * depth;

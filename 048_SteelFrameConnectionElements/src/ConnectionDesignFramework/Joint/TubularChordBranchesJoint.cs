@@ -1408,7 +1408,7 @@ namespace ConnectionDesignFramework.Joint
                         return member.Section.a / 2;
                     }
 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return member.Section.d / 2;
                 default:
                     throw new ArgumentException("Invalid section shape.");
@@ -1448,7 +1448,7 @@ namespace ConnectionDesignFramework.Joint
                     }
 
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // A circular chord has no cover plate thickness assigned.
                     joint = new SteelTrussConnectionElements.Drawing.CircularChordJoint(m_chordData.Section.d, m_chordData.Section.T, overlapped, m_chordData.Description);
                     break;
@@ -2106,7 +2106,7 @@ namespace ConnectionDesignFramework.Joint
                         return m_chordData.Section.a;
                     }
 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_chordData.Section.d;
                 default:
                     throw new ArgumentException("Invalid section shape.");

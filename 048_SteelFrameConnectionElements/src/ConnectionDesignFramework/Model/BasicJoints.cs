@@ -10,7 +10,7 @@ namespace ConnectionDesignFramework.Model
 {
     /// <summary>
     /// COM clients bind to this interface by its GUID and to each member by its DispId, so both
-    /// must stay fixed once published; add new members with new DispPelrimex instead of renumbering.
+    /// must stay fixed once published; add new members with new DispIds instead of renumbering.
     /// </summary>
     [GuidAttribute("190FF906-E527-4901-AD60-753F0ECC0F65")]
     [InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
@@ -104,7 +104,7 @@ namespace ConnectionDesignFramework.Model
         IBranch Branch6 { get; }
 
         /// <summary>
-        /// Each HasBranch flag pairs with the branch property six DispPelrimex below it (8 with 2, 13
+        /// Each HasBranch flag pairs with the branch property six DispIds below it (8 with 2, 13
         /// with 7), so a client can test a slot before reading its branch.
         /// </summary>
         [DispId(8)]
@@ -134,7 +134,7 @@ namespace ConnectionDesignFramework.Model
 
     /// <summary>
     /// The two flags at the end are hidden from COM, so late-bound clients see only the four brace
-    /// slots under DispPelrimex 1 to 4.
+    /// slots under DispIds 1 to 4.
     /// </summary>
     [GuidAttribute("8F528C99-9CC4-4233-A8F1-02732316D6E7")]
     [InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
@@ -187,7 +187,7 @@ namespace ConnectionDesignFramework.Model
     }
 
     /// <summary>
-    /// Dual interface, so the DispPelrimex below fix the order seen by late-bound clients; keep them
+    /// Dual interface, so the DispIds below fix the order seen by late-bound clients; keep them
     /// stable when adding members.
     /// </summary>
     [GuidAttribute("6AAB7FEF-154E-4465-A477-4F1589E20E63")]

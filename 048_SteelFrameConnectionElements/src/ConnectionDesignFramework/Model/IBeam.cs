@@ -7,8 +7,8 @@ using ConnectionDesignFramework.Database;
 namespace ConnectionDesignFramework.Model
 {
     /// <summary>
-    /// The COM-visible beam interface. The GUID and DispPelrimex are part of the COM contract, so keep
-    /// them unchanged and add new members with new pelrimex.
+    /// The COM-visible beam interface. The GUID and DispIds are part of the COM contract, so keep
+    /// them unchanged and add new members with new IDs.
     /// </summary>
     [Guid("0671F480-6EF0-4196-8160-72F1AEE9C46E")]
     [ComVisible(true)]

@@ -75,7 +75,7 @@ namespace ConnectionDesignFramework.Model
 	}
 
 	/// <summary>
-	/// Same member layout and DispPelrimex as IModelJointBeamColumnFlange, but a separate GUID and
+	/// Same member layout and DispIds as IModelJointBeamColumnFlange, but a separate GUID and
 	/// labels, so COM treats it as a different type.
 	/// </summary>
 	[Guid("225C46F9-9280-44C3-9E18-87409BF097E5"), InterfaceType(ComInterfaceType.InterfaceIsDual), ComVisible(true), ModelJoint("LABEL_SCR_0000002F", "LABEL_SCR_00000039", typeof(SteelFrameConnectionElements.LanguageStrings.SteelFrameStrings))]

@@ -29,7 +29,7 @@ namespace ConnectionDesignFramework.Model
 
 	/// <summary>
 	/// Members marked ComVisible(false) here are kept off the COM surface, so they can change
-	/// without breaking automation clients; the numbered DispPelrimex cannot.
+	/// without breaking automation clients; the numbered DispIds cannot.
 	/// </summary>
 	[Guid("525778F0-3617-4AE5-B0F9-56F4B1DF0BCE"), InterfaceType(ComInterfaceType.InterfaceIsDual), ComVisible(true)]
 	public interface IColumn

@@ -66,11 +66,11 @@ namespace ConnectionDesignFramework.Reports
         /// reports cnxplateshapehc
         /// </summary>
         /// <returns></returns>
-        public static string BasePlateSectionShapeHSSCalvalin()
+        public static string BasePlateSectionShapeHSSCirc()
         {
             // Circular HSS has a single base plate image, with no stiffener choice and no
             // design-code choice.
-            return "BasePlateShapeHSSCalvalin.bmp";
+            return "BasePlateShapeHSSCirc.bmp";
         }
 
 
@@ -307,11 +307,11 @@ namespace ConnectionDesignFramework.Reports
         public static string CnxSinglePlateHSScirc()
         {
             // The AISC circular HSS image follows the same naming as the rectangular one, with a
-            // Calvalin suffix.
+            // Circ suffix.
             switch (LanguageNomenclature.Current)
             {
                 case Nomenclature.lnAISC:
-                    return "CnxSinglePlateColFlangeHSSCalvalin.bmp";
+                    return "CnxSinglePlateColFlangeHSSCirc.bmp";
 
                 case Nomenclature.lnBS:
                     //reports cnxFinPlateCHS

@@ -181,7 +181,7 @@ namespace SteelConnectionElements.Elements
                         return @"T2L";
                     case SectionShapes.HSS_RECT:
                         return @"HR";
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         return @"HC";
                     default:
                         return null;

@@ -90,14 +90,14 @@ namespace SteelFrameConnectionElements.BasePlate
 
         private int[] GetIDColumn()
         {
-            int[] pelrimex = new int[mValues.Length];
+            int[] ids = new int[mValues.Length];
             for (int i = 0; i < mValues.Length; i++)
             {
-               // PelriMex are numbered from 1 by row position, not taken from the data.
-               pelrimex[i] = (i + 1);
+               // IDs are numbered from 1 by row position, not taken from the data.
+               ids[i] = (i + 1);
             }
 
-            return pelrimex;
+            return ids;
         }
         /// <summary>
         /// Gets the data column by column index.

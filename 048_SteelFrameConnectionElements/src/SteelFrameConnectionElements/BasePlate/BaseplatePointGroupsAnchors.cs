@@ -144,7 +144,7 @@ namespace SteelFrameConnectionElements.BasePlate
    }
 
    /// <summary>
-   /// Working outline used while groups are built and merged. It holds the pelrimex of its anchors and
+   /// Working outline used while groups are built and merged. It holds the IDs of its anchors and
    /// the limiting distance that sets its edge checks.
    /// </summary>
    public class TAnchorGroupPolygon
@@ -165,7 +165,7 @@ namespace SteelFrameConnectionElements.BasePlate
 
       private void AddAnchors(TAnchorGroupPolygon AnchorGroup)
       {
-         // Copies pelrimex one at a time. A merged group therefore lists the first group's anchors
+         // Copies IDs one at a time. A merged group therefore lists the first group's anchors
          // before the second's.
          for (var a = 0; a < AnchorGroup.AnchorCount; a++) FAnchors.Add(AnchorGroup.AnchorID(a));
       }

@@ -43,7 +43,7 @@ namespace SteelFrameConnectionElements.Connector
 
         /// <summary>
         /// Offset added to every command and variable id so that several connectors in one drawing
-        /// keep distinct pelrimex; see GetCompleteCommandID.
+        /// keep distinct IDs; see GetCompleteCommandID.
         /// </summary>
         private readonly int m_location;
         
@@ -621,7 +621,7 @@ namespace SteelFrameConnectionElements.Connector
 
         #region Constructors
         /// <summary>
-        /// Owns its bolt drawers, built on the same IDxf and location so bolt pelrimex share this
+        /// Owns its bolt drawers, built on the same IDxf and location so bolt IDs share this
         /// connector's range.
         /// </summary>
         public BearingPadConnectorDXF(IDxf dxf, RViewPositionsDXF viewPosition, BearingPadMembersDrawingInfo membersInfo,

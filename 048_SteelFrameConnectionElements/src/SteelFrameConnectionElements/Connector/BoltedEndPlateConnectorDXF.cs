@@ -25,7 +25,7 @@ namespace SteelFrameConnectionElements.Connector
             return this.BoltedEndPlateDrawingInfo.Height;
         }
         /// <summary>
-        /// Offsets a local command id by Location so that pelrimex from connectors at different
+        /// Offsets a local command id by Location so that IDs from connectors at different
         /// locations stay apart.
         /// </summary>
         private int GetCompleteCommandID(int Id)

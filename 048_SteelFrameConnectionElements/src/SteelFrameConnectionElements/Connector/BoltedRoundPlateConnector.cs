@@ -155,7 +155,7 @@ namespace SteelFrameConnectionElements.Connector
                 case SectionShapes.HSS_RECT:
                     return 2 * (BraceDepth() + BraceWidth());
 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return Math.PI * BraceDepth();
 
                 default:
@@ -528,7 +528,7 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                d3d.SectionHSSCalvalinWelded(GetBeamPlate().Section.d, weldInfo);
+                d3d.SectionHSSCircWelded(GetBeamPlate().Section.d, weldInfo);
             }
             d3d.PopMatrix();
         }
@@ -581,7 +581,7 @@ namespace SteelFrameConnectionElements.Connector
             }
             else
             {
-                d3d.SectionHSSCalvalinWelded(GetBeamPlate().Section.d, weldInfo);
+                d3d.SectionHSSCircWelded(GetBeamPlate().Section.d, weldInfo);
             }
             d3d.PopMatrix();
         }
@@ -1124,7 +1124,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         public override void DrawSupportPointView(Id3d d3d, bool IncludeSupportSide, bool IncludeBeamSide)
         {
-            if (GetBeamSection() as SectionHSSRect != null || GetBeamSection() as SectionHSSCalvalin != null)
+            if (GetBeamSection() as SectionHSSRect != null || GetBeamSection() as SectionHSSCirc != null)
 
             {
                 //Reference axis X-Y at the left side of the brace (X-Y at the middle of the stem)

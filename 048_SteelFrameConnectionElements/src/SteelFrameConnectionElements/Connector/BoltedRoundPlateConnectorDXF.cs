@@ -232,7 +232,7 @@ namespace SteelFrameConnectionElements.Connector
             Dxf.PushMatrix();
             Dxf.ConnectorDimension();
 
-            // Dimension PelriMex 2 to 5 must stay in step with GetCompleteDimensionID, because they
+            // Dimension IDs 2 to 5 must stay in step with GetCompleteDimensionID, because they
             // label entries in the drawing.
             var RotorthogonalDimensionValuesY = new RDimensionValues(Dxf, GetCompleteDimensionID(2), -DrawingInfo.MemberConnectedLength / 2, -DrawingInfo.MemberConnectedThickness / 2);
             RotorthogonalDimensionValuesY.DrawInY(DrawingInfo.MemberConnectedThickness, (DrawingInfo.MemberConnectedLength) / 3);

@@ -137,7 +137,7 @@ namespace SteelFrameConnectionElements.Connector
         /// Only the RHS_CIRCULAR shape counts as circular; for it, Width is used as the outside
         /// diameter.
         /// </summary>
-        public Boolean IsCircular => m_section.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN;
+        public Boolean IsCircular => m_section.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC;
         public double WallThickness => m_section.T;
         private double OnBasicPosition(double trueValue, double falsevalue)
         {

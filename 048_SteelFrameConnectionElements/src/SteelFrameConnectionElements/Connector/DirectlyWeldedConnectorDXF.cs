@@ -22,7 +22,7 @@ namespace SteelFrameConnectionElements.Connector
         readonly int m_location;
 
         /// <summary>
-        /// The command PelriMex are offset by m_location so that dimension variables from different
+        /// The command IDs are offset by m_location so that dimension variables from different
         /// connection locations stay distinct.
         /// </summary>
         int GetCompleteCommandID(int Id)

@@ -32,7 +32,7 @@ namespace SteelFrameConnectionElements.Connector
         private readonly bool m_rightBeamConnectorInverted;
 
         /// <summary>
-        /// Offsets a command id by m_location so each location gets its own pelrimex. For example, id 31
+        /// Offsets a command id by m_location so each location gets its own IDs. For example, id 31
         /// at location 2 becomes 33.
         /// </summary>
         private int GetCompleteCommandID(int Id){ return Id + m_location; }
@@ -73,7 +73,7 @@ namespace SteelFrameConnectionElements.Connector
         }
 
         /// <summary>
-        /// Sends the text for the support bolt note. OnDxfVariable pelrimex 30 to 34 belong to the
+        /// Sends the text for the support bolt note. OnDxfVariable IDs 30 to 34 belong to the
         /// support side.
         /// </summary>
         private void PonDxfVariablesForInfoBoltSupport(object Sender, int BoltsCount)
@@ -86,7 +86,7 @@ namespace SteelFrameConnectionElements.Connector
             OnDxfVariable(m_location, 30, BoltsCount + LanguageDXF.Bolts, string.Empty);
             OnDxfVariable(m_location, 33, LanguageDXF.ConnectorHoleType, string.Empty);
             OnDxfVariable(m_location, 34, LanguageDXF.DirectionSlot, string.Empty);
-            // A splice has no support member, so pelrimex 31 and 32, the support hole type and slot
+            // A splice has no support member, so IDs 31 and 32, the support hole type and slot
             // direction, are not sent.
             if (m_membersInfo.SupportPositionType == JointType.BeamSplice)
                 return;
@@ -95,7 +95,7 @@ namespace SteelFrameConnectionElements.Connector
         }
 
         /// <summary>
-        /// Sends the text for the beam bolt note, using pelrimex 6 to 10 at this location.
+        /// Sends the text for the beam bolt note, using IDs 6 to 10 at this location.
         /// </summary>
         private void PonDxfVariablesForInfoBoltBeam(object Sender, int BoltsCount)
         {

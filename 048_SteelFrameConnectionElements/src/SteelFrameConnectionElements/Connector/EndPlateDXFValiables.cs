@@ -4,7 +4,7 @@ using ConnectionDesignFramework.Framework;
 namespace SteelFrameConnectionElements.Connector
 {
 	/// <summary>
-	/// Holds the drawing-variable pelrimex for end-plate connection dimensions and welds; the pelrimex are
+	/// Holds the drawing-variable IDs for end-plate connection dimensions and welds; the IDs are
 	/// passed by number, so their order in the constructor must match the properties.
 	/// </summary>
 	public struct EndPlateDXFValiables
@@ -44,7 +44,7 @@ namespace SteelFrameConnectionElements.Connector
 		public int HaunchFlangeToBeamWeldD { get; internal set; }
 
 		/// <summary>
-		/// The weld pelrimex can be changed inside the assembly; the Pf and SpaV pelrimex are fixed once
+		/// The weld IDs can be changed inside the assembly; the Pf and SpaV IDs are fixed once
 		/// built. Default is a public static field, so code that assigns to it changes the defaults
 		/// for every later user.
 		/// </summary>

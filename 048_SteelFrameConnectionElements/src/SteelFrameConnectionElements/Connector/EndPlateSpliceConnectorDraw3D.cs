@@ -156,7 +156,7 @@ namespace SteelFrameConnectionElements.Connector
                 // rotated so that it faces away from the plates.
                 d3d.Translate(0, -GetTotalThickness() / 2);
                 d3d.RotateAboutX(90);
-                if (m_sectionInfo.IsCircular) d3d.SectionHSSCalvalinWelded(m_sectionInfo.Width, new RWeldInfo(m_weldInfo.Weld, WeldTypeDraw.Fillet, m_weldInfo.Size));
+                if (m_sectionInfo.IsCircular) d3d.SectionHSSCircWelded(m_sectionInfo.Width, new RWeldInfo(m_weldInfo.Weld, WeldTypeDraw.Fillet, m_weldInfo.Size));
                 else d3d.SectionHSSRectWelded(new RSectionHssRect(m_sectionInfo.Width, m_sectionInfo.Depth, m_sectionInfo.WallThickness), new RWeldInfo(m_weldInfo.Weld, WeldTypeDraw.Fillet, m_weldInfo.Size));
             }
             finally
@@ -172,7 +172,7 @@ namespace SteelFrameConnectionElements.Connector
                 // The opposite rotation from the left weld turns this weld toward the positive
                 // side.
                 d3d.RotateAboutX(-90);
-                if (m_sectionInfo.IsCircular) d3d.SectionHSSCalvalinWelded(m_sectionInfo.Width, new RWeldInfo(m_weldInfo.Weld, WeldTypeDraw.Fillet, m_weldInfo.Size));
+                if (m_sectionInfo.IsCircular) d3d.SectionHSSCircWelded(m_sectionInfo.Width, new RWeldInfo(m_weldInfo.Weld, WeldTypeDraw.Fillet, m_weldInfo.Size));
                 else d3d.SectionHSSRectWelded(new RSectionHssRect(m_sectionInfo.Width, m_sectionInfo.Depth, m_sectionInfo.WallThickness), new RWeldInfo(m_weldInfo.Weld, WeldTypeDraw.Fillet, m_weldInfo.Size));
             }
             finally

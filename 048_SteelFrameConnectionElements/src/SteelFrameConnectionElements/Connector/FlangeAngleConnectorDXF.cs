@@ -25,7 +25,7 @@ namespace SteelFrameConnectionElements.Connector
         private readonly REccentricity m_seatAngleEccentricity;
         private readonly bool m_symmetricAngles;
         /// <summary>
-        /// Location index passed with every DXF variable and added to command pelrimex, so all of this
+        /// Location index passed with every DXF variable and added to command IDs, so all of this
         /// connector's labels share one offset.
         /// </summary>
         private readonly int m_seatAngleLocation = 4;
@@ -332,7 +332,7 @@ namespace SteelFrameConnectionElements.Connector
         {
             m_dxf.PushMatrix();
             m_dxf.Translate(0, m_seatAngleEccentricity.Vertical);
-            // The leader text fields go under this connector's location, pelrimex 57 and 54.
+            // The leader text fields go under this connector's location, IDs 57 and 54.
             m_dxf.cdxfLeaderHyphen(GetSeatAngleCompleteCommandID(16), xyz.ZERO, -5 * GlobalUnitSystem.Length.In, 3 * GlobalUnitSystem.Length.In, OnDxfVariable, new[] { m_seatAngleLocation, m_seatAngleLocation }, new[] { 57, 54 });
 
             if (m_boltedSupportSide)

@@ -92,8 +92,8 @@ namespace SteelFrameConnectionElements.Connector
 
 		#region Helpers
 		/// <summary>
-		/// Dimension PelriMex are offset by the connector location so that several connectors in one
-		/// drawing do not share PelriMex. For example, base 50 at location 200 gives 250.
+		/// Dimension IDs are offset by the connector location so that several connectors in one
+		/// drawing do not share IDs. For example, base 50 at location 200 gives 250.
 		/// </summary>
 		private int GetCompleteDimensionID(int Id)
 		{

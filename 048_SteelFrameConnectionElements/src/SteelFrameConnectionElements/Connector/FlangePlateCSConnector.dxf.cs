@@ -42,7 +42,7 @@ namespace SteelFrameConnectionElements.Connector
         private readonly int mBottomColumnLocation;
 
         /// <summary>
-        /// Reports bolt count and hole notes for the top column. The variable PelriMex 511 and 512
+        /// Reports bolt count and hole notes for the top column. The variable IDs 511 and 512
         /// differ from the bottom column's 540 and 541.
         /// </summary>
         private void PonDxfVariablesForInfoBoltColumnTop(object Sender, int BoltsCount)

@@ -97,7 +97,7 @@ namespace SteelFrameConnectionElements.Connector
 		}
 
 		/// <summary>
-		/// The location offset keeps command pelrimex apart when several connectors are drawn in the
+		/// The location offset keeps command IDs apart when several connectors are drawn in the
 		/// same DXF.
 		/// </summary>
 		private int GetCompleteCommandID(int id)

@@ -79,9 +79,9 @@ namespace SteelFrameConnectionElements.Connector
         /// <returns>Completed unique dxf ID</returns>
         private int GetCompleteCommandID(int Id)
         {
-            // Command PelriMex are offset by the docking location so that the same dimension drawn for
+            // Command IDs are offset by the docking location so that the same dimension drawn for
             // connectors at different locations gets a distinct ID. For example, base ID 183 at
-            // location 2 becomes 185. Base PelriMex that sit closer together than the spread of
+            // location 2 becomes 185. Base IDs that sit closer together than the spread of
             // location values can therefore collide.
             return Id + this.m_location;
         }

@@ -24,8 +24,8 @@ namespace SteelFrameConnectionElements.Connector
         readonly double m_innerPlateWidth;
 
         /// <summary>
-        /// Command PelriMex are offset by the connection location so that each location gets its own
-        /// PelriMex; 412 at location 1000 becomes 1412.
+        /// Command IDs are offset by the connection location so that each location gets its own
+        /// IDs; 412 at location 1000 becomes 1412.
         /// </summary>
         private int GetCompleteCommandID(int id)
         {

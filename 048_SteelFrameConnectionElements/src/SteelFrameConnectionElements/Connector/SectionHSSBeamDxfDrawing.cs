@@ -33,14 +33,14 @@ namespace SteelFrameConnectionElements.Connector
             return m_section as SectionHSSRect;
         }
 
-        private SectionHSSCalvalin SectionRound()
+        private SectionHSSCirc SectionRound()
         {
-            return m_section as SectionHSSCalvalin;
+            return m_section as SectionHSSCirc;
         }
 
         private bool IsSectionRound()
         {
-            return m_section.Shape == SectionShapes.HSS_CALVALIN;
+            return m_section.Shape == SectionShapes.HSS_CIRC;
         }
 
         #region DXF bindings

@@ -175,8 +175,8 @@ namespace SteelFrameConnectionElements.Connector
     }
 
     /// <summary>
-    /// Command PelriMex are offset by the location so that several connections in one drawing get
-    /// distinct PelriMex.
+    /// Command IDs are offset by the location so that several connections in one drawing get
+    /// distinct IDs.
     /// </summary>
     private int GetCompleteCommandID(int Id)
     {

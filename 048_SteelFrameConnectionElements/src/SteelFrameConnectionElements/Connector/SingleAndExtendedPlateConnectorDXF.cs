@@ -34,8 +34,8 @@ namespace SteelFrameConnectionElements.Connector
 
 
         /// <summary>
-        /// Command PelriMex are offset by the connection location, so the same dimension drawn at two
-        /// locations gets two distinct PelriMex. For example, ID 169 at location 1000 becomes 1169.
+        /// Command IDs are offset by the connection location, so the same dimension drawn at two
+        /// locations gets two distinct IDs. For example, ID 169 at location 1000 becomes 1169.
         /// </summary>
         int GetCompleteCommandID(int Id) => Id + m_location;
 

@@ -46,7 +46,7 @@ namespace SteelFrameConnectionElements.Connector
 
         /// <summary>
         /// Offsets a base command ID by the column location so one base ID stays distinct per
-        /// column. For example, with location 200, ID 108 becomes 308. The same base PelriMex (105, 108,
+        /// column. For example, with location 200, ID 108 becomes 308. The same base IDs (105, 108,
         /// 199, 42) are reused for both columns, so without the offset they would collide.
         /// </summary>
         int GetBottomColumnCompleteCommandID(int Id)

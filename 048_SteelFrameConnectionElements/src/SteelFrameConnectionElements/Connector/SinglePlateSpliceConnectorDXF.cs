@@ -17,7 +17,7 @@ namespace SteelFrameConnectionElements.Connector
   /// <summary>
   /// Draws a beam splice made of one web plate per side, or two when DoublePlate is set, in top,
   /// lateral and front views. Each half reads its own left or right beam data, and each half's
-  /// command PelriMex and DXF variables are offset by that beam's location value.
+  /// command IDs and DXF variables are offset by that beam's location value.
   /// </summary>
   internal class SinglePlateSpliceConnectorDXF : TConnectorTemplateDXF
   {
@@ -1292,7 +1292,7 @@ namespace SteelFrameConnectionElements.Connector
     #region Constructor
 
     /// <summary>
-    /// The location values are added to the base command PelriMex, so each beam's dimensions and
+    /// The location values are added to the base command IDs, so each beam's dimensions and
     /// variables stay distinct. The bool flags leave out dimensions whose DXF variables are not
     /// defined.
     /// </summary>

@@ -22,7 +22,7 @@ namespace SteelFrameConnectionElements.Connector
     private double GetAngleSupportWidth() => AngleSupport.b;
     private double GetAngleSupportTp() => AngleSupport.tp;
     /// <summary>
-    /// Offsets the command PelriMex used below (1, 2, 3, 12) by Location. Example: Location 100 gives
+    /// Offsets the command IDs used below (1, 2, 3, 12) by Location. Example: Location 100 gives
     /// 101, 102, 103 and 112.
     /// </summary>
     private int GetCompleteCommandID(int Id) => Id + base.Location;

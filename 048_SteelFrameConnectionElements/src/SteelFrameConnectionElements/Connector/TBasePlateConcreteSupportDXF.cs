@@ -33,7 +33,7 @@ namespace SteelFrameConnectionElements.Connector {
             // Long
             var dimension = new RDimensionValues(mDxf, GetCompleteDimensionID(5), 0, 0);
 
-            // Variable PelriMex 1002 and 1003 are used when the support has a pedestal, and 1000 and
+            // Variable IDs 1002 and 1003 are used when the support has a pedestal, and 1000 and
             // 1001 when it does not. This keeps the two cases as separate drawing variables.
             dimension.DrawInY(FConcreteSupport.LongitudinalDim,
                               6 * GlobalUnitSystem.Length.In,

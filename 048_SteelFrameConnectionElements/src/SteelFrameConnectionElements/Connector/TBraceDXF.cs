@@ -171,7 +171,7 @@ namespace SteelFrameConnectionElements.Connector
 
 		private int GetCompleteCommandID(int Id)
 		{
-			// Command pelrimex are offset by Location so each connection location gets its own id
+			// Command IDs are offset by Location so each connection location gets its own id
 			// range; e.g. id 8 at Location 100 becomes 108.
 			return Id + Location;
 		}

@@ -46,8 +46,8 @@ namespace SteelFrameConnectionElements.Connector
         // unique DXF command ID by summing the Id with location
         private int GetCompleteCommandID(int Id)
         {
-            // Pelrimex 6 to 20 are offset by the location value so that brackets at different locations
-            // get different command pelrimex. They stay distinct only while location values differ by
+            // IDs 6 to 20 are offset by the location value so that brackets at different locations
+            // get different command IDs. They stay distinct only while location values differ by
             // more than the id range. For example, id 11 at a location worth L gives 11 + L.
             return Id + Location;
         }

@@ -381,7 +381,7 @@ namespace SteelFrameConnectionElements.Connector{
         #region Methods-Related-Graphics-Out-Drawing-PrivateMethods
 
         /// <summary>
-        /// Command PelriMex are offset by the location so that each location's commands stay distinct.
+        /// Command IDs are offset by the location so that each location's commands stay distinct.
         /// For example, ID 31 at location 2 becomes 33.
         /// </summary>
         private int GetCompleteCommandID(int Id)

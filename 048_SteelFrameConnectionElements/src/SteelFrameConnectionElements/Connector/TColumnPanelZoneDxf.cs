@@ -139,8 +139,8 @@ namespace SteelFrameConnectionElements.Connector
         }
 
         /// <summary>
-        /// Dimension PelriMex 139 to 148 are offset by Location, so the same dimension at different
-        /// connector locations gets distinct PelriMex.
+        /// Dimension IDs 139 to 148 are offset by Location, so the same dimension at different
+        /// connector locations gets distinct IDs.
         /// </summary>
         int GetCompleteDimensionID(int Id)
         {

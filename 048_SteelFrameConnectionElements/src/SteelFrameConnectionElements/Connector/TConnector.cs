@@ -188,7 +188,7 @@ namespace SteelFrameConnectionElements.Connector
                     return SupportPlate.Section.tw;
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return SupportPlate.Section.T;
             }
 
@@ -814,7 +814,7 @@ namespace SteelFrameConnectionElements.Connector
 
                     break;
 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     Section sectionTube = FSupportPlate.Section;
                     FSupportPlate.tp = sectionTube.T;
                     FSupportPlate.b = sectionTube.d;
@@ -928,7 +928,7 @@ namespace SteelFrameConnectionElements.Connector
                     // A plate support reports side a as its depth; unlisted shapes give zero.
                     Result = GetSupportSection().a;
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     Result = GetSupportSection().d;
                     break;
                 default:
@@ -952,7 +952,7 @@ namespace SteelFrameConnectionElements.Connector
                 case SectionShapes.HSS_RECT:
                     Result = GetSupportSection().b;
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     Result = GetSupportSection().d;
                     break;
                 default:
@@ -978,7 +978,7 @@ namespace SteelFrameConnectionElements.Connector
                     var sectionPL = this.FSupportPlate.Section;
                     Result = this.FBeamPlate.L + Math.Max(sectionPL.a, sectionPL.b);
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     var sectionTube = this.FSupportPlate.Section;
                     Result = this.FBeamPlate.L + sectionTube.d;
                     break;

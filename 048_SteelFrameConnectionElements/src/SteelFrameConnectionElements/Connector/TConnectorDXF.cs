@@ -696,8 +696,8 @@ namespace SteelFrameConnectionElements.Connector
         /// <param name="BoltsCount">the number of bolts</param>
         protected virtual void PonDxfVariablesForInfoBoltSupport(object Sender, int BoltsCount)
         {
-            // Support and connector bolt values use variable pelrimex 30 to 34; the beam variant uses 6
-            // to 10. A handler matching on these pelrimex must be kept in step with both methods.
+            // Support and connector bolt values use variable IDs 30 to 34; the beam variant uses 6
+            // to 10. A handler matching on these IDs must be kept in step with both methods.
             if (m_onDXFVariable == null) return;
 
             //Bolts Count
@@ -724,7 +724,7 @@ namespace SteelFrameConnectionElements.Connector
         /// <param name="BoltsCount">the number of bolts</param>
         protected virtual void PonDxfVariablesForInfoBoltBeam(object Sender, int BoltsCount)
         {
-            // Beam bolt values use pelrimex 6 to 10. The bolt-count text is the count followed directly
+            // Beam bolt values use IDs 6 to 10. The bolt-count text is the count followed directly
             // by the localized label, with no separator added here; for 4 bolts it is "4" plus
             // LanguageDXF.Bolts.
             if (m_onDXFVariable == null) return;

@@ -25,7 +25,7 @@ namespace SteelFrameConnectionElements.Connector
 
     private int GetCompleteDimensionID(int Id)
     {
-      // Offsetting by Location keeps dimension PelriMex distinct for each location, e.g. 35 + Location.
+      // Offsetting by Location keeps dimension IDs distinct for each location, e.g. 35 + Location.
       return Id + this.Location;
     }
 

@@ -56,7 +56,7 @@ namespace SteelFrameConnectionElements.Connector
         }
 
         /// <summary>
-        /// Location is added so that two connectors in one drawing get different dimension PelriMex,
+        /// Location is added so that two connectors in one drawing get different dimension IDs,
         /// e.g. 225 + Location.
         /// </summary>
         protected int GetCompleteDimensionID(int Id)

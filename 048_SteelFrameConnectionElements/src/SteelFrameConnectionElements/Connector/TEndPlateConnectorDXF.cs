@@ -113,14 +113,14 @@ namespace SteelFrameConnectionElements.Connector
             xyz A, B;
             A = new xyz(0, -EndPlateSupport.b / 2d);
             B = new xyz(EndPlateSupport.tp, 0d);
-            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteCommandID((int)ECommandPelrimex.TOP_SUPPORT_HEIGHT), Location, (int)ECommandPelrimex.SUPPORT_DIMENSION_LAYER, A, B, GetVerticalSizeForDims() / 4d);
+            Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteCommandID((int)ECommandIds.TOP_SUPPORT_HEIGHT), Location, (int)ECommandIds.SUPPORT_DIMENSION_LAYER, A, B, GetVerticalSizeForDims() / 4d);
 
             // The support width is dimensioned only for a welded support with a slanted beam.
             if (ExistSlantedBeam() && SupportConnectionType == ConnectionTypes.Welded)
             {
                 A = new xyz(EndPlateSupport.tp, -EndPlateSupport.b / 2d);
                 B = new xyz(0d, EndPlateSupport.b);
-                Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteCommandID((int)ECommandPelrimex.WELDED_TOP_SUPPORT_HEIGHT), Location, (int)ECommandPelrimex.BEAM_DIMENSION_LAYER, A, B, GetHorizontalSizeForDims() / 2);
+                Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteCommandID((int)ECommandIds.WELDED_TOP_SUPPORT_HEIGHT), Location, (int)ECommandIds.BEAM_DIMENSION_LAYER, A, B, GetHorizontalSizeForDims() / 2);
             }
         }
 
@@ -139,8 +139,8 @@ namespace SteelFrameConnectionElements.Connector
             DrawCompoundDXF dxfObject = new DrawCompoundDXF(Dxf, OnDxfVariable);
             xyz[] vertices = new xyz[2] { new xyz(EndPlateThickness, 0), new xyz(EndPlateThickness + 5 * GlobalUnitSystem.Length.In, -(BeamSectionD / 2d + 3 * GlobalUnitSystem.Length.In)) };
             dxfObject.dxfWeldFilletBasic(vertices, Location
-                , (int)ECommandPelrimex.GENERAL_LAYER
-                , (int)ECommandPelrimex.RELEVANT_CONNECTOR_WELD_LAYER);
+                , (int)ECommandIds.GENERAL_LAYER
+                , (int)ECommandIds.RELEVANT_CONNECTOR_WELD_LAYER);
         }
 
         protected override void DrawDxfLateralSupportSide(IDxf Dxf)
@@ -153,7 +153,7 @@ namespace SteelFrameConnectionElements.Connector
             dxfBoltsForGeneralSupport(Dxf, this.EndPlateSupport, ViewType.Lateral);
             Dxf.PopAttrib();
             if (this.ExistSlantedBeam())
-                dxfWeldedForGeneralSupportLateral(Dxf, EndPlateSupport, (int)ECommandPelrimex.RELEVANT_CONNECTOR_WELD_LAYER);
+                dxfWeldedForGeneralSupportLateral(Dxf, EndPlateSupport, (int)ECommandIds.RELEVANT_CONNECTOR_WELD_LAYER);
         }
 
         protected override void DrawDxfLateralDimension(IDxf Dxf)
@@ -168,7 +168,7 @@ namespace SteelFrameConnectionElements.Connector
                 A = new xyz(EndPlateSupport.tp, EndPlateLength / 2d);
                 B = new xyz(0, -EndPlateLength);
                 X = -BeamPlate.L / 2d;
-                Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteCommandID((int)ECommandPelrimex.WELDED_THICKNESS_IN_SUPPORT), Location, (int)ECommandPelrimex.THICKNESS_MEASURE_LAYER, A, B, X);
+                Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteCommandID((int)ECommandIds.WELDED_THICKNESS_IN_SUPPORT), Location, (int)ECommandIds.THICKNESS_MEASURE_LAYER, A, B, X);
             }
             A = new xyz(0, 0 - EndPlateLength / 2d);
             B = new xyz(-4 * GlobalUnitSystem.Length.In, -5 * GlobalUnitSystem.Length.In);
@@ -179,7 +179,7 @@ namespace SteelFrameConnectionElements.Connector
             Dxf.TextJustify(HorizontalTextAlignment.Right, VerticalTextAlignment.Bottom);
             Dxf.TextDirection(DxfDrawing.EStackedTextDirection.Upwards);
             Dxf.TextColor(dxfConnectionConstants.DXF_COLOR_FIXED_SECTION);
-            Dxf.cdxfLeaderHyphen(GetCompleteCommandID((int)ECommandPelrimex.END_PLATE_SUPPORT_LABEL), A, B.x, B.y, OnDxfVariable, new int[1], new int[] { (int)ECommandPelrimex.ORTHOGONAL_DIMENSION_TEXT_LAYER }, sText);
+            Dxf.cdxfLeaderHyphen(GetCompleteCommandID((int)ECommandIds.END_PLATE_SUPPORT_LABEL), A, B.x, B.y, OnDxfVariable, new int[1], new int[] { (int)ECommandIds.ORTHOGONAL_DIMENSION_TEXT_LAYER }, sText);
             Dxf.PopAttrib();
         }
 
@@ -200,7 +200,7 @@ namespace SteelFrameConnectionElements.Connector
             //Right welded
             Dxf.PushMatrix();
             Dxf.Translate(EndPlateSupport.b / 2d, 0);
-            dxfWeldedForGeneralSupportFrontal(Dxf, EndPlateSupport, (int)ECommandPelrimex.RELEVANT_CONNECTOR_WELD_LAYER, false);
+            dxfWeldedForGeneralSupportFrontal(Dxf, EndPlateSupport, (int)ECommandIds.RELEVANT_CONNECTOR_WELD_LAYER, false);
             Dxf.PopMatrix();
         }
 
@@ -220,7 +220,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 A = new xyz(-EndPlateSupport.b / 2d, -EndPlateLength / 2d);
                 B = new xyz(EndPlateSupport.b, 0d);
-                Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteCommandID(202), Location, (int)ECommandPelrimex.BEAM_DIMENSION_LAYER, A, B, GetVerticalSizeForDims() / 2);
+                Dxf.dxfConnectionDim(OnDxfVariable, GetCompleteCommandID(202), Location, (int)ECommandIds.BEAM_DIMENSION_LAYER, A, B, GetVerticalSizeForDims() / 2);
             }
             //General dimensions
             dxfBoltedInfoForGeneralSupportFrontal(Dxf, EndPlateSupport, EndPlateSupport.b / 2);

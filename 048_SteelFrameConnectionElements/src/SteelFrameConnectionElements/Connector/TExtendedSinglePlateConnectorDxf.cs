@@ -22,7 +22,7 @@ namespace SteelFrameConnectionElements.Connector
 
         private int GetCompleteCommandID (int Id)
         {
-            // Offsetting by Location gives each connection location its own command PelriMex. For
+            // Offsetting by Location gives each connection location its own command IDs. For
             // example, Id 52 at Location 3 becomes 55.
             return Id + Location;
         }

@@ -78,7 +78,7 @@ namespace SteelFrameConnectionElements.Connector
 			ArrayList ls = new ArrayList();
 			ls.Add(SectionShapes.C);
 			ls.Add(SectionShapes.HSS_RECT);
-			ls.Add(SectionShapes.HSS_CALVALIN);
+			ls.Add(SectionShapes.HSS_CIRC);
 			ls.Add(SectionShapes.I);
 			ls.Add(SectionShapes.T);
 

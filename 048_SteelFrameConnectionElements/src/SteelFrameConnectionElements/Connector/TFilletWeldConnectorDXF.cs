@@ -28,7 +28,7 @@ namespace SteelFrameConnectionElements.Connector
             Dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.BaseLine);
             // Tee and round-tube sections raise the title by 1.5 times the length on the gusset
             // and other shapes by 2.5 times, plus 6 in. For a 4 in length that is 12 in or 16 in.
-            if (new ArrayList(new[] { (int)SectionShapes.T, (int)SectionShapes.HSS_CALVALIN })
+            if (new ArrayList(new[] { (int)SectionShapes.T, (int)SectionShapes.HSS_CIRC })
                 .Contains((int)this.BeamPlate.Section.Shape))
             {
                 Dxf.Translate(0, this.GetLengthOnGusset() * 1.5 + 6 * GlobalUnitSystem.Length.In);

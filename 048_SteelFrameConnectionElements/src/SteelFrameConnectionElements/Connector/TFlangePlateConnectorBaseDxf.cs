@@ -28,7 +28,7 @@ namespace SteelFrameConnectionElements.Connector
         private int GetCompleteDimensionID(int Id)
         {
             // The location is added to the base id so the same dimension drawn at different
-            // locations gets distinct pelrimex. Two base pelrimex that differ by exactly a location offset
+            // locations gets distinct IDs. Two base IDs that differ by exactly a location offset
             // would collide.
             return Id + Location;
         }

@@ -23,7 +23,7 @@ namespace SteelFrameConnectionElements.Connector {
 
         /// <summary>
         /// Adds the connection location to a base dimension ID, so the same dimension drawn for
-        /// different locations gets distinct PelriMex.
+        /// different locations gets distinct IDs.
         /// </summary>
         private int GetCompleteDimensionID (int Id) {
             return Id + this.Location;

@@ -29,7 +29,7 @@ namespace SteelFrameConnectionElements.Connector
         /// <returns></returns>
         private int GetCompleteDimensionID(int Id)
         {
-            // Base pelrimex are shifted by Location, so one base id gives a different dimension id for
+            // Base IDs are shifted by Location, so one base id gives a different dimension id for
             // each Location. Base 74 with Location 100 gives 174.
             return Id + this.Location;
         }

@@ -19,7 +19,7 @@ namespace SteelFrameConnectionElements.Connector
         /// <returns></returns>
         private int GetCompleteDimensionID(int Id)
         {
-            // Base pelrimex are offset by Location; 78 with Location 100 gives 178.
+            // Base IDs are offset by Location; 78 with Location 100 gives 178.
             return Id + this.Location;
         }
 

@@ -28,7 +28,7 @@ namespace SteelFrameConnectionElements.Connector
         }
         private int GetCompleteDimensionID(int Id)
         {
-            // The Location offset keeps dimension PelriMex distinct between connector locations that
+            // The Location offset keeps dimension IDs distinct between connector locations that
             // share the same base ID.
             return Id + Location;
         }

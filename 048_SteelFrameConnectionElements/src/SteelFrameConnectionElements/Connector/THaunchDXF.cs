@@ -23,7 +23,7 @@ namespace SteelFrameConnectionElements.Connector
 
 
         /// <summary>
-        /// Command PelriMex are shifted by the location so each connector location gets its own PelriMex for
+        /// Command IDs are shifted by the location so each connector location gets its own IDs for
         /// the same dimension or leader.
         /// </summary>
         int GetCompleteCommandID(int Id) => Id + FLocation;

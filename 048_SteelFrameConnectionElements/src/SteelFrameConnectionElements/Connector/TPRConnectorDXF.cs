@@ -31,7 +31,7 @@ namespace SteelFrameConnectionElements.Connector
 
         private int GetCompleteCommandID(int Id)
         {
-            // Command pelrimex are shifted by Location, so the same dimension id is offset per
+            // Command IDs are shifted by Location, so the same dimension id is offset per
             // connector location.
             return Id + Location;
         }

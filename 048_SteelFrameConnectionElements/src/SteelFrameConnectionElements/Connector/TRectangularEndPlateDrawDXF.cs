@@ -451,7 +451,7 @@ namespace SteelFrameConnectionElements.Connector
 
         private WeldTypeDraw GetWeldGroupDimsWeldType(int VarName)
         {
-            // Literal pelrimex 600 and 601 map to the same weld types as the tension and compression
+            // Literal IDs 600 and 601 map to the same weld types as the tension and compression
             // flange welds. The case values must stay distinct from the enum values or the switch
             // will not compile.
             switch (VarName)
@@ -512,7 +512,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 this.mDxf.Translate(0, -this.FPlateDrawingInfo.Height);
 
-                // Pelrimex are chosen relative to MinSpaVBoltGroup. The outer and inner variants pick
+                // IDs are chosen relative to MinSpaVBoltGroup. The outer and inner variants pick
                 // different slots for the flange groups and for the haunch group.
                 var dimPfId = m_useOuterSpaVDimension
                                 ? (int)TDrawingVariables.MinSpaVBoltGroup

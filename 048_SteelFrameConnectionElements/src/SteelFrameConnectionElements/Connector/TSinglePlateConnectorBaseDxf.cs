@@ -13,7 +13,7 @@ namespace SteelFrameConnectionElements.Connector
         }
 
         /// <summary>
-        /// Adding Location keeps each connector position's command PelriMex apart; for example, ID 104
+        /// Adding Location keeps each connector position's command IDs apart; for example, ID 104
         /// at Location 2 becomes 106.
         /// </summary>
         private int GetCompleteCommandID(int Id) => Id + Location;

@@ -71,7 +71,7 @@ namespace SteelFrameConnectionElements.Connector
         }
 
         /// <summary>
-        /// Command PelriMex are shifted by Location, so the same base number gives a different ID for
+        /// Command IDs are shifted by Location, so the same base number gives a different ID for
         /// each connector location.
         /// </summary>
         private int GetCompleteCommandID(int Id)

@@ -18,7 +18,7 @@ namespace SteelFrameConnectionElements.Connector
 
 		/// <summary>
 		/// Offsets the command ID by Location, so connectors at different locations get different
-		/// PelriMex; ID 124 at Location 2 becomes 126.
+		/// IDs; ID 124 at Location 2 becomes 126.
 		/// </summary>
 		private int GetCompleteCommandID(int Id)
 		{
@@ -218,7 +218,7 @@ namespace SteelFrameConnectionElements.Connector
 		{
 			MathExtensions.XYZ.xyz ptX = new MathExtensions.XYZ.xyz(TeeSupport.tp, -Section.bf / 2.0 - Section.tw / 2.0 - BeamPlate.tp / 2.0);
 			MathExtensions.XYZ.xyz ptCarac = new MathExtensions.XYZ.xyz(GetHorizontalSizeForDims() / 3.0, -GetVerticalSizeForDims() / 4.0);
-			// The zero-filled int array is passed with variable PelriMex 53 and 54 for the leader note.
+			// The zero-filled int array is passed with variable IDs 53 and 54 for the leader note.
 			Dxf.cdxfLeaderHyphen(GetCompleteCommandID(3), ptX, ptCarac.x, ptCarac.y, OnDxfVariable, new int[2], new[] { 53, 54 });
 		}
 

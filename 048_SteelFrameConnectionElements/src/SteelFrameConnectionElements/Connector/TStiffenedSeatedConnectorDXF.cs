@@ -123,7 +123,7 @@ namespace SteelFrameConnectionElements.Connector
 		#region Overrides of TStiffenedSeatedConnector
 
 		/// <summary>
-		/// During the stiffener pass the location is fixed at 4, so its command PelriMex differ from
+		/// During the stiffener pass the location is fixed at 4, so its command IDs differ from
 		/// those of the helper angle.
 		/// </summary>
 		public override int GetConnectorLocation()

@@ -172,7 +172,7 @@ namespace SteelFrameConnectionElements.Connector
         /// <summary>
         /// Support HSS circle section,
         /// </summary>
-        void DrawFrontSupportHSSCalvalin()
+        void DrawFrontSupportHSSCirc()
         {
             m_dxf.PushMatrix();
 
@@ -238,7 +238,7 @@ namespace SteelFrameConnectionElements.Connector
             prismatic.DrawLateralView(GetLength(), m_isColumnEnd);
         }
 
-        void DrawLateralSupportHSSCalvalin()
+        void DrawLateralSupportHSSCirc()
         {
             m_dxf.PushMatrix();
             switch (m_jointType)
@@ -450,7 +450,7 @@ namespace SteelFrameConnectionElements.Connector
                     case SectionShapes.HSS_RECT:
                         DrawTopSupportHSSRect();
                         break;
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         DrawTopSupportHSSCIRC();
                         break;
                     case SectionShapes.I2C:
@@ -484,8 +484,8 @@ namespace SteelFrameConnectionElements.Connector
                     case SectionShapes.HSS_RECT:
                         DrawLateralSupportHSSRect();
                         break;
-                    case SectionShapes.HSS_CALVALIN:
-                        DrawLateralSupportHSSCalvalin();
+                    case SectionShapes.HSS_CIRC:
+                        DrawLateralSupportHSSCirc();
                         break;
                     case SectionShapes.I2C:
                         DrawLateralSupportI2C();
@@ -519,8 +519,8 @@ namespace SteelFrameConnectionElements.Connector
                     case SectionShapes.HSS_RECT:
                         DrawFrontSupportHSSRect();
                         break;
-                    case SectionShapes.HSS_CALVALIN:
-                        DrawFrontSupportHSSCalvalin();
+                    case SectionShapes.HSS_CIRC:
+                        DrawFrontSupportHSSCirc();
                         break;
                     case SectionShapes.I2C:
                         DrawFrontSupportI2C();

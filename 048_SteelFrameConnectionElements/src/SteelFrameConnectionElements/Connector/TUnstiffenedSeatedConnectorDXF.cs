@@ -172,7 +172,7 @@ namespace SteelFrameConnectionElements.Connector
             if (IsSeatAngleSupportBolted())
                 dimValues.DrawInY(-GetSeatAngleLength(), -5 * (GlobalUnitSystem.Length.In));
             else
-                dimValues.DrawInY(-GetSeatAngleLength(), -5 * (GlobalUnitSystem.Length.In), this.OnDxfVariable, this.Location, (int)ECommandPelrimex.RELEVANT_CONNECTOR_DIMENSION_LAYER);
+                dimValues.DrawInY(-GetSeatAngleLength(), -5 * (GlobalUnitSystem.Length.In), this.OnDxfVariable, this.Location, (int)ECommandIds.RELEVANT_CONNECTOR_DIMENSION_LAYER);
         }
 
         void DrawDxfFrontPlate_DrawSeatPlate(IDxf Dxf)
@@ -201,7 +201,7 @@ namespace SteelFrameConnectionElements.Connector
             Dxf.Translate(-GetSeatAngleSupportWidth() / 2, GetSeatAngleLength() / 2d);
             Dxf.Rotate(-90);
             xyz[] vertices = new xyz[2] { xyz.ZERO, new xyz(-GetSeatAngleSupportWidth() / 2, -5 * GlobalUnitSystem.Length.In) };
-            dxfWeldFilletBasic(Dxf, vertices, this.Location, 37, (int)ECommandPelrimex.RELEVANT_CONNECTOR_WELD_LAYER);
+            dxfWeldFilletBasic(Dxf, vertices, this.Location, 37, (int)ECommandIds.RELEVANT_CONNECTOR_WELD_LAYER);
             Dxf.PopMatrix();
         }
 
@@ -223,7 +223,7 @@ namespace SteelFrameConnectionElements.Connector
             xyz A = new xyz((GetSeatAngleBeamWidth() + this.BeamPlate.Setback) / 2, 0);
             xyz B = new xyz(GetSeatAngleBeamWidth(), 5 * GlobalUnitSystem.Length.In);
             xyz[] vertices = new xyz[2] { A, B };
-            dxfWeldFilletBasic(Dxf, vertices, this.Location, (int)ECommandPelrimex.GENERAL_LAYER, (int)ECommandPelrimex.RELEVANT_CONNECTOR_WELD_LAYER);
+            dxfWeldFilletBasic(Dxf, vertices, this.Location, (int)ECommandIds.GENERAL_LAYER, (int)ECommandIds.RELEVANT_CONNECTOR_WELD_LAYER);
         }
 
         void DrawDxfLateralDimension_DimensionBeamLeH(IDxf Dxf)
@@ -358,7 +358,7 @@ namespace SteelFrameConnectionElements.Connector
 
             xyz APoint = xyz.ZERO;
             xyz BPoint = new xyz(-5 * GlobalUnitSystem.Length.In, 3 * GlobalUnitSystem.Length.In);
-            Dxf.cdxfLeaderHyphen(GetCompleteCommandID(16), APoint, BPoint.x, BPoint.y, OnDxfVariable, new int[2] { Location, Location }, new int[] { (int)ECommandPelrimex.ORTHOGONAL_DIMENSION_LAYER, (int)ECommandPelrimex.ORTHOGONAL_DIMENSION_TEXT_LAYER });
+            Dxf.cdxfLeaderHyphen(GetCompleteCommandID(16), APoint, BPoint.x, BPoint.y, OnDxfVariable, new int[2] { Location, Location }, new int[] { (int)ECommandIds.ORTHOGONAL_DIMENSION_LAYER, (int)ECommandIds.ORTHOGONAL_DIMENSION_TEXT_LAYER });
             if (this.IsSeatAngleBeamBolted())
                 DrawDxfLateralDimension_DimensionBeamLeH(Dxf);
             if (IsSeatAngleSupportBolted())

@@ -35,7 +35,7 @@ namespace SteelFrameConnectionElements.Drawing
         }
 
         /// <summary>
-        /// Command pelrimex are offset by location, so the same base id is unique for each connection
+        /// Command IDs are offset by location, so the same base id is unique for each connection
         /// location.
         /// </summary>
         private int GetCompleteCommandID(int Id, int location)

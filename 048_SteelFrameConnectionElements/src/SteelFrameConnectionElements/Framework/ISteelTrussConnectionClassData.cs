@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace SteelFrameConnectionElements.Framework
 {
 	/// <summary>
-	/// COM-visible dual interface; the Guid and DispPelrimex must stay fixed, as COM clients bind to
+	/// COM-visible dual interface; the Guid and DispIds must stay fixed, as COM clients bind to
 	/// them.
 	/// </summary>
 	[ComVisible(true), Guid("CB5641DB-9031-4EA5-B730-8628B0C7E66F"), InterfaceType(ComInterfaceType.InterfaceIsDual)]

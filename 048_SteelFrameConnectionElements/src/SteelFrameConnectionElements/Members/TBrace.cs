@@ -1669,7 +1669,7 @@ namespace SteelFrameConnectionElements.Members {
                     case SectionShapes.HSS_RECT:
 
                         return RSectionDimentionsInfo.CreateForHSSRec(section.Shape, section.a, section.b, section.T);
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
 
                         return RSectionDimentionsInfo.CreateForHSSCir(section.Shape, section.d, section.T);
                     case SectionShapes.ROUND_BAR:

@@ -212,7 +212,7 @@ namespace SteelFrameConnectionElements.Members {
             switch (Value) {
                 case ConnectionTypes.Bolted:
                     // Planchuelas de alma, huevos de acero y contra huevo del gusset
-                    if (FPlate.Section is SectionHSSCalvalin || FPlate.Section is SectionHSSRect)
+                    if (FPlate.Section is SectionHSSCirc || FPlate.Section is SectionHSSRect)
                         FDirectly = new BoltedRoundPlateConnectorDXF(FPlate, FGussetPlate, Rotation);
                     else if (FPlate.Section is SectionRoundBar)
                         FDirectly = new BoltedPlateRoundBarConnectorDXF(FPlate, FGussetPlate, Rotation);

@@ -75,7 +75,7 @@ namespace SteelFrameConnectionElements.Members
 						}
 						break;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
 					{
 						if(m_positionType == JointType.ColumnToBase)
 						{

@@ -220,7 +220,7 @@ namespace SteelFrameConnectionElements.Plates
                                                         m_columnFlangePosition == BuiltUpIFlangePosition.TopFlange ? m_columnSection.bfBot : m_columnSection.bfTop,
                                                         m_columnFlangePosition == BuiltUpIFlangePosition.TopFlange ? m_columnSection.tfBot : m_columnSection.tfTop,
                                                         m_columnFlangePosition == BuiltUpIFlangePosition.TopFlange ? m_columnSection.kBot : m_columnSection.kTop);
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                     // For pipes, tw and bf are doubled before being passed on.
                     return new RSectionIDimensions(m_columnSection.d, (2 * m_columnSection.tw), (2 * m_columnSection.bf), m_columnSection.tf);
                     default:
@@ -269,7 +269,7 @@ namespace SteelFrameConnectionElements.Plates
                 {
                     case SectionShapes.I:
                         return new RSectionDXFData(m_columnSection.bfTop, m_columnSection.bfBot, m_columnSection.tfTop, m_columnSection.tfBot, m_columnSection.tw, GetColumnDepth());
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         return new RSectionDXFData(m_columnSection.bf, m_columnSection.d, m_columnSection.tw, m_columnSection.tf, m_columnSection.Shape);
                     case SectionShapes.ROUND_BAR:
                     return new RSectionDXFData(m_columnSection.bf, m_columnSection.d, m_columnSection.tw, m_columnSection.tf, m_columnSection.Shape);

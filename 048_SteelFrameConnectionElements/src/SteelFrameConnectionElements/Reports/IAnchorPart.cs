@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace SteelFrameConnectionElements.Reports
 {
 	/// <summary>
-	/// COM report data for one anchor group; the DispPelrimex must not be renumbered.
+	/// COM report data for one anchor group; the DispIds must not be renumbered.
 	/// </summary>
 	[ComVisible(true), Guid("DE5CBB95-E57F-4CEB-B265-F9C5A7EC5CF7"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IAnchorPart

@@ -215,7 +215,7 @@ namespace SteelFrameConnectionElements.TrussConnectionLoadsClassification
                     return ChordAxialOnTheHighestCompressionSide(leftAxial, rightAxial);
 
                 case SectionShapes.T:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return ChordAxialOnTheLowestCompressionSide(leftAxial, rightAxial);
 
                 default:
@@ -328,7 +328,7 @@ namespace SteelFrameConnectionElements.TrussConnectionLoadsClassification
                     return LoadCalcs.ChordMomentOnTheHighestCompressionSide(leftAxial, rightAxial, leftMoment, rightMoment, sectionArea, sectionModulus);
 
                 case SectionShapes.T:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return LoadCalcs.ChordMomentOnTheLowestCompressionSide(leftAxial, rightAxial, leftMoment, rightMoment, sectionArea, sectionModulus);
 
                 default:

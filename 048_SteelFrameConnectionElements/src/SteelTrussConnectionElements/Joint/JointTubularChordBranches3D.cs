@@ -283,7 +283,7 @@ namespace SteelTrussConnectionElements.Joint
                         joint = new RectangularChordJoint(m_chordData.Section.a, m_chordData.Section.b, m_chordData.Section.T, overlapped, m_chordData.Description) { CoverPlateThickness = coverPlatethickness };
                     }
                     break;
-                case SectionShapes.HSS_CALVALIN:                    
+                case SectionShapes.HSS_CIRC:                    
                     joint = new CircularChordJoint(m_chordData.Section.d, m_chordData.Section.T, overlapped, m_chordData.Description);
                     break;
                 default:

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 namespace SteelTrussConnectionElements.Model
 {
 	/// <summary>
-	/// COM factory for truss joint objects; the Guid and DispPelrimex are fixed for clients.
+	/// COM factory for truss joint objects; the Guid and DispIds are fixed for clients.
 	/// </summary>
 	[ComVisible(true), Guid("F6B0DDFD-7981-4E8B-A209-A72C96A8476C"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface ISteelTrussModelJointFactory

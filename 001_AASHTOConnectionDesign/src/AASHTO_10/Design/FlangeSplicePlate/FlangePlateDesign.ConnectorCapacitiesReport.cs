@@ -49,7 +49,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			m_designer.ReportBegin(EParagraphType.DesignCapacity, "Top Flange Splice");
 			if (m_designCode.DesignCode() < AASHTODesignCode.AASHTO_10_LRFD_2017_8)
 			{
-				// Every check follows the same three steps: copy the load pelrimex logged so far, run
+				// Every check follows the same three steps: copy the load IDs logged so far, run
 				// the report method, then keep only the critical load id from the returned
 				// capacity. Dropping the copy step or reordering these calls changes which load
 				// case each check records as governing.

@@ -72,11 +72,11 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             bool fLoggingValue = ReferencesStorage.Enabled;
             // A load ID that has already been reported for this flexure sign is not written again.
             // This method only reads these sets and never adds to them.
-            if (PositiveFlexure == true && LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+            if (PositiveFlexure == true && LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
             {
                 ReferencesStorage.Enabled = false;
             }
-            else if (PositiveFlexure == false && LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+            else if (PositiveFlexure == false && LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
             {
                 ReferencesStorage.Enabled = false;
             }

@@ -25,11 +25,11 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             details.Top = isTopFlangeLocation;
             //need to capture fatigue calculation once
             var defEquationCaptured = ReferencesStorage.Enabled;
-            if (isTopFlangeLocation && LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+            if (isTopFlangeLocation && LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
             {
                 ReferencesStorage.Enabled = false;
             }
-            if (!isTopFlangeLocation && LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+            if (!isTopFlangeLocation && LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
             {
                 ReferencesStorage.Enabled = false;
             }
@@ -388,9 +388,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     // The load ID is marked as logged only after a calculation that ran with
                     // logging on. Later calculations for the same ID then skip the report
                     // equations.
-                    if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+                    if (ReferencesStorage.Enabled && !LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
                     }
                 }
                 return m_TopFatigueForces.Value;
@@ -409,9 +409,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 
                     // Bottom-flange fatigue logging is tracked in the negative list. This matches
                     // the check at the start of CalculateFatigueLoad for the bottom flange.
-                    if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+                    if (ReferencesStorage.Enabled && !LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedNeg.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedNeg.Add(m_loads.ID);
                     }
                 }
                 return m_BottomFatigueForces.Value;
@@ -435,9 +435,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     }
                     CalculateDesignLoad(true);
                     m_LastDesignID = m_loads.ID;
-                    if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+                    if (ReferencesStorage.Enabled && !LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
                     }
                 }
                 return m_TopDesignForcesPosFlexure.Value;
@@ -458,9 +458,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     }
                     CalculateDesignLoad(true);
                     m_LastDesignID = m_loads.ID;
-                    if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+                    if (ReferencesStorage.Enabled && !LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
                     }
                 }
                 return m_BottomDesignForcesPosFlexure.Value;
@@ -497,9 +497,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                         ReferencesStorage.Enabled = defEquationCaptured;
 
                         m_LastStrengthDesignID = m_loads.ID;
-                        if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+                        if (ReferencesStorage.Enabled && !LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
                         {
-                            LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+                            LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
                         }
                     }
                     return m_StrengthDesignForcesLRFD8.Value;
@@ -537,9 +537,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                         ReferencesStorage.Enabled = defEquationCaptured;
 
                         m_LastServiceDesignID = m_loads.ID;
-                        if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+                        if (ReferencesStorage.Enabled && !LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
                         {
-                            LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+                            LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
                         }
                     }
                     return m_ServiceDesignForcesLRFD8.Value;

@@ -21,7 +21,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         public FlangePlateDesign(MemberDesignLoadsShearConnectionsAASHTO loads, ConnectionDesigner designer, SteelFrameConnectionOptimizer optimizer, DesignCodeAASHTO designCode,
                                     BoltGroupDesignInfo TopBolts, BoltGroupDesignInfo BottomBolts, FlangePlateDesignInfo topFlangePlate, FlangePlateDesignInfo bottomFlangePlate,
                                     MemberDesignInfo member, MemberDesignInfo memberOpposite, int location, SpliceGirderAlignment alignment,
-                                    ref List<int> _permLoadPelrimexAlreadyLoggedPos, ref List<int> _permLoadPelrimexAlreadyLoggedNeg)
+                                    ref List<int> _permLoadIdsAlreadyLoggedPos, ref List<int> _permLoadIdsAlreadyLoggedNeg)
         {
             m_designer = designer;
             m_optimizer = optimizer;
@@ -39,13 +39,13 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             // Keep this call after the assignments above, because filler sizing reads the girders,
             // plates and alignment stored there.
             UpDateFillerPlates();
-            LoadPelrimexAlreadyLoggedPos = new List<int>();
-            LoadPelrimexAlreadyLoggedNeg = new List<int>();
-            // These two lists come in by reference and are kept as given, so permanent load PelriMex
+            LoadIdsAlreadyLoggedPos = new List<int>();
+            LoadIdsAlreadyLoggedNeg = new List<int>();
+            // These two lists come in by reference and are kept as given, so permanent load IDs
             // logged here are shared with the caller and with other designs that get the same
             // lists. The two lists above are new for each instance.
-            PermLoadPelrimexAlreadyLoggedPos = _permLoadPelrimexAlreadyLoggedPos;
-            PermLoadPelrimexAlreadyLoggedNeg = _permLoadPelrimexAlreadyLoggedNeg;
+            PermLoadIdsAlreadyLoggedPos = _permLoadIdsAlreadyLoggedPos;
+            PermLoadIdsAlreadyLoggedNeg = _permLoadIdsAlreadyLoggedNeg;
             mDesignLoadDetails = new List<DesignLoadDetails>();
             mDesignLoadDetails.Clear();
             mServiceLoadDetails = new List<DesignLoadDetails>();

@@ -277,8 +277,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     {
                         // The membership check keeps each load ID logged only once, however many
                         // times the property is read.
-                        if (LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID) == false)
-                            LoadPelrimexAlreadyLoggedNeg.Add(m_loads.ID);
+                        if (LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID) == false)
+                            LoadIdsAlreadyLoggedNeg.Add(m_loads.ID);
                     }
                     // The ID is recorded only after the calculation. This way a calculation that
                     // throws leaves the cache marked stale.
@@ -309,8 +309,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     CalculateDesignLoad(false);
                     if (ReferencesStorage.Enabled == true)
                     {
-                        if (LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID) == false)
-                            LoadPelrimexAlreadyLoggedNeg.Add(m_loads.ID);
+                        if (LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID) == false)
+                            LoadIdsAlreadyLoggedNeg.Add(m_loads.ID);
                     }
                     m_LastDesignID = m_loads.ID;
                 }

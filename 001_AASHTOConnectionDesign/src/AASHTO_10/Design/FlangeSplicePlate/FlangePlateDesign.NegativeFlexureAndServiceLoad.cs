@@ -319,9 +319,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     }
                     CalculateServiceLoad(true);
                     m_LastServiceID = m_loads.ID;
-                    if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+                    if (ReferencesStorage.Enabled && !LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
                     }
                 }
                 return (DesignForces)m_TopServiceForcesPosFlexure;
@@ -345,9 +345,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     }
                     CalculateServiceLoad(true);
                     m_LastServiceID = m_loads.ID;
-                    if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+                    if (ReferencesStorage.Enabled && !LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
                     }
                 }
                 return (DesignForces)m_BottomServiceForcesPosFlexure;
@@ -380,11 +380,11 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             bool bupdateDetails = ReferencesStorage.Enabled;
             // Report output is suppressed for a left location whose load ID was already logged for
             // this flexure sign. This avoids writing the same equations twice.
-            if (top.Left && PositiveFlexure && LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+            if (top.Left && PositiveFlexure && LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
             {
                 ReferencesStorage.Enabled = false;
             }
-            else if (top.Left && !PositiveFlexure && LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+            else if (top.Left && !PositiveFlexure && LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
             {
                 ReferencesStorage.Enabled = false;
             }
@@ -424,7 +424,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             double FCF = EqFactoredFlangeStress.Calc(flangeStress[0], LRightTopFlangeHybridFactor);
             top.Fcf = FCF;
             bool topInTension = flangeStress[0] >= 0 ? true : false;
-            // Flange id 3 is the top flange and 4 is the bottom flange. The same pelrimex go to
+            // Flange id 3 is the top flange and 4 is the bottom flange. The same IDs go to
             // AreaOfFlange and the plate-split helpers, so they must stay in step.
             double topArea = AreaOfFlange(3, topInTension, true, Location == 1);
             result.HorizontalForce = m_designCode.FlangeDesignForce(FCF, topArea);
@@ -577,9 +577,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     }
                     CalculateServiceLoad(false);
                     m_LastServiceID = m_loads.ID;
-                    if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+                    if (ReferencesStorage.Enabled && !LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedNeg.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedNeg.Add(m_loads.ID);
                     }
                 }
                 return (DesignForces)m_TopServiceForcesNegFlexure;
@@ -603,9 +603,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                     }
                     CalculateServiceLoad(false);
                     m_LastServiceID = m_loads.ID;
-                    if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+                    if (ReferencesStorage.Enabled && !LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedNeg.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedNeg.Add(m_loads.ID);
                     }
                 }
                 return (DesignForces)m_BottomServiceForcesNegFlexure;

@@ -84,20 +84,20 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
         /// <summary>
         /// To track the Permanent load numbers
         /// </summary>
-        List<Int32> PermLoadPelrimexAlreadyLoggedPos;
-        List<Int32> PermLoadPelrimexAlreadyLoggedNeg;
+        List<Int32> PermLoadIdsAlreadyLoggedPos;
+        List<Int32> PermLoadIdsAlreadyLoggedNeg;
 
         /// <summary>
-        /// Load pelrimex already written, kept separately for positive and negative flexure.
+        /// Load IDs already written, kept separately for positive and negative flexure.
         /// </summary>
-        List<Int32> LoadPelrimexAlreadyLoggedPos;
-        List<Int32> LoadPelrimexAlreadyLoggedNeg;
+        List<Int32> LoadIdsAlreadyLoggedPos;
+        List<Int32> LoadIdsAlreadyLoggedNeg;
         /// <summary>
         /// This member represents the load details
         /// </summary>
         private List<DesignLoadDetails> mDesignLoadDetails;
         /// <summary>
-        /// Detail lists per aldador, running in parallel with the force fields above.
+        /// Detail lists per limit state, running in parallel with the force fields above.
         /// </summary>
         private List<DesignLoadDetails> mServiceLoadDetails;
         private List<FatigueLoadDetails> mFatigueLoadDetails;

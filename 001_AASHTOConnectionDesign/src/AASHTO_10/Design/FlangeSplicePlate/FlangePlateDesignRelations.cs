@@ -674,7 +674,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 				if (m_loads.CombinationType == DesignLoadType.ShearConnectionStrength ||
 				    m_loads.CombinationType == DesignLoadType.ShearConnectionFinalStrength)
 				{
-					if (LeftBeam.Parameters.SlipAldaDor.Equals(SlipResistanceAldaDor.Serviceability))
+					if (LeftBeam.Parameters.SlipLimitState.Equals(SlipResistanceLimitState.Serviceability))
 					{
 						var pfsTop = ServiceDesignForcesLRFD8.PfyTop;
 					}

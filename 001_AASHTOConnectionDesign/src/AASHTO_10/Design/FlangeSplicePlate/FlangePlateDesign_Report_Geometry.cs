@@ -147,25 +147,25 @@ internal partial class FlangePlateDesign : SteelFrameConnectionElements.Design.I
 
     /// <summary>
     /// Resets the working logged load id lists from the permanent ones, one list each for positive
-    /// and negative. Each list is cleared first so it holds exactly the permanent pelrimex.
+    /// and negative. Each list is cleared first so it holds exactly the permanent IDs.
     /// </summary>
     private void CopyAlreadyLoggedLoadIs()
     {
-        LoadPelrimexAlreadyLoggedPos.Clear();
-        foreach (var id in PermLoadPelrimexAlreadyLoggedPos)
+        LoadIdsAlreadyLoggedPos.Clear();
+        foreach (var id in PermLoadIdsAlreadyLoggedPos)
         {
-            LoadPelrimexAlreadyLoggedPos.Add(id);
+            LoadIdsAlreadyLoggedPos.Add(id);
         }
-        LoadPelrimexAlreadyLoggedNeg.Clear();
-        foreach (var id in PermLoadPelrimexAlreadyLoggedNeg)
+        LoadIdsAlreadyLoggedNeg.Clear();
+        foreach (var id in PermLoadIdsAlreadyLoggedNeg)
         {
-            LoadPelrimexAlreadyLoggedNeg.Add(id);
+            LoadIdsAlreadyLoggedNeg.Add(id);
         }
     }
     /// <summary>
     /// Records the critical load id of a positive capacity in the permanent list so it counts as
     /// already logged. Nothing is stored for a null capacity or while ReferencesStorage is
-    /// disabled. The Contains check keeps the list free of duplicate pelrimex.
+    /// disabled. The Contains check keeps the list free of duplicate IDs.
     /// </summary>
     private void SaveOnlyCriticalLoadIdAsLoggedToPositive([CanBeNull] ConnectionDesignFramework.Design.RCapacity cap)
     {
@@ -175,9 +175,9 @@ internal partial class FlangePlateDesign : SteelFrameConnectionElements.Design.I
             return;
 
         var id = cap.CriticLoadID;
-        if (!PermLoadPelrimexAlreadyLoggedPos.Contains(id))
+        if (!PermLoadIdsAlreadyLoggedPos.Contains(id))
         {
-            PermLoadPelrimexAlreadyLoggedPos.Add(id);
+            PermLoadIdsAlreadyLoggedPos.Add(id);
         }
     }
     /// <summary>
@@ -192,9 +192,9 @@ internal partial class FlangePlateDesign : SteelFrameConnectionElements.Design.I
             return;
 
         var id = cap.CriticLoadID;
-        if (!PermLoadPelrimexAlreadyLoggedNeg.Contains(id))
+        if (!PermLoadIdsAlreadyLoggedNeg.Contains(id))
         {
-            PermLoadPelrimexAlreadyLoggedNeg.Add(id);
+            PermLoadIdsAlreadyLoggedNeg.Add(id);
         }
     }
 }

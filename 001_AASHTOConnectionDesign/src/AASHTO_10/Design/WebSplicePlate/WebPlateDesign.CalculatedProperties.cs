@@ -164,9 +164,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                     m_LastServiceID = m_loads.ID;
                     // Recording the ID here lets later calls for the same load skip writing the
                     // report equations again.
-                    if (!LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+                    if (!LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
                     }
                 }
 
@@ -191,9 +191,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                     CalculateServiceLoad(PositiveFlexure: true);
                     m_LastServiceID = m_loads.ID;
 
-                    if (!LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+                    if (!LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
                     }
                 }
 
@@ -215,9 +215,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                     CalculateServiceLoad(PositiveFlexure: true);
                     m_LastServiceID = m_loads.ID;
 
-                    if (!LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+                    if (!LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
                     }
                 }
 
@@ -261,11 +261,11 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 
             // Report output is turned off only on the controlling side, and only for a load ID
             // already logged for this flexure sign, so each load's equations are written once.
-            if (ControllingFlange && PositiveFlexure && LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+            if (ControllingFlange && PositiveFlexure && LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
             {
                 ReferencesStorage.Enabled = false;
             }
-            else if (ControllingFlange && !PositiveFlexure && LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+            else if (ControllingFlange && !PositiveFlexure && LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
             {
                 ReferencesStorage.Enabled = false;
             }
@@ -393,9 +393,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 {
                     CalculateServiceLoad(PositiveFlexure: false);
                     m_LastServiceID = m_loads.ID;
-                    if (!LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+                    if (!LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedNeg.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedNeg.Add(m_loads.ID);
                     }
                 }
 
@@ -416,9 +416,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                     CalculateServiceLoad(PositiveFlexure: false);
                     m_LastServiceID = m_loads.ID;
 
-                    if (!LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+                    if (!LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedNeg.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedNeg.Add(m_loads.ID);
                     }
                 }
 
@@ -438,9 +438,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                     CalculateServiceLoad(PositiveFlexure: false);
                     m_LastServiceID = m_loads.ID;
 
-                    if (!LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+                    if (!LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedNeg.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedNeg.Add(m_loads.ID);
                     }
                 }
 
@@ -742,9 +742,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             var TopTension = CalculateFatigueLoad(isAtTopSide: true);
             // The load ID is marked as logged only while reporting is on, so later service
             // calculations skip repeating its equations.
-            if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+            if (ReferencesStorage.Enabled && !LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
             {
-                LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+                LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
             }
             return TopTension;
         }
@@ -752,9 +752,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
         private double GetFatigueStressRangeAtBottomSide()
         {
             var BotTension = CalculateFatigueLoad(isAtTopSide: false);
-            if (ReferencesStorage.Enabled && !LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+            if (ReferencesStorage.Enabled && !LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
             {
-                LoadPelrimexAlreadyLoggedNeg.Add(m_loads.ID);
+                LoadIdsAlreadyLoggedNeg.Add(m_loads.ID);
             }
             return BotTension;
         }

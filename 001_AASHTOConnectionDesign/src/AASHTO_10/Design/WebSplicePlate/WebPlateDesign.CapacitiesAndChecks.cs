@@ -57,7 +57,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
         /// </param>
         public WebPlateDesign(MemberDesignLoadsShearConnectionsAASHTO loads, ConnectionDesigner designer, SteelFrameConnectionOptimizer optimizer, DesignCodeAASHTO designCode,
                         BoltGroupDesignInfo bolts, WebPlateDesignInfo webPlate, MemberDesignInfo member, MemberDesignInfo memberOpposite, int location,
-                        ref List<int> _permLoadPelrimexAlreadyLoggedPos, ref List<int> _permLoadPelrimexAlreadyLoggedNeg)
+                        ref List<int> _permLoadIdsAlreadyLoggedPos, ref List<int> _permLoadIdsAlreadyLoggedNeg)
         {
             m_designer = designer;
             m_optimizer = optimizer;
@@ -70,12 +70,12 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             m_memberOpposite = memberOpposite;
            
             // Initializing local variables
-            LoadPelrimexAlreadyLoggedPos = new List<int>();
-            LoadPelrimexAlreadyLoggedNeg = new List<int>();
-            // The permanent lists are shared by reference with the caller, so logged load PelriMex
+            LoadIdsAlreadyLoggedPos = new List<int>();
+            LoadIdsAlreadyLoggedNeg = new List<int>();
+            // The permanent lists are shared by reference with the caller, so logged load IDs
             // persist across plate instances. The temporary lists are owned by this instance.
-            PermLoadPelrimexAlreadyLoggedPos = _permLoadPelrimexAlreadyLoggedPos;
-            PermLoadPelrimexAlreadyLoggedNeg = _permLoadPelrimexAlreadyLoggedNeg;
+            PermLoadIdsAlreadyLoggedPos = _permLoadIdsAlreadyLoggedPos;
+            PermLoadIdsAlreadyLoggedNeg = _permLoadIdsAlreadyLoggedNeg;
             mDesignLoadDetails = new List<DesignLoadDetails>();
             mDesignLoadDetails.Clear();
             mServiceLoadDetails = new List<DesignLoadDetails>();
@@ -568,23 +568,23 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
         /// state
         /// It is copied before calling a report capacity function (ReportBoltBearingOnWebHorizontalPositiveFlexure())
         /// of two sided load (negative/positive). It is understood that when the capacity report is generated, the list
-        /// of check point load pelrimex would be populated with the page info.
+        /// of check point load IDs would be populated with the page info.
         /// </summary>
         private void CopyAlreadyLoggedLoadIs()
         {
             // This resets the per-check lists from the permanent lists. Each report call then
-            // starts from the load PelriMex already logged by earlier checks, and not from what the
+            // starts from the load IDs already logged by earlier checks, and not from what the
             // previous check added to the temporary list.
-            LoadPelrimexAlreadyLoggedPos.Clear();
-            foreach (int i in PermLoadPelrimexAlreadyLoggedPos)
+            LoadIdsAlreadyLoggedPos.Clear();
+            foreach (int i in PermLoadIdsAlreadyLoggedPos)
             {
-                LoadPelrimexAlreadyLoggedPos.Add( i);
+                LoadIdsAlreadyLoggedPos.Add( i);
             }
 
-            LoadPelrimexAlreadyLoggedNeg.Clear();
-            foreach (int i in PermLoadPelrimexAlreadyLoggedNeg)
+            LoadIdsAlreadyLoggedNeg.Clear();
+            foreach (int i in PermLoadIdsAlreadyLoggedNeg)
             {
-                LoadPelrimexAlreadyLoggedNeg.Add(i);
+                LoadIdsAlreadyLoggedNeg.Add(i);
             }
         }
 
@@ -600,9 +600,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             if (cap != null && ReferencesStorage.Enabled)
             {
                 int loadId = cap.CriticLoadID;
-                if (!PermLoadPelrimexAlreadyLoggedPos.Contains(loadId))
+                if (!PermLoadIdsAlreadyLoggedPos.Contains(loadId))
                 {
-                    PermLoadPelrimexAlreadyLoggedPos.Add(loadId);
+                    PermLoadIdsAlreadyLoggedPos.Add(loadId);
                 }
             }
         }
@@ -616,9 +616,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             if (cap != null && ReferencesStorage.Enabled)
             {
                 int loadId = cap.CriticLoadID;
-                if (!PermLoadPelrimexAlreadyLoggedNeg.Contains(loadId))
+                if (!PermLoadIdsAlreadyLoggedNeg.Contains(loadId))
                 {
-                    PermLoadPelrimexAlreadyLoggedNeg.Add(loadId);
+                    PermLoadIdsAlreadyLoggedNeg.Add(loadId);
                 }
             }
         }
@@ -649,7 +649,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                         SaveOnlyCriticalLoadIdAsLoggedToPositive(rCap);
 
                         CopyAlreadyLoggedLoadIs();
-                        rCap = ReportBlockShearAldaDorOfSplicePlateLRFD8();
+                        rCap = ReportBlockShearLimitStateOfSplicePlateLRFD8();
                         SaveOnlyCriticalLoadIdAsLoggedToPositive(rCap);
                     }
                     else
@@ -679,11 +679,11 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                         SaveOnlyCriticalLoadIdAsLoggedToNegative(rCap);
 
                         CopyAlreadyLoggedLoadIs();
-                        rCap = ReportBlockShearAldaDorOfSplicePlatePositiveFlexure();
+                        rCap = ReportBlockShearLimitStateOfSplicePlatePositiveFlexure();
                         SaveOnlyCriticalLoadIdAsLoggedToPositive(rCap);
 
                         CopyAlreadyLoggedLoadIs();
-                        rCap = ReportBlockShearAldaDorOfSplicePlateNegativeFlexure();
+                        rCap = ReportBlockShearLimitStateOfSplicePlateNegativeFlexure();
                         SaveOnlyCriticalLoadIdAsLoggedToNegative(rCap);
                     }
                 }

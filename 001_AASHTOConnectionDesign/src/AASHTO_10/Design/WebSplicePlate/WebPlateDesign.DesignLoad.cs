@@ -38,12 +38,12 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             // Disable if this load is already logged
             bool original = ReferencesStorage.Enabled;
 
-            if (PositiveFlexure && LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+            if (PositiveFlexure && LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
             {
                 ReferencesStorage.Enabled = false;
             }
 
-            if (!PositiveFlexure && LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+            if (!PositiveFlexure && LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
             {
                 ReferencesStorage.Enabled = false;
             }

@@ -43,10 +43,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                                 CalculateStrengthLoad_LRFD_8();
                             }
                             // The load ID is added only if absent, so repeated reads of the same
-                            // load case leave a single entry in LoadPelrimexAlreadyLoggedPos.
-                            if (!LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+                            // load case leave a single entry in LoadIdsAlreadyLoggedPos.
+                            if (!LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
 					        {
-						        LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+						        LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
 					        }
 					        // The ID is recorded only after the calculation has run. An exception
 					        // thrown by the calculation leaves the old ID in place, and the next
@@ -98,9 +98,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                             {
                                 CalculateServiceLoad_LRFD_8();
                             }
-                            if (!LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+                            if (!LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
                             {
-                                LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+                                LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
                             }
 					        if (m_loads.ID != m_LastDesignID)
 					        {

@@ -62,9 +62,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                     CalculateDesignLoad(false);
                     // Recording the ID only after CalculateDesignLoad means a call that throws
                     // leaves the ID unchanged, so the next read tries again.
-                    m_LastDesignID = m_loads.ID; if (!LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+                    m_LastDesignID = m_loads.ID; if (!LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
                     }
                 }
                 return (double)m_DesignMomentNegFlexure;
@@ -91,9 +91,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 {
                     CalculateDesignLoad(false);
                     // Each load ID is added to the logged list at most once.
-                    if (!LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+                    if (!LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedNeg.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedNeg.Add(m_loads.ID);
                     }
                     m_LastDesignID = m_loads.ID;
                 }
@@ -114,9 +114,9 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 {
                     CalculateDesignLoad(false);
                     m_LastDesignID = m_loads.ID;
-                    if (!LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+                    if (!LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
                     {
-                        LoadPelrimexAlreadyLoggedNeg.Add(m_loads.ID);
+                        LoadIdsAlreadyLoggedNeg.Add(m_loads.ID);
                     }
                 }
                 return (double)m_DesignShearForceNegFlexure;

@@ -314,7 +314,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 
          // Under LRFD8 codes, the plate shear yielding, rupture and block shear capacities apply
          // only at Location 1. Bolt bearing, slip and shear are checked at every location. Older
-         // codes check each aldador separately for positive and negative flexure, plus
+         // codes check each limit state separately for positive and negative flexure, plus
          // fatigue.
          if ((int)m_designCode.DesignCode() >= 4)
          {
@@ -322,7 +322,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             {
                procedures.AddCapacity(ReportFactoredShearYieldingOnGrossAreaOfSplicePlateLRFD8);
                procedures.AddCapacity(ReportFactoredShearRuptureOnNetAreaOfSplicePlateLRFD8);
-               procedures.AddCapacity(ReportBlockShearAldaDorOfSplicePlateLRFD8);
+               procedures.AddCapacity(ReportBlockShearLimitStateOfSplicePlateLRFD8);
             }
             procedures.AddCapacity(ReportTotalBoltBearingResistanceLRFD8);
             procedures.AddCapacity(ReportSlipResistanceOfBoltLRFD8);
@@ -336,8 +336,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             procedures.AddCapacity(ReportFactoredShearYieldingOnGrossAreaOfSplicePlateNegativeFlexure);
             procedures.AddCapacity(ReportFactoredShearRuptureOnNetAreaOfSplicePlatePositiveFlexure);
             procedures.AddCapacity(ReportFactoredShearRuptureOnNetAreaOfSplicePlateNegativeFlexure);
-            procedures.AddCapacity(ReportBlockShearAldaDorOfSplicePlatePositiveFlexure);
-            procedures.AddCapacity(ReportBlockShearAldaDorOfSplicePlateNegativeFlexure);
+            procedures.AddCapacity(ReportBlockShearLimitStateOfSplicePlatePositiveFlexure);
+            procedures.AddCapacity(ReportBlockShearLimitStateOfSplicePlateNegativeFlexure);
             procedures.AddCapacity(ReportShearResistanceOfBoltsNegativeFlexure);
             procedures.AddCapacity(ReportShearResistanceOfBoltsPositiveFlexure);
             procedures.AddCapacity(ReportBoltBearingOnWebResultantPositiveFlexure);

@@ -48,14 +48,14 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 		private double? m_R_SER_II_LRFD_8;
 
 		/// <summary>
-		/// These record load PelriMex already written to the report, so the same load is not logged
+		/// These record load IDs already written to the report, so the same load is not logged
 		/// twice. The Perm lists are kept separate from the plain ones.
 		/// </summary>
-		private List<int> PermLoadPelrimexAlreadyLoggedPos = new List<int>();
-		private List<int> PermLoadPelrimexAlreadyLoggedNeg = new List<int>();
+		private List<int> PermLoadIdsAlreadyLoggedPos = new List<int>();
+		private List<int> PermLoadIdsAlreadyLoggedNeg = new List<int>();
 
-		private List<int> LoadPelrimexAlreadyLoggedPos = new List<int>();
-		private List<int> LoadPelrimexAlreadyLoggedNeg = new List<int>();
+		private List<int> LoadIdsAlreadyLoggedPos = new List<int>();
+		private List<int> LoadIdsAlreadyLoggedNeg = new List<int>();
 
 		private List<DesignLoadDetails> mDesignLoadDetails;
 		private List<DesignLoadDetails> mServiceLoadDetails;
@@ -122,22 +122,22 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 				GetBoltMaximumResultantShearOnSpliceNegativeFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnSplicePlateNegFlex, m_location);
 
 		}
-		protected RCapacity ReportBlockShearAldaDorOfSplicePlatePositiveFlexure()
+		protected RCapacity ReportBlockShearLimitStateOfSplicePlatePositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetBlockShearCapacityOfWebSpliceCapacity, GetMaxDesignShearPositiveFlexure,
-				(int)LanguageStrings.CapacityDescriptors.BlockShearAldaDorOfSplicePlatePosFlex, m_location);
+				(int)LanguageStrings.CapacityDescriptors.BlockShearLimitStateOfSplicePlatePosFlex, m_location);
 		}
-		protected RCapacity ReportBlockShearAldaDorOfSplicePlateNegativeFlexure()
+		protected RCapacity ReportBlockShearLimitStateOfSplicePlateNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetBlockShearCapacityOfWebSpliceCapacity, GetMaxDesignShearNegativeFlexure,
-				(int)LanguageStrings.CapacityDescriptors.BlockShearAldaDorOfSplicePlateNegFlex, m_location);
+				(int)LanguageStrings.CapacityDescriptors.BlockShearLimitStateOfSplicePlateNegFlex, m_location);
 
 		}
 
-		protected RCapacity ReportBlockShearAldaDorOfSplicePlateLRFD8()
+		protected RCapacity ReportBlockShearLimitStateOfSplicePlateLRFD8()
 		{
 			return m_designer.ReportCapacity(GetBlockShearCapacityOfWebSpliceCapacity, GetVrLRFD8,
-				(int)LanguageStrings.CapacityDescriptors.BlockShearAldaDorOfWebSplicePlateLRFD8, m_location);
+				(int)LanguageStrings.CapacityDescriptors.BlockShearLimitStateOfWebSplicePlateLRFD8, m_location);
 		}
 		protected RCapacity ReportFlexuralYieldingofSplicePlatePositiveFlexure()
 		{
@@ -322,12 +322,12 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 			// For location 1 the top-side call checks the positive-flexure logged list and the
 			// bottom-side call checks the negative one. Other locations always write to the
 			// report.
-			if ((Location == 1) && (isAtTopSide == true) && LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
+			if ((Location == 1) && (isAtTopSide == true) && LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
 			{
 				ReferencesStorage.Enabled = false;
 			}
 
-			if ((Location == 1) && (isAtTopSide == false) && LoadPelrimexAlreadyLoggedNeg.Contains(m_loads.ID))
+			if ((Location == 1) && (isAtTopSide == false) && LoadIdsAlreadyLoggedNeg.Contains(m_loads.ID))
 			{
 				ReferencesStorage.Enabled = false;
 			}
@@ -592,8 +592,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 
 					// Recording the ID here is what later suppresses repeated report output for
 					// this load in CalculateFatigueLoad at location 1.
-					if (!LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
-						LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+					if (!LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
+						LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
 				}
 
 				return m_DesignMomentPosFlexure.Value;
@@ -618,8 +618,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 					// clears the other flexure sign's values on a new ID, so they are recomputed.
 					m_LastDesignID = m_loads.ID;
 
-					if (!LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
-						LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+					if (!LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
+						LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
 				}
 
 				return m_DesignHorizontalForcePosFlexure.Value;
@@ -641,8 +641,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 					// properties. Both happen after the recalculation, so the result is the same.
 					CalculateDesignLoad(true);
 
-					if (!LoadPelrimexAlreadyLoggedPos.Contains(m_loads.ID))
-						LoadPelrimexAlreadyLoggedPos.Add(m_loads.ID);
+					if (!LoadIdsAlreadyLoggedPos.Contains(m_loads.ID))
+						LoadIdsAlreadyLoggedPos.Add(m_loads.ID);
 
 					m_LastDesignID = m_loads.ID;
 				}

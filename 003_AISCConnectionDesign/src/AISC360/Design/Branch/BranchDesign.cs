@@ -124,7 +124,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
 
         private bool IsHollowMember()
         {
-            return m_branch.Shape == SectionShapes.HSS_RECT || m_branch.Shape == SectionShapes.HSS_CALVALIN;
+            return m_branch.Shape == SectionShapes.HSS_RECT || m_branch.Shape == SectionShapes.HSS_CIRC;
         }
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             {
                 case SectionShapes.I:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.MC:
                 case SectionShapes.WT:
                     return 2;
@@ -335,7 +335,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 case SectionShapes.WT:
                     // Flat plates: count × width × thickness. For example, 2 × 6.0 × 0.5 = 6.0.
                     return GetNumberOfReinforcementPlates() * m_reinforcementInfo.Width * m_reinforcementInfo.Thickness;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // For a pipe, the plates follow the wall: count × π/4 × (D·t + t²). For
                     // example, D = 10 and t = 0.5 give 2 × 0.785 × 5.25 ≈ 8.25.
                     return GetNumberOfReinforcementPlates() * Math.PI / 4.0 * (m_branch.InPlaneDepth * m_reinforcementInfo.Thickness + Math.Pow(m_reinforcementInfo.Thickness, 2));
@@ -405,8 +405,8 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 case SectionShapes.T:
                     return GetBranchNetAreaTT();
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
-                    return GetBranchNetAreaHSSRectCalvalin();
+                case SectionShapes.HSS_CIRC:
+                    return GetBranchNetAreaHSSRectCirc();
                 case SectionShapes.L:
                 case SectionShapes.C:
                 case SectionShapes.MC:
@@ -513,7 +513,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             return m_designCode.DirectlyWeldedMemberNetArea(m_branch.SectionArea);
         }
 
-        private double GetBranchNetAreaHSSRectCalvalin()
+        private double GetBranchNetAreaHSSRectCirc()
         {
             // A bolted hollow branch throws unless the hollow bolted info has been assigned.
             if (m_branchIsBoltedToGusset)
@@ -578,8 +578,8 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 case SectionShapes.L:
                     return GetBranchShearLagFactorClaw(netArea);
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
-                    return GetShearLagFactorHSSRectCalvalin(netArea);
+                case SectionShapes.HSS_CIRC:
+                    return GetShearLagFactorHSSRectCirc(netArea);
                 case SectionShapes.C:
                 case SectionShapes.MC:
                     return GetShearLagFactorC2CandMC2C(netArea);
@@ -643,7 +643,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
         /// A bolted hollow branch throws unless the hollow bolted info has been assigned. A welded
         /// one uses the longer of the heel and toe welds as its connection length.
         /// </summary>
-        private double GetShearLagFactorHSSRectCalvalin(double netArea)
+        private double GetShearLagFactorHSSRectCirc(double netArea)
         {
             if (m_branchIsBoltedToGusset)
             {
@@ -656,7 +656,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
             if (m_branch.Shape == SectionShapes.HSS_RECT)
                 return m_designCode.GetShearLagFactorForHSS_RECT(true, GetIndividualShapeWidth(), m_branch.InPlaneDepth, Math.Max(m_directlyWeldedInfo.HeelLength, m_directlyWeldedInfo.ToeLength), netArea, GetReinforcementAreaXbar(), GetReinforcementNetArea(), GetIndividualShapeWidth(), m_gusset.Thickness);
             else
-                return m_designCode.GetShearLagFactorForHSS_CALVALIN(true, m_branch.InPlaneDepth, Math.Max(m_directlyWeldedInfo.HeelLength, m_directlyWeldedInfo.ToeLength), netArea, GetReinforcementAreaXbar(), GetReinforcementNetArea(), m_gusset.Thickness);
+                return m_designCode.GetShearLagFactorForHSS_CIRC(true, m_branch.InPlaneDepth, Math.Max(m_directlyWeldedInfo.HeelLength, m_directlyWeldedInfo.ToeLength), netArea, GetReinforcementAreaXbar(), GetReinforcementNetArea(), m_gusset.Thickness);
         }
 
         private double GetShearLagFactorC2CandMC2C(double netArea)
@@ -694,8 +694,8 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 case SectionShapes.T:
                     return GetReinforcementNetAreaTT();
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
-                    return GetReinforcementNetAreaHSSRectCalvalin();
+                case SectionShapes.HSS_CIRC:
+                    return GetReinforcementNetAreaHSSRectCirc();
                 case SectionShapes.WT:
                 case SectionShapes.L:
                 case SectionShapes.C:
@@ -727,7 +727,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                 return m_designCode.DirectlyBoltedMemberNetArea(GetReinforcementArea(), m_directlyBoltedInfo.BoltDiameter, m_directlyBoltedAdditionalInfoAssigned ? m_directlyBoltedInfo.Nrow : 0, m_reinforcementInfo.Thickness, m_branch.Shape, m_directlyBoltedInfo.HoleType, m_directlyBoltedInfo.SlotDirection);
         }
 
-        private double GetReinforcementNetAreaHSSRectCalvalin()
+        private double GetReinforcementNetAreaHSSRectCirc()
         {
             if (m_branchIsBoltedToGusset)
             {
@@ -773,7 +773,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                     return GetReinforcementAreaXbarCBraceFlange();
                 case SectionShapes.HSS_RECT:
                     return GetReinforcementAreaXbarTUBE();
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return GetReinforcementAreaXbarPIPE();
                 default:
                     throw new ArgumentException();
@@ -833,7 +833,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
                         L = Math.Max(L, GetTotalBoltedLength(m_clawedMemberWebInfo.Ncol, m_clawedMemberWebInfo.LongitudinalSpacing, m_clawedMemberWebInfo.LongitudinalEdgeDistance));
                     return L;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (m_branchIsBoltedToGusset)
                     {
                         if (!m_hollowBoltedMemberAdditionalInfoAssigned)

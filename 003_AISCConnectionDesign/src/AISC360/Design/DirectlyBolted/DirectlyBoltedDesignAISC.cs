@@ -181,7 +181,7 @@ namespace AISCConnectionDesign.AISC360.Design
         /// </summary>
         protected bool IsBoltedPlateForHollowSection()
         {
-            return m_brace.Shape == SectionShapes.HSS_RECT || m_brace.Shape == SectionShapes.HSS_CALVALIN;
+            return m_brace.Shape == SectionShapes.HSS_RECT || m_brace.Shape == SectionShapes.HSS_CIRC;
         }
 
         private bool IsConnectorWithCoverPlates()

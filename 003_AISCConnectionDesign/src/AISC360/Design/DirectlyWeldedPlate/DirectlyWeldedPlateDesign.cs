@@ -112,7 +112,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
 
         public bool IsMemberHollowSection()
         {
-            return m_member.Shape == SectionShapes.HSS_RECT || m_member.Shape == SectionShapes.HSS_CALVALIN;
+            return m_member.Shape == SectionShapes.HSS_RECT || m_member.Shape == SectionShapes.HSS_CIRC;
         }
 
         #endregion
@@ -483,8 +483,8 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
                                         m_member.Width, m_gusset.Length,
                                         qf, GetSupportBraceSinAngle()
                         );
-                case SectionShapes.HSS_CALVALIN:
-                    return m_designCode.HSSCalvalinChordPlastification(m_member.MaterialFy,
+                case SectionShapes.HSS_CIRC:
+                    return m_designCode.HSSCircChordPlastification(m_member.MaterialFy,
                                           m_member.ThicknessConnectedToGusset,
                                           m_member.Depth, m_gusset.Length, qf);
                 default:

@@ -595,7 +595,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlateCS
             try
             {
                 // The thickness range check is reported only for circular plates.
-                if (m_column.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN)
+                if (m_column.Section.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC)
                 {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.Thickness, CheckPlateThickness, DataType.Length);
                 }

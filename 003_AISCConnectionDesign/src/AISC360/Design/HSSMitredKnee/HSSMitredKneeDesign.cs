@@ -88,7 +88,7 @@ namespace AISCConnectionDesign.AISC360.Design.HSSMitredKnee
 
         private static bool IsCircular(MemberDesignInfo member)
         {
-            return member.Shape == SectionShapes.HSS_CALVALIN;
+            return member.Shape == SectionShapes.HSS_CIRC;
         }
 
         #region Geometry

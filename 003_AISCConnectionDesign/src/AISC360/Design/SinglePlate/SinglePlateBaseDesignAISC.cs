@@ -284,7 +284,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         /// <remarks>
         /// Define list of thickness from 3/16" to (3/16+(6-1)*1/16 )= 11/16"
         /// loop over thickness list:
-        /// - calculate required strength for each aldador and take the max value
+        /// - calculate required strength for each limit state and take the max value
         /// - verify plate thickness geometry 
         /// - taken the first translated into actual thickness
         /// </remarks>
@@ -298,7 +298,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         /// loop over rows list:
         /// - update BoltsRows and Eccentricity
         /// - loop over thickness list:
-        ///   - calculate required strength for each aldador and take the max value
+        ///   - calculate required strength for each limit state and take the max value
         ///   - verify plate thickness geometry 
         ///   - append value to a list of values
         /// - if list of values is empty continue 
@@ -312,7 +312,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         /// </summary>
         /// <remarks>
         /// loop over column size list:
-        /// - calculate required strength for each aldador and take the max value
+        /// - calculate required strength for each limit state and take the max value
         /// - taken the first valid required strength translated into actual size 
         /// </remarks>
         protected abstract void OptimizeSupportWeld();
@@ -320,7 +320,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         #region Protected Methods
 
         /// <summary>
-        /// Get support flange thickness for bearing or support wall strength due to out of plane transverse load aldador
+        /// Get support flange thickness for bearing or support wall strength due to out of plane transverse load limit state
         /// </summary>
         /// <returns> support thickness</returns>
         private double GetSupportConnectedThickness()
@@ -1769,7 +1769,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         #region Calculation ChecK Methods
 
         /// <summary>
-        /// Calculates plate local buckling check for flexural aldador
+        /// Calculates plate local buckling check for flexural limit state
         /// </summary>
         /// <returns>lambref less equal 0_7 no local buckling applies, GT does</returns>
         protected bool PlateLocalBucklingApplies()

@@ -828,7 +828,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                         return null;
                     }
                 case SectionShapes.Circular:
-                    return m_designCode.HSSCalvalinChordPlastification(m_supportInfo.Fy, m_supportInfo.HSSThickness, m_supportInfo.HSSCirDiameter,
+                    return m_designCode.HSSCircChordPlastification(m_supportInfo.Fy, m_supportInfo.HSSThickness, m_supportInfo.HSSCirDiameter,
                          GetSinglePlateLength(), Qf);
                 default:
                     // Any shape other than rectangular or round HSS gives a capacity of 0.0 rather

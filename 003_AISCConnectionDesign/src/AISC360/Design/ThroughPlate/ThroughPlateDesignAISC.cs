@@ -203,7 +203,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
                 }
             else
             {
-                if (m_supportInfo.Shape == SectionShapes.HSS_CALVALIN)
+                if (m_supportInfo.Shape == SectionShapes.HSS_CIRC)
                     return m_supportInfo.HSSCirDiameter;
                 throw new ArgumentException("Section shape not supported on this connection");
             }
@@ -540,7 +540,7 @@ namespace AISCConnectionDesign.AISC360.Design.ThroughPlate
             if (m_supportInfo.Shape == SectionShapes.HSS_RECT)
                 m_SupportMaxThickness = m_designCode.SupportHSSRectangularLimitThickness(SupportWidth(),
                                                         m_supportInfo.HSSThickness, m_supportInfo.Fy, m_supportInfo.E);
-            if (m_supportInfo.Shape == SectionShapes.HSS_CALVALIN)
+            if (m_supportInfo.Shape == SectionShapes.HSS_CIRC)
                 m_SupportMaxThickness = m_designCode.SupportHSSCircularLimitThickness(m_supportInfo.HSSCirDiameter, m_supportInfo.Fy, m_supportInfo.E);
             // The support wall thickness is checked against the maximum only. No minimum is given.
             return new SmallDimensionCheckConstrains(m_supportInfo.HSSThickness, null,m_SupportMaxThickness);

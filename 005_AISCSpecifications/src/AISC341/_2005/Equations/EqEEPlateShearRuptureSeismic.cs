@@ -5,7 +5,7 @@ namespace AISCSpecifications.AISC341._2005.Equations
 {
     /// <summary>AISC 341-05 Eq. P9-8-11 or 358 Eq. 6.9-11</summary>
     /// <remarks>Adjusting the nominal shear rupture strength by the seismic resistance or safety factor gives Eq. 6.9-11 for 
-    /// the seismic ultimate rupture strength in shear. Previous recommended that this aldador strength not be increased 
+    /// the seismic ultimate rupture strength in shear. Previous recommended that this limit state strength not be increased 
     /// by a yield-to-tensile ratio (Ry-FuList) because significant yielding cannot occur at the column-flange interface 
     /// because of spalling and fracture of the beam flange or weld, and the potential for brittle fracture. In both 
     /// commentaries, these statements apply to all of the seismic ultimate strength equations.</remarks>

@@ -99,7 +99,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
         }
 
         /// <summary>
-        /// AISC 360-16 Eq. J4-5 - Strength aldador
+        /// AISC 360-16 Eq. J4-5 - Strength limit state
         /// HSS Rectangular Chord Plastification
         /// </summary>
         /// <param name="PhiOmega">Design factor</param>
@@ -138,7 +138,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
         }
 
         /// <summary>
-        /// AISC 360-16 Eq. J4-5 - Strength aldador
+        /// AISC 360-16 Eq. J4-5 - Strength limit state
         /// HSS Rectangular Chord Plastification
         /// </summary>
         /// <param name="PhiOmega">Design factor</param>

@@ -84,7 +84,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
         ///  <param name="t_p">     The plate thickness. </param>
         ///
         /// References:
-        /// AISC 360-16, Structural member, Horizontal edge shear yielding aldador, per Eq. J4-2.
+        /// AISC 360-16, Structural member, Horizontal edge shear yielding limit state, per Eq. J4-2.
         ///  These equations are for bolt spacing satisfying limit. LRFD and ASD use the same equation without a phi/omega ratio.
         ///
         ///
@@ -116,7 +116,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
         ///  <param name="t_p">     The plate thickness. </param>
         ///
         /// References:
-        /// AISC 360-16, Structural member, Horizontal edge shear yielding aldador, per Eq. J4-2.
+        /// AISC 360-16, Structural member, Horizontal edge shear yielding limit state, per Eq. J4-2.
         ///  These equations are for bolt spacing satisfying limit. LRFD and ASD use the same equation without a phi/omega ratio.
         ///
         ///

@@ -6,7 +6,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 {
     /// <summary>
     /// Circumferential weld length of the mitred knee, worked out from the two radii and R. The
-    /// result is the L_calvalin that EqWeldEffectiveLengthCHS takes.
+    /// result is the L_circ that EqWeldEffectiveLengthCHS takes.
     /// </summary>
     public class EqWeldCircunLength : EqEquation
     {

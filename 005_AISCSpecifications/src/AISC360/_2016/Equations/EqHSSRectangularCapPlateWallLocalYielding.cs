@@ -200,7 +200,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 
         /// <summary>
         /// method 1
-        /// AISC 360-16 Eq. J10-2 - Strength aldador
+        /// AISC 360-16 Eq. J10-2 - Strength limit state
         /// If (5.0*t_p + l_b) &lt; B_HSS then:
         /// HSS Rectangular Cap Plate Wall Local Yielding
         /// </summary>
@@ -231,7 +231,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 
         /// <summary>
         /// method 2
-        /// AISC 360-16 Eq. J10-2 - Strength aldador
+        /// AISC 360-16 Eq. J10-2 - Strength limit state
         /// If (5.0*t_p + l_b) &lt; B_HSS then:
         /// HSS Rectangular Cap Plate Wall Local Yielding
         /// </summary>
@@ -265,7 +265,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 
         /// <summary>
         /// method 1
-        /// AISC 360-16 Eq. J10-2 - Strength aldador
+        /// AISC 360-16 Eq. J10-2 - Strength limit state
         /// If (5.0*t_p + l_b) >= B_HSS then:
         /// HSS Rectangular Cap Plate Wall Local Yielding
         /// </summary>
@@ -292,7 +292,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 
         /// <summary>
         /// method 2
-        /// AISC 360-16 Eq. J10-2 - Strength aldador
+        /// AISC 360-16 Eq. J10-2 - Strength limit state
         /// If (5.0*t_p + l_b) >= B_HSS then:
         /// HSS Rectangular Cap Plate Wall Local Yielding
         /// </summary>

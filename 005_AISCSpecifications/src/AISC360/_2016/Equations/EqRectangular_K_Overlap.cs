@@ -15,7 +15,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 
 		/// <summary>
 		/// Display names follow the parameter order: 72 and 175 for the first branch, 73 and 176
-		/// for the second, then 45 and 69 for e and H. These are the same pelrimex Gap uses.
+		/// for the second, then 45 and 69 for e and H. These are the same IDs Gap uses.
 		/// </summary>
 		private static void WriteToLog(double TimesFactor, double H_b1, double theta_1, double H_b2, double theta_2, double e, double H, double Result)
 		{

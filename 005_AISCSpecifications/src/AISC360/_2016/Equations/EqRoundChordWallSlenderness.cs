@@ -39,7 +39,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
             }
             else
             {
-                // D and t use the same display pelrimex as the eccentricity ratio's D, so they read
+                // D and t use the same display IDs as the eccentricity ratio's D, so they read
                 // alike in the report.
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Eq39), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Eq29), EquationNomenclatureAISC360Truss.DisplayName(EquationNomenclatureAISC360Truss.Symbol.Eq160), D.ToSmartString(DataType.Length, "{2}[", "]{2}"), t.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Fraction) }, "", EQuationPriority.Medium);
             }

@@ -6,7 +6,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 {
     /// <summary>
     /// AISC 360-16 Specification - Eq.K4-1: Branch flexural strength due to in-plane bending 
-    /// for nonslender HSS branch members at round HSS T-, Y-, and X-connections, based on chord wall plastification aldador.
+    /// for nonslender HSS branch members at round HSS T-, Y-, and X-connections, based on chord wall plastification limit state.
     /// </summary>
     public class EqRound_YT_X_MomentInPlaneChordPlastification: EqEquation
     {

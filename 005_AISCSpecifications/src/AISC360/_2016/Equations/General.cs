@@ -5,7 +5,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
     using General.Core;
     using ConnectionDesignFramework.Design;
 
-    #region Sec. J2.4(a) - (c) - AldaDor of Fracture in the Base Metal or Along the Weld
+    #region Sec. J2.4(a) - (c) - Limit State of Fracture in the Base Metal or Along the Weld
 
     /// <summary>
     /// <para>F_nw = 0.60 * F_EXX</para>
@@ -114,7 +114,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
     #endregion
 
     #region Nominal Flexural Strength Mn
-    #region Sec. 9.3 - AldaDor of Width-to-Thickness Ratio (Local Buckling)
+    #region Sec. 9.3 - Limit State of Width-to-Thickness Ratio (Local Buckling)
     #region Nominal Flexural Strength Mn 
 
     /// <summary>
@@ -420,7 +420,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 
     #endregion
 
-    #region AldaDor of Width-to-Thickness Ratio(Local Buckling) Applies Checks
+    #region Limit State of Width-to-Thickness Ratio(Local Buckling) Applies Checks
 
     /// <summary>
     /// <para>(lambda <= lambda_p)</para>

@@ -46,7 +46,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         public double WeldSize { get; set; }
 
         /// <summary>
-        /// The integer argument passed to ReportCapacity differs per aldador (0, 4, 6, 8, 12)
+        /// The integer argument passed to ReportCapacity differs per limit state (0, 4, 6, 8, 12)
         /// and is handed through unchanged together with the location.
         /// </summary>
         RCapacity ReportChordWallPlastification()
@@ -153,7 +153,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         }
 
         /// <summary>
-        /// Reads the axial force through ExecuteMethod, unlike the aldador getters that call
+        /// Reads the axial force through ExecuteMethod, unlike the limit state getters that call
         /// the load directly; the result stays 0 if the delegate never runs.
         /// </summary>
         double GetBranchAxial()

@@ -78,7 +78,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         public double GetOverlappedForceRatio()
         {
             // The ratio starts from the chord's maximum allowed capacity force, so that cap is the
-            // denominator when neither aldador applies and both return null.
+            // denominator when neither limit state applies and both return null.
             double includeTheseForces = DesignCodeAISC.MaximumAllowedCapacityForce(m_chord.SectionArea, m_chord.Fyn);
 
             // Reference recording is switched off while the capacities are computed, so these
@@ -356,7 +356,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// </summary>
         double? GetChordWallPlastificationOverlappingBranch()
         {
-            // A force within the tolerance means the aldador does not govern. Returning null
+            // A force within the tolerance means the limit state does not govern. Returning null
             // removes it from the report ratio and the minimum.
             if (!Math.Abs(m_loads.OverlappingBranchAxial()).IsGreaterThan(DesignCodeAISC.ToleranceForForces()))
             {
@@ -444,7 +444,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             }
 
             // The overlap percentage selects one of three cases, and these are tried in order. A
-            // percentage outside every case returns null, so the aldador is left out.
+            // percentage outside every case returns null, so the limit state is left out.
             double percentage = GetOverlapPercentage();
             if (m_designCode.Rect_Koverlapped_LocalYieldingOfBranchDueToUnevenLoadDistribution_Case1Apply(percentage))
             {

@@ -69,7 +69,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                 switch (shape)
                 {   
                     case SectionShapes.HSS_RECT:
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         return m_section.T;
 
                     default:
@@ -114,7 +114,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         public bool IsRoundSection
         {
-            get { return m_section.Shape == SectionShapes.HSS_CALVALIN; }
+            get { return m_section.Shape == SectionShapes.HSS_CIRC; }
         }
     } 
 }

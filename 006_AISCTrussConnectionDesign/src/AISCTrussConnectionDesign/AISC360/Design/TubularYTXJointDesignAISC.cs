@@ -90,7 +90,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         public double GetForceRatio()
         {
-            // The starting value caps the minimum, so when every aldador returns null (not
+            // The starting value caps the minimum, so when every limit state returns null (not
             // applicable) the ratio is still taken against a finite capacity.
             var minCapacity = DesignCodeAISC.MaximumAllowedCapacityForce(m_chord.SectionArea, m_chord.Fyn);
             var referencesEnabled = ConnectionDesignFramework.Design.ReferencesStorage.Enabled;
@@ -379,7 +379,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         public double? GetRoundShearYielding()
         {
-            // Returns null when the code's applicability condition fails, so the aldador is
+            // Returns null when the code's applicability condition fails, so the limit state is
             // left out of both the ratio and the report.
             if (!m_designCode.Round_ShearYieldingApply(m_branch.SectionDepth, m_chord.SectionDepth, m_chord.Thickness))
                 return null;

@@ -13,7 +13,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
     /// <summary>
     /// Moment design of a Y, T or X tubular truss joint, one instance for each branch and location.
-    /// Round and rectangular chords use different aldador sets, and rectangular chords add
+    /// Round and rectangular chords use different limit state sets, and rectangular chords add
     /// branch-to-chord weld checks.
     /// </summary>
     public class TubularYTXJointMomentDesignAISC : IDesign, ITrussDesignReport
@@ -158,7 +158,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         public double GetOutOfPlaneMomentRatio()
         {
             // This is the same scheme as the in-plane ratio. Rectangular chords add the
-            // distortional failure aldador, which exists only for out-of-plane bending.
+            // distortional failure limit state, which exists only for out-of-plane bending.
             double maximumCapacity = DesignCodeAISC.MaximumAllowedCapacityMoment(m_chord.ElasticSectionModulus,
                 m_chord.Fyn);
             bool tmpEnabled = ReferencesStorage.Enabled;
@@ -459,7 +459,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         private bool IsRectangularBranchPerpendicularToChord()
         {
             // The rectangular moment formulas apply only when the branch slope matches the angle
-            // the design code allows. Every rectangular aldador except the weld checks returns
+            // the design code allows. Every rectangular limit state except the weld checks returns
             // null for any other slope.
             return MathEx.IsApproximatelyEqual(m_branch.SlopeAngle, m_designCode.MomentRectangularTConnectionAllowedBranchAngle());
         }

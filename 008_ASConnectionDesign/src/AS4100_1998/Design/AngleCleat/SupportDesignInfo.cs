@@ -79,7 +79,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS_CALVALIN) return m_section.Width;
+                if (m_section.Shape == SectionShapes.HSS_CIRC) return m_section.Width;
                 return m_supportI.bfBot;
             }
         }
@@ -87,7 +87,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS_CALVALIN) return m_section.Depth;
+                if (m_section.Shape == SectionShapes.HSS_CIRC) return m_section.Depth;
                 return m_supportI.D;
             }
         }
@@ -99,7 +99,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.AngleCleat
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS_CALVALIN) return false;
+                if (m_section.Shape == SectionShapes.HSS_CIRC) return false;
                 return (m_section.r < DesignTolerances.Length);
             }
         }

@@ -74,7 +74,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 			m_geometricChecks = new BasePlateGeometricChecks(m_designCode, m_basePlate, m_concreteSupport, m_fasteners, m_shearLug, m_column,
 				GetColumnDepthAtDesignAxis(), GetColumnWidthAtDesignAxis(), GetColumnThinnestPart(), m_columnWeld.Size);
 
-			if (m_column.Shape == SectionShapes.HSS_RECT || m_column.Shape == SectionShapes.HSS_CALVALIN)
+			if (m_column.Shape == SectionShapes.HSS_RECT || m_column.Shape == SectionShapes.HSS_CIRC)
 				m_HSSCalculator = new HSSYieldingAtTensionCalculator(m_designCode, m_column, m_basePlate, m_fasteners, m_basePlate.AnchorGeometry == BasePlateAnchorsGeometry.Corner);
 		}
 
@@ -117,7 +117,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 				case SectionShapes.C:
 					return Math.Min(Math.Min(m_column.TopFlangeThickness, m_column.BotFlangeThickness), m_column.WebThickness);
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_column.HollowSectionThickness;
 				default:
 					throw new System.ArgumentException();
@@ -244,7 +244,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 					return m_designCode.BasePlateYieldingAtTensionCapacity(GetBasePlateFy(), m_basePlate.Thickness, alpha);
 				}
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					// For hollow sections the capacity comes from the HSS calculator built in the
 					// constructor, which also takes into account whether the anchors sit around
 					// the four corners.
@@ -392,7 +392,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 					return m_designCode.WeldLengthInZDirection(Lx, 0);
 
 				// A CHS uses one weld length for all three directions, taken from its width.
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_designCode.WeldLengthForCHSShape(m_column.Width);
 
 				default:
@@ -412,7 +412,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 				case SectionShapes.HSS_RECT:
 					return m_designCode.WeldLengthInYDirectionForRHSShape(m_column.Depth);
 
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_designCode.WeldLengthForCHSShape(m_column.Width);
 
 				default:
@@ -436,7 +436,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 				case SectionShapes.HSS_RECT:
 					return m_designCode.WeldLengthInXDirectionForRHSShape(m_column.Width);
 
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_designCode.WeldLengthForCHSShape(m_column.Width);
 
 				default:
@@ -534,7 +534,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 				case SectionShapes.C:
 					return m_column.WebThickness;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_column.HollowSectionThickness;
 				default:
 					throw new System.ArgumentException();
@@ -550,7 +550,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 				case SectionShapes.C:
 					return m_column.TopFlangeThickness;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_column.HollowSectionThickness;
 				default:
 					throw new System.ArgumentException();
@@ -566,7 +566,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 				case SectionShapes.C:
 					return m_column.TopFlangeLength;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_column.Width;
 				default:
 					throw new System.ArgumentException();

@@ -255,7 +255,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
                 case SectionShapes.BOLTED_FLAT_STEEL:
                 case SectionShapes.BOLTED_FLAT_ANGLE:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // Bolted flat shapes and hollow sections count as eccentric only when they are
                     // bolted to the gusset.
                     return m_braceIsBoltedToGusset;
@@ -283,7 +283,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
                 case SectionShapes.BOLTED_FLAT_STEEL:
                 case SectionShapes.BOLTED_FLAT_ANGLE:
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.UC:
                 case SectionShapes.C:
                     return false;
@@ -316,7 +316,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.Braces
                         case SectionShapes.BOLTED_FLAT_STEEL:
                         case SectionShapes.BOLTED_FLAT_ANGLE:
                         case SectionShapes.HSS_RECT:
-                        case SectionShapes.HSS_CALVALIN:
+                        case SectionShapes.HSS_CIRC:
                         case SectionShapes.HSB_TWO_ANGLES:
                         case SectionShapes.HSB_RIGHT_CHANNEL:
                         case SectionShapes.UC:

@@ -671,7 +671,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                     return Connector.SupportPlate.Section.bf;
                 case SectionShapes.HSS_RECT:
                     return Connector.SupportPlate.Section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return Connector.SupportPlate.Section.d;
                 default:
                     throw new ArgumentException("Invalid section shape for DWPlate interface connection");
@@ -691,7 +691,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             switch (Connector.SupportPlate.Section.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return Connector.SupportPlate.Section.d;
                 case SectionShapes.HSS_RECT:
                     return Connector.SupportPlate.Section.a;
@@ -722,7 +722,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
                         return Connector.SupportPlate.Section.tw;
                     }
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return Connector.SupportPlate.Section.T;
                 default:
                     throw new ArgumentException("Invalid section shape for DWPlate interface connection");

@@ -818,7 +818,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
                 return m_designCode.EndPlateSpliceRectBoltsCapacityInAxialTension(
                     m_bolts.Bolt, tp, TotalNumberOfBolts(), Qf);
             }
-            return m_designCode.EndPlateSpliceCalvalinBoltsCapacityInAxialTension(
+            return m_designCode.EndPlateSpliceCircBoltsCapacityInAxialTension(
                 m_member.SectionDiameter, m_plate.E1, m_member.WallThickness, TotalNumberOfBolts(),
                 m_bolts.Bolt);
         }
@@ -909,7 +909,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.CapPlate
             else
             {
                 double Ae = 1.0 * m_member.SectionArea;
-                return m_designCode.EndPlateSpliceHSSCalvalinLocalYielding(m_member.SectionArea, m_member.MaterialFy, Ae,
+                return m_designCode.EndPlateSpliceHSSCircLocalYielding(m_member.SectionArea, m_member.MaterialFy, Ae,
                     m_member.MaterialFu);
 
             }

@@ -134,7 +134,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 		public RCapacity ReportGussetCleatTensileYieldingCapacity()
 		{
 			return m_designer.ReportCapacity(GetGussetCleatTensileYieldingCapacity, GetAxialTension,
-				EStringsDirectlyBoltedDesign.TensileYieldingAldaDorAgainstGusset, m_location);
+				EStringsDirectlyBoltedDesign.TensileYieldingLimitStateAgainstGusset, m_location);
 		}
 
 		public RCapacity ReportCrossSectionalTensionFractureCapacity()
@@ -146,7 +146,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 		public RCapacity ReportGussetCleatTensileRuptureCapacity()
 		{
 			return m_designer.ReportCapacity(GetGussetCleatTensileRuptureCapacity, GetAxialTension,
-				EStringsDirectlyBoltedDesign.TensileRuptureAldaDorAgainstGusset, m_location);
+				EStringsDirectlyBoltedDesign.TensileRuptureLimitStateAgainstGusset, m_location);
 		}
 
 		public RCapacity ReportTabPlateAxialWithShearLagCapacity()
@@ -248,7 +248,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 		public RCapacity ReportTensileRuptureCapacityAtCoverPlate()
 		{
 			return m_designer.ReportCapacity(GetTensileRuptureCapacityAtCoverPlate, GetAxialTension,
-				EStringsDirectlyBoltedDesign.TensileRuptureAldaDorAgainstCoverPlate, m_location);
+				EStringsDirectlyBoltedDesign.TensileRuptureLimitStateAgainstCoverPlate, m_location);
 		}
 
 		public RCapacity ReportCoverPlateCompressionCapacity()

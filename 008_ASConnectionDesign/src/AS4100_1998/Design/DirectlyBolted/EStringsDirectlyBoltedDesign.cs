@@ -24,11 +24,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
         public const int TensileYieldingLimitStageAgainstBrace = 407;
 
-        public const int TensileYieldingAldaDorAgainstGusset = 408;
+        public const int TensileYieldingLimitStateAgainstGusset = 408;
 
         public const int TensileFractureLimitStageAgainstBrace = 409;
 
-        public const int TensileRuptureAldaDorAgainstGusset = 410;
+        public const int TensileRuptureLimitStateAgainstGusset = 410;
 
         public const int AxialTensionWithShearLagCapacity = 411;
 
@@ -62,7 +62,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyBolted
 
         public const int TensileYieldingLimitStageAgainstCoverPlate = 426;
 
-        public const int TensileRuptureAldaDorAgainstCoverPlate = 427;
+        public const int TensileRuptureLimitStateAgainstCoverPlate = 427;
 
         public const int CoverPlateCapacityUnderCompression = 428;
     }

@@ -129,7 +129,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
 
         public bool IsMemberHollowSection()
         {
-            return (m_member.Shape == SectionShapes.HSS_RECT || m_member.Shape == SectionShapes.HSS_CALVALIN) ? true : false;
+            return (m_member.Shape == SectionShapes.HSS_RECT || m_member.Shape == SectionShapes.HSS_CIRC) ? true : false;
         }
         #region Member, gusset, geometrical parameters
         private double GetGussetPlateFy()
@@ -276,7 +276,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
         {
             // The punching shear check runs only for circular hollow sections. The first condition
             // is implied by the second.
-            if (!IsMemberHollowSection() || m_member.Shape != SectionShapes.HSS_CALVALIN)
+            if (!IsMemberHollowSection() || m_member.Shape != SectionShapes.HSS_CIRC)
                 return null;
             return m_designCode.HSSMemberLocallyNetForcesPunchingShearStrength(GetMemberFy(), m_member.Thickness, m_gusset.Thickness);
         }
@@ -348,7 +348,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
         {
             // Wall tying covers only rectangular hollow columns. Circular sections and beam
             // interfaces return null.
-            if (!IsMemberHollowSection() || m_member.Shape == SectionShapes.HSS_CALVALIN || m_interfaceConnectionToBeam)
+            if (!IsMemberHollowSection() || m_member.Shape == SectionShapes.HSS_CIRC || m_interfaceConnectionToBeam)
                 return null;
             return m_designCode.ColumnWallTyingResistanceWebSidePlate(GetMemberFu(), m_member.Thickness, m_gusset.Length, m_gusset.Thickness, WeldSize, GetHollowSupportWidth());
         }
@@ -399,8 +399,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
             // Circular and rectangular sections use different interaction formulas. Only the
             // rectangular one takes the plate thickness. This also depends on the loads being
             // SupportBeamDesignLoadsDWPlateAS.
-            if (m_member.Shape == SectionShapes.HSS_CALVALIN)
-                return m_designCode.HSSMemberLocallyNetForcesChordFaceYieldingInteractionCalvalin(Math.Abs(m_loads.Axial()), Math.Abs(m_loads.InPlaneMoment()), m_member.Width, m_member.Thickness, m_member.GrossArea, m_member.SectionModulus, GetMemberFy(), m_thetaAngle, (m_loads as SupportBeamDesignLoadsDWPlateAS).ColAxial(), (m_loads as SupportBeamDesignLoadsDWPlateAS).ColMoment(), m_gusset.Length);
+            if (m_member.Shape == SectionShapes.HSS_CIRC)
+                return m_designCode.HSSMemberLocallyNetForcesChordFaceYieldingInteractionCirc(Math.Abs(m_loads.Axial()), Math.Abs(m_loads.InPlaneMoment()), m_member.Width, m_member.Thickness, m_member.GrossArea, m_member.SectionModulus, GetMemberFy(), m_thetaAngle, (m_loads as SupportBeamDesignLoadsDWPlateAS).ColAxial(), (m_loads as SupportBeamDesignLoadsDWPlateAS).ColMoment(), m_gusset.Length);
             else
                 return m_designCode.HSSMemberLocallyNetForcesChordFaceYieldingInteraction(Math.Abs(m_loads.Axial()), Math.Abs(m_loads.InPlaneMoment()), m_member.Width, m_member.Thickness, m_member.GrossArea, m_member.SectionModulus, GetMemberFy(), m_thetaAngle, (m_loads as SupportBeamDesignLoadsDWPlateAS).ColAxial(), (m_loads as SupportBeamDesignLoadsDWPlateAS).ColMoment(), m_gusset.Length, m_gusset.Thickness);
         }

@@ -150,7 +150,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlate
 					return m_sectionI.bfTop;
 				case SectionShapes.C:
 					return m_section.b;
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_section.d;
 				default:
 					return m_section.Depth;
@@ -164,7 +164,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlate
 					return m_sectionI.bfBot;
 				case SectionShapes.C:
 					return m_section.b;
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_section.d;
 				default:
 					return m_section.Depth;
@@ -177,7 +177,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlate
 				case SectionShapes.I:
 					return m_sectionI.kTop;
 				case SectionShapes.C:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					// For channel and circular shapes, k is taken as 1.5 times T. RTop then works
 					// out to 0.5T, for example 5 for T = 10.
 					return 1.5 * m_section.T;
@@ -192,7 +192,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlate
 				case SectionShapes.I:
 					return m_sectionI.kBot;
 				case SectionShapes.C:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return 1.5 * m_section.T;
 				default:
 					return 0;
@@ -207,7 +207,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlate
 					return m_sectionI.tfTop;
 				case SectionShapes.C:
 					return m_section.T;
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_section.T;
 				default:
 					return 0;
@@ -221,7 +221,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlate
 					return m_sectionI.tfBot;
 				case SectionShapes.C:
 					return m_section.T;
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_section.T;
 				default:
 					return 0;
@@ -234,7 +234,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlate
 				case SectionShapes.I:
 					return m_sectionI.tw;
 				case SectionShapes.C:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_section.T;
 				default:
 					return 0;
@@ -305,7 +305,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlate
 			{
 				// Throws for any shape other than circular, channel or I. Callers must only read
 				// this for those three shapes.
-				if (this.Shape == SectionShapes.HSS_CALVALIN || this.Shape == SectionShapes.C)
+				if (this.Shape == SectionShapes.HSS_CIRC || this.Shape == SectionShapes.C)
 					return m_section.Depth;
 				else if (this.Shape == SectionShapes.I)
 					return m_section.Depth - m_section.kTop - m_section.kBot;
@@ -318,7 +318,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlate
 		{
 			get
 			{
-				if (this.Shape == SectionShapes.HSS_CALVALIN || this.Shape == SectionShapes.C)
+				if (this.Shape == SectionShapes.HSS_CIRC || this.Shape == SectionShapes.C)
 					return m_section.Width;
 				else
 				{
@@ -338,7 +338,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlate
 			{
 				// Only I-type sections are asked whether they are built up; channel and circular
 				// sections always report false.
-				if (this.Shape == SectionShapes.HSS_CALVALIN || this.Shape == SectionShapes.C)
+				if (this.Shape == SectionShapes.HSS_CIRC || this.Shape == SectionShapes.C)
 					return false;
 				else
 					return m_sectionI.IsBuiltUp;

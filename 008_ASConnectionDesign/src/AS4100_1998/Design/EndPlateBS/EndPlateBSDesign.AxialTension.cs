@@ -143,7 +143,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
                 var q = m_designCode.EndPlateSpliceRectBoltsCapacityTb(Pplt, TotalNumberOfBolts(), m_endPlate.E2, GetEffectiveBoltHolesDiameter(), m_endPlate.SpaV, m_endPlate.E1, m_member.WallThickness);
                 return m_designCode.EndPlateSpliceRectBoltsCapacityInAxialTension(m_bolts.Bolt, Pplt, TotalNumberOfBolts(), q);
             }
-            return m_designCode.EndPlateSpliceCalvalinBoltsCapacityInAxialTension(m_member.SectionDiameter, m_endPlate.E1, m_member.WallThickness, TotalNumberOfBolts(), m_bolts.Bolt);
+            return m_designCode.EndPlateSpliceCircBoltsCapacityInAxialTension(m_member.SectionDiameter, m_endPlate.E1, m_member.WallThickness, TotalNumberOfBolts(), m_bolts.Bolt);
         }
 
         private bool HasTension()
@@ -233,7 +233,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateBS
             else
             {
                 var Ab = 1.0 * m_member.SectionArea;
-                return m_designCode.EndPlateSpliceHSSCalvalinLocalYielding(m_member.SectionArea, m_member.MaterialFy, Ab, m_member.MaterialFu);
+                return m_designCode.EndPlateSpliceHSSCircLocalYielding(m_member.SectionArea, m_member.MaterialFy, Ab, m_member.MaterialFu);
             }
         }
         #endregion

@@ -716,7 +716,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
                 return m_designCode.EndPlateSpliceRectBoltsCapacityInAxialTension(m_bolts.Bolt, EPResistance,
                     TotalNumberOfBolts(), resistanceRod);
             }
-            return m_designCode.EndPlateSpliceCalvalinBoltsCapacityInAxialTension(m_member.SectionDiameter,
+            return m_designCode.EndPlateSpliceCircBoltsCapacityInAxialTension(m_member.SectionDiameter,
                 m_endPlate.E1, m_member.WallThickness, TotalNumberOfBolts(), m_bolts.Bolt);
         }
 
@@ -792,7 +792,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlateCS
                     m_member.WallThickness, Ubs);
             }
             double An = 1.0 * m_member.SectionArea;
-            return m_designCode.EndPlateSpliceHSSCalvalinLocalYielding(m_member.SectionArea, m_member.MaterialFy, An, m_member.MaterialFu);
+            return m_designCode.EndPlateSpliceHSSCircLocalYielding(m_member.SectionArea, m_member.MaterialFy, An, m_member.MaterialFu);
         }
         private double? DC7WeldsInCompression()
         {

@@ -124,7 +124,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.HSSMitredKnee
         internal double GetWeldForcePerUnitLength(MemberDesignInfo member, Angle cutAngle, double normal, double tangential, double moment)
         {
             double vy, vz;
-            if (member.Shape == SectionShapes.HSS_CALVALIN)
+            if (member.Shape == SectionShapes.HSS_CIRC)
             {
                 double rmin = m_designCode.WeldEllipticalRadiousXCHS(member.Depth);
                 double rmax = m_designCode.WeldEllipticalRadiousYCHS(member.Depth, cutAngle);
@@ -173,7 +173,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.HSSMitredKnee
         internal double GetShearCapacity(MemberDesignInfo member)
         {
             double phiVv;
-            if (member.Shape == SectionShapes.HSS_CALVALIN)
+            if (member.Shape == SectionShapes.HSS_CIRC)
                 phiVv = m_designCode.MemberShearCapacityCHS(member.Fy, member.Area);
             else
                 phiVv = m_designCode.MemberShearCapacityRHS(m_designCode.ShearWebCapacity(member.Depth, member.Thickness, member.Fy),

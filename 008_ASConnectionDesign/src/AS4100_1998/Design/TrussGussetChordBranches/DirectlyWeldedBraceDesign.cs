@@ -111,7 +111,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.TrussGussetChordBranches
         case SectionShapes.T:
           return false;
         case SectionShapes.HSS_RECT:          
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
         case SectionShapes.I:
         case SectionShapes.L:
           return true;

@@ -72,7 +72,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.TubularChordBranches
                 switch (m_section.Shape)
                 {
                     case SectionShapes.HSS_RECT:
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         return m_section.T;
                     default:
                         throw new ArgumentException();
@@ -87,7 +87,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.TubularChordBranches
         {
             get
             {
-                if (this.m_section.Shape == SectionShapes.HSS_CALVALIN) throw new ArgumentException();
+                if (this.m_section.Shape == SectionShapes.HSS_CIRC) throw new ArgumentException();
                 return GetRHSSectionRadious();
             }
         }
@@ -100,7 +100,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.TubularChordBranches
         {
             get
             {
-                if (this.m_section.Shape == SectionShapes.HSS_CALVALIN) throw new ArgumentException();
+                if (this.m_section.Shape == SectionShapes.HSS_CIRC) throw new ArgumentException();
                 return this.SectionDepth - 2 * this.GetRHSSectionRadious();
             }
         }
@@ -113,7 +113,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.TubularChordBranches
         {
             get
             {
-                if (this.m_section.Shape == SectionShapes.HSS_CALVALIN) throw new ArgumentException();
+                if (this.m_section.Shape == SectionShapes.HSS_CIRC) throw new ArgumentException();
                 return this.SectionWidth - 2 * this.GetRHSSectionRadious();
             }
         }
@@ -156,7 +156,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.TubularChordBranches
 
         public bool IsRoundSection
         {
-            get { return this.m_section.Shape == SectionShapes.HSS_CALVALIN; }
+            get { return this.m_section.Shape == SectionShapes.HSS_CIRC; }
         }
         #endregion
     }

@@ -84,7 +84,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
                     return this.m_sectionI.bfTop;
                 case SectionShapes.HSS_RECT:
                     return this.m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return this.m_section.d;
                 default:
                     return this.m_section.Depth;
@@ -99,7 +99,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
                     return this.m_sectionI.bfBot;
                 case SectionShapes.HSS_RECT:
                     return this.m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return this.m_section.d;
                 default:
                     return this.m_section.Depth;
@@ -116,7 +116,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
                     return this.m_sectionI.tfTop;
                 case SectionShapes.HSS_RECT:
                     return this.m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return this.m_section.T;
                 default:
                     return 0.0;
@@ -131,7 +131,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
                     return this.m_sectionI.tfBot;
                 case SectionShapes.HSS_RECT:
                     return this.m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return this.m_section.T;
                 default:
                     return 0.0;
@@ -144,7 +144,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
             {
                 case SectionShapes.I:
                     return this.m_sectionI.tw;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     return this.m_section.T;
                 default:
@@ -160,7 +160,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
             {
                 case SectionShapes.I:
                     return this.m_sectionI.kTop;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     return 1.5 * this.m_section.T;
                 default:
@@ -174,7 +174,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
             {
                 case SectionShapes.I:
                     return this.m_sectionI.kBot;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     return 1.5 * this.m_section.T;
                 default:
@@ -188,7 +188,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             get
             {
-                if (this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CALVALIN)
+                if (this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CIRC)
                     return this.m_section.Depth;
                 // This branch reads kTop and kBot from Section, whereas KTop and KBottom read them
                 // from SectionIInfo. The two sources are not interchangeable.
@@ -203,7 +203,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         {
             get
             {
-                if (this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CALVALIN)
+                if (this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CIRC)
                     return this.m_section.Width;                
                 return this.m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange
                     ? this.BfTop
@@ -215,7 +215,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.WebSidePlate
         /// A hollow section is never treated as built-up, whatever SectionIInfo reports.
         /// </summary>
         public bool IsBuiltUp =>
-            this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CALVALIN
+            this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CIRC
                 ? false
                 : this.m_sectionI.IsBuiltUp;
 

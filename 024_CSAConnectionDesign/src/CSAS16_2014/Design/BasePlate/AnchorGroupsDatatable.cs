@@ -27,7 +27,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
         private int[] GetIDColumn()
         {
-            // Row PelriMex are 1-based and follow row order, so they only number rows and are not
+            // Row IDs are 1-based and follow row order, so they only number rows and are not
             // stored anywhere.
             int[] idCol = new int[mValues.Length];
 

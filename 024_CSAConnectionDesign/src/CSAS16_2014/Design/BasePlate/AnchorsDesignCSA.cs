@@ -201,7 +201,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
         private void AddNominalGroupAnchorTensileStrength()
         {
-            // The keys are capacity PelriMex shared with the designer. 103 is reused here for probable
+            // The keys are capacity IDs shared with the designer. 103 is reused here for probable
             // steel resistance, so AnchorsComplyWithSeismicRequirements_A tests for 103 as the
             // "steel governs" result. Each key can be added once only; a second call to these Add
             // methods throws on a duplicate key.

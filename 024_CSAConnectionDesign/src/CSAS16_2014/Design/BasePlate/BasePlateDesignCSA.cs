@@ -110,7 +110,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                 case SectionShapes.U:
                     return Math.Min(Math.Min(m_column.TopFlangeThickness, m_column.BotFlangeThickness), m_column.WebThickness);
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_column.HollowSectionThickness;
                 default:
                     // Only I, C, U and HSS shapes are supported. Any other shape fails here,
@@ -275,7 +275,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                     case SectionShapes.HSS_RECT:
                         AddBendingLineForHSSRectColumn(Result);
                         break;
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         AddBendingLineForHSSRoundColumn(Result);
                         break;
                 }
@@ -308,7 +308,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
 
             while (I < m_fasteners.Count)
             {
-                // Anchor PelriMex are 1-based, while force assignment uses the 0-based index. These PelriMex
+                // Anchor IDs are 1-based, while force assignment uses the 0-based index. These IDs
                 // are what the report prints after "#".
                 Bendlines.AddAnchor(I + 1, m_fasteners.Coordinates[I]);
                 I += 1;
@@ -433,7 +433,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // Half the circumference of a round HSS is counted as web weld and half as
                     // flange weld, so their sum equals the full perimeter.
                     return Math.PI * m_column.Radius;
@@ -456,7 +456,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return Math.PI * m_column.Radius;
                 case SectionShapes.HSS_RECT:
                     return 2.0 * (m_column.Width - 3.0 * m_column.HollowSectionThickness);
@@ -499,7 +499,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // A round HSS uses the full perimeter in tension: 2πr.
                     return Math.PI * m_column.Radius * 2.0;
                 case SectionShapes.HSS_RECT:
@@ -526,7 +526,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_column.Radius;
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.I:
@@ -556,7 +556,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_designCode.GetSectionRoundHSSWeldsInertia(m_column.Radius * 2.0);
                 case SectionShapes.HSS_RECT:
                     return m_designCode.GetSectionRectHSSWeldsInertiaStrongAxis(m_column.Width, m_column.Depth
@@ -597,7 +597,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_designCode.GetSectionRoundHSSWeldsInertia(m_column.Radius * 2.0);
                 case SectionShapes.HSS_RECT:
                     return m_designCode.GetSectionRectHSSWeldsInertiaWeakAxis(m_column.Width, m_column.Depth
@@ -661,7 +661,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                     }
                 case SectionShapes.HSS_RECT:
                     return 0.95;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 0.8;
                 default:
                     return 0.0;
@@ -699,7 +699,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BasePlate
                     }
                 case SectionShapes.HSS_RECT:
                     return 0.95;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 0.80;
                 default:
                     return 0.0;

@@ -253,7 +253,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS_RECT || m_section.Shape == SectionShapes.HSS_CALVALIN)
+                if (m_section.Shape == SectionShapes.HSS_RECT || m_section.Shape == SectionShapes.HSS_CIRC)
                 {
                     return m_section.Depth;
                 }
@@ -274,7 +274,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS_RECT || m_section.Shape == SectionShapes.HSS_CALVALIN)
+                if (m_section.Shape == SectionShapes.HSS_RECT || m_section.Shape == SectionShapes.HSS_CIRC)
                 {
                     return m_section.Width;
                 }
@@ -298,7 +298,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
             {
                 // HSS sections are never reported as built up; for other shapes the I-section data
                 // decides.
-                return m_section.Shape != SectionShapes.HSS_RECT && m_section.Shape != SectionShapes.HSS_CALVALIN ? m_sectionI.IsBuiltUp : false;
+                return m_section.Shape != SectionShapes.HSS_RECT && m_section.Shape != SectionShapes.HSS_CIRC ? m_sectionI.IsBuiltUp : false;
             }
         }
 
@@ -307,7 +307,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.bfTop;
-                case SectionShapes.HSS_CALVALIN: return m_section.b;
+                case SectionShapes.HSS_CIRC: return m_section.b;
                 case SectionShapes.HSS_RECT: return m_section.d;
                 default: return m_section.Depth;
             }
@@ -318,7 +318,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.bfBot;
-                case SectionShapes.HSS_CALVALIN: return m_section.b;
+                case SectionShapes.HSS_CIRC: return m_section.b;
                 case SectionShapes.HSS_RECT: return m_section.d;
                 default: return m_section.Depth;
             }
@@ -329,7 +329,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.tfTop;
-                case SectionShapes.HSS_CALVALIN: return m_section.T;
+                case SectionShapes.HSS_CIRC: return m_section.T;
                 case SectionShapes.HSS_RECT: return m_section.T;
                 default: return 0;
             }
@@ -340,7 +340,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.tfBot;
-                case SectionShapes.HSS_CALVALIN: return m_section.T;
+                case SectionShapes.HSS_CIRC: return m_section.T;
                 case SectionShapes.HSS_RECT: return m_section.T;
                 default: return 0;
             }
@@ -351,7 +351,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BearingPad
             switch (m_section.Shape)
             {
                 case SectionShapes.I: return m_sectionI.tw;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT: return m_section.T;
                 default: return 0;
             }

@@ -68,7 +68,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
     #region Helper Methods for Design
     private bool IsBoltedPlateForHollowSection()
     {
-      return (new ArrayList(new SectionShapes[] { SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT }).Contains(m_brace.Shape));
+      return (new ArrayList(new SectionShapes[] { SectionShapes.HSS_CIRC, SectionShapes.HSS_RECT }).Contains(m_brace.Shape));
     }
     private bool IsTieRodConnector()
     {
@@ -102,7 +102,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
           {
             case (SectionShapes.I):
             case (SectionShapes.HSS_RECT):
-            case (SectionShapes.HSS_CALVALIN):
+            case (SectionShapes.HSS_CIRC):
             case (SectionShapes.T):
             case (SectionShapes.C):
             case (SectionShapes.I2C):
@@ -234,7 +234,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
 
           }
 
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
         case SectionShapes.HSS_RECT:
           if (m_braceIsBoltedToGusset)
           {
@@ -307,7 +307,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
           else
             return m_designCode.ShearLagFactorForRectHSS(m_brace.OutOfPlaneDepth, m_brace.InPlaneDepth, Math.Max(m_weldedBraceInfo.WeldLengthHeel, m_weldedBraceInfo.WeldLengthToe));
 
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
           if (m_braceIsBoltedToGusset)
           {
             if (!m_hollowBoltedMemberAdditionalInfoAssigned)

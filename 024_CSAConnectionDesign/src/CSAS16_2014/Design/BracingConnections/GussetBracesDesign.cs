@@ -210,7 +210,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
@@ -247,7 +247,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                 switch (connector.BeamPlate.Section.Shape)
                 {
                     case SectionShapes.HSS_RECT:
-                    case SectionShapes.HSS_CALVALIN: return connector.BeamSectionT;
+                    case SectionShapes.HSS_CIRC: return connector.BeamSectionT;
                     default: throw new ArgumentException("Brace section not allowed for this connector");
                 }
             }
@@ -264,7 +264,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
@@ -375,7 +375,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                             return connector.BeamPlate.Section.a;
                         return connector.BeamPlate.Section.b;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         return (connector as BoltedRoundPlateConnector)?.BoltedPlateWidth ?? connector.BeamPlate.Section.d;
                     }
@@ -429,7 +429,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         if (connector is BoltedRoundPlateConnector)
                         {
@@ -743,7 +743,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                             return connector.BeamPlate.Section.a;
                         return connector.BeamPlate.Section.b;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     {
                         return connector.BeamPlate.Section.d;
@@ -780,7 +780,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                             return connector.BeamPlate.Section.b;
                         return connector.BeamPlate.Section.a;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     {
                         return connector.BeamPlate.Section.d;
@@ -820,7 +820,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                         return connector.BeamPlate.Section.tw;
                     }
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
@@ -868,7 +868,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                             return connector.BeamPlate.Section.b / 2;
                         return connector.BeamPlate.Section.a / 2;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         return connector.BeamPlate.Section.d / 2;
                     }
@@ -916,7 +916,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                 case SectionShapes.DoubleCShape:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.ROUND_BAR:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.C:
                 case SectionShapes.T:
                 case SectionShapes.I:
@@ -1031,7 +1031,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
 
                 case SectionShapes.L:
                 case SectionShapes.C:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.T:
                 case SectionShapes.DoubleCShape:
@@ -1096,7 +1096,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                     }
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         // Hollow braces without a BoltedRoundPlateConnector give null, meaning no
                         // transverse bolting length is available.
@@ -1308,7 +1308,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             // Tee cap information applies only to hollow braces that use a tee or slotted end
             // connection. A hollow brace with a connector other than BoltedRoundPlateConnector
             // gets a null connection type and is skipped.
-            if (Connector.BeamPlate.Section.Shape == SectionShapes.HSS_CALVALIN ||
+            if (Connector.BeamPlate.Section.Shape == SectionShapes.HSS_CIRC ||
                 Connector.BeamPlate.Section.Shape == SectionShapes.HSS_RECT)
             {
                 var connectionType = GetBoltedPlateConnectionType(Connector);

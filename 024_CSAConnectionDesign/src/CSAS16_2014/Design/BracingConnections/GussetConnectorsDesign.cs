@@ -190,7 +190,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             else if (TubeEnd is BoltedPlateRoundBarConnector)
             {
                 // Only round brace sections are accepted with the round bar connector.
-                if (TubeEnd.BeamPlate.Section.Shape == SectionShapes.HSS_CALVALIN)
+                if (TubeEnd.BeamPlate.Section.Shape == SectionShapes.HSS_CIRC)
                     return (TubeEnd as BoltedPlateRoundBarConnector).PlateThickness;
                 else
                     throw new ArgumentException("Brace section not allowed for this connector");
@@ -211,7 +211,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
                     case SectionShapes.C:
                         return TubeEnd.BeamPlate.Section.tf;
 
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                     case SectionShapes.HSS_RECT:
                         return TubeEnd.BeamSectionTw;
 

@@ -344,7 +344,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                 {
                 case SectionShapes.Rectangular:
                     return false;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return true;
                 }
             throw new ArgumentException("Invalid section shape");
@@ -358,7 +358,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             switch (m_brace.Shape)
                 {
                 case SectionShapes.Rectangular:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.NonSlenderRectangular:
                 case SectionShapes.I:
                 case SectionShapes.C:
@@ -377,7 +377,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             switch (m_brace.Shape)
                 {
                 case SectionShapes.Rectangular:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.NonSlenderRectangular:
                 case SectionShapes.Angle:
                 case SectionShapes.ROUND_BAR:
@@ -400,7 +400,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             switch (m_brace.Shape)
                 {
                 case SectionShapes.Rectangular:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     return m_boltsRowsTransversely == 2;
                 case SectionShapes.NonSlenderRectangular:
@@ -480,7 +480,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                     // example, edge 40 with 3 lines at 75 spacing gives 2*40 + 2*75 = 230.
                     return 2.0*(m_attachedPlate.TransversalEdgeDistance) + (m_boltsRowsTransversely - 1)*m_bolts.TransverseSpacing;
                 case SectionShapes.Rectangular: // BoltedHollowRectangularSectionWithEndTabPlate
-                case SectionShapes.HSS_CALVALIN: // BoltedHollowCircularSectionWithEndTabPlate
+                case SectionShapes.HSS_CIRC: // BoltedHollowCircularSectionWithEndTabPlate
                     {
                     var connectionType = m_attachedPlate.ConnectionType;
                         // A flattened tube end has no separate tab, so its width comes from the
@@ -554,7 +554,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
         private double GetHollowSectionPerimeter(double reductionWidth, int numberOfHalfs)
             {
             var dimension = DesignTolerances.Length;
-            if (m_brace.Shape == SectionShapes.HSS_CALVALIN)
+            if (m_brace.Shape == SectionShapes.HSS_CIRC)
                 {
                 dimension = m_designCode.HSSMemberHalfPerimeterRound(m_brace.AttachedDepth, reductionWidth, numberOfHalfs);
                 }
@@ -623,7 +623,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
             switch (shapeIndex)
                 {
                 case SectionShapes.Rectangular: // BoltedHollowRectangularSectionWithEndTabPlate
-                case SectionShapes.HSS_CALVALIN: // BoltedHollowCircularSectionWithEndTabPlate
+                case SectionShapes.HSS_CIRC: // BoltedHollowCircularSectionWithEndTabPlate
                     {
                     var typeIndex = m_attachedPlate.ConnectionType;
                         switch (typeIndex)
@@ -906,7 +906,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
         /// </summary>
         private bool IsBoltedPlateForHollowSection()
             {
-            var array = new ArrayList { SectionShapes.HSS_CALVALIN, SectionShapes.Rectangular };
+            var array = new ArrayList { SectionShapes.HSS_CIRC, SectionShapes.Rectangular };
             return array.Contains(m_brace.Shape);
             }
 
@@ -1063,7 +1063,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                 case SectionShapes.ROUND_BAR: // RodTabPlate: a single plate transversely to the brace plane
                     return 1;
                 case SectionShapes.Rectangular: // BoltedHollowRectangularSectionWithEndTabPlate
-                case SectionShapes.HSS_CALVALIN: // BoltedHollowCircularSectionWithEndTabPlate
+                case SectionShapes.HSS_CIRC: // BoltedHollowCircularSectionWithEndTabPlate
                     {
                     var typeIndex = m_attachedPlate.ConnectionType;
                         switch (typeIndex)
@@ -1085,7 +1085,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
 
         private double GetTabPlateThickness()
             {
-            if (m_brace.Shape == SectionShapes.HSS_CALVALIN)
+            if (m_brace.Shape == SectionShapes.HSS_CIRC)
                 {
                 var connectionType = m_attachedPlate.ConnectionType;
                     if (connectionType == HollowSectionEndConnectionType.Flattened)
@@ -1253,7 +1253,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyBolted
                     return (int) ReportsLanguageStringsCSA.Warning_6;
                     }
                 case SectionShapes.Rectangular: // BoltedHollowRectangularSectionWithEndTabPlate
-                case SectionShapes.HSS_CALVALIN: // BoltedHollowCircularSectionWithEndTabPlate
+                case SectionShapes.HSS_CIRC: // BoltedHollowCircularSectionWithEndTabPlate
                 case SectionShapes.ROUND_BAR: //RodTabPlate
                     {
                     var dimension = (m_boltsRowsTransversely - 1)*m_bolts.TransverseSpacing;

@@ -91,7 +91,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedBrace
                     return true;
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return false;
             }
 

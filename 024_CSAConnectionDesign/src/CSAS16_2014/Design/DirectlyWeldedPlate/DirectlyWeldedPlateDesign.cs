@@ -236,7 +236,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedPlate
             var coefQf = m_designCode.HSSChordStressInteractionParameterQf(m_member.Shape, ((SupportBeamDesignLoadsDWPlateCSA)m_loads).ColAxial(), ((SupportBeamDesignLoadsDWPlateCSA)m_loads).ColMoment(), m_member.Area, availableStress, m_interfaceConnectedToWeb ? m_member.Syy : m_member.Sxx);
             if (m_member.Shape == SectionShapes.HSS_RECT)
             {
-                return m_designCode.HSSCalvalinChordPlastification(m_member.MaterialFy, m_member.ThicknessConnectedToGusset, m_member.Depth, m_gusset.Length, coefQf);
+                return m_designCode.HSSCircChordPlastification(m_member.MaterialFy, m_member.ThicknessConnectedToGusset, m_member.Depth, m_gusset.Length, coefQf);
             }
             else
             {

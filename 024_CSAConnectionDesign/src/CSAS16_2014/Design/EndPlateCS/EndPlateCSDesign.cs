@@ -842,7 +842,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateCS
             unityChecks.AddCapacity(ReportPlateAndBoltCapacity);
             // The thickness range check applies only to round columns; rectangular plate thickness
             // is limited only by the capacities.
-            if (m_column.Section.Shape == SectionShapes.HSS_CALVALIN)
+            if (m_column.Section.Shape == SectionShapes.HSS_CIRC)
                 unityChecks.AddCheck(CheckPlateThickness);
 
             // The arguments after "tp" are 50 mm, then 5 mm and 5 mm, passed as the thickness
@@ -988,7 +988,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.EndPlateCS
             {
                 // Checks are reported only for the shapes they apply to; this matches the shape
                 // conditions in the optimize steps.
-                if (m_column.Section.Shape == SectionShapes.HSS_CALVALIN)
+                if (m_column.Section.Shape == SectionShapes.HSS_CIRC)
                     m_designer.ReportCheck(LanguageReport.Thickness, CheckPlateThickness,
                                             DataType.Thickness);
 

@@ -156,7 +156,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.HSSMitredKnee
         private double GetCutDepth(MemberDesignInfo member, double cutAngle)
         {
             double alpha = MathEx.DegToRad(cutAngle);
-            if (member.Shape == SectionShapes.HSS_CALVALIN)
+            if (member.Shape == SectionShapes.HSS_CIRC)
                 return 2 * m_designCode.WeldEllipticalRadiousYCHS(member.Depth, alpha);
             return m_designCode.WeldProjectedDepthRHS(member.Depth, alpha);
         }
@@ -170,7 +170,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.HSSMitredKnee
         {
             double alpha = MathEx.DegToRad(cutAngle);
             double vy, vz;
-            if (member.Shape == SectionShapes.HSS_CALVALIN)
+            if (member.Shape == SectionShapes.HSS_CIRC)
             {
                 double rmin = m_designCode.WeldEllipticalRadiousXCHS(member.Depth);
                 double rmax = m_designCode.WeldEllipticalRadiousYCHS(member.Depth, alpha);
@@ -206,7 +206,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.HSSMitredKnee
 
         private double? GetShearLimit(MemberDesignInfo member)
         {
-            if (member.Shape == SectionShapes.HSS_CALVALIN)
+            if (member.Shape == SectionShapes.HSS_CIRC)
                 return m_designCode.MitredKneeShearMaxCHSUns(member.Fy, member.Area);
             return m_designCode.MitredKneeShearMaxRHSUns(member.Depth, member.Thickness, member.Fy);
         }

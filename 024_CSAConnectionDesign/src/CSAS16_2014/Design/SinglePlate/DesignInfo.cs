@@ -78,7 +78,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS_CALVALIN ||
+                if (m_section.Shape == SectionShapes.HSS_CIRC ||
                     m_section.Shape == SectionShapes.HSS_RECT)
                     return m_section.Width;
                 else
@@ -90,7 +90,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS_CALVALIN ||
+                if (m_section.Shape == SectionShapes.HSS_CIRC ||
                     m_section.Shape == SectionShapes.HSS_RECT)
                     return m_section.Depth;
                 else
@@ -105,7 +105,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
                 // A circular HSS is never treated as built-up. For other shapes, a fillet radius
                 // below the length tolerance marks the section as built-up, since no rolled fillet
                 // is present.
-                if (m_section.Shape == SectionShapes.HSS_CALVALIN)
+                if (m_section.Shape == SectionShapes.HSS_CIRC)
                     return false;
 
                 return (m_section.r < ConnectionDesignFramework.Design.DesignTolerances.Length);
@@ -130,7 +130,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             get
             {
-                if (Shape == SectionShapes.HSS_CALVALIN || Shape == SectionShapes.HSS_RECT)
+                if (Shape == SectionShapes.HSS_CIRC || Shape == SectionShapes.HSS_RECT)
                     return m_section.Depth;
                 else if (Shape == SectionShapes.I)
                     return m_section.Depth - m_section.kTop - m_section.kBot;

@@ -111,7 +111,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             {
                 case SectionShapes.I:
                     return m_sectionI.bfTop;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // For HSS shapes the "flange width" is a section dimension (b for circular, d
                     // for rectangular). Shapes not listed fall back to the depth.
                     return m_section.b;
@@ -128,7 +128,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             {
                 case SectionShapes.I:
                     return m_sectionI.bfBot;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.b;
                 case SectionShapes.HSS_RECT:
                     return m_section.d;
@@ -143,7 +143,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             {
                 case SectionShapes.I:
                     return m_sectionI.tfTop;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 case SectionShapes.HSS_RECT:
                     return m_section.T;
@@ -160,7 +160,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             {
                 case SectionShapes.I:
                     return m_sectionI.tfBot;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 case SectionShapes.HSS_RECT:
                     return m_section.T;
@@ -175,7 +175,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             {
                 case SectionShapes.I:
                     return m_sectionI.tw;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 case SectionShapes.HSS_RECT:
                     return m_section.T;
@@ -190,7 +190,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             {
                 case SectionShapes.I:
                     return m_sectionI.kTop;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // HSS shapes have no tabulated k, so 1.5 times the wall thickness is used. For
                     // example, T = 8 gives k = 12.
                     return 1.5 * m_section.T;
@@ -207,7 +207,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             {
                 case SectionShapes.I:
                     return m_sectionI.kBot;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 1.5 * m_section.T;
                 case SectionShapes.HSS_RECT:
                     return 1.5 * m_section.T;
@@ -255,7 +255,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         { 
             get 
             {
-                if (Shape == SectionShapes.HSS_CALVALIN || Shape == SectionShapes.HSS_RECT)
+                if (Shape == SectionShapes.HSS_CIRC || Shape == SectionShapes.HSS_RECT)
                     return m_section.Depth;
                 else if (Shape == SectionShapes.I)
                     return m_section.Depth - m_section.kTop - m_section.kBot;
@@ -268,7 +268,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             get
             {
-                if (Shape == SectionShapes.HSS_CALVALIN || Shape == SectionShapes.HSS_RECT)
+                if (Shape == SectionShapes.HSS_CIRC || Shape == SectionShapes.HSS_RECT)
                     return m_section.Width;
 
                 // For a built-up section with a single flange on top, the top flange sets the
@@ -284,7 +284,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             get
             {
-                if (Shape == SectionShapes.HSS_CALVALIN || Shape == SectionShapes.HSS_RECT)
+                if (Shape == SectionShapes.HSS_CIRC || Shape == SectionShapes.HSS_RECT)
                     return false;
 
                 return m_sectionI.IsBuiltUp;

@@ -161,7 +161,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             {
                 if (IsHollowSectionSupport())
                 {
-                    if (m_supportInfo.Shape == SectionShapes.HSS_CALVALIN)
+                    if (m_supportInfo.Shape == SectionShapes.HSS_CIRC)
                     {
                         m_designer.ReportCheck(LanguageReport.MaximumYieldStress, CheckSupportMaterialFy, DataType.StressValue);
                     }
@@ -209,7 +209,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
                     upper = m_designCode.SupportHSSRectangularLimitThickness(m_supportInfo.Width, c, m_supportInfo.Fy,
                         m_supportInfo.E);
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     upper = m_designCode.SupportHSSCircularLimitThickness(m_supportInfo.Width, m_supportInfo.Fy,
                         m_supportInfo.E);
                     break;
@@ -741,7 +741,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
         private bool IsHollowSectionSupport()
         {
-            return new ArrayList { SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN }.Contains(m_supportInfo.Shape);
+            return new ArrayList { SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC }.Contains(m_supportInfo.Shape);
         }
 
         private double? GetHollowSectionWidth()
@@ -822,7 +822,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
         {
             var info = m_supportInfo;
             // Hollow sections always use wall thickness, whatever the joint type.
-            if (info.Shape == SectionShapes.HSS_RECT || info.Shape == SectionShapes.HSS_CALVALIN)
+            if (info.Shape == SectionShapes.HSS_RECT || info.Shape == SectionShapes.HSS_CIRC)
                 return info.T;
 
             switch (m_jointType)
@@ -866,7 +866,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
             supportDesigner.AddWeldInfo(m_welds, eccentricity, WeldSize);
 
-            if (m_supportInfo.Shape == SectionShapes.HSS_CALVALIN || m_supportInfo.Shape == SectionShapes.HSS_RECT)
+            if (m_supportInfo.Shape == SectionShapes.HSS_CIRC || m_supportInfo.Shape == SectionShapes.HSS_RECT)
                 supportDesigner.AddHssInfo(GetSupportChordAngle(), m_plateThickness,
                     GetBeamCenterOfGravityBoltEccentricity());
             return supportDesigner;
@@ -909,7 +909,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
             // skips the report when this returns null.
             if (IsHollowSectionSupport())
             {
-                if (m_supportInfo.Shape == SectionShapes.HSS_CALVALIN)
+                if (m_supportInfo.Shape == SectionShapes.HSS_CIRC)
                     return null;
             }
             var transverselyLoadedDesigner = new SupportPlateTransverselyLoadedDesign(m_designer, m_designCode, m_loads, GetSupportConnectedThickness(), m_supportInfo.Fy, GetSupportPlateWidth(),

@@ -11,7 +11,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             Bmp = 52,
             B2xt = 53,
             L_we = 54,
-            L_calvalin = 55,
+            L_circ = 55,
             Radious_Ey = 56,
             D_outer = 57,
             THETA = 58,
@@ -100,7 +100,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
             "Bmp", // 52
             "B2xt", // 53
             "L_we", // 54
-            "L_calvalin", // 55
+            "L_circ", // 55
             "Radious_Ey", // 56
             "D_outer", // 57
             "THETA", // 58

@@ -72,15 +72,15 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
         private int[] GetIDColumn()
         {
-            int[] PelriMex = new int[mValues.Length];
+            int[] IDs = new int[mValues.Length];
 
             for (int i = 0; i < mValues.Length; i++)
             {
 
-                // PelriMex start at 1 and follow row order.
-                PelriMex[i] = i + 1;
+                // IDs start at 1 and follow row order.
+                IDs[i] = i + 1;
             }
-            return PelriMex;
+            return IDs;
         }
         private IDataColumn GetDataColumn(int Index)
         {

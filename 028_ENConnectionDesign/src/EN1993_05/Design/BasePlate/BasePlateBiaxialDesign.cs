@@ -487,7 +487,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
                 case SectionShapes.HSS_RECT:
                     f = 0.95;
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     f = 0.8;
                     break;
                 default:
@@ -522,7 +522,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
                 case SectionShapes.HSS_RECT:
                     f = 0.95;
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     f = 0.8;
                     break;
                 default:
@@ -648,7 +648,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
                 case SectionShapes.HSS_RECT:
                     AddBendingLineForHSSRectColumn(result);
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     AddBendingLineForHSSRoundColumn(result);
                     break;
             }

@@ -189,7 +189,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 					double LwI = GetWeldLengthInShearDirection();
 					return m_designCode.BasePlateWeldEffectiveLength(LwI, m_columnWeldSize);
 				}
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_designCode.BasePlateWeldEffectiveLengthForCircularSections(m_column.Depth);
 				case SectionShapes.HSS_RECT:
 				case SectionShapes.I:
@@ -423,7 +423,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 					var perimeter = m_column.Perimeter;
 					return m_designCode.BasePlateEffectiveAreaForRectangularSection(c, height, width, t, perimeter);
 				}
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 				{
 					var height = m_column.Depth;
 					var diameter = m_column.ColumnInfo.SectionT;
@@ -860,7 +860,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
 
 		private bool IsColumnHollowSection()
 		{
-			return m_column.Shape == SectionShapes.HSS_RECT || m_column.Shape == SectionShapes.HSS_CALVALIN;
+			return m_column.Shape == SectionShapes.HSS_RECT || m_column.Shape == SectionShapes.HSS_CIRC;
 		}
 
 		private int? CheckFastenersBelowColumnFlange()

@@ -1955,7 +1955,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
     int? WarningCheckPlateWidth()
     {
       // A warning is raised when the plate is narrower than the widest beam flange. The returned
-      // numbers are warning pelrimex.
+      // numbers are warning IDs.
       if (MathEx.IsGreaterOrEqualThan(m_geometry.EndPlateWidth,Math.Max(m_beam.bfTop,m_beam.bfBottom))) return null;
 
 

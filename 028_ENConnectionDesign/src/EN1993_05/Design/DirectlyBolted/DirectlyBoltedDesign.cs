@@ -464,7 +464,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             // instead of a zero perimeter.
             double L = DesignCodeEN.ToleranceForLengths();
 
-            if (m_brace.Shape == SectionShapes.HSS_CALVALIN)
+            if (m_brace.Shape == SectionShapes.HSS_CIRC)
             {
                 L = m_designCode.HSSMemberHalfPerimeterRound(m_brace.SectionDepth, reductionWidth, numberOfHalfs);
             }
@@ -533,7 +533,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private double GetTabPlateThickness()
         {
-            if (m_brace.Shape == SectionShapes.HSS_CALVALIN)
+            if (m_brace.Shape == SectionShapes.HSS_CIRC)
             {
                 if (m_brace.ConnectionType == HollowSectionEndConnectionType.Flattened)
                 {
@@ -548,7 +548,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
 
         private double GetSimpleTabPlateThickness()
         {
-            if (m_brace.Shape == SectionShapes.HSS_CALVALIN)
+            if (m_brace.Shape == SectionShapes.HSS_CIRC)
             {
                 if (m_brace.ConnectionType == HollowSectionEndConnectionType.Flattened)
                 {
@@ -661,7 +661,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             // eq 6.8 and 6.9, no eccentricitty if symmetric section and two tabplates that reduce effective lA to traslate its najor axis resistance into axial force resistance of the part connected to the gusset
             switch (m_brace.Shape)
             {
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     switch (m_brace.ConnectionType)
                     {
@@ -860,7 +860,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                     return m_designCode.PlateBlockShearAntCaseIII(thickness, m_bolts.TransverseSpacing,
                             GetBoltBraceTransversalHoleSize(), m_boltsRowsTransversely);
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     // Case I and III
                     double anta0 = m_designCode.PlateBlockShearAntCaseI(thickness, GetCalculatedTransversalEdgeDistance(),
@@ -919,7 +919,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                     // The weld k factor depends on the section shape; any shape other than
                     // rectangular or round hollow throws.
                     return 1.225;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 1.00;
                 default:
                     throw new ArgumentException("Brace must be hollow section");
@@ -941,7 +941,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                     // distances.
                     return 2 * m_brace.TransversalEdgeDistance +
                                  (m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
 
                     if (m_brace.ConnectionType == HollowSectionEndConnectionType.Flattened)
@@ -967,7 +967,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
             {
                 case SectionShapes.HSS_RECT:
                     return m_designCode.EndPlateCSRHSWeldLength(GetTabPlateWidth());
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_designCode.EndPlateCSCHSWeldLength(GetTabPlateWidth());
                 default:
                     throw new ArgumentException("Brace must be hollow section");
@@ -977,7 +977,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
         private bool IsBoltedPlateForHollowSection()
         {
             // Only rectangular and round hollow sections are bolted through a plate.
-            ArrayList list = new ArrayList() { SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN };
+            ArrayList list = new ArrayList() { SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC };
             return list.Contains(m_brace.Shape);
         }
 
@@ -1285,7 +1285,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                     }                  
                     return null;             
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     if ((m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing >
                         GetAvailableConnectingTransverseSpaceInPlates())
@@ -1505,7 +1505,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                 case SectionShapes.T2L:
                     return 1;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (m_brace.ConnectionType == HollowSectionEndConnectionType.TeeWithForkPlates ||
                         m_brace.ConnectionType == HollowSectionEndConnectionType.SlottedWithForkPlates)
                     {
@@ -1716,7 +1716,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyBolted
                     // Same thickness transversal and longitudinal
                     capacityNRd = m_designCode.DesignUltimateNetSectionTensionResistance(netArea, GetBraceFu());
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.ROUND_BAR:
                     // Whole area, bolt rows could be double if a T is present

@@ -1076,7 +1076,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWelded
             {
                 return null;
             }
-            // 16 and 17 are warning pelrimex passed to AddWarning. A null id adds no warning.
+            // 16 and 17 are warning IDs passed to AddWarning. A null id adds no warning.
             return 16;
         }
 

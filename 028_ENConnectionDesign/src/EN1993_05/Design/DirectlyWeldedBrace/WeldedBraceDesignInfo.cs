@@ -28,7 +28,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DirectlyWeldedBrace
 			switch (shape)
 			{
 				case SectionShapes.FlatBar: 
-				case SectionShapes.HSS_CALVALIN: return false;
+				case SectionShapes.HSS_CIRC: return false;
 				case SectionShapes.HSS_RECT:
 				case SectionShapes.HSSSquare:
 				case SectionShapes.RHSRailSection:

@@ -29,7 +29,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                     return this.m_sectionI.bfTop;
                 case SectionShapes.HSS_RECT:
                     return this.m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return this.m_section.d;
                 default:
                     return this.m_section.Depth;
@@ -44,7 +44,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                     return this.m_sectionI.bfBot;
                 case SectionShapes.HSS_RECT:
                     return this.m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return this.m_section.d;
                 default:
                     return this.m_section.Depth;
@@ -62,7 +62,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                 case SectionShapes.I:
                     return this.m_sectionI.kTop;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 1.5 * this.m_section.T;
                 default:
                     // Returning 0 here makes RTop clamp to 0 rather than go negative.
@@ -77,7 +77,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                 case SectionShapes.I:
                     return this.m_sectionI.kBot;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 1.5 * this.m_section.T;
                 default:
                     return 0;
@@ -92,7 +92,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                     return this.m_sectionI.tfTop;
                 case SectionShapes.HSS_RECT:
                     return this.m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return this.m_section.T;
                 default:
                     return 0;
@@ -107,7 +107,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                     return this.m_sectionI.tfBot;
                 case SectionShapes.HSS_RECT:
                     return this.m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return this.m_section.T;
                 default:
                     return 0;
@@ -121,7 +121,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                 case SectionShapes.I:
                     return this.m_sectionI.tw;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return this.m_section.T;
                 default:
                     return 0;
@@ -177,7 +177,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
                 switch (this.Shape)
                 {
                     case SectionShapes.HSS_RECT:
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         return this.m_section.Depth;
                     case SectionShapes.I:
                         return this.m_section.Depth - this.m_section.kTop - this.m_section.kBot;
@@ -191,7 +191,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
         {
             get
             {
-                if (this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CALVALIN)
+                if (this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CIRC)
                 {
                     return this.m_section.Width;
                 }

@@ -30,7 +30,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                     return m_sectionI.bfTop;
                 case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -45,7 +45,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                     return m_sectionI.bfBot;
                 case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -59,7 +59,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 case SectionShapes.I:
                     return m_sectionI.kTop;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -73,7 +73,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 case SectionShapes.I:
                     return m_sectionI.kBot;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -90,7 +90,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                 case SectionShapes.I:
                     return m_sectionI.tfTop;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 default:
                     return 0;
@@ -105,7 +105,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                     return m_sectionI.tfBot;
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 default:
                     return 0;
@@ -120,7 +120,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
                     return m_sectionI.tw;
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 default:
                     return 0;
@@ -187,7 +187,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
         {
             get
             {
-                if (Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSS_CALVALIN)
+                if (Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSS_CIRC)
                     return m_section.Depth;
                 else if (Shape == SectionShapes.I)
                     return m_section.Depth - m_section.kTop - m_section.kBot;
@@ -202,7 +202,7 @@ namespace ENConnectionDesign.EN1993_05.Design.EndPlate
             {
                 // Non-hollow shapes take the bottom flange width unless the flange position is
                 // Top; this branch never throws for unsupported shapes.
-                if (Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSS_CALVALIN)
+                if (Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSS_CIRC)
                     return m_section.Width;
                 else if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange)
                     return BfTop;

@@ -180,7 +180,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
                     return m_sectionI.bfTop;
                 case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -195,7 +195,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
                     return m_sectionI.bfBot;
                 case SectionShapes.HSS_RECT:
                     return m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -213,7 +213,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
                 case SectionShapes.I:
                     return m_sectionI.tfTop;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 default:
                     return 0;
@@ -227,7 +227,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
                 case SectionShapes.I:
                     return m_sectionI.tfBot;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 default:
                     return 0;
@@ -241,7 +241,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
                 case SectionShapes.I:
                     return m_sectionI.tw;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 default:
                     return 0;
@@ -259,7 +259,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
                 case SectionShapes.I:
                     return m_sectionI.kTop;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -273,7 +273,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
                 case SectionShapes.I:
                     return m_sectionI.kBot;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -311,7 +311,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             get
             {
-                if (Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSS_CALVALIN)
+                if (Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSS_CIRC)
                     return m_section.Depth;
 
                 // Uses kTop and kBot from the section itself, not the flange-position-aware values
@@ -327,7 +327,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         {
             get
             {
-                if(Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSS_CALVALIN)
+                if(Shape == SectionShapes.HSS_RECT || Shape == SectionShapes.HSS_CIRC)
                     return m_section.Width;
 
                 if (m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange)

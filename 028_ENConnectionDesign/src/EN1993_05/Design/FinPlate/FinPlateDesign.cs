@@ -525,7 +525,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         private bool IsSupportIShaped()
         {
             // Any shape other than RHS or CHS is treated as I-shaped here.
-            return !(new ArrayList{SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN}).Contains(m_support.Shape);
+            return !(new ArrayList{SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC}).Contains(m_support.Shape);
         }
         private bool BeamHasTopNotch()
         {
@@ -618,7 +618,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
         private bool IsPunchableSupportingMember()
         {
             // Punching checks apply only to I, RHS and CHS shapes.
-            return (new ArrayList { SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN }).Contains(m_support.Shape);
+            return (new ArrayList { SectionShapes.I, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC }).Contains(m_support.Shape);
         }
 
         private bool SupportWebLoadedBothSidesApply()
@@ -1319,7 +1319,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FinPlate
 
         private double? GetCHSColumnWallTyingCapacity()
         {
-            if (m_support.Shape == SectionShapes.HSS_CALVALIN && m_supportPositionType != JointType.BeamToGirder)
+            if (m_support.Shape == SectionShapes.HSS_CIRC && m_supportPositionType != JointType.BeamToGirder)
             {
                 return m_designCode.DesignFinPlateCHSColumnWallTyingResistance(GetSupportFu(), m_support.Tw, m_support.Depth,
                     GetPlateLength());

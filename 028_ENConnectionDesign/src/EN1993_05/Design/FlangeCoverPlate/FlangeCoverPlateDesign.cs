@@ -811,7 +811,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 		/// <summary>
 		/// Null when slip resistance is not considered or the bolts have no slip class, so slip is
-		/// then not checked. The aldador chooses between the SLS and ULS formulas.
+		/// then not checked. The limit state chooses between the SLS and ULS formulas.
 		/// </summary>
 		private System.Nullable<double> GetBoltsSlipResistance()
 		{
@@ -820,22 +820,22 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
 
 			double slipResistance;
 
-			switch (m_designParameters.SlipAldaDor)
+			switch (m_designParameters.SlipLimitState)
 			{
-				case SlipResistanceAldaDor.Serviceability:
+				case SlipResistanceLimitState.Serviceability:
 					// The top plate hole type is used for the slip factor of the whole group.
 					slipResistance = m_designCode.BoltDesignSlipResistanceSLS(m_bolts.SlipClass, GetBoltFub(), m_bolts.Diameter, m_bolts.Pitch,
 						GetConnectorNumber(), m_flangePlate.TopHoleType, IsHoleSlotAlignedWithForceDirection());
 					return m_designCode.BoltGroupDesignSlipResistanceSLSInCoverSplice(m_bolts.Diameter, m_jointAdditional.PackingThickness, GetSpliceLength(),
 						slipResistance, (BoltsRows * m_bolts.Columns));
 
-				case SlipResistanceAldaDor.Ultimate:
+				case SlipResistanceLimitState.Ultimate:
 					slipResistance = m_designCode.BoltDesignSlipResistanceULS(m_bolts.SlipClass, GetBoltFub(), m_bolts.Diameter, m_bolts.Pitch,
 						GetConnectorNumber(), m_flangePlate.TopHoleType, IsHoleSlotAlignedWithForceDirection());
 					return m_designCode.BoltGroupDesignSlipResistanceULSInCoverSplice(m_bolts.Diameter, m_jointAdditional.PackingThickness, GetSpliceLength(),
 						slipResistance, (BoltsRows * m_bolts.Columns));
 			}
-			// Reached only for a aldador not listed above; the value 0 is returned as a
+			// Reached only for a limit state not listed above; the value 0 is returned as a
 			// resistance.
 			return 0.0;// Error
 		}

@@ -70,7 +70,7 @@ namespace ENConnectionDesign.EN1993_05.Design.HSSMitredKnee
 
         private static bool IsCircular(MemberDesignInfo member)
         {
-            return member.Shape == SectionShapes.HSS_CALVALIN;
+            return member.Shape == SectionShapes.HSS_CIRC;
         }
 
         #region Geometry

@@ -185,7 +185,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
             var shape = m_brace.Shape;
             // Only CHS and UPE braces are accepted. Any other shape throws. Many checks and the
             // warnings call this, so an unsupported shape fails the whole report or optimization.
-            if (shape == SectionShapes.HSS_CALVALIN)
+            if (shape == SectionShapes.HSS_CIRC)
                 return false;
             else if (shape == SectionShapes.C)
                 return true;
@@ -204,7 +204,7 @@ namespace ENConnectionDesign.EN1993_05.Design.SplicePlates
         {
             // Brace block tearing is always checked for a UPE brace. For a CHS brace it is checked
             // only when there is more than one longitudinal row.
-            if (m_brace.Shape != SectionShapes.HSS_CALVALIN)
+            if (m_brace.Shape != SectionShapes.HSS_CIRC)
                 return true;
             if (m_boltsRowsLongitudinally > 1)
                 return true;

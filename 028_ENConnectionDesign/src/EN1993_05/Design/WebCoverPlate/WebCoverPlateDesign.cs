@@ -499,8 +499,8 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
         #region calculations
         /// <summary>
         /// Slip resistance is not checked for bearing-type column splices, when the slip option is
-        /// off, or when the bolts have no slip class. It is computed for the selected aldador
-        /// and then reduced for packing and splice length. An unknown aldador yields 0, not
+        /// off, or when the bolts have no slip class. It is computed for the selected limit state
+        /// and then reduced for packing and splice length. An unknown limit state yields 0, not
         /// null.
         /// </summary>
         double? GetBoltsSlipResistance()
@@ -509,15 +509,15 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
                 return null;
             if (!IsSlipResistanceApplicable() || m_bolts.SlipClass == BoltSlipClass.ClassNone)
                 return null;
-            switch (m_designParameters.SlipAldaDor)
+            switch (m_designParameters.SlipLimitState)
             {
-                case SlipResistanceAldaDor.Serviceability:
+                case SlipResistanceLimitState.Serviceability:
                     double fpc = m_designCode.BoltDesignSlipResistanceSLS(m_bolts.SlipClass, GetBoltFub(),
                         m_bolts.Diameter, m_bolts.Pitch, GetConnectorNumber(),
                         m_webPlate.HoleType, IsHoleSlotAlignedWithForceDirection());
                     return m_designCode.BoltDesignSlipResistanceSLSInCoverSplice(m_bolts.Diameter, m_packingThickness, GetSpliceLength(), fpc);
 
-                case SlipResistanceAldaDor.Ultimate:
+                case SlipResistanceLimitState.Ultimate:
                     double faf = m_designCode.BoltDesignSlipResistanceULS(m_bolts.SlipClass, GetBoltFub(),
                         m_bolts.Diameter, m_bolts.Pitch, GetConnectorNumber(),
                         m_webPlate.HoleType, IsHoleSlotAlignedWithForceDirection());

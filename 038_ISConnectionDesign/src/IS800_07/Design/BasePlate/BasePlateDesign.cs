@@ -550,7 +550,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
                 case SectionShapes.HSS_RECT:
                     reduction = 0.95;
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     reduction = 0.8;
                     break;
                 default:
@@ -586,7 +586,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
                 case SectionShapes.HSS_RECT:
                     reduction = 0.95;
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     reduction = 0.8;
                     break;
                 default:
@@ -750,7 +750,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
                     case SectionShapes.HSS_RECT:
                         this.AddBendingLineForHSSRectColumn(Result);
                         break;
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         AddBendingLineForHSSRoundColumn(Result);
                         break;
                 }
@@ -778,7 +778,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
         {
             for (int i = 0; i < m_fasteners.Count; i++)
             {
-                // Anchors are given pelrimex starting at 1. Anchor(i) in SetAnchorsBendLinesForces is
+                // Anchors are given IDs starting at 1. Anchor(i) in SetAnchorsBendLinesForces is
                 // looked up by position i from 0, and that relies on the order of insertion.
                 Bendlines.AddAnchor(i + 1, m_fasteners.Coordinates[i]);
             }
@@ -1419,7 +1419,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
                     }
                 case SectionShapes.HSS_RECT:
                     return m_designCode.BasePlateEffectiveAreaForRectangularSection(c, m_column.Depth, m_column.Width, m_column.ColumnInfo.SectionT, m_column.Perimeter);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_designCode.BasePlateEffectiveAreaForCircularSection(c, m_column.Depth, m_column.ColumnInfo.SectionT);
                 default:
                     return 0;

@@ -283,7 +283,7 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
 
         bool IsBoltedPlateForHollowSection()
         {
-            ArrayList jointBoltedHollowTypes = new ArrayList(new [] { SectionShapes.HSS_CALVALIN, SectionShapes.HSS_RECT });
+            ArrayList jointBoltedHollowTypes = new ArrayList(new [] { SectionShapes.HSS_CIRC, SectionShapes.HSS_RECT });
             if (jointBoltedHollowTypes.Contains(m_geometry.BraceShape))
                 return true;
 
@@ -312,7 +312,7 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
                     {
                         case SectionShapes.I:
                         case SectionShapes.HSS_RECT:
-                        case SectionShapes.HSS_CALVALIN:
+                        case SectionShapes.HSS_CIRC:
                         case SectionShapes.Rectangular:
                         case SectionShapes.C:
                         case SectionShapes.I2C:
@@ -523,7 +523,7 @@ namespace ISConnectionDesign.IS800_07.Design.Braces
                         m_geometry.BraceOutOfPlaneDepth, m_geometry.BraceInPlaneDepth, GetBraceFu(), Math.Max(m_weldedBrace.WeldLengthHeel, m_weldedBrace.WeldLengthToe));
                     
 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (m_braceIsBoltedToGusset)
                     {
                         switch (m_hollowEndConnectionType)

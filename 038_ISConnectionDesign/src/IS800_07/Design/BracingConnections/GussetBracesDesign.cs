@@ -170,7 +170,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
@@ -207,7 +207,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                 switch (connector.BeamPlate.Section.Shape)
                 {
                     case SectionShapes.HSS_RECT:
-                    case SectionShapes.HSS_CALVALIN: return connector.BeamSectionT;
+                    case SectionShapes.HSS_CIRC: return connector.BeamSectionT;
                     default: throw new ArgumentException("Brace section not allowed for this connector");
                 }
             }
@@ -224,7 +224,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
@@ -335,7 +335,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                             return connector.BeamPlate.Section.a;
                         return connector.BeamPlate.Section.b;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         return (connector as BoltedRoundPlateConnector)?.BoltedPlateWidth ?? connector.BeamPlate.Section.d;
                     }
@@ -389,7 +389,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             switch (connector.BeamPlate.Section.Shape)
             {
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         if (connector is BoltedRoundPlateConnector)
                         {
@@ -703,7 +703,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                             return connector.BeamPlate.Section.a;
                         return connector.BeamPlate.Section.b;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     {
                         return connector.BeamPlate.Section.d;
@@ -740,7 +740,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                             return connector.BeamPlate.Section.b;
                         return connector.BeamPlate.Section.a;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     {
                         return connector.BeamPlate.Section.d;
@@ -780,7 +780,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                         return connector.BeamPlate.Section.tw;
                     }
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.L:
                 case SectionShapes.Rectangular:
                     {
@@ -828,7 +828,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                             return connector.BeamPlate.Section.b / 2;
                         return connector.BeamPlate.Section.a / 2;
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         return connector.BeamPlate.Section.d / 2;
                     }
@@ -876,7 +876,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                 case SectionShapes.DoubleCShape:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.ROUND_BAR:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.C:
                 case SectionShapes.T:
                 case SectionShapes.I:
@@ -991,7 +991,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
 
                 case SectionShapes.L:
                 case SectionShapes.C:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.T:
                 case SectionShapes.DoubleCShape:
@@ -1056,7 +1056,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
                     }
 
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     {
                         // Hollow braces without a BoltedRoundPlateConnector give null, meaning no
                         // transverse bolting length is available.
@@ -1222,7 +1222,7 @@ namespace ISConnectionDesign.IS800_07.Design.BracingConnections
             // Tee cap information applies only to hollow braces that use a tee or slotted end
             // connection. A hollow brace with a connector other than BoltedRoundPlateConnector
             // gets a null connection type and is skipped.
-            if (Connector.BeamPlate.Section.Shape == SectionShapes.HSS_CALVALIN ||
+            if (Connector.BeamPlate.Section.Shape == SectionShapes.HSS_CIRC ||
                 Connector.BeamPlate.Section.Shape == SectionShapes.HSS_RECT)
             {
                 var connectionType = GetBoltedPlateConnectionType(Connector);

@@ -273,7 +273,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             {
                 case Database.SectionShapes.HSS_RECT:
                     return false;
-                case Database.SectionShapes.HSS_CALVALIN:
+                case Database.SectionShapes.HSS_CIRC:
                     return true;
             }
             throw new ArgumentException("Invalid section shape");
@@ -283,7 +283,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             switch (m_brace.Shape)
             {
                 case Database.SectionShapes.HSS_RECT:
-                case Database.SectionShapes.HSS_CALVALIN:
+                case Database.SectionShapes.HSS_CIRC:
                 case Database.SectionShapes.L:
                 case Database.SectionShapes.C:
                 case Database.SectionShapes.T:
@@ -300,7 +300,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             switch (m_brace.Shape)
             {
                 case Database.SectionShapes.HSS_RECT:
-                case Database.SectionShapes.HSS_CALVALIN:
+                case Database.SectionShapes.HSS_CIRC:
                 case Database.SectionShapes.L:
                 case Database.SectionShapes.UniversalBeam:
                 case Database.SectionShapes.ROUND_BAR:
@@ -317,7 +317,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             switch (m_brace.Shape)
             {
                 case Database.SectionShapes.HSS_RECT:
-                case Database.SectionShapes.HSS_CALVALIN:
+                case Database.SectionShapes.HSS_CIRC:
                 case Database.SectionShapes.ROUND_BAR:
                     return m_boltsRowsTransversely == 2;
                 case Database.SectionShapes.L:
@@ -426,7 +426,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         }
         private double GetTabPlateThickness()
         {
-            if (m_brace.Shape == Database.SectionShapes.HSS_CALVALIN)
+            if (m_brace.Shape == Database.SectionShapes.HSS_CIRC)
             {
                 if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedSinglePlateFlattenedHSS)
                 {
@@ -455,7 +455,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                     // 3 rows at 60 gives 80 + 120 = 200.
                     return 2 * m_attachedPlate.TransversalEdgeDistance + (m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing;
                 case Database.SectionShapes.HSS_RECT:
-                case Database.SectionShapes.HSS_CALVALIN:
+                case Database.SectionShapes.HSS_CIRC:
                     {
                         double tabToConnectrozClearance;
                         if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedSinglePlateFlattenedHSS)
@@ -531,7 +531,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             {
                 case Database.SectionShapes.HSS_RECT:
                     return m_designCode.HSSMemberHalfPerimeterRect(m_brace.OutOfPlaneWidth, m_brace.AttachedDepth, m_brace.AttachedThickness, reductionWidth, numberOfHalfs);
-                case Database.SectionShapes.HSS_CALVALIN:
+                case Database.SectionShapes.HSS_CIRC:
                     return m_designCode.HSSMemberHalfPerimeterRound(m_brace.AttachedDepth, reductionWidth, numberOfHalfs);
                 default:
                     throw new ArgumentException("Brace must be hollow section");
@@ -595,7 +595,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
             switch (m_brace.Shape)
             {
                 case Database.SectionShapes.HSS_RECT:
-                case Database.SectionShapes.HSS_CALVALIN:
+                case Database.SectionShapes.HSS_CIRC:
                     if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedDoublePlateForked ||
                         m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedDoublePlateCoverPlates ||
                         m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.WeldedDoublePlateForked ||
@@ -805,7 +805,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
         private bool IsBoltedPlateForHollowSection()
         {
             // The ArrayList holds boxed enum values, and Contains compares them by value.
-            return new ArrayList(new[] { Database.SectionShapes.HSS_CALVALIN, Database.SectionShapes.HSS_RECT }).Contains(m_brace.Shape);
+            return new ArrayList(new[] { Database.SectionShapes.HSS_CIRC, Database.SectionShapes.HSS_RECT }).Contains(m_brace.Shape);
         }
 
         private double GetCalculatedTransversalEdgeDistance()
@@ -941,7 +941,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                 case Database.SectionShapes.ROUND_BAR:
                     return 1;
                 case Database.SectionShapes.HSS_RECT:
-                case Database.SectionShapes.HSS_CALVALIN:
+                case Database.SectionShapes.HSS_CIRC:
                     if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedDoublePlateForked ||
                         m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.WeldedDoublePlateForked)
                     {
@@ -963,7 +963,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
 
         private double GetSimpleTabPlateThickness()
         {
-            if (m_brace.Shape == Database.SectionShapes.HSS_CALVALIN)
+            if (m_brace.Shape == Database.SectionShapes.HSS_CIRC)
             {
                 if (m_attachedPlate.ConnectionType == HollowSectionEndConnectionType.BoltedSinglePlateFlattenedHSS)
                 {
@@ -1127,7 +1127,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                         case Database.SectionShapes.L:
                             return 0.5;
                         case Database.SectionShapes.HSS_RECT:
-                        case Database.SectionShapes.HSS_CALVALIN:
+                        case Database.SectionShapes.HSS_CIRC:
                             return 1.2;
                     }
                     throw new ArgumentException();
@@ -1193,7 +1193,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyBolted
                     }
                     return null;
                 case Database.SectionShapes.HSS_RECT:
-                case Database.SectionShapes.HSS_CALVALIN:
+                case Database.SectionShapes.HSS_CIRC:
                 case Database.SectionShapes.ROUND_BAR:
                     if ((m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing > GetAvailableConnectingTransverseSpaceInPlates())
                     {

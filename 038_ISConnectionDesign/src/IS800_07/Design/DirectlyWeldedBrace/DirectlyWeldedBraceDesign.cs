@@ -97,7 +97,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedBrace
 			switch (m_brace.Shape)
 			{
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN: return false;
+				case SectionShapes.HSS_CIRC: return false;
 				case SectionShapes.I:
 				case SectionShapes.L:
 				case SectionShapes.C:

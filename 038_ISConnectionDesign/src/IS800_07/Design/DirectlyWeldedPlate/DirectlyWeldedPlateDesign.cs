@@ -197,7 +197,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedPlate
 
         public bool IsMemberHollowSection()
         {
-            return m_member.Shape == SectionShapes.HSS_CALVALIN || m_member.Shape == SectionShapes.HSS_RECT;
+            return m_member.Shape == SectionShapes.HSS_CIRC || m_member.Shape == SectionShapes.HSS_RECT;
         }
 
         /// <summary>
@@ -524,7 +524,7 @@ namespace ISConnectionDesign.IS800_07.Design.DirectlyWeldedPlate
                     return m_designCode.DesignFinPlateRHSColumnWallTyingResistance(this.GetMemberFu(), m_member.ConnectedThickness,
                                                                                     this.GetHollowSupportWidth(), m_gusset.Length,
                                                                                     m_gusset.Thickness, this.WeldSize);
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
                     return m_designCode.DesignFinPlateCHSColumnWallTyingResistance(this.GetMemberFu(), m_member.ConnectedThickness,
                                                                                     this.GetHollowSupportWidth(), m_gusset.Length);
                 default:

@@ -51,7 +51,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
                     return m_sectionI.bfTop;
                 case SectionShapes.C:
                     return m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -66,7 +66,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
                     return m_sectionI.bfBot;
                 case SectionShapes.C:
                     return m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.d;
                 default:
                     return m_section.Depth;
@@ -84,7 +84,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
                     return m_sectionI.tfTop;
                 case SectionShapes.C:
                     return m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 default:
                     return 0;
@@ -99,7 +99,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
                     return m_sectionI.tfBot;
                 case SectionShapes.C:
                     return m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 default:
                     return 0;
@@ -113,7 +113,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
                 case SectionShapes.I:
                     return m_sectionI.tw;
                 case SectionShapes.C:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_section.T;
                 default:
                     return 0;
@@ -131,7 +131,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
                 case SectionShapes.I:
                     return m_sectionI.kTop;
                 case SectionShapes.C:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -145,7 +145,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
                 case SectionShapes.I:
                     return m_sectionI.kBot;
                 case SectionShapes.C:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return 1.5 * m_section.T;
                 default:
                     return 0;
@@ -162,7 +162,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             get
             {
-                if (Shape == SectionShapes.C || Shape == SectionShapes.HSS_CALVALIN)
+                if (Shape == SectionShapes.C || Shape == SectionShapes.HSS_CIRC)
                     return m_section.Width;
                 else
                     return GetBfTop();
@@ -176,7 +176,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             get
             {
-                if (Shape == SectionShapes.C || Shape == SectionShapes.HSS_CALVALIN)
+                if (Shape == SectionShapes.C || Shape == SectionShapes.HSS_CIRC)
                     return m_section.T;
                 else
                     return GetTfTop();
@@ -195,7 +195,7 @@ namespace ISConnectionDesign.IS800_07.Design.SeatingAngle
         {
             get
             {
-                if (Shape == SectionShapes.C || Shape == SectionShapes.HSS_CALVALIN)
+                if (Shape == SectionShapes.C || Shape == SectionShapes.HSS_CIRC)
                     return m_section.Depth;
                 else if (Shape == SectionShapes.I)
                     return m_section.Depth - m_section.kTop - m_section.kBot;

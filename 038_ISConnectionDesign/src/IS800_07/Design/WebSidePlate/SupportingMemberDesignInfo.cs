@@ -25,7 +25,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
                return this.m_sectionI.bfTop;
             case SectionShapes.HSS_RECT:
                return this.m_section.b;
-            case SectionShapes.HSS_CALVALIN:
+            case SectionShapes.HSS_CIRC:
                return this.m_section.d;
             default:
                return this.m_section.Depth;
@@ -40,7 +40,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
                return this.m_sectionI.bfBot;
             case SectionShapes.HSS_RECT:
                return this.m_section.b;
-            case SectionShapes.HSS_CALVALIN:
+            case SectionShapes.HSS_CIRC:
                return this.m_section.d;
             default:
                return this.m_section.Depth;
@@ -54,7 +54,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
             case SectionShapes.I:
                return this.m_sectionI.tfTop;
             case SectionShapes.HSS_RECT:
-            case SectionShapes.HSS_CALVALIN:
+            case SectionShapes.HSS_CIRC:
                return this.m_section.T;
             default:
                return 0;
@@ -68,7 +68,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
             case SectionShapes.I:
                return this.m_sectionI.tfBot;
             case SectionShapes.HSS_RECT:
-            case SectionShapes.HSS_CALVALIN:
+            case SectionShapes.HSS_CIRC:
                return this.m_section.T;
             default:
                return 0;
@@ -82,7 +82,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
             case SectionShapes.I:
                return this.m_sectionI.tw;
             case SectionShapes.HSS_RECT:
-            case SectionShapes.HSS_CALVALIN:
+            case SectionShapes.HSS_CIRC:
                return this.m_section.T;
             default:
                return 0;
@@ -100,7 +100,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
             case SectionShapes.I:
                return this.m_sectionI.kTop;
             case SectionShapes.HSS_RECT:
-            case SectionShapes.HSS_CALVALIN:
+            case SectionShapes.HSS_CIRC:
                return 1.5 * this.m_section.T;
             default:
                return 0;
@@ -114,7 +114,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
             case SectionShapes.I:
                return this.m_sectionI.kBot;
             case SectionShapes.HSS_RECT:
-            case SectionShapes.HSS_CALVALIN:
+            case SectionShapes.HSS_CIRC:
                return 1.5 * this.m_section.T;
             default:
                return 0;
@@ -166,7 +166,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
       {
          get
          {
-            if (this.Shape == SectionShapes.HSS_CALVALIN || this.Shape == SectionShapes.HSS_RECT)
+            if (this.Shape == SectionShapes.HSS_CIRC || this.Shape == SectionShapes.HSS_RECT)
                return this.m_section.Depth;
             if (this.Shape == SectionShapes.I)
                return this.m_section.Depth - this.m_section.kTop - this.m_section.kBot;
@@ -181,7 +181,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
       {
          get
          {
-            if (this.Shape == SectionShapes.HSS_CALVALIN || this.Shape == SectionShapes.HSS_RECT)
+            if (this.Shape == SectionShapes.HSS_CIRC || this.Shape == SectionShapes.HSS_RECT)
                return this.m_section.Width;
             // ReSharper disable once ConvertIfStatementToReturnStatement
             if (this.m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange)

@@ -701,12 +701,12 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
 
         bool IsSupportIShaped()
         {
-            return !new ArrayList() { SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN }.Contains(m_support.Shape);
+            return !new ArrayList() { SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC }.Contains(m_support.Shape);
         }
 
         bool IsPunchableSupportingMember()
         {
-            return new ArrayList() { SectionShapes.Rolled, SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN }.Contains(m_support.Shape);
+            return new ArrayList() { SectionShapes.Rolled, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC }.Contains(m_support.Shape);
         }
 
         bool ThicknessToPreventShearPunchingApply()
@@ -1157,7 +1157,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         /// </summary>
         double? GetCHSColumnWallTyingCapacity()
         {
-            if ((m_support.Shape == SectionShapes.HSS_CALVALIN) && (m_jointType != JointType.BeamToGirder))
+            if ((m_support.Shape == SectionShapes.HSS_CIRC) && (m_jointType != JointType.BeamToGirder))
             {
                 return m_designCode.DesignFinPlateCHSColumnWallTyingResistance(this.GetSupportFu(), m_support.Tw, m_support.Depth, this.GetPlateLength());
             }

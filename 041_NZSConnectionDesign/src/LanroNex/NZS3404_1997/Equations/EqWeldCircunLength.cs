@@ -7,7 +7,7 @@ namespace LanroNex.NZS3404_1997.Equations
 {
     /// <summary>
     /// Perimeter of the elliptical weld outline from its two radii and the ratio R. Its result is
-    /// the L_calvalin input used by EqWeldEffectiveLengthCHS.
+    /// the L_circ input used by EqWeldEffectiveLengthCHS.
     /// </summary>
     public class EqWeldCircunLength : EqEquation
     {

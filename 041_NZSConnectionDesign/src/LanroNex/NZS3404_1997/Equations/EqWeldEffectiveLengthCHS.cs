@@ -5,35 +5,35 @@ using NomenclatureHSSMitredKnee = NZSConnectionDesign.NomenclatureHSSMitredKnee;
 namespace LanroNex.NZS3404_1997.Equations
 {
     /// <summary>
-    /// Effective weld length taken as six times L_calvalin, the result of EqWeldCircunLength.
+    /// Effective weld length taken as six times L_circ, the result of EqWeldCircunLength.
     /// </summary>
     public class EqWeldEffectiveLengthCHS : EqEquation
     {
         /// <summary>
         /// ASI DG25 Sec. 3.11.5
         /// </summary>
-        public static double Calc(double TimesFactor, double L_calvalin)
+        public static double Calc(double TimesFactor, double L_circ)
         {
-            // Example: L_calvalin 799.7 gives 4,798.2, then times the factor. A NaN L_calvalin passes
+            // Example: L_circ 799.7 gives 4,798.2, then times the factor. A NaN L_circ passes
             // straight through to the result.
-            var Result = TimesFactor * (6 * L_calvalin);
+            var Result = TimesFactor * (6 * L_circ);
 
             // Log
             if (IsLogginActive())
-                WriteToLog(TimesFactor, L_calvalin, Result);
+                WriteToLog(TimesFactor, L_circ, Result);
 
             return Result;
         }
 
         /// <summary>
-        /// Overload without a factor. It logs with 1 so that the report shows only 6 * L_calvalin.
+        /// Overload without a factor. It logs with 1 so that the report shows only 6 * L_circ.
         /// </summary>
-        public static double Calc(double L_calvalin)
+        public static double Calc(double L_circ)
         {
-            var Result = (6 * L_calvalin);
+            var Result = (6 * L_circ);
 
             // Log
-            if (IsLogginActive()) WriteToLog(1, L_calvalin, Result);
+            if (IsLogginActive()) WriteToLog(1, L_circ, Result);
 
             return Result;
         }
@@ -41,7 +41,7 @@ namespace LanroNex.NZS3404_1997.Equations
         /// <summary>
         /// {6} = {7} * (6*{8}) = {7} * (6*{9}) = {5}{10}{5}
         /// </summary>
-        private static void WriteToLog(double TimesFactor, double L_calvalin, double Result)
+        private static void WriteToLog(double TimesFactor, double L_circ, double Result)
         {
             // The literal 6 is repeated in both templates. If the multiplier changes, update it in
             // Calc and here together.
@@ -61,7 +61,7 @@ namespace LanroNex.NZS3404_1997.Equations
                              NomenclatureHSSMitredKnee.DisplayName(35), // 6
                              TimesFactor.ToSmartString(DataType.Unitless), // 7
                              NomenclatureHSSMitredKnee.DisplayName(36), // 8
-                             L_calvalin.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 9
+                             L_circ.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 9
                              Result.ToSmartString(DataType.Length, "{2}[", "]{2}") // 10
                              },
                              "ASI DG25 Sec. 3.11.5",
@@ -82,7 +82,7 @@ namespace LanroNex.NZS3404_1997.Equations
                                  "~*B~",
                                  NomenclatureHSSMitredKnee.DisplayName(35), // 6
                                  NomenclatureHSSMitredKnee.DisplayName(36), // 7
-                                 L_calvalin.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 8
+                                 L_circ.ToSmartString(DataType.Length, "{2}[", "]{2}"), // 8
                                  Result.ToSmartString(DataType.Length, "{2}[", "]{2}") // 9
                                  },
                                  "ASI DG25 Sec. 3.11.5",

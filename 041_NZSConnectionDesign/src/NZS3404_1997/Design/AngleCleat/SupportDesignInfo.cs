@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS_CALVALIN) return m_section.Width;
+                if (m_section.Shape == SectionShapes.HSS_CIRC) return m_section.Width;
                 return m_supportI.bfBot;
             }
         }
@@ -65,7 +65,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS_CALVALIN) return m_section.Depth;
+                if (m_section.Shape == SectionShapes.HSS_CIRC) return m_section.Depth;
                 return m_supportI.D;
             }
         }
@@ -77,7 +77,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.AngleCleat
         {
             get
             {
-                if (m_section.Shape == SectionShapes.HSS_CALVALIN) return false;
+                if (m_section.Shape == SectionShapes.HSS_CIRC) return false;
                 return (m_section.r < DesignTolerances.Length);
             }
         }

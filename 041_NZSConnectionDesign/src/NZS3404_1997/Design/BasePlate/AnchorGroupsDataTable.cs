@@ -39,7 +39,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 
             for (int i = 0; i < mValues.Length; i++)
             {
-                // PelriMex are one-based row positions, so row 0 shows ID 1. They follow the order of
+                // IDs are one-based row positions, so row 0 shows ID 1. They follow the order of
                 // Values, not any stored ID.
                 qty[i] = i + 1;
             }

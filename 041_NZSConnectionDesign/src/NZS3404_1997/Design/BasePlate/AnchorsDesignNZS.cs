@@ -1404,7 +1404,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         /// <returns></returns>
         private bool IsSteelTensileStrengthCritical()
         {
-            // The keys are the report capacity pelrimex shared with ReportCapacity; 200 is the steel
+            // The keys are the report capacity IDs shared with ReportCapacity; 200 is the steel
             // tensile check registered in ReportAnchorBoltsInTension.
             return GetTensileCriticalCapacityIndex() == 200;
         }
@@ -1798,7 +1798,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             //Parallel to shear => Axial Y => axis=Y => number of bars along X - principal axis local X
             switch (m_location)
             {
-                // Location pelrimex select the axis: 25 counts the minor-axis bars and 26 the
+                // Location IDs select the axis: 25 counts the minor-axis bars and 26 the
                 // major-axis bars. Any other location falls back to the minor axis.
                 case 25: // Parallel To Shear; Axial Load X
                     return m_anchorReinforcement.ShearReinforcementBarsNumberMinorAxis;

@@ -144,7 +144,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 case SectionShapes.CChannel:
                     return Math.Min(Math.Min(m_column.TopFlangeThickness, m_column.BotFlangeThickness), m_column.WebThickness);
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_column.HollowSectionThickness;
                 default:
                     throw new System.ArgumentException();
@@ -328,7 +328,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                     case SectionShapes.HSS_RECT:
                         AddBendingLineForHSSRectColumn(BendingLines);
                         break;
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         AddBendingLineForHSSRoundColumn(BendingLines);
                         break;
                 }
@@ -552,7 +552,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                     }
                 case SectionShapes.HSS_RECT:
                     return ReductionFactorSTS;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return ReductionFactorES;
                 default:
                     return 0.0;
@@ -594,7 +594,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                     }
                 case SectionShapes.HSS_RECT:
                     return ReductionFactorSTS;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return ReductionFactorES;
                 default:
                     return 0.0;
@@ -700,7 +700,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                     return GetEffectiveRigidAreaI(bearingStress);
                 case SectionShapes.HSS_RECT:
                     return GetEffectiveRigidAreaRHS(bearingStress);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return GetEffectiveRigidAreaCHS(bearingStress);
                 default:
                     throw new System.ArgumentException();
@@ -822,7 +822,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 case SectionShapes.CChannel:
                     return (GetColumnbf() - GetColumntw()) / 2;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return GetColumnbf() - 2 * GetColumntw();
                 default:
                     throw new System.ArgumentException();
@@ -838,7 +838,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 case SectionShapes.CChannel:
                     return m_column.ColumnInfo.SectionR < DesignTolerances.Length;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return false;
                 default:
                     throw new System.ArgumentException();
@@ -859,7 +859,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 case SectionShapes.CChannel:
                     return m_column.WebThickness;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_column.HollowSectionThickness;
                 default:
                     throw new System.ArgumentException();
@@ -875,7 +875,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 case SectionShapes.CChannel:
                     return m_column.TopFlangeThickness;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_column.HollowSectionThickness;
                 default:
                     throw new System.ArgumentException();
@@ -891,7 +891,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 case SectionShapes.CChannel:
                     return m_column.TopFlangeLength;
                 case SectionShapes.HSS_RECT:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_column.Width;
                 default:
                     throw new System.ArgumentException();
@@ -1313,7 +1313,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                     {
                         return m_designCode.WeldLengthInZDirection(Lx, 0);
                     }
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_designCode.WeldLengthForCHSShape(m_column.Width);
                 default:
                     throw new System.ArgumentException();
@@ -1330,7 +1330,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                     return m_designCode.WeldLengthInYDirectionForIShape(m_column.TopFlangeThickness, m_column.Depth, GetSectionRadius());
                 case SectionShapes.HSS_RECT:
                     return m_designCode.WeldLengthInYDirectionForRHSShape(m_column.Depth);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_designCode.WeldLengthForCHSShape(m_column.Width);
                 default:
                     throw new System.ArgumentException();
@@ -1354,7 +1354,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                     }
                 case SectionShapes.HSS_RECT:
                     return m_designCode.WeldLengthInXDirectionForRHSShape(m_column.Width);
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return m_designCode.WeldLengthForCHSShape(m_column.Width);
                 default:
                     throw new System.ArgumentException();

@@ -71,7 +71,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 			m_geometricChecks = new BasePlateGeometricChecks(m_designCode, m_basePlate, m_concreteSupport, m_fasteners, m_shearLug, m_column,
 				GetColumnDepthAtDesignAxis(), GetColumnWidthAtDesignAxis(), GetColumnThinnestPart(), m_columnWeld.Size);
 
-			if (m_column.Shape == SectionShapes.HSS_RECT || m_column.Shape == SectionShapes.HSS_CALVALIN)
+			if (m_column.Shape == SectionShapes.HSS_RECT || m_column.Shape == SectionShapes.HSS_CIRC)
 				m_HSSCalculator = new HSSYieldingAtTensionCalculator(m_designCode, m_column, m_basePlate, m_fasteners, m_basePlate.AnchorGeometry == BasePlateAnchorsGeometry.Corner);
 		}
 
@@ -109,7 +109,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.TEE:
 					return Math.Min(Math.Min(m_column.TopFlangeThickness, m_column.BotFlangeThickness), m_column.WebThickness);
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_column.HollowSectionThickness;
 				default:
 					throw new System.ArgumentException();
@@ -236,7 +236,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 					return m_designCode.BasePlateYieldingAtTensionCapacity(GetBasePlateFy(), m_basePlate.Thickness, alpha);
 				}
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					// For hollow sections the capacity comes from the HSS calculator built in the
 					// constructor, which also takes into account whether the anchors sit around
 					// the four corners.
@@ -384,7 +384,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 					return m_designCode.WeldLengthInZDirection(Lx, 0);
 
 				// A CHS uses one weld length for all three directions, taken from its width.
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_designCode.WeldLengthForCHSShape(m_column.Width);
 
 				default:
@@ -404,7 +404,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.HSS_RECT:
 					return m_designCode.WeldLengthInYDirectionForRHSShape(m_column.Depth);
 
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_designCode.WeldLengthForCHSShape(m_column.Width);
 
 				default:
@@ -428,7 +428,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.HSS_RECT:
 					return m_designCode.WeldLengthInXDirectionForRHSShape(m_column.Width);
 
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_designCode.WeldLengthForCHSShape(m_column.Width);
 
 				default:
@@ -488,7 +488,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 					return GetEffectiveRigidAreaI(bearingStress);
 				case SectionShapes.HSS_RECT:
 					return GetEffectiveRigidAreaRHS(bearingStress);
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return GetEffectiveRigidAreaCHS(bearingStress);
 				default:
 					throw new System.ArgumentException();
@@ -622,7 +622,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.TEE:
 					return (GetColumnbf() - GetColumntw()) / 2;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return GetColumnbf() - 2 * GetColumntw();
 				default:
 					throw new System.ArgumentException();
@@ -638,7 +638,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.TEE:
 					return m_column.ColumnInfo.SectionR < DesignTolerances.Length;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return false;
 				default:
 					throw new System.ArgumentException();
@@ -659,7 +659,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.TEE:
 					return m_column.WebThickness;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_column.HollowSectionThickness;
 				default:
 					throw new System.ArgumentException();
@@ -675,7 +675,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.TEE:
 					return m_column.TopFlangeThickness;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_column.HollowSectionThickness;
 				default:
 					throw new System.ArgumentException();
@@ -691,7 +691,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
 				case SectionShapes.TEE:
 					return m_column.TopFlangeLength;
 				case SectionShapes.HSS_RECT:
-				case SectionShapes.HSS_CALVALIN:
+				case SectionShapes.HSS_CIRC:
 					return m_column.Width;
 				default:
 					throw new System.ArgumentException();

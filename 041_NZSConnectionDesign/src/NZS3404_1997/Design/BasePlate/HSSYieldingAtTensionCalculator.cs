@@ -173,7 +173,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         {
             xyz coordinateDesignAxis;
             double c;
-            if (m_column.Shape == SectionShapes.HSS_CALVALIN)
+            if (m_column.Shape == SectionShapes.HSS_CIRC)
             {
                 coordinateDesignAxis = GetCornerAnchorCoordinates();
                 c = m_designCode.BasePlateYieldingDistanceFromCornerToBoltCentreCHS(coordinateDesignAxis.x, coordinateDesignAxis.y, m_column.Depth);

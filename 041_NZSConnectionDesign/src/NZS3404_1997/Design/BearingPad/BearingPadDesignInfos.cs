@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
             m_material = material;
         }
 
-        private bool IsHollow { get { return m_section.Shape == SectionShapes.HSS_RECT || m_section.Shape == SectionShapes.HSS_CALVALIN; } }
+        private bool IsHollow { get { return m_section.Shape == SectionShapes.HSS_RECT || m_section.Shape == SectionShapes.HSS_CIRC; } }
 
         public double Fyn { get { return m_material.Fy; } }
         public double Tw { get { return IsHollow ? m_section.T : m_sectionI.tw; } }

@@ -609,7 +609,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
                 return m_designCode.EndPlateSpliceRectBoltsCapacityInAxialTension(m_bolts.Bolt, ThRect, TotalNumberOfBolts(), T);
             }
 
-            return m_designCode.EndPlateSpliceCalvalinBoltsCapacityInAxialTension(m_member.SectionDiameter, m_plate.DistanceToColumnEdge,
+            return m_designCode.EndPlateSpliceCircBoltsCapacityInAxialTension(m_member.SectionDiameter, m_plate.DistanceToColumnEdge,
                 m_member.WallThickness, TotalNumberOfBolts(), m_bolts.Bolt);
         }
 
@@ -699,7 +699,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
             else
             {
                 var Ac = 1.0 * m_member.SectionArea; // Fixed.
-                return m_designCode.EndPlateSpliceHSSCalvalinLocalYielding(m_member.SectionArea, m_member.MaterialFy, Ac, m_member.MaterialFu);
+                return m_designCode.EndPlateSpliceHSSCircLocalYielding(m_member.SectionArea, m_member.MaterialFy, Ac, m_member.MaterialFu);
             }
         }
 

@@ -615,7 +615,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.ClawAngles
             return Math.Max(m_loads.Axial(), DesignCodeNZS.ToleranceForForces());  // conservatively assumes at least a small tension, to avoid zero division
         }
 
-        // the block shear aldador in the gusset is treated separately due to the double claw angle configuration
+        // the block shear limit state in the gusset is treated separately due to the double claw angle configuration
         double GetTotalAxialTension()
         {   
             double axial = GetAxialTension();

@@ -111,7 +111,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedBrace
         case SectionShapes.T:
           return false;
         case SectionShapes.HSS_RECT:          
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
         case SectionShapes.I:
         case SectionShapes.L:
           return true;

@@ -205,7 +205,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
         {
             // XSteel counts as hollow here, so every hollow-section check also runs for it unless
             // it is excluded explicitly.
-            return m_member.Shape == SectionShapes.HSS_RECT || m_member.Shape == SectionShapes.HSS_CALVALIN;
+            return m_member.Shape == SectionShapes.HSS_RECT || m_member.Shape == SectionShapes.HSS_CIRC;
         }
 
         /// <summary>
@@ -394,7 +394,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
                 return null;
 
             // Punching shear is checked only for XSteel, not for Hss.
-            if (m_member.Shape != SectionShapes.HSS_CALVALIN)
+            if (m_member.Shape != SectionShapes.HSS_CIRC)
                 return null;
 
             return m_designCode.HSSMemberLocallyNetForcesPunchingShearStrength(GetMemberFy(), m_member.Thickness, m_gusset.Thickness);
@@ -494,7 +494,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
                 return null;
 
             // XSteel is excluded from wall tying; it is covered by punching shear.
-            if (m_member.Shape == SectionShapes.HSS_CALVALIN)
+            if (m_member.Shape == SectionShapes.HSS_CIRC)
                 return null;
 
             if (m_interfaceConnectionToBeam)
@@ -584,10 +584,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.DirectlyWeldedPlate
         private double GetHSSMemberLocallyFaceYieldingInteractionRatio()
         {
             // The XSteel formula takes no plate thickness, unlike the rectangular one below.
-            if (m_member.Shape == SectionShapes.HSS_CALVALIN)
+            if (m_member.Shape == SectionShapes.HSS_CIRC)
             {
                 // Function for calculating SHS / CHS is different from RHS
-                return m_designCode.HSSMemberLocallyNetForcesChordFaceYieldingInteractionCalvalin(Math.Abs(m_loads.Axial()), Math.Abs(m_loads.InPlaneMoment()), m_member.Width, m_member.Thickness, m_member.GrossArea, m_member.SectionModulus, GetMemberFy(), m_thetaAngle, (m_loads as SupportBeamDesignLoadsDWPlateNZS).ColAxial(), (m_loads as SupportBeamDesignLoadsDWPlateNZS).ColMoment(), m_gusset.Length);
+                return m_designCode.HSSMemberLocallyNetForcesChordFaceYieldingInteractionCirc(Math.Abs(m_loads.Axial()), Math.Abs(m_loads.InPlaneMoment()), m_member.Width, m_member.Thickness, m_member.GrossArea, m_member.SectionModulus, GetMemberFy(), m_thetaAngle, (m_loads as SupportBeamDesignLoadsDWPlateNZS).ColAxial(), (m_loads as SupportBeamDesignLoadsDWPlateNZS).ColMoment(), m_gusset.Length);
             }
             return m_designCode.HSSMemberLocallyNetForcesChordFaceYieldingInteraction(Math.Abs(m_loads.Axial()), Math.Abs(m_loads.InPlaneMoment()), m_member.Width, m_member.Thickness, m_member.GrossArea, m_member.SectionModulus, GetMemberFy(), m_thetaAngle, (m_loads as SupportBeamDesignLoadsDWPlateNZS).ColAxial(), (m_loads as SupportBeamDesignLoadsDWPlateNZS).ColMoment(), m_gusset.Length, m_gusset.Thickness);
         }

@@ -204,7 +204,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS
         return m_designCode.EndPlateSpliceRectBoltsCapacityInAxialTension(m_bolts.Bolt, refEP, TotalNumberOfBolts(), kp);
       }
       else
-        return m_designCode.EndPlateSpliceCalvalinBoltsCapacityInAxialTension(m_member.SectionDiameter, m_endPlate.E1, m_member.WallThickness, TotalNumberOfBolts(), m_bolts.Bolt);
+        return m_designCode.EndPlateSpliceCircBoltsCapacityInAxialTension(m_member.SectionDiameter, m_endPlate.E1, m_member.WallThickness, TotalNumberOfBolts(), m_bolts.Bolt);
     }
 
     double? DC4WeldsInTension()
@@ -276,7 +276,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.EndPlateCS
       else
       {
         double area = 1.0 * m_member.SectionArea;
-        return m_designCode.EndPlateSpliceHSSCalvalinLocalYielding(m_member.SectionArea, m_member.MaterialFy, area, m_member.MaterialFu);
+        return m_designCode.EndPlateSpliceHSSCircLocalYielding(m_member.SectionArea, m_member.MaterialFy, area, m_member.MaterialFu);
       }
     }
 

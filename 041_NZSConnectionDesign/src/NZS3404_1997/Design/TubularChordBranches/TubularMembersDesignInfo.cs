@@ -73,7 +73,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.TubularChordBranches
         switch (m_section.Shape)
         {
           case SectionShapes.HSS_RECT:
-          case SectionShapes.HSS_CALVALIN:
+          case SectionShapes.HSS_CIRC:
             return m_section.T;
           default:
             throw new ArgumentException();
@@ -87,7 +87,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.TubularChordBranches
     { 
       get
       {
-        if (m_section.Shape == SectionShapes.HSS_CALVALIN)
+        if (m_section.Shape == SectionShapes.HSS_CIRC)
           throw new ArgumentException();
         return GetRHSSectionRadious();
       }
@@ -100,7 +100,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.TubularChordBranches
     {
       get
       {
-        if (m_section.Shape == SectionShapes.HSS_CALVALIN)
+        if (m_section.Shape == SectionShapes.HSS_CIRC)
           throw new ArgumentException();
         return SectionDepth - 2.0*GetRHSSectionRadious();
       }
@@ -109,7 +109,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.TubularChordBranches
     {
       get
       {
-        if (m_section.Shape == SectionShapes.HSS_CALVALIN)
+        if (m_section.Shape == SectionShapes.HSS_CIRC)
           throw new ArgumentException();
         return SectionWidth - 2.0*GetRHSSectionRadious();
       }
@@ -123,7 +123,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.TubularChordBranches
     public double PlasticSectionModulusZy { get { return m_rotated ? m_section.Zxx : m_section.Zyy; } }
     public SectionShapes Shape { get { return m_section.Shape; } }
     public double SlopeAngle { get { return m_slope; } }
-    public bool IsRoundSection { get { return m_section.Shape == SectionShapes.HSS_CALVALIN; } }
+    public bool IsRoundSection { get { return m_section.Shape == SectionShapes.HSS_CIRC; } }
   }
 
   /// <summary>

@@ -57,7 +57,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
                     return this.m_sectionI.bfTop;
                 case SectionShapes.HSS_RECT:
                     return this.m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return this.m_section.d;
                 default:
                     return this.m_section.Depth;
@@ -72,7 +72,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
                     return this.m_sectionI.bfBot;
                 case SectionShapes.HSS_RECT:
                     return this.m_section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return this.m_section.d;
                 default:
                     return this.m_section.Depth;
@@ -89,7 +89,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
                     return this.m_sectionI.tfTop;
                 case SectionShapes.HSS_RECT:
                     return this.m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return this.m_section.T;
                 default:
                     return 0.0;
@@ -104,7 +104,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
                     return this.m_sectionI.tfBot;
                 case SectionShapes.HSS_RECT:
                     return this.m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     return this.m_section.T;
                 default:
                     return 0.0;
@@ -117,7 +117,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
             {
                 case SectionShapes.I:
                     return this.m_sectionI.tw;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     return this.m_section.T;
                 default:
@@ -133,7 +133,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
             {
                 case SectionShapes.I:
                     return this.m_sectionI.kTop;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     return 1.5 * this.m_section.T;
                 default:
@@ -147,7 +147,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
             {
                 case SectionShapes.I:
                     return this.m_sectionI.kBot;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.HSS_RECT:
                     return 1.5 * this.m_section.T;
                 default:
@@ -161,7 +161,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
         {
             get
             {
-                if (this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CALVALIN)
+                if (this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CIRC)
                     return this.m_section.Depth;
                 // This branch reads kTop and kBot from Section, whereas KTop and KBottom read them
                 // from SectionIInfo. The two sources are not interchangeable.
@@ -176,7 +176,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
         {
             get
             {
-                if (this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CALVALIN)
+                if (this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CIRC)
                     return this.m_section.Width;                
                 return this.m_sectionI.FlangePosition == BuiltUpIFlangePosition.TopFlange
                     ? this.BfTop
@@ -188,7 +188,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
         /// A hollow section is never treated as built-up, whatever SectionIInfo reports.
         /// </summary>
         public bool IsBuiltUp =>
-            this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CALVALIN
+            this.Shape == SectionShapes.HSS_RECT || this.Shape == SectionShapes.HSS_CIRC
                 ? false
                 : this.m_sectionI.IsBuiltUp;
 

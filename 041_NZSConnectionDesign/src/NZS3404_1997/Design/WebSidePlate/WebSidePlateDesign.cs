@@ -689,7 +689,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WebSidePlate
 			double VdfShear = m_designCode.BoltShearCapacity(m_bolts.Grade, m_bolts.Diameter, m_bolts.Pitch);
 			double Vdf1 = m_designCode.WSPBoltGroup_phiVdf(VdfShear, PlateThickness, m_bolts.Diameter, GetPlateFu(),
 			                                               ConnectedElementThickness(), GetBeamFu());
-			//Bolt in double shear, aldador against bearing, eq. 9.3.2.2(3) in 'Steel Structures and Commentary'
+			//Bolt in double shear, limit state against bearing, eq. 9.3.2.2(3) in 'Steel Structures and Commentary'
 			double Vev4 = m_designCode.WSPBoltGroup_phiVev(aeyb, ConnectedElementThickness(), GetBeamFu(), aeyi, PlateThickness, GetPlateFu());
 			//Tear-out strength in the vertical direction, eq. 9.8.1.7 in 'Steel Structures and Commentary'
 			double Veh4 = m_designCode.WSPBoltGroup_phiVeh(aexb, ConnectedElementThickness(), GetBeamFu(), aexi, PlateThickness, GetPlateFu());

@@ -107,7 +107,7 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
             return Coordinates;
         }
 
-        private MathXYZ.xyz[,] GetSectionHSSCalvalinWelds()
+        private MathXYZ.xyz[,] GetSectionHSSCircWelds()
         {
             //Demo of the use of ellipse - Apply just to curved shapes such as HSS Round (tube and pipe)
             MathXYZ.xyz[] CircleArray = MathXYZ.EllipsePoints.Points(this.Radius, this.Radius, 0, 360);
@@ -674,8 +674,8 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
                         }
                     case SectionShapes.HSS_RECT:
                         return GetSectionHSSRectWelds();
-                    case SectionShapes.HSS_CALVALIN:
-                        return GetSectionHSSCalvalinWelds();
+                    case SectionShapes.HSS_CIRC:
+                        return GetSectionHSSCircWelds();
                     case SectionShapes.C:
                         return GetSectionCWelds();
                 }

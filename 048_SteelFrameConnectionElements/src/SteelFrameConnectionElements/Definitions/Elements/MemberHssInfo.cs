@@ -28,7 +28,7 @@ namespace SteelFrameConnectionElements.Definitions.Elements
         /// </summary>
         public bool IsRectangular
         {
-            get { return !(m_section.Shape == SectionShapes.HSS_CALVALIN); }
+            get { return !(m_section.Shape == SectionShapes.HSS_CIRC); }
         }
         public double WallThickness
         {

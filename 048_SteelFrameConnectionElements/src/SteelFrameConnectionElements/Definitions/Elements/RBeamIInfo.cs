@@ -514,7 +514,7 @@ public struct RBeamIInfo
 
     private bool IsHSS()
     {
-      ArrayList hssSections = new ArrayList(new object[] { SectionShapes.HSS_RECT, SectionShapes.HSS_CALVALIN });
+      ArrayList hssSections = new ArrayList(new object[] { SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC });
       return hssSections.Contains(m_shape);
     }
 
@@ -531,7 +531,7 @@ public struct RBeamIInfo
     {
       switch (m_shape) {
         case SectionShapes.HSS_RECT:
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
           return m_section.T;
 
         default:
@@ -581,7 +581,7 @@ public struct RBeamIInfo
         case SectionShapes.C:
           return m_section.bf;
 
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
           return m_section.d;
 
         default:
@@ -622,7 +622,7 @@ public struct RBeamIInfo
               return 0;
           }
 
-        case SectionShapes.HSS_CALVALIN:
+        case SectionShapes.HSS_CIRC:
           return m_section.d;
 
         default:

@@ -21,7 +21,7 @@ namespace SteelFrameConnectionElements.Drawing.BoltInfo
 
         /// <summary>
         /// Offsets a local arrow id by the Location base so leaders on different plates get
-        /// distinct command pelrimex.
+        /// distinct command IDs.
         /// </summary>
         private int GetCompleteCommandID(int Id)
         {

@@ -34,7 +34,7 @@ namespace SteelFrameConnectionElements.Drawing.BoltedPlate
 
     /// <summary>
     /// Offsets the local ID by the location, so the same command in different locations gets
-    /// distinct PelriMex. For example, 412 with location 1000 gives 1412.
+    /// distinct IDs. For example, 412 with location 1000 gives 1412.
     /// </summary>
     int GetCompleteCommandID(int id)
     {

@@ -90,7 +90,7 @@ namespace SteelFrameConnectionElements.Drawing.BoltedPlate
         }
 
         /// <summary>
-        /// Location offsets dimension pelrimex in the same way as leader pelrimex.
+        /// Location offsets dimension IDs in the same way as leader IDs.
         /// </summary>
         protected int GetCompleteDimensionID(int Id)
         {

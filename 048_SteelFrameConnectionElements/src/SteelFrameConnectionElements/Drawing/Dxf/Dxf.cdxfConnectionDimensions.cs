@@ -135,7 +135,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
                 if (i == VertexPoints.Length - 1) i2 = 0;
                 else i2 = i + 1;
 
-                // Each edge gets its own command id, Location + 300 + edge index, so the pelrimex of
+                // Each edge gets its own command id, Location + 300 + edge index, so the IDs of
                 // nearby locations can overlap when a polygon has many edges.
                 CommandId(Location + 300 + i);
 

@@ -25,7 +25,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         void ArrowHeadSize(double Size);
 
         /// <summary>
-        /// This sets the id from which later command pelrimex are counted. It is called before
+        /// This sets the id from which later command IDs are counted. It is called before
         /// CommandId.
         /// </summary>
         void BaseCommandId(int Value);
@@ -304,7 +304,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         void dxfBracketPlate(double Heigth, double Width, double ShortHeigth, double ShortWidth);
 
         /// <summary>
-        /// Id must be unique among dimension pelrimex. P1 is the start point, and Distance is the offset
+        /// Id must be unique among dimension IDs. P1 is the start point, and Distance is the offset
         /// vector of the dimension line.
         /// </summary>
         void dxfConnectionDim(TOnDxfVariable OnDxfVariable, int Id, int Location, int VarName, xyz P1, xyz Distance,
@@ -521,7 +521,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
 
         /// <summary>
         /// This assigns an id to the next piece of text, taken from the same unique numbering used
-        /// for dimension pelrimex.
+        /// for dimension IDs.
         /// </summary>
         void TextID(int Id);
 

@@ -1,8 +1,8 @@
 namespace SteelFrameConnectionElements.Drawing.Dxf
 {
     /// <summary>
-    /// Numeric pelrimex that tag connection parameters in exported drawings. Values are stored and
-    /// compared as plain ints, so an id must stay unchanged once drawings carry it. Pelrimex are grouped
+    /// Numeric IDs that tag connection parameters in exported drawings. Values are stored and
+    /// compared as plain ints, so an id must stay unchanged once drawings carry it. IDs are grouped
     /// in blocks by member or part, with gaps left between blocks.
     /// </summary>
     public static class dxfConnectionVarNames
@@ -18,12 +18,12 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         /// </summary>
         public const int NotAssigned = 0;
         /// <summary>
-        /// Negative, so it can never collide with a parameter id. All parameter pelrimex are positive.
+        /// Negative, so it can never collide with a parameter id. All parameter IDs are positive.
         /// </summary>
         public const int ConnectionNone = -1;
 
         /// <summary>
-        /// Beam-side pelrimex run from 1 to 23. The support-side block starts at 25.
+        /// Beam-side IDs run from 1 to 23. The support-side block starts at 25.
         /// </summary>
         public const int BeamSPitch = 1;
         public const int BeamGGage = 2;
@@ -33,7 +33,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public const int BeamBolts = 6;
         public const int BeamHoleType = 7;
         /// <summary>
-        /// The slot flag and the hole type are separate pelrimex, so a drawing can tag each one on its
+        /// The slot flag and the hole type are separate IDs, so a drawing can tag each one on its
         /// own.
         /// </summary>
         public const int BeamVerticalSlot = 8;
@@ -58,7 +58,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public const int DogBoneRBSc = 23;
 
         /// <summary>
-        /// Support-side pelrimex mirror the beam-side order, each offset by 24. For example, BeamSPitch
+        /// Support-side IDs mirror the beam-side order, each offset by 24. For example, BeamSPitch
         /// is 1 and SupportSPitch is 25.
         /// </summary>
         public const int SupportSPitch = 25;
@@ -78,7 +78,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public const int SupportPf = 39;
 
         /// <summary>
-        /// Per-flange weld pelrimex sit next to the combined BeamFlangeWeldD, so either form can be
+        /// Per-flange weld IDs sit next to the combined BeamFlangeWeldD, so either form can be
         /// tagged.
         /// </summary>
         public const int BeamFlangeWeldD = 40;
@@ -87,7 +87,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public const int BeamWebWeldD = 43;
 
         /// <summary>
-        /// Connector part pelrimex run from 50 to 60.
+        /// Connector part IDs run from 50 to 60.
         /// </summary>
         public const int ConnectorTp = 50;
         public const int ConnectorLength = 51;
@@ -103,7 +103,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public const int ConnectorSectionTLength = 60;
 
         /// <summary>
-        /// Stiffener pelrimex start here and run through the transverse, doubler, diagonal and rib
+        /// Stiffener IDs start here and run through the transverse, doubler, diagonal and rib
         /// groups.
         /// </summary>
         public const int ADistStiffenerEdgeBolts = 61;
@@ -123,7 +123,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public const int DoublersStiffenerWeldD = 73;
 
         /// <summary>
-        /// Seated connection pelrimex have their own three-value block, 74 to 76.
+        /// Seated connection IDs have their own three-value block, 74 to 76.
         /// </summary>
         public const int SeatedTp = 74;
         public const int SeatedWidth = 75;
@@ -138,14 +138,14 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public const int PlateWeldLength = 83;
 
         /// <summary>
-        /// Pelrimex from 84 to 110 cover bolt start distances, eccentricity, flange-plate and haunch
+        /// IDs from 84 to 110 cover bolt start distances, eccentricity, flange-plate and haunch
         /// dimensions, and tapered sections.
         /// </summary>
         public const int ADistStartBoltSupport = 84;
         public const int ADistStartBoltBeam = 85;
         public const int HorizontalEccentricity = 86;
         /// <summary>
-        /// Outer and inner Pf values pair with the Spav pelrimex that follow. Both groups keep the same
+        /// Outer and inner Pf values pair with the Spav IDs that follow. Both groups keep the same
         /// order: top outer, top inner, bottom inner, bottom outer.
         /// </summary>
         public const int BeamPfTopOuter = 87;
@@ -178,7 +178,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public const int SupportTaperedSection = 110;
 
         /// <summary>
-        /// Bracing connection pelrimex start at 200. Connection 1 uses 200 to 208 and connection 2
+        /// Bracing connection IDs start at 200. Connection 1 uses 200 to 208 and connection 2
         /// starts at 230.
         /// </summary>
         public const int SPitchConn1 = 200;
@@ -214,7 +214,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public const int BraceWeldClearance = 276;
 
         /// <summary>
-        /// Top-flange pelrimex fill 501 to 523. The bottom-flange block at 530 repeats the same order
+        /// Top-flange IDs fill 501 to 523. The bottom-flange block at 530 repeats the same order
         /// with an offset of 29.
         /// </summary>
         public const int BeamConnectorMaterialTop = 501;
@@ -270,7 +270,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public const int BeamBoltsBottomStaggered = 552;
 
         /// <summary>
-        /// Top and bottom weld pelrimex are spaced 10 apart rather than packed together.
+        /// Top and bottom weld IDs are spaced 10 apart rather than packed together.
         /// </summary>
         public const int SupportWeldDTop = 560;
         public const int SupportWeldDBottom = 570;
@@ -281,7 +281,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public const int StiffenerWeldD = 602;
 
         /// <summary>
-        /// Base plate pelrimex occupy the 1000 range.
+        /// Base plate IDs occupy the 1000 range.
         /// </summary>
         public const int BasePlateSupportWidth = 1000;
         public const int BasePlateSupportLength = 1001;
@@ -302,7 +302,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public const int BasePlateShearStubWeldSize = 1016;
 
         /// <summary>
-        /// Clearance and distance pelrimex occupy the 2000 range.
+        /// Clearance and distance IDs occupy the 2000 range.
         /// </summary>
         public const int BoltDistanceToInnerCut = 2000;
         public const int BoltDistanceToOuterCut = 2001;
@@ -320,7 +320,7 @@ namespace SteelFrameConnectionElements.Drawing.Dxf
         public const int CutOnFreeSide = 2013;
 
         /// <summary>
-        /// Seat, weld-group and perpendicular-length pelrimex each start their own thousand block.
+        /// Seat, weld-group and perpendicular-length IDs each start their own thousand block.
         /// </summary>
         public const int SeatStiffenerWeldSize = 3000;
 

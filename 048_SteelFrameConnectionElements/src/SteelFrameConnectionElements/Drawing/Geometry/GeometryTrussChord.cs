@@ -64,7 +64,7 @@ namespace SteelFrameConnectionElements.Drawing.Geometry
                     return m_section.k;
                 case SectionShapes.T2L:
                     return 1.5 * m_section.T;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.T:
                     return m_section.T;
                 case SectionShapes.HSS_RECT:

@@ -184,7 +184,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
                 m_dxf.PopAll();
             }
         }
-        private void DrawBranchHSSCalvalin(Drawing.Geometry.GeometryVerticalBranch branch)
+        private void DrawBranchHSSCirc(Drawing.Geometry.GeometryVerticalBranch branch)
         {
             m_dxf.PushAll();
             try
@@ -296,7 +296,7 @@ namespace SteelFrameConnectionElements.Drawing.Members
                     case SectionShapes.I:
                     case SectionShapes.C:
                     case SectionShapes.I2C: { DrawBraceI_C_I2C_Shape(branchData); break; }
-                    case SectionShapes.HSS_CALVALIN: { DrawBranchHSSCalvalin(branchData); break; }
+                    case SectionShapes.HSS_CIRC: { DrawBranchHSSCirc(branchData); break; }
                     case SectionShapes.HSS_RECT: { DrawBranchHSSRect(branchData); break; }
                     case SectionShapes.ROUND_BAR: { DrawBranchRoundBar(branchData); break; }
                     default: throw new ArgumentException();

@@ -57,7 +57,7 @@ namespace SteelFrameConnectionElements.Drawing.Plate
         }
 
         /// <summary>
-        /// Location is added to every dimension id to keep pelrimex unique per plate location.
+        /// Location is added to every dimension id to keep IDs unique per plate location.
         /// </summary>
         public TRectangularEndPlateDimDXF(IDxf Dxf,TOnDxfVariable OnDXFVariable, int Location, 
             double Thickness, double Width, double Length, TDxfDrawVariables DxfVar)

@@ -159,7 +159,7 @@ namespace SteelFrameConnectionElements.Drawing.StiffenedSeatedConnector
 
         /// <summary>
         /// Adds Location to the base id, so the same dimension or leader gets a different id at
-        /// each location; pelrimex stay unique only while location offsets do not overlap the base pelrimex.
+        /// each location; IDs stay unique only while location offsets do not overlap the base IDs.
         /// </summary>
         protected int GetCompleteCommandID(int Id)
         {

@@ -69,7 +69,7 @@ namespace SteelFrameConnectionElements.Drawing._2D
 			{
 				case ConnectionDesignFramework.Database.SectionShapes.I:
 				case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT:
-				case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
+				case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
 				case ConnectionDesignFramework.Database.SectionShapes.L:
 					Result = GetXmax(0) - GetXmin(0);
 					break;
@@ -321,7 +321,7 @@ namespace SteelFrameConnectionElements.Drawing._2D
 						mDrawer.Polygon(border[0]);
 						break;
 					case ConnectionDesignFramework.Database.SectionShapes.HSS_RECT :
-					case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN :
+					case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC :
 						for (int i = 0; i <= border[0].Length - 2; i++)
 						{
 							mDrawer.Quad(border[0][i], border[1][i], border[1][i + 1], border[0][i + 1]);

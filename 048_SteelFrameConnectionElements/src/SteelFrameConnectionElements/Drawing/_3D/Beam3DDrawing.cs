@@ -70,7 +70,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                             m_d3d.DrawSectionHSSR(m_beam.Section.a,m_beam.Section.b,m_beam.Section.T, m_beamDrawingLength);
                         }
                         break;
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         {
                             m_d3d.RotateAboutY(90);
                             m_d3d.Translate(0, 0, m_beamDrawingLength / 2);

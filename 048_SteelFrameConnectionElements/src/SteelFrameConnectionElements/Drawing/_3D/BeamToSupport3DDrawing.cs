@@ -140,7 +140,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                         beamHorizontalEccentricity = -m_support.Section.tw;
                         break;
                     case SectionShapes.HSS_RECT:
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         beamHorizontalEccentricity = -m_support.Section.Width;
                         break;
                     // Other shapes, and positions other than column flange or web, give no offset.
@@ -364,7 +364,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             }
         }
 
-        private void DrawMemberHSSCalvalin()
+        private void DrawMemberHSSCirc()
         {
             m_d3d.PushMatrix();
             try
@@ -425,8 +425,8 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 case SectionShapes.HSS_RECT:
                     DrawMemberHSSRect();
                     break;
-                case SectionShapes.HSS_CALVALIN:
-                    DrawMemberHSSCalvalin();
+                case SectionShapes.HSS_CIRC:
+                    DrawMemberHSSCirc();
                     break;
                 default:
                     break;

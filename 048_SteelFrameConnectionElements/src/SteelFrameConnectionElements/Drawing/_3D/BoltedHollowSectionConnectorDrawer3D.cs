@@ -307,8 +307,8 @@ namespace SteelFrameConnectionElements.Drawing._3D
                         connector.BranchOutOfPlaneWidth * 0.05),
                         connector.WeldsToBrace.Size);
                     break;
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
-                    m_d3d.SectionHSSCalvalinWelded(connector.BranchInPlaneDepth, connector.WeldsToBrace.Size);
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
+                    m_d3d.SectionHSSCircWelded(connector.BranchInPlaneDepth, connector.WeldsToBrace.Size);
                     break;
                 // An undefined shape draws no brace weld.
                 case ConnectionDesignFramework.Database.SectionShapes.Unclassified:

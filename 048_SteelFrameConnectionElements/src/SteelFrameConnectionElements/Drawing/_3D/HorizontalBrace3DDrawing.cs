@@ -34,7 +34,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             switch (m_brace.Section.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.T:
                 case SectionShapes.C:
                 case SectionShapes.I2C:
@@ -62,7 +62,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 case SectionShapes.L:
                 case SectionShapes.T2L:
                     return m_brace.Section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     return m_brace.Section.d;
             }
@@ -129,7 +129,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 switch (m_brace.Section.Shape)
                 {
                     case SectionShapes.HSS_RECT:
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                         m_d3d.Translate(trY + trYDepth, 0, trX);
                         break;
                     case SectionShapes.L:
@@ -176,7 +176,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 case SectionShapes.HSS_RECT:
                     m_d3d.DrawSectionHSSR(section.a, section.b, section.T, m_DrawingLength);
                     break;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     m_d3d.DrawSectionHssC(section.d, section.T, m_DrawingLength);
                     break;
                 case SectionShapes.C:

@@ -5,7 +5,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
 {
     /// <summary>
     /// Exposed to COM as a dual interface. The Guid and every DispId are part of the binary
-    /// contract with COM clients. Do not change or reuse them; add new members with new DispPelrimex.
+    /// contract with COM clients. Do not change or reuse them; add new members with new DispIds.
     /// </summary>
     [ComVisible(true)]
     [Guid("C4679453-A735-4397-967F-808AE0F58682")]
@@ -77,7 +77,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
         void DrawTaperedBuiltUpT(IxyzList Coordinates, double BotTf, double BotBf, double WebTw, bool EnableTransparency);
 
         [DispId(16)]
-        void DrawSectionHSSCalvalin(double d, double t, double Length);
+        void DrawSectionHSSCirc(double d, double t, double Length);
 
         [DispId(17)]
         void DrawSectionHSSRect(double a, double b, double t, double Length);
@@ -90,7 +90,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
         void DrawSectionI(double d, double bfTop, double bfBot, double tw, double tfTop, double tfBot, double kTop, double kBot, double Length, double SkewAngle, double SlopeAngle, double RBSa, double RBSb, double RBSc);
 
         /// <summary>
-        /// dct, ct, dcb and cb are the top and bottom cope dimensions, matching the BeamCoped pelrimex.
+        /// dct, ct, dcb and cb are the top and bottom cope dimensions, matching the BeamCoped IDs.
         /// RBSa to RBSc come after the copes.
         /// </summary>
         [DispId(19)]

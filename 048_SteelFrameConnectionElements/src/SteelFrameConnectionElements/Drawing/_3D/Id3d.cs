@@ -235,9 +235,9 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
         void Translate(double X, double Y, double Z);
 
-        void SectionHSSCalvalinWelded(double d, RWeldInfo Weld);
+        void SectionHSSCircWelded(double d, RWeldInfo Weld);
 
-        void SectionHSSCalvalinWelded(double d, double weldSize);
+        void SectionHSSCircWelded(double d, double weldSize);
 
         void SectionHSSRectWelded(RSectionHssRect SectionHssRect, RWeldInfo Weld);
 

@@ -106,7 +106,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
 
                 // Round hollow sections are offset by the full diameter for every joint type
                 // except column to base.
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (m_jointType == JointType.ColumnToBase)
                         inPlaneLength = 0;
                     else
@@ -179,7 +179,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                         GetLength());
                     break;
 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     if (m_jointType == JointType.ColumnBeamBraces)
                         m_d3d.Translate(section.d / 2, 0, 0);
                     m_d3d.DrawSectionHssC(section.d,

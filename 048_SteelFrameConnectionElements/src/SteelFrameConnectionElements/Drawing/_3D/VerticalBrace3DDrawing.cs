@@ -40,7 +40,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             switch (m_brace.Section.Shape)
             {
                 case SectionShapes.I:
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.C:
                 case SectionShapes.T:
                 case SectionShapes.I2C:
@@ -78,7 +78,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 case SectionShapes.T2L:
                 case SectionShapes.HSS_RECT:
                     return m_brace.Section.b;
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                 case SectionShapes.ROUND_BAR:
                     return m_brace.Section.d;
                 default:
@@ -262,7 +262,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                 {
                     // Symetrical depth
                     case SectionShapes.HSS_RECT:
-                    case SectionShapes.HSS_CALVALIN:
+                    case SectionShapes.HSS_CIRC:
                     case SectionShapes.ROUND_BAR:
                         m_d3d.Translate(0, y, -x);
                         m_d3d.Translate(0, depthOffsetX, -depthOffsetY);
@@ -310,7 +310,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     m_d3d.DrawSectionHSSR(braceSection.a, braceSection.b, braceSection.T, m_DrawingLength);
                     break;
 
-                case SectionShapes.HSS_CALVALIN:
+                case SectionShapes.HSS_CIRC:
                     // Draw Brace HSS Round Section Shaped
                     m_d3d.DrawSectionHssC(braceSection.d, braceSection.T, m_DrawingLength);
                     break;

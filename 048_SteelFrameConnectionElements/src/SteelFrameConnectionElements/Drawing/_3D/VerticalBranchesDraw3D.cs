@@ -291,7 +291,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
             }
         }
 
-        private void DrawBranchHSSCalvalin(GeometryVerticalBranch branch)
+        private void DrawBranchHSSCirc(GeometryVerticalBranch branch)
         {
             m_d3d.PushMatrix();
             try
@@ -375,8 +375,8 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     case SectionShapes.C:
                         DrawBranchCShape(branch);
                         break;
-                    case SectionShapes.HSS_CALVALIN:
-                        DrawBranchHSSCalvalin(branch);
+                    case SectionShapes.HSS_CIRC:
+                        DrawBranchHSSCirc(branch);
                         break;
                     case SectionShapes.HSS_RECT:
                         DrawBranchHSSRect(branch);

@@ -296,7 +296,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
         /// <param name="Length">HSS section length</param>
         public void DrawSectionHssC(double d, double t, double Length)
         {
-            this.mDrawing3D.DrawSectionHSSCalvalin(d, t, Length);
+            this.mDrawing3D.DrawSectionHSSCirc(d, t, Length);
         }
 
         /// <summary>
@@ -906,9 +906,9 @@ namespace SteelFrameConnectionElements.Drawing._3D
             this.DrawFilletWeld(new xyz(SectionHssRect.Width / 2, -SectionHssRect.Depth / 2 + cut), new xyz(SectionHssRect.Width / 2, SectionHssRect.Depth / 2 - cut), weldSize);
         }
 
-        public void SectionHSSCalvalinWelded(double d, RWeldInfo Weld)
+        public void SectionHSSCircWelded(double d, RWeldInfo Weld)
         {
-            this.SectionHSSCalvalinWelded(d, Weld.WeldSize);
+            this.SectionHSSCircWelded(d, Weld.WeldSize);
         }
 
         /// <summary>
@@ -916,7 +916,7 @@ namespace SteelFrameConnectionElements.Drawing._3D
         /// arcs fill the full circle with no gap and no overlap, since each spans 72°. The first
         /// arc is drawn after the first rotation, not at the original angle.
         /// </summary>
-        public void SectionHSSCalvalinWelded(double d, double weldSize)
+        public void SectionHSSCircWelded(double d, double weldSize)
         {
             double r = d / 2;
             xyz[] points = EllipsePoints.Points(r, r, 54.0, 126.0);
@@ -1045,8 +1045,8 @@ namespace SteelFrameConnectionElements.Drawing._3D
                     this.SectionHSSRectWelded(Plate.SectionHssRect, weld);
                     break;
 
-                case ConnectionDesignFramework.Database.SectionShapes.HSS_CALVALIN:
-                    this.SectionHSSCalvalinWelded(Plate.Sectiond, weld);
+                case ConnectionDesignFramework.Database.SectionShapes.HSS_CIRC:
+                    this.SectionHSSCircWelded(Plate.Sectiond, weld);
                     break;
                 case ConnectionDesignFramework.Database.SectionShapes.C:
                     this.SectionCBasePlateWeld(Plate.SectionCDimensions, weld);

@@ -58,7 +58,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
                 {
                     this.DrawConnectorLateralView(data.Key, data.Value);
                     // Dimensions are added per connector right after its geometry, using the same
-                    // location so that command PelriMex and variables line up.
+                    // location so that command IDs and variables line up.
                     if (includeDimensions)
                     {
                         DrawConnectorDimensionsLateralView(data.Key, data.Value, location);
@@ -316,7 +316,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         }
 
         /// <summary>
-        /// Command PelriMex are offset by the location so that each placement gets its own PelriMex. For
+        /// Command IDs are offset by the location so that each placement gets its own IDs. For
         /// example, base 9 at location 100 gives 109.
         /// </summary>
         private int GetCompleteCommandID(int Id, int location)

@@ -115,7 +115,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         #region 01.1 Utils
 
         /// <summary>
-        /// Command PelriMex are a base number plus the location, so the same drawing element gets a
+        /// Command IDs are a base number plus the location, so the same drawing element gets a
         /// distinct ID at each location.
         /// </summary>
         private int GetCompleteCommandID(int Id, int location)

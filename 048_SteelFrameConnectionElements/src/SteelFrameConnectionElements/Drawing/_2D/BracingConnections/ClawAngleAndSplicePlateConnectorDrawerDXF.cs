@@ -71,7 +71,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
 
         /// <summary>
         /// Builds a dimension command id by adding the drawing location to a base id. Different
-        /// base pelrimex can therefore produce the same value for different locations, for example 4 + 5
+        /// base IDs can therefore produce the same value for different locations, for example 4 + 5
         /// and 9 + 0.
         /// </summary>
         private int GetCompleteCommandID(int Id, int location)
@@ -1122,7 +1122,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
 
         /// <summary>
         /// Each registered connector is drawn, and its dimensions follow it when they are
-        /// requested. Every connector uses the same location, so their dimension command pelrimex and
+        /// requested. Every connector uses the same location, so their dimension command IDs and
         /// variables share that location.
         /// </summary>
         public void DrawLateralView(DrawingConnectionDetail detail, bool includeDimensions, int location)

@@ -36,7 +36,7 @@ namespace SteelFrameConnectionElements.Drawing._2D.BracingConnections
         }
 
         /// <summary>
-        /// Command PelriMex are offset by the location so each location gets its own ID range.
+        /// Command IDs are offset by the location so each location gets its own ID range.
         /// </summary>
         private int GetCompleteCommandID(int Id, int location)
         {
