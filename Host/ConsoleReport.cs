@@ -24,11 +24,11 @@ namespace ConnectionDesignHost
         // A check's limits are read only where it has them.
         public void DoubleCheck(IDoubleCheck C)
         {
-            Check(C.Description, C.Value, C.HasMinValue ? C.MinValue : (double?)null, C.HasMaxValue ? C.MaxValue : (double?)null, C.Passes);
+            Check(C.Description, C.Value, C.HasMinValue ? C.MinValue : null, C.HasMaxValue ? C.MaxValue : null, C.Passes);
         }
         public void IntegerCheck(IIntegerCheck C)
         {
-            Check(C.Description, C.Value, C.HasMinValue ? C.MinValue : (double?)null, C.HasMaxValue ? C.MaxValue : (double?)null, C.Passes);
+            Check(C.Description, C.Value, C.HasMinValue ? C.MinValue : null, C.HasMaxValue ? C.MaxValue : null, C.Passes);
         }
         void Check(string Description, double Value, double? Min, double? Max, bool Passes)
         {

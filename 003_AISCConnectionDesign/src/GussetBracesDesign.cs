@@ -232,7 +232,7 @@ namespace AISCConnectionDesign
 
             // The cast to TMember fails when the brace at this position is not a TMember, and a
             // missing brace gives null here.
-            m_designer.ReportTitle(LanguageReport.InterfaceBetween(((TMember)GetBrace(Index)).Location));
+            m_designer.ReportTitle(LanguageReport.InterfaceBetween(GetBrace(Index).Location));
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(312)]
-            public bool IsVisibleULBrace_DC_EndFlangePlateThickness { get { return ((IConnection)mConnection).IsActive(312); } }
+            public bool IsVisibleULBrace_DC_EndFlangePlateThickness { get { return mConnection.IsActive(312); } }
             //--
             [Property(313, "LABEL_SER_00000033", typeof(AISCStrings), Html = "FlattenedClearance", IsLeading = false, OrderIndex = 35)]
             [QuantitySpecifications("0.75 in")]
@@ -59,7 +59,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(313)]
-            public bool IsVisibleULBrace_FlattenedEndClearance { get { return ((IConnection)mConnection).IsActive(313); } }
+            public bool IsVisibleULBrace_FlattenedEndClearance { get { return mConnection.IsActive(313); } }
             //--
             [Property(314, "LABEL_SCR_0000002D", typeof(AISCStrings), Html = "Material", IsLeading = false, OrderIndex = 36)]
             public string ULBrace_DC_EndPlateMaterial
@@ -74,7 +74,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(314)]
-            public bool IsVisibleULBrace_DC_EndPlateMaterial { get { return ((IConnection)mConnection).IsActive(314); } }
+            public bool IsVisibleULBrace_DC_EndPlateMaterial { get { return mConnection.IsActive(314); } }
             //--
             [Property(315, "LABEL_JOA_00000020", typeof(AISCStrings), Html = "EndConnectionType", IsLeading = false, OrderIndex = 37)]
             [QuantitySpecifications("0.75 in")]
@@ -90,7 +90,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(315)]
-            public bool IsVisibleULBrace_DC_EndPlateThickness { get { return ((IConnection)mConnection).IsActive(315); } }
+            public bool IsVisibleULBrace_DC_EndPlateThickness { get { return mConnection.IsActive(315); } }
             //--
             [Property(316, "LABEL_SER_00000035", typeof(AISCStrings), Html = "Material", IsLeading = false, OrderIndex = 38)]
             public string ULBrace_DC_CoverPlatesMaterial
@@ -105,7 +105,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(316)]
-            public bool IsVisibleULBrace_DC_CoverPlatesMaterial { get { return ((IConnection)mConnection).IsActive(316); } }
+            public bool IsVisibleULBrace_DC_CoverPlatesMaterial { get { return mConnection.IsActive(316); } }
             //--
             [Property(317, "LABEL_SER_00000036", typeof(AISCStrings), Html = "EndConnectionType", IsLeading = false, OrderIndex = 39)]
             [QuantitySpecifications("0.5 in")]
@@ -121,7 +121,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(317)]
-            public bool IsVisibleULBrace_DC_CoverPlatesSpliceGap { get { return ((IConnection)mConnection).IsActive(317); } }
+            public bool IsVisibleULBrace_DC_CoverPlatesSpliceGap { get { return mConnection.IsActive(317); } }
             //--
             [Property(318, "LABEL_SER_00000037", typeof(AISCStrings), Html = "EndConnectionType", IsLeading = false, OrderIndex = 40)]
             [QuantitySpecifications("0.5 in")]
@@ -137,7 +137,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(318)]
-            public bool IsVisibleULBrace_DC_CoverPlatesThickness { get { return ((IConnection)mConnection).IsActive(318); } }
+            public bool IsVisibleULBrace_DC_CoverPlatesThickness { get { return mConnection.IsActive(318); } }
             //--
             [Property(319, "LABEL_SCR_00000153", typeof(AISCStrings), Html = "FilletWeld", IsLeading = false, OrderIndex = 41)]
             public string ULBrace_DC_EndWeld
@@ -152,7 +152,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(319)]
-            public bool IsVisibleULBrace_DC_EndWeld { get { return ((IConnection)mConnection).IsActive(319); } }
+            public bool IsVisibleULBrace_DC_EndWeld { get { return mConnection.IsActive(319); } }
             //--
             [Property(320, "LABEL_SCR_00000172", typeof(AISCStrings), Html = "FilletWeld", IsLeading = false, OrderIndex = 42)]
             public int ULBrace_DC_EndWeld_D
@@ -169,7 +169,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(320)]
-            public bool IsVisibleULBrace_DC_EndWeld_D { get { return ((IConnection)mConnection).IsActive(320); } }
+            public bool IsVisibleULBrace_DC_EndWeld_D { get { return mConnection.IsActive(320); } }
             //--
             [Property(321, "LABEL_SER_00000039", typeof(AISCStrings), Html = "boltedWeldedDC", IsLeading = false, OrderIndex = 43)]
             public int ULBrace_DC_EndWeldType
@@ -209,7 +209,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(321)]
-            public bool IsVisibleULBrace_DC_EndWeldType { get { return ((IConnection)mConnection).IsActive(321); } }
+            public bool IsVisibleULBrace_DC_EndWeldType { get { return mConnection.IsActive(321); } }
             //--
             [Property(322, "LABEL_SER_0000003A", typeof(AISCStrings), Html = "FilletWeld", IsLeading = false, OrderIndex = 44)]
             public int ULBrace_DC_EndTeeStemFlangeWeldD
@@ -224,7 +224,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(322)]
-            public bool IsVisibleULBrace_DC_EndTeeStemFlangeWeldD { get { return ((IConnection)mConnection).IsActive(322); } }
+            public bool IsVisibleULBrace_DC_EndTeeStemFlangeWeldD { get { return mConnection.IsActive(322); } }
             //--
             [Property(323, "LABEL_SER_00000032", typeof(AISCStrings), Html = "FilletWeld", IsLeading = false, OrderIndex = 45)]
             [QuantitySpecifications("0.3125 in")]
@@ -240,7 +240,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(323)]
-            public bool IsVisibleULBrace_DC_EndPlateBraceWeldClearance { get { return ((IConnection)mConnection).IsActive(323); } }
+            public bool IsVisibleULBrace_DC_EndPlateBraceWeldClearance { get { return mConnection.IsActive(323); } }
             //--
             [Property(324, "LABEL_JOA_00000021", typeof(AISCStrings), Html = "SlottedWeldLength", IsLeading = false, OrderIndex = 46)]
             [QuantitySpecifications("6 in")]
@@ -256,7 +256,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(324)]
-            public bool IsVisibleULBraceDirectlyBoltedEndPlateSlottedWeldLength { get { return ((IConnection)mConnection).IsActive(324); } }
+            public bool IsVisibleULBraceDirectlyBoltedEndPlateSlottedWeldLength { get { return mConnection.IsActive(324); } }
             //--
             [Property(325, "LABEL_SCR_00000166", typeof(AISCStrings), Html = "BraceReinforcement", IsLeading = false, OrderIndex = 47)]
             public bool ULBrace_WithReinforcementArea
@@ -274,7 +274,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(325)]
-            public bool IsVisibleULBrace_WithReinforcementArea { get { return ((IConnection)mConnection).IsActive(325); } }
+            public bool IsVisibleULBrace_WithReinforcementArea { get { return mConnection.IsActive(325); } }
             //--
             [Property(326, "LABEL_SCR_000000EA", typeof(AISCStrings), Html = "ClawAngles", IsLeading = false, OrderIndex = 48)]
             public string ULBrace_Claw_Angle
@@ -289,7 +289,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(326)]
-            public bool IsVisibleULBrace_Claw_Angle { get { return ((IConnection)mConnection).IsActive(326); } }
+            public bool IsVisibleULBrace_Claw_Angle { get { return mConnection.IsActive(326); } }
             //--
             [Property(327, "LABEL_SCR_0000002D", typeof(AISCStrings), Html = "Material", IsLeading = false, OrderIndex = 49)]
             public string ULBrace_Claw_Material
@@ -304,7 +304,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(327)]
-            public bool IsVisibleULBrace_Claw_Material { get { return ((IConnection)mConnection).IsActive(327); } }
+            public bool IsVisibleULBrace_Claw_Material { get { return mConnection.IsActive(327); } }
             //--
             [Property(328, "LABEL_SCR_00000174", typeof(AISCStrings), Html = "ClawAngles", IsLeading = false, OrderIndex = 50)]
             public bool ULBrace_Claw_LSOGus
@@ -321,7 +321,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(328)]
-            public bool IsVisibleULBrace_Claw_LSOGus { get { return ((IConnection)mConnection).IsActive(328); } }
+            public bool IsVisibleULBrace_Claw_LSOGus { get { return mConnection.IsActive(328); } }
             //--
             [Property(329, "LABEL_SCR_00000081", typeof(AISCStrings), Html = "BoltsGroup", IsLeading = false, OrderIndex = 51)]
             public int ULBrace_Claw_Bolts_nrow
@@ -338,7 +338,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(329)]
-            public bool IsVisibleULBrace_Claw_Bolts_nrow { get { return ((IConnection)mConnection).IsActive(329); } }
+            public bool IsVisibleULBrace_Claw_Bolts_nrow { get { return mConnection.IsActive(329); } }
             //--
             [Property(330, "LABEL_SCR_00000175", typeof(AISCStrings), Html = "BoltsGroup", IsLeading = false, OrderIndex = 52)]
             [QuantitySpecifications("5.5 in")]
@@ -354,7 +354,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(330)]
-            public bool IsVisibleULBrace_Claw_Gage { get { return ((IConnection)mConnection).IsActive(330); } }
+            public bool IsVisibleULBrace_Claw_Gage { get { return mConnection.IsActive(330); } }
             //--
             [Property(331, "LABEL_SCR_00000083", typeof(AISCStrings), Html = "BoltsGroup", IsLeading = false, OrderIndex = 53)]
             [QuantitySpecifications("3.0 in")]
@@ -370,7 +370,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(331)]
-            public bool IsVisibleULBrace_Claw_Bolts_spaV { get { return ((IConnection)mConnection).IsActive(331); } }
+            public bool IsVisibleULBrace_Claw_Bolts_spaV { get { return mConnection.IsActive(331); } }
             //--
             [Property(332, "LABEL_SCR_0000007F", typeof(AISCStrings), Html = "BoltsGroup", IsLeading = false, OrderIndex = 54)]
             public string ULBrace_Claw_Bolts_bolt
@@ -385,7 +385,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(332)]
-            public bool IsVisibleULBrace_Claw_Bolts_bolt { get { return ((IConnection)mConnection).IsActive(332); } }
+            public bool IsVisibleULBrace_Claw_Bolts_bolt { get { return mConnection.IsActive(332); } }
             //--
             [Property(333, "LABEL_SCR_0000016D", typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 55)]
             public int ULBrace_Claw_Bolts_bolt_HT
@@ -421,7 +421,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(333)]
-            public bool IsVisibleULBrace_Claw_Bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(333); } }
+            public bool IsVisibleULBrace_Claw_Bolts_bolt_HT { get { return mConnection.IsActive(333); } }
             //--
             [Property(334, "LABEL_SCR_0000016E", typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 56)]
             public int ULBrace_Claw_Bolts_bolt_VertSlot
@@ -454,7 +454,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(334)]
-            public bool IsVisibleULBrace_Claw_Bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(334); } }
+            public bool IsVisibleULBrace_Claw_Bolts_bolt_VertSlot { get { return mConnection.IsActive(334); } }
             //--
             [Property(335, "LABEL_SCR_000000DA", typeof(AISCStrings), Html = "BoltsGroup", IsLeading = false, OrderIndex = 57)]
             [QuantitySpecifications("1.5 in")]
@@ -470,7 +470,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(335)]
-            public bool IsVisibleULBrace_Claw_Leh { get { return ((IConnection)mConnection).IsActive(335); } }
+            public bool IsVisibleULBrace_Claw_Leh { get { return mConnection.IsActive(335); } }
             //--
             [Property(336, "LABEL_SCR_00000176", typeof(AISCStrings), Html = "BoltsGroup", IsLeading = false, OrderIndex = 58)]
             [QuantitySpecifications("1.5 in")]
@@ -486,7 +486,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(336)]
-            public bool IsVisibleULBrace_Claw_Lev { get { return ((IConnection)mConnection).IsActive(336); } }
+            public bool IsVisibleULBrace_Claw_Lev { get { return mConnection.IsActive(336); } }
             //--
             [Property(337, "LABEL_SCR_00000177", typeof(AISCStrings), Html = "ConnEccCBB", IsLeading = false, OrderIndex = 59)]
             [QuantitySpecifications("0.0 in")]
@@ -502,7 +502,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(337)]
-            public bool IsVisibleULBrace_Claw_Ecc { get { return ((IConnection)mConnection).IsActive(337); } }
+            public bool IsVisibleULBrace_Claw_Ecc { get { return mConnection.IsActive(337); } }
             //--
             [Property(338, "LABEL_SCR_0000002D", typeof(AISCStrings), Html = "Material", IsLeading = false, OrderIndex = 60)]
             public string ULBrace_Splice_Material
@@ -517,7 +517,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(338)]
-            public bool IsVisibleULBrace_Splice_Material { get { return ((IConnection)mConnection).IsActive(338); } }
+            public bool IsVisibleULBrace_Splice_Material { get { return mConnection.IsActive(338); } }
             //--
             [Property(339, "LABEL_SCR_00000178", typeof(AISCStrings), Html = "BoltsGroup", IsLeading = false, OrderIndex = 61)]
             public int ULBrace_Splice_Bolts_ncol
@@ -534,7 +534,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(339)]
-            public bool IsVisibleULBrace_Splice_Bolts_ncol { get { return ((IConnection)mConnection).IsActive(339); } }
+            public bool IsVisibleULBrace_Splice_Bolts_ncol { get { return mConnection.IsActive(339); } }
             //--
             [Property(340, "LABEL_SCR_00000179", typeof(AISCStrings), Html = "BoltsGroup", IsLeading = false, OrderIndex = 62)]
             public int ULBrace_Splice_Bolts_nrow
@@ -549,7 +549,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(340)]
-            public bool IsVisibleULBrace_Splice_Bolts_nrow { get { return ((IConnection)mConnection).IsActive(340); } }
+            public bool IsVisibleULBrace_Splice_Bolts_nrow { get { return mConnection.IsActive(340); } }
             //--
             [Property(341, "LABEL_SCR_00000083", typeof(AISCStrings), Html = "BoltsGroup", IsLeading = false, OrderIndex = 63)]
             [QuantitySpecifications("3.0 in")]
@@ -568,7 +568,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(341)]
-            public bool IsVisibleULBrace_Splice_Bolts_spaH { get { return ((IConnection)mConnection).IsActive(341); } }
+            public bool IsVisibleULBrace_Splice_Bolts_spaH { get { return mConnection.IsActive(341); } }
         }
     }
 }

@@ -22,33 +22,33 @@ namespace AISCConnectionDesignVM.Connections
             /// IConnection is there because IsActive is called through that interface.
             /// </summary>
             [PropertyVisible(342)]
-            public bool IsVisibleULBrace_Splice_Bolts_spaV => ((IConnection)mConnection).IsActive(342);
+            public bool IsVisibleULBrace_Splice_Bolts_spaV => mConnection.IsActive(342);
             [PropertyVisible(343)]
-            public bool IsVisibleULBrace_Splice_Leh => ((IConnection)mConnection).IsActive(343);
+            public bool IsVisibleULBrace_Splice_Leh => mConnection.IsActive(343);
             [PropertyVisible(344)]
-            public bool IsVisibleULBrace_Splice_Lev => ((IConnection)mConnection).IsActive(344);
+            public bool IsVisibleULBrace_Splice_Lev => mConnection.IsActive(344);
             [PropertyVisible(345)]
-            public bool IsVisibleULBrace_Splice_t => ((IConnection)mConnection).IsActive(345);
+            public bool IsVisibleULBrace_Splice_t => mConnection.IsActive(345);
             [PropertyVisible(346)]
-            public bool IsVisibleULBrace_Splice_Bolts_bolt => ((IConnection)mConnection).IsActive(346);
+            public bool IsVisibleULBrace_Splice_Bolts_bolt => mConnection.IsActive(346);
             [PropertyVisible(347)]
-            public bool IsVisibleULBrace_Splice_Bolts_bolt_HT => ((IConnection)mConnection).IsActive(347);
+            public bool IsVisibleULBrace_Splice_Bolts_bolt_HT => mConnection.IsActive(347);
             [PropertyVisible(348)]
-            public bool IsVisibleULBrace_Splice_Bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(348);
+            public bool IsVisibleULBrace_Splice_Bolts_bolt_VertSlot => mConnection.IsActive(348);
             [PropertyVisible(349)]
-            public bool IsVisibleULBrace_Splice_Double => ((IConnection)mConnection).IsActive(349);
+            public bool IsVisibleULBrace_Splice_Double => mConnection.IsActive(349);
             [PropertyVisible(350)]
-            public bool IsVisibleULBrace_Splice_Ecc => ((IConnection)mConnection).IsActive(350);
+            public bool IsVisibleULBrace_Splice_Ecc => mConnection.IsActive(350);
             [PropertyVisible(351)]
-            public bool IsVisibleULBrace_ReinforcementThickness => ((IConnection)mConnection).IsActive(351);
+            public bool IsVisibleULBrace_ReinforcementThickness => mConnection.IsActive(351);
             [PropertyVisible(352)]
-            public bool IsVisibleULBrace_ReinforcementHeight => ((IConnection)mConnection).IsActive(352);
+            public bool IsVisibleULBrace_ReinforcementHeight => mConnection.IsActive(352);
             [PropertyVisible(353)]
-            public bool IsVisibleULBrace_ReinforcementLength => ((IConnection)mConnection).IsActive(353);
+            public bool IsVisibleULBrace_ReinforcementLength => mConnection.IsActive(353);
             [PropertyVisible(354)]
-            public bool IsVisibleULBrace_ReinforcementWeld => ((IConnection)mConnection).IsActive(354);
+            public bool IsVisibleULBrace_ReinforcementWeld => mConnection.IsActive(354);
             [PropertyVisible(355)]
-            public bool IsVisibleULBrace_ReinforcementWeldD => ((IConnection)mConnection).IsActive(355);
+            public bool IsVisibleULBrace_ReinforcementWeldD => mConnection.IsActive(355);
 
 
             /// <summary>
@@ -574,7 +574,7 @@ namespace AISCConnectionDesignVM.Connections
             };
                 // The cast is needed because IsActive is reached through IConnection, not through
                 // IGPlateBP.
-                return ids.Any(i => ((IConnection)mConnection).IsActive(i));
+                return ids.Any(i => mConnection.IsActive(i));
             }
 
             /// <summary>

@@ -46,7 +46,7 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // Visibility is tied to the same id 406 used by the Property attribute, so the
                     // field appears only while the connection reports that input as active.
-                    return ((IConnection)mConnection).IsActive(406);
+                    return mConnection.IsActive(406);
                 }
             }
             #endregion 406:ULBeamCnx.DW_BP.welds.Weld_D

@@ -19,7 +19,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Changing one without the other hides the input or shows it at the wrong time.
             /// </summary>
             [PropertyVisibleAttribute(133)]
-            public bool IsVisibleAnchorTensionReinforcementGrade { get { return (mConnection as IConnection).IsActive(133); } }
+            public bool IsVisibleAnchorTensionReinforcementGrade { get { return mConnection.IsActive(133); } }
 
             /// <summary>
             /// Id 134 links this property to its PropertyVisibleAttribute and to IsActive(134).
@@ -40,7 +40,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisibleAttribute(134)]
-            public bool IsVisibleAnchorTensionReinforcementBarsNumber { get { return (mConnection as IConnection).IsActive(134); } }
+            public bool IsVisibleAnchorTensionReinforcementBarsNumber { get { return mConnection.IsActive(134); } }
 
             [PropertyAttribute(135, "LABEL_SCR_00000258", typeof(AISCStrings), OrderIndex = 57, IsLeading = false, Html = "AnchorReinforcement")]
             public bool AnchorShearReinforcement
@@ -54,7 +54,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisibleAttribute(135)]
-            public bool IsVisibleAnchorShearReinforcement { get { return (mConnection as IConnection).IsActive(135); } }
+            public bool IsVisibleAnchorShearReinforcement { get { return mConnection.IsActive(135); } }
 
             /// <summary>
             /// Id 136 binds this list as the selectable values of the
@@ -102,7 +102,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisibleAttribute(136)]
-            public bool IsVisibleAnchorShearReinforcementDiameter { get { return (mConnection as IConnection).IsActive(136); } }
+            public bool IsVisibleAnchorShearReinforcementDiameter { get { return mConnection.IsActive(136); } }
 
             /// <summary>
             /// The quantity passes through unchanged and is compared by equality before it is
@@ -121,7 +121,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisibleAttribute(137)]
-            public bool IsVisibleAnchorShearReinforcementGrade { get { return (mConnection as IConnection).IsActive(137); } }
+            public bool IsVisibleAnchorShearReinforcementGrade { get { return mConnection.IsActive(137); } }
 
 
             [PropertyAttribute(138, "LABEL_SCR_00000273", typeof(AISCStrings), OrderIndex = 60, Html = "AnchorReinforcement", IsLeading = false)]
@@ -136,7 +136,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisibleAttribute(138)]
-            public bool IsVisibleAnchorShearReinforcementBarsNumberMajorAxis { get { return (mConnection as IConnection).IsActive(138); } }
+            public bool IsVisibleAnchorShearReinforcementBarsNumberMajorAxis { get { return mConnection.IsActive(138); } }
 
 
             [PropertyAttribute(139, "LABEL_SCR_00000274", typeof(AISCStrings), OrderIndex = 61, Html = "AnchorReinforcement", IsLeading = false)]
@@ -151,7 +151,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisibleAttribute(139)]
-            public bool IsVisibleAnchorShearReinforcementBarsNumberMinorAxis { get { return (mConnection as IConnection).IsActive(139); } }
+            public bool IsVisibleAnchorShearReinforcementBarsNumberMinorAxis { get { return mConnection.IsActive(139); } }
         }
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     141,142,143,144
                 })
-                    if ((mConnection as IConnection).IsActive(item)) return true;
+                    if (mConnection.IsActive(item)) return true;
                 return false;
             }
 
@@ -203,7 +203,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisibleAttribute(141)]
-            public bool IsVisibleURBrace_GussetPlate_t { get { return (mConnection as IConnection).IsActive(141); } }
+            public bool IsVisibleURBrace_GussetPlate_t { get { return mConnection.IsActive(141); } }
 
             /// <summary>
             /// Id 142 is shared with URBrace_GussetPlate_Material, so this method supplies the pick
@@ -238,7 +238,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisibleAttribute(142)]
-            public bool IsVisibleURBrace_GussetPlate_Material { get { return (mConnection as IConnection).IsActive(142); } }
+            public bool IsVisibleURBrace_GussetPlate_Material { get { return mConnection.IsActive(142); } }
             /// <summary>
             /// This field is assigned in the constructor and is not reassigned elsewhere in this
             /// class.
@@ -259,7 +259,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisibleAttribute(143)]
-            public bool IsVisibleURBrace_GussetPlate_VerLength { get { return (mConnection as IConnection).IsActive(143); } }
+            public bool IsVisibleURBrace_GussetPlate_VerLength { get { return mConnection.IsActive(143); } }
 
 
             [PropertyAttribute(144, "LABEL_SCR_00000165", typeof(AISCStrings), OrderIndex = 3, IsLeading = false, Html = "Gusset")]
@@ -275,7 +275,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisibleAttribute(144)]
-            public bool IsVisibleURBrace_GussetPlate_HorLength { get { return (mConnection as IConnection).IsActive(144); } }
+            public bool IsVisibleURBrace_GussetPlate_HorLength { get { return mConnection.IsActive(144); } }
         }
 
         [PropertyGroup("LABEL_SCR_00000096", typeof(AISCStrings), 0, 47)]
@@ -338,7 +338,7 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     145,146,147,148,149,150,151,152,153,154,155,156,157,158,159,160,161,162,163,164,165,166,167,168,169,170,171,172,173,174,175,176,177,178,179,180,181,182,183,184,185,186,187,188,189,190,191,192,193,194,195,196,197,198,199,200,201,202,203,204,205,206,207,208,209,210,211,212,213,214,215,216,217,218,219,220,221,222
                 })
-                    if ((mConnection as IConnection).IsActive(item)) return true;
+                    if (mConnection.IsActive(item)) return true;
                 // The zone reports no active data only when none of the listed IDs is active.
                 return false;
             }

@@ -24,7 +24,7 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // The id passed to IsActive must match the PropertyVisible id above, so the
                     // editor shows this row only when the connection marks that setting active.
-                    return ((IConnection)mConnection).IsActive(209);
+                    return mConnection.IsActive(209);
                 }
             }
             // Part 48
@@ -54,7 +54,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(210);
+                    return mConnection.IsActive(210);
                 }
             }
             #region Part 49
@@ -82,7 +82,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(211);
+                    return mConnection.IsActive(211);
                 }
             }
             #endregion
@@ -111,7 +111,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(212);
+                    return mConnection.IsActive(212);
                 }
             }
             #endregion
@@ -136,7 +136,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(213);
+                    return mConnection.IsActive(213);
                 }
             }
             #endregion
@@ -162,7 +162,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(214);
+                    return mConnection.IsActive(214);
                 }
             }
             #endregion
@@ -188,7 +188,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(215);
+                    return mConnection.IsActive(215);
                 }
             }
             #endregion
@@ -235,7 +235,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(216);
+                    return mConnection.IsActive(216);
                 }
             }
             #endregion
@@ -259,7 +259,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(217);
+                    return mConnection.IsActive(217);
                 }
             }
             #endregion
@@ -301,7 +301,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(218);
+                    return mConnection.IsActive(218);
                 }
             }
             #endregion
@@ -341,7 +341,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(219);
+                    return mConnection.IsActive(219);
                 }
             }
             #endregion
@@ -367,7 +367,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(220);
+                    return mConnection.IsActive(220);
                 }
             }
             #endregion
@@ -391,7 +391,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(221);
+                    return mConnection.IsActive(221);
                 }
             }
             #endregion
@@ -420,7 +420,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(222);
+                    return mConnection.IsActive(222);
                 }
             }
             #endregion
@@ -445,7 +445,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(223);
+                    return mConnection.IsActive(223);
                 }
             }
             #endregion
@@ -470,7 +470,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(224);
+                    return mConnection.IsActive(224);
                 }
             }
             #endregion
@@ -499,7 +499,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(225);
+                    return mConnection.IsActive(225);
                 }
             }
             #endregion
@@ -527,7 +527,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(226);
+                    return mConnection.IsActive(226);
                 }
             }
             #endregion
@@ -551,7 +551,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(227);
+                    return mConnection.IsActive(227);
                 }
             }
             #endregion
@@ -581,7 +581,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(228);
+                    return mConnection.IsActive(228);
                 }
             }
             #endregion
@@ -628,7 +628,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(229);
+                    return mConnection.IsActive(229);
                 }
             }
             #endregion
@@ -655,7 +655,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(230);
+                    return mConnection.IsActive(230);
                 }
             }
             #endregion
@@ -685,7 +685,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(231);
+                    return mConnection.IsActive(231);
                 }
             }
             #endregion
@@ -715,7 +715,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(232);
+                    return mConnection.IsActive(232);
                 }
             }
             #endregion
@@ -741,7 +741,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(233);
+                    return mConnection.IsActive(233);
                 }
             }
             #endregion
@@ -786,7 +786,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(234);
+                    return mConnection.IsActive(234);
                 }
             }
             #endregion
@@ -813,7 +813,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(235);
+                    return mConnection.IsActive(235);
                 }
             }
             #endregion

@@ -48,7 +48,7 @@ namespace AISCConnectionDesignVM.Connections
             /// this view-model.
             /// </summary>
             [PropertyVisible(289)]
-            public bool IsVisibleURBrace_DC_TieRod_WeldClearance => ((IConnection)mConnection).IsActive(289);
+            public bool IsVisibleURBrace_DC_TieRod_WeldClearance => mConnection.IsActive(289);
 
 
             /// <summary>
@@ -69,7 +69,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(290)]
-            public bool IsVisibleURBrace_DC_Toe_L => ((IConnection)mConnection).IsActive(290);
+            public bool IsVisibleURBrace_DC_Toe_L => mConnection.IsActive(290);
 
 
             [Property(291, "LABEL_SCR_00000170", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 25, IsLeading = false, Html = "FilletWeld")]
@@ -86,7 +86,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(291)]
-            public bool IsVisibleURBrace_DC_Heel_L => ((IConnection)mConnection).IsActive(291);
+            public bool IsVisibleURBrace_DC_Heel_L => mConnection.IsActive(291);
 
 
             /// <summary>
@@ -106,7 +106,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(292)]
-            public bool IsVisibleURBrace_DC_Weld => ((IConnection)mConnection).IsActive(292);
+            public bool IsVisibleURBrace_DC_Weld => mConnection.IsActive(292);
 
 
             /// <summary>
@@ -126,7 +126,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(293)]
-            public bool IsVisibleURBrace_DC_Weld_D => ((IConnection)mConnection).IsActive(293);
+            public bool IsVisibleURBrace_DC_Weld_D => mConnection.IsActive(293);
 
 
             [Property(294, "LABEL_SCR_00000173", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 28, IsLeading = false, Html = "GussetDistBetweenWeldAndPlateEnd")]
@@ -143,7 +143,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(294)]
-            public bool IsVisibleURBrace_DC_s => ((IConnection)mConnection).IsActive(294);
+            public bool IsVisibleURBrace_DC_s => mConnection.IsActive(294);
 
 
             /// <summary>
@@ -185,7 +185,7 @@ namespace AISCConnectionDesignVM.Connections
             };
 
             [PropertyVisible(295)]
-            public bool IsVisibleURBrace_DC_EndConnectionType => ((IConnection)mConnection).IsActive(295);
+            public bool IsVisibleURBrace_DC_EndConnectionType => mConnection.IsActive(295);
 
 
             /// <summary>
@@ -217,7 +217,7 @@ namespace AISCConnectionDesignVM.Connections
             };
 
             [PropertyVisible(296)]
-            public bool IsVisibleURBrace_DC_EndTeeConnectorType => ((IConnection)mConnection).IsActive(296);
+            public bool IsVisibleURBrace_DC_EndTeeConnectorType => mConnection.IsActive(296);
 
 
             /// <summary>
@@ -237,7 +237,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(297)]
-            public bool IsVisibleURBrace_DC_EndTeeConnectorMaterial => ((IConnection)mConnection).IsActive(297);
+            public bool IsVisibleURBrace_DC_EndTeeConnectorMaterial => mConnection.IsActive(297);
 
 
             [Property(298, "LABEL_SCR_00000028", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 32, IsLeading = false, Html = "SectionT")]
@@ -253,7 +253,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(298)]
-            public bool IsVisibleURBrace_DC_EndTeeSection => ((IConnection)mConnection).IsActive(298);
+            public bool IsVisibleURBrace_DC_EndTeeSection => mConnection.IsActive(298);
 
 
             /// <summary>
@@ -274,7 +274,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(299)]
-            public bool IsVisibleURBrace_DC_EndTeePlateThickness => ((IConnection)mConnection).IsActive(299);
+            public bool IsVisibleURBrace_DC_EndTeePlateThickness => mConnection.IsActive(299);
 
 
             [Property(300, "LABEL_SER_00000034", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 34, IsLeading = false, Html = "EndConnectionType")]
@@ -291,7 +291,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(300)]
-            public bool IsVisibleURBrace_DC_EndFlangePlateThickness => ((IConnection)mConnection).IsActive(300);
+            public bool IsVisibleURBrace_DC_EndFlangePlateThickness => mConnection.IsActive(300);
 
 
             /// <summary>
@@ -312,7 +312,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(301)]
-            public bool IsVisibleURBrace_FlattenedEndClearance => ((IConnection)mConnection).IsActive(301);
+            public bool IsVisibleURBrace_FlattenedEndClearance => mConnection.IsActive(301);
 
 
             /// <summary>
@@ -332,7 +332,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(302)]
-            public bool IsVisibleURBrace_DC_EndPlateMaterial => ((IConnection)mConnection).IsActive(302);
+            public bool IsVisibleURBrace_DC_EndPlateMaterial => mConnection.IsActive(302);
 
 
             [Property(303, "LABEL_JOA_00000020", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 37, IsLeading = false, Html = "EndConnectionType")]
@@ -349,7 +349,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(303)]
-            public bool IsVisibleURBrace_DC_EndPlateThickness => ((IConnection)mConnection).IsActive(303);
+            public bool IsVisibleURBrace_DC_EndPlateThickness => mConnection.IsActive(303);
 
 
             [Property(304, "LABEL_SER_00000035", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 38, IsLeading = false, Html = "Material")]
@@ -365,7 +365,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(304)]
-            public bool IsVisibleURBrace_DC_CoverPlatesMaterial => ((IConnection)mConnection).IsActive(304);
+            public bool IsVisibleURBrace_DC_CoverPlatesMaterial => mConnection.IsActive(304);
 
 
             /// <summary>
@@ -386,7 +386,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(305)]
-            public bool IsVisibleURBrace_DC_CoverPlatesSpliceGap => ((IConnection)mConnection).IsActive(305);
+            public bool IsVisibleURBrace_DC_CoverPlatesSpliceGap => mConnection.IsActive(305);
 
 
             [Property(306, "LABEL_SER_00000037", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 40, IsLeading = false, Html = "GussetSplices")]
@@ -403,7 +403,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(306)]
-            public bool IsVisibleURBrace_DC_CoverPlatesThickness => ((IConnection)mConnection).IsActive(306);
+            public bool IsVisibleURBrace_DC_CoverPlatesThickness => mConnection.IsActive(306);
 
 
             [Property(307, "LABEL_SCR_00000153", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 41, IsLeading = false, Html = "FilletWeld")]
@@ -419,7 +419,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(307)]
-            public bool IsVisibleURBrace_DC_EndWeld => ((IConnection)mConnection).IsActive(307);
+            public bool IsVisibleURBrace_DC_EndWeld => mConnection.IsActive(307);
 
 
             /// <summary>
@@ -438,7 +438,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(308)]
-            public bool IsVisibleURBrace_DC_EndWeld_D => ((IConnection)mConnection).IsActive(308);
+            public bool IsVisibleURBrace_DC_EndWeld_D => mConnection.IsActive(308);
 
 
             /// <summary>
@@ -471,7 +471,7 @@ namespace AISCConnectionDesignVM.Connections
             };
 
             [PropertyVisible(309)]
-            public bool IsVisibleURBrace_DC_EndWeldType => ((IConnection)mConnection).IsActive(309);
+            public bool IsVisibleURBrace_DC_EndWeldType => mConnection.IsActive(309);
 
 
             [Property(310, "LABEL_SER_0000003A", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 44, IsLeading = false, Html = "FilletWeld")]
@@ -487,7 +487,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(310)]
-            public bool IsVisibleURBrace_DC_EndTeeStemFlangeWeldD => ((IConnection)mConnection).IsActive(310);
+            public bool IsVisibleURBrace_DC_EndTeeStemFlangeWeldD => mConnection.IsActive(310);
 
 
             /// <summary>
@@ -508,7 +508,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(311)]
-            public bool IsVisibleURBrace_DC_EndPlateBraceWeldClearance => ((IConnection)mConnection).IsActive(311);
+            public bool IsVisibleURBrace_DC_EndPlateBraceWeldClearance => mConnection.IsActive(311);
 
 
             /// <summary>
@@ -529,7 +529,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(312)]
-            public bool IsVisibleURBraceDirectlyBoltedEndPlateSlottedWeldLength => ((IConnection)mConnection).IsActive(312);
+            public bool IsVisibleURBraceDirectlyBoltedEndPlateSlottedWeldLength => mConnection.IsActive(312);
 
 
             /// <summary>
@@ -549,7 +549,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(313)]
-            public bool IsVisibleURBrace_WithReinforcementArea => ((IConnection)mConnection).IsActive(313);
+            public bool IsVisibleURBrace_WithReinforcementArea => mConnection.IsActive(313);
 
 
             /// <summary>
@@ -569,7 +569,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(314)]
-            public bool IsVisibleURBrace_Claw_Angle => ((IConnection)mConnection).IsActive(314);
+            public bool IsVisibleURBrace_Claw_Angle => mConnection.IsActive(314);
 
 
             [Property(315, "LABEL_SCR_0000002D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 49, IsLeading = false, Html = "Material")]
@@ -585,7 +585,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(315)]
-            public bool IsVisibleURBrace_Claw_Material => ((IConnection)mConnection).IsActive(315);
+            public bool IsVisibleURBrace_Claw_Material => mConnection.IsActive(315);
 
 
             [Property(316, "LABEL_SCR_00000174", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 50, IsLeading = false, Html = "ClawAngles")]
@@ -601,7 +601,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(316)]
-            public bool IsVisibleURBrace_Claw_LSOGus => ((IConnection)mConnection).IsActive(316);
+            public bool IsVisibleURBrace_Claw_LSOGus => mConnection.IsActive(316);
 
 
             /// <summary>
@@ -620,7 +620,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(317)]
-            public bool IsVisibleURBrace_Claw_Bolts_bolt => ((IConnection)mConnection).IsActive(317);
+            public bool IsVisibleURBrace_Claw_Bolts_bolt => mConnection.IsActive(317);
 
             /// <summary>
             /// This is the int-to-HoleTypes pattern. No PropertyValues list is shown for id 318.

@@ -43,7 +43,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 				{
 					// This returns on the first active id. It returns false only when none of the
 					// 49 IDs is active.
-					if (((IConnection)mConnection).IsActive(propIdx))
+					if (mConnection.IsActive(propIdx))
 					{
 						return true;
 					}
@@ -186,7 +186,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			public bool IsVisibleURColCnx_ClipType {
 				// Visibility follows the connection's active state for the same id.
 				// IsAnyDataActive reads that same state.
-				get { return ((IConnection)mConnection).IsActive(344); }
+				get { return mConnection.IsActive(344); }
 			}
 			[Property(345, "LABEL_SCR_0000017B", typeof(AISCStrings), OrderIndex = 1, Html = "Setback", IsLeading = false)]
 			[QuantitySpecifications("1.5 in")]
@@ -202,7 +202,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			}
 			[PropertyVisible(345)]
 			public bool IsVisibleURBrace_GussetPlate_sC {
-				get { return ((IConnection)mConnection).IsActive(345); }
+				get { return mConnection.IsActive(345); }
 			}
 			[Property(346, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 2, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("0.25 in")]
@@ -218,7 +218,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			}
 			[PropertyVisible(346)]
 			public bool IsVisibleURColCnx_SP_tp {
-				get { return ((IConnection)mConnection).IsActive(346); }
+				get { return mConnection.IsActive(346); }
 			}
 			/// <summary>
 			/// This holds the material name as a string. It must be a name offered by the
@@ -237,7 +237,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			}
 			[PropertyVisible(347)]
 			public bool IsVisibleURColCnx_SP_Material {
-				get { return ((IConnection)mConnection).IsActive(347); }
+				get { return mConnection.IsActive(347); }
 			}
 			/// <summary>
 			/// This holds the bolt name as a string. Its choices come from the bolt list with the
@@ -256,7 +256,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			}
 			[PropertyVisible(348)]
 			public bool IsVisibleURColCnx_SP_BP_bolts_bolt {
-				get { return ((IConnection)mConnection).IsActive(348); }
+				get { return mConnection.IsActive(348); }
 			}
 			[Property(349, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 5, Html = "HoleSlotAllCodes", IsLeading = false)]
 			public int URColCnx_SP_BP_bolts_bolt_HT
@@ -276,7 +276,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			public DisplayedKeyValuePair<int>[] URColCnx_SP_BP_bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_0000009C), new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_0000009D), new DisplayedKeyValuePair<int>(2, AISCStrings.DROPDOWN_JOA_0000009E), new DisplayedKeyValuePair<int>(3, AISCStrings.DROPDOWN_JOA_0000009F) }; } }
 			[PropertyVisible(349)]
 			public bool IsVisibleURColCnx_SP_BP_bolts_bolt_HT {
-				get { return ((IConnection)mConnection).IsActive(349); }
+				get { return mConnection.IsActive(349); }
 			}
 			[Property(350, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 6, Html = "HoleSlotAllCodes", IsLeading = false)]
 			public int URColCnx_SP_BP_bolts_bolt_VertSlot
@@ -294,7 +294,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			public DisplayedKeyValuePair<int>[] URColCnx_SP_BP_bolts_bolt_VertSlotList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_00000082), new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_00000083) }; } }
 			[PropertyVisible(350)]
 			public bool IsVisibleURColCnx_SP_BP_bolts_bolt_VertSlot {
-				get { return ((IConnection)mConnection).IsActive(350); }
+				get { return mConnection.IsActive(350); }
 			}
 			/// <summary>
 			/// The bolt row count is passed through unchanged. This view model applies no lower
@@ -313,7 +313,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			}
 			[PropertyVisible(351)]
 			public bool IsVisibleURColCnx_SP_BP_bolts_nrow {
-				get { return ((IConnection)mConnection).IsActive(351); }
+				get { return mConnection.IsActive(351); }
 			}
 			/// <summary>
 			/// The bolt column count is likewise passed through without bounds.
@@ -331,7 +331,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			}
 			[PropertyVisible(352)]
 			public bool IsVisibleURColCnx_SP_BP_bolts_ncol {
-				get { return ((IConnection)mConnection).IsActive(352); }
+				get { return mConnection.IsActive(352); }
 			}
 			[Property(353, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 9, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("3.0 in")]
@@ -347,7 +347,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			}
 			[PropertyVisible(353)]
 			public bool IsVisibleURColCnx_SP_BP_bolts_spaH {
-				get { return ((IConnection)mConnection).IsActive(353); }
+				get { return mConnection.IsActive(353); }
 			}
 			[Property(354, "LABEL_SCR_00000083", typeof(AISCStrings), OrderIndex = 10, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("3.0 in")]
@@ -363,7 +363,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			}
 			[PropertyVisible(354)]
 			public bool IsVisibleURColCnx_SP_BP_bolts_spaV {
-				get { return ((IConnection)mConnection).IsActive(354); }
+				get { return mConnection.IsActive(354); }
 			}
 			[Property(355, "LABEL_SCR_00000084", typeof(AISCStrings), OrderIndex = 11, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("2.0 in")]
@@ -379,7 +379,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			}
 			[PropertyVisible(355)]
 			public bool IsVisibleURColCnx_SP_BP_Lev {
-				get { return ((IConnection)mConnection).IsActive(355); }
+				get { return mConnection.IsActive(355); }
 			}
 			[Property(356, "LABEL_SCR_00000085", typeof(AISCStrings), OrderIndex = 12, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("2.0 in")]
@@ -395,7 +395,7 @@ namespace AISCConnectionDesignVM.Connections { 	public partial class GPlateCBB_V
 			}
 			[PropertyVisible(356)]
 			public bool IsVisibleURColCnx_SP_BP_Leh {
-				get { return ((IConnection)mConnection).IsActive(356); }
+				get { return mConnection.IsActive(356); }
 			}
 			[Property(357, "LABEL_SCR_0000017C", typeof(AISCStrings), OrderIndex = 13, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("3.0 in")]

@@ -45,7 +45,7 @@ namespace AISCConnectionDesignVM.Connections
                     // IGPlateCBB, while IsActive is defined on the framework's IConnection. The id
                     // passed here must equal the id in the PropertyAttribute above. If they
                     // differ, the field is shown or hidden according to some other setting.
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(396);
+                    return mConnection.IsActive(396);
                 }
             }
             [PropertyAttribute(397, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 4, Html = "Bolt", IsLeading = false)]
@@ -64,7 +64,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(397);
+                    return mConnection.IsActive(397);
                 }
             }
             [PropertyAttribute(398, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 5, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -105,7 +105,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(398);
+                    return mConnection.IsActive(398);
                 }
             }
             [PropertyAttribute(399, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 6, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -139,7 +139,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(399);
+                    return mConnection.IsActive(399);
                 }
             }
             [PropertyAttribute(400, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 7, Html = "Single_plate", IsLeading = false)]
@@ -160,7 +160,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(400);
+                    return mConnection.IsActive(400);
                 }
             }
             [PropertyAttribute(401, "LABEL_SCR_00000080", typeof(AISCStrings), OrderIndex = 8, Html = "Single_plate", IsLeading = false)]
@@ -180,7 +180,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(401);
+                    return mConnection.IsActive(401);
                 }
             }
             /// <summary>
@@ -206,7 +206,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(402);
+                    return mConnection.IsActive(402);
                 }
             }
             [PropertyAttribute(403, "LABEL_SCR_00000083", typeof(AISCStrings), OrderIndex = 10, Html = "Single_plate", IsLeading = false)]
@@ -226,7 +226,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(403);
+                    return mConnection.IsActive(403);
                 }
             }
             [PropertyAttribute(404, "LABEL_SCR_000000D9", typeof(AISCStrings), OrderIndex = 11, Html = "Single_plate", IsLeading = false)]
@@ -246,7 +246,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(404);
+                    return mConnection.IsActive(404);
                 }
             }
             [PropertyAttribute(405, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 12, Html = "Single_plate", IsLeading = false)]
@@ -266,7 +266,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(405);
+                    return mConnection.IsActive(405);
                 }
             }
             [PropertyAttribute(406, "LABEL_SCR_0000017C", typeof(AISCStrings), OrderIndex = 13, Html = "Single_plate", IsLeading = false)]
@@ -286,7 +286,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(406);
+                    return mConnection.IsActive(406);
                 }
             }
             [PropertyAttribute(407, "LABEL_SCR_0000008D", typeof(AISCStrings), OrderIndex = 14, Html = "FilletWeld", IsLeading = false)]
@@ -305,7 +305,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(407);
+                    return mConnection.IsActive(407);
                 }
             }
             [PropertyAttribute(408, "LABEL_SCR_00000172", typeof(AISCStrings), OrderIndex = 15, Html = "FilletWeld", IsLeading = false)]
@@ -324,7 +324,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(408);
+                    return mConnection.IsActive(408);
                 }
             }
             /// <summary>
@@ -348,7 +348,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(409);
+                    return mConnection.IsActive(409);
                 }
             }
             /// <summary>
@@ -371,7 +371,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(410);
+                    return mConnection.IsActive(410);
                 }
             }
             [PropertyAttribute(411, "LABEL_SCR_000000C8", typeof(AISCStrings), OrderIndex = 18, Html = "FilletWeld", IsLeading = false)]
@@ -390,7 +390,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(411);
+                    return mConnection.IsActive(411);
                 }
             }
             [PropertyAttribute(412, "LABEL_SCR_000000EA", typeof(AISCStrings), OrderIndex = 19, Html = "AnglesG", IsLeading = false)]
@@ -409,7 +409,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(412);
+                    return mConnection.IsActive(412);
                 }
             }
             /// <summary>
@@ -432,7 +432,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(413);
+                    return mConnection.IsActive(413);
                 }
             }
             [PropertyAttribute(414, "LABEL_SCR_000001AE", typeof(AISCStrings), OrderIndex = 21, Html = "BraceLSOS", IsLeading = false)]
@@ -453,7 +453,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(414);
+                    return mConnection.IsActive(414);
                 }
             }
             [PropertyAttribute(415, "LABEL_SCR_00000177", typeof(AISCStrings), OrderIndex = 22, Html = "ConnEccCBB", IsLeading = false)]
@@ -473,7 +473,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(415);
+                    return mConnection.IsActive(415);
                 }
             }
             [PropertyAttribute(416, "LABEL_SCR_000001A9", typeof(AISCStrings), OrderIndex = 23, Html = "boltedWelded", IsLeading = false)]
@@ -509,7 +509,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(416);
+                    return mConnection.IsActive(416);
                 }
             }
             [PropertyAttribute(417, "LABEL_SCR_00000181", typeof(AISCStrings), OrderIndex = 24, Html = "BoltsGroup", IsLeading = false)]
@@ -529,7 +529,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(417);
+                    return mConnection.IsActive(417);
                 }
             }
             [PropertyAttribute(418, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 25, Html = "Bolt", IsLeading = false)]
@@ -548,7 +548,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(418);
+                    return mConnection.IsActive(418);
                 }
             }
             [PropertyAttribute(419, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 26, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -583,7 +583,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(419);
+                    return mConnection.IsActive(419);
                 }
             }
             [PropertyAttribute(420, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 27, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -616,7 +616,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(420);
+                    return mConnection.IsActive(420);
                 }
             }
             [PropertyAttribute(421, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 28, Html = "BoltsGroup", IsLeading = false)]
@@ -637,7 +637,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(421);
+                    return mConnection.IsActive(421);
                 }
             }
             [PropertyAttribute(422, "LABEL_SCR_00000080", typeof(AISCStrings), OrderIndex = 29, Html = "BoltsGroup", IsLeading = false)]
@@ -656,7 +656,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(422);
+                    return mConnection.IsActive(422);
                 }
             }
         }

@@ -52,7 +52,7 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					// Visibility is asked of the connection each time rather than cached here, so
 					// it always matches the connection's current state.
-					return ((IConnection)this.mConnection).IsActive(450);
+					return this.mConnection.IsActive(450);
 				}
 			}
 
@@ -101,7 +101,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(451);
+					return this.mConnection.IsActive(451);
 				}
 			}
 
@@ -128,7 +128,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(452);
+					return this.mConnection.IsActive(452);
 				}
 			}
 
@@ -174,7 +174,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(453);
+					return this.mConnection.IsActive(453);
 				}
 			}
 
@@ -215,7 +215,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(454);
+					return this.mConnection.IsActive(454);
 				}
 			}
 
@@ -259,7 +259,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(455);
+					return this.mConnection.IsActive(455);
 				}
 			}
 
@@ -300,7 +300,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(456);
+					return this.mConnection.IsActive(456);
 				}
 			}
 
@@ -329,7 +329,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(457);
+					return this.mConnection.IsActive(457);
 				}
 			}
 
@@ -357,7 +357,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(458);
+					return this.mConnection.IsActive(458);
 				}
 			}
 
@@ -388,7 +388,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(459);
+					return this.mConnection.IsActive(459);
 				}
 			}
 
@@ -416,7 +416,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(460);
+					return this.mConnection.IsActive(460);
 				}
 			}
 
@@ -444,7 +444,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(461);
+					return this.mConnection.IsActive(461);
 				}
 			}
 
@@ -472,7 +472,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(462);
+					return this.mConnection.IsActive(462);
 				}
 			}
 
@@ -499,7 +499,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(463);
+					return this.mConnection.IsActive(463);
 				}
 			}
 
@@ -527,7 +527,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(464);
+					return this.mConnection.IsActive(464);
 				}
 			}
 
@@ -555,7 +555,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(465);
+					return this.mConnection.IsActive(465);
 				}
 			}
 
@@ -582,7 +582,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(466);
+					return this.mConnection.IsActive(466);
 				}
 			}
 
@@ -611,7 +611,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(467);
+					return this.mConnection.IsActive(467);
 				}
 			}
 
@@ -639,7 +639,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(468);
+					return this.mConnection.IsActive(468);
 				}
 			}
 
@@ -667,7 +667,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(469);
+					return this.mConnection.IsActive(469);
 				}
 			}
 
@@ -695,7 +695,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(470);
+					return this.mConnection.IsActive(470);
 				}
 			}
 
@@ -723,7 +723,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(471);
+					return this.mConnection.IsActive(471);
 				}
 			}
 
@@ -750,7 +750,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(472);
+					return this.mConnection.IsActive(472);
 				}
 			}
 
@@ -778,7 +778,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(473);
+					return this.mConnection.IsActive(473);
 				}
 			}
 
@@ -806,7 +806,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(474);
+					return this.mConnection.IsActive(474);
 				}
 			}
 
@@ -857,7 +857,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)this.mConnection).IsActive(475);
+					return this.mConnection.IsActive(475);
 				}
 			}
 

@@ -52,7 +52,7 @@ namespace AISCConnectionDesignVM.Connections
                     // Visibility is not stored here. It is asked of the connection each time,
                     // through the IConnection interface, using the field's id. The answer
                     // therefore follows whatever the connection currently reports for 546.
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(546);
+                    return mConnection.IsActive(546);
                 }
             }
 
@@ -110,7 +110,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(547);
+                    return mConnection.IsActive(547);
                 }
             }
 
@@ -145,7 +145,7 @@ namespace AISCConnectionDesignVM.Connections
                     // Each IsVisible property only reads from the connection and has no setter.
                     // The editor cannot change visibility directly; it changes when the
                     // connection's IsActive answer changes.
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(548);
+                    return mConnection.IsActive(548);
                 }
             }
 
@@ -180,7 +180,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(549);
+                    return mConnection.IsActive(549);
                 }
             }
 
@@ -227,7 +227,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(550);
+                    return mConnection.IsActive(550);
                 }
             }
 
@@ -271,7 +271,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(551);
+                    return mConnection.IsActive(551);
                 }
             }
 
@@ -300,7 +300,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(552);
+                    return mConnection.IsActive(552);
                 }
             }
 
@@ -327,7 +327,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(553);
+                    return mConnection.IsActive(553);
                 }
             }
 
@@ -359,7 +359,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(554);
+                    return mConnection.IsActive(554);
                 }
             }
 
@@ -387,7 +387,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(555);
+                    return mConnection.IsActive(555);
                 }
             }
 
@@ -420,7 +420,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(556);
+                    return mConnection.IsActive(556);
                 }
             }
 
@@ -448,7 +448,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(557);
+                    return mConnection.IsActive(557);
                 }
             }
 
@@ -475,7 +475,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(558);
+                    return mConnection.IsActive(558);
                 }
             }
 
@@ -504,7 +504,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(559);
+                    return mConnection.IsActive(559);
                 }
             }
 
@@ -551,7 +551,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(560);
+                    return mConnection.IsActive(560);
                 }
             }
 
@@ -578,7 +578,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(561);
+                    return mConnection.IsActive(561);
                 }
             }
 
@@ -621,7 +621,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(562);
+                    return mConnection.IsActive(562);
                 }
             }
 
@@ -662,7 +662,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(563);
+                    return mConnection.IsActive(563);
                 }
             }
 
@@ -689,7 +689,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(564);
+                    return mConnection.IsActive(564);
                 }
             }
 
@@ -716,7 +716,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(565);
+                    return mConnection.IsActive(565);
                 }
             }
 
@@ -744,7 +744,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(566);
+                    return mConnection.IsActive(566);
                 }
             }
 
@@ -772,7 +772,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(567);
+                    return mConnection.IsActive(567);
                 }
             }
 
@@ -803,7 +803,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(568);
+                    return mConnection.IsActive(568);
                 }
             }
 
@@ -831,7 +831,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(569);
+                    return mConnection.IsActive(569);
                 }
             }
 
@@ -862,7 +862,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(570);
+                    return mConnection.IsActive(570);
                 }
             }
 
@@ -889,7 +889,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(571);
+                    return mConnection.IsActive(571);
                 }
             }
         }

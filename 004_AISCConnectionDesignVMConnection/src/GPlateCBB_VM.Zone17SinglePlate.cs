@@ -205,7 +205,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(524);
+					return mConnection.IsActive(524);
 				}
 			}
 			/// <summary>
@@ -237,7 +237,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(525);
+					return mConnection.IsActive(525);
 				}
 			}
 			[Property(526, "LABEL_SCR_0000007B", typeof(LanguageStrings.AISCStrings), OrderIndex = 2, Html = "Single_plate", IsLeading = false)]
@@ -262,7 +262,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(526);
+					return mConnection.IsActive(526);
 				}
 			}
 			[Property(527, "LABEL_SCR_0000002D", typeof(LanguageStrings.AISCStrings), OrderIndex = 3, Html = "Material", IsLeading = false)]
@@ -286,7 +286,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(527);
+					return mConnection.IsActive(527);
 				}
 			}
 			[Property(528, "LABEL_SCR_0000007F", typeof(LanguageStrings.AISCStrings), OrderIndex = 4, Html = "Bolt", IsLeading = false)]
@@ -310,7 +310,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(528);
+					return mConnection.IsActive(528);
 				}
 			}
 			/// <summary>
@@ -358,7 +358,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(529);
+					return mConnection.IsActive(529);
 				}
 			}
 			/// <summary>
@@ -401,7 +401,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(530);
+					return mConnection.IsActive(530);
 				}
 			}
 			/// <summary>
@@ -429,7 +429,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(531);
+					return mConnection.IsActive(531);
 				}
 			}
 			/// <summary>
@@ -456,7 +456,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(532);
+					return mConnection.IsActive(532);
 				}
 			}
 			[Property(533, "LABEL_SCR_00000082", typeof(LanguageStrings.AISCStrings), OrderIndex = 9, Html = "Single_plate", IsLeading = false)]
@@ -481,7 +481,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(533);
+					return mConnection.IsActive(533);
 				}
 			}
 			[Property(534, "LABEL_SCR_00000083", typeof(LanguageStrings.AISCStrings), OrderIndex = 10, Html = "Single_plate", IsLeading = false)]
@@ -506,7 +506,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(534);
+					return mConnection.IsActive(534);
 				}
 			}
 			[Property(535, "LABEL_SCR_00000084", typeof(LanguageStrings.AISCStrings), OrderIndex = 11, Html = "Single_plate", IsLeading = false)]
@@ -531,7 +531,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(535);
+					return mConnection.IsActive(535);
 				}
 			}
 			[Property(536, "LABEL_SCR_00000085", typeof(LanguageStrings.AISCStrings), OrderIndex = 12, Html = "Single_plate", IsLeading = false)]
@@ -556,7 +556,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(536);
+					return mConnection.IsActive(536);
 				}
 			}
 			[Property(537, "LABEL_SCR_0000017C", typeof(LanguageStrings.AISCStrings), OrderIndex = 13, Html = "Single_plate", IsLeading = false)]
@@ -581,7 +581,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(537);
+					return mConnection.IsActive(537);
 				}
 			}
 			[Property(538, "LABEL_SCR_0000017D", typeof(LanguageStrings.AISCStrings), OrderIndex = 14, Html = "FilletWeld", IsLeading = false)]
@@ -605,7 +605,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(538);
+					return mConnection.IsActive(538);
 				}
 			}
 			/// <summary>
@@ -633,7 +633,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(539);
+					return mConnection.IsActive(539);
 				}
 			}
 			/// <summary>
@@ -662,7 +662,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(540);
+					return mConnection.IsActive(540);
 				}
 			}
 			[Property(541, "LABEL_SCR_00000038", typeof(LanguageStrings.AISCStrings), OrderIndex = 17, Html = "FilletWeld", IsLeading = false)]
@@ -686,7 +686,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(541);
+					return mConnection.IsActive(541);
 				}
 			}
 			/// <summary>
@@ -713,7 +713,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(542);
+					return mConnection.IsActive(542);
 				}
 			}
 			[Property(543, "LABEL_SCR_000000EA", typeof(LanguageStrings.AISCStrings), OrderIndex = 19, Html = "AnglesG", IsLeading = false)]
@@ -737,7 +737,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(543);
+					return mConnection.IsActive(543);
 				}
 			}
 			[Property(544, "LABEL_SCR_0000002D", typeof(LanguageStrings.AISCStrings), OrderIndex = 20, Html = "Material", IsLeading = false)]
@@ -761,7 +761,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(544);
+					return mConnection.IsActive(544);
 				}
 			}
 			/// <summary>
@@ -789,7 +789,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(545);
+					return mConnection.IsActive(545);
 				}
 			}
 		}

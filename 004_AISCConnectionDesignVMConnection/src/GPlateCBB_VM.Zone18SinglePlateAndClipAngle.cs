@@ -57,8 +57,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (581);
+					
+						mConnection.IsActive (581);
 	      }
       }
       /// <summary>
@@ -87,8 +87,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (582);
+					
+						mConnection.IsActive (582);
 	      }
       }
       [Property (583, "LABEL_SCR_00000083", typeof (AISCStrings), OrderIndex = 10, Html="Single_plate", IsLeading = false)]
@@ -114,8 +114,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (583);
+					
+						mConnection.IsActive (583);
 	      }
       }
       [Property (584, "LABEL_SCR_000000D9", typeof (AISCStrings), OrderIndex = 11, Html="Single_plate", IsLeading = false)]
@@ -141,8 +141,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (584);
+					
+						mConnection.IsActive (584);
 	      }
       }
       [Property (585, "LABEL_SCR_000000DA", typeof (AISCStrings), OrderIndex = 12, Html="Single_plate", IsLeading = false)]
@@ -168,8 +168,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (585);
+					
+						mConnection.IsActive (585);
 	      }
       }
       /// <summary>
@@ -199,8 +199,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (586);
+					
+						mConnection.IsActive (586);
 	      }
       }
       /// <summary>
@@ -228,8 +228,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (587);
+					
+						mConnection.IsActive (587);
 	      }
       }
       /// <summary>
@@ -257,8 +257,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (588);
+					
+						mConnection.IsActive (588);
 	      }
       }
       /// <summary>
@@ -288,8 +288,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (589);
+					
+						mConnection.IsActive (589);
 	      }
       }
       /// <summary>
@@ -318,8 +318,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (590);
+					
+						mConnection.IsActive (590);
 	      }
       }
       /// <summary>
@@ -347,8 +347,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (591);
+					
+						mConnection.IsActive (591);
 	      }
       }
       [Property (592, "LABEL_SCR_000000EA", typeof (AISCStrings), OrderIndex = 19, Html="AnglesG", IsLeading = false)]
@@ -373,8 +373,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (592);
+					
+						mConnection.IsActive (592);
 	      }
       }
       [Property (593, "LABEL_SCR_0000002D", typeof (AISCStrings), OrderIndex = 20, Html="Material", IsLeading = false)]
@@ -399,8 +399,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (593);
+					
+						mConnection.IsActive (593);
 	      }
       }
       /// <summary>
@@ -429,8 +429,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (594);
+					
+						mConnection.IsActive (594);
 	      }
       }
       [Property (595, "LABEL_SCR_00000177", typeof (AISCStrings), OrderIndex = 22, Html="ConnEccCBB", IsLeading = false)]
@@ -456,8 +456,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (595);
+					
+						mConnection.IsActive (595);
 	      }
       }
       /// <summary>
@@ -503,8 +503,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (596);
+					
+						mConnection.IsActive (596);
 	      }
       }
       /// <summary>
@@ -534,8 +534,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (597);
+					
+						mConnection.IsActive (597);
 	      }
       }
       [Property (598, "LABEL_SCR_0000007F", typeof (AISCStrings), OrderIndex = 25, Html="Bolt", IsLeading = false)]
@@ -560,8 +560,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (598);
+					
+						mConnection.IsActive (598);
 	      }
       }
       /// <summary>
@@ -604,8 +604,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (599);
+					
+						mConnection.IsActive (599);
 	      }
       }
       /// <summary>
@@ -648,8 +648,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (600);
+					
+						mConnection.IsActive (600);
 	      }
       }
       /// <summary>
@@ -678,8 +678,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (601);
+					
+						mConnection.IsActive (601);
 	      }
       }
       /// <summary>
@@ -708,8 +708,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (602);
+					
+						mConnection.IsActive (602);
 	      }
       }
       [Property (603, "LABEL_SCR_00000082", typeof (AISCStrings), OrderIndex = 30, Html="BoltsGroup", IsLeading = false)]
@@ -735,8 +735,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (603);
+					
+						mConnection.IsActive (603);
 	      }
       }
       [Property (604, "LABEL_SCR_00000083", typeof (AISCStrings), OrderIndex = 31, Html="BoltsGroup", IsLeading = false)]
@@ -762,8 +762,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (604);
+					
+						mConnection.IsActive (604);
 	      }
       }
       /// <summary>
@@ -793,8 +793,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (605);
+					
+						mConnection.IsActive (605);
 	      }
       }
       [Property (606, "LABEL_SCR_00000183", typeof (AISCStrings), OrderIndex = 33, Html="BoltsGroup", IsLeading = false)]
@@ -820,8 +820,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (606);
+					
+						mConnection.IsActive (606);
 	      }
       }
       /// <summary>
@@ -850,8 +850,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (607);
+					
+						mConnection.IsActive (607);
 	      }
       }
       /// <summary>
@@ -880,8 +880,8 @@ namespace AISCConnectionDesignVM.Connections
 	      get
 	      {
 		      return
-					((IConnection)
-						mConnection).IsActive (608);
+					
+						mConnection.IsActive (608);
 	      }
       }
 

@@ -151,7 +151,7 @@ namespace AISCConnectionDesignVM.Connections
 					// Visibility is decided by the connection model for each property id, not by
 					// this view model, so the id passed here must match the one on the
 					// PropertyAttribute.
-					return ((IConnection)mConnection).IsActive(704);
+					return mConnection.IsActive(704);
 				}
 			}
 
@@ -181,7 +181,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(705);
+					return mConnection.IsActive(705);
 				}
 			}
 
@@ -207,7 +207,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(706);
+					return mConnection.IsActive(706);
 				}
 			}
 
@@ -232,7 +232,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(707);
+					return mConnection.IsActive(707);
 				}
 			}
 
@@ -257,7 +257,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(708);
+					return mConnection.IsActive(708);
 				}
 			}
 
@@ -296,7 +296,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(709);
+					return mConnection.IsActive(709);
 				}
 			}
 
@@ -331,7 +331,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(710);
+					return mConnection.IsActive(710);
 				}
 			}
 
@@ -360,7 +360,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(711);
+					return mConnection.IsActive(711);
 				}
 			}
 
@@ -388,7 +388,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(712);
+					return mConnection.IsActive(712);
 				}
 			}
 
@@ -414,7 +414,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(713);
+					return mConnection.IsActive(713);
 				}
 			}
 
@@ -440,7 +440,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(714);
+					return mConnection.IsActive(714);
 				}
 			}
 
@@ -466,7 +466,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(715);
+					return mConnection.IsActive(715);
 				}
 			}
 
@@ -492,7 +492,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(716);
+					return mConnection.IsActive(716);
 				}
 			}
 
@@ -518,7 +518,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(717);
+					return mConnection.IsActive(717);
 				}
 			}
 
@@ -543,7 +543,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(718);
+					return mConnection.IsActive(718);
 				}
 			}
 
@@ -572,7 +572,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(719);
+					return mConnection.IsActive(719);
 				}
 			}
 
@@ -601,7 +601,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(720);
+					return mConnection.IsActive(720);
 				}
 			}
 
@@ -626,7 +626,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(721);
+					return mConnection.IsActive(721);
 				}
 			}
 
@@ -651,7 +651,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(722);
+					return mConnection.IsActive(722);
 				}
 			}
 
@@ -676,7 +676,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(723);
+					return mConnection.IsActive(723);
 				}
 			}
 
@@ -701,7 +701,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(724);
+					return mConnection.IsActive(724);
 				}
 			}
 
@@ -729,7 +729,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(725);
+					return mConnection.IsActive(725);
 				}
 			}
 
@@ -755,7 +755,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(726);
+					return mConnection.IsActive(726);
 				}
 			}
 

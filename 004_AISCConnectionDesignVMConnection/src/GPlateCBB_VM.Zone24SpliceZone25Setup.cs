@@ -44,7 +44,7 @@ namespace AISCConnectionDesignVM.Connections
                 // The cast to IConnection is how IsActive is reached, since mConnection is typed
                 // as IGPlateCBB. The field is shown only while id 868 is active, so this must use
                 // the same id as the PropertyValues attribute above.
-                get { return ((IConnection)mConnection).IsActive(868); }
+                get { return mConnection.IsActive(868); }
             }
             #endregion
             #region 869: Splice-HoleNum Hor-
@@ -73,7 +73,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 // Visibility is tied to id 869, the id in this property's Property attribute.
                 // Changing one id without the other would show or hide the wrong field.
-                get { return ((IConnection)mConnection).IsActive(869); }
+                get { return mConnection.IsActive(869); }
             }
             #endregion
             #region 870: Splice-HoleNum Ver-
@@ -96,7 +96,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(870)]
             public bool IsVisibleLRBrace_Splice_Bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(870); }
+                get { return mConnection.IsActive(870); }
             }
             #endregion
             #region 871: Splice-HoleSpacing Hor-
@@ -125,7 +125,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(871)]
             public bool IsVisibleLRBrace_Splice_Bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(871); }
+                get { return mConnection.IsActive(871); }
             }
             #endregion
             #region 872: Splice-HoleSpacing Ver-
@@ -149,7 +149,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(872)]
             public bool IsVisibleLRBrace_Splice_Bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(872); }
+                get { return mConnection.IsActive(872); }
             }
             #endregion
             #region 873: Splice-EdgeHor-
@@ -175,7 +175,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(873)]
             public bool IsVisibleLRBrace_Splice_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(873); }
+                get { return mConnection.IsActive(873); }
             }
             #endregion
             #region 874: Splice-EdgeVer-
@@ -199,7 +199,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(874)]
             public bool IsVisibleLRBrace_Splice_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(874); }
+                get { return mConnection.IsActive(874); }
             }
             #endregion
             #region 875: Splice-Thickness-
@@ -225,7 +225,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(875)]
             public bool IsVisibleLRBrace_Splice_t
             {
-                get { return ((IConnection)mConnection).IsActive(875); }
+                get { return mConnection.IsActive(875); }
             }
             #endregion
             #region 876: Split-BoltSlotCrSct-
@@ -271,7 +271,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(876)]
             public bool IsVisibleLRBrace_Splice_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(876); }
+                get { return mConnection.IsActive(876); }
             }
             #endregion
             #region 877: Split-IsDoubler-
@@ -295,7 +295,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(877)]
             public bool IsVisibleLRBrace_Splice_Double
             {
-                get { return ((IConnection)mConnection).IsActive(877); }
+                get { return mConnection.IsActive(877); }
             }
             #endregion
             #region 878: Splice-EccCBB-
@@ -321,7 +321,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(878)]
             public bool IsVisibleLRBrace_Splice_Ecc
             {
-                get { return ((IConnection)mConnection).IsActive(878); }
+                get { return mConnection.IsActive(878); }
             }
             #endregion
             #region 879: Brace-Reinf-Thick-
@@ -347,7 +347,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(879)]
             public bool IsVisibleLRBrace_ReinforcementThickness
             {
-                get { return ((IConnection)mConnection).IsActive(879); }
+                get { return mConnection.IsActive(879); }
             }
             #endregion
             #region 880: Brace-Reinf-Height-
@@ -371,7 +371,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(880)]
             public bool IsVisibleLRBrace_ReinforcementHeight
             {
-                get { return ((IConnection)mConnection).IsActive(880); }
+                get { return mConnection.IsActive(880); }
             }
             #endregion
             #region 881: Brace-Reinf-Length-
@@ -395,7 +395,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(881)]
             public bool IsVisibleLRBrace_ReinforcementLength
             {
-                get { return ((IConnection)mConnection).IsActive(881); }
+                get { return mConnection.IsActive(881); }
             }
             #endregion
             #region 882: Brace-Reinf-WeldMat.-
@@ -420,7 +420,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(882)]
             public bool IsVisibleLRBrace_ReinforcementWeld
             {
-                get { return ((IConnection)mConnection).IsActive(882); }
+                get { return mConnection.IsActive(882); }
             }
             #endregion
             #region 883: Brace-Reinf-WeldSize-
@@ -445,7 +445,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(883)]
             public bool IsVisibleLRBrace_ReinforcementWeldD
             {
-                get { return ((IConnection)mConnection).IsActive(883); }
+                get { return mConnection.IsActive(883); }
             }
             #endregion
         }
@@ -487,33 +487,33 @@ namespace AISCConnectionDesignVM.Connections
                 // Only steel materials are offered. The filter looks each name up in the materials
                 // table again every time it is tested.
                 mArticleFactoryLRColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
-                    (TArticleList<Material, MaterialFilter>)mDatabase.Materials,
+                    mDatabase.Materials,
                     (string Item) => ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel);
                 // A null filter means every bolt in the catalogue is offered.
                 mArticleFactoryLRColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(
-                    (TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
+                    mDatabase.Bolts, null);
                 mArticleFactoryLRColCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(
-                    (TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
+                    mDatabase.Welds, null);
                 mArticleFactoryLRColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(
-                    (TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
+                    mDatabase.Welds, null);
                 // Only sections whose shape is L or LD are offered for the angle.
                 mArticleFactoryLRColCnx_CA_Angle = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(
-                    (TArticleList<ConnectionDesignFramework.Database.Section, SectionFilter>)mDatabase.Sections,
+                    mDatabase.Sections,
                     (string Item) => ((TArticleList<ConnectionDesignFramework.Database.Section, SectionFilter>)mDatabase.Sections)[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.L
                                     || ((TArticleList<ConnectionDesignFramework.Database.Section, SectionFilter>)mDatabase.Sections)[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.LD);
                 // This uses the same steel-only rule as the SP material list, kept as a separate
                 // factory.
                 mArticleFactoryLRColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
-                    (TArticleList<Material, MaterialFilter>)mDatabase.Materials,
+                    mDatabase.Materials,
                     (string Item) => ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLRColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(
-                    (TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
+                    mDatabase.Bolts, null);
                 mArticleFactoryLRColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(
-                    (TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
+                    mDatabase.Welds, null);
                 mArticleFactoryLRColCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(
-                    (TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
+                    mDatabase.Bolts, null);
                 mArticleFactoryLRColCnx_CA_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(
-                    (TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
+                    mDatabase.Welds, null);
             }
 
             /// <summary>
@@ -533,7 +533,7 @@ namespace AISCConnectionDesignVM.Connections
                 })
 
                 {
-                    if (((IConnection)mConnection).IsActive(id)) return true;
+                    if (mConnection.IsActive(id)) return true;
                 }
 
                 // No active id means the zone has nothing to show.

@@ -708,7 +708,7 @@ namespace AISCConnectionDesignVM.Connections
                 // ChevronGussetJoint, the cast throws InvalidCastException here and the rest of
                 // the report is never written. The other joint members in this method are read
                 // without a cast.
-                Reporter.Value(AISCStrings.LABEL_SCR_00000182, Quantity.FromSample(((ChevronGussetJoint)mJoint).UpperConnectorBeamClipAnglesSupportLeH, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                Reporter.Value(AISCStrings.LABEL_SCR_00000182, Quantity.FromSample(mJoint.UpperConnectorBeamClipAnglesSupportLeH, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
             }
 
             if (mConnection.IsActive((int)UIVisibility.URBeamCnx_CA_SP_welds_Weld))
@@ -1677,7 +1677,7 @@ namespace AISCConnectionDesignVM.Connections
                 // This uses the same explicit cast as the upper clip-angle block. It throws
                 // InvalidCastException when the stored joint is not a ChevronGussetJoint, and Run
                 // then stops partway with several titles still open.
-                Reporter.Value(AISCStrings.LABEL_SCR_00000182, Quantity.FromSample(((ChevronGussetJoint)mJoint).LowerConnectorBeamClipAnglesSupportLeH, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                Reporter.Value(AISCStrings.LABEL_SCR_00000182, Quantity.FromSample(mJoint.LowerConnectorBeamClipAnglesSupportLeH, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
             }
 
             if (mConnection.IsActive((int)UIVisibility.LRBeamCnx_CA_SP_welds_Weld))

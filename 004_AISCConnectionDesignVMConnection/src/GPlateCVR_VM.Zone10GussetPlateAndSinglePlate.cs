@@ -193,7 +193,7 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // The cast to IConnection is needed because IsActive is reached through that
                     // interface.
-                    return ((IConnection)this.mConnection).IsActive(291);
+                    return this.mConnection.IsActive(291);
                 }
             }
             #endregion
@@ -220,7 +220,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(292);
+                    return this.mConnection.IsActive(292);
                 }
             }
             #endregion
@@ -272,7 +272,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(293);
+                    return this.mConnection.IsActive(293);
                 }
             }
             #endregion
@@ -300,7 +300,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(294);
+                    return this.mConnection.IsActive(294);
                 }
             }
             #endregion
@@ -328,7 +328,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(295);
+                    return this.mConnection.IsActive(295);
                 }
             }
             #endregion
@@ -351,7 +351,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(296);
+                    return this.mConnection.IsActive(296);
                 }
             }
             #endregion
@@ -374,7 +374,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(297);
+                    return this.mConnection.IsActive(297);
                 }
             }
             #endregion
@@ -421,7 +421,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(298);
+                    return this.mConnection.IsActive(298);
                 }
             }
             #endregion
@@ -465,7 +465,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(299);
+                    return this.mConnection.IsActive(299);
                 }
             }
             #endregion
@@ -492,7 +492,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(300);
+                    return this.mConnection.IsActive(300);
                 }
             }
             #endregion
@@ -515,7 +515,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(301);
+                    return this.mConnection.IsActive(301);
                 }
             }
             #endregion
@@ -543,7 +543,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(302);
+                    return this.mConnection.IsActive(302);
                 }
             }
             #endregion
@@ -567,7 +567,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(303);
+                    return this.mConnection.IsActive(303);
                 }
             }
             #endregion
@@ -594,7 +594,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(304);
+                    return this.mConnection.IsActive(304);
                 }
             }
             #endregion
@@ -618,7 +618,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(305);
+                    return this.mConnection.IsActive(305);
                 }
             }
             #endregion
@@ -642,7 +642,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(306);
+                    return this.mConnection.IsActive(306);
                 }
             }
             #endregion
@@ -669,7 +669,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(307);
+                    return this.mConnection.IsActive(307);
                 }
             }
             #endregion
@@ -696,7 +696,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(308);
+                    return this.mConnection.IsActive(308);
                 }
             }
             #endregion
@@ -723,7 +723,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(309);
+                    return this.mConnection.IsActive(309);
                 }
             }
             #endregion
@@ -750,7 +750,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(310);
+                    return this.mConnection.IsActive(310);
                 }
             }
             #endregion
@@ -777,7 +777,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(311);
+                    return this.mConnection.IsActive(311);
                 }
             }
             #endregion
@@ -804,7 +804,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)this.mConnection).IsActive(312);
+                    return this.mConnection.IsActive(312);
                 }
             }
             #endregion

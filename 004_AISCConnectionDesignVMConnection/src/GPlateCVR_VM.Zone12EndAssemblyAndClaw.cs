@@ -29,7 +29,7 @@ namespace AISCConnectionDesignVM.Connections
             /// and DC_None is the first entry. The selected value is read from and written to the
             /// model wherever that property is declared for this dialog id.
             /// </summary>
-            [PropertyValues((int)PropertiesInConnectionDialog.LRBrace_DC_EndConnectionTypeList)]
+            [PropertyValues(PropertiesInConnectionDialog.LRBrace_DC_EndConnectionTypeList)]
             public DisplayedKeyValuePair<int>[] LRBrace_DC_EndConnectionTypeList => new DisplayedKeyValuePair<int>[]
             {
                 new DisplayedKeyValuePair<int>((int)SFCE.HollowSectionEndConnectionType.DC_None, AISCStrings.DROPDOWN_JOA_00000080),
@@ -44,7 +44,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_DC_EndConnectionTypeList Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_EndConnectionTypeList)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_EndConnectionTypeList)]
             public bool IsVisibleLRBrace_DC_EndConnectionType => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_EndConnectionTypeList);
             #endregion LRBrace_DC_EndConnectionTypeList Visibility
 
@@ -54,7 +54,7 @@ namespace AISCConnectionDesignVM.Connections
             /// stay unique and increasing to keep the field sequence. IsLeading is false on every
             /// field here.
             /// </summary>
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_EndTeeConnectorType, "LABEL_JOA_0000001F", typeof(AISCStrings), OrderIndex = 36, Html = "EndConnectionType", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_EndTeeConnectorType, "LABEL_JOA_0000001F", typeof(AISCStrings), OrderIndex = 36, Html = "EndConnectionType", IsLeading = false)]
             public int LRBrace_DC_EndTeeConnectorType
             {
                 // Convert.ToInt32 on the enum yields its underlying integer. That integer has to
@@ -89,7 +89,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The keys are the ints of EndTeeConnectorType, matching the getter's Convert.ToInt32
             /// and the setter's cast.
             /// </summary>
-            [PropertyValues((int)PropertiesInConnectionDialog.LRBrace_DC_EndTeeConnectorType)]
+            [PropertyValues(PropertiesInConnectionDialog.LRBrace_DC_EndTeeConnectorType)]
             public DisplayedKeyValuePair<int>[] LRBrace_DC_EndTeeConnectorTypeList
             {
                 get
@@ -107,7 +107,7 @@ namespace AISCConnectionDesignVM.Connections
             #endregion LRBrace_DC_EndTeeConnectorType Values
 
             #region LRBrace_DC_EndTeeConnectorType Visibility
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_EndTeeConnectorType)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_EndTeeConnectorType)]
             public bool IsVisibleLRBrace_DC_EndTeeConnectorType => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_EndTeeConnectorType);
             #endregion LRBrace_DC_EndTeeConnectorType Visibility
 
@@ -116,7 +116,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The tee, end plate and claw material fields all use the same label key, and each
             /// keeps its own dialog id and OrderIndex.
             /// </summary>
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_EndTeeConnectorMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 37, Html = "Material", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_EndTeeConnectorMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 37, Html = "Material", IsLeading = false)]
             public string LRBrace_DC_EndTeeConnectorMaterial
             {
                 get { return mConnection.LRBrace_DC_EndTeeConnectorMaterial; }
@@ -135,12 +135,12 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_DC_EndTeeConnectorMaterial Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_EndTeeConnectorMaterial)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_EndTeeConnectorMaterial)]
             public bool IsVisibleLRBrace_DC_EndTeeConnectorMaterial => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_EndTeeConnectorMaterial);
             #endregion LRBrace_DC_EndTeeConnectorMaterial Visibility
 
             #region LRBrace_DC_EndTeeSection
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_EndTeeSection, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 38, Html = "SectionT", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_EndTeeSection, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 38, Html = "SectionT", IsLeading = false)]
             public string LRBrace_DC_EndTeeSection
             {
                 get { return mConnection.LRBrace_DC_EndTeeSection; }
@@ -156,7 +156,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_DC_EndTeeSection Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_EndTeeSection)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_EndTeeSection)]
             public bool IsVisibleLRBrace_DC_EndTeeSection => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_EndTeeSection);
             #endregion LRBrace_DC_EndTeeSection Visibility
             #endregion End Connection Settings
@@ -167,7 +167,7 @@ namespace AISCConnectionDesignVM.Connections
             /// LRBrace_DC_EndPlateThickness (OrderIndex 43). The two are kept apart by their dialog
             /// IDs and OrderIndex, not by their labels.
             /// </summary>
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_EndTeePlateThickness, "LABEL_JOA_00000020", typeof(AISCStrings), OrderIndex = 39, Html = "EndConnectionType", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_EndTeePlateThickness, "LABEL_JOA_00000020", typeof(AISCStrings), OrderIndex = 39, Html = "EndConnectionType", IsLeading = false)]
             [QuantitySpecifications("0.75 in")]
             public Quantity LRBrace_DC_EndTeePlateThickness
             {
@@ -187,12 +187,12 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_DC_EndTeePlateThickness Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_EndTeePlateThickness)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_EndTeePlateThickness)]
             public bool IsVisibleLRBrace_DC_EndTeePlateThickness => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_EndTeePlateThickness);
             #endregion LRBrace_DC_EndTeePlateThickness Visibility
 
             #region LRBrace_DC_EndFlangePlateThickness
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_EndFlangePlateThickness, "LABEL_SER_00000034", typeof(AISCStrings), OrderIndex = 40, Html = "EndConnectionType", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_EndFlangePlateThickness, "LABEL_SER_00000034", typeof(AISCStrings), OrderIndex = 40, Html = "EndConnectionType", IsLeading = false)]
             [QuantitySpecifications("0.75 in")]
             public Quantity LRBrace_DC_EndFlangePlateThickness
             {
@@ -209,7 +209,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_DC_EndFlangePlateThickness Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_EndFlangePlateThickness)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_EndFlangePlateThickness)]
             public bool IsVisibleLRBrace_DC_EndFlangePlateThickness => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_EndFlangePlateThickness);
             #endregion LRBrace_DC_EndFlangePlateThickness Visibility
 
@@ -218,7 +218,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The flattened clearance setter stores the value without relating it to the tee type.
             /// Whether it shows depends only on IsActive for its own dialog id.
             /// </summary>
-            [Property((int)PropertiesInConnectionDialog.LRBrace_FlattenedEndClearance, "LABEL_SER_00000033", typeof(AISCStrings), OrderIndex = 41, Html = "FlattenedClearance", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_FlattenedEndClearance, "LABEL_SER_00000033", typeof(AISCStrings), OrderIndex = 41, Html = "FlattenedClearance", IsLeading = false)]
             [QuantitySpecifications("0.75 in")]
             public Quantity LRBrace_FlattenedEndClearance
             {
@@ -235,12 +235,12 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_FlattenedEndClearance Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_FlattenedEndClearance)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_FlattenedEndClearance)]
             public bool IsVisibleLRBrace_FlattenedEndClearance => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_FlattenedEndClearance);
             #endregion LRBrace_FlattenedEndClearance Visibility
 
             #region LRBrace_DC_EndPlateMaterial
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_EndPlateMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 42, Html = "Material", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_EndPlateMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 42, Html = "Material", IsLeading = false)]
             public string LRBrace_DC_EndPlateMaterial
             {
                 get { return mConnection.LRBrace_DC_EndPlateMaterial; }
@@ -256,12 +256,12 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_DC_EndPlateMaterial Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_EndPlateMaterial)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_EndPlateMaterial)]
             public bool IsVisibleLRBrace_DC_EndPlateMaterial => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_EndPlateMaterial);
             #endregion LRBrace_DC_EndPlateMaterial Visibility
 
             #region LRBrace_DC_EndPlateThickness
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_EndPlateThickness, "LABEL_JOA_00000020", typeof(AISCStrings), OrderIndex = 43, Html = "EndConnectionType", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_EndPlateThickness, "LABEL_JOA_00000020", typeof(AISCStrings), OrderIndex = 43, Html = "EndConnectionType", IsLeading = false)]
             [QuantitySpecifications("0.75 in")]
             public Quantity LRBrace_DC_EndPlateThickness
             {
@@ -278,7 +278,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_DC_EndPlateThickness Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_EndPlateThickness)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_EndPlateThickness)]
             public bool IsVisibleLRBrace_DC_EndPlateThickness => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_EndPlateThickness);
             #endregion LRBrace_DC_EndPlateThickness Visibility
 
@@ -287,7 +287,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Cover plate material has its own label key, unlike the other material fields, but it
             /// still uses the Material Html topic.
             /// </summary>
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesMaterial, "LABEL_SER_00000035", typeof(AISCStrings), OrderIndex = 44, Html = "Material", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesMaterial, "LABEL_SER_00000035", typeof(AISCStrings), OrderIndex = 44, Html = "Material", IsLeading = false)]
 
             public string LRBrace_DC_CoverPlatesMaterial
             {
@@ -304,7 +304,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_DC_CoverPlatesMaterial Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesMaterial)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesMaterial)]
             public bool IsVisibleLRBrace_DC_CoverPlatesMaterial => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesMaterial);
             #endregion LRBrace_DC_CoverPlatesMaterial Visibility
 
@@ -313,7 +313,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The splice gap and the cover plate thickness both default to 0.5 in through
             /// QuantitySpecifications, and their setters follow the same equality guard.
             /// </summary>
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesSpliceGap, "LABEL_SER_00000036", typeof(AISCStrings), OrderIndex = 45, Html = "EndConnectionType", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesSpliceGap, "LABEL_SER_00000036", typeof(AISCStrings), OrderIndex = 45, Html = "EndConnectionType", IsLeading = false)]
 
             [QuantitySpecifications("0.5 in")]
             public Quantity LRBrace_DC_CoverPlatesSpliceGap
@@ -331,12 +331,12 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_DC_CoverPlatesSpliceGap Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesSpliceGap)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesSpliceGap)]
             public bool IsVisibleLRBrace_DC_CoverPlatesSpliceGap => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesSpliceGap);
             #endregion LRBrace_DC_CoverPlatesSpliceGap Visibility
 
             #region LRBrace_DC_CoverPlatesThickness
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesThickness, "LABEL_SER_00000037", typeof(AISCStrings), OrderIndex = 46, Html = "EndConnectionType", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesThickness, "LABEL_SER_00000037", typeof(AISCStrings), OrderIndex = 46, Html = "EndConnectionType", IsLeading = false)]
             [QuantitySpecifications("0.5 in")]
             public Quantity LRBrace_DC_CoverPlatesThickness
             {
@@ -353,12 +353,12 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_DC_CoverPlatesThickness Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesThickness)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesThickness)]
             public bool IsVisibleLRBrace_DC_CoverPlatesThickness => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_CoverPlatesThickness);
             #endregion LRBrace_DC_CoverPlatesThickness Visibility
 
             #region LRBrace_DC_EndWeld
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_EndWeld, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 47, Html = "FilletWeld", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_EndWeld, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 47, Html = "FilletWeld", IsLeading = false)]
             public string LRBrace_DC_EndWeld
             {
                 get { return mConnection.LRBrace_DC_EndWeld; }
@@ -374,12 +374,12 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_DC_EndWeld Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_EndWeld)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_EndWeld)]
             public bool IsVisibleLRBrace_DC_EndWeld => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_EndWeld);
             #endregion LRBrace_DC_EndWeld Visibility
 
             #region LRBrace_DC_EndWeld_D
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_EndWeld_D, "LABEL_SCR_00000172", typeof(AISCStrings), OrderIndex = 48, Html = "FilletWeld", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_EndWeld_D, "LABEL_SCR_00000172", typeof(AISCStrings), OrderIndex = 48, Html = "FilletWeld", IsLeading = false)]
             public int LRBrace_DC_EndWeld_D
             {
                 // The weld size is a plain int passed through to the model unchanged. The view
@@ -398,7 +398,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_DC_EndWeld_D Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_EndWeld_D)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_EndWeld_D)]
             public bool IsVisibleLRBrace_DC_EndWeld_D => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_EndWeld_D);
             #endregion LRBrace_DC_EndWeld_D Visibility
 
@@ -407,7 +407,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Like the slotted weld length, this property sets no Html topic, while the fields
             /// around it do.
             /// </summary>
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_EndWeldType, "LABEL_SER_00000039", typeof(AISCStrings), OrderIndex = 49, IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_EndWeldType, "LABEL_SER_00000039", typeof(AISCStrings), OrderIndex = 49, IsLeading = false)]
             public int LRBrace_DC_EndWeldType
             {
                 // The weld type is exposed as an int so the dropdown can bind keys from
@@ -429,7 +429,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_DC_EndWeldType Values
 
-            [PropertyValues((int)PropertiesInConnectionDialog.LRBrace_DC_EndWeldType)]
+            [PropertyValues(PropertiesInConnectionDialog.LRBrace_DC_EndWeldType)]
             public DisplayedKeyValuePair<int>[] LRBrace_DC_EndWeldTypeList
             {
                 get
@@ -446,12 +446,12 @@ namespace AISCConnectionDesignVM.Connections
             #endregion LRBrace_DC_EndWeldType Values
 
             #region LRBrace_DC_EndWeldType Visibility
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_EndWeldType)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_EndWeldType)]
             public bool IsVisibleLRBrace_DC_EndWeldType => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_EndWeldType);
             #endregion LRBrace_DC_EndWeldType Visibility
 
             #region LRBrace_DC_EndTeeStemFlangeWeldD
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_EndTeeStemFlangeWeldD, "LABEL_SER_0000003A", typeof(AISCStrings), OrderIndex = 50, Html = "FilletWeld", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_EndTeeStemFlangeWeldD, "LABEL_SER_0000003A", typeof(AISCStrings), OrderIndex = 50, Html = "FilletWeld", IsLeading = false)]
             public int LRBrace_DC_EndTeeStemFlangeWeldD
             {
                 get { return mConnection.LRBrace_DC_EndTeeStemFlangeWeldD; }
@@ -466,7 +466,7 @@ namespace AISCConnectionDesignVM.Connections
             #endregion LRBrace_DC_EndTeeStemFlangeWeldD
 
             #region LRBrace_DC_EndTeeStemFlangeWeldD Visibility
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_EndTeeStemFlangeWeldD)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_EndTeeStemFlangeWeldD)]
             public bool IsVisibleLRBrace_DC_EndTeeStemFlangeWeldD => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_EndTeeStemFlangeWeldD);
             #endregion LRBrace_DC_EndTeeStemFlangeWeldD Visibility
 
@@ -475,7 +475,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This clearance is specified as 0.3125 in, the smallest quantity literal in this
             /// zone. It is grouped under the FilletWeld Html topic.
             /// </summary>
-            [Property((int)PropertiesInConnectionDialog.LRBrace_DC_EndPlateBraceWeldClearance, "LABEL_SER_00000032", typeof(AISCStrings), OrderIndex = 51, Html = "FilletWeld", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_DC_EndPlateBraceWeldClearance, "LABEL_SER_00000032", typeof(AISCStrings), OrderIndex = 51, Html = "FilletWeld", IsLeading = false)]
             [QuantitySpecifications("0.3125 in")]
             public Quantity LRBrace_DC_EndPlateBraceWeldClearance
             {
@@ -491,7 +491,7 @@ namespace AISCConnectionDesignVM.Connections
             #endregion LRBrace_DC_EndPlateBraceWeldClearance
 
             #region LRBrace_DC_EndPlateBraceWeldClearance Visibility
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_DC_EndPlateBraceWeldClearance)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_DC_EndPlateBraceWeldClearance)]
             public bool IsVisibleLRBrace_DC_EndPlateBraceWeldClearance => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_DC_EndPlateBraceWeldClearance);
             #endregion LRBrace_DC_EndPlateBraceWeldClearance Visibility
 
@@ -500,7 +500,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This field has no Html topic. Its quantity literal is 8 in, and its name has no
             /// underscore after LRBrace, unlike its neighbours.
             /// </summary>
-            [Property((int)PropertiesInConnectionDialog.LRBraceDirectlyBoltedEndPlateSlottedWeldLength, "LABEL_JOA_00000021", typeof(AISCStrings), OrderIndex = 52, IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBraceDirectlyBoltedEndPlateSlottedWeldLength, "LABEL_JOA_00000021", typeof(AISCStrings), OrderIndex = 52, IsLeading = false)]
             [QuantitySpecifications("8 in")]
             public Quantity LRBraceDirectlyBoltedEndPlateSlottedWeldLength
             {
@@ -516,12 +516,12 @@ namespace AISCConnectionDesignVM.Connections
             #endregion LRBraceDirectlyBoltedEndPlateSlottedWeldLength
 
             #region LRBraceDirectlyBoltedEndPlateSlottedWeldLength Visibility
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBraceDirectlyBoltedEndPlateSlottedWeldLength)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBraceDirectlyBoltedEndPlateSlottedWeldLength)]
             public bool IsVisibleLRBraceDirectlyBoltedEndPlateSlottedWeldLength => mConnection.IsActive(PropertiesInConnectionDialog.LRBraceDirectlyBoltedEndPlateSlottedWeldLength);
             #endregion LRBraceDirectlyBoltedEndPlateSlottedWeldLength Visibility
 
             #region LRBrace_Claw_Angle
-            [Property((int)PropertiesInConnectionDialog.LRBrace_Claw_Angle, "LABEL_SCR_000000EA", typeof(AISCStrings), OrderIndex = 53, Html = "ClawAngles", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_Claw_Angle, "LABEL_SCR_000000EA", typeof(AISCStrings), OrderIndex = 53, Html = "ClawAngles", IsLeading = false)]
             public string LRBrace_Claw_Angle
             {
                 get { return mConnection.LRBrace_Claw_Angle; }
@@ -537,12 +537,12 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_Claw_Angle Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_Claw_Angle)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_Claw_Angle)]
             public bool IsVisibleLRBrace_Claw_Angle => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_Claw_Angle);
             #endregion LRBrace_Claw_Angle Visibility
 
             #region LRBrace_Claw_Material
-            [Property((int)PropertiesInConnectionDialog.LRBrace_Claw_Material, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 54, Html = "Material", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_Claw_Material, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 54, Html = "Material", IsLeading = false)]
             public string LRBrace_Claw_Material
             {
                 get { return mConnection.LRBrace_Claw_Material; }
@@ -558,12 +558,12 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_Claw_Material Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_Claw_Material)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_Claw_Material)]
             public bool IsVisibleLRBrace_Claw_Material => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_Claw_Material);
             #endregion LRBrace_Claw_Material Visibility
 
             #region LRBrace_Claw_LSOGus
-            [Property((int)PropertiesInConnectionDialog.LRBrace_Claw_LSOGus, "LABEL_SCR_00000174", typeof(AISCStrings), OrderIndex = 55, Html = "ClawAngles", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_Claw_LSOGus, "LABEL_SCR_00000174", typeof(AISCStrings), OrderIndex = 55, Html = "ClawAngles", IsLeading = false)]
             public bool LRBrace_Claw_LSOGus
             {
                 // The bool is compared before it is stored, so toggling to the current state
@@ -581,12 +581,12 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_Claw_LSOGus Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_Claw_LSOGus)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_Claw_LSOGus)]
             public bool IsVisibleLRBrace_Claw_LSOGus => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_Claw_LSOGus);
             #endregion LRBrace_Claw_LSOGus Visibility
 
             #region LRBrace_Claw_Bolts_bolt
-            [Property((int)PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 56, Html = "BoltsGroup", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 56, Html = "BoltsGroup", IsLeading = false)]
             public string LRBrace_Claw_Bolts_bolt
             {
                 get { return mConnection.LRBrace_Claw_Bolts_bolt; }
@@ -602,12 +602,12 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_Claw_Bolts_bolt Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt)]
             public bool IsVisibleLRBrace_Claw_Bolts_bolt => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt);
             #endregion LRBrace_Claw_Bolts_bolt Visibility
 
             #region LRBrace_Claw_Bolts_bolt_HT
-            [Property((int)PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_HT, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 57, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_HT, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 57, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LRBrace_Claw_Bolts_bolt_HT
             {
                 // The hole type goes through the int key of SFCE.HoleTypes in the same way as the
@@ -627,7 +627,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_Claw_Bolts_bolt_HT Values
 
-            [PropertyValues((int)PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_HT)]
+            [PropertyValues(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_HT)]
             public DisplayedKeyValuePair<int>[] LRBrace_Claw_Bolts_bolt_HTList
             {
                 get
@@ -646,12 +646,12 @@ namespace AISCConnectionDesignVM.Connections
             #endregion LRBrace_Claw_Bolts_bolt_HT Values
 
             #region LRBrace_Claw_Bolts_bolt_HT Visibility
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_HT)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_HT)]
             public bool IsVisibleLRBrace_Claw_Bolts_bolt_HT => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_HT);
             #endregion LRBrace_Claw_Bolts_bolt_HT Visibility
 
             #region LRBrace_Claw_Bolts_bolt_VertSlot
-            [Property((int)PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_VertSlot, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 58, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_VertSlot, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 58, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LRBrace_Claw_Bolts_bolt_VertSlot
             {
                 // The slot direction is read as the int value of SFCE.SlotDirection, and Hor and
@@ -671,7 +671,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_Claw_Bolts_bolt_VertSlot Values
 
-            [PropertyValues((int)PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_VertSlot)]
+            [PropertyValues(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_VertSlot)]
             public DisplayedKeyValuePair<int>[] LRBrace_Claw_Bolts_bolt_VertSlotList
             {
                 get
@@ -687,12 +687,12 @@ namespace AISCConnectionDesignVM.Connections
             #endregion LRBrace_Claw_Bolts_bolt_VertSlot Values
 
             #region LRBrace_Claw_Bolts_bolt_VertSlot Visibility
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_VertSlot)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_VertSlot)]
             public bool IsVisibleLRBrace_Claw_Bolts_bolt_VertSlot => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_bolt_VertSlot);
             #endregion LRBrace_Claw_Bolts_bolt_VertSlot Visibility
 
             #region LRBrace_Claw_Bolts_nrow
-            [Property((int)PropertiesInConnectionDialog.LRBrace_Claw_Bolts_nrow, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 59, Html = "BoltsGroup", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_nrow, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 59, Html = "BoltsGroup", IsLeading = false)]
             public int LRBrace_Claw_Bolts_nrow
             {
                 // The row count is stored as entered. Zero or negative values are not rejected
@@ -710,7 +710,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_Claw_Bolts_nrow Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_Claw_Bolts_nrow)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_nrow)]
             public bool IsVisibleLRBrace_Claw_Bolts_nrow => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_nrow);
             #endregion LRBrace_Claw_Bolts_nrow Visibility
 
@@ -719,7 +719,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The gage literal is 5.5 in, the vertical spacing 3.0 in and the edge distance 1.5
             /// in. Each literal is tied only to its own property's QuantitySpecifications.
             /// </summary>
-            [Property((int)PropertiesInConnectionDialog.LRBrace_Claw_Gage, "LABEL_SCR_00000175", typeof(AISCStrings), OrderIndex = 60, Html = "BoltsGroup", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_Claw_Gage, "LABEL_SCR_00000175", typeof(AISCStrings), OrderIndex = 60, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecifications("5.5 in")]
             public Quantity LRBrace_Claw_Gage
             {
@@ -736,12 +736,12 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_Claw_Gage Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_Claw_Gage)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_Claw_Gage)]
             public bool IsVisibleLRBrace_Claw_Gage => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_Claw_Gage);
             #endregion LRBrace_Claw_Gage Visibility
 
             #region LRBrace_Claw_Bolts_spaV
-            [Property((int)PropertiesInConnectionDialog.LRBrace_Claw_Bolts_spaV, "LABEL_SCR_00000083", typeof(AISCStrings), OrderIndex = 61, Html = "BoltsGroup", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_spaV, "LABEL_SCR_00000083", typeof(AISCStrings), OrderIndex = 61, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecifications("3.0 in")]
             public Quantity LRBrace_Claw_Bolts_spaV
             {
@@ -758,12 +758,12 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_Claw_Bolts_spaV Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_Claw_Bolts_spaV)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_spaV)]
             public bool IsVisibleLRBrace_Claw_Bolts_spaV => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_Claw_Bolts_spaV);
             #endregion LRBrace_Claw_Bolts_spaV Visibility
 
             #region LRBrace_Claw_Leh
-            [Property((int)PropertiesInConnectionDialog.LRBrace_Claw_Leh, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 62, Html = "BoltsGroup", IsLeading = false)]
+            [Property(PropertiesInConnectionDialog.LRBrace_Claw_Leh, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 62, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecifications("1.5 in")]
             public Quantity LRBrace_Claw_Leh
             {
@@ -780,7 +780,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region LRBrace_Claw_Leh Visibility
 
-            [PropertyVisible((int)PropertiesInConnectionDialog.LRBrace_Claw_Leh)]
+            [PropertyVisible(PropertiesInConnectionDialog.LRBrace_Claw_Leh)]
             public bool IsVisibleLRBrace_Claw_Leh => mConnection.IsActive(PropertiesInConnectionDialog.LRBrace_Claw_Leh);
             #endregion LRBrace_Claw_Leh Visibility
             #endregion Option 5

@@ -44,7 +44,7 @@ namespace AISCConnectionDesignVM.Connections
             public bool IsVisibleLRBrace_GussetPlate_LeI
             {
                 // The field is shown only while the connection reports id 81 as active.
-                get { return ((IConnection)mConnection).IsActive(81); }
+                get { return mConnection.IsActive(81); }
             }
 
             /// <summary>
@@ -70,7 +70,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(82)]
             public bool IsVisibleLRBrace_GussetPlate_HorLength
             {
-                get { return ((IConnection)mConnection).IsActive(82); }
+                get { return mConnection.IsActive(82); }
             }
 
             [Property(83, "LABEL_SCR_000001B8", typeof(AISCStrings), OrderIndex = 15, Html = "Gusset")]
@@ -93,7 +93,7 @@ namespace AISCConnectionDesignVM.Connections
             public bool IsVisibleLRBrace_GussetPlate_VerLength
             {
                 // The field is shown only while the connection reports id 83 as active.
-                get { return ((IConnection)mConnection).IsActive(83); }
+                get { return mConnection.IsActive(83); }
             }
         }
     }

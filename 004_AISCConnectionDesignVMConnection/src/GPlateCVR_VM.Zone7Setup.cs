@@ -48,35 +48,35 @@ namespace AISCConnectionDesignVM.Connections
                 // Material lists offer only entries whose MaterialType is Steel; the filter looks
                 // each name up again in the same material list.
                 mArticleFactoryURBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>
-                    ((TArticleList<Material, MaterialFilter>)mDatabase.Materials,
+                    (mDatabase.Materials,
                     (string Item) => ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryURBeamCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>
-                    ((TArticleList<Material, MaterialFilter>)mDatabase.Materials,
+                    (mDatabase.Materials,
                     (string Item) => ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel);
                 // Bolt and weld factories pass a null filter, so every database entry is offered.
                 mArticleFactoryURBeamCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>
-                    ((TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
+                    (mDatabase.Bolts, null);
                 mArticleFactoryURBeamCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>
-                    ((TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
+                    (mDatabase.Welds, null);
                 mArticleFactoryURBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>
-                    ((TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
+                    (mDatabase.Welds, null);
                 // Clip angle sections accept both Angle and UnequalAngle shapes, and no other
                 // shape.
                 mArticleFactoryURBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>
-                    ((TArticleList<Section, SectionFilter>)mDatabase.Sections,
+                    (mDatabase.Sections,
                     (string Item) => ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.L
                         || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.LUnequal);
                 mArticleFactoryURBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>
-                    ((TArticleList<Material, MaterialFilter>)mDatabase.Materials,
+                    (mDatabase.Materials,
                     (string Item) => ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryURBeamCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>
-                    ((TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
+                    (mDatabase.Bolts, null);
                 mArticleFactoryURBeamCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>
-                    ((TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
+                    (mDatabase.Welds, null);
                 mArticleFactoryURBeamCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>
-                    ((TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
+                    (mDatabase.Bolts, null);
                 mArticleFactoryURBeamCnx_CA_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>
-                    ((TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
+                    (mDatabase.Welds, null);
             }
 
             /// <summary>
@@ -95,7 +95,7 @@ namespace AISCConnectionDesignVM.Connections
                 // An empty list or no active id falls through and returns false.
                 foreach (int dataId in activeData)
                 {
-                    if (((IConnection)mConnection).IsActive(dataId))
+                    if (mConnection.IsActive(dataId))
                         return true;
                 }
 
@@ -261,7 +261,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(84)]
             public bool IsVisibleURBrace_GussetPlate_t
             {
-                get { return ((IConnection)mConnection).IsActive(84); }
+                get { return mConnection.IsActive(84); }
             }
 
             [Property(85, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 1, Html = "Material")]
@@ -281,7 +281,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(85)]
             public bool IsVisibleURBrace_GussetPlate_Material
             {
-                get { return ((IConnection)mConnection).IsActive(85); }
+                get { return mConnection.IsActive(85); }
             }
 
             /// <summary>
@@ -326,7 +326,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(86)]
             public bool IsVisibleURBeamCnx_ClipType
             {
-                get { return ((IConnection)mConnection).IsActive(86); }
+                get { return mConnection.IsActive(86); }
             }
 
             [Property(87, "LABEL_SCR_000001AD", typeof(AISCStrings), OrderIndex = 3, Html = "Setback")]
@@ -347,7 +347,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(87)]
             public bool IsVisibleURBrace_GussetPlate_sB
             {
-                get { return ((IConnection)mConnection).IsActive(87); }
+                get { return mConnection.IsActive(87); }
             }
 
             [Property(88, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 4, Html = "Single_plate")]
@@ -368,7 +368,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(88)]
             public bool IsVisibleURBeamCnx_SP_tp
             {
-                get { return ((IConnection)mConnection).IsActive(88); }
+                get { return mConnection.IsActive(88); }
             }
 
             [Property(89, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 5, Html = "Material")]
@@ -388,7 +388,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(89)]
             public bool IsVisibleURBeamCnx_SP_Material
             {
-                get { return ((IConnection)mConnection).IsActive(89); }
+                get { return mConnection.IsActive(89); }
             }
 
             /// <summary>
@@ -411,7 +411,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(90)]
             public bool IsVisibleURBeamCnx_SP_BP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(90); }
+                get { return mConnection.IsActive(90); }
             }
         }
     }

@@ -13,7 +13,7 @@ namespace AISCConnectionDesignVM.Connections
         private partial class GPlateCVR_VM_Zone8 : ConnectionDesignFrameworkVM.RegionZoneViewModel
         {
             // 8 - BraceSetback
-            [PropertyAttribute((int)PropertyIds.LABEL_SEL_0000002E, "LABEL_SER_0000002E", typeof(AISCStrings), OrderIndex = 8, Html = "BraceSetback", IsLeading = false),
+            [PropertyAttribute(PropertyIds.LABEL_SEL_0000002E, "LABEL_SER_0000002E", typeof(AISCStrings), OrderIndex = 8, Html = "BraceSetback", IsLeading = false),
             QuantitySpecifications("0.75 in")]
             public Bentley.Structural.Units.Quantity URBraceDirectlyBoltedEndPlateBraceSetback
             {
@@ -39,11 +39,11 @@ namespace AISCConnectionDesignVM.Connections
             /// PropertyAttribute above. Each IsVisible property asks the connection whether that id
             /// is active, rather than keeping any state in the view model.
             /// </summary>
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SEL_0000002E)]
-            public bool IsVisibleURBraceDirectlyBoltedEndPlateBraceSetback { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SEL_0000002E); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SEL_0000002E)]
+            public bool IsVisibleURBraceDirectlyBoltedEndPlateBraceSetback { get { return mConnection.IsActive(PropertyIds.LABEL_SEL_0000002E); } }
 
             // 9 - CnxType
-            [PropertyAttribute((int)PropertyIds.LABEL_CCB_0000016B, "LABEL_SCR_0000016B", typeof(AISCStrings), OrderIndex = 9, Html = "CnxType", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_CCB_0000016B, "LABEL_SCR_0000016B", typeof(AISCStrings), OrderIndex = 9, Html = "CnxType", IsLeading = false)]
             public bool URBrace_WithAngles
             {
                 // The angles flag and the plates flag are two separate booleans. Setting one does
@@ -57,11 +57,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_CCB_0000016B)]
-            public bool IsVisibleURBrace_WithAngles { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_CCB_0000016B); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_CCB_0000016B)]
+            public bool IsVisibleURBrace_WithAngles { get { return mConnection.IsActive(PropertyIds.LABEL_CCB_0000016B); } }
 
             // 10 - CnxType
-            [PropertyAttribute((int)PropertyIds.LABEL_CCB_0000016C, "LABEL_SCR_0000016C", typeof(AISCStrings), OrderIndex = 10, Html = "CnxType", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_CCB_0000016C, "LABEL_SCR_0000016C", typeof(AISCStrings), OrderIndex = 10, Html = "CnxType", IsLeading = false)]
             public bool URBrace_WithPlates
             {
                 // This is independent of URBrace_WithAngles, as noted on that property.
@@ -73,11 +73,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_CCB_0000016C)]
-            public bool IsVisibleURBrace_WithPlates { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_CCB_0000016C); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_CCB_0000016C)]
+            public bool IsVisibleURBrace_WithPlates { get { return mConnection.IsActive(PropertyIds.LABEL_CCB_0000016C); } }
 
             // 11 - boltedWeldedDC
-            [PropertyAttribute((int)PropertyIds.LABEL_SCB_00000030, "LABEL_SCR_00000030", typeof(AISCStrings), OrderIndex = 11, Html = "boltedWeldedDC", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_SCB_00000030, "LABEL_SCR_00000030", typeof(AISCStrings), OrderIndex = 11, Html = "boltedWeldedDC", IsLeading = false)]
             public int URBrace_DC_Welded
             {
                 // Convert.ToInt32 on the enum returns its underlying numeric value. That value is
@@ -100,13 +100,13 @@ namespace AISCConnectionDesignVM.Connections
             /// Only BOLTED and WELDED are offered here, even if ConnectionTypes has more members.
             /// The keys are taken from the enum itself, so they follow any renumbering of it.
             /// </summary>
-            [PropertyValues((int)PropertyIds.LABEL_SCB_00000030)]
+            [PropertyValues(PropertyIds.LABEL_SCB_00000030)]
             public DisplayedKeyValuePair<int>[] URBrace_DC_WeldedList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCStrings.DROPDOWN_JOA_0000000E), new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCStrings.DROPDOWN_JOA_0000000F) }; } }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCB_00000030)]
-            public bool IsVisibleURBrace_DC_Welded { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCB_00000030); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCB_00000030)]
+            public bool IsVisibleURBrace_DC_Welded { get { return mConnection.IsActive(PropertyIds.LABEL_SCB_00000030); } }
 
             // 12 - Bolt
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_0000007F, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 12, Html = "Bolt", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_SCR_0000007F, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 12, Html = "Bolt", IsLeading = false)]
             public string URBrace_DC_Bolts_bolt
             {
                 get { return mConnection.URBrace_DC_Bolts_bolt; }
@@ -119,11 +119,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_0000007F)]
-            public bool IsVisibleURBrace_DC_Bolts_bolt { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_0000007F); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_0000007F)]
+            public bool IsVisibleURBrace_DC_Bolts_bolt { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_0000007F); } }
 
             // 13 - HoleSlotAllCodes
-            [PropertyAttribute((int)PropertyIds.LABEL_JOA_0000009B, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 13, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_JOA_0000009B, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 13, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int URBrace_DC_Bolts_bolt_HT
             {
                 get { return Convert.ToInt32(mConnection.URBrace_DC_Bolts_bolt_HT); }
@@ -145,13 +145,13 @@ namespace AISCConnectionDesignVM.Connections
             /// step with the enum by hand. It is the same list as URGusset_DC_Bolts_bolt_HTList,
             /// and both lists need the same change.
             /// </summary>
-            [PropertyValues((int)PropertyIds.LABEL_JOA_0000009B)]
+            [PropertyValues(PropertyIds.LABEL_JOA_0000009B)]
             public DisplayedKeyValuePair<int>[] URBrace_DC_Bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_0000009C), new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_0000009D), new DisplayedKeyValuePair<int>(2, AISCStrings.DROPDOWN_JOA_0000009E), new DisplayedKeyValuePair<int>(3, AISCStrings.DROPDOWN_JOA_0000009F) }; } }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_JOA_0000009B)]
-            public bool IsVisibleURBrace_DC_Bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_JOA_0000009B); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_JOA_0000009B)]
+            public bool IsVisibleURBrace_DC_Bolts_bolt_HT { get { return mConnection.IsActive(PropertyIds.LABEL_JOA_0000009B); } }
 
             // 14 - HoleSlotAllCodes
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_0000016E, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 14, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_SCR_0000016E, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 14, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int URBrace_DC_Bolts_bolt_VertSlot
             {
                 get { return Convert.ToInt32(mConnection.URBrace_DC_Bolts_bolt_VertSlot); }
@@ -169,13 +169,13 @@ namespace AISCConnectionDesignVM.Connections
             /// display order runs opposite to the string IDs. Reordering the entries changes what
             /// the user sees, but the key/value pairing must stay as it is.
             /// </summary>
-            [PropertyValues((int)PropertyIds.LABEL_SCR_0000016E)]
+            [PropertyValues(PropertyIds.LABEL_SCR_0000016E)]
             public DisplayedKeyValuePair<int>[] URBrace_DC_Bolts_bolt_VertSlotList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_00000083), new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_00000082) }; } }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_0000016E)]
-            public bool IsVisibleURBrace_DC_Bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_0000016E); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_0000016E)]
+            public bool IsVisibleURBrace_DC_Bolts_bolt_VertSlot { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_0000016E); } }
 
             // 15 - HoleSlotAllCodes
-            [PropertyAttribute((int)PropertyIds.LABEL_MAR_0000003C, "LABEL_MAR_0000003C", typeof(AISCStrings), OrderIndex = 15, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_MAR_0000003C, "LABEL_MAR_0000003C", typeof(AISCStrings), OrderIndex = 15, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int URGusset_DC_Bolts_bolt_HT
             {
                 get { return Convert.ToInt32(mConnection.URGusset_DC_Bolts_bolt_HT); }
@@ -192,13 +192,13 @@ namespace AISCConnectionDesignVM.Connections
             /// This copies the brace hole-type list entry for entry. A change to one list must be
             /// made in the other as well.
             /// </summary>
-            [PropertyValues((int)PropertyIds.LABEL_MAR_0000003C)]
+            [PropertyValues(PropertyIds.LABEL_MAR_0000003C)]
             public DisplayedKeyValuePair<int>[] URGusset_DC_Bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_0000009C), new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_0000009D), new DisplayedKeyValuePair<int>(2, AISCStrings.DROPDOWN_JOA_0000009E), new DisplayedKeyValuePair<int>(3, AISCStrings.DROPDOWN_JOA_0000009F) }; } }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_MAR_0000003C)]
-            public bool IsVisibleURGusset_DC_Bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_MAR_0000003C); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_MAR_0000003C)]
+            public bool IsVisibleURGusset_DC_Bolts_bolt_HT { get { return mConnection.IsActive(PropertyIds.LABEL_MAR_0000003C); } }
 
             // 16 - HoleSlotAllCodes
-            [PropertyAttribute((int)PropertyIds.LABEL_MAR_0000003D, "LABEL_MAR_0000003D", typeof(AISCStrings), OrderIndex = 16, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_MAR_0000003D, "LABEL_MAR_0000003D", typeof(AISCStrings), OrderIndex = 16, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int URGusset_DC_Bolts_bolt_VertSlot
             {
                 get { return Convert.ToInt32(mConnection.URGusset_DC_Bolts_bolt_VertSlot); }
@@ -215,13 +215,13 @@ namespace AISCConnectionDesignVM.Connections
             /// This is the same literal pairing as URBrace_DC_Bolts_bolt_VertSlotList, and the two
             /// lists must stay the same.
             /// </summary>
-            [PropertyValues((int)PropertyIds.LABEL_MAR_0000003D)]
+            [PropertyValues(PropertyIds.LABEL_MAR_0000003D)]
             public DisplayedKeyValuePair<int>[] URGusset_DC_Bolts_bolt_VertSlotList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_00000083), new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_00000082) }; } }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_MAR_0000003D)]
-            public bool IsVisibleURGusset_DC_Bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_MAR_0000003D); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_MAR_0000003D)]
+            public bool IsVisibleURGusset_DC_Bolts_bolt_VertSlot { get { return mConnection.IsActive(PropertyIds.LABEL_MAR_0000003D); } }
 
             // 17 - BoltsGroup
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_00000080, "LABEL_SCR_00000080", typeof(AISCStrings), OrderIndex = 17, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_SCR_00000080, "LABEL_SCR_00000080", typeof(AISCStrings), OrderIndex = 17, Html = "BoltsGroup", IsLeading = false)]
             public int URBrace_DC_Bolts_ncol
             {
                 get { return mConnection.URBrace_DC_Bolts_ncol; }
@@ -234,11 +234,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_00000080)]
-            public bool IsVisibleURBrace_DC_Bolts_ncol { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_00000080); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_00000080)]
+            public bool IsVisibleURBrace_DC_Bolts_ncol { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_00000080); } }
 
             // 18 - BoltsGroup
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_00000081, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 18, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_SCR_00000081, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 18, Html = "BoltsGroup", IsLeading = false)]
             public int URBrace_DC_Bolts_nrow
             {
                 get { return mConnection.URBrace_DC_Bolts_nrow; }
@@ -250,11 +250,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_00000081)]
-            public bool IsVisibleURBrace_DC_Bolts_nrow { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_00000081); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_00000081)]
+            public bool IsVisibleURBrace_DC_Bolts_nrow { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_00000081); } }
 
             // 19 - BoltsGroup
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_00000083, "LABEL_SCR_00000083", typeof(AISCStrings), OrderIndex = 19, Html = "BoltsGroup", IsLeading = false),
+            [PropertyAttribute(PropertyIds.LABEL_SCR_00000083, "LABEL_SCR_00000083", typeof(AISCStrings), OrderIndex = 19, Html = "BoltsGroup", IsLeading = false),
             QuantitySpecifications("3.0 in")]
             public Bentley.Structural.Units.Quantity URBrace_DC_Bolts_spaH
             {
@@ -268,11 +268,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_00000083)]
-            public bool IsVisibleURBrace_DC_Bolts_spaH { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_00000083); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_00000083)]
+            public bool IsVisibleURBrace_DC_Bolts_spaH { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_00000083); } }
 
             // 20 - BoltsGroup
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_00000082, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 20, Html = "BoltsGroup", IsLeading = false),
+            [PropertyAttribute(PropertyIds.LABEL_SCR_00000082, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 20, Html = "BoltsGroup", IsLeading = false),
             QuantitySpecifications("3.0 in")]
             public Bentley.Structural.Units.Quantity URBrace_DC_Bolts_spaV
             {
@@ -284,11 +284,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_00000082)]
-            public bool IsVisibleURBrace_DC_Bolts_spaV { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_00000082); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_00000082)]
+            public bool IsVisibleURBrace_DC_Bolts_spaV { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_00000082); } }
 
             // 21 - BoltsGroup
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_000000DA, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 21, Html = "BoltsGroup", IsLeading = false),
+            [PropertyAttribute(PropertyIds.LABEL_SCR_000000DA, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 21, Html = "BoltsGroup", IsLeading = false),
             QuantitySpecifications("1.5 in")]
             public Bentley.Structural.Units.Quantity URBrace_DC_Leh
             {
@@ -300,11 +300,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_000000DA)]
-            public bool IsVisibleURBrace_DC_Leh { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_000000DA); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_000000DA)]
+            public bool IsVisibleURBrace_DC_Leh { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_000000DA); } }
 
             // 22 - BoltsGroup
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_000000D9, "LABEL_SCR_000000D9", typeof(AISCStrings), OrderIndex = 22, Html = "BoltsGroup", IsLeading = false),
+            [PropertyAttribute(PropertyIds.LABEL_SCR_000000D9, "LABEL_SCR_000000D9", typeof(AISCStrings), OrderIndex = 22, Html = "BoltsGroup", IsLeading = false),
             QuantitySpecifications("1.5 in")]
             public Bentley.Structural.Units.Quantity URBrace_DC_Lev
             {
@@ -316,11 +316,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_000000D9)]
-            public bool IsVisibleURBrace_DC_Lev { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_000000D9); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_000000D9)]
+            public bool IsVisibleURBrace_DC_Lev { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_000000D9); } }
 
             // 23 - TieRodBrace
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_000000A6, "LABEL_SCR_000000A6", typeof(AISCStrings), OrderIndex = 23, Html = "TieRodBrace", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_SCR_000000A6, "LABEL_SCR_000000A6", typeof(AISCStrings), OrderIndex = 23, Html = "TieRodBrace", IsLeading = false)]
             public string URBrace_DC_TieRod_PlateMaterial
             {
                 get { return mConnection.URBrace_DC_TieRod_PlateMaterial; }
@@ -331,11 +331,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_000000A6)]
-            public bool IsVisibleURBrace_DC_TieRod_PlateMaterial { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_000000A6); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_000000A6)]
+            public bool IsVisibleURBrace_DC_TieRod_PlateMaterial { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_000000A6); } }
 
             // 24 - TieRodBrace
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_00000037, "LABEL_SCR_00000037", typeof(AISCStrings), OrderIndex = 24, Html = "TieRodBrace", IsLeading = false),
+            [PropertyAttribute(PropertyIds.LABEL_SCR_00000037, "LABEL_SCR_00000037", typeof(AISCStrings), OrderIndex = 24, Html = "TieRodBrace", IsLeading = false),
             QuantitySpecifications("0.5 in")]
             public Bentley.Structural.Units.Quantity URBrace_DC_TieRod_PlateThickness
             {
@@ -347,11 +347,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_00000037)]
-            public bool IsVisibleURBrace_DC_TieRod_PlateThickness { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_00000037); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_00000037)]
+            public bool IsVisibleURBrace_DC_TieRod_PlateThickness { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_00000037); } }
 
             // 25 - TieRodBrace
-            [PropertyAttribute((int)PropertyIds.LABEL_SEF_00000001, "LABEL_SER_00000001", typeof(AISCStrings), OrderIndex = 25, Html = "TieRodBrace", IsLeading = false),
+            [PropertyAttribute(PropertyIds.LABEL_SEF_00000001, "LABEL_SER_00000001", typeof(AISCStrings), OrderIndex = 25, Html = "TieRodBrace", IsLeading = false),
             QuantitySpecifications("0.75 in")]
             public Bentley.Structural.Units.Quantity URBrace_DC_TieRod_Setback
             {
@@ -363,11 +363,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SEF_00000001)]
-            public bool IsVisibleURBrace_DC_TieRod_Setback { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SEF_00000001); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SEF_00000001)]
+            public bool IsVisibleURBrace_DC_TieRod_Setback { get { return mConnection.IsActive(PropertyIds.LABEL_SEF_00000001); } }
 
             // 26 - TieRodBrace
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_00000153, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 26, Html = "TieRodBrace", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_SCR_00000153, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 26, Html = "TieRodBrace", IsLeading = false)]
             public string URBrace_DC_TieRod_Weld
             {
                 get { return mConnection.URBrace_DC_TieRod_Weld; }
@@ -378,11 +378,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_00000153)]
-            public bool IsVisibleURBrace_DC_TieRod_Weld { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_00000153); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_00000153)]
+            public bool IsVisibleURBrace_DC_TieRod_Weld { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_00000153); } }
 
             // 27 - TieRodBrace
-            [PropertyAttribute((int)PropertyIds.LABEL_SEM_00000030, "LABEL_SER_00000030", typeof(AISCStrings), OrderIndex = 27, Html = "TieRodBrace", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_SEM_00000030, "LABEL_SER_00000030", typeof(AISCStrings), OrderIndex = 27, Html = "TieRodBrace", IsLeading = false)]
             public int URBrace_DC_TieRod_WeldD
             {
                 get { return mConnection.URBrace_DC_TieRod_WeldD; }
@@ -395,11 +395,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SEM_00000030)]
-            public bool IsVisibleURBrace_DC_TieRod_WeldD { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SEM_00000030); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SEM_00000030)]
+            public bool IsVisibleURBrace_DC_TieRod_WeldD { get { return mConnection.IsActive(PropertyIds.LABEL_SEM_00000030); } }
 
             // 28 - TieRodBrace
-            [PropertyAttribute((int)PropertyIds.LABEL_SEM_00000031, "LABEL_SER_00000031", typeof(AISCStrings), OrderIndex = 28, Html = "TieRodBrace", IsLeading = false),
+            [PropertyAttribute(PropertyIds.LABEL_SEM_00000031, "LABEL_SER_00000031", typeof(AISCStrings), OrderIndex = 28, Html = "TieRodBrace", IsLeading = false),
             QuantitySpecifications("8 in")]
             public Bentley.Structural.Units.Quantity URBrace_DC_TieRod_WeldLength
             {
@@ -411,11 +411,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SEM_00000031)]
-            public bool IsVisibleURBrace_DC_TieRod_WeldLength { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SEM_00000031); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SEM_00000031)]
+            public bool IsVisibleURBrace_DC_TieRod_WeldLength { get { return mConnection.IsActive(PropertyIds.LABEL_SEM_00000031); } }
 
             // 29 - TieRodBrace
-            [PropertyAttribute((int)PropertyIds.LABEL_SEM_00000032, "LABEL_SER_00000032", typeof(AISCStrings), OrderIndex = 29, Html = "TieRodBrace", IsLeading = false),
+            [PropertyAttribute(PropertyIds.LABEL_SEM_00000032, "LABEL_SER_00000032", typeof(AISCStrings), OrderIndex = 29, Html = "TieRodBrace", IsLeading = false),
             QuantitySpecifications("0.25 in")]
             public Bentley.Structural.Units.Quantity URBrace_DC_TieRod_WeldClearance
             {
@@ -427,11 +427,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SEM_00000032)]
-            public bool IsVisibleURBrace_DC_TieRod_WeldClearance { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SEM_00000032); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SEM_00000032)]
+            public bool IsVisibleURBrace_DC_TieRod_WeldClearance { get { return mConnection.IsActive(PropertyIds.LABEL_SEM_00000032); } }
 
             // 30 - FilletWeld
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_0000016F, "LABEL_SCR_0000016F", typeof(AISCStrings), OrderIndex = 30, Html = "FilletWeld", IsLeading = false),
+            [PropertyAttribute(PropertyIds.LABEL_SCR_0000016F, "LABEL_SCR_0000016F", typeof(AISCStrings), OrderIndex = 30, Html = "FilletWeld", IsLeading = false),
             QuantitySpecifications("10.0 in")]
             public Bentley.Structural.Units.Quantity URBrace_DC_Toe_L
             {
@@ -443,11 +443,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_0000016F)]
-            public bool IsVisibleURBrace_DC_Toe_L { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_0000016F); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_0000016F)]
+            public bool IsVisibleURBrace_DC_Toe_L { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_0000016F); } }
 
             // 31 - FilletWeld
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_00000170, "LABEL_SCR_00000170", typeof(AISCStrings), OrderIndex = 31, Html = "FilletWeld", IsLeading = false),
+            [PropertyAttribute(PropertyIds.LABEL_SCR_00000170, "LABEL_SCR_00000170", typeof(AISCStrings), OrderIndex = 31, Html = "FilletWeld", IsLeading = false),
             QuantitySpecifications("10.0 in")]
             public Bentley.Structural.Units.Quantity URBrace_DC_Heel_L
             {
@@ -459,11 +459,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_00000170)]
-            public bool IsVisibleURBrace_DC_Heel_L { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_00000170); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_00000170)]
+            public bool IsVisibleURBrace_DC_Heel_L { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_00000170); } }
 
             // 32 - FilletWeld
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_00000171, "LABEL_SCR_00000171", typeof(AISCStrings), OrderIndex = 32, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_SCR_00000171, "LABEL_SCR_00000171", typeof(AISCStrings), OrderIndex = 32, Html = "FilletWeld", IsLeading = false)]
             public string URBrace_DC_Weld
             {
                 get { return mConnection.URBrace_DC_Weld; }
@@ -474,11 +474,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SCR_00000171)]
-            public bool IsVisibleURBrace_DC_Weld { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SCR_00000171); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SCR_00000171)]
+            public bool IsVisibleURBrace_DC_Weld { get { return mConnection.IsActive(PropertyIds.LABEL_SCR_00000171); } }
 
             // 33 - FilletWeld
-            [PropertyAttribute((int)PropertyIds.LABEL_SEM_00000033, "LABEL_SCR_00000172", typeof(AISCStrings), OrderIndex = 33, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_SEM_00000033, "LABEL_SCR_00000172", typeof(AISCStrings), OrderIndex = 33, Html = "FilletWeld", IsLeading = false)]
             public int URBrace_DC_Weld_D
             {
                 get { return mConnection.URBrace_DC_Weld_D; }
@@ -490,11 +490,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SEM_00000033)]
-            public bool IsVisibleURBrace_DC_Weld_D { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SEM_00000033); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SEM_00000033)]
+            public bool IsVisibleURBrace_DC_Weld_D { get { return mConnection.IsActive(PropertyIds.LABEL_SEM_00000033); } }
 
             // 34 - GussetDistBetweenWeldAndPlateEnd
-            [PropertyAttribute((int)PropertyIds.LABEL_SEM_00000034, "LABEL_SCR_00000173", typeof(AISCStrings), OrderIndex = 34, Html = "GussetDistBetweenWeldAndPlateEnd", IsLeading = false),
+            [PropertyAttribute(PropertyIds.LABEL_SEM_00000034, "LABEL_SCR_00000173", typeof(AISCStrings), OrderIndex = 34, Html = "GussetDistBetweenWeldAndPlateEnd", IsLeading = false),
             QuantitySpecifications("1.0 in")]
             public Bentley.Structural.Units.Quantity URBrace_DC_s
             {
@@ -506,11 +506,11 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisibleAttribute((int)PropertyIds.LABEL_SEM_00000034)]
-            public bool IsVisibleURBrace_DC_s { get { return ((IConnection)mConnection).IsActive((int)PropertyIds.LABEL_SEM_00000034); } }
+            [PropertyVisibleAttribute(PropertyIds.LABEL_SEM_00000034)]
+            public bool IsVisibleURBrace_DC_s { get { return mConnection.IsActive(PropertyIds.LABEL_SEM_00000034); } }
 
             // 35 - EndConnectionType
-            [PropertyAttribute((int)PropertyIds.LABEL_SCR_00000175, "LABEL_JOA_0000001E", typeof(AISCStrings), OrderIndex = 35, Html = "EndConnectionType", IsLeading = false)]
+            [PropertyAttribute(PropertyIds.LABEL_SCR_00000175, "LABEL_JOA_0000001E", typeof(AISCStrings), OrderIndex = 35, Html = "EndConnectionType", IsLeading = false)]
             public int URBrace_DC_EndConnectionType
             {
                 // The int from the editor maps to HollowSectionEndConnectionType by number.

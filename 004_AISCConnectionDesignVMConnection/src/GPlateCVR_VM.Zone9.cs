@@ -21,7 +21,7 @@ namespace AISCConnectionDesignVM.Connections
             /// enum value cast to int, so the selected value matches the int stored for this group.
             /// The order of the entries is the order the user sees.
             /// </summary>
-            [PropertyValues((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndConnectionType)]
+            [PropertyValues(GPlateCVR_Groups.Zone9ULBrace_DC_EndConnectionType)]
             public DisplayedKeyValuePair<int>[] ULBrace_DC_EndConnectionTypeList
             {
                 get
@@ -47,10 +47,10 @@ namespace AISCConnectionDesignVM.Connections
             /// property in this zone asks the connection whether its own group is active, so the
             /// connection decides which settings apply.
             /// </summary>
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndConnectionType)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_EndConnectionType)]
             public bool IsVisibleULBrace_DC_EndConnectionType
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndConnectionType); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_EndConnectionType); }
             }
 
             /// <summary>
@@ -58,7 +58,7 @@ namespace AISCConnectionDesignVM.Connections
             /// below. OrderIndex values 36 through 62 in this zone are consecutive and set the
             /// order of the rows in the editor.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorType, "LABEL_JOA_0000001F", typeof(AISCStrings), OrderIndex = 36, Html = "EndConnectionType", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorType, "LABEL_JOA_0000001F", typeof(AISCStrings), OrderIndex = 36, Html = "EndConnectionType", IsLeading = false)]
             public int ULBrace_DC_EndTeeConnectorType
             {
                 // Convert.ToInt32 on an enum gives its underlying number. This matches the cast in
@@ -84,7 +84,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Only Bolted and Welded are offered for the tee connector. The keys are the enum
             /// values cast to int.
             /// </summary>
-            [PropertyValues((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorType)]
+            [PropertyValues(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorType)]
             public DisplayedKeyValuePair<int>[] ULBrace_DC_EndTeeConnectorTypeList
             {
                 get
@@ -97,17 +97,17 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorType)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorType)]
             public bool IsVisibleULBrace_DC_EndTeeConnectorType
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorType); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorType); }
             }
 
             /// <summary>
             /// This label resource is shared with the end plate and claw material rows. The group
             /// id, not the label, tells them apart.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 37, Html = "Material", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 37, Html = "Material", IsLeading = false)]
             public string ULBrace_DC_EndTeeConnectorMaterial
             {
                 get { return mConnection.ULBrace_DC_EndTeeConnectorMaterial; }
@@ -121,16 +121,16 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorMaterial)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorMaterial)]
             public bool IsVisibleULBrace_DC_EndTeeConnectorMaterial
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorMaterial); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeConnectorMaterial); }
             }
 
             /// <summary>
             /// The tee section is kept as a string and passed to the connection without any change.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeSection, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 38, Html = "SectionT", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeSection, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 38, Html = "SectionT", IsLeading = false)]
             public string ULBrace_DC_EndTeeSection
             {
                 get { return mConnection.ULBrace_DC_EndTeeSection; }
@@ -142,17 +142,17 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeSection)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeSection)]
             public bool IsVisibleULBrace_DC_EndTeeSection
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeSection); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeSection); }
             }
 
             /// <summary>
             /// This shares its label resource with ULBrace_DC_EndPlateThickness. Each one shows
             /// only when its own group is active.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeePlateThickness, "LABEL_JOA_00000020", typeof(AISCStrings), OrderIndex = 39, Html = "EndConnectionType", IsLeading = false),
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeePlateThickness, "LABEL_JOA_00000020", typeof(AISCStrings), OrderIndex = 39, Html = "EndConnectionType", IsLeading = false),
             QuantitySpecifications("8 in")]
             public Quantity ULBrace_DC_EndTeePlateThickness
             {
@@ -167,17 +167,17 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeePlateThickness)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeePlateThickness)]
             public bool IsVisibleULBrace_DC_EndTeePlateThickness
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeePlateThickness); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeePlateThickness); }
             }
 
             /// <summary>
             /// Flange plate thickness for the end connection. Like every other row here, it appears
             /// only when the connection reports its group as active.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndFlangePlateThickness, "LABEL_SER_00000034", typeof(AISCStrings), OrderIndex = 40, Html = "EndConnectionType", IsLeading = false),
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_EndFlangePlateThickness, "LABEL_SER_00000034", typeof(AISCStrings), OrderIndex = 40, Html = "EndConnectionType", IsLeading = false),
             QuantitySpecifications("0.75 in")]
             public Quantity ULBrace_DC_EndFlangePlateThickness
             {
@@ -190,10 +190,10 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndFlangePlateThickness)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_EndFlangePlateThickness)]
             public bool IsVisibleULBrace_DC_EndFlangePlateThickness
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndFlangePlateThickness); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_EndFlangePlateThickness); }
             }
 
             /// <summary>
@@ -201,7 +201,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Zone9ULBrace_FlattenedEndClearance, without the DC part that the other end
             /// connection groups carry.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_FlattenedEndClearance, "LABEL_SER_00000033", typeof(AISCStrings), OrderIndex = 41, Html = "FlattenedClearance", IsLeading = false),
+            [Property(GPlateCVR_Groups.Zone9ULBrace_FlattenedEndClearance, "LABEL_SER_00000033", typeof(AISCStrings), OrderIndex = 41, Html = "FlattenedClearance", IsLeading = false),
             QuantitySpecifications("0.75 in")]
             public Quantity ULBrace_FlattenedEndClearance
             {
@@ -214,17 +214,17 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_FlattenedEndClearance)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_FlattenedEndClearance)]
             public bool IsVisibleULBrace_FlattenedEndClearance
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_FlattenedEndClearance); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_FlattenedEndClearance); }
             }
 
             /// <summary>
             /// The end plate material has its own group, separate from the tee connector material.
             /// The connection can show one without the other.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 42, Html = "Material", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateMaterial, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 42, Html = "Material", IsLeading = false)]
             public string ULBrace_DC_EndPlateMaterial
             {
                 get { return mConnection.ULBrace_DC_EndPlateMaterial; }
@@ -236,17 +236,17 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateMaterial)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateMaterial)]
             public bool IsVisibleULBrace_DC_EndPlateMaterial
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateMaterial); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateMaterial); }
             }
 
             /// <summary>
             /// End plate thickness. The label resource is the same as for the tee plate thickness
             /// above.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateThickness, "LABEL_JOA_00000020", typeof(AISCStrings), OrderIndex = 43, Html = "EndConnectionType", IsLeading = false),
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateThickness, "LABEL_JOA_00000020", typeof(AISCStrings), OrderIndex = 43, Html = "EndConnectionType", IsLeading = false),
             QuantitySpecifications("8 in")]
             public Quantity ULBrace_DC_EndPlateThickness
             {
@@ -260,17 +260,17 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateThickness)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateThickness)]
             public bool IsVisibleULBrace_DC_EndPlateThickness
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateThickness); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateThickness); }
             }
 
             /// <summary>
             /// Cover plate material uses its own label resource. It does not share the one used by
             /// the other material rows.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesMaterial, "LABEL_SER_00000035", typeof(AISCStrings), OrderIndex = 44, Html = "Material", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesMaterial, "LABEL_SER_00000035", typeof(AISCStrings), OrderIndex = 44, Html = "Material", IsLeading = false)]
             public string ULBrace_DC_CoverPlatesMaterial
             {
                 get { return mConnection.ULBrace_DC_CoverPlatesMaterial; }
@@ -282,17 +282,17 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesMaterial)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesMaterial)]
             public bool IsVisibleULBrace_DC_CoverPlatesMaterial
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesMaterial); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesMaterial); }
             }
 
             /// <summary>
             /// The splice gap and the cover plate thickness both write straight to the connection.
             /// This view model does not check them against each other.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesSpliceGap, "LABEL_SER_00000036", typeof(AISCStrings), OrderIndex = 45, Html = "EndConnectionType", IsLeading = false),
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesSpliceGap, "LABEL_SER_00000036", typeof(AISCStrings), OrderIndex = 45, Html = "EndConnectionType", IsLeading = false),
              QuantitySpecifications("0.5 in")]
             public Quantity ULBrace_DC_CoverPlatesSpliceGap
             {
@@ -305,13 +305,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesSpliceGap)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesSpliceGap)]
             public bool IsVisibleULBrace_DC_CoverPlatesSpliceGap
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesSpliceGap); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesSpliceGap); }
             }
 
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesThickness, "LABEL_SER_00000037", typeof(AISCStrings), OrderIndex = 46, Html = "EndConnectionType", IsLeading = false),
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesThickness, "LABEL_SER_00000037", typeof(AISCStrings), OrderIndex = 46, Html = "EndConnectionType", IsLeading = false),
              QuantitySpecifications("0.5 in")]
             public Quantity ULBrace_DC_CoverPlatesThickness
             {
@@ -324,17 +324,17 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesThickness)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesThickness)]
             public bool IsVisibleULBrace_DC_CoverPlatesThickness
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesThickness); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_CoverPlatesThickness); }
             }
 
             /// <summary>
             /// The end weld is kept as a string. Its size is held separately, as an int, in
             /// ULBrace_DC_EndWeld_D.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndWeld, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 47, Html = "FilletWeld", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_EndWeld, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 47, Html = "FilletWeld", IsLeading = false)]
             public string ULBrace_DC_EndWeld
             {
                 get { return mConnection.ULBrace_DC_EndWeld; }
@@ -346,17 +346,17 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndWeld)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_EndWeld)]
             public bool IsVisibleULBrace_DC_EndWeld
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndWeld); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_EndWeld); }
             }
 
             /// <summary>
             /// The weld size is a plain int with no conversion. The connection stores whatever
             /// number the editor sends.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndWeld_D, "LABEL_SCR_00000172", typeof(AISCStrings), OrderIndex = 48, Html = "FilletWeld", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_EndWeld_D, "LABEL_SCR_00000172", typeof(AISCStrings), OrderIndex = 48, Html = "FilletWeld", IsLeading = false)]
             public int ULBrace_DC_EndWeld_D
             {
                 get { return mConnection.ULBrace_DC_EndWeld_D; }
@@ -369,16 +369,16 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndWeld_D)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_EndWeld_D)]
             public bool IsVisibleULBrace_DC_EndWeld_D
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndWeld_D); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_EndWeld_D); }
             }
 
             /// <summary>
             /// This row has no Html key, unlike most rows in this zone.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndWeldType, "LABEL_SER_00000039", typeof(AISCStrings), OrderIndex = 49, IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_EndWeldType, "LABEL_SER_00000039", typeof(AISCStrings), OrderIndex = 49, IsLeading = false)]
             public int ULBrace_DC_EndWeldType
             {
                 // Same int and enum round trip as for the tee connector type, here with
@@ -399,7 +399,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Only Inside and Outside are offered for the end weld type.
             /// </summary>
-            [PropertyValues((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndWeldType)]
+            [PropertyValues(GPlateCVR_Groups.Zone9ULBrace_DC_EndWeldType)]
             public DisplayedKeyValuePair<int>[] ULBrace_DC_EndWeldTypeList
             {
                 get
@@ -412,17 +412,17 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndWeldType)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_EndWeldType)]
             public bool IsVisibleULBrace_DC_EndWeldType
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndWeldType); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_EndWeldType); }
             }
 
             /// <summary>
             /// Weld size between the tee stem and the flange, stored as an int like
             /// ULBrace_DC_EndWeld_D.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeStemFlangeWeldD, "LABEL_SER_0000003A", typeof(AISCStrings), OrderIndex = 50, Html = "FilletWeld", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeStemFlangeWeldD, "LABEL_SER_0000003A", typeof(AISCStrings), OrderIndex = 50, Html = "FilletWeld", IsLeading = false)]
             public int ULBrace_DC_EndTeeStemFlangeWeldD
             {
                 get { return mConnection.ULBrace_DC_EndTeeStemFlangeWeldD; }
@@ -434,17 +434,17 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeStemFlangeWeldD)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeStemFlangeWeldD)]
             public bool IsVisibleULBrace_DC_EndTeeStemFlangeWeldD
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeStemFlangeWeldD); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_EndTeeStemFlangeWeldD); }
             }
 
             /// <summary>
             /// Clearance between the end plate and the brace weld. It is a Quantity with its own
             /// visibility group.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateBraceWeldClearance, "LABEL_SER_00000032", typeof(AISCStrings), OrderIndex = 51, Html = "FilletWeld", IsLeading = false),
+            [Property(GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateBraceWeldClearance, "LABEL_SER_00000032", typeof(AISCStrings), OrderIndex = 51, Html = "FilletWeld", IsLeading = false),
             QuantitySpecifications("0.3125 in")]
             public Quantity ULBrace_DC_EndPlateBraceWeldClearance
             {
@@ -457,17 +457,17 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateBraceWeldClearance)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateBraceWeldClearance)]
             public bool IsVisibleULBrace_DC_EndPlateBraceWeldClearance
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateBraceWeldClearance); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_DC_EndPlateBraceWeldClearance); }
             }
 
             /// <summary>
             /// This name has no underscore after ULBrace, unlike its neighbours, and its group id
             /// follows the same form. It has no Html key.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBraceDirectlyBoltedEndPlateSlottedWeldLength, "LABEL_JOA_00000021", typeof(AISCStrings), OrderIndex = 52, IsLeading = false),
+            [Property(GPlateCVR_Groups.Zone9ULBraceDirectlyBoltedEndPlateSlottedWeldLength, "LABEL_JOA_00000021", typeof(AISCStrings), OrderIndex = 52, IsLeading = false),
             QuantitySpecifications("8 in")]
             public Quantity ULBraceDirectlyBoltedEndPlateSlottedWeldLength
             {
@@ -481,17 +481,17 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBraceDirectlyBoltedEndPlateSlottedWeldLength)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBraceDirectlyBoltedEndPlateSlottedWeldLength)]
             public bool IsVisibleULBraceDirectlyBoltedEndPlateSlottedWeldLength
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBraceDirectlyBoltedEndPlateSlottedWeldLength); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBraceDirectlyBoltedEndPlateSlottedWeldLength); }
             }
 
             /// <summary>
             /// The claw angle is identified by a string, such as a section name, and is stored
             /// without any change.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Angle, "LABEL_SCR_000000EA", typeof(AISCStrings), OrderIndex = 53, Html = "ClawAngles", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_Claw_Angle, "LABEL_SCR_000000EA", typeof(AISCStrings), OrderIndex = 53, Html = "ClawAngles", IsLeading = false)]
             public string ULBrace_Claw_Angle
             {
                 get { return mConnection.ULBrace_Claw_Angle; }
@@ -503,16 +503,16 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Angle)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_Claw_Angle)]
             public bool IsVisibleULBrace_Claw_Angle
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Angle); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_Claw_Angle); }
             }
 
             /// <summary>
             /// Claw material shares its label resource with the other material rows.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Material, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 54, Html = "Material", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_Claw_Material, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 54, Html = "Material", IsLeading = false)]
             public string ULBrace_Claw_Material
             {
                 get { return mConnection.ULBrace_Claw_Material; }
@@ -524,17 +524,17 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Material)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_Claw_Material)]
             public bool IsVisibleULBrace_Claw_Material
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Material); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_Claw_Material); }
             }
 
             /// <summary>
             /// A bool flag for the claw angles. It is shown only when its group is active and is
             /// stored without any change.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_Claw_LSOGus, "LABEL_SCR_00000174", typeof(AISCStrings), OrderIndex = 55, Html = "ClawAngles", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_Claw_LSOGus, "LABEL_SCR_00000174", typeof(AISCStrings), OrderIndex = 55, Html = "ClawAngles", IsLeading = false)]
             public bool ULBrace_Claw_LSOGus
             {
                 get { return mConnection.ULBrace_Claw_LSOGus; }
@@ -547,17 +547,17 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_Claw_LSOGus)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_Claw_LSOGus)]
             public bool IsVisibleULBrace_Claw_LSOGus
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_Claw_LSOGus); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_Claw_LSOGus); }
             }
 
             /// <summary>
             /// The claw bolt is identified by a string. The hole type, row count and spacing are
             /// separate rows below.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 56, Html = "BoltsGroup", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 56, Html = "BoltsGroup", IsLeading = false)]
             public string ULBrace_Claw_Bolts_bolt
             {
                 get { return mConnection.ULBrace_Claw_Bolts_bolt; }
@@ -569,16 +569,16 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt)]
             public bool IsVisibleULBrace_Claw_Bolts_bolt
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt); }
             }
 
             /// <summary>
             /// Hole type for the claw bolts, exposed as the int value of HoleTypes.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_HT, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 57, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_HT, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 57, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int ULBrace_Claw_Bolts_bolt_HT
             {
                 get { return Convert.ToInt32(mConnection.ULBrace_Claw_Bolts_bolt_HT); }
@@ -597,7 +597,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// The four hole types, in the order they appear in the dropdown: STD, OVS, SSLT, LSLT.
             /// </summary>
-            [PropertyValues((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_HT)]
+            [PropertyValues(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_HT)]
             public DisplayedKeyValuePair<int>[] ULBrace_Claw_Bolts_bolt_HTList
             {
                 get
@@ -612,16 +612,16 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_HT)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_HT)]
             public bool IsVisibleULBrace_Claw_Bolts_bolt_HT
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_HT); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_HT); }
             }
 
             /// <summary>
             /// The number of claw bolt rows is a plain int. This property sets no range for it.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_nrow, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 58, Html = "BoltsGroup", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_nrow, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 58, Html = "BoltsGroup", IsLeading = false)]
             public int ULBrace_Claw_Bolts_nrow
             {
                 get { return mConnection.ULBrace_Claw_Bolts_nrow; }
@@ -634,16 +634,16 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_nrow)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_nrow)]
             public bool IsVisibleULBrace_Claw_Bolts_nrow
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_nrow); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_nrow); }
             }
 
             /// <summary>
             /// Claw gage, stored as a Quantity without any conversion.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Gage, "LABEL_SCR_00000175", typeof(AISCStrings), OrderIndex = 59, Html = "BoltsGroup", IsLeading = false),
+            [Property(GPlateCVR_Groups.Zone9ULBrace_Claw_Gage, "LABEL_SCR_00000175", typeof(AISCStrings), OrderIndex = 59, Html = "BoltsGroup", IsLeading = false),
              QuantitySpecifications("5.5 in")]
             public Quantity ULBrace_Claw_Gage
             {
@@ -656,16 +656,16 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Gage)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_Claw_Gage)]
             public bool IsVisibleULBrace_Claw_Gage
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Gage); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_Claw_Gage); }
             }
 
             /// <summary>
             /// Vertical spacing of the claw bolts.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_spaV, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 60, Html = "BoltsGroup", IsLeading = false),
+            [Property(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_spaV, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 60, Html = "BoltsGroup", IsLeading = false),
              QuantitySpecifications("3.0 in")]
             public Quantity ULBrace_Claw_Bolts_spaV
             {
@@ -679,16 +679,16 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_spaV)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_spaV)]
             public bool IsVisibleULBrace_Claw_Bolts_spaV
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_spaV); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_spaV); }
             }
 
             /// <summary>
             /// Slot direction for the claw bolt holes. It is an int that maps to SlotDirection.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_VertSlot, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 61, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Property(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_VertSlot, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 61, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int ULBrace_Claw_Bolts_bolt_VertSlot
             {
                 get { return Convert.ToInt32(mConnection.ULBrace_Claw_Bolts_bolt_VertSlot); }
@@ -708,7 +708,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Horizontal is listed before Vertical. The dropdown order follows this array, not the
             /// order of the enum values.
             /// </summary>
-            [PropertyValues((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_VertSlot)]
+            [PropertyValues(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_VertSlot)]
             public DisplayedKeyValuePair<int>[] ULBrace_Claw_Bolts_bolt_VertSlotList
             {
                 get
@@ -721,17 +721,17 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_VertSlot)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_VertSlot)]
             public bool IsVisibleULBrace_Claw_Bolts_bolt_VertSlot
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_VertSlot); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_Claw_Bolts_bolt_VertSlot); }
             }
 
             /// <summary>
             /// The last claw setting in this zone, at OrderIndex 62. It is stored as a Quantity
             /// without any conversion.
             /// </summary>
-            [Property((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Leh, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 62, Html = "BoltsGroup", IsLeading = false),
+            [Property(GPlateCVR_Groups.Zone9ULBrace_Claw_Leh, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 62, Html = "BoltsGroup", IsLeading = false),
              QuantitySpecifications("1.5 in")]
             public Quantity ULBrace_Claw_Leh
             {
@@ -745,10 +745,10 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Leh)]
+            [PropertyVisible(GPlateCVR_Groups.Zone9ULBrace_Claw_Leh)]
             public bool IsVisibleULBrace_Claw_Leh
             {
-                get { return mConnection.IsActive((int)GPlateCVR_Groups.Zone9ULBrace_Claw_Leh); }
+                get { return mConnection.IsActive(GPlateCVR_Groups.Zone9ULBrace_Claw_Leh); }
             }
             #endregion
         }

@@ -58,7 +58,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(276)]
             public bool IsVisibleULBrace_Claw_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(276); }
+                get { return mConnection.IsActive(276); }
             }
 
             /// <summary>
@@ -84,7 +84,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(277)]
             public bool IsVisibleULBrace_Claw_Ecc
             {
-                get { return ((IConnection)mConnection).IsActive(277); }
+                get { return mConnection.IsActive(277); }
             }
 
             #endregion
@@ -114,7 +114,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(278)]
             public bool IsVisibleULBrace_Splice_Material
             {
-                get { return ((IConnection)mConnection).IsActive(278); }
+                get { return mConnection.IsActive(278); }
             }
 
             [PropertyAttribute(279,
@@ -136,7 +136,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(279)]
             public bool IsVisibleULBrace_Splice_Bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(279); }
+                get { return mConnection.IsActive(279); }
             }
 
             [PropertyAttribute(280,
@@ -180,7 +180,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(280)]
             public bool IsVisibleULBrace_Splice_Bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(280); }
+                get { return mConnection.IsActive(280); }
             }
 
             /// <summary>
@@ -206,7 +206,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(281)]
             public bool IsVisibleULBrace_Splice_Bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(281); }
+                get { return mConnection.IsActive(281); }
             }
 
             [PropertyAttribute(282,
@@ -228,7 +228,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(282)]
             public bool IsVisibleULBrace_Splice_Bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(282); }
+                get { return mConnection.IsActive(282); }
             }
 
             [PropertyAttribute(283,
@@ -251,7 +251,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(283)]
             public bool IsVisibleULBrace_Splice_Bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(283); }
+                get { return mConnection.IsActive(283); }
             }
 
             [PropertyAttribute(284,
@@ -274,7 +274,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(284)]
             public bool IsVisibleULBrace_Splice_Bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(284); }
+                get { return mConnection.IsActive(284); }
             }
 
             /// <summary>
@@ -302,7 +302,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(285)]
             public bool IsVisibleULBrace_Splice_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(285); }
+                get { return mConnection.IsActive(285); }
             }
 
             [PropertyAttribute(286,
@@ -325,7 +325,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(286)]
             public bool IsVisibleULBrace_Splice_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(286); }
+                get { return mConnection.IsActive(286); }
             }
 
             [PropertyAttribute(287, 
@@ -348,7 +348,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(287)]
             public bool IsVisibleULBrace_Splice_t
             {
-                get { return ((IConnection)mConnection).IsActive(287); }
+                get { return mConnection.IsActive(287); }
             }
 
             [PropertyAttribute(288,
@@ -388,7 +388,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(288)]
             public bool IsVisibleULBrace_Splice_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(288); }
+                get { return mConnection.IsActive(288); }
             }
 
             /// <summary>
@@ -414,7 +414,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(289)]
             public bool IsVisibleULBrace_Splice_Double
             {
-                get { return ((IConnection)mConnection).IsActive(289); }
+                get { return mConnection.IsActive(289); }
             }
 
             [PropertyAttribute(290,
@@ -437,7 +437,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(290)]
             public bool IsVisibleULBrace_Splice_Ecc
             {
-                get { return ((IConnection)mConnection).IsActive(290); }
+                get { return mConnection.IsActive(290); }
             }
 
             #endregion
@@ -537,7 +537,7 @@ namespace AISCConnectionDesignVM.Connections
                 // change the result. An empty list would always give false.
                 foreach (int key in zoneDataKeys)
                 {
-                    if (((IConnection)mConnection).IsActive(key))
+                    if (mConnection.IsActive(key))
                         return true;
                 }
 

@@ -124,7 +124,7 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // Visibility is decided by the connection's rule for id 99. When it is
                     // inactive the editor hides the field, but the stored value is kept.
-                    return ((IConnection)mConnection).IsActive(99);
+                    return mConnection.IsActive(99);
                 }
             }
             #endregion
@@ -166,7 +166,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(100);
+                    return mConnection.IsActive(100);
                 }
             }
             #endregion
@@ -214,7 +214,7 @@ new General.Core.DisplayedKeyValuePair<int>(6, AISCStrings.DROPDOWN_SER_00000007
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(101);
+                    return mConnection.IsActive(101);
                 }
             }
             #endregion
@@ -246,7 +246,7 @@ new General.Core.DisplayedKeyValuePair<int>(6, AISCStrings.DROPDOWN_SER_00000007
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(102);
+                    return mConnection.IsActive(102);
                 }
             }
             #endregion
@@ -275,7 +275,7 @@ new General.Core.DisplayedKeyValuePair<int>(6, AISCStrings.DROPDOWN_SER_00000007
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(103);
+                    return mConnection.IsActive(103);
                 }
             }
             #endregion
@@ -302,7 +302,7 @@ new General.Core.DisplayedKeyValuePair<int>(6, AISCStrings.DROPDOWN_SER_00000007
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(104);
+                    return mConnection.IsActive(104);
                 }
             }
             #endregion
@@ -342,7 +342,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_000000B7
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(105);
+                    return mConnection.IsActive(105);
                 }
             }
             #endregion
@@ -369,7 +369,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_000000B7
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(106);
+                    return mConnection.IsActive(106);
                 }
             }
             #endregion
@@ -394,7 +394,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_000000B7
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(107);
+                    return mConnection.IsActive(107);
                 }
             }
             #endregion
@@ -424,7 +424,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_000000B7
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(108);
+                    return mConnection.IsActive(108);
                 }
             }
             #endregion
@@ -450,7 +450,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_000000B7
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(109);
+                    return mConnection.IsActive(109);
                 }
             }
             #endregion
@@ -475,7 +475,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_000000B7
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(110);
+                    return mConnection.IsActive(110);
                 }
             }
             #endregion
@@ -501,7 +501,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_000000B7
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(111);
+                    return mConnection.IsActive(111);
                 }
             }
             #endregion
@@ -530,7 +530,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_000000B7
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(112);
+                    return mConnection.IsActive(112);
                 }
             }
             #endregion
@@ -556,7 +556,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_000000B7
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(113);
+                    return mConnection.IsActive(113);
                 }
             }
             #endregion
@@ -582,7 +582,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_000000B7
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(114);
+                    return mConnection.IsActive(114);
                 }
             }
             #endregion
@@ -611,7 +611,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_000000B7
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(115);
+                    return mConnection.IsActive(115);
                 }
             }
             #endregion
@@ -638,7 +638,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_000000B7
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(116);
+                    return mConnection.IsActive(116);
                 }
             }
             #endregion
@@ -681,7 +681,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_00000034
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(117);
+                    return mConnection.IsActive(117);
                 }
             }
             #endregion
@@ -709,7 +709,7 @@ new General.Core.DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_00000034
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(118);
+                    return mConnection.IsActive(118);
                 }
             }
             #endregion

@@ -52,7 +52,7 @@ namespace AISCConnectionDesignVM.Connections
             /// connection, not stored here.
             /// </summary>
             [PropertyVisible(119)]
-            public bool IsVisibleURBranch_DC_EndPlateBraceWeldClearance => ((IConnection)mConnection).IsActive(119);
+            public bool IsVisibleURBranch_DC_EndPlateBraceWeldClearance => mConnection.IsActive(119);
 
             /// <summary>
             /// This flag has no QuantitySpecifications because it is a bool and not a Quantity.
@@ -70,7 +70,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(120)]
-            public bool IsVisibleURBranchDirectlyWeldReturn => ((IConnection)mConnection).IsActive(120);
+            public bool IsVisibleURBranchDirectlyWeldReturn => mConnection.IsActive(120);
 
             [Property(121, "LABEL_SER_00000072", typeof(AISCStrings), Html = "SlottedWeldLength", IsLeading = false, OrderIndex = 22)]
             [QuantitySpecifications("4 in")]
@@ -86,7 +86,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(121)]
-            public bool IsVisibleURBranchDirectlyBoltedEndPlateSlottedWeldLength => ((IConnection)mConnection).IsActive(121);
+            public bool IsVisibleURBranchDirectlyBoltedEndPlateSlottedWeldLength => mConnection.IsActive(121);
 
             /// <summary>
             /// The bolt is held as a string, and the setter stores whatever text it is given. The
@@ -105,7 +105,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(122)]
-            public bool IsVisibleURBranch_DC_Bolts_bolt => ((IConnection)mConnection).IsActive(122);
+            public bool IsVisibleURBranch_DC_Bolts_bolt => mConnection.IsActive(122);
 
             [Property(123, "LABEL_SCR_0000016D", typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 24)]
             public int URBranch_DC_Bolts_bolt_HT
@@ -148,7 +148,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(123)]
-            public bool IsVisibleURBranch_DC_Bolts_bolt_HT => ((IConnection)mConnection).IsActive(123);
+            public bool IsVisibleURBranch_DC_Bolts_bolt_HT => mConnection.IsActive(123);
 
             [Property(124, "LABEL_SCR_0000016E", typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 25)]
             public int URBranch_DC_Bolts_bolt_VertSlot
@@ -178,7 +178,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(124)]
-            public bool IsVisibleURBranch_DC_Bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(124);
+            public bool IsVisibleURBranch_DC_Bolts_bolt_VertSlot => mConnection.IsActive(124);
 
             [Property(125, "LABEL_MAR_0000003C", typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 26)]
             public int URGusset_DC_Bolts_bolt_HT
@@ -208,7 +208,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(125)]
-            public bool IsVisibleURGusset_DC_Bolts_bolt_HT => ((IConnection)mConnection).IsActive(125);
+            public bool IsVisibleURGusset_DC_Bolts_bolt_HT => mConnection.IsActive(125);
 
             [Property(126, "LABEL_MAR_0000003D", typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 27)]
             public int URGusset_DC_Bolts_bolt_VertSlot
@@ -233,7 +233,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(126)]
-            public bool IsVisibleURGusset_DC_Bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(126);
+            public bool IsVisibleURGusset_DC_Bolts_bolt_VertSlot => mConnection.IsActive(126);
 
             /// <summary>
             /// The column and row counts are plain ints, passed to the model without any bound
@@ -251,7 +251,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(127)]
-            public bool IsVisibleURBranch_DC_Bolts_ncol => ((IConnection)mConnection).IsActive(127);
+            public bool IsVisibleURBranch_DC_Bolts_ncol => mConnection.IsActive(127);
 
             [Property(128, "LABEL_SER_00000074", typeof(AISCStrings), Html = "BoltsGroupAS", IsLeading = false, OrderIndex = 29)]
             public int URBranch_DC_Bolts_nrow
@@ -265,7 +265,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(128)]
-            public bool IsVisibleURBranch_DC_Bolts_nrow => ((IConnection)mConnection).IsActive(128);
+            public bool IsVisibleURBranch_DC_Bolts_nrow => mConnection.IsActive(128);
 
             /// <summary>
             /// Bolt spacing and edge distances are Quantities, each with its own
@@ -285,7 +285,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(129)]
-            public bool IsVisibleURBranch_DC_Bolts_spaH => ((IConnection)mConnection).IsActive(129);
+            public bool IsVisibleURBranch_DC_Bolts_spaH => mConnection.IsActive(129);
 
             [Property(130, "LABEL_SER_00000076", typeof(AISCStrings), Html = "BoltsGroupAS", IsLeading = false, OrderIndex = 31)]
             [QuantitySpecifications("3 in")]
@@ -300,7 +300,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(130)]
-            public bool IsVisibleURBranch_DC_Bolts_spaV => ((IConnection)mConnection).IsActive(130);
+            public bool IsVisibleURBranch_DC_Bolts_spaV => mConnection.IsActive(130);
 
             [Property(131, "LABEL_SER_00000077", typeof(AISCStrings), Html = "BoltsGroupAS", IsLeading = false, OrderIndex = 32)]
             [QuantitySpecifications("1.5 in")]
@@ -315,7 +315,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(131)]
-            public bool IsVisibleURBranch_DC_Leh => ((IConnection)mConnection).IsActive(131);
+            public bool IsVisibleURBranch_DC_Leh => mConnection.IsActive(131);
 
             [Property(132, "LABEL_SER_00000078", typeof(AISCStrings), Html = "BoltsGroupAS", IsLeading = false, OrderIndex = 33)]
             [QuantitySpecifications("1.5 in")]
@@ -330,7 +330,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(132)]
-            public bool IsVisibleURBranch_DC_Lev => ((IConnection)mConnection).IsActive(132);
+            public bool IsVisibleURBranch_DC_Lev => mConnection.IsActive(132);
 
             /// <summary>
             /// This label text is shared with URBranch_Claw_Material (147). The distinct IDs keep
@@ -348,7 +348,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(133)]
-            public bool IsVisibleURBranch_DC_TieRod_PlateMaterial => ((IConnection)mConnection).IsActive(133);
+            public bool IsVisibleURBranch_DC_TieRod_PlateMaterial => mConnection.IsActive(133);
 
             [Property(134, "LABEL_SER_0000002F", typeof(AISCStrings), Html = "TieRodBrace", IsLeading = false, OrderIndex = 35)]
             [QuantitySpecifications("0.375 in")]
@@ -363,7 +363,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(134)]
-            public bool IsVisibleURBranch_DC_TieRod_PlateThickness => ((IConnection)mConnection).IsActive(134);
+            public bool IsVisibleURBranch_DC_TieRod_PlateThickness => mConnection.IsActive(134);
 
             [Property(135, "LABEL_SER_00000001", typeof(AISCStrings), Html = "TieRodBrace", IsLeading = false, OrderIndex = 36)]
             [QuantitySpecifications("0.75 in")]
@@ -378,7 +378,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(135)]
-            public bool IsVisibleURBranch_DC_TieRod_Setback => ((IConnection)mConnection).IsActive(135);
+            public bool IsVisibleURBranch_DC_TieRod_Setback => mConnection.IsActive(135);
 
             [Property(136, "LABEL_SCR_00000153", typeof(AISCStrings), Html = "TieRodBrace", IsLeading = false, OrderIndex = 37)]
             public string URBranch_DC_TieRod_Weld
@@ -392,7 +392,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(136)]
-            public bool IsVisibleURBranch_DC_TieRod_Weld => ((IConnection)mConnection).IsActive(136);
+            public bool IsVisibleURBranch_DC_TieRod_Weld => mConnection.IsActive(136);
 
             /// <summary>
             /// This label is also used by URBranch_DC_Weld_D (144). The tie-rod weld size and the
@@ -410,7 +410,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(137)]
-            public bool IsVisibleURBranch_DC_TieRod_WeldD => ((IConnection)mConnection).IsActive(137);
+            public bool IsVisibleURBranch_DC_TieRod_WeldD => mConnection.IsActive(137);
 
             [Property(138, "LABEL_SER_00000031", typeof(AISCStrings), Html = "TieRodBrace", IsLeading = false, OrderIndex = 39)]
             [QuantitySpecifications("8 in")]
@@ -425,7 +425,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(138)]
-            public bool IsVisibleURBranch_DC_TieRod_WeldLength => ((IConnection)mConnection).IsActive(138);
+            public bool IsVisibleURBranch_DC_TieRod_WeldLength => mConnection.IsActive(138);
 
             /// <summary>
             /// This shares its label with URBranch_DC_EndPlateBraceWeldClearance (119) but writes
@@ -444,7 +444,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(139)]
-            public bool IsVisibleURBranch_DC_TieRod_WeldClearance => ((IConnection)mConnection).IsActive(139);
+            public bool IsVisibleURBranch_DC_TieRod_WeldClearance => mConnection.IsActive(139);
 
             /// <summary>
             /// This is the only property in the zone with no Html value in its Property attribute.
@@ -462,7 +462,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(140)]
-            public bool IsVisibleURBranch_FlattenedEndClearance => ((IConnection)mConnection).IsActive(140);
+            public bool IsVisibleURBranch_FlattenedEndClearance => mConnection.IsActive(140);
 
             [Property(141, "LABEL_SER_0000007A", typeof(AISCStrings), Html = "FilletWeld", IsLeading = false, OrderIndex = 42)]
             [QuantitySpecifications("8 in")]
@@ -477,7 +477,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(141)]
-            public bool IsVisibleURBranch_DC_Toe_L => ((IConnection) mConnection).IsActive(141);
+            public bool IsVisibleURBranch_DC_Toe_L => mConnection.IsActive(141);
 
             [Property(142, "LABEL_SER_0000007B", typeof(AISCStrings), Html = "FilletWeld", IsLeading = false, OrderIndex = 43)]
             [QuantitySpecifications("8 in")]
@@ -492,7 +492,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(142)]
-            public bool IsVisibleURBranch_DC_Heel_L => ((IConnection)mConnection).IsActive(142);
+            public bool IsVisibleURBranch_DC_Heel_L => mConnection.IsActive(142);
 
             [Property(143, "LABEL_SER_0000007C", typeof(AISCStrings), Html = "FilletWeld", IsLeading = false, OrderIndex = 44)]
             public string URBranch_DC_Weld
@@ -506,7 +506,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(143)]
-            public bool IsVisibleURBranch_DC_Weld => ((IConnection)mConnection).IsActive(143);
+            public bool IsVisibleURBranch_DC_Weld => mConnection.IsActive(143);
 
             [Property(144, "LABEL_SER_00000079", typeof(AISCStrings), Html = "FilletWeld", IsLeading = false, OrderIndex = 45)]
             public int URBranch_DC_Weld_D
@@ -520,7 +520,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(144)]
-            public bool IsVisibleURBranch_DC_Weld_D => ((IConnection)mConnection).IsActive(144);
+            public bool IsVisibleURBranch_DC_Weld_D => mConnection.IsActive(144);
 
             /// <summary>
             /// The QuantitySpecifications text here is "1 in". Like every Quantity in this zone, a
@@ -539,7 +539,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(145)]
-            public bool IsVisibleURBranch_DC_s => ((IConnection)mConnection).IsActive(145);
+            public bool IsVisibleURBranch_DC_s => mConnection.IsActive(145);
 
             /// <summary>
             /// The claw angle and its material are strings passed through unchanged. They show only
@@ -557,7 +557,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(146)]
-            public bool IsVisibleURBranch_Claw_Angle => ((IConnection)mConnection).IsActive(146);
+            public bool IsVisibleURBranch_Claw_Angle => mConnection.IsActive(146);
 
             [Property(147, "LABEL_SCR_0000002D", typeof(AISCStrings), Html = "MaterialAS-NZS", IsLeading = false, OrderIndex = 48)]
             public string URBranch_Claw_Material
@@ -571,7 +571,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(147)]
-            public bool IsVisibleURBranch_Claw_Material => ((IConnection)mConnection).IsActive(147);
+            public bool IsVisibleURBranch_Claw_Material => mConnection.IsActive(147);
 
             #endregion Property Editor properties - Zone3
         }

@@ -68,7 +68,7 @@ namespace AISCConnectionDesignVM.Connections
             /// shows is decided by the connection model rather than this class.
             /// </summary>
             [PropertyVisible(243)]
-            public bool IsVisibleULBranch_ConnectorType { get { return ((IConnection)mConnection).IsActive(243); } }
+            public bool IsVisibleULBranch_ConnectorType { get { return mConnection.IsActive(243); } }
 
             /// <summary>
             /// 类型
@@ -107,7 +107,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(244)]
-            public bool IsVisibleULBranch_DC_Welded { get { return ((IConnection)mConnection).IsActive(244); } }
+            public bool IsVisibleULBranch_DC_Welded { get { return mConnection.IsActive(244); } }
 
             /// <summary>
             /// 含节点板、角钢、上板
@@ -152,7 +152,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Whether the end connection type row appears depends solely on IsActive(245).
             /// </summary>
             [PropertyVisible(245)]
-            public bool IsVisibleULBranch_DC_EndConnectionType { get { return ((IConnection)mConnection).IsActive(245); } }
+            public bool IsVisibleULBranch_DC_EndConnectionType { get { return mConnection.IsActive(245); } }
 
             /// <summary>
             /// 用于含节点板、角钢、上板，距离节点板表面距离
@@ -175,7 +175,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(246)]
-            public bool IsVisibleULBranch_s { get { return ((IConnection)mConnection).IsActive(246); } }
+            public bool IsVisibleULBranch_s { get { return mConnection.IsActive(246); } }
 
             /// <summary>
             /// 用于含节点板、角钢、上板
@@ -196,7 +196,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(247)]
-            public bool IsVisibleULBranch_WithAngles { get { return ((IConnection)mConnection).IsActive(247); } }
+            public bool IsVisibleULBranch_WithAngles { get { return mConnection.IsActive(247); } }
 
             /// <summary>
             /// 用于含节点板、角钢、上板
@@ -217,7 +217,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(248)]
-            public bool IsVisibleULBranch_WithPlates { get { return ((IConnection)mConnection).IsActive(248); } }
+            public bool IsVisibleULBranch_WithPlates { get { return mConnection.IsActive(248); } }
 
             /// <summary>
             /// 含节点板、T型钢、上板
@@ -250,7 +250,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(249)]
-            public bool IsVisibleULBranch_DC_EndTeeConnectorType { get { return ((IConnection)mConnection).IsActive(249); } }
+            public bool IsVisibleULBranch_DC_EndTeeConnectorType { get { return mConnection.IsActive(249); } }
 
             /// <summary>
             /// 用于含节点板、T型钢、上板
@@ -272,7 +272,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(250)]
-            public bool IsVisibleULBranch_DC_EndTeeConnectorMaterial { get { return ((IConnection)mConnection).IsActive(250); } }
+            public bool IsVisibleULBranch_DC_EndTeeConnectorMaterial { get { return mConnection.IsActive(250); } }
 
             /// <summary>
             /// 用于含节点板、T型钢、上板
@@ -291,7 +291,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(251)]
-            public bool IsVisibleULBranch_DC_EndTeeSection { get { return ((IConnection)mConnection).IsActive(251); } }
+            public bool IsVisibleULBranch_DC_EndTeeSection { get { return mConnection.IsActive(251); } }
 
             /// <summary>
             /// 用于含节点板、T型钢、上板，
@@ -312,7 +312,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(252)]
-            public bool IsVisibleULBranch_DC_EndTeePlateThickness { get { return ((IConnection)mConnection).IsActive(252); } }
+            public bool IsVisibleULBranch_DC_EndTeePlateThickness { get { return mConnection.IsActive(252); } }
 
             /// <summary>
             /// 用于含T型钢，上板
@@ -333,7 +333,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(253)]
-            public bool IsVisibleULBranch_DC_EndFlangePlateThickness { get { return ((IConnection)mConnection).IsActive(253); } }
+            public bool IsVisibleULBranch_DC_EndFlangePlateThickness { get { return mConnection.IsActive(253); } }
 
             /// <summary>
             /// 用于含上板
@@ -353,7 +353,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(254)]
-            public bool IsVisibleULBranch_DC_EndPlateMaterial { get { return ((IConnection)mConnection).IsActive(254); } }
+            public bool IsVisibleULBranch_DC_EndPlateMaterial { get { return mConnection.IsActive(254); } }
 
             /// <summary>
             /// 用于含上板
@@ -373,7 +373,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(255)]
-            public bool IsVisibleULBranch_DC_EndPlateThickness { get { return ((IConnection)mConnection).IsActive(255); } }
+            public bool IsVisibleULBranch_DC_EndPlateThickness { get { return mConnection.IsActive(255); } }
 
             /// <summary>
             /// 用于含T型钢
@@ -391,7 +391,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(256)]
-            public bool IsVisibleULBranch_DC_CoverPlatesMaterial { get { return ((IConnection)mConnection).IsActive(256); } }
+            public bool IsVisibleULBranch_DC_CoverPlatesMaterial { get { return mConnection.IsActive(256); } }
 
             /// <summary>
             /// 含节点板、角钢、上板，附加板的最小间隙
@@ -411,7 +411,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(257)]
-            public bool IsVisibleULBranch_DC_CoverPlatesSpliceGap { get { return ((IConnection)mConnection).IsActive(257); } }
+            public bool IsVisibleULBranch_DC_CoverPlatesSpliceGap { get { return mConnection.IsActive(257); } }
 
             /// <summary>
             /// 含节点板、角钢、上板，附加板的厚度
@@ -431,7 +431,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(258)]
-            public bool IsVisibleULBranch_DC_CoverPlatesThickness { get { return ((IConnection)mConnection).IsActive(258); } }
+            public bool IsVisibleULBranch_DC_CoverPlatesThickness { get { return mConnection.IsActive(258); } }
 
             /// <summary>
             /// 用于连接在节点板内的支撑槽钢
@@ -450,7 +450,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(259)]
-            public bool IsVisibleULBranch_DC_EndWeld { get { return ((IConnection)mConnection).IsActive(259); } }
+            public bool IsVisibleULBranch_DC_EndWeld { get { return mConnection.IsActive(259); } }
 
             /// <summary>
             /// 用于连接在节点板内的支撑槽钢
@@ -470,7 +470,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(260)]
-            public bool IsVisibleULBranch_DC_EndWeldD { get { return ((IConnection)mConnection).IsActive(260); } }
+            public bool IsVisibleULBranch_DC_EndWeldD { get { return mConnection.IsActive(260); } }
 
             /// <summary>
             /// 用于连接在节点板内的支撑槽钢
@@ -504,7 +504,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(261)]
-            public bool IsVisibleULBranch_DC_EndWeldType { get { return ((IConnection)mConnection).IsActive(261); } }
+            public bool IsVisibleULBranch_DC_EndWeldType { get { return mConnection.IsActive(261); } }
 
             [Property(262, nameof(AISCStrings.LABEL_SER_00000070), typeof(AISCStrings), OrderIndex = 19, Html = "FilletWeld", IsLeading = false)]
             public int ULBranch_DC_EndTeeStemFlangeWeldD
@@ -520,7 +520,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(262)]
-            public bool IsVisibleULBranch_DC_EndTeeStemFlangeWeldD { get { return ((IConnection)mConnection).IsActive(262); } }
+            public bool IsVisibleULBranch_DC_EndTeeStemFlangeWeldD { get { return mConnection.IsActive(262); } }
 
             /// <summary>
             /// 用于连接在节点板内的支撑槽钢
@@ -540,7 +540,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(263)]
-            public bool IsVisibleULBranch_DC_EndPlateBraceWeldClearance { get { return ((IConnection)mConnection).IsActive(263); } }
+            public bool IsVisibleULBranch_DC_EndPlateBraceWeldClearance { get { return mConnection.IsActive(263); } }
 
             /// <summary>
             /// 用于连接在节点板内的支撑槽钢
@@ -560,7 +560,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(264)]
-            public bool IsVisibleULBranchDirectlyWeldReturn { get { return ((IConnection)mConnection).IsActive(264); } }
+            public bool IsVisibleULBranchDirectlyWeldReturn { get { return mConnection.IsActive(264); } }
 
             /// <summary>
             /// 用于连接在节点板内的支撑槽钢
@@ -580,7 +580,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(265)]
-            public bool IsVisibleULBranchDirectlyBoltedEndPlateSlottedWeldLength { get { return ((IConnection)mConnection).IsActive(265); } }
+            public bool IsVisibleULBranchDirectlyBoltedEndPlateSlottedWeldLength { get { return mConnection.IsActive(265); } }
             /// <summary>
             /// 用于和横梁连接的端板螺栓
             /// </summary>
@@ -598,7 +598,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(266)]
-            public bool IsVisibleULBranch_DC_Bolts_bolt { get { return ((IConnection)mConnection).IsActive(266); } }
+            public bool IsVisibleULBranch_DC_Bolts_bolt { get { return mConnection.IsActive(266); } }
 
             /// <summary>
             /// 用于和横梁连接的端板螺栓
@@ -633,7 +633,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(267)]
-            public bool IsVisibleULBranch_DC_Bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(267); } }
+            public bool IsVisibleULBranch_DC_Bolts_bolt_HT { get { return mConnection.IsActive(267); } }
 
             /// <summary>
             /// 用于和横梁连接的端板螺栓
@@ -667,7 +667,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(268)]
-            public bool IsVisibleULBranch_DC_Bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(268); } }
+            public bool IsVisibleULBranch_DC_Bolts_bolt_VertSlot { get { return mConnection.IsActive(268); } }
 
             /// <summary>
             /// 用于和横梁连接的端板螺栓

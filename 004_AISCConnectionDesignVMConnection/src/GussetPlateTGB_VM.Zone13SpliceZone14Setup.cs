@@ -30,12 +30,12 @@ namespace AISCConnectionDesignVM.Connections
             /// identical or the input shows and hides with the wrong rule.
             /// </summary>
             [PropertyVisible(299)]
-            public bool IsVisibleULBranch_Claw_Leh { get { return ((IConnection)mConnection).IsActive(299); } }
+            public bool IsVisibleULBranch_Claw_Leh { get { return mConnection.IsActive(299); } }
             [Property(300, "LABEL_CAR_00000020", typeof(AISCStrings), OrderIndex = 57, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("40 mm")]
             public Quantity ULBranch_Claw_Lev { get { return mConnection.ULBranch_Claw_Lev; } set { if (mConnection.ULBranch_Claw_Lev == value) return; mConnection.ULBranch_Claw_Lev = value; NotifyPropertiesChanged(); } }
             [PropertyVisible(300)]
-            public bool IsVisibleULBranch_Claw_Lev { get { return ((IConnection)mConnection).IsActive(300); } }
+            public bool IsVisibleULBranch_Claw_Lev { get { return mConnection.IsActive(300); } }
             /// <summary>
             /// The claw and splice eccentricities share the label and help page ConnEccCBB and
             /// start from 0.0 mm, so they are told apart only by their OrderIndex, 58 and 71.
@@ -44,15 +44,15 @@ namespace AISCConnectionDesignVM.Connections
             [QuantitySpecifications("0.0 mm")]
             public Quantity ULBranch_Claw_Ecc { get { return mConnection.ULBranch_Claw_Ecc; } set { if (mConnection.ULBranch_Claw_Ecc == value) return; mConnection.ULBranch_Claw_Ecc = value; NotifyPropertiesChanged(); } }
             [PropertyVisible(301)]
-            public bool IsVisibleULBranch_Claw_Ecc { get { return ((IConnection)mConnection).IsActive(301); } }
+            public bool IsVisibleULBranch_Claw_Ecc { get { return mConnection.IsActive(301); } }
             [Property(302, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 59, Html = "MaterialAS-NZS", IsLeading = false)]
             public string ULBranch_Splice_Material { get { return mConnection.ULBranch_Splice_Material; } set { if (mConnection.ULBranch_Splice_Material == value) return; mConnection.ULBranch_Splice_Material = value; NotifyPropertiesChanged(); } }
             [PropertyVisible(302)]
-            public bool IsVisibleULBranch_Splice_Material { get { return ((IConnection)mConnection).IsActive(302); } }
+            public bool IsVisibleULBranch_Splice_Material { get { return mConnection.IsActive(302); } }
             [Property(303, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 60, Html = "BoltsAS", IsLeading = false)]
             public string ULBranch_Splice_Bolts_bolt { get { return mConnection.ULBranch_Splice_Bolts_bolt; } set { if (mConnection.ULBranch_Splice_Bolts_bolt == value) return; mConnection.ULBranch_Splice_Bolts_bolt = value; NotifyPropertiesChanged(); } }
             [PropertyVisible(303)]
-            public bool IsVisibleULBranch_Splice_Bolts_bolt { get { return ((IConnection)mConnection).IsActive(303); } }
+            public bool IsVisibleULBranch_Splice_Bolts_bolt { get { return mConnection.IsActive(303); } }
             /// <summary>
             /// Column and row counts are plain ints with no range check here; zero or negative
             /// counts pass straight to the connection.
@@ -60,36 +60,36 @@ namespace AISCConnectionDesignVM.Connections
             [Property(304, "LABEL_SER_00000073", typeof(AISCStrings), OrderIndex = 61, Html = "BoltsGroupAS", IsLeading = false)]
             public int ULBranch_Splice_Bolts_ncol { get { return mConnection.ULBranch_Splice_Bolts_ncol; } set { if (mConnection.ULBranch_Splice_Bolts_ncol == value) return; mConnection.ULBranch_Splice_Bolts_ncol = value; NotifyPropertiesChanged(); } }
             [PropertyVisible(304)]
-            public bool IsVisibleULBranch_Splice_Bolts_ncol { get { return ((IConnection)mConnection).IsActive(304); } }
+            public bool IsVisibleULBranch_Splice_Bolts_ncol { get { return mConnection.IsActive(304); } }
             [Property(305, "LABEL_SER_00000074", typeof(AISCStrings), OrderIndex = 62, Html = "BoltsGroupAS", IsLeading = false)]
             public int ULBranch_Splice_Bolts_nrow { get { return mConnection.ULBranch_Splice_Bolts_nrow; } set { if (mConnection.ULBranch_Splice_Bolts_nrow == value) return; mConnection.ULBranch_Splice_Bolts_nrow = value; NotifyPropertiesChanged(); } }
             [PropertyVisible(305)]
-            public bool IsVisibleULBranch_Splice_Bolts_nrow { get { return ((IConnection)mConnection).IsActive(305); } }
+            public bool IsVisibleULBranch_Splice_Bolts_nrow { get { return mConnection.IsActive(305); } }
             [Property(306, "LABEL_SER_00000075", typeof(AISCStrings), OrderIndex = 63, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70 mm")]
             public Quantity ULBranch_Splice_Bolts_spaH { get { return mConnection.ULBranch_Splice_Bolts_spaH; } set { if (mConnection.ULBranch_Splice_Bolts_spaH == value) return; mConnection.ULBranch_Splice_Bolts_spaH = value; NotifyPropertiesChanged(); } }
             [PropertyVisible(306)]
-            public bool IsVisibleULBranch_Splice_Bolts_spaH { get { return ((IConnection)mConnection).IsActive(306); } }
+            public bool IsVisibleULBranch_Splice_Bolts_spaH { get { return mConnection.IsActive(306); } }
             [Property(307, "LABEL_SER_00000076", typeof(AISCStrings), OrderIndex = 64, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70 mm")]
             public Quantity ULBranch_Splice_Bolts_spaV { get { return mConnection.ULBranch_Splice_Bolts_spaV; } set { if (mConnection.ULBranch_Splice_Bolts_spaV == value) return; mConnection.ULBranch_Splice_Bolts_spaV = value; NotifyPropertiesChanged(); } }
             [PropertyVisible(307)]
-            public bool IsVisibleULBranch_Splice_Bolts_spaV { get { return ((IConnection)mConnection).IsActive(307); } }
+            public bool IsVisibleULBranch_Splice_Bolts_spaV { get { return mConnection.IsActive(307); } }
             [Property(308, "LABEL_SER_00000077", typeof(AISCStrings), OrderIndex = 65, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("40 mm")]
             public Quantity ULBranch_Splice_Leh { get { return mConnection.ULBranch_Splice_Leh; } set { if (mConnection.ULBranch_Splice_Leh == value) return; mConnection.ULBranch_Splice_Leh = value; NotifyPropertiesChanged(); } }
             [PropertyVisible(308)]
-            public bool IsVisibleULBranch_Splice_Leh { get { return ((IConnection)mConnection).IsActive(308); } }
+            public bool IsVisibleULBranch_Splice_Leh { get { return mConnection.IsActive(308); } }
             [Property(309, "LABEL_SER_00000078", typeof(AISCStrings), OrderIndex = 66, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("40 mm")]
             public Quantity ULBranch_Splice_Lev { get { return mConnection.ULBranch_Splice_Lev; } set { if (mConnection.ULBranch_Splice_Lev == value) return; mConnection.ULBranch_Splice_Lev = value; NotifyPropertiesChanged(); } }
             [PropertyVisible(309)]
-            public bool IsVisibleULBranch_Splice_Lev { get { return ((IConnection)mConnection).IsActive(309); } }
+            public bool IsVisibleULBranch_Splice_Lev { get { return mConnection.IsActive(309); } }
             [Property(310, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 67, Html = "GussetSplices", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
             public Quantity ULBranch_Splice_t { get { return mConnection.ULBranch_Splice_t; } set { if (mConnection.ULBranch_Splice_t == value) return; mConnection.ULBranch_Splice_t = value; NotifyPropertiesChanged(); } }
             [PropertyVisible(310)]
-            public bool IsVisibleULBranch_Splice_t { get { return ((IConnection)mConnection).IsActive(310); } }
+            public bool IsVisibleULBranch_Splice_t { get { return mConnection.IsActive(310); } }
             /// <summary>
             /// The view exposes the hole type as an int so the dropdown can bind to it; the setter
             /// casts straight to HoleTypes, so the keys 0 to 3 in the list below must match that
@@ -106,7 +106,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyValues(311)]
             public DisplayedKeyValuePair<int>[] ULBranch_Splice_Bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[4] { new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_0000009C), new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_0000009D), new DisplayedKeyValuePair<int>(2, AISCStrings.DROPDOWN_JOA_0000009E), new DisplayedKeyValuePair<int>(3, AISCStrings.DROPDOWN_JOA_0000009F) }; } }
             [PropertyVisible(311)]
-            public bool IsVisibleULBranch_Splice_Bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(311); } }
+            public bool IsVisibleULBranch_Splice_Bolts_bolt_HT { get { return mConnection.IsActive(311); } }
             /// <summary>
             /// Same int-to-enum bridge as the hole type, here to SlotDirection; the list offers
             /// only keys 0 and 1, and any other int written to the property would still be cast and
@@ -122,7 +122,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyValues(312)]
             public DisplayedKeyValuePair<int>[] ULBranch_Splice_Bolts_bolt_VertSlotList { get { return new DisplayedKeyValuePair<int>[2] { new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_00000083), new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_00000082) }; } }
             [PropertyVisible(312)]
-            public bool IsVisibleULBranch_Splice_Bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(312); } }
+            public bool IsVisibleULBranch_Splice_Bolts_bolt_VertSlot { get { return mConnection.IsActive(312); } }
             /// <summary>
             /// The double-splice flag is toggled through the same guarded setter; whether other
             /// inputs then appear is left to IsActive on the connection.
@@ -130,12 +130,12 @@ namespace AISCConnectionDesignVM.Connections
             [Property(313, "LABEL_SCR_000000CF", typeof(AISCStrings), OrderIndex = 70, Html = "GussetSplices", IsLeading = false)]
             public bool ULBranch_Splice_Double { get { return mConnection.ULBranch_Splice_Double; } set { if (mConnection.ULBranch_Splice_Double == value) return; mConnection.ULBranch_Splice_Double = value; NotifyPropertiesChanged(); } }
             [PropertyVisible(313)]
-            public bool IsVisibleULBranch_Splice_Double { get { return ((IConnection)mConnection).IsActive(313); } }
+            public bool IsVisibleULBranch_Splice_Double { get { return mConnection.IsActive(313); } }
             [Property(314, "LABEL_SCR_00000177", typeof(AISCStrings), OrderIndex = 71, Html = "ConnEccCBB", IsLeading = false)]
             [QuantitySpecifications("0.0 mm")]
             public Quantity ULBranch_Splice_Ecc { get { return mConnection.ULBranch_Splice_Ecc; } set { if (mConnection.ULBranch_Splice_Ecc == value) return; mConnection.ULBranch_Splice_Ecc = value; NotifyPropertiesChanged(); } }
             [PropertyVisible(314)]
-            public bool IsVisibleULBranch_Splice_Ecc { get { return ((IConnection)mConnection).IsActive(314); } }
+            public bool IsVisibleULBranch_Splice_Ecc { get { return mConnection.IsActive(314); } }
         }
 
         [PropertyGroup("LABEL_SCR_00000096", typeof(AISCStrings), 0, 46)]

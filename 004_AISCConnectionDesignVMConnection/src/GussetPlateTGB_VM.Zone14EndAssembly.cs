@@ -56,7 +56,7 @@ namespace AISCConnectionDesignVM.Connections
             /// IsActive(332) and ignores the value of this property.
             /// </summary>
             [PropertyVisible(332)]
-            public bool IsVisibleLLBranch_DC_EndWeldD => ((IConnection)this.mConnection).IsActive(332);
+            public bool IsVisibleLLBranch_DC_EndWeldD => this.mConnection.IsActive(332);
 
             [Property(333, "LABEL_SER_00000039", typeof(AISCStrings), OrderIndex = 18, IsLeading = false)]
             public int LLBranch_DC_EndWeldType
@@ -95,7 +95,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(333)]
-            public bool IsVisibleLLBranch_DC_EndWeldType => ((IConnection)this.mConnection).IsActive(333);
+            public bool IsVisibleLLBranch_DC_EndWeldType => this.mConnection.IsActive(333);
 
             [Property(334, "LABEL_SER_00000070", typeof(AISCStrings), OrderIndex = 19, Html = "FilletWeld", IsLeading = false)]
             public int LLBranch_DC_EndTeeStemFlangeWeldD
@@ -112,7 +112,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(334)]
-            public bool IsVisibleLLBranch_DC_EndTeeStemFlangeWeldD => ((IConnection)this.mConnection).IsActive(334);
+            public bool IsVisibleLLBranch_DC_EndTeeStemFlangeWeldD => this.mConnection.IsActive(334);
 
             /// <summary>
             /// The label key LABEL_SER_00000032 is also used for LLBranch_DC_TieRod_WeldClearance,
@@ -137,7 +137,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(335)]
-            public bool IsVisibleLLBranch_DC_EndPlateBraceWeldClearance => ((IConnection)this.mConnection).IsActive(335);
+            public bool IsVisibleLLBranch_DC_EndPlateBraceWeldClearance => this.mConnection.IsActive(335);
 
             /// <summary>
             /// This input is a bool, so it is presumably shown as a check box. Unlike the int and
@@ -158,7 +158,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(336)]
-            public bool IsVisibleLLBranchDirectlyWeldReturn => ((IConnection)this.mConnection).IsActive(336);
+            public bool IsVisibleLLBranchDirectlyWeldReturn => this.mConnection.IsActive(336);
 
             /// <summary>
             /// The default is 4 in, set by QuantitySpecifications.
@@ -179,7 +179,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(337)]
-            public bool IsVisibleLLBranchDirectlyBoltedEndPlateSlottedWeldLength => ((IConnection)this.mConnection).IsActive(337);
+            public bool IsVisibleLLBranchDirectlyBoltedEndPlateSlottedWeldLength => this.mConnection.IsActive(337);
 
             /// <summary>
             /// The bolt is stored as a string and passed through unchanged. Setting it to null or
@@ -199,7 +199,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(338)]
-            public bool IsVisibleLLBranch_DC_Bolts_bolt => ((IConnection)this.mConnection).IsActive(338);
+            public bool IsVisibleLLBranch_DC_Bolts_bolt => this.mConnection.IsActive(338);
 
             [Property(339, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 24, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LLBranch_DC_Bolts_bolt_HT
@@ -232,7 +232,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(339)]
-            public bool IsVisibleLLBranch_DC_Bolts_bolt_HT => ((IConnection)this.mConnection).IsActive(339);
+            public bool IsVisibleLLBranch_DC_Bolts_bolt_HT => this.mConnection.IsActive(339);
 
             [Property(340, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 25, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LLBranch_DC_Bolts_bolt_VertSlot
@@ -263,7 +263,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(340)]
-            public bool IsVisibleLLBranch_DC_Bolts_bolt_VertSlot => ((IConnection)this.mConnection).IsActive(340);
+            public bool IsVisibleLLBranch_DC_Bolts_bolt_VertSlot => this.mConnection.IsActive(340);
 
 
             /// <summary>
@@ -295,7 +295,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(341)]
-            public bool IsVisibleLLGusset_DC_Bolts_bolt_HT => ((IConnection)this.mConnection).IsActive(341);
+            public bool IsVisibleLLGusset_DC_Bolts_bolt_HT => this.mConnection.IsActive(341);
 
             /// <summary>
             /// This is the gusset-side counterpart of LLBranch_DC_Bolts_bolt_VertSlot, with the
@@ -323,7 +323,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(342)]
-            public bool IsVisibleLLGusset_DC_Bolts_bolt_VertSlot => ((IConnection)this.mConnection).IsActive(342);
+            public bool IsVisibleLLGusset_DC_Bolts_bolt_VertSlot => this.mConnection.IsActive(342);
 
             /// <summary>
             /// The number of columns is passed through as entered. This view model does not check
@@ -344,7 +344,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(343)]
-            public bool IsVisibleLLBranch_DC_Bolts_ncol => ((IConnection)this.mConnection).IsActive(343);
+            public bool IsVisibleLLBranch_DC_Bolts_ncol => this.mConnection.IsActive(343);
 
 
             /// <summary>
@@ -367,7 +367,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(344)]
-            public bool IsVisibleLLBranch_DC_Bolts_nrow => ((IConnection)this.mConnection).IsActive(344);
+            public bool IsVisibleLLBranch_DC_Bolts_nrow => this.mConnection.IsActive(344);
             
 
             /// <summary>
@@ -389,7 +389,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(345)]
-            public bool IsVisibleLLBranch_DC_Bolts_spaH => ((IConnection)this.mConnection).IsActive(345);
+            public bool IsVisibleLLBranch_DC_Bolts_spaH => this.mConnection.IsActive(345);
 
 
             /// <summary>
@@ -412,7 +412,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(346)]
-            public bool IsVisibleLLBranch_DC_Bolts_spaV => ((IConnection)this.mConnection).IsActive(346);
+            public bool IsVisibleLLBranch_DC_Bolts_spaV => this.mConnection.IsActive(346);
 
 
             /// <summary>
@@ -434,7 +434,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(347)]
-            public bool IsVisibleLLBranch_DC_Leh => ((IConnection)this.mConnection).IsActive(347);
+            public bool IsVisibleLLBranch_DC_Leh => this.mConnection.IsActive(347);
 
 
             /// <summary>
@@ -457,7 +457,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(348)]
-            public bool IsVisibleLLBranch_DC_Lev => ((IConnection)this.mConnection).IsActive(348);
+            public bool IsVisibleLLBranch_DC_Lev => this.mConnection.IsActive(348);
 
 
             /// <summary>
@@ -477,7 +477,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(349)]
-            public bool IsVisibleLLBranch_DC_TieRod_PlateMaterial => ((IConnection)this.mConnection).IsActive(349);
+            public bool IsVisibleLLBranch_DC_TieRod_PlateMaterial => this.mConnection.IsActive(349);
 
 
             /// <summary>
@@ -498,7 +498,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(350)]
-            public bool IsVisibleLLBranch_DC_TieRod_PlateThickness => ((IConnection)this.mConnection).IsActive(350);
+            public bool IsVisibleLLBranch_DC_TieRod_PlateThickness => this.mConnection.IsActive(350);
 
 
             /// <summary>
@@ -520,7 +520,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(351)]
-            public bool IsVisibleLLBranch_DC_TieRod_Setback => ((IConnection)this.mConnection).IsActive(351);
+            public bool IsVisibleLLBranch_DC_TieRod_Setback => this.mConnection.IsActive(351);
 
 
             /// <summary>
@@ -541,7 +541,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(352)]
-            public bool IsVisibleLLBranch_DC_TieRod_Weld => ((IConnection)this.mConnection).IsActive(352);
+            public bool IsVisibleLLBranch_DC_TieRod_Weld => this.mConnection.IsActive(352);
 
 
             /// <summary>
@@ -563,7 +563,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(353)]
-            public bool IsVisibleLLBranch_DC_TieRod_WeldD => ((IConnection)this.mConnection).IsActive(353);
+            public bool IsVisibleLLBranch_DC_TieRod_WeldD => this.mConnection.IsActive(353);
 
 
             /// <summary>
@@ -585,7 +585,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(354)]
-            public bool IsVisibleLLBranch_DC_TieRod_WeldLength => ((IConnection)this.mConnection).IsActive(354);
+            public bool IsVisibleLLBranch_DC_TieRod_WeldLength => this.mConnection.IsActive(354);
 
 
             /// <summary>
@@ -608,7 +608,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(355)]
-            public bool IsVisibleLLBranch_DC_TieRod_WeldClearance => ((IConnection)this.mConnection).IsActive(355);
+            public bool IsVisibleLLBranch_DC_TieRod_WeldClearance => this.mConnection.IsActive(355);
             
 
             /// <summary>
@@ -630,7 +630,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(356)]
-            public bool IsVisibleLLBranch_FlattenedEndClearance => ((IConnection)this.mConnection).IsActive(356);
+            public bool IsVisibleLLBranch_FlattenedEndClearance => this.mConnection.IsActive(356);
 
 
             /// <summary>
@@ -652,7 +652,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(357)]
-            public bool IsVisibleLLBranch_DC_Toe_L => ((IConnection)this.mConnection).IsActive(357);
+            public bool IsVisibleLLBranch_DC_Toe_L => this.mConnection.IsActive(357);
 
 
             /// <summary>
@@ -675,7 +675,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(358)]
-            public bool IsVisibleLLBranch_DC_Heel_L => ((IConnection)this.mConnection).IsActive(358);
+            public bool IsVisibleLLBranch_DC_Heel_L => this.mConnection.IsActive(358);
 
             
             /// <summary>
@@ -695,7 +695,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible(359)]
-            public bool IsVisibleLLBranch_DC_Weld => ((IConnection)this.mConnection).IsActive(359);
+            public bool IsVisibleLLBranch_DC_Weld => this.mConnection.IsActive(359);
         }
 
 

@@ -53,7 +53,7 @@ namespace AISCConnectionDesignVM.Connections
             /// the row follows another setting's visibility.
             /// </summary>
             [PropertyVisibleAttribute(419)]
-            public bool IsVisibleLBranch_DC_Leh { get { return ((IConnection)mConnection).IsActive(419); } }
+            public bool IsVisibleLBranch_DC_Leh { get { return mConnection.IsActive(419); } }
 
 
             /// <summary>
@@ -74,7 +74,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(420)]
-            public bool IsVisibleLBranch_DC_Lev { get { return ((IConnection)mConnection).IsActive(420); } }
+            public bool IsVisibleLBranch_DC_Lev { get { return mConnection.IsActive(420); } }
 
             /// <summary>
             /// String-valued settings compare with ==, which for string is value equality, so
@@ -96,7 +96,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute((int)PropertyIDs.LBranch_DC_TieRod_PlateMaterial)]
-            public bool IsVisibleLBranch_DC_TieRod_PlateMaterial { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_TieRod_PlateMaterial); } }
+            public bool IsVisibleLBranch_DC_TieRod_PlateMaterial { get { return mConnection.IsActive((int)PropertyIDs.LBranch_DC_TieRod_PlateMaterial); } }
 
 
             [PropertyAttribute(422, "LABEL_SER_0000002F", typeof(AISCStrings), OrderIndex = 35, Html = "TieRodBrace", IsLeading = false)]
@@ -113,7 +113,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(422)]
-            public bool IsVisibleLBranch_DC_TieRod_PlateThickness { get { return ((IConnection)mConnection).IsActive(422); } }
+            public bool IsVisibleLBranch_DC_TieRod_PlateThickness { get { return mConnection.IsActive(422); } }
 
 
             [PropertyAttribute(423, "LABEL_SER_00000001", typeof(AISCStrings), OrderIndex = 36, Html = "TieRodBrace", IsLeading = false)]
@@ -130,7 +130,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(423)]
-            public bool IsVisibleLBranch_DC_TieRod_Setback { get { return ((IConnection)mConnection).IsActive(423); } }
+            public bool IsVisibleLBranch_DC_TieRod_Setback { get { return mConnection.IsActive(423); } }
 
 
             [PropertyAttribute((int)PropertyIDs.LBranch_DC_TieRod_Weld, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 37, Html = "TieRodBrace", IsLeading = false)]
@@ -147,7 +147,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute((int)PropertyIDs.LBranch_DC_TieRod_Weld)]
-            public bool IsVisibleLBranch_DC_TieRod_Weld { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_TieRod_Weld); } }
+            public bool IsVisibleLBranch_DC_TieRod_Weld { get { return mConnection.IsActive((int)PropertyIDs.LBranch_DC_TieRod_Weld); } }
 
 
             /// <summary>
@@ -167,7 +167,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(425)]
-            public bool IsVisibleLBranch_DC_TieRod_WeldD { get { return ((IConnection)mConnection).IsActive(425); } }
+            public bool IsVisibleLBranch_DC_TieRod_WeldD { get { return mConnection.IsActive(425); } }
 
 
             [PropertyAttribute(426, "LABEL_SER_00000031", typeof(AISCStrings), OrderIndex = 39, Html = "TieRodBrace", IsLeading = false)]
@@ -184,7 +184,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(426)]
-            public bool IsVisibleLBranch_DC_TieRod_WeldLength { get { return ((IConnection)mConnection).IsActive(426); } }
+            public bool IsVisibleLBranch_DC_TieRod_WeldLength { get { return mConnection.IsActive(426); } }
 
 
             [PropertyAttribute(427, "LABEL_SER_00000032", typeof(AISCStrings), OrderIndex = 40, Html = "TieRodBrace", IsLeading = false)]
@@ -201,7 +201,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(427)]
-            public bool IsVisibleLBranch_DC_TieRod_WeldClearance { get { return ((IConnection)mConnection).IsActive(427); } }
+            public bool IsVisibleLBranch_DC_TieRod_WeldClearance { get { return mConnection.IsActive(427); } }
 
 
             /// <summary>
@@ -221,7 +221,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(428)]
-            public bool IsVisibleLBranch_FlattenedEndClearance { get { return ((IConnection)mConnection).IsActive(428); } }
+            public bool IsVisibleLBranch_FlattenedEndClearance { get { return mConnection.IsActive(428); } }
 
             [PropertyAttribute(429, "LABEL_SER_0000007A", typeof(AISCStrings), OrderIndex = 42, Html = "FilletWeld", IsLeading = false)]
             [QuantitySpecificationsAttribute("8 in")]
@@ -237,7 +237,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(429)]
-            public bool IsVisibleLBranch_DC_Toe_L { get { return ((IConnection)mConnection).IsActive(429); } }
+            public bool IsVisibleLBranch_DC_Toe_L { get { return mConnection.IsActive(429); } }
 
 
             [PropertyAttribute(430, "LABEL_SER_0000007B", typeof(AISCStrings), OrderIndex = 43, Html = "FilletWeld", IsLeading = false)]
@@ -254,7 +254,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(430)]
-            public bool IsVisibleLBranch_DC_Heel_L { get { return ((IConnection)mConnection).IsActive(430); } }
+            public bool IsVisibleLBranch_DC_Heel_L { get { return mConnection.IsActive(430); } }
 
 
             [PropertyAttribute((int)PropertyIDs.LBranch_DC_Weld, "LABEL_SER_0000007C", typeof(AISCStrings), OrderIndex = 44, Html = "FilletWeld", IsLeading = false)]
@@ -271,7 +271,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute((int)PropertyIDs.LBranch_DC_Weld)]
-            public bool IsVisibleLBranch_DC_Weld { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_Weld); } }
+            public bool IsVisibleLBranch_DC_Weld { get { return mConnection.IsActive((int)PropertyIDs.LBranch_DC_Weld); } }
 
 
             [PropertyAttribute(432, "LABEL_SER_00000079", typeof(AISCStrings), OrderIndex = 45, Html = "FilletWeld", IsLeading = false)]
@@ -287,7 +287,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(432)]
-            public bool IsVisibleLBranch_DC_Weld_D { get { return ((IConnection)mConnection).IsActive(432); } }
+            public bool IsVisibleLBranch_DC_Weld_D { get { return mConnection.IsActive(432); } }
 
 
             /// <summary>
@@ -308,7 +308,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(433)]
-            public bool IsVisibleLBranch_DC_s { get { return ((IConnection)mConnection).IsActive(433); } }
+            public bool IsVisibleLBranch_DC_s { get { return mConnection.IsActive(433); } }
 
             [PropertyAttribute((int)PropertyIDs.LBranch_Claw_Angle, "LABEL_SCR_000000EA", typeof(AISCStrings), OrderIndex = 47, Html = "ClawAngles", IsLeading = false)]
             public string LBranch_Claw_Angle
@@ -324,7 +324,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute((int)PropertyIDs.LBranch_Claw_Angle)]
-            public bool IsVisibleLBranch_Claw_Angle { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_Claw_Angle); } }
+            public bool IsVisibleLBranch_Claw_Angle { get { return mConnection.IsActive((int)PropertyIDs.LBranch_Claw_Angle); } }
 
 
             [PropertyAttribute((int)PropertyIDs.LBranch_Claw_Material, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 48, Html = "MaterialAS-NZS", IsLeading = false)]
@@ -341,7 +341,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute((int)PropertyIDs.LBranch_Claw_Material)]
-            public bool IsVisibleLBranch_Claw_Material { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_Claw_Material); } }
+            public bool IsVisibleLBranch_Claw_Material { get { return mConnection.IsActive((int)PropertyIDs.LBranch_Claw_Material); } }
 
 
             /// <summary>
@@ -361,7 +361,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(436)]
-            public bool IsVisibleLBranch_Claw_LSOGus { get { return ((IConnection)mConnection).IsActive(436); } }
+            public bool IsVisibleLBranch_Claw_LSOGus { get { return mConnection.IsActive(436); } }
 
             [PropertyAttribute((int)PropertyIDs.LBranch_Claw_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 50, Html = "BoltsGroupAS", IsLeading = false)]
             public string LBranch_Claw_Bolts_bolt
@@ -377,7 +377,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute((int)PropertyIDs.LBranch_Claw_Bolts_bolt)]
-            public bool IsVisibleLBranch_Claw_Bolts_bolt { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_Claw_Bolts_bolt); } }
+            public bool IsVisibleLBranch_Claw_Bolts_bolt { get { return mConnection.IsActive((int)PropertyIDs.LBranch_Claw_Bolts_bolt); } }
 
 
             /// <summary>
@@ -398,7 +398,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(438)]
-            public bool IsVisibleLBranch_Claw_Bolts_nrow { get { return ((IConnection)mConnection).IsActive(438); } }
+            public bool IsVisibleLBranch_Claw_Bolts_nrow { get { return mConnection.IsActive(438); } }
 
 
             /// <summary>
@@ -419,7 +419,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(439)]
-            public bool IsVisibleLBranch_Claw_Gage { get { return ((IConnection)mConnection).IsActive(439); } }
+            public bool IsVisibleLBranch_Claw_Gage { get { return mConnection.IsActive(439); } }
 
 
             [PropertyAttribute(440, "LABEL_SER_00000075", typeof(AISCStrings), OrderIndex = 53, Html = "BoltsGroupAS", IsLeading = false)]
@@ -436,7 +436,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(440)]
-            public bool IsVisibleLBranch_Claw_Bolts_spaV { get { return ((IConnection)mConnection).IsActive(440); } }
+            public bool IsVisibleLBranch_Claw_Bolts_spaV { get { return mConnection.IsActive(440); } }
 
 
             [PropertyAttribute(441, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 54, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -479,7 +479,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(441)]
-            public bool IsVisibleLBranch_Claw_Bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(441); } }
+            public bool IsVisibleLBranch_Claw_Bolts_bolt_HT { get { return mConnection.IsActive(441); } }
 
 
             [PropertyAttribute(442, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 55, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -517,7 +517,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(442)]
-            public bool IsVisibleLBranch_Claw_Bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(442); } }
+            public bool IsVisibleLBranch_Claw_Bolts_bolt_VertSlot { get { return mConnection.IsActive(442); } }
 
 
             [PropertyAttribute(443, "LABEL_SER_00000077", typeof(AISCStrings), OrderIndex = 56, Html = "BoltsGroupAS", IsLeading = false)]
@@ -534,7 +534,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(443)]
-            public bool IsVisibleLBranch_Claw_Leh { get { return ((IConnection)mConnection).IsActive(443); } }
+            public bool IsVisibleLBranch_Claw_Leh { get { return mConnection.IsActive(443); } }
 
 
             [PropertyAttribute(444, "LABEL_CAR_00000020", typeof(AISCStrings), OrderIndex = 57, Html = "BoltsGroupAS", IsLeading = false)]
@@ -551,7 +551,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(444)]
-            public bool IsVisibleLBranch_Claw_Lev { get { return ((IConnection)mConnection).IsActive(444); } }
+            public bool IsVisibleLBranch_Claw_Lev { get { return mConnection.IsActive(444); } }
 
 
             /// <summary>
@@ -571,7 +571,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(445)]
-            public bool IsVisibleLBranch_Claw_Ecc { get { return ((IConnection)mConnection).IsActive(445); } }
+            public bool IsVisibleLBranch_Claw_Ecc { get { return mConnection.IsActive(445); } }
 
             [PropertyAttribute((int)PropertyIDs.LBranch_Splice_Material, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 59, Html = "MaterialAS-NZS", IsLeading = false)]
             public string LBranch_Splice_Material
@@ -587,7 +587,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute((int)PropertyIDs.LBranch_Splice_Material)]
-            public bool IsVisibleLBranch_Splice_Material { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_Splice_Material); } }
+            public bool IsVisibleLBranch_Splice_Material { get { return mConnection.IsActive((int)PropertyIDs.LBranch_Splice_Material); } }
 
 
             [PropertyAttribute((int)PropertyIDs.LBranch_Splice_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 60, Html = "BoltsAS", IsLeading = false)]
@@ -604,7 +604,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute((int)PropertyIDs.LBranch_Splice_Bolts_bolt)]
-            public bool IsVisibleLBranch_Splice_Bolts_bolt { get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_Splice_Bolts_bolt); } }
+            public bool IsVisibleLBranch_Splice_Bolts_bolt { get { return mConnection.IsActive((int)PropertyIDs.LBranch_Splice_Bolts_bolt); } }
 
 
             /// <summary>
@@ -625,7 +625,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(448)]
-            public bool IsVisibleLBranch_Splice_Bolts_ncol { get { return ((IConnection)mConnection).IsActive(448); } }
+            public bool IsVisibleLBranch_Splice_Bolts_ncol { get { return mConnection.IsActive(448); } }
 
 
             [PropertyAttribute(449, "LABEL_SER_00000074", typeof(AISCStrings), OrderIndex = 62, Html = "BoltsGroupAS", IsLeading = false)]
@@ -642,7 +642,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisibleAttribute(449)]
-            public bool IsVisibleLBranch_Splice_Bolts_nrow { get { return ((IConnection)mConnection).IsActive(449); } }
+            public bool IsVisibleLBranch_Splice_Bolts_nrow { get { return mConnection.IsActive(449); } }
 
 
             /// <summary>

@@ -48,7 +48,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 // Visibility is left entirely to the connection model. This view model keeps no
                 // state of its own, so it shows and hides fields in step with the current design.
-                get { return ((IConnection)mConnection).IsActive(391); }
+                get { return mConnection.IsActive(391); }
             }
 
             [PropertyAttribute(392, "LABEL_SCR_0000016C", typeof(AISCStrings), OrderIndex = 5, Html = "GussetSplices", IsLeading = false)]
@@ -67,7 +67,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(392)]
             public bool IsVisibleLBranch_WithPlates
             {
-                get { return ((IConnection)mConnection).IsActive(392); }
+                get { return mConnection.IsActive(392); }
             }
 
             /// <summary>
@@ -116,7 +116,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(393)]
             public bool IsVisibleLBranch_DC_EndTeeConnectorType
             {
-                get { return ((IConnection)mConnection).IsActive(393); }
+                get { return mConnection.IsActive(393); }
             }
 
             /// <summary>
@@ -139,7 +139,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible((int)PropertyIDs.LBranch_DC_EndTeeConnectorMaterial)]
             public bool IsVisibleLBranch_DC_EndTeeConnectorMaterial
             {
-                get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_EndTeeConnectorMaterial); }
+                get { return mConnection.IsActive((int)PropertyIDs.LBranch_DC_EndTeeConnectorMaterial); }
             }
 
             [PropertyAttribute((int)PropertyIDs.LBranch_DC_EndTeeSection, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 8, Html = "SectionTEN", IsLeading = false)]
@@ -158,7 +158,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible((int)PropertyIDs.LBranch_DC_EndTeeSection)]
             public bool IsVisibleLBranch_DC_EndTeeSection
             {
-                get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_EndTeeSection); }
+                get { return mConnection.IsActive((int)PropertyIDs.LBranch_DC_EndTeeSection); }
             }
 
             /// <summary>
@@ -185,7 +185,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(396)]
             public bool IsVisibleLBranch_DC_EndTeePlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(396); }
+                get { return mConnection.IsActive(396); }
             }
 
             [PropertyAttribute(397, "LABEL_SER_0000006C", typeof(AISCStrings), OrderIndex = 10, Html = "EndConnectionType", IsLeading = false)]
@@ -205,7 +205,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(397)]
             public bool IsVisibleLBranch_DC_EndFlangePlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(397); }
+                get { return mConnection.IsActive(397); }
             }
 
             /// <summary>
@@ -228,7 +228,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible((int)PropertyIDs.LBranch_DC_EndPlateMaterial)]
             public bool IsVisibleLBranch_DC_EndPlateMaterial
             {
-                get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_EndPlateMaterial); }
+                get { return mConnection.IsActive((int)PropertyIDs.LBranch_DC_EndPlateMaterial); }
             }
 
             [PropertyAttribute(399, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 12, Html = "EndConnectionType", IsLeading = false)]
@@ -248,7 +248,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(399)]
             public bool IsVisibleLBranch_DC_EndPlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(399); }
+                get { return mConnection.IsActive(399); }
             }
 
             [PropertyAttribute((int)PropertyIDs.LBranch_DC_CoverPlatesMaterial, "LABEL_SER_00000035", typeof(AISCStrings), OrderIndex = 13, Html = "Material", IsLeading = false)]
@@ -267,7 +267,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible((int)PropertyIDs.LBranch_DC_CoverPlatesMaterial)]
             public bool IsVisibleLBranch_DC_CoverPlatesMaterial
             {
-                get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_CoverPlatesMaterial); }
+                get { return mConnection.IsActive((int)PropertyIDs.LBranch_DC_CoverPlatesMaterial); }
             }
 
             [PropertyAttribute(401, "LABEL_SER_0000006D", typeof(AISCStrings), OrderIndex = 14, Html = "EndConnectionType", IsLeading = false)]
@@ -287,7 +287,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(401)]
             public bool IsVisibleLBranch_DC_CoverPlatesSpliceGap
             {
-                get { return ((IConnection)mConnection).IsActive(401); }
+                get { return mConnection.IsActive(401); }
             }
 
             [PropertyAttribute(402, "LABEL_SER_0000006E", typeof(AISCStrings), OrderIndex = 15, Html = "EndConnectionType", IsLeading = false)]
@@ -307,7 +307,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(402)]
             public bool IsVisibleLBranch_DC_CoverPlatesThickness
             {
-                get { return ((IConnection)mConnection).IsActive(402); }
+                get { return mConnection.IsActive(402); }
             }
 
             [PropertyAttribute((int)PropertyIDs.LBranch_DC_EndWeld, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 16, Html = "FilletWeld", IsLeading = false)]
@@ -326,7 +326,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible((int)PropertyIDs.LBranch_DC_EndWeld)]
             public bool IsVisibleLBranch_DC_EndWeld
             {
-                get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_EndWeld); }
+                get { return mConnection.IsActive((int)PropertyIDs.LBranch_DC_EndWeld); }
             }
 
             [PropertyAttribute(404, "LABEL_SER_0000006F", typeof(AISCStrings), OrderIndex = 17, Html = "FilletWeld", IsLeading = false)]
@@ -345,7 +345,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(404)]
             public bool IsVisibleLBranch_DC_EndWeldD
             {
-                get { return ((IConnection)mConnection).IsActive(404); }
+                get { return mConnection.IsActive(404); }
             }
 
             [PropertyAttribute(405, "LABEL_SER_00000039", typeof(AISCStrings), OrderIndex = 18, IsLeading = false)]
@@ -382,7 +382,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(405)]
             public bool IsVisibleLBranch_DC_EndWeldType
             {
-                get { return ((IConnection)mConnection).IsActive(405); }
+                get { return mConnection.IsActive(405); }
             }
 
             [PropertyAttribute(406, "LABEL_SER_00000070", typeof(AISCStrings), OrderIndex = 19, Html = "FilletWeld", IsLeading = false)]
@@ -401,7 +401,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(406)]
             public bool IsVisibleLBranch_DC_EndTeeStemFlangeWeldD
             {
-                get { return ((IConnection)mConnection).IsActive(406); }
+                get { return mConnection.IsActive(406); }
             }
 
             [PropertyAttribute(407, "LABEL_SER_00000032", typeof(AISCStrings), OrderIndex = 20, Html = "FilletWeld", IsLeading = false)]
@@ -421,7 +421,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(407)]
             public bool IsVisibleLBranch_DC_EndPlateBraceWeldClearance
             {
-                get { return ((IConnection)mConnection).IsActive(407); }
+                get { return mConnection.IsActive(407); }
             }
 
             /// <summary>
@@ -444,7 +444,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(408)]
             public bool IsVisibleLBranchDirectlyWeldReturn
             {
-                get { return ((IConnection)mConnection).IsActive(408); }
+                get { return mConnection.IsActive(408); }
             }
 
             [PropertyAttribute(409, "LABEL_SER_00000072", typeof(AISCStrings), OrderIndex = 22, Html = "SlottedWeldLength", IsLeading = false)]
@@ -464,7 +464,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(409)]
             public bool IsVisibleLBranchDirectlyBoltedEndPlateSlottedWeldLength
             {
-                get { return ((IConnection)mConnection).IsActive(409); }
+                get { return mConnection.IsActive(409); }
             }
 
             [PropertyAttribute((int)PropertyIDs.LBranch_DC_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 23, Html = "Bolt", IsLeading = false)]
@@ -483,7 +483,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible((int)PropertyIDs.LBranch_DC_Bolts_bolt)]
             public bool IsVisibleLBranch_DC_Bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive((int)PropertyIDs.LBranch_DC_Bolts_bolt); }
+                get { return mConnection.IsActive((int)PropertyIDs.LBranch_DC_Bolts_bolt); }
             }
 
             [PropertyAttribute(411, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 24, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -521,7 +521,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(411)]
             public bool IsVisibleLBranch_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(411); }
+                get { return mConnection.IsActive(411); }
             }
 
             [PropertyAttribute(412, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 25, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -558,7 +558,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(412)]
             public bool IsVisibleLBranch_DC_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(412); }
+                get { return mConnection.IsActive(412); }
             }
 
             /// <summary>
@@ -597,7 +597,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(413)]
             public bool IsVisibleLGusset_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(413); }
+                get { return mConnection.IsActive(413); }
             }
 
             [PropertyAttribute(414, "LABEL_MAR_0000003D", typeof(AISCStrings), OrderIndex = 27, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -629,7 +629,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(414)]
             public bool IsVisibleLGusset_DC_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(414); }
+                get { return mConnection.IsActive(414); }
             }
 
             /// <summary>
@@ -652,7 +652,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(415)]
             public bool IsVisibleLBranch_DC_Bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(415); }
+                get { return mConnection.IsActive(415); }
             }
 
             [PropertyAttribute(416, "LABEL_SER_00000074", typeof(AISCStrings), OrderIndex = 29, Html = "BoltsGroupAS", IsLeading = false)]
@@ -671,7 +671,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(416)]
             public bool IsVisibleLBranch_DC_Bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(416); }
+                get { return mConnection.IsActive(416); }
             }
 
             /// <summary>
@@ -695,7 +695,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(417)]
             public bool IsVisibleLBranch_DC_Bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(417); }
+                get { return mConnection.IsActive(417); }
             }
 
             [PropertyAttribute(418, "LABEL_SER_00000076", typeof(AISCStrings), OrderIndex = 31, Html = "BoltsGroupAS", IsLeading = false)]
@@ -715,7 +715,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(418)]
             public bool IsVisibleLBranch_DC_Bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(418); }
+                get { return mConnection.IsActive(418); }
             }
         } 
         #endregion

@@ -27,7 +27,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(67);
+					return mConnection.IsActive(67);
 				}
 			}
 			/// <summary>
@@ -60,7 +60,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(68);
+					return mConnection.IsActive(68);
 				}
 			}
 			/// <summary>
@@ -87,7 +87,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(69);
+					return mConnection.IsActive(69);
 				}
 			}
 			/// <summary>
@@ -118,7 +118,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(70);
+					return mConnection.IsActive(70);
 				}
 			}
 			[PropertyAttribute(71, "LABEL_SER_00000063", typeof(AISCStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
@@ -143,7 +143,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(71);
+					return mConnection.IsActive(71);
 				}
 			}
 			[PropertyAttribute(72, "LABEL_SER_00000064", typeof(AISCStrings), OrderIndex = 9, Html = "TGBGusset", IsLeading = false)]
@@ -168,7 +168,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(72);
+					return mConnection.IsActive(72);
 				}
 			}
 			[PropertyAttribute(73, "LABEL_SER_00000065", typeof(AISCStrings), OrderIndex = 10, Html = "TGBGusset", IsLeading = false)]
@@ -193,7 +193,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(73);
+					return mConnection.IsActive(73);
 				}
 			}
 		}
@@ -242,7 +242,7 @@ namespace AISCConnectionDesignVM.Connections
 
 				foreach (int id in ids)
 				{
-					if ((mConnection as IConnection).IsActive(id))
+					if (mConnection.IsActive(id))
 						return true;
 				}
 				return false;
@@ -324,7 +324,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(74);
+					return mConnection.IsActive(74);
 				}
 			}
 			/// <summary>
@@ -352,7 +352,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(75);
+					return mConnection.IsActive(75);
 				}
 			}
 			[PropertyAttribute(76, "LABEL_SER_0000005E", typeof(AISCStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
@@ -378,7 +378,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(76);
+					return mConnection.IsActive(76);
 				}
 			}
 			[PropertyAttribute(77, "LABEL_SER_0000005F", typeof(AISCStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
@@ -424,7 +424,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(77);
+					return mConnection.IsActive(77);
 				}
 			}
 			[PropertyAttribute(78, "LABEL_SER_00000060", typeof(AISCStrings), OrderIndex = 4, Html = "BracesRotation", IsLeading = true)]
@@ -448,7 +448,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(78);
+					return mConnection.IsActive(78);
 				}
 			}
 			[PropertyAttribute(79, "LABEL_SER_00000061", typeof(AISCStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
@@ -472,7 +472,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(79);
+					return mConnection.IsActive(79);
 				}
 			}
 			/// <summary>
@@ -499,7 +499,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(80);
+					return mConnection.IsActive(80);
 				}
 			}
 			[PropertyAttribute(81, "LABEL_SER_00000062", typeof(AISCStrings), OrderIndex = 7, Html = "TGBGusset", IsLeading = false)]
@@ -524,7 +524,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(81);
+					return mConnection.IsActive(81);
 				}
 			}
 			[PropertyAttribute(82, "LABEL_SER_00000063", typeof(AISCStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
@@ -549,7 +549,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(82);
+					return mConnection.IsActive(82);
 				}
 			}
 			[PropertyAttribute(83, "LABEL_SER_00000064", typeof(AISCStrings), OrderIndex = 9, Html = "TGBGusset", IsLeading = false)]
@@ -574,7 +574,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(83);
+					return mConnection.IsActive(83);
 				}
 			}
 			[PropertyAttribute(84, "LABEL_SER_00000065", typeof(AISCStrings), OrderIndex = 10, Html = "TGBGusset", IsLeading = false)]
@@ -599,7 +599,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(84);
+					return mConnection.IsActive(84);
 				}
 			}
 		}
@@ -640,7 +640,7 @@ namespace AISCConnectionDesignVM.Connections
 
 				foreach (int id in ids)
 				{
-					if ((mConnection as IConnection).IsActive(id))
+					if (mConnection.IsActive(id))
 						return true;
 				}
 				return false;
@@ -718,7 +718,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(85);
+					return mConnection.IsActive(85);
 				}
 			}
 			[PropertyAttribute(86, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 1, Html = "Material", IsLeading = false)]
@@ -742,7 +742,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(86);
+					return mConnection.IsActive(86);
 				}
 			}
 			[PropertyAttribute(87, "LABEL_SER_00000067", typeof(AISCStrings), OrderIndex = 2, Html = "TGBGusset", IsLeading = false)]
@@ -767,7 +767,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(87);
+					return mConnection.IsActive(87);
 				}
 			}
 			[PropertyAttribute(88, "LABEL_SER_00000068", typeof(AISCStrings), OrderIndex = 3, Html = "TGBGusset", IsLeading = false)]
@@ -792,7 +792,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as IConnection).IsActive(88);
+					return mConnection.IsActive(88);
 				}
 			}
 		}

@@ -36,7 +36,7 @@ namespace AISCConnectionDesignVM.Connections
             /// which connector type.
             /// </summary>
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetConnectorType)]
-            public bool IsVisibleFrontBeamToGussetConnectorType => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetConnectorType);
+            public bool IsVisibleFrontBeamToGussetConnectorType => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetConnectorType);
 
 
             #endregion FrontBeamToGussetConnectorType            
@@ -67,7 +67,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetDirectlyWeldedWeld)]
-            public bool IsVisibleFrontBeamToGussetDirectlyWeldedWeld => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetDirectlyWeldedWeld);
+            public bool IsVisibleFrontBeamToGussetDirectlyWeldedWeld => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetDirectlyWeldedWeld);
 
             #endregion FrontBeamToGussetDirectlyWeldedWeld
 
@@ -86,7 +86,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetDirectlyWeldedWeldD)]
-            public bool IsVisibleFrontBeamToGussetDirectlyWeldedWeldD => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetDirectlyWeldedWeldD);
+            public bool IsVisibleFrontBeamToGussetDirectlyWeldedWeldD => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetDirectlyWeldedWeldD);
 
             #endregion FrontBeamToGussetDirectlyWeldedWeldD
 
@@ -108,7 +108,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetDirectlyWeldedWeldLength)]
-            public bool IsVisibleFrontBeamToGussetDirectlyWeldedWeldLength => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetDirectlyWeldedWeldLength);
+            public bool IsVisibleFrontBeamToGussetDirectlyWeldedWeldLength => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetDirectlyWeldedWeldLength);
 
             #endregion FrontBeamToGussetDirectlyWeldedWeldLength
 
@@ -128,7 +128,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleClearance)]
-            public bool IsVisibleFrontBeamToGussetAngleClearance => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleClearance);
+            public bool IsVisibleFrontBeamToGussetAngleClearance => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleClearance);
 
             #endregion FrontBeamToGussetAngleClearance
 
@@ -147,7 +147,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleSection)]
-            public bool IsVisibleFrontBeamToGussetAngleSection => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleSection);
+            public bool IsVisibleFrontBeamToGussetAngleSection => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleSection);
 
             #endregion FrontBeamToGussetAngleSection
 
@@ -166,7 +166,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleMaterial)]
-            public bool IsVisibleFrontBeamToGussetAngleMaterial => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleMaterial);
+            public bool IsVisibleFrontBeamToGussetAngleMaterial => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleMaterial);
 
             #endregion FrontBeamToGussetAngleMaterial
 
@@ -189,7 +189,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleShortLegOnBeam)]
-            public bool IsVisibleFrontBeamToGussetAngleShortLegOnBeam => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleShortLegOnBeam);
+            public bool IsVisibleFrontBeamToGussetAngleShortLegOnBeam => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleShortLegOnBeam);
 
             #endregion FrontBeamToGussetAngleShortLegOnBeam
 
@@ -212,7 +212,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetIsDoubleAngle)]
-            public bool IsVisibleFrontBeamToGussetIsDoubleAngle => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetIsDoubleAngle);
+            public bool IsVisibleFrontBeamToGussetIsDoubleAngle => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetIsDoubleAngle);
 
             #endregion FrontBeamToGussetIsDoubleAngle
 
@@ -234,7 +234,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleLocatedAtTop)]
-            public bool IsVisibleFrontBeamToGussetAngleLocatedAtTop => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleLocatedAtTop);
+            public bool IsVisibleFrontBeamToGussetAngleLocatedAtTop => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleLocatedAtTop);
 
             #endregion FrontBeamToGussetAngleLocatedAtTop
 
@@ -254,7 +254,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleLength)]
-            public bool IsVisibleFrontBeamToGussetAngleLength => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleLength);
+            public bool IsVisibleFrontBeamToGussetAngleLength => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleLength);
 
             #endregion FrontBeamToGussetAngleLength
 
@@ -292,7 +292,7 @@ namespace AISCConnectionDesignVM.Connections
             };
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideConnectionType)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideConnectionType => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideConnectionType);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideConnectionType => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideConnectionType);
 
             #endregion FrontBeamToGussetAngleBeamSideConnectionType
 
@@ -311,7 +311,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideBolts)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideBolts => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBolts);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideBolts => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBolts);
 
             #endregion FrontBeamToGussetAngleBeamSideBolts
 
@@ -334,7 +334,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltNcols)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltNcols => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltNcols);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltNcols => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltNcols);
 
             #endregion FrontBeamToGussetAngleBeamSideBoltNcols
 
@@ -353,7 +353,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltNrows)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltNrows => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltNrows);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltNrows => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltNrows);
 
             #endregion FrontBeamToGussetAngleBeamSideBoltNrows
 
@@ -377,7 +377,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsSpaH)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsSpaH => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsSpaH);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsSpaH => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsSpaH);
 
             #endregion FrontBeamToGussetAngleBeamSideBoltsSpaH
 
@@ -397,7 +397,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsSpaV)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsSpaV => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsSpaV);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsSpaV => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsSpaV);
 
             #endregion FrontBeamToGussetAngleBeamSideBoltsSpaV
 
@@ -421,7 +421,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsAngleLeV)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsAngleLeV => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsAngleLeV);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsAngleLeV => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsAngleLeV);
 
             #endregion FrontBeamToGussetAngleBeamSideBoltsAngleLeV
 
@@ -441,7 +441,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsAngleLeH)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsAngleLeH => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsAngleLeH);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsAngleLeH => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsAngleLeH);
 
             #endregion FrontBeamToGussetAngleBeamSideBoltsAngleLeH
 
@@ -479,7 +479,7 @@ namespace AISCConnectionDesignVM.Connections
             };
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsMemberHoleType)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsMemberHoleType => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsMemberHoleType);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsMemberHoleType => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsMemberHoleType);
 
             #endregion FrontBeamToGussetAngleBeamSideBoltsMemberHoleType
 
@@ -513,7 +513,7 @@ namespace AISCConnectionDesignVM.Connections
             };
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsMemberSlotDirection)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsMemberSlotDirection => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsMemberSlotDirection);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsMemberSlotDirection => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsMemberSlotDirection);
 
             #endregion FrontBeamToGussetAngleBeamSideBoltsMemberSlotDirection
 
@@ -543,7 +543,7 @@ namespace AISCConnectionDesignVM.Connections
             };
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsAngleHoleType)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsAngleHoleType => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsAngleHoleType);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsAngleHoleType => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsAngleHoleType);
 
             #endregion FrontBeamToGussetAngleBeamSideBoltsAngleHoleType
 
@@ -571,7 +571,7 @@ namespace AISCConnectionDesignVM.Connections
             };
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsAngleSlotDirection)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsAngleSlotDirection => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsAngleSlotDirection);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideBoltsAngleSlotDirection => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideBoltsAngleSlotDirection);
 
             #endregion FrontBeamToGussetAngleBeamSideBoltsAngleSlotDirection
 
@@ -590,7 +590,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideWeld)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideWeld => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideWeld);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideWeld => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideWeld);
 
             #endregion FrontBeamToGussetAngleBeamSideWeld
 
@@ -612,7 +612,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ePropertyType.FrontBeamToGussetAngleBeamSideWeldD)]
-            public bool IsVisibleFrontBeamToGussetAngleBeamSideWeldD => ((IConnection)mConnection).IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideWeldD);
+            public bool IsVisibleFrontBeamToGussetAngleBeamSideWeldD => mConnection.IsActive((int)ePropertyType.FrontBeamToGussetAngleBeamSideWeldD);
 
             #endregion FrontBeamToGussetAngleBeamSideWeldD
 

@@ -54,7 +54,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(132)]
             public bool IsVisibleFrontBeamToGussetAngleSupportSideWeld
             {
-                get { return ((IConnection)mConnection).IsActive(132); }
+                get { return mConnection.IsActive(132); }
             }
 
             /// <summary>
@@ -78,7 +78,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(133)]
             public bool IsVisibleFrontBeamToGussetAngleSupportSideWeldD
             {
-                get { return ((IConnection)mConnection).IsActive(133); }
+                get { return mConnection.IsActive(133); }
             }
 
             /// <summary>
@@ -102,7 +102,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(134)]
             public bool IsVisibleFrontBeamToGussetBolts
             {
-                get { return ((IConnection)mConnection).IsActive(134); }
+                get { return mConnection.IsActive(134); }
             }
 
             /// <summary>
@@ -154,7 +154,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(135)]
             public bool IsVisibleFrontBeamToGussetGussetHoleType
             {
-                get { return ((IConnection)mConnection).IsActive(135); }
+                get { return mConnection.IsActive(135); }
             }
 
             /// <summary>
@@ -192,7 +192,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(136)]
             public bool IsVisibleFrontBeamToGussetGussetSlotDirection
             {
-                get { return ((IConnection)mConnection).IsActive(136); }
+                get { return mConnection.IsActive(136); }
             }
 
 
@@ -232,7 +232,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(137)]
             public bool IsVisibleFrontBeamToGussetHoleType
             {
-                get { return ((IConnection)mConnection).IsActive(137); }
+                get { return mConnection.IsActive(137); }
             }
 
             /// <summary>
@@ -268,7 +268,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(138)]
             public bool IsVisibleFrontBeamToGussetSlotDirection
             {
-                get { return ((IConnection)mConnection).IsActive(138); }
+                get { return mConnection.IsActive(138); }
             }
 
             /// <summary>
@@ -292,7 +292,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(139)]
             public bool IsVisibleFrontBeamToGussetNcols
             {
-                get { return ((IConnection)mConnection).IsActive(139); }
+                get { return mConnection.IsActive(139); }
             }
 
             [Property(140, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 45, Html = "BoltsGroup", IsLeading = false)]
@@ -312,7 +312,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(140)]
             public bool IsVisibleFrontBeamToGussetNrows
             {
-                get { return ((IConnection)mConnection).IsActive(140); }
+                get { return mConnection.IsActive(140); }
             }
 
             /// <summary>
@@ -339,7 +339,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(141)]
             public bool IsVisibleFrontBeamToGussetSpaV
             {
-                get { return ((IConnection)mConnection).IsActive(141); }
+                get { return mConnection.IsActive(141); }
             }
 
             [Property(142, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 47, Html = "BoltsGroup", IsLeading = false)]
@@ -360,7 +360,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(142)]
             public bool IsVisibleFrontBeamToGussetSpaH
             {
-                get { return ((IConnection)mConnection).IsActive(142); }
+                get { return mConnection.IsActive(142); }
             }
 
             /// <summary>
@@ -385,7 +385,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(143)]
             public bool IsVisibleFrontBeamToGussetLeV
             {
-                get { return ((IConnection)mConnection).IsActive(143); }
+                get { return mConnection.IsActive(143); }
             }
 
             [Property(144, "LABEL_MAR_00000024", typeof(AISCStrings), OrderIndex = 49, Html = "BoltsGroup", IsLeading = false)]
@@ -406,7 +406,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(144)]
             public bool IsVisibleFrontBeamToGussetLeH
             {
-                get { return ((IConnection)mConnection).IsActive(144); }
+                get { return mConnection.IsActive(144); }
             }
             #endregion
 
@@ -452,7 +452,7 @@ namespace AISCConnectionDesignVM.Connections
             public override bool IsAnyDataActive()
             {
                 foreach (var id in new int[] { 145,146,147,148,149,150,151,152,153,154,155})
-                    if (((IConnection)mConnection).IsActive(id))
+                    if (mConnection.IsActive(id))
                         return true;
 
                 return false;
@@ -497,7 +497,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(145)]
             public bool IsVisibleFrontRightBraceBolts
             {
-                get { return ((IConnection)mConnection).IsActive(145); }
+                get { return mConnection.IsActive(145); }
             }
 
             /// <summary>
@@ -539,7 +539,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(146)]
             public bool IsVisibleFrontRightBraceGussetHoleType
             {
-                get { return ((IConnection)mConnection).IsActive(146); }
+                get { return mConnection.IsActive(146); }
             }
 
             [Property(147, "LABEL_SER_0000000B", typeof(AISCStrings), OrderIndex = 2, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -572,7 +572,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(147)]
             public bool IsVisibleFrontRightBraceGussetSlotDirection
             {
-                get { return ((IConnection)mConnection).IsActive(147); }
+                get { return mConnection.IsActive(147); }
             }
 
             /// <summary>
@@ -610,7 +610,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(148)]
             public bool IsVisibleFrontRightBraceHoleType
             {
-                get { return ((IConnection)mConnection).IsActive(148); }
+                get { return mConnection.IsActive(148); }
             }
 
             [Property(149, "LABEL_SER_00000015", typeof(AISCStrings), OrderIndex = 4, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -642,7 +642,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(149)]
             public bool IsVisibleFrontRightBraceSlotDirection
             {
-                get { return ((IConnection)mConnection).IsActive(149); }
+                get { return mConnection.IsActive(149); }
             }
 
             /// <summary>
@@ -666,7 +666,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(150)]
             public bool IsVisibleFrontRightBraceNcols
             {
-                get { return ((IConnection)mConnection).IsActive(150); }
+                get { return mConnection.IsActive(150); }
             }
 
             [Property(151, "LABEL_JOA_0000002B", typeof(AISCStrings), OrderIndex = 6, Html = "BoltsGroup", IsLeading = false)]
@@ -686,7 +686,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(151)]
             public bool IsVisibleFrontRightBraceNrows
             {
-                get { return ((IConnection)mConnection).IsActive(151); }
+                get { return mConnection.IsActive(151); }
             }
 
             /// <summary>
@@ -710,7 +710,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(152)]
             public bool IsVisibleFrontRightBraceSpaV
             {
-                get { return ((IConnection)mConnection).IsActive(152); }
+                get { return mConnection.IsActive(152); }
             }
 
             [Property(153, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 8, Html = "BoltsGroup", IsLeading = false)]
@@ -731,7 +731,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(153)]
             public bool IsVisibleFrontRightBraceSpaH
             {
-                get { return ((IConnection)mConnection).IsActive(153); }
+                get { return mConnection.IsActive(153); }
             }
 
             /// <summary>
@@ -756,7 +756,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(154)]
             public bool IsVisibleFrontRightBraceLeV
             {
-                get { return ((IConnection)mConnection).IsActive(154); }
+                get { return mConnection.IsActive(154); }
             }
             #endregion
 

@@ -52,7 +52,7 @@ namespace AISCConnectionDesignVM.Connections
 			{
 				// Visibility is taken from the connection's active set, so the connection decides
 				// which inputs appear for its current configuration.
-				get { return ((IConnection)mConnection).IsActive(99); }
+				get { return mConnection.IsActive(99); }
 			}
 
 			[Property(100, "LABEL_SCR_000001D8", typeof(AISCStrings), OrderIndex = 43, Html = "MomentEndPlateBoltsAISC", IsLeading = false)]
@@ -86,7 +86,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(100)]
 			public Boolean IsVisibleInnerHaunchBoltRow
 			{
-				get { return ((IConnection)mConnection).IsActive(100); }
+				get { return mConnection.IsActive(100); }
 			}
 
 			/// <summary>
@@ -123,7 +123,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(101)]
 			public Boolean IsVisibleInnerHaunchBoltRowFlushed
 			{
-				get { return ((IConnection)mConnection).IsActive(101); }
+				get { return mConnection.IsActive(101); }
 			}
 
 			[Property(102, "LABEL_SCR_00000284", typeof(AISCStrings), OrderIndex = 45, Html = "MomentEndPlateBoltsAISC", IsLeading = false)]
@@ -142,7 +142,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(102)]
 			public Boolean IsVisibleInnerHaunchBoltBeamFlangeDistance
 			{
-				get { return ((IConnection)mConnection).IsActive(102); }
+				get { return mConnection.IsActive(102); }
 			}
 
 			[Property(103, "LABEL_SCR_00000285", typeof(AISCStrings), OrderIndex = 46, Html = "MomentEndPlateBoltsAISC", IsLeading = false)]
@@ -161,7 +161,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(103)]
 			public Boolean IsVisibleInnerHaunchBoltSpaV
 			{
-				get { return ((IConnection)mConnection).IsActive(103); }
+				get { return mConnection.IsActive(103); }
 			}
 
 			[Property(104, "LABEL_SCR_00000286", typeof(AISCStrings), OrderIndex = 47, Html = "MomentEndPlateBoltsAISC", IsLeading = false)]
@@ -180,7 +180,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(104)]
 			public Boolean IsVisibleOuterHaunchBoltBeamFlangeDistance
 			{
-				get { return ((IConnection)mConnection).IsActive(104); }
+				get { return mConnection.IsActive(104); }
 			}
 
 			#endregion
@@ -249,7 +249,7 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					// The scan stops at the first active id. The result depends only on whether
 					// any id is active, so the order of IDs does not matter.
-					if (((IConnection)mConnection).IsActive(propertyGroup)) return true;
+					if (mConnection.IsActive(propertyGroup)) return true;
 				}
 				return false;
 			}
@@ -354,7 +354,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(105)]
 			public Boolean IsVisibleIncludeInnerTopWebGussetPlate
 			{
-				get { return ((IConnection)mConnection).IsActive(105); }
+				get { return mConnection.IsActive(105); }
 			}
 
 			[Property(106, "LABEL_SCR_00000037", typeof(AISCStrings), OrderIndex = 1, Html = "MomentEndPlateBeamWebGussetPlate", IsLeading = false)]
@@ -373,7 +373,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(106)]
 			public Boolean IsVisibleInnerTopWebGussetPlateThickness
 			{
-				get { return ((IConnection)mConnection).IsActive(106); }
+				get { return mConnection.IsActive(106); }
 			}
 
 			[Property(107, "LABEL_SCR_000001DB", typeof(AISCStrings), OrderIndex = 2, Html = "MomentEndPlateBeamWebGussetPlate", IsLeading = false)]
@@ -408,7 +408,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(107)]
 			public Boolean IsVisibleInnerTopWebGussetPlatePosition
 			{
-				get { return ((IConnection)mConnection).IsActive(107); }
+				get { return mConnection.IsActive(107); }
 			}
 
 			[Property(108, "LABEL_SCR_000001DC", typeof(AISCStrings), OrderIndex = 3, Html = "MomentEndPlateBeamWebGussetPlate", IsLeading = false)]
@@ -427,7 +427,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(108)]
 			public Boolean IsVisibleInnerTopWebGussetPlateDistance
 			{
-				get { return ((IConnection)mConnection).IsActive(108); }
+				get { return mConnection.IsActive(108); }
 			}
 
 			[Property(109, "LABEL_SCR_000001DA", typeof(AISCStrings), OrderIndex = 4, Html = "MomentEndPlateBeamWebGussetPlate", IsLeading = false)]
@@ -445,7 +445,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(109)]
 			public Boolean IsVisibleIncludeInnerBottomWebGussetPlate
 			{
-				get { return ((IConnection)mConnection).IsActive(109); }
+				get { return mConnection.IsActive(109); }
 			}
 
 			[Property(110, "LABEL_SCR_00000037", typeof(AISCStrings), OrderIndex = 5, Html = "MomentEndPlateBeamWebGussetPlate", IsLeading = false)]
@@ -464,7 +464,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(110)]
 			public Boolean IsVisibleInnerBottomWebGussetPlateThickness
 			{
-				get { return ((IConnection)mConnection).IsActive(110); }
+				get { return mConnection.IsActive(110); }
 			}
 
 			[Property(111, "LABEL_SCR_000001DB", typeof(AISCStrings), OrderIndex = 6, Html = "MomentEndPlateBeamWebGussetPlate", IsLeading = false)]
@@ -495,7 +495,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(111)]
 			public Boolean IsVisibleInnerBottomWebGussetPlatePosition
 			{
-				get { return ((IConnection)mConnection).IsActive(111); }
+				get { return mConnection.IsActive(111); }
 			}
 
 			[Property(112, "LABEL_SCR_000001DC", typeof(AISCStrings), OrderIndex = 7, Html = "MomentEndPlateBeamWebGussetPlate", IsLeading = false)]
@@ -514,7 +514,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(112)]
 			public Boolean IsVisibleInnerBottomWebGussetPlateDistance
 			{
-				get { return ((IConnection)mConnection).IsActive(112); }
+				get { return mConnection.IsActive(112); }
 			}
 			#endregion
 
@@ -552,7 +552,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(113)]
 			public Boolean IsVisibleTransverseStiffenersLocation
 			{
-				get { return ((IConnection)mConnection).IsActive(113); }
+				get { return mConnection.IsActive(113); }
 			}
 
 			[Property(114, "LABEL_SCR_0000010B", typeof(AISCStrings), OrderIndex = 9, Html = "TransverseStiffener", IsLeading = false)]
@@ -570,7 +570,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(114)]
 			public Boolean IsVisibleIsFullDepth
 			{
-				get { return ((IConnection)mConnection).IsActive(114); }
+				get { return mConnection.IsActive(114); }
 			}
 
 			[Property(115, "LABEL_SCR_0000010C", typeof(AISCStrings), OrderIndex = 10, Html = "TransverseStiffener", IsLeading = false)]
@@ -588,7 +588,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(115)]
 			public Boolean IsVisibleIsSloped
 			{
-				get { return ((IConnection)mConnection).IsActive(115); }
+				get { return mConnection.IsActive(115); }
 			}
 
 			/// <summary>
@@ -611,7 +611,7 @@ namespace AISCConnectionDesignVM.Connections
 			[PropertyVisible(116)]
 			public Boolean IsVisibleLs
 			{
-				get { return ((IConnection)mConnection).IsActive(116); }
+				get { return mConnection.IsActive(116); }
 			}
 
 			/// <summary>

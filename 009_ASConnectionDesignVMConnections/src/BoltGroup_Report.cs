@@ -102,7 +102,7 @@ namespace ASConnectionDesignVM.Connections
             {
                 // The bolt coordinates are passed on as a table, so this cast requires the
                 // coordinates object to implement IDataTable or the report throws.
-                Reporter.DataTable(ASStrings.LABEL_GON_00000004, (IDataTable)mConnection.BoltsCoordinates);
+                Reporter.DataTable(ASStrings.LABEL_GON_00000004, mConnection.BoltsCoordinates);
             }
             if (mConnection.IsActive(13))
             {

@@ -37,7 +37,7 @@ namespace ASConnectionDesignVM.Connections
         {
             // The cast sends the check to the IsActive defined on CDFConnection, whatever members
             // the concrete connection type declares itself.
-            return ((CDFConnection)mConnection).IsActive(id);
+            return mConnection.IsActive(id);
         }
 
         /// <summary>

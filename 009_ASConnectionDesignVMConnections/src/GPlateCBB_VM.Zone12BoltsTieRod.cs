@@ -49,7 +49,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(277)]
       public bool IsVisibleURBrace_DC_Bolts_bolt
       {
-        get { return ((IConnection)this.mConnection).IsActive(277); }
+        get { return this.mConnection.IsActive(277); }
       }
 
       [Property(278, "LABEL_SER_00000177", typeof(ASStrings), OrderIndex = 27, IsLeading = false, Html = "HoleSlotAllCodes")]
@@ -86,7 +86,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(278)]
       public bool IsVisibleURBrace_DC_Bolts_bolt_HT
       {
-        get { return ((IConnection)this.mConnection).IsActive(278); }
+        get { return this.mConnection.IsActive(278); }
       }
 
       [Property(279, "LABEL_SER_00000178", typeof(ASStrings), OrderIndex = 28, IsLeading = false, Html = "HoleSlotAllCodes")]
@@ -120,7 +120,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(279)]
       public bool IsVisibleURBrace_DC_Bolts_bolt_VertSlot
       {
-        get { return ((IConnection)this.mConnection).IsActive(279); }
+        get { return this.mConnection.IsActive(279); }
       }
       #endregion
 
@@ -159,7 +159,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(280)]
       public bool IsVisibleURGusset_DC_Bolts_bolt_HT
       {
-        get { return ((IConnection)this.mConnection).IsActive(280); }
+        get { return this.mConnection.IsActive(280); }
       }
 
       [Property(281, "LABEL_SER_00000225", typeof(ASStrings), OrderIndex = 30, IsLeading = false, Html = "HoleSlotAllCodes")]
@@ -188,7 +188,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(281)]
       public bool IsVisibleURGusset_DC_Bolts_bolt_VertSlot
       {
-        get { return ((IConnection)this.mConnection).IsActive(281); }
+        get { return this.mConnection.IsActive(281); }
       }
 
       #endregion
@@ -214,7 +214,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(282)]
       public bool IsVisibleURBrace_DC_Bolts_ncol
       {
-        get { return ((IConnection)this.mConnection).IsActive(282); }
+        get { return this.mConnection.IsActive(282); }
       }
 
       [Property(283, "LABEL_SER_00000192", typeof(ASStrings), OrderIndex = 32, IsLeading = false, Html = "BoltsGroupAS")]
@@ -232,7 +232,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(283)]
       public bool IsVisibleURBrace_DC_Bolts_nrow
       {
-        get { return ((IConnection)this.mConnection).IsActive(283); }
+        get { return this.mConnection.IsActive(283); }
       }
 
       /// <summary>
@@ -257,7 +257,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(284)]
       public bool IsVisibleURBrace_DC_Bolts_spaH
       {
-        get { return ((IConnection)this.mConnection).IsActive(284); }
+        get { return this.mConnection.IsActive(284); }
       }
 
       [Property(285, "LABEL_SER_00000193", typeof(ASStrings), OrderIndex = 34, IsLeading = false, Html = "BoltsGroupAS")]
@@ -276,7 +276,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(285)]
       public bool IsVisibleURBrace_DC_Bolts_spaV
       {
-        get { return ((IConnection)this.mConnection).IsActive(285); }
+        get { return this.mConnection.IsActive(285); }
       }
 
       [Property(286, "LABEL_SER_00000194", typeof(ASStrings), OrderIndex = 35, IsLeading = false, Html = "BoltsGroupAS")]
@@ -295,7 +295,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(286)]
       public bool IsVisibleURBrace_DC_Leh
       {
-        get { return ((IConnection)this.mConnection).IsActive(286); }
+        get { return this.mConnection.IsActive(286); }
       }
 
       [Property(287, "LABEL_SER_00000195", typeof(ASStrings), OrderIndex = 36, IsLeading = false, Html = "BoltsGroupAS")]
@@ -314,7 +314,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(287)]
       public bool IsVisibleURBrace_DC_Lev
       {
-        get { return ((IConnection)this.mConnection).IsActive(287); }
+        get { return this.mConnection.IsActive(287); }
       }
 
       #endregion
@@ -340,7 +340,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(288)]
       public bool IsVisibleURBrace_DC_TieRod_PlateMaterial
       {
-        get { return ((IConnection)this.mConnection).IsActive(288); }
+        get { return this.mConnection.IsActive(288); }
       }
 
       [Property(289, "LABEL_SER_0000021D", typeof(ASStrings), OrderIndex = 38, IsLeading = false, Html = "TieRodBrace")]
@@ -359,7 +359,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(289)]
       public bool IsVisibleURBrace_DC_TieRod_PlateThickness
       {
-        get { return ((IConnection)this.mConnection).IsActive(289); }
+        get { return this.mConnection.IsActive(289); }
       }
 
       /// <summary>
@@ -394,7 +394,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(290)]
       public bool IsVisibleURBrace_DC_TieRod_PlateComponentType
       {
-        get { return ((IConnection)this.mConnection).IsActive(290); }
+        get { return this.mConnection.IsActive(290); }
       }
 
       [Property(291, "LABEL_SER_0000021E", typeof(ASStrings), OrderIndex = 40, IsLeading = false, Html = "TieRodBrace")]
@@ -413,7 +413,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(291)]
       public bool IsVisibleURBrace_DC_TieRod_Setback
       {
-        get { return ((IConnection)this.mConnection).IsActive(291); }
+        get { return this.mConnection.IsActive(291); }
       }
 
       [Property(292, "LABEL_SER_0000008E", typeof(ASStrings), OrderIndex = 41, IsLeading = false, Html = "TieRodBrace")]
@@ -431,7 +431,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(292)]
       public bool IsVisibleURBrace_DC_TieRod_Weld
       {
-        get { return ((IConnection)this.mConnection).IsActive(292); }
+        get { return this.mConnection.IsActive(292); }
       }
 
       /// <summary>
@@ -454,7 +454,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(293)]
       public bool IsVisibleURBrace_DC_TieRod_WeldSize
       {
-        get { return ((IConnection)this.mConnection).IsActive(293); }
+        get { return this.mConnection.IsActive(293); }
       }
 
       [Property(294, "LABEL_SER_0000021F", typeof(ASStrings), OrderIndex = 43, IsLeading = false, Html = "TieRodBrace")]
@@ -473,7 +473,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(294)]
       public bool IsVisibleURBrace_DC_TieRod_WeldLength
       {
-        get { return ((IConnection)this.mConnection).IsActive(294); }
+        get { return this.mConnection.IsActive(294); }
       }
 
       [Property(295, "LABEL_SER_0000018E", typeof(ASStrings), OrderIndex = 44, IsLeading = false, Html = "TieRodBrace")]
@@ -492,7 +492,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(295)]
       public bool IsVisibleURBrace_DC_TieRod_WeldClearance
       {
-        get { return ((IConnection)this.mConnection).IsActive(295); }
+        get { return this.mConnection.IsActive(295); }
       }
 
       /// <summary>
@@ -514,7 +514,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(296)]
       public bool IsVisibleURBrace_FlattenedEndClearance
       {
-        get { return ((IConnection)this.mConnection).IsActive(296); }
+        get { return this.mConnection.IsActive(296); }
       }
 
       #endregion
@@ -537,7 +537,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(297)]
       public bool IsVisibleURBrace_DC_Toe_L
       {
-        get { return ((IConnection)this.mConnection).IsActive(297); }
+        get { return this.mConnection.IsActive(297); }
       }
 
       [Property(298, "LABEL_SER_00000197", typeof(ASStrings), OrderIndex = 47, IsLeading = false, Html = "FilletWeldsAS")]
@@ -556,7 +556,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(298)]
       public bool IsVisibleURBrace_DC_Heel_L
       {
-        get { return ((IConnection)this.mConnection).IsActive(298); }
+        get { return this.mConnection.IsActive(298); }
       }
 
       [Property(299, "LABEL_SER_00000198", typeof(ASStrings), OrderIndex = 48, IsLeading = false, Html = "FilletWeldsAS")]
@@ -574,7 +574,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(299)]
       public bool IsVisibleURBrace_DC_Weld
       {
-        get { return ((IConnection)this.mConnection).IsActive(299); }
+        get { return this.mConnection.IsActive(299); }
       }
 
       [Property(300, "LABEL_SER_0000008F", typeof(ASStrings), OrderIndex = 49, IsLeading = false, Html = "FilletWeldsAS")]
@@ -593,7 +593,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(300)]
       public bool IsVisibleURBrace_DC_Weld_Size
       {
-        get { return ((IConnection)this.mConnection).IsActive(300); }
+        get { return this.mConnection.IsActive(300); }
       }
 
       /// <summary>
@@ -616,7 +616,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(301)]
       public bool IsVisibleURBrace_DC_s
       {
-        get { return ((IConnection)this.mConnection).IsActive(301); }
+        get { return this.mConnection.IsActive(301); }
       }
 
       #endregion
@@ -637,7 +637,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(302)]
       public bool IsVisibleURBrace_Claw_Angle
       {
-        get { return ((IConnection)this.mConnection).IsActive(302); }
+        get { return this.mConnection.IsActive(302); }
       }
 
       /// <summary>
@@ -659,7 +659,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(303)]
       public bool IsVisibleURBrace_Claw_Material
       {
-        get { return ((IConnection)this.mConnection).IsActive(303); }
+        get { return this.mConnection.IsActive(303); }
       }
 
       /// <summary>
@@ -681,7 +681,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(304)]
       public bool IsVisibleURBrace_Claw_LSOGus
       {
-        get { return ((IConnection)this.mConnection).IsActive(304); }
+        get { return this.mConnection.IsActive(304); }
       }
 
       /// <summary>
@@ -703,7 +703,7 @@ namespace ASConnectionDesignVM.Connections
       [PropertyVisible(305)]
       public bool IsVisibleURBrace_Claw_Bolts_bolt
       {
-        get { return ((IConnection)this.mConnection).IsActive(305); }
+        get { return this.mConnection.IsActive(305); }
       }
       #endregion
     }

@@ -38,7 +38,7 @@ namespace ASConnectionDesignVM.Connections
             /// alone ties the field to the wrong rule.
             /// </summary>
             [PropertyVisible(306)]
-            public bool IsVisibleURBrace_Claw_Bolts_nrow { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(306); } }
+            public bool IsVisibleURBrace_Claw_Bolts_nrow { get { return mConnection.IsActive(306); } }
 
             /// <summary>
             /// The QuantitySpecifications text is given in millimetres and is passed to the editor
@@ -56,7 +56,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Claw_Gage == value)return; mConnection.URBrace_Claw_Gage = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(307)]
-            public bool IsVisibleURBrace_Claw_Gage { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(307); } }
+            public bool IsVisibleURBrace_Claw_Gage { get { return mConnection.IsActive(307); } }
 
             [PropertyAttribute(308, "LABEL_PLT_SPACING", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 57, Html = "BoltsGroupAS", IsLeading = false)]
@@ -67,7 +67,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Claw_Bolts_spaV == value)return; mConnection.URBrace_Claw_Bolts_spaV = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(308)]
-            public bool IsVisibleURBrace_Claw_Bolts_spaV { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(308); } }
+            public bool IsVisibleURBrace_Claw_Bolts_spaV { get { return mConnection.IsActive(308); } }
 
             [PropertyAttribute(309, "LABEL_SLOT_HTYPE", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 58, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -104,7 +104,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(309)]
-            public bool IsVisibleURBrace_Claw_Bolts_bolt_HT { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(309); } }
+            public bool IsVisibleURBrace_Claw_Bolts_bolt_HT { get { return mConnection.IsActive(309); } }
 
             [PropertyAttribute(310, "LABEL_SLOT_VDIR", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 59, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -133,7 +133,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(310)]
-            public bool IsVisibleURBrace_Claw_Bolts_bolt_VertSlot { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(310); } }
+            public bool IsVisibleURBrace_Claw_Bolts_bolt_VertSlot { get { return mConnection.IsActive(310); } }
 
             [PropertyAttribute(311, "LABEL_PLT_LEH", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 60, Html = "BoltsGroupAS", IsLeading = false)]
@@ -144,7 +144,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Claw_Leh == value)return; mConnection.URBrace_Claw_Leh = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(311)]
-            public bool IsVisibleURBrace_Claw_Leh { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(311); } }
+            public bool IsVisibleURBrace_Claw_Leh { get { return mConnection.IsActive(311); } }
 
             [PropertyAttribute(312, "LABEL_PLT_CLAW_LEV", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 61, Html = "BoltsGroupAS", IsLeading = false)]
@@ -155,7 +155,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Claw_Lev == value)return; mConnection.URBrace_Claw_Lev = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(312)]
-            public bool IsVisibleURBrace_Claw_Lev { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(312); } }
+            public bool IsVisibleURBrace_Claw_Lev { get { return mConnection.IsActive(312); } }
 
             /// <summary>
             /// The eccentricity is specified as "0.0 mm", unlike the whole-millimetre text on the
@@ -170,7 +170,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Claw_Ecc == value)return; mConnection.URBrace_Claw_Ecc = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(313)]
-            public bool IsVisibleURBrace_Claw_Ecc { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(313); } }
+            public bool IsVisibleURBrace_Claw_Ecc { get { return mConnection.IsActive(313); } }
 
             [PropertyAttribute(314, "LABEL_PLT_MATERIAL", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 63, Html = "MaterialAS-NZS", IsLeading = false)]
@@ -182,7 +182,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Splice_Material == value)return; mConnection.URBrace_Splice_Material = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(314)]
-            public bool IsVisibleURBrace_Splice_Material { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(314); } }
+            public bool IsVisibleURBrace_Splice_Material { get { return mConnection.IsActive(314); } }
 
             [PropertyAttribute(315, "LABEL_PLT_PCT", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 64, Html = "PlateComponentType", IsLeading = false)]
@@ -211,7 +211,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(315)]
-            public bool IsVisibleURBrace_Splice_PlatesComponentType { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(315); } }
+            public bool IsVisibleURBrace_Splice_PlatesComponentType { get { return mConnection.IsActive(315); } }
 
             [PropertyAttribute(316, "LABEL_PLT_BOLT", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 65, Html = "BoltsAS", IsLeading = false)]
@@ -222,7 +222,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Splice_Bolts_bolt == value)return; mConnection.URBrace_Splice_Bolts_bolt = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(316)]
-            public bool IsVisibleURBrace_Splice_Bolts_bolt { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(316); } }
+            public bool IsVisibleURBrace_Splice_Bolts_bolt { get { return mConnection.IsActive(316); } }
 
             [PropertyAttribute(317, "LABEL_PLT_NCOL", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 66, Html = "BoltsGroupAS", IsLeading = false)]
@@ -232,7 +232,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Splice_Bolts_ncol == value)return; mConnection.URBrace_Splice_Bolts_ncol = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(317)]
-            public bool IsVisibleURBrace_Splice_Bolts_ncol { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(317); } }
+            public bool IsVisibleURBrace_Splice_Bolts_ncol { get { return mConnection.IsActive(317); } }
 
             [PropertyAttribute(318, "LABEL_PLT_NROW", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 67, Html = "BoltsGroupAS", IsLeading = false)]
@@ -242,7 +242,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Splice_Bolts_nrow == value)return; mConnection.URBrace_Splice_Bolts_nrow = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(318)]
-            public bool IsVisibleURBrace_Splice_Bolts_nrow { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(318); } }
+            public bool IsVisibleURBrace_Splice_Bolts_nrow { get { return mConnection.IsActive(318); } }
 
             [PropertyAttribute(319, "LABEL_PLT_SPACING", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 68, Html = "BoltsGroupAS", IsLeading = false)]
@@ -253,7 +253,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Splice_Bolts_spaH == value)return; mConnection.URBrace_Splice_Bolts_spaH = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(319)]
-            public bool IsVisibleURBrace_Splice_Bolts_spaH { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(319); } }
+            public bool IsVisibleURBrace_Splice_Bolts_spaH { get { return mConnection.IsActive(319); } }
 
             [PropertyAttribute(320, "LABEL_PLT_SV", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 69, Html = "BoltsGroupAS", IsLeading = false)]
@@ -264,7 +264,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Splice_Bolts_spaV == value)return; mConnection.URBrace_Splice_Bolts_spaV = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(320)]
-            public bool IsVisibleURBrace_Splice_Bolts_spaV { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(320); } }
+            public bool IsVisibleURBrace_Splice_Bolts_spaV { get { return mConnection.IsActive(320); } }
 
             [PropertyAttribute(321, "LABEL_PLT_LEH", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 70, Html = "BoltsGroupAS", IsLeading = false)]
@@ -275,7 +275,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Splice_Leh == value)return; mConnection.URBrace_Splice_Leh = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(321)]
-            public bool IsVisibleURBrace_Splice_Leh { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(321); } }
+            public bool IsVisibleURBrace_Splice_Leh { get { return mConnection.IsActive(321); } }
 
             [PropertyAttribute(322, "LABEL_PLT_LEV", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 71, Html = "BoltsGroupAS", IsLeading = false)]
@@ -286,7 +286,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Splice_Lev == value)return; mConnection.URBrace_Splice_Lev = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(322)]
-            public bool IsVisibleURBrace_Splice_Lev { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(322); } }
+            public bool IsVisibleURBrace_Splice_Lev { get { return mConnection.IsActive(322); } }
 
             [PropertyAttribute(323, "LABEL_PLT_T", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 72, Html = "GussetSplices", IsLeading = false)]
@@ -297,7 +297,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Splice_t == value)return; mConnection.URBrace_Splice_t = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(323)]
-            public bool IsVisibleURBrace_Splice_t { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(323); } }
+            public bool IsVisibleURBrace_Splice_t { get { return mConnection.IsActive(323); } }
 
             [PropertyAttribute(324, "LABEL_SLOT_HTYPE", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 73, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -327,7 +327,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(324)]
-            public bool IsVisibleURBrace_Splice_Bolts_bolt_HT { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(324); } }
+            public bool IsVisibleURBrace_Splice_Bolts_bolt_HT { get { return mConnection.IsActive(324); } }
 
             [PropertyAttribute(325, "LABEL_SLOT_VDIR", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 74, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -354,7 +354,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(325)]
-            public bool IsVisibleURBrace_Splice_Bolts_bolt_VertSlot { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(325); } }
+            public bool IsVisibleURBrace_Splice_Bolts_bolt_VertSlot { get { return mConnection.IsActive(325); } }
 
             [PropertyAttribute(326, "LABEL_CBB_COL_BRACE_SP_DOUBLE", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 75, Html = "GussetSplices", IsLeading = false)]
@@ -365,7 +365,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Splice_Double == value)return; mConnection.URBrace_Splice_Double = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(326)]
-            public bool IsVisibleURBrace_Splice_Double { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(326); } }
+            public bool IsVisibleURBrace_Splice_Double { get { return mConnection.IsActive(326); } }
 
             [PropertyAttribute(327, "LABEL_PLT_CBB_ECC", typeof(ASConnectionDesign.LanguageStrings.ASStrings),
                 OrderIndex = 76, Html = "ConnEccCBB", IsLeading = false)]
@@ -376,7 +376,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.URBrace_Splice_Ecc == value)return; mConnection.URBrace_Splice_Ecc = value; base.NotifyPropertiesChanged(); }
             }
             [PropertyVisible(327)]
-            public bool IsVisibleURBrace_Splice_Ecc { get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(327); } }
+            public bool IsVisibleURBrace_Splice_Ecc { get { return mConnection.IsActive(327); } }
         }
 
         [PropertyGroup("LABEL_GRP_CL_GENERAL", typeof(ASConnectionDesign.LanguageStrings.ASStrings), 0, 1)]

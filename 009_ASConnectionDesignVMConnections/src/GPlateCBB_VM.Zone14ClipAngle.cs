@@ -51,7 +51,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(0x196);
+					return mConnection.IsActive(0x196);
 				}
 			}			
 				
@@ -79,7 +79,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(0x197);
+					return mConnection.IsActive(0x197);
 				}
 			}			
 				
@@ -114,7 +114,7 @@ namespace ASConnectionDesignVM.Connections
 			{ 
 				get 
 				{
-					return ((IConnection)mConnection).IsActive(0x198);			
+					return mConnection.IsActive(0x198);			
 				}
 			}
 			
@@ -142,7 +142,7 @@ namespace ASConnectionDesignVM.Connections
 			{ 
 				get 
 				{
-					return ((IConnection)mConnection).IsActive(0x199);			
+					return mConnection.IsActive(0x199);			
 				}
 			}
 			
@@ -174,7 +174,7 @@ namespace ASConnectionDesignVM.Connections
 			{ 
 				get 
 				{
-					return ((IConnection)mConnection).IsActive(0x19a);			
+					return mConnection.IsActive(0x19a);			
 				}
 			}
 			
@@ -202,7 +202,7 @@ namespace ASConnectionDesignVM.Connections
 			{ 
 				get 
 				{
-					return ((IConnection)mConnection).IsActive(0x19b);			
+					return mConnection.IsActive(0x19b);			
 				}
 			}
 			
@@ -233,7 +233,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(0x19c);
+					return mConnection.IsActive(0x19c);
 				}
 			}			
 				
@@ -265,7 +265,7 @@ namespace ASConnectionDesignVM.Connections
 			{ 
 				get 
 				{
-					return ((IConnection)mConnection).IsActive(0x19d);			
+					return mConnection.IsActive(0x19d);			
 				}
 			}
 			
@@ -316,7 +316,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(0x19e);
+					return mConnection.IsActive(0x19e);
 				}
 			}			
 				
@@ -344,7 +344,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(0x19f);
+					return mConnection.IsActive(0x19f);
 				}
 			}			
 				
@@ -390,7 +390,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(0x1a0);
+					return mConnection.IsActive(0x1a0);
 				}
 			}			
 				
@@ -433,7 +433,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(0x1a1);
+					return mConnection.IsActive(0x1a1);
 				}
 			}			
 				
@@ -465,7 +465,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(0x1a2);
+					return mConnection.IsActive(0x1a2);
 				}
 			}			
 				
@@ -496,7 +496,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(0x1a3);
+					return mConnection.IsActive(0x1a3);
 				}
 			}			
 				
@@ -525,7 +525,7 @@ namespace ASConnectionDesignVM.Connections
 			{ 
 				get 
 				{
-					return ((IConnection)mConnection).IsActive(0x1a4);			
+					return mConnection.IsActive(0x1a4);			
 				}
 			}
 			
@@ -553,7 +553,7 @@ namespace ASConnectionDesignVM.Connections
 			{ 
 				get 
 				{
-					return ((IConnection)mConnection).IsActive(0x1a5);			
+					return mConnection.IsActive(0x1a5);			
 				}
 			}
 			
@@ -581,7 +581,7 @@ namespace ASConnectionDesignVM.Connections
 			{ 
 				get 
 				{
-					return ((IConnection)mConnection).IsActive(0x1a6);			
+					return mConnection.IsActive(0x1a6);			
 				}
 			}
 			
@@ -612,7 +612,7 @@ namespace ASConnectionDesignVM.Connections
 			{ 
 				get 
 				{
-					return ((IConnection)mConnection).IsActive(0x1a7);			
+					return mConnection.IsActive(0x1a7);			
 				}
 			}
 			
@@ -643,7 +643,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(0x1a8);
+					return mConnection.IsActive(0x1a8);
 				}
 			}			
 				
@@ -672,7 +672,7 @@ namespace ASConnectionDesignVM.Connections
 			{ 
 				get 
 				{
-					return ((IConnection)mConnection).IsActive(0x1a9);			
+					return mConnection.IsActive(0x1a9);			
 				}
 			}
 			
@@ -704,7 +704,7 @@ namespace ASConnectionDesignVM.Connections
 			{ 
 				get 
 				{
-					return ((IConnection)mConnection).IsActive(0x1aa);			
+					return mConnection.IsActive(0x1aa);			
 				}
 			}
 		}

@@ -48,7 +48,7 @@ namespace ASConnectionDesignVM.Connections
 				int[] uiIDArray = new int[] { 0x1ab, 0x1ac, 0x1ad, 0x1ae, 0x1af };
 				foreach (int uiID in uiIDArray)
 				{
-					if(((IConnection)mConnection).IsActive(uiID))
+					if(mConnection.IsActive(uiID))
 						return true;
 				}
 	
@@ -102,7 +102,7 @@ namespace ASConnectionDesignVM.Connections
 			{ 
 				get 
 				{
-					return ((IConnection)mConnection).IsActive(0x1ab);			
+					return mConnection.IsActive(0x1ab);			
 				}
 			}
 			
@@ -129,7 +129,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(0x1ac);
+					return mConnection.IsActive(0x1ac);
 				}
 			}			
 				
@@ -172,7 +172,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(0x1ad);
+					return mConnection.IsActive(0x1ad);
 				}
 			}			
 				
@@ -204,7 +204,7 @@ namespace ASConnectionDesignVM.Connections
 			{ 
 				get 
 				{
-					return ((IConnection)mConnection).IsActive(0x1ae);			
+					return mConnection.IsActive(0x1ae);			
 				}
 			}
 		}

@@ -43,7 +43,7 @@ namespace ASConnectionDesignVM.Connections
       /// other inputs switched id 431 on or off.
       /// </summary>
       [PropertyVisible(431)]
-      public bool IsVisibleULBrace_GussetPlate_HorLength { get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(431); } }
+      public bool IsVisibleULBrace_GussetPlate_HorLength { get { return mConnection.IsActive(431); } }
 
     }
 
@@ -67,7 +67,7 @@ namespace ASConnectionDesignVM.Connections
         // The loop stops at the first active id, so the order of the list only affects how soon it
         // returns, not the result.
         foreach (int lPropertyIdent in lSpecificProperties432to508)
-          if ((mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(lPropertyIdent)) return true;
+          if (mConnection.IsActive(lPropertyIdent)) return true;
 
         return false;
       }
@@ -343,7 +343,7 @@ namespace ASConnectionDesignVM.Connections
 
 
       [PropertyVisible(432)]
-      public bool IsVisibleULBrace_ConnectorType { get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(432); } }
+      public bool IsVisibleULBrace_ConnectorType { get { return mConnection.IsActive(432); } }
 
 
       /// <summary>
@@ -369,7 +369,7 @@ namespace ASConnectionDesignVM.Connections
       }
 
       [PropertyVisible(433)]
-      public bool IsVisibleULBrace_s { get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(433); } }
+      public bool IsVisibleULBrace_s { get { return mConnection.IsActive(433); } }
 
 
       /// <summary>
@@ -393,7 +393,7 @@ namespace ASConnectionDesignVM.Connections
       }
 
       [PropertyVisible(434)]
-      public bool IsVisibleUpperLeftBraceDirectlyBoltedEndPlateBraceSetback { get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(434); } }
+      public bool IsVisibleUpperLeftBraceDirectlyBoltedEndPlateBraceSetback { get { return mConnection.IsActive(434); } }
 
 
       /// <summary>
@@ -416,7 +416,7 @@ namespace ASConnectionDesignVM.Connections
       }
 
       [PropertyVisible(435)]
-      public bool IsVisibleULBrace_WithAngles { get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(435); } }
+      public bool IsVisibleULBrace_WithAngles { get { return mConnection.IsActive(435); } }
 
 
       /// <summary>
@@ -439,7 +439,7 @@ namespace ASConnectionDesignVM.Connections
       }
 
       [PropertyVisible(436)]
-      public bool IsVisibleULBrace_WithPlates { get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(436); } }
+      public bool IsVisibleULBrace_WithPlates { get { return mConnection.IsActive(436); } }
 
     }
 

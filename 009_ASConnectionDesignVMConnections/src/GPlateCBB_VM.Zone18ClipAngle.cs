@@ -17,7 +17,7 @@ namespace ASConnectionDesignVM.Connections {
             /// one on the property it controls or the wrong row is hidden or shown.
             /// </summary>
             [PropertyVisible(566)]
-            public bool IsVisibleULBeamCnx_SP_BP_bolts_nrow => ((IConnection)mConnection).IsActive(566);
+            public bool IsVisibleULBeamCnx_SP_BP_bolts_nrow => mConnection.IsActive(566);
 
             /// <summary>
             /// Setters in this zone write to the connection only when the value differs, then raise
@@ -41,7 +41,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(567)]
-            public bool IsVisibleULBeamCnx_SP_BP_bolts_ncol => ((IConnection)mConnection).IsActive(567);
+            public bool IsVisibleULBeamCnx_SP_BP_bolts_ncol => mConnection.IsActive(567);
 
             /// <summary>
             /// The quantity given in QuantitySpecifications is in millimetres here; the
@@ -63,7 +63,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(568)]
-            public bool IsVisibleULBeamCnx_SP_BP_bolts_spaH => ((IConnection)mConnection).IsActive(568);
+            public bool IsVisibleULBeamCnx_SP_BP_bolts_spaH => mConnection.IsActive(568);
 
             [Property(569, "LABEL_MAD_0000001E", typeof(ASStrings), OrderIndex = 10, IsLeading = false, Html = "WSPlateAS"), QuantitySpecifications("70.0 mm")]
             public Bentley.Structural.Units.Quantity ULBeamCnx_SP_BP_bolts_spaV {
@@ -77,7 +77,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(569)]
-            public bool IsVisibleULBeamCnx_SP_BP_bolts_spaV => ((IConnection)mConnection).IsActive(569);
+            public bool IsVisibleULBeamCnx_SP_BP_bolts_spaV => mConnection.IsActive(569);
 
             [Property(570, "LABEL_MAD_0000001F", typeof(ASStrings), OrderIndex = 11, IsLeading = false, Html = "WSPlateAS"), QuantitySpecifications("35.0 mm")]
             public Bentley.Structural.Units.Quantity ULBeamCnx_SP_BP_Lev {
@@ -91,7 +91,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(570)]
-            public bool IsVisibleULBeamCnx_SP_BP_Lev => ((IConnection)mConnection).IsActive(570);
+            public bool IsVisibleULBeamCnx_SP_BP_Lev => mConnection.IsActive(570);
 
             [Property(571, "LABEL_MAD_00000020", typeof(ASStrings), OrderIndex = 12, IsLeading = false, Html = "WSPlateAS"), QuantitySpecifications("35.0 mm")]
             public Bentley.Structural.Units.Quantity ULBeamCnx_SP_BP_Leh {
@@ -105,7 +105,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(571)]
-            public bool IsVisibleULBeamCnx_SP_BP_Leh => ((IConnection)mConnection).IsActive(571);
+            public bool IsVisibleULBeamCnx_SP_BP_Leh => mConnection.IsActive(571);
 
             [Property(572, "LABEL_MAD_00000021", typeof(ASStrings), OrderIndex = 13, IsLeading = false, Html = "WSPlateAS"), QuantitySpecifications("70.0 mm")]
             public Bentley.Structural.Units.Quantity ULBeamCnx_SP_a {
@@ -119,7 +119,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(572)]
-            public bool IsVisibleULBeamCnx_SP_a => ((IConnection)mConnection).IsActive(572);
+            public bool IsVisibleULBeamCnx_SP_a => mConnection.IsActive(572);
 
             /// <summary>
             /// Weld, bolt, angle and material settings are plain strings passed through unchanged;
@@ -138,7 +138,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(573)]
-            public bool IsVisibleULBeamCnx_SP_SP_welds_Weld => ((IConnection)mConnection).IsActive(573);
+            public bool IsVisibleULBeamCnx_SP_SP_welds_Weld => mConnection.IsActive(573);
 
             [Property(574, "LABEL_MAD_00000022", typeof(ASStrings), OrderIndex = 15, IsLeading = false, Html = "FilletWeldsAS"), QuantitySpecifications("3.0 mm")]
             public Bentley.Structural.Units.Quantity ULBeamCnx_SP_SP_welds_Weld_Size {
@@ -152,7 +152,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(574)]
-            public bool IsVisibleULBeamCnx_SP_SP_welds_Weld_Size => ((IConnection)mConnection).IsActive(574);
+            public bool IsVisibleULBeamCnx_SP_SP_welds_Weld_Size => mConnection.IsActive(574);
 
             /// <summary>
             /// Eccentricity on the shear plate side shares its label with the clip angle
@@ -171,7 +171,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(575)]
-            public bool IsVisibleULBeamCnx_SP_Eccentricity => ((IConnection)mConnection).IsActive(575);
+            public bool IsVisibleULBeamCnx_SP_Eccentricity => mConnection.IsActive(575);
 
             /// <summary>
             /// This weld label is also used by the clip angle weld further down, so the two
@@ -189,7 +189,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(576)]
-            public bool IsVisibleULBeamCnx_DW_BP_welds_Weld => ((IConnection)mConnection).IsActive(576);
+            public bool IsVisibleULBeamCnx_DW_BP_welds_Weld => mConnection.IsActive(576);
 
             [Property(577, "LABEL_SER_0000019D", typeof(ASStrings), OrderIndex = 18, IsLeading = false, Html = "FilletWeldsAS"), QuantitySpecifications("3.0 mm")]
             public Bentley.Structural.Units.Quantity ULBeamCnx_DW_BP_welds_Weld_Size {
@@ -203,7 +203,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(577)]
-            public bool IsVisibleULBeamCnx_DW_BP_welds_Weld_Size => ((IConnection)mConnection).IsActive(577);
+            public bool IsVisibleULBeamCnx_DW_BP_welds_Weld_Size => mConnection.IsActive(577);
 
             /// <summary>
             /// Clip angle settings start here and run to the end of the zone; each keeps its own
@@ -221,7 +221,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(578)]
-            public bool IsVisibleULBeamCnx_CA_Angle => ((IConnection)mConnection).IsActive(578);
+            public bool IsVisibleULBeamCnx_CA_Angle => mConnection.IsActive(578);
 
             [Property(579, "LABEL_SER_00000033", typeof(ASStrings), OrderIndex = 20, IsLeading = false, Html = "MaterialAS-NZS")]
             public string ULBeamCnx_CA_Material {
@@ -235,7 +235,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(579)]
-            public bool IsVisibleULBeamCnx_CA_Material => ((IConnection)mConnection).IsActive(579);
+            public bool IsVisibleULBeamCnx_CA_Material => mConnection.IsActive(579);
 
             [Property(580, "LABEL_SER_0000019E", typeof(ASStrings), OrderIndex = 21, IsLeading = false, Html = "BraceLSOS")]
             public bool ULBeamCnx_CA_LongSideOnSupport {
@@ -249,7 +249,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(580)]
-            public bool IsVisibleULBeamCnx_CA_LongSideOnSupport => ((IConnection)mConnection).IsActive(580);
+            public bool IsVisibleULBeamCnx_CA_LongSideOnSupport => mConnection.IsActive(580);
 
             /// <summary>
             /// Unlike the other lengths in this zone, the quantity given here is in inches; 0.0 in
@@ -267,7 +267,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(581)]
-            public bool IsVisibleULBeamCnx_CA_Eccentricity => ((IConnection)mConnection).IsActive(581);
+            public bool IsVisibleULBeamCnx_CA_Eccentricity => mConnection.IsActive(581);
 
             /// <summary>
             /// The grid edits this setting as an int while the connection stores a ConnectionTypes
@@ -302,7 +302,7 @@ namespace ASConnectionDesignVM.Connections {
                 };
 
             [PropertyVisible(582)]
-            public bool IsVisibleULBeamCnx_CA_WeldedToSupport => ((IConnection)mConnection).IsActive(582);
+            public bool IsVisibleULBeamCnx_CA_WeldedToSupport => mConnection.IsActive(582);
 
             [Property(583, "LABEL_SER_00000176", typeof(ASStrings), OrderIndex = 24, IsLeading = false, Html = "BoltsGroupAS"), QuantitySpecifications("125.0 mm")]
             public Bentley.Structural.Units.Quantity ULBeamCnx_CA_Gage {
@@ -316,7 +316,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(583)]
-            public bool IsVisibleULBeamCnx_CA_Gage => ((IConnection)mConnection).IsActive(583);
+            public bool IsVisibleULBeamCnx_CA_Gage => mConnection.IsActive(583);
 
             [Property(584, "LABEL_SER_0000003A", typeof(ASStrings), OrderIndex = 25, IsLeading = false, Html = "BoltsAS")]
             public string ULBeamCnx_CA_SP_bolts_bolt {
@@ -330,7 +330,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(584)]
-            public bool IsVisibleULBeamCnx_CA_SP_bolts_bolt => ((IConnection)mConnection).IsActive(584);
+            public bool IsVisibleULBeamCnx_CA_SP_bolts_bolt => mConnection.IsActive(584);
 
             /// <summary>
             /// Hole type follows the same int to enum round trip as the welded or bolted choice:
@@ -361,7 +361,7 @@ namespace ASConnectionDesignVM.Connections {
                 };
 
             [PropertyVisible(585)]
-            public bool IsVisibleULBeamCnx_CA_SP_bolts_bolt_HT => ((IConnection)mConnection).IsActive(585);
+            public bool IsVisibleULBeamCnx_CA_SP_bolts_bolt_HT => mConnection.IsActive(585);
 
             /// <summary>
             /// Slot direction is edited as an int and stored as SlotDirection; the list that
@@ -391,7 +391,7 @@ namespace ASConnectionDesignVM.Connections {
                 };
 
             [PropertyVisible(586)]
-            public bool IsVisibleULBeamCnx_CA_SP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(586);
+            public bool IsVisibleULBeamCnx_CA_SP_bolts_bolt_VertSlot => mConnection.IsActive(586);
 
             /// <summary>
             /// Row and column counts are passed through unchanged; zero or negative counts reach
@@ -409,7 +409,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(587)]
-            public bool IsVisibleULBeamCnx_CA_SP_bolts_nrow => ((IConnection)mConnection).IsActive(587);
+            public bool IsVisibleULBeamCnx_CA_SP_bolts_nrow => mConnection.IsActive(587);
 
             /// <summary>
             /// This column count shares its label with the shear plate column count near the top of
@@ -427,7 +427,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(588)]
-            public bool IsVisibleULBeamCnx_CA_SP_bolts_ncol => ((IConnection)mConnection).IsActive(588);
+            public bool IsVisibleULBeamCnx_CA_SP_bolts_ncol => mConnection.IsActive(588);
 
             /// <summary>
             /// Spacing and edge distance quantities suggest 70 mm between bolts and 35 mm to the
@@ -446,7 +446,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(589)]
-            public bool IsVisibleULBeamCnx_CA_SP_bolts_spaH => ((IConnection)mConnection).IsActive(589);
+            public bool IsVisibleULBeamCnx_CA_SP_bolts_spaH => mConnection.IsActive(589);
 
             [Property(590, "LABEL_SER_00000132", typeof(ASStrings), OrderIndex = 31, IsLeading = false, Html = "BoltsGroupAS"), QuantitySpecifications("70.0 mm")]
             public Bentley.Structural.Units.Quantity ULBeamCnx_CA_SP_bolts_spaV {
@@ -460,7 +460,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(590)]
-            public bool IsVisibleULBeamCnx_CA_SP_bolts_spaV => ((IConnection)mConnection).IsActive(590);
+            public bool IsVisibleULBeamCnx_CA_SP_bolts_spaV => mConnection.IsActive(590);
 
             /// <summary>
             /// On the clip angle the horizontal edge distance comes before the vertical one, the
@@ -478,7 +478,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(591)]
-            public bool IsVisibleULBeamCnx_CA_SP_Leh => ((IConnection)mConnection).IsActive(591);
+            public bool IsVisibleULBeamCnx_CA_SP_Leh => mConnection.IsActive(591);
 
             [Property(592, "LABEL_SER_0000017B", typeof(ASStrings), OrderIndex = 33, IsLeading = false, Html = "BoltsGroupAS"), QuantitySpecifications("35.0 mm")]
             public Bentley.Structural.Units.Quantity ULBeamCnx_CA_SP_Lev {
@@ -492,7 +492,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(592)]
-            public bool IsVisibleULBeamCnx_CA_SP_Lev => ((IConnection)mConnection).IsActive(592);
+            public bool IsVisibleULBeamCnx_CA_SP_Lev => mConnection.IsActive(592);
 
             [Property(593, "LABEL_SER_00000138", typeof(ASStrings), OrderIndex = 34, IsLeading = false, Html = "FilletWeldsAS")]
             public string ULBeamCnx_CA_SP_welds_Weld {
@@ -506,7 +506,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(593)]
-            public bool IsVisibleULBeamCnx_CA_SP_welds_Weld => ((IConnection)mConnection).IsActive(593);
+            public bool IsVisibleULBeamCnx_CA_SP_welds_Weld => mConnection.IsActive(593);
 
             /// <summary>
             /// Weld sizes in this zone all start at 3.0 mm; the setter stores any value given,
@@ -524,7 +524,7 @@ namespace ASConnectionDesignVM.Connections {
             }
 
             [PropertyVisible(594)]
-            public bool IsVisibleULBeamCnx_CA_SP_welds_Weld_Size => ((IConnection)mConnection).IsActive(594);
+            public bool IsVisibleULBeamCnx_CA_SP_welds_Weld_Size => mConnection.IsActive(594);
         }
         #endregion
     }

@@ -40,8 +40,8 @@ namespace ASConnectionDesignVM.Connections
             // The keys are the integer values of the enum that the setter casts to. The order here
             // sets the order of the dropdown entries.
             get { return new DisplayedKeyValuePair<Int32>[] { 
-               new DisplayedKeyValuePair<Int32>((Int32)1, ASStrings.DROPDOWN_SER_0000000B), 
-               new DisplayedKeyValuePair<Int32>((Int32)2, ASStrings.DROPDOWN_SER_0000000C) }; }
+               new DisplayedKeyValuePair<Int32>(1, ASStrings.DROPDOWN_SER_0000000B), 
+               new DisplayedKeyValuePair<Int32>(2, ASStrings.DROPDOWN_SER_0000000C) }; }
          }
          /// <summary>
          /// The field is shown only while the connection reports code 595 as active. Each IsVisible
@@ -83,10 +83,10 @@ namespace ASConnectionDesignVM.Connections
             // Keys 0 to 3 are cast to HoleTypes by the setter; a key outside the enum still gets
             // stored as an undefined value.
             get { return new DisplayedKeyValuePair<Int32>[] { 
-               new DisplayedKeyValuePair<Int32>((Int32)0, ASStrings.DROPDOWN_SER_0000000D), 
-               new DisplayedKeyValuePair<Int32>((Int32)1, ASStrings.DROPDOWN_SER_0000000E), 
-               new DisplayedKeyValuePair<Int32>((Int32)2, ASStrings.DROPDOWN_SER_0000000F), 
-               new DisplayedKeyValuePair<Int32>((Int32)3, ASStrings.DROPDOWN_SER_00000010) }; }
+               new DisplayedKeyValuePair<Int32>(0, ASStrings.DROPDOWN_SER_0000000D), 
+               new DisplayedKeyValuePair<Int32>(1, ASStrings.DROPDOWN_SER_0000000E), 
+               new DisplayedKeyValuePair<Int32>(2, ASStrings.DROPDOWN_SER_0000000F), 
+               new DisplayedKeyValuePair<Int32>(3, ASStrings.DROPDOWN_SER_00000010) }; }
          }
          [PropertyVisible(597)]
          public Boolean IsVisibleULBeamCnx_CA_BP_bolts_bolt_HT { get { return mConnection.IsActive(597); } }
@@ -107,8 +107,8 @@ namespace ASConnectionDesignVM.Connections
          { 
             // Keys 0 and 1 are cast to SlotDirection by the setter.
             get { return new DisplayedKeyValuePair<Int32>[] { 
-               new DisplayedKeyValuePair<Int32>((Int32)0, ASStrings.DROPDOWN_SER_0000005B), 
-               new DisplayedKeyValuePair<Int32>((Int32)1, ASStrings.DROPDOWN_SER_0000005C) }; }
+               new DisplayedKeyValuePair<Int32>(0, ASStrings.DROPDOWN_SER_0000005B), 
+               new DisplayedKeyValuePair<Int32>(1, ASStrings.DROPDOWN_SER_0000005C) }; }
          }
          [PropertyVisible(598)]
          public Boolean IsVisibleULBeamCnx_CA_BP_bolts_bolt_VertSlot { get { return mConnection.IsActive(598); } }
@@ -355,8 +355,8 @@ namespace ASConnectionDesignVM.Connections
          public DisplayedKeyValuePair<Int32>[] LLGussetPlateTypeList
          { 
             get { return new DisplayedKeyValuePair<Int32>[] { 
-               new DisplayedKeyValuePair<Int32>((Int32)0, ASStrings.DROPDOWN_SER_00000043), 
-               new DisplayedKeyValuePair<Int32>((Int32)1, ASStrings.DROPDOWN_SER_00000044) }; }
+               new DisplayedKeyValuePair<Int32>(0, ASStrings.DROPDOWN_SER_00000043), 
+               new DisplayedKeyValuePair<Int32>(1, ASStrings.DROPDOWN_SER_00000044) }; }
          }
          [PropertyVisible(610)]
          public Boolean IsVisibleLLGussetPlateType { get { return mConnection.IsActive(610); } }

@@ -39,7 +39,7 @@ namespace ASConnectionDesignVM.Connections
             /// setting's rule.
             /// </summary>
             [PropertyVisible(620)]
-            public bool IsVisibleLLBrace_DC_EndTeeConnectorType => ((IConnection)mConnection).IsActive(620);
+            public bool IsVisibleLLBrace_DC_EndTeeConnectorType => mConnection.IsActive(620);
 
 
 
@@ -65,7 +65,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(621)]
-            public bool IsVisibleLLBrace_DC_EndTeeConnectorMaterial => ((IConnection)mConnection).IsActive(621);
+            public bool IsVisibleLLBrace_DC_EndTeeConnectorMaterial => mConnection.IsActive(621);
 
 
 
@@ -83,7 +83,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(622)]
-            public bool IsVisibleLLBrace_DC_EndTeeSection => ((IConnection)mConnection).IsActive(622);
+            public bool IsVisibleLLBrace_DC_EndTeeSection => mConnection.IsActive(622);
 
 
 
@@ -108,7 +108,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(623)]
-            public bool IsVisibleLLBrace_DC_EndTeePlateThickness => ((IConnection)mConnection).IsActive(623);
+            public bool IsVisibleLLBrace_DC_EndTeePlateThickness => mConnection.IsActive(623);
 
 
 
@@ -127,7 +127,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(624)]
-            public bool IsVisibleLLBrace_DC_EndFlangePlateThickness => ((IConnection)mConnection).IsActive(624);
+            public bool IsVisibleLLBrace_DC_EndFlangePlateThickness => mConnection.IsActive(624);
 
 
 
@@ -145,7 +145,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(625)]
-            public bool IsVisibleLLBrace_DC_EndPlateMaterial => ((IConnection)mConnection).IsActive(625);
+            public bool IsVisibleLLBrace_DC_EndPlateMaterial => mConnection.IsActive(625);
 
 
 
@@ -164,7 +164,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(626)]
-            public bool IsVisibleLLBrace_DC_EndPlateThickness => ((IConnection)mConnection).IsActive(626);
+            public bool IsVisibleLLBrace_DC_EndPlateThickness => mConnection.IsActive(626);
 
 
 
@@ -207,7 +207,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(627)]
-            public bool IsVisibleLLPlateType => ((IConnection)mConnection).IsActive(627);
+            public bool IsVisibleLLPlateType => mConnection.IsActive(627);
 
 
 
@@ -225,7 +225,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(628)]
-            public bool IsVisibleLLBrace_DC_CoverPlatesMaterial => ((IConnection)mConnection).IsActive(628);
+            public bool IsVisibleLLBrace_DC_CoverPlatesMaterial => mConnection.IsActive(628);
 
 
 
@@ -244,7 +244,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(629)]
-            public bool IsVisibleLLBrace_DC_CoverPlatesSpliceGap => ((IConnection)mConnection).IsActive(629);
+            public bool IsVisibleLLBrace_DC_CoverPlatesSpliceGap => mConnection.IsActive(629);
 
 
 
@@ -263,7 +263,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(630)]
-            public bool IsVisibleLLBrace_DC_CoverPlatesThickness => ((IConnection)mConnection).IsActive(630);
+            public bool IsVisibleLLBrace_DC_CoverPlatesThickness => mConnection.IsActive(630);
 
 
 
@@ -300,7 +300,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(631)]
-            public bool IsVisibleLLBrace_DC_CoverPlatesComponentType => ((IConnection)mConnection).IsActive(631);
+            public bool IsVisibleLLBrace_DC_CoverPlatesComponentType => mConnection.IsActive(631);
 
 
 
@@ -318,7 +318,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(632)]
-            public bool IsVisibleLLBrace_DC_EndWeld => ((IConnection)mConnection).IsActive(632);
+            public bool IsVisibleLLBrace_DC_EndWeld => mConnection.IsActive(632);
 
 
 
@@ -337,7 +337,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(633)]
-            public bool IsVisibleLLBrace_DC_EndWeldSize => ((IConnection)mConnection).IsActive(633);
+            public bool IsVisibleLLBrace_DC_EndWeldSize => mConnection.IsActive(633);
 
 
 
@@ -370,7 +370,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(634)]
-            public bool IsVisibleLLBrace_DC_EndWeldType => ((IConnection)mConnection).IsActive(634);
+            public bool IsVisibleLLBrace_DC_EndWeldType => mConnection.IsActive(634);
 
 
 
@@ -389,7 +389,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(635)]
-            public bool IsVisibleLLBrace_DC_EndTeeStemFlangeWeldSize => ((IConnection)mConnection).IsActive(635);
+            public bool IsVisibleLLBrace_DC_EndTeeStemFlangeWeldSize => mConnection.IsActive(635);
 
 
 
@@ -408,7 +408,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(636)]
-            public bool IsVisibleLLBrace_DC_EndPlateBraceWeldClearance => ((IConnection)mConnection).IsActive(636);
+            public bool IsVisibleLLBrace_DC_EndPlateBraceWeldClearance => mConnection.IsActive(636);
 
 
 
@@ -430,7 +430,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(637)]
-            public bool IsVisibleLLWeldReturn => ((IConnection)mConnection).IsActive(637);
+            public bool IsVisibleLLWeldReturn => mConnection.IsActive(637);
 
 
 
@@ -452,7 +452,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(638)]
-            public bool IsVisibleLLBraceDirectlyBoltedEndPlateSlottedWeldLength => ((IConnection)mConnection).IsActive(638);
+            public bool IsVisibleLLBraceDirectlyBoltedEndPlateSlottedWeldLength => mConnection.IsActive(638);
 
             #endregion Gen Props
 
@@ -473,7 +473,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(639)]
-            public bool IsVisibleLLBrace_DC_Bolts_bolt => ((IConnection)mConnection).IsActive(639);
+            public bool IsVisibleLLBrace_DC_Bolts_bolt => mConnection.IsActive(639);
 
 
 
@@ -512,7 +512,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(640)]
-            public bool IsVisibleLLBrace_DC_Bolts_bolt_HT => ((IConnection)mConnection).IsActive(640);
+            public bool IsVisibleLLBrace_DC_Bolts_bolt_HT => mConnection.IsActive(640);
 
 
 
@@ -548,7 +548,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(641)]
-            public bool IsVisibleLLBrace_DC_Bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(641);
+            public bool IsVisibleLLBrace_DC_Bolts_bolt_VertSlot => mConnection.IsActive(641);
 
 
 
@@ -585,7 +585,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(642)]
-            public bool IsVisibleLLGusset_DC_Bolts_bolt_HT => ((IConnection)mConnection).IsActive(642);
+            public bool IsVisibleLLGusset_DC_Bolts_bolt_HT => mConnection.IsActive(642);
 
 
 
@@ -618,7 +618,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(643)]
-            public bool IsVisibleLLGusset_DC_Bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(643);
+            public bool IsVisibleLLGusset_DC_Bolts_bolt_VertSlot => mConnection.IsActive(643);
 
 
 
@@ -638,7 +638,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(644)]
-            public bool IsVisibleLLBrace_DC_Bolts_ncol => ((IConnection)mConnection).IsActive(644);
+            public bool IsVisibleLLBrace_DC_Bolts_ncol => mConnection.IsActive(644);
 
 
 
@@ -660,7 +660,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(645)]
-            public bool IsVisibleLLBrace_DC_Bolts_nrow => ((IConnection)mConnection).IsActive(645);
+            public bool IsVisibleLLBrace_DC_Bolts_nrow => mConnection.IsActive(645);
 
 
 
@@ -683,7 +683,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(646)]
-            public bool IsVisibleLLBrace_DC_Bolts_spaH => ((IConnection)mConnection).IsActive(646);
+            public bool IsVisibleLLBrace_DC_Bolts_spaH => mConnection.IsActive(646);
             #endregion Bolt Props
         }
     }

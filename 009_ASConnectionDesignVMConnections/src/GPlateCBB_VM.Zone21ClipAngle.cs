@@ -36,7 +36,7 @@ namespace ASConnectionDesignVM.Connections
             /// the model's own active rules rather than anything kept in this view model.
             /// </summary>
             [PropertyVisible(715)]
-            public bool IsVisibleLLColCnx_CA_Gage => ((IConnection)mConnection).IsActive(715);
+            public bool IsVisibleLLColCnx_CA_Gage => mConnection.IsActive(715);
             [Property(716, "LABEL_SER_0000003A", typeof(ASStrings), OrderIndex = 26, Html = "BoltsAS", IsLeading = false)]
             public string LLColCnx_CA_SP_bolts_bolt
             {
@@ -44,7 +44,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_SP_bolts_bolt == value) return; mConnection.LLColCnx_CA_SP_bolts_bolt = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(716)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_bolt => ((IConnection)mConnection).IsActive(716);
+            public bool IsVisibleLLColCnx_CA_SP_bolts_bolt => mConnection.IsActive(716);
             [Property(717, "LABEL_SER_00000177", typeof(ASStrings), OrderIndex = 27, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LLColCnx_CA_SP_bolts_bolt_HT
             {
@@ -68,7 +68,7 @@ namespace ASConnectionDesignVM.Connections
     new DisplayedKeyValuePair<int>(3, ASStrings.DROPDOWN_SER_00000010)
             };
             [PropertyVisible(717)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_bolt_HT => ((IConnection)mConnection).IsActive(717);
+            public bool IsVisibleLLColCnx_CA_SP_bolts_bolt_HT => mConnection.IsActive(717);
             [Property(718, "LABEL_SER_00000178", typeof(ASStrings), OrderIndex = 28, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LLColCnx_CA_SP_bolts_bolt_VertSlot
             {
@@ -88,7 +88,7 @@ namespace ASConnectionDesignVM.Connections
     new DisplayedKeyValuePair<int>(1, ASStrings.DROPDOWN_SER_0000005C)
             };
             [PropertyVisible(718)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(718);
+            public bool IsVisibleLLColCnx_CA_SP_bolts_bolt_VertSlot => mConnection.IsActive(718);
             /// <summary>
             /// Row and column counts go through unchanged; nothing here stops zero or negative
             /// counts, so any limit has to come from the model or the editor.
@@ -100,7 +100,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_SP_bolts_nrow == value) return; mConnection.LLColCnx_CA_SP_bolts_nrow = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(719)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_nrow => ((IConnection)mConnection).IsActive(719);
+            public bool IsVisibleLLColCnx_CA_SP_bolts_nrow => mConnection.IsActive(719);
             [Property(720, "LABEL_SER_00000128", typeof(ASStrings), OrderIndex = 30, Html = "BoltsGroupAS", IsLeading = false)]
             public int LLColCnx_CA_SP_bolts_ncol
             {
@@ -108,7 +108,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_SP_bolts_ncol == value) return; mConnection.LLColCnx_CA_SP_bolts_ncol = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(720)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_ncol => ((IConnection)mConnection).IsActive(720);
+            public bool IsVisibleLLColCnx_CA_SP_bolts_ncol => mConnection.IsActive(720);
             /// <summary>
             /// The QuantitySpecifications text gives a length with its unit for this setting;
             /// horizontal and vertical spacing both use 70.0 mm.
@@ -121,7 +121,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_SP_bolts_spaH == value) return; mConnection.LLColCnx_CA_SP_bolts_spaH = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(721)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_spaH => ((IConnection)mConnection).IsActive(721);
+            public bool IsVisibleLLColCnx_CA_SP_bolts_spaH => mConnection.IsActive(721);
             [Property(722, "LABEL_SER_00000132", typeof(ASStrings), OrderIndex = 32, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
             public Quantity LLColCnx_CA_SP_bolts_spaV
@@ -130,7 +130,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_SP_bolts_spaV == value) return; mConnection.LLColCnx_CA_SP_bolts_spaV = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(722)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_spaV => ((IConnection)mConnection).IsActive(722);
+            public bool IsVisibleLLColCnx_CA_SP_bolts_spaV => mConnection.IsActive(722);
             /// <summary>
             /// Edge distances use 35.0 mm, which is half the 70.0 mm bolt spacing given above.
             /// </summary>
@@ -142,7 +142,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_SP_Leh == value) return; mConnection.LLColCnx_CA_SP_Leh = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(723)]
-            public bool IsVisibleLLColCnx_CA_SP_Leh => ((IConnection)mConnection).IsActive(723);
+            public bool IsVisibleLLColCnx_CA_SP_Leh => mConnection.IsActive(723);
             [Property(724, "LABEL_SER_0000017B", typeof(ASStrings), OrderIndex = 34, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
             public Quantity LLColCnx_CA_SP_Lev
@@ -151,7 +151,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_SP_Lev == value) return; mConnection.LLColCnx_CA_SP_Lev = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(724)]
-            public bool IsVisibleLLColCnx_CA_SP_Lev => ((IConnection)mConnection).IsActive(724);
+            public bool IsVisibleLLColCnx_CA_SP_Lev => mConnection.IsActive(724);
             /// <summary>
             /// Weld and bolt names are strings compared with ==, which in C# compares the text, so
             /// the same name entered again counts as no change and raises no notification.
@@ -163,7 +163,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_SP_welds_Weld == value) return; mConnection.LLColCnx_CA_SP_welds_Weld = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(725)]
-            public bool IsVisibleLLColCnx_CA_SP_welds_Weld => ((IConnection)mConnection).IsActive(725);
+            public bool IsVisibleLLColCnx_CA_SP_welds_Weld => mConnection.IsActive(725);
             /// <summary>
             /// The weld size setting gives 3.0 mm.
             /// </summary>
@@ -175,7 +175,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_SP_welds_Weld_Size == value) return; mConnection.LLColCnx_CA_SP_welds_Weld_Size = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(726)]
-            public bool IsVisibleLLColCnx_CA_SP_welds_Weld_Size => ((IConnection)mConnection).IsActive(726);
+            public bool IsVisibleLLColCnx_CA_SP_welds_Weld_Size => mConnection.IsActive(726);
             /// <summary>
             /// This list starts at 1, not 0, so the int sent to the ConnectionTypes cast is always
             /// 1 or 2 when chosen from the dropdown.
@@ -198,7 +198,7 @@ namespace ASConnectionDesignVM.Connections
     new DisplayedKeyValuePair<int>(2, ASStrings.DROPDOWN_SER_0000000C)
             };
             [PropertyVisible(727)]
-            public bool IsVisibleLLColCnx_CA_WeldedToBeam => ((IConnection)mConnection).IsActive(727);
+            public bool IsVisibleLLColCnx_CA_WeldedToBeam => mConnection.IsActive(727);
             /// <summary>
             /// The BP block from here repeats the SP block with its own IDs and model members; a
             /// change made to one block of settings does not reach the other, so both must be
@@ -211,7 +211,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_BP_bolts_bolt == value) return; mConnection.LLColCnx_CA_BP_bolts_bolt = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(728)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_bolt => ((IConnection)mConnection).IsActive(728);
+            public bool IsVisibleLLColCnx_CA_BP_bolts_bolt => mConnection.IsActive(728);
             /// <summary>
             /// Same hole type keys 0 to 3 as the SP setting, cast to HoleTypes the same way.
             /// </summary>
@@ -230,7 +230,7 @@ namespace ASConnectionDesignVM.Connections
     new DisplayedKeyValuePair<int>(3, ASStrings.DROPDOWN_SER_00000010)
             };
             [PropertyVisible(729)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_bolt_HT => ((IConnection)mConnection).IsActive(729);
+            public bool IsVisibleLLColCnx_CA_BP_bolts_bolt_HT => mConnection.IsActive(729);
             /// <summary>
             /// Same slot direction keys 0 and 1 as the SP setting.
             /// </summary>
@@ -247,7 +247,7 @@ namespace ASConnectionDesignVM.Connections
     new DisplayedKeyValuePair<int>(1, ASStrings.DROPDOWN_SER_0000005C)
             };
             [PropertyVisible(730)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(730);
+            public bool IsVisibleLLColCnx_CA_BP_bolts_bolt_VertSlot => mConnection.IsActive(730);
             [Property(731, "LABEL_SER_0000014A", typeof(ASStrings), OrderIndex = 41, Html = "BoltsGroupAS", IsLeading = false)]
             public int LLColCnx_CA_BP_bolts_nrow
             {
@@ -255,7 +255,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_BP_bolts_nrow == value) return; mConnection.LLColCnx_CA_BP_bolts_nrow = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(731)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_nrow => ((IConnection)mConnection).IsActive(731);
+            public bool IsVisibleLLColCnx_CA_BP_bolts_nrow => mConnection.IsActive(731);
             [Property(732, "LABEL_SER_00000128", typeof(ASStrings), OrderIndex = 42, Html = "BoltsGroupAS", IsLeading = false)]
             public int LLColCnx_CA_BP_bolts_ncol
             {
@@ -263,7 +263,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_BP_bolts_ncol == value) return; mConnection.LLColCnx_CA_BP_bolts_ncol = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(732)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_ncol => ((IConnection)mConnection).IsActive(732);
+            public bool IsVisibleLLColCnx_CA_BP_bolts_ncol => mConnection.IsActive(732);
             [Property(733, "LABEL_SER_00000179", typeof(ASStrings), OrderIndex = 43, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
             public Quantity LLColCnx_CA_BP_bolts_spaH
@@ -272,7 +272,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_BP_bolts_spaH == value) return; mConnection.LLColCnx_CA_BP_bolts_spaH = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(733)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_spaH => ((IConnection)mConnection).IsActive(733);
+            public bool IsVisibleLLColCnx_CA_BP_bolts_spaH => mConnection.IsActive(733);
             [Property(734, "LABEL_SER_00000132", typeof(ASStrings), OrderIndex = 44, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
             public Quantity LLColCnx_CA_BP_bolts_spaV
@@ -281,7 +281,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_BP_bolts_spaV == value) return; mConnection.LLColCnx_CA_BP_bolts_spaV = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(734)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_spaV => ((IConnection)mConnection).IsActive(734);
+            public bool IsVisibleLLColCnx_CA_BP_bolts_spaV => mConnection.IsActive(734);
             /// <summary>
             /// This edge distance uses its own label key, 0000017E, unlike the SP horizontal edge
             /// distance, which uses 0000017A, while the vertical edge distances of both blocks
@@ -295,7 +295,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_BP_Leh == value) return; mConnection.LLColCnx_CA_BP_Leh = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(735)]
-            public bool IsVisibleLLColCnx_CA_BP_Leh => ((IConnection)mConnection).IsActive(735);
+            public bool IsVisibleLLColCnx_CA_BP_Leh => mConnection.IsActive(735);
             [Property(736, "LABEL_SER_0000017B", typeof(ASStrings), OrderIndex = 46, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
             public Quantity LLColCnx_CA_BP_Lev
@@ -304,7 +304,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_BP_Lev == value) return; mConnection.LLColCnx_CA_BP_Lev = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(736)]
-            public bool IsVisibleLLColCnx_CA_BP_Lev => ((IConnection)mConnection).IsActive(736);
+            public bool IsVisibleLLColCnx_CA_BP_Lev => mConnection.IsActive(736);
             [Property(737, "LABEL_SER_00000138", typeof(ASStrings), OrderIndex = 47, Html = "FilletWeldsAS", IsLeading = false)]
             public string LLColCnx_CA_BP_welds_Weld
             {
@@ -312,7 +312,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_BP_welds_Weld == value) return; mConnection.LLColCnx_CA_BP_welds_Weld = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(737)]
-            public bool IsVisibleLLColCnx_CA_BP_welds_Weld => ((IConnection)mConnection).IsActive(737);
+            public bool IsVisibleLLColCnx_CA_BP_welds_Weld => mConnection.IsActive(737);
             [Property(738, "LABEL_SER_0000008F", typeof(ASStrings), OrderIndex = 48, Html = "FilletWeldsAS", IsLeading = false)]
             [QuantitySpecifications("3.0 mm")]
             public Quantity LLColCnx_CA_BP_welds_Weld_Size
@@ -321,7 +321,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LLColCnx_CA_BP_welds_Weld_Size == value) return; mConnection.LLColCnx_CA_BP_welds_Weld_Size = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(738)]
-            public bool IsVisibleLLColCnx_CA_BP_welds_Weld_Size => ((IConnection)mConnection).IsActive(738);
+            public bool IsVisibleLLColCnx_CA_BP_welds_Weld_Size => mConnection.IsActive(738);
             /// <summary>
             /// The length setting comes last in OrderIndex, 49, so it is placed after both plates'
             /// bolt and weld settings even though it is an SP value; it gives 200.0 mm.
@@ -338,7 +338,7 @@ namespace ASConnectionDesignVM.Connections
             /// active.
             /// </summary>
             [PropertyVisible(739)]
-            public bool IsVisibleLLColCnx_CA_SP_L => ((IConnection)mConnection).IsActive(739);
+            public bool IsVisibleLLColCnx_CA_SP_L => mConnection.IsActive(739);
         }
     }
 }

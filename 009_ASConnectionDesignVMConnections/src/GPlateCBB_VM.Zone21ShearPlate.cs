@@ -113,11 +113,11 @@ namespace ASConnectionDesignVM.Connections
                 // instance back.
                 get {  return new DisplayedKeyValuePair< int >[] 
                 { 
-                    new DisplayedKeyValuePair< int >((int)0, ASStrings.DROPDOWN_SER_0000002A),
-                    new DisplayedKeyValuePair< int >((int)1, ASStrings.DROPDOWN_MAD_00000008),
-                    new DisplayedKeyValuePair< int >((int)2, ASStrings.DROPDOWN_SER_00000068),
-                    new DisplayedKeyValuePair< int >((int)3, ASStrings.DROPDOWN_SER_00000069),
-                    new DisplayedKeyValuePair< int >((int)4, ASStrings.DROPDOWN_MAD_00000007)
+                    new DisplayedKeyValuePair< int >(0, ASStrings.DROPDOWN_SER_0000002A),
+                    new DisplayedKeyValuePair< int >(1, ASStrings.DROPDOWN_MAD_00000008),
+                    new DisplayedKeyValuePair< int >(2, ASStrings.DROPDOWN_SER_00000068),
+                    new DisplayedKeyValuePair< int >(3, ASStrings.DROPDOWN_SER_00000069),
+                    new DisplayedKeyValuePair< int >(4, ASStrings.DROPDOWN_MAD_00000007)
                 };}
             }
             /// <summary>
@@ -182,8 +182,8 @@ namespace ASConnectionDesignVM.Connections
             {
                 get {  return new DisplayedKeyValuePair< int >[] 
                 {
-                    new DisplayedKeyValuePair< int >((int)0, ASStrings.DROPDOWN_SER_00000043),
-                    new DisplayedKeyValuePair< int >((int)1, ASStrings.DROPDOWN_SER_00000044)
+                    new DisplayedKeyValuePair< int >(0, ASStrings.DROPDOWN_SER_00000043),
+                    new DisplayedKeyValuePair< int >(1, ASStrings.DROPDOWN_SER_00000044)
                 };}
             }
             [PropertyVisible(692)]
@@ -289,10 +289,10 @@ namespace ASConnectionDesignVM.Connections
             {
                 get {  return new DisplayedKeyValuePair< int >[] 
                 {
-                    new DisplayedKeyValuePair< int >((int)0, ASStrings.DROPDOWN_SER_0000000D),
-                    new DisplayedKeyValuePair< int >((int)1, ASStrings.DROPDOWN_SER_0000000E),
-                    new DisplayedKeyValuePair< int >((int)2, ASStrings.DROPDOWN_SER_0000000F),
-                    new DisplayedKeyValuePair< int >((int)3, ASStrings.DROPDOWN_SER_00000010)
+                    new DisplayedKeyValuePair< int >(0, ASStrings.DROPDOWN_SER_0000000D),
+                    new DisplayedKeyValuePair< int >(1, ASStrings.DROPDOWN_SER_0000000E),
+                    new DisplayedKeyValuePair< int >(2, ASStrings.DROPDOWN_SER_0000000F),
+                    new DisplayedKeyValuePair< int >(3, ASStrings.DROPDOWN_SER_00000010)
                 };}
             }
             [PropertyVisible(696)]
@@ -326,8 +326,8 @@ namespace ASConnectionDesignVM.Connections
             {
                 get {  return new DisplayedKeyValuePair< int >[] 
                 {
-                    new DisplayedKeyValuePair< int >((int)0, ASStrings.DROPDOWN_SER_0000005B),
-                    new DisplayedKeyValuePair< int >((int)1, ASStrings.DROPDOWN_SER_0000005C)
+                    new DisplayedKeyValuePair< int >(0, ASStrings.DROPDOWN_SER_0000005B),
+                    new DisplayedKeyValuePair< int >(1, ASStrings.DROPDOWN_SER_0000005C)
                 };}
             }
             [PropertyVisible(697)]
@@ -717,8 +717,8 @@ namespace ASConnectionDesignVM.Connections
             {
                 get {  return new DisplayedKeyValuePair< int >[] 
                 {
-                    new DisplayedKeyValuePair< int >((int)1, ASStrings.DROPDOWN_SER_0000000B),
-                    new DisplayedKeyValuePair< int >((int)2, ASStrings.DROPDOWN_SER_0000000C)
+                    new DisplayedKeyValuePair< int >(1, ASStrings.DROPDOWN_SER_0000000B),
+                    new DisplayedKeyValuePair< int >(2, ASStrings.DROPDOWN_SER_0000000C)
                 };}
             }
             /// <summary>

@@ -62,7 +62,7 @@ namespace ASConnectionDesignVM.Connections
             /// appears only when the connection reports that it applies.
             /// </summary>
             [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_HT)   ]
-            public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_HT => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_HT);
+            public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_HT => mConnection.IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_HT);
 
             [Property((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_VertSlot , "LABEL_SER_00000178", typeof(ASStrings), OrderIndex = 39, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LLBeamCnx_CA_BP_bolts_bolt_VertSlot
@@ -95,7 +95,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_VertSlot)   ]
-            public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_VertSlot);
+            public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_VertSlot => mConnection.IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_bolt_VertSlot);
 
             [Property((int)Ids.LLBeamCnx_CA_BP_bolts_nrow  , "LABEL_SER_00000130", typeof(ASStrings), OrderIndex = 40, Html = "BoltsGroupAS", IsLeading = false)]
             public int LLBeamCnx_CA_BP_bolts_nrow
@@ -113,7 +113,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_bolts_nrow)  ]
-            public bool IsVisibleLLBeamCnx_CA_BP_bolts_nrow => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_nrow);
+            public bool IsVisibleLLBeamCnx_CA_BP_bolts_nrow => mConnection.IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_nrow);
 
             [Property((int)Ids.LLBeamCnx_CA_BP_bolts_ncol  , "LABEL_SER_00000128", typeof(ASStrings), OrderIndex = 41, Html = "BoltsGroupAS", IsLeading = false)]
             public int LLBeamCnx_CA_BP_bolts_ncol
@@ -131,7 +131,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_bolts_ncol)  ]
-            public bool IsVisibleLLBeamCnx_CA_BP_bolts_ncol => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_ncol);
+            public bool IsVisibleLLBeamCnx_CA_BP_bolts_ncol => mConnection.IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_ncol);
 
             /// <summary>
             /// The quantity specification gives 70.0 mm for the horizontal bolt spacing, and the
@@ -154,7 +154,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_bolts_spaH)  ]
-            public bool IsVisibleLLBeamCnx_CA_BP_bolts_spaH  => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_spaH);
+            public bool IsVisibleLLBeamCnx_CA_BP_bolts_spaH  => mConnection.IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_spaH);
 
             [Property((int)Ids.LLBeamCnx_CA_BP_bolts_spaV  , "LABEL_SER_000001A0", typeof(ASStrings), OrderIndex = 43, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
@@ -171,7 +171,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_bolts_spaV)  ]
-            public bool IsVisibleLLBeamCnx_CA_BP_bolts_spaV  => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_spaV);
+            public bool IsVisibleLLBeamCnx_CA_BP_bolts_spaV  => mConnection.IsActive((int)Ids.LLBeamCnx_CA_BP_bolts_spaV);
 
             /// <summary>
             /// Both edge distances, Leh and Lev, carry a 35.0 mm specification, which is half the
@@ -192,7 +192,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_Leh)         ]
-            public bool IsVisibleLLBeamCnx_CA_BP_Leh         => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_Leh);
+            public bool IsVisibleLLBeamCnx_CA_BP_Leh         => mConnection.IsActive((int)Ids.LLBeamCnx_CA_BP_Leh);
 
             [Property((int)Ids.LLBeamCnx_CA_BP_Lev         , "LABEL_SER_0000017B", typeof(ASStrings), OrderIndex = 45, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
@@ -209,7 +209,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_Lev)         ]
-            public bool IsVisibleLLBeamCnx_CA_BP_Lev         => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_Lev);
+            public bool IsVisibleLLBeamCnx_CA_BP_Lev         => mConnection.IsActive((int)Ids.LLBeamCnx_CA_BP_Lev);
 
             /// <summary>
             /// The weld is held as a string name. It is compared by string equality, so a change in
@@ -229,7 +229,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_welds_Weld)  ]
-            public bool IsVisibleLLBeamCnx_CA_BP_welds_Weld  => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_welds_Weld);
+            public bool IsVisibleLLBeamCnx_CA_BP_welds_Weld  => mConnection.IsActive((int)Ids.LLBeamCnx_CA_BP_welds_Weld);
 
             /// <summary>
             /// The fillet weld size specification is 3.0 mm.
@@ -249,7 +249,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LLBeamCnx_CA_BP_welds_Weld_Size)]
-            public bool IsVisibleLLBeamCnx_CA_BP_welds_Weld_Size => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_BP_welds_Weld_Size);
+            public bool IsVisibleLLBeamCnx_CA_BP_welds_Weld_Size => mConnection.IsActive((int)Ids.LLBeamCnx_CA_BP_welds_Weld_Size);
 
             /// <summary>
             /// The plate length specification is 200.0 mm.
@@ -269,7 +269,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LLBeamCnx_CA_SP_L)           ]
-            public bool IsVisibleLLBeamCnx_CA_SP_L => ((IConnection)mConnection).IsActive((int)Ids.LLBeamCnx_CA_SP_L);
+            public bool IsVisibleLLBeamCnx_CA_SP_L => mConnection.IsActive((int)Ids.LLBeamCnx_CA_SP_L);
         } // end class GPlateCBB_VM_Zone22
         // OGE
         //------------------------------------------------
@@ -319,7 +319,7 @@ namespace ASConnectionDesignVM.Connections
                 };
                 foreach (int p in ids)
                 {
-                    if (((IConnection)mConnection).IsActive(p))
+                    if (mConnection.IsActive(p))
                         return true;
                 }
                 return false;
@@ -363,7 +363,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LRBrace_GussetPlate_t        )   ]
-            public bool IsVisibleLRBrace_GussetPlate_t => ((IConnection)mConnection).IsActive((int)Ids.LRBrace_GussetPlate_t);
+            public bool IsVisibleLRBrace_GussetPlate_t => mConnection.IsActive((int)Ids.LRBrace_GussetPlate_t);
 
             [Property((int)Ids.LRBrace_GussetPlate_Material , "LABEL_SER_00000033", typeof(ASStrings), OrderIndex = 1, Html = "MaterialAS-NZS", IsLeading = false)]
             public string LRBrace_GussetPlate_Material
@@ -381,7 +381,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LRBrace_GussetPlate_Material)  ]
-            public bool IsVisibleLRBrace_GussetPlate_Material => ((IConnection)mConnection).IsActive((int)Ids.LRBrace_GussetPlate_Material);
+            public bool IsVisibleLRBrace_GussetPlate_Material => mConnection.IsActive((int)Ids.LRBrace_GussetPlate_Material);
 
             [Property((int)Ids.LRGussetPlateType           , "LABEL_SER_000000C1", typeof(ASStrings), OrderIndex = 2, Html = "PlateComponentType", IsLeading = false)]
             public int LRGussetPlateType
@@ -414,7 +414,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LRGussetPlateType)]
-            public bool IsVisibleLRGussetPlateType => ((IConnection)mConnection).IsActive((int)Ids.LRGussetPlateType);
+            public bool IsVisibleLRGussetPlateType => mConnection.IsActive((int)Ids.LRGussetPlateType);
 
             /// <summary>
             /// The vertical and horizontal gusset lengths share a 400 mm specification.
@@ -434,7 +434,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LRBrace_GussetPlate_VerLength)]
-            public bool IsVisibleLRBrace_GussetPlate_VerLength => ((IConnection)mConnection).IsActive((int)Ids.LRBrace_GussetPlate_VerLength);
+            public bool IsVisibleLRBrace_GussetPlate_VerLength => mConnection.IsActive((int)Ids.LRBrace_GussetPlate_VerLength);
 
             [Property((int)Ids.LRBrace_GussetPlate_HorLength, "LABEL_SER_00000183", typeof(ASStrings), OrderIndex = 4, Html = "GussetAS", IsLeading = false)]
             [QuantitySpecifications("400 mm")]
@@ -451,7 +451,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)Ids.LRBrace_GussetPlate_HorLength)]
-            public bool IsVisibleLRBrace_GussetPlate_HorLength => ((IConnection)mConnection).IsActive((int)Ids.LRBrace_GussetPlate_HorLength);
+            public bool IsVisibleLRBrace_GussetPlate_HorLength => mConnection.IsActive((int)Ids.LRBrace_GussetPlate_HorLength);
 
         } // end class GPlateCBB_VM_Zone23
         // OGE

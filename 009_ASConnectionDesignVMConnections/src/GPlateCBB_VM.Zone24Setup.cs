@@ -61,7 +61,7 @@ namespace ASConnectionDesignVM.Connections
                 // how soon it returns.
                 foreach(int bs in new int[]{794,795,796,797,798,799,800,801,802,803,804,805,806,807,808,809,810,811,812,813,814,815,816,817,818,819,820,821,822,823,824,825,826,827,828,829,830,831,832,833,834,835,836,837,838,839,840,841,842,843,844,845,846,847,848,849,850,851,852,853,854,855,856,857,858,859,860,861,862,863,864,865,866,867,868,869,870}) 
                 {
-                    if(((IConnection)mConnection).IsActive(bs))
+                    if(mConnection.IsActive(bs))
                     {
                         return true;
                     }
@@ -101,7 +101,7 @@ namespace ASConnectionDesignVM.Connections
             {
                 // The editor binds visibility to the id's active state in the connection, so the
                 // property is hidden whenever that id is inactive.
-                get { return ((IConnection)mConnection).IsActive(794); }
+                get { return mConnection.IsActive(794); }
             }
             #endregion
             #region s
@@ -122,7 +122,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(795)]
             public bool IsVisibleLRBrace_s
             {
-                get { return ((IConnection)mConnection).IsActive(795); }
+                get { return mConnection.IsActive(795); }
             }
             #endregion
             #region BraceSetback
@@ -141,7 +141,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(796)]
             public bool IsVisibleLowerRightBraceDirectlyBoltedEndPlateBraceSetback
             {
-                get { return ((IConnection)mConnection).IsActive(796); }
+                get { return mConnection.IsActive(796); }
             }
             #endregion
             #region WithAngles
@@ -161,7 +161,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(797)]
             public bool IsVisibleLRBrace_WithAngles
             {
-                get { return ((IConnection)mConnection).IsActive(797); }
+                get { return mConnection.IsActive(797); }
             }
             #endregion
             #region WithPlates
@@ -181,7 +181,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(798)]
             public bool IsVisibleLRBrace_WithPlates
             {
-                get { return ((IConnection)mConnection).IsActive(798); }
+                get { return mConnection.IsActive(798); }
             }
             #endregion
             #region DC: Welded
@@ -206,7 +206,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(799)]
             public bool IsVisibleLRBrace_DC_Welded
             {
-                get { return ((IConnection)mConnection).IsActive(799); }
+                get { return mConnection.IsActive(799); }
             }
             #endregion
             #region DC: EndConnectionType
@@ -234,7 +234,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(800)]
             public bool IsVisibleLRBrace_DC_EndConnectionType
             {
-                get { return ((IConnection)mConnection).IsActive(800); }
+                get { return mConnection.IsActive(800); }
             }
             #endregion
             #region DC: EndTeeConnectorType

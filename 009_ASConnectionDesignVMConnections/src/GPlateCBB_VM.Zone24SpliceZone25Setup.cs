@@ -476,21 +476,21 @@ namespace ASConnectionDesignVM.Connections
 				// Only catalogue materials whose MaterialType is 0 are offered for this plate. The
 				// lambda indexes the list by the item name on each call, so it reads the current
 				// database contents rather than a snapshot.
-				mArticleFactoryLRColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials, (string Item) => ((TArticleList<Material, MaterialFilter>)(object)mDatabase.Materials)[Item].MaterialType == (MaterialTypes)0);
+				mArticleFactoryLRColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => ((TArticleList<Material, MaterialFilter>)(object)mDatabase.Materials)[Item].MaterialType == 0);
 				// A null predicate leaves the bolt list unfiltered, so every catalogue bolt is
 				// offered. The same holds for every bolt and weld factory below.
-				mArticleFactoryLRColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>((TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
-				mArticleFactoryLRColCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
-				mArticleFactoryLRColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
+				mArticleFactoryLRColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
+				mArticleFactoryLRColCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
+				mArticleFactoryLRColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 				// Angle choices are limited to sections whose shape is 3 or 7; every other shape
 				// is filtered out before criteria apply.
-				mArticleFactoryLRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>)mDatabase.Sections, (string Item) => ((TArticleList<Section, SectionFilter>)(object)mDatabase.Sections)[Item].Shape == (SectionShapes)3 || ((TArticleList<Section, SectionFilter>)(object)mDatabase.Sections)[Item].Shape == (SectionShapes)7);
+				mArticleFactoryLRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => ((TArticleList<Section, SectionFilter>)(object)mDatabase.Sections)[Item].Shape == (SectionShapes)3 || ((TArticleList<Section, SectionFilter>)(object)mDatabase.Sections)[Item].Shape == (SectionShapes)7);
 				// Same material rule as the plate material: only MaterialType 0 is offered.
-				mArticleFactoryLRColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials, (string Item) => ((TArticleList<Material, MaterialFilter>)(object)mDatabase.Materials)[Item].MaterialType == (MaterialTypes)0);
-				mArticleFactoryLRColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>((TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
-				mArticleFactoryLRColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
-				mArticleFactoryLRColCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>((TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);
-				mArticleFactoryLRColCnx_CA_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
+				mArticleFactoryLRColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => ((TArticleList<Material, MaterialFilter>)(object)mDatabase.Materials)[Item].MaterialType == 0);
+				mArticleFactoryLRColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
+				mArticleFactoryLRColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
+				mArticleFactoryLRColCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
+				mArticleFactoryLRColCnx_CA_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 			}
 
 			/// <summary>

@@ -22,7 +22,7 @@ namespace ASConnectionDesignVM.Connections
             /// and in IsActive must be identical to the id of the PropertyAttribute it belongs to.
             /// </summary>
             [PropertyVisible(931)]
-            public bool IsVisibleLRBeamCnx_SP_BP_bolts_spaV => ((IConnection)mConnection).IsActive(931);
+            public bool IsVisibleLRBeamCnx_SP_BP_bolts_spaV => mConnection.IsActive(931);
 
             /// <summary>
             /// Property 932 follows the same pattern as the rest of the zone: the getter reads the
@@ -47,7 +47,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(932)]
-            public bool IsVisibleLRBeamCnx_SP_BP_Lev => ((IConnection)mConnection).IsActive(932);
+            public bool IsVisibleLRBeamCnx_SP_BP_Lev => mConnection.IsActive(932);
 
             [PropertyAttribute(933, "LABEL_MAD_00000020", typeof(ASStrings), OrderIndex = 12, Html = "WSPlateAS", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
@@ -62,7 +62,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(933)]
-            public bool IsVisibleLRBeamCnx_SP_BP_Leh => ((IConnection)mConnection).IsActive(933);
+            public bool IsVisibleLRBeamCnx_SP_BP_Leh => mConnection.IsActive(933);
 
             /// <summary>
             /// OrderIndex sets the display order in this zone, and the values 11 to 37 run in
@@ -81,7 +81,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(934)]
-            public bool IsVisibleLRBeamCnx_SP_a => ((IConnection)mConnection).IsActive(934);
+            public bool IsVisibleLRBeamCnx_SP_a => mConnection.IsActive(934);
 
             /// <summary>
             /// Weld choices are held as plain strings and compared by value, so a null is passed on
@@ -99,7 +99,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(935)]
-            public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld => ((IConnection)mConnection).IsActive(935);
+            public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld => mConnection.IsActive(935);
 
             [PropertyAttribute(936, "LABEL_MAD_00000022", typeof(ASStrings), OrderIndex = 15, Html = "FilletWeldsAS", IsLeading = false)]
             [QuantitySpecifications("3.0 mm")]
@@ -114,7 +114,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(936)]
-            public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld_Size => ((IConnection)mConnection).IsActive(936);
+            public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld_Size => mConnection.IsActive(936);
 
             /// <summary>
             /// The shear plate eccentricity has a default of 0 mm. The clip angle eccentricity
@@ -133,7 +133,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(937)]
-            public bool IsVisibleLRBeamCnx_SP_Eccentricity => ((IConnection)mConnection).IsActive(937);
+            public bool IsVisibleLRBeamCnx_SP_Eccentricity => mConnection.IsActive(937);
 
             [PropertyAttribute(938, "LABEL_SER_00000138", typeof(ASStrings), OrderIndex = 17, Html = "FilletWeldsAS", IsLeading = false)]
             public string LRBeamCnx_DW_BP_welds_Weld
@@ -147,7 +147,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(938)]
-            public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld => ((IConnection)mConnection).IsActive(938);
+            public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld => mConnection.IsActive(938);
 
             [PropertyAttribute(939, "LABEL_SER_0000019D", typeof(ASStrings), OrderIndex = 18, Html = "FilletWeldsAS", IsLeading = false)]
             [QuantitySpecifications("3.0 mm")]
@@ -162,7 +162,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(939)]
-            public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld_Size => ((IConnection)mConnection).IsActive(939);
+            public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld_Size => mConnection.IsActive(939);
 
             [PropertyAttribute(940, "LABEL_SER_00000032", typeof(ASStrings), OrderIndex = 19, Html = "AnglesGussetAS", IsLeading = false)]
             public string LRBeamCnx_CA_Angle
@@ -176,7 +176,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(940)]
-            public bool IsVisibleLRBeamCnx_CA_Angle => ((IConnection)mConnection).IsActive(940);
+            public bool IsVisibleLRBeamCnx_CA_Angle => mConnection.IsActive(940);
 
             [PropertyAttribute(941, "LABEL_SER_00000033", typeof(ASStrings), OrderIndex = 20, Html = "MaterialAS-NZS", IsLeading = false)]
             public string LRBeamCnx_CA_Material
@@ -190,7 +190,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(941)]
-            public bool IsVisibleLRBeamCnx_CA_Material => ((IConnection)mConnection).IsActive(941);
+            public bool IsVisibleLRBeamCnx_CA_Material => mConnection.IsActive(941);
 
             [PropertyAttribute(942, "LABEL_SER_0000019E", typeof(ASStrings), OrderIndex = 21, Html = "BraceLSOS", IsLeading = false)]
             public bool LRBeamCnx_CA_LongSideOnSupport
@@ -206,7 +206,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(942)]
-            public bool IsVisibleLRBeamCnx_CA_LongSideOnSupport => ((IConnection)mConnection).IsActive(942);
+            public bool IsVisibleLRBeamCnx_CA_LongSideOnSupport => mConnection.IsActive(942);
 
             /// <summary>
             /// The default is given in inches, unlike the millimetre defaults used elsewhere in
@@ -225,7 +225,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(943)]
-            public bool IsVisibleLRBeamCnx_CA_Eccentricity => ((IConnection)mConnection).IsActive(943);
+            public bool IsVisibleLRBeamCnx_CA_Eccentricity => mConnection.IsActive(943);
 
             [PropertyAttribute(944, "LABEL_SER_0000017D", typeof(ASStrings), OrderIndex = 23, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
             public int LRBeamCnx_CA_WeldedToSupport
@@ -257,7 +257,7 @@ namespace ASConnectionDesignVM.Connections
                                                         new DisplayedKeyValuePair<int>(2, ASStrings.DROPDOWN_SER_0000000C),
                             };
             [PropertyVisible(944)]
-            public bool IsVisibleLRBeamCnx_CA_WeldedToSupport => ((IConnection)mConnection).IsActive(944);
+            public bool IsVisibleLRBeamCnx_CA_WeldedToSupport => mConnection.IsActive(944);
 
             /// <summary>
             /// The gage default is 125 mm, which is larger than the 70 mm bolt spacing defaults.
@@ -275,7 +275,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(945)]
-            public bool IsVisibleLRBeamCnx_CA_Gage => ((IConnection)mConnection).IsActive(945);
+            public bool IsVisibleLRBeamCnx_CA_Gage => mConnection.IsActive(945);
 
             [PropertyAttribute(946, "LABEL_SER_0000003A", typeof(ASStrings), OrderIndex = 25, Html = "BoltsAS", IsLeading = false)]
             public string LRBeamCnx_CA_SP_bolts_bolt
@@ -289,7 +289,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(946)]
-            public bool IsVisibleLRBeamCnx_CA_SP_bolts_bolt => ((IConnection)mConnection).IsActive(946);
+            public bool IsVisibleLRBeamCnx_CA_SP_bolts_bolt => mConnection.IsActive(946);
 
             [PropertyAttribute(947, "LABEL_SER_00000177", typeof(ASStrings), OrderIndex = 26, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LRBeamCnx_CA_SP_bolts_bolt_HT
@@ -320,7 +320,7 @@ namespace ASConnectionDesignVM.Connections
                                                         new DisplayedKeyValuePair<int>(3, ASStrings.DROPDOWN_SER_00000010),
                             };
             [PropertyVisible(947)]
-            public bool IsVisibleLRBeamCnx_CA_SP_bolts_bolt_HT => ((IConnection)mConnection).IsActive(947);
+            public bool IsVisibleLRBeamCnx_CA_SP_bolts_bolt_HT => mConnection.IsActive(947);
 
             [PropertyAttribute(948, "LABEL_SER_00000178", typeof(ASStrings), OrderIndex = 27, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LRBeamCnx_CA_SP_bolts_bolt_VertSlot
@@ -347,7 +347,7 @@ namespace ASConnectionDesignVM.Connections
                                                         new DisplayedKeyValuePair<int>(1, ASStrings.DROPDOWN_SER_0000005C),
                             };
             [PropertyVisible(948)]
-            public bool IsVisibleLRBeamCnx_CA_SP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(948);
+            public bool IsVisibleLRBeamCnx_CA_SP_bolts_bolt_VertSlot => mConnection.IsActive(948);
 
             [PropertyAttribute(949, "LABEL_SER_0000014A", typeof(ASStrings), OrderIndex = 28, Html = "BoltsGroupAS", IsLeading = false)]
             public int LRBeamCnx_CA_SP_bolts_nrow
@@ -363,7 +363,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(949)]
-            public bool IsVisibleLRBeamCnx_CA_SP_bolts_nrow => ((IConnection)mConnection).IsActive(949);
+            public bool IsVisibleLRBeamCnx_CA_SP_bolts_nrow => mConnection.IsActive(949);
 
             [PropertyAttribute(950, "LABEL_SER_00000128", typeof(ASStrings), OrderIndex = 29, Html = "BoltsGroupAS", IsLeading = false)]
             public int LRBeamCnx_CA_SP_bolts_ncol
@@ -378,7 +378,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(950)]
-            public bool IsVisibleLRBeamCnx_CA_SP_bolts_ncol => ((IConnection)mConnection).IsActive(950);
+            public bool IsVisibleLRBeamCnx_CA_SP_bolts_ncol => mConnection.IsActive(950);
 
             /// <summary>
             /// The horizontal and vertical bolt spacings both default to 70 mm, which is twice the
@@ -398,7 +398,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(951)]
-            public bool IsVisibleLRBeamCnx_CA_SP_bolts_spaH => ((IConnection)mConnection).IsActive(951);
+            public bool IsVisibleLRBeamCnx_CA_SP_bolts_spaH => mConnection.IsActive(951);
 
             [PropertyAttribute(952, "LABEL_SER_00000132", typeof(ASStrings), OrderIndex = 31, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
@@ -413,7 +413,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(952)]
-            public bool IsVisibleLRBeamCnx_CA_SP_bolts_spaV => ((IConnection)mConnection).IsActive(952);
+            public bool IsVisibleLRBeamCnx_CA_SP_bolts_spaV => mConnection.IsActive(952);
 
             [PropertyAttribute(953, "LABEL_SER_0000017A", typeof(ASStrings), OrderIndex = 32, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
@@ -428,7 +428,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(953)]
-            public bool IsVisibleLRBeamCnx_CA_SP_Leh => ((IConnection)mConnection).IsActive(953);
+            public bool IsVisibleLRBeamCnx_CA_SP_Leh => mConnection.IsActive(953);
 
             [PropertyAttribute(954, "LABEL_SER_0000017B", typeof(ASStrings), OrderIndex = 33, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
@@ -443,7 +443,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(954)]
-            public bool IsVisibleLRBeamCnx_CA_SP_Lev => ((IConnection)mConnection).IsActive(954);
+            public bool IsVisibleLRBeamCnx_CA_SP_Lev => mConnection.IsActive(954);
 
             [PropertyAttribute(955, "LABEL_SER_00000138", typeof(ASStrings), OrderIndex = 34, Html = "FilletWeldsAS", IsLeading = false)]
             public string LRBeamCnx_CA_SP_welds_Weld
@@ -457,7 +457,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(955)]
-            public bool IsVisibleLRBeamCnx_CA_SP_welds_Weld => ((IConnection)mConnection).IsActive(955);
+            public bool IsVisibleLRBeamCnx_CA_SP_welds_Weld => mConnection.IsActive(955);
 
             [PropertyAttribute(956, "LABEL_SER_0000008F", typeof(ASStrings), OrderIndex = 35, Html = "FilletWeldsAS", IsLeading = false)]
             [QuantitySpecifications("3.0 mm")]
@@ -472,7 +472,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(956)]
-            public bool IsVisibleLRBeamCnx_CA_SP_welds_Weld_Size => ((IConnection)mConnection).IsActive(956);
+            public bool IsVisibleLRBeamCnx_CA_SP_welds_Weld_Size => mConnection.IsActive(956);
 
             [PropertyAttribute(957, "LABEL_SER_0000019B", typeof(ASStrings), OrderIndex = 36, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
             public int LRBeamCnx_CA_WeldedToBeam
@@ -495,7 +495,7 @@ namespace ASConnectionDesignVM.Connections
                                                         new DisplayedKeyValuePair<int>(2, ASStrings.DROPDOWN_SER_0000000C),
                             };
             [PropertyVisible(957)]
-            public bool IsVisibleLRBeamCnx_CA_WeldedToBeam => ((IConnection)mConnection).IsActive(957);
+            public bool IsVisibleLRBeamCnx_CA_WeldedToBeam => mConnection.IsActive(957);
 
             /// <summary>
             /// This reuses the bolt label of property 946 but writes to the beam-side bolt field of
@@ -513,7 +513,7 @@ namespace ASConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(958)]
-            public bool IsVisibleLRBeamCnx_CA_BP_bolts_bolt => ((IConnection)mConnection).IsActive(958);
+            public bool IsVisibleLRBeamCnx_CA_BP_bolts_bolt => mConnection.IsActive(958);
         }
 
         #endregion

@@ -81,7 +81,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(959)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(959); }
+                get { return mConnection.IsActive(959); }
             }
 
             /// <summary>
@@ -121,7 +121,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(960)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(960); }
+                get { return mConnection.IsActive(960); }
             }
 
             /// <summary>
@@ -147,7 +147,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(961)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(961); }
+                get { return mConnection.IsActive(961); }
             }
 
             /// <summary>
@@ -173,7 +173,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(962)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(962); }
+                get { return mConnection.IsActive(962); }
             }
 
             /// <summary>
@@ -202,7 +202,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(963)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(963); }
+                get { return mConnection.IsActive(963); }
             }
 
             /// <summary>
@@ -229,7 +229,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(964)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(964); }
+                get { return mConnection.IsActive(964); }
             }
 
             /// <summary>
@@ -256,7 +256,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(965)]
             public bool IsVisibleLRBeamCnx_CA_BP_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(965); }
+                get { return mConnection.IsActive(965); }
             }
 
             /// <summary>
@@ -282,7 +282,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(966)]
             public bool IsVisibleLRBeamCnx_CA_BP_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(966); }
+                get { return mConnection.IsActive(966); }
             }
             #endregion
 
@@ -310,7 +310,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(967)]
             public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(967); }
+                get { return mConnection.IsActive(967); }
             }
 
             /// <summary>
@@ -336,7 +336,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(968)]
             public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld_Size
             {
-                get { return ((IConnection)mConnection).IsActive(968); }
+                get { return mConnection.IsActive(968); }
             }
             #endregion
 
@@ -364,7 +364,7 @@ namespace ASConnectionDesignVM.Connections
             [PropertyVisible(969)]
             public bool IsVisibleLRBeamCnx_CA_SP_L
             {
-                get { return ((IConnection)mConnection).IsActive(969); }
+                get { return mConnection.IsActive(969); }
             }
         }
 

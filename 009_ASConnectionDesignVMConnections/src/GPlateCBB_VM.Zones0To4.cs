@@ -30,7 +30,7 @@ namespace ASConnectionDesignVM.Connections
 			/// model.
 			/// </summary>
 			[PropertyVisible(9)]
-			public bool IsVisibleHasFullEndPlateAtLeftSide => ((IConnection)mConnection).IsActive(9);
+			public bool IsVisibleHasFullEndPlateAtLeftSide => mConnection.IsActive(9);
 				
 			[Property(10, "LABEL_SER_00000022", typeof(ASStrings), OrderIndex = 9, Html = "WeldCategoryAS", IsLeading = false)]
 			public int WeldCategory
@@ -67,7 +67,7 @@ namespace ASConnectionDesignVM.Connections
 			/// index 10, tying the weld category row to one setting of the connection.
 			/// </summary>
 			[PropertyVisible(10)]
-			public bool IsVisibleWeldCategory => ((IConnection)mConnection).IsActive(10);
+			public bool IsVisibleWeldCategory => mConnection.IsActive(10);
 				
 
 				#endregion
@@ -118,7 +118,7 @@ namespace ASConnectionDesignVM.Connections
 					{
 						// Returns on the first active index, so the remaining indices are not
 						// queried.
-						if(((IConnection)mConnection).IsActive(index))
+						if(mConnection.IsActive(index))
 							return true;
 					}
 					return false;
@@ -147,7 +147,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 
 			[PropertyVisible(11)]
-			public bool IsVisibleHasRightBeam => ((IConnection)mConnection).IsActive(11);
+			public bool IsVisibleHasRightBeam => mConnection.IsActive(11);
 				
 			[Property(12, "LABEL_SER_00000013", typeof(ASStrings), OrderIndex = 1, Html = "GussetCBBMembers", IsLeading = true)]
 				public bool HasLeftBeam
@@ -162,7 +162,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 
 			[PropertyVisible(12)]
-			public bool IsVisibleHasLeftBeam => ((IConnection)mConnection).IsActive(12);
+			public bool IsVisibleHasLeftBeam => mConnection.IsActive(12);
 				
 			[Property(13, "LABEL_SER_0000015D", typeof(ASStrings), OrderIndex = 2, Html = "GussetCBBMembers", IsLeading = true)]
 				public bool HasURBrace
@@ -177,7 +177,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 
 			[PropertyVisible(13)]
-			public bool IsVisibleHasURBrace => ((IConnection)mConnection).IsActive(13);
+			public bool IsVisibleHasURBrace => mConnection.IsActive(13);
 				
 			[Property(14, "LABEL_SER_0000015E", typeof(ASStrings), OrderIndex = 3, Html = "GussetCBBMembers", IsLeading = true)]
 				public bool HasULBrace
@@ -192,7 +192,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 
 			[PropertyVisible(14)]
-			public bool IsVisibleHasULBrace => ((IConnection)mConnection).IsActive(14);
+			public bool IsVisibleHasULBrace => mConnection.IsActive(14);
 				
 			[Property(15, "LABEL_SER_0000015F", typeof(ASStrings), OrderIndex = 4, Html = "GussetCBBMembers", IsLeading = true)]
 				public bool HasLLBrace
@@ -207,7 +207,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 
 			[PropertyVisible(15)]
-			public bool IsVisibleHasLLBrace => ((IConnection)mConnection).IsActive(15);
+			public bool IsVisibleHasLLBrace => mConnection.IsActive(15);
 				
 			[Property(16, "LABEL_SER_00000160", typeof(ASStrings), OrderIndex = 5, Html = "GussetCBBMembers", IsLeading = true)]
 				public bool HasLRBrace
@@ -222,7 +222,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 
 			[PropertyVisible(16)]
-			public bool IsVisibleHasLRBrace => ((IConnection)mConnection).IsActive(16);
+			public bool IsVisibleHasLRBrace => mConnection.IsActive(16);
 				
 			/// <summary>
 			/// AlignBeams and GussetCleatAssembly are non-leading rows placed after the member
@@ -241,7 +241,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 
 			[PropertyVisible(17)]
-			public bool IsVisibleAlignBeams => ((IConnection)mConnection).IsActive(17);
+			public bool IsVisibleAlignBeams => mConnection.IsActive(17);
 				
 			[Property(18, "LABEL_SER_00000162", typeof(ASStrings), OrderIndex = 7, IsLeading = false)]
 				public bool GussetCleatAssembly
@@ -256,7 +256,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 
 			[PropertyVisible(18)]
-			public bool IsVisibleGussetCleatAssembly => ((IConnection)mConnection).IsActive(18);
+			public bool IsVisibleGussetCleatAssembly => mConnection.IsActive(18);
 				
 
 				#endregion
@@ -312,7 +312,7 @@ namespace ASConnectionDesignVM.Connections
 
 					foreach(int index in indices)
 					{
-						if(((IConnection)mConnection).IsActive(index))
+						if(mConnection.IsActive(index))
 							return true;
 					}
 					return false;
@@ -372,7 +372,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 
 			[PropertyVisible(19)]
-			public bool IsVisibleColumn_Section => ((IConnection)mConnection).IsActive(19);
+			public bool IsVisibleColumn_Section => mConnection.IsActive(19);
 				
 			[Property(20, "LABEL_SER_00000164", typeof(ASStrings), OrderIndex = 1, Html = "MaterialAS-NZS", IsLeading = true)]
 				public string Column_Material
@@ -387,7 +387,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 
 			[PropertyVisible(20)]
-			public bool IsVisibleColumn_Material => ((IConnection)mConnection).IsActive(20);
+			public bool IsVisibleColumn_Material => mConnection.IsActive(20);
 				
 			[Property(21, "LABEL_SER_00000165", typeof(ASStrings), OrderIndex = 2, Html = "WebPosAS", IsLeading = true)]
 			public int ColumnOrientation
@@ -414,7 +414,7 @@ namespace ASConnectionDesignVM.Connections
 				};
 
 			[PropertyVisible(21)]
-			public bool IsVisibleColumnOrientation => ((IConnection)mConnection).IsActive(21);
+			public bool IsVisibleColumnOrientation => mConnection.IsActive(21);
 				
 			[Property(22, "LABEL_SER_00000030", typeof(ASStrings), OrderIndex = 3, Html = "columnEnd", IsLeading = true)]
 				public bool IsColumnEnd
@@ -429,7 +429,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 
 			[PropertyVisible(22)]
-			public bool IsVisibleIsColumnEnd => ((IConnection)mConnection).IsActive(22);
+			public bool IsVisibleIsColumnEnd => mConnection.IsActive(22);
 				
 			[Property(23, "LABEL_SER_00000166", typeof(ASStrings), OrderIndex = 4, Html = "FlangePosition", IsLeading = true)]
 			public int SupportingMemberFlangePosition
@@ -454,7 +454,7 @@ namespace ASConnectionDesignVM.Connections
 				};
 
 			[PropertyVisible(23)]
-			public bool IsVisibleSupportingMemberFlangePosition => ((IConnection)mConnection).IsActive(23);
+			public bool IsVisibleSupportingMemberFlangePosition => mConnection.IsActive(23);
 				
 
 				#endregion
@@ -507,7 +507,7 @@ namespace ASConnectionDesignVM.Connections
 
 					foreach(int index in indices)
 					{
-						if(((IConnection)mConnection).IsActive(index))
+						if(mConnection.IsActive(index))
 							return true;
 					}
 					return false;
@@ -556,7 +556,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 
 			[PropertyVisible(24)]
-			public bool IsVisibleRightBeam_Section => ((IConnection)mConnection).IsActive(24);
+			public bool IsVisibleRightBeam_Section => mConnection.IsActive(24);
 				
 			[Property(25, "LABEL_SER_00000033", typeof(ASStrings), OrderIndex = 1, Html = "MaterialAS-NZS", IsLeading = true)]
 				public string RightBeam_Material
@@ -571,7 +571,7 @@ namespace ASConnectionDesignVM.Connections
 				}
 
 			[PropertyVisible(25)]
-			public bool IsVisibleRightBeam_Material => ((IConnection)mConnection).IsActive(25);
+			public bool IsVisibleRightBeam_Material => mConnection.IsActive(25);
 				
 			[Property(26, "LABEL_SER_00000167", typeof(ASStrings), OrderIndex = 2, Html = "FlangePosition", IsLeading = true)]
 			public int RightBeamFlangePosition
@@ -596,7 +596,7 @@ namespace ASConnectionDesignVM.Connections
 				};
 
 			[PropertyVisible(26)]
-			public bool IsVisibleRightBeamFlangePosition => ((IConnection)mConnection).IsActive(26);
+			public bool IsVisibleRightBeamFlangePosition => mConnection.IsActive(26);
 				
 
 				#endregion
@@ -650,7 +650,7 @@ namespace ASConnectionDesignVM.Connections
 
 					foreach(int index in indices)
 					{
-						if(((IConnection)mConnection).IsActive(index))
+						if(mConnection.IsActive(index))
 							return true;
 					}
 					return false;

@@ -56,7 +56,7 @@ namespace ASConnectionDesignVM.Connections
             /// 46  Flip, rotation - Braces
             /// </summary>
             [PropertyVisible(46)]
-            public bool IsVisibleULBrace_Rotation => ((IConnection) mConnection).IsActive(46);
+            public bool IsVisibleULBrace_Rotation => mConnection.IsActive(46);
 
             #endregion
 
@@ -87,7 +87,7 @@ namespace ASConnectionDesignVM.Connections
             ///  47 -  Member in Outstrand leg (OSL)
             /// </summary>
             [PropertyVisible(47)]
-            public bool IsVisibleULBrace_OSL => ((IConnection) mConnection).IsActive(47);
+            public bool IsVisibleULBrace_OSL => mConnection.IsActive(47);
 
             #endregion
 
@@ -117,7 +117,7 @@ namespace ASConnectionDesignVM.Connections
             ///  48 -   LSOG setting - Braces
             /// </summary>
             [PropertyVisible(48)]
-            public bool IsVisibleULBrace_LSOG => ((IConnection) mConnection).IsActive(48);
+            public bool IsVisibleULBrace_LSOG => mConnection.IsActive(48);
 
             #endregion
 
@@ -144,7 +144,7 @@ namespace ASConnectionDesignVM.Connections
             ///  49 - Invert - Braces
             /// </summary>
             [PropertyVisible(49)]
-            public bool IsVisibleULBrace_Invert => ((IConnection) mConnection).IsActive(49);
+            public bool IsVisibleULBrace_Invert => mConnection.IsActive(49);
 
             #endregion
 
@@ -175,7 +175,7 @@ namespace ASConnectionDesignVM.Connections
             /// 50 -  Load - Braces
             /// </summary>
             [PropertyVisible(50)]
-            public bool IsVisibleULBrace_dV => ((IConnection) mConnection).IsActive(50);
+            public bool IsVisibleULBrace_dV => mConnection.IsActive(50);
 
             #endregion
 
@@ -204,7 +204,7 @@ namespace ASConnectionDesignVM.Connections
             ///51 -  Work point displacement X - Braces
             /// </summary>
             [PropertyVisible(51)]
-            public bool IsVisibleULBrace_WP_x => ((IConnection) mConnection).IsActive(51);
+            public bool IsVisibleULBrace_WP_x => mConnection.IsActive(51);
 
             #endregion
 
@@ -233,7 +233,7 @@ namespace ASConnectionDesignVM.Connections
             ///   52 - Work point displacement Y - Braces
             /// </summary>
             [PropertyVisible(52)]
-            public bool IsVisibleULBrace_WP_y => ((IConnection) mConnection).IsActive(52);
+            public bool IsVisibleULBrace_WP_y => mConnection.IsActive(52);
 
             #endregion
 
@@ -262,7 +262,7 @@ namespace ASConnectionDesignVM.Connections
             ///   53 - Brace - Gusset to Brace - G-L-E
             /// </summary>
             [PropertyVisible(53)]
-            public bool IsVisibleULBrace_GussetPlate_Le => ((IConnection) mConnection).IsActive(53);
+            public bool IsVisibleULBrace_GussetPlate_Le => mConnection.IsActive(53);
 
             #endregion
 
@@ -291,7 +291,7 @@ namespace ASConnectionDesignVM.Connections
             ///   54 - Beam web plate or Splice plate to Brace - S-L-E
             /// </summary>
             [PropertyVisible(54)]
-            public bool IsVisibleULBrace_GussetPlate_LeS => ((IConnection) mConnection).IsActive(54);
+            public bool IsVisibleULBrace_GussetPlate_LeS => mConnection.IsActive(54);
 
             #endregion
 
@@ -320,7 +320,7 @@ namespace ASConnectionDesignVM.Connections
             ///   55 - Beam flange plate or Gusset web to Brace - I-L-E
             /// </summary>
             [PropertyVisible(55)]
-            public bool IsVisibleULBrace_GussetPlate_LeI => ((IConnection) mConnection).IsActive(55);
+            public bool IsVisibleULBrace_GussetPlate_LeI => mConnection.IsActive(55);
 
             #endregion
 
@@ -414,7 +414,7 @@ new int[] {
 })
 
 
-                    if (((IConnection)mConnection).IsActive(x)) return true;
+                    if (mConnection.IsActive(x)) return true;
 
                 // Reached only when none of the thirteen IDs is active, so the whole zone can be
                 // treated as empty.
@@ -512,7 +512,7 @@ new int[] {
             /// 56  Section - Braces
             /// </summary>
             [PropertyVisible(56)]
-            public bool IsVisibleLLBrace_Section => ((IConnection) mConnection).IsActive(56);
+            public bool IsVisibleLLBrace_Section => mConnection.IsActive(56);
 
             #endregion
 
@@ -540,7 +540,7 @@ new int[] {
             /// 57  Material - Braces
             /// </summary>
             [PropertyVisible(57)]
-            public bool IsVisibleLLBrace_Material => ((IConnection) mConnection).IsActive(57);
+            public bool IsVisibleLLBrace_Material => mConnection.IsActive(57);
 
             #endregion
 
@@ -570,7 +570,7 @@ new int[] {
             ///   58 - Slope angle - Braces
             /// </summary>
             [PropertyVisible(58)]
-            public bool IsVisibleLLBrace_SlopeAngle => ((IConnection) mConnection).IsActive(58);
+            public bool IsVisibleLLBrace_SlopeAngle => mConnection.IsActive(58);
 
             #endregion
 
@@ -633,7 +633,7 @@ new int[] {
             ///  59 - Flip, rotation - Braces
             /// </summary>
             [PropertyVisible(59)]
-            public bool IsVisibleLLBrace_Rotation => ((IConnection) mConnection).IsActive(59);
+            public bool IsVisibleLLBrace_Rotation => mConnection.IsActive(59);
 
             #endregion
 
@@ -661,7 +661,7 @@ new int[] {
             ///  60 -  Member in Outstrand leg (OSL)
             /// </summary>
             [PropertyVisible(60)]
-            public bool IsVisibleLLBrace_OSL => ((IConnection) mConnection).IsActive(60);
+            public bool IsVisibleLLBrace_OSL => mConnection.IsActive(60);
 
             #endregion
 
@@ -689,7 +689,7 @@ new int[] {
             ///  61 -   LSOG setting - Braces
             /// </summary>
             [PropertyVisible(61)]
-            public bool IsVisibleLLBrace_LSOG => ((IConnection) mConnection).IsActive(61);
+            public bool IsVisibleLLBrace_LSOG => mConnection.IsActive(61);
 
             #endregion
 
@@ -716,7 +716,7 @@ new int[] {
             ///  62 - Invert - Braces
             /// </summary>
             [PropertyVisible(62)]
-            public bool IsVisibleLLBrace_Invert => ((IConnection) mConnection).IsActive(62);
+            public bool IsVisibleLLBrace_Invert => mConnection.IsActive(62);
 
             #endregion
 
@@ -745,7 +745,7 @@ new int[] {
             ///  63 -  Load - Braces
             /// </summary>
             [PropertyVisible(63)]
-            public bool IsVisibleLLBrace_dV => ((IConnection) mConnection).IsActive(63);
+            public bool IsVisibleLLBrace_dV => mConnection.IsActive(63);
 
             #endregion
 
@@ -774,7 +774,7 @@ new int[] {
             ///64 -  Work point displacement X - Braces
             /// </summary>
             [PropertyVisible(64)]
-            public bool IsVisibleLLBrace_WP_x => ((IConnection) mConnection).IsActive(64);
+            public bool IsVisibleLLBrace_WP_x => mConnection.IsActive(64);
 
             #endregion
 
@@ -803,7 +803,7 @@ new int[] {
             ///   65 - Work point displacement Y - Braces
             /// </summary>
             [PropertyVisible(65)]
-            public bool IsVisibleLLBrace_WP_y => ((IConnection) mConnection).IsActive(65);
+            public bool IsVisibleLLBrace_WP_y => mConnection.IsActive(65);
 
             #endregion
 
@@ -832,7 +832,7 @@ new int[] {
             ///   66 - Brace - Gusset to Brace - G-L-E
             /// </summary>
             [PropertyVisible(66)]
-            public bool IsVisibleLLBrace_GussetPlate_Le => ((IConnection) mConnection).IsActive(66);
+            public bool IsVisibleLLBrace_GussetPlate_Le => mConnection.IsActive(66);
 
             #endregion
 
@@ -861,7 +861,7 @@ new int[] {
             ///   67 - Beam web plate or Splice plate to Brace - S-L-E
             /// </summary>
             [PropertyVisible(67)]
-            public bool IsVisibleLLBrace_GussetPlate_LeS => ((IConnection) mConnection).IsActive(67);
+            public bool IsVisibleLLBrace_GussetPlate_LeS => mConnection.IsActive(67);
 
             #endregion
 
@@ -891,7 +891,7 @@ new int[] {
             ///   68 -  Beam flange plate or Gusset web to Brace - I-L-E
             /// </summary>
             [PropertyVisible(68)]
-            public bool IsVisibleLLBrace_GussetPlate_LeI => ((IConnection) mConnection).IsActive(68);
+            public bool IsVisibleLLBrace_GussetPlate_LeI => mConnection.IsActive(68);
 
             #endregion
 

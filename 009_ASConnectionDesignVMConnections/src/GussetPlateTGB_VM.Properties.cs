@@ -89,10 +89,10 @@ public partial class GussetPlateTGB_VM : IConnectionViewModel
       // Only channel, angle, zed, beam, round, rectangular (with or without wall), elliptic HSS
       // and Unknown shapes count as active sections for this branch; any shape left off this list
       // will not be offered for LRBranch_Section.
-      mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) mDatabase.Sections, (IsActiveArticleItemDelegate) (Item => mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.Z || mDatabase.Sections[Item].Shape == SectionShapes.Beam || mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.Elliptical || mDatabase.Sections[Item].Shape == SectionShapes.Undefined));
+      mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.Z || mDatabase.Sections[Item].Shape == SectionShapes.Beam || mDatabase.Sections[Item].Shape == SectionShapes.HSS_ROUND || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RECT || mDatabase.Sections[Item].Shape == SectionShapes.Elliptical || mDatabase.Sections[Item].Shape == SectionShapes.Undefined);
       // Only steel materials count as active for the brace, matching the material filter the plate
       // material uses in Zone9.
-      mArticleFactoryLRBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) mDatabase.Materials, (IsActiveArticleItemDelegate) (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
+      mArticleFactoryLRBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
     }
 
     public override bool IsAnyDataActive()
@@ -204,7 +204,7 @@ public partial class GussetPlateTGB_VM : IConnectionViewModel
       // The enum is boxed and converted so the editor can work with plain ints. The keys in
       // LRBranch_RotationList must equal the BraceRotationAngle values for the selection to
       // round-trip.
-      get => Convert.ToInt32((object) mConnection.LRBranch_Rotation);
+      get => Convert.ToInt32(mConnection.LRBranch_Rotation);
       set
       {
         // The comparison is done on the int value so an unchanged selection raises no
@@ -377,10 +377,10 @@ public partial class GussetPlateTGB_VM : IConnectionViewModel
     {
       mConnection = Connection;
       mDatabase = Database;
-      mArticleFactoryUBranch_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) mDatabase.Materials, (IsActiveArticleItemDelegate) (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
+      mArticleFactoryUBranch_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
       // No activity delegate is passed here, unlike the material and section factories, so the
       // weld list applies no shape or type predicate of its own.
-      mArticleFactoryUChordCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>) mDatabase.Welds, (IsActiveArticleItemDelegate) null);
+      mArticleFactoryUChordCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
     }
 
     public override bool IsAnyDataActive()
@@ -474,7 +474,7 @@ public partial class GussetPlateTGB_VM : IConnectionViewModel
     {
       // Works like LRBranch_Rotation: the int shown in the editor is the numeric value of
       // PlateComponentType, so the keys in UGussetPlateTypeList must match that enum.
-      get => Convert.ToInt32((object) mConnection.UGussetPlateType);
+      get => Convert.ToInt32(mConnection.UGussetPlateType);
       set
       {
         if ((int) mConnection.UGussetPlateType == value)

@@ -62,7 +62,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				// Visibility follows the same id, 91, that the PropertyAttribute on the weld size
 				// uses.
-				get { return(((IConnection)mConnection).IsActive(91)); }
+				get { return(mConnection.IsActive(91)); }
 			}
 		}
 		/// <summary>
@@ -111,14 +111,14 @@ namespace ASConnectionDesignVM.Connections
 				// as soon as any one of its eight inputs applies. If a property is added or
 				// renumbered here, this list must change with it, or the zone can hide inputs that
 				// should show.
-				if(((IConnection)mConnection).IsActive(92)) return(true);
-				if(((IConnection)mConnection).IsActive(93)) return(true);
-				if(((IConnection)mConnection).IsActive(94)) return(true);
-				if(((IConnection)mConnection).IsActive(95)) return(true);
-				if(((IConnection)mConnection).IsActive(96)) return(true);
-				if(((IConnection)mConnection).IsActive(97)) return(true);
-				if(((IConnection)mConnection).IsActive(98)) return(true);
-				if(((IConnection)mConnection).IsActive(99)) return(true);
+				if(mConnection.IsActive(92)) return(true);
+				if(mConnection.IsActive(93)) return(true);
+				if(mConnection.IsActive(94)) return(true);
+				if(mConnection.IsActive(95)) return(true);
+				if(mConnection.IsActive(96)) return(true);
+				if(mConnection.IsActive(97)) return(true);
+				if(mConnection.IsActive(98)) return(true);
+				if(mConnection.IsActive(99)) return(true);
 				return (false);
 			}
 
@@ -150,7 +150,7 @@ namespace ASConnectionDesignVM.Connections
 			[PropertyVisible(92)]
 			public Boolean IsVisibleLBranch_GussetPlate_t
 			{
-				get { return(((IConnection)mConnection).IsActive(92)); }
+				get { return(mConnection.IsActive(92)); }
 			}
 			/// <summary>
 			/// Id 93 is also the id of LBranch_GussetPlate_MaterialArticleContent, which supplies
@@ -177,7 +177,7 @@ namespace ASConnectionDesignVM.Connections
 			[PropertyVisible(93)]
 			public Boolean IsVisibleLBranch_GussetPlate_Material
 			{
-				get { return(((IConnection)mConnection).IsActive(93)); }
+				get { return(mConnection.IsActive(93)); }
 			}
 
 			/// <summary>
@@ -225,7 +225,7 @@ new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateCompon
 			[PropertyVisible(94)]
 			public Boolean IsVisibleLGussetPlateType
 			{
-				get { return(((IConnection)mConnection).IsActive(94)); }
+				get { return(mConnection.IsActive(94)); }
 			}
 
 			/// <summary>
@@ -253,7 +253,7 @@ new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateCompon
 			[PropertyVisible(95)]
 			public Boolean IsVisibleLBranch_GussetPlate_VerLength
 			{
-				get { return(((IConnection)mConnection).IsActive(95)); }
+				get { return(mConnection.IsActive(95)); }
 			}
 
 			/// <summary>
@@ -281,7 +281,7 @@ new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateCompon
 			[PropertyVisible(96)]
 			public Boolean IsVisibleLBranch_GussetPlate_HorLength
 			{
-				get { return(((IConnection)mConnection).IsActive(96)); }
+				get { return(mConnection.IsActive(96)); }
 			}
 
 			/// <summary>
@@ -309,7 +309,7 @@ new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateCompon
 			[PropertyVisible(97)]
 			public Boolean IsVisibleLBranch_GussetPlate_WPY
 			{
-				get { return(((IConnection)mConnection).IsActive(97)); }
+				get { return(mConnection.IsActive(97)); }
 			}
 			/// <summary>
 			/// Id 98 is also the id of LChordCnx_DW_BP_welds_WeldArticleContent, which supplies the
@@ -336,7 +336,7 @@ new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateCompon
 			[PropertyVisible(98)]
 			public Boolean IsVisibleLChordCnx_DW_BP_welds_Weld
 			{
-				get { return(((IConnection)mConnection).IsActive(98)); }
+				get { return(mConnection.IsActive(98)); }
 			}
 
 			/// <summary>
@@ -389,7 +389,7 @@ new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateCompon
 			[PropertyVisible(99)]
 			public Boolean IsVisibleLChordCnx_DW_BP_welds_Weld_Size
 			{
-				get { return(((IConnection)mConnection).IsActive(99)); }
+				get { return(mConnection.IsActive(99)); }
 			}
 		}
 		/// <summary>
@@ -477,82 +477,82 @@ new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.PlateCompon
 				// IDs 100 to 175 are 76 properties, matching the three property groups on this
 				// zone, which cover order indices 0–49, 50–61 and 62–75 (50 + 12 + 14 = 76). A
 				// property added outside this run will not make the zone visible on its own.
-				if(((IConnection)mConnection).IsActive(100)) return(true);
-				if(((IConnection)mConnection).IsActive(101)) return(true);
-				if(((IConnection)mConnection).IsActive(102)) return(true);
-				if(((IConnection)mConnection).IsActive(103)) return(true);
-				if(((IConnection)mConnection).IsActive(104)) return(true);
-				if(((IConnection)mConnection).IsActive(105)) return(true);
-				if(((IConnection)mConnection).IsActive(106)) return(true);
-				if(((IConnection)mConnection).IsActive(107)) return(true);
-				if(((IConnection)mConnection).IsActive(108)) return(true);
-				if(((IConnection)mConnection).IsActive(109)) return(true);
-				if(((IConnection)mConnection).IsActive(110)) return(true);
-				if(((IConnection)mConnection).IsActive(111)) return(true);
-				if(((IConnection)mConnection).IsActive(112)) return(true);
-				if(((IConnection)mConnection).IsActive(113)) return(true);
-				if(((IConnection)mConnection).IsActive(114)) return(true);
-				if(((IConnection)mConnection).IsActive(115)) return(true);
-				if(((IConnection)mConnection).IsActive(116)) return(true);
-				if(((IConnection)mConnection).IsActive(117)) return(true);
-				if(((IConnection)mConnection).IsActive(118)) return(true);
-				if(((IConnection)mConnection).IsActive(119)) return(true);
-				if(((IConnection)mConnection).IsActive(120)) return(true);
-				if(((IConnection)mConnection).IsActive(121)) return(true);
-				if(((IConnection)mConnection).IsActive(122)) return(true);
-				if(((IConnection)mConnection).IsActive(123)) return(true);
-				if(((IConnection)mConnection).IsActive(124)) return(true);
-				if(((IConnection)mConnection).IsActive(125)) return(true);
-				if(((IConnection)mConnection).IsActive(126)) return(true);
-				if(((IConnection)mConnection).IsActive(127)) return(true);
-				if(((IConnection)mConnection).IsActive(128)) return(true);
-				if(((IConnection)mConnection).IsActive(129)) return(true);
-				if(((IConnection)mConnection).IsActive(130)) return(true);
-				if(((IConnection)mConnection).IsActive(131)) return(true);
-				if(((IConnection)mConnection).IsActive(132)) return(true);
-				if(((IConnection)mConnection).IsActive(133)) return(true);
-				if(((IConnection)mConnection).IsActive(134)) return(true);
-				if(((IConnection)mConnection).IsActive(135)) return(true);
-				if(((IConnection)mConnection).IsActive(136)) return(true);
-				if(((IConnection)mConnection).IsActive(137)) return(true);
-				if(((IConnection)mConnection).IsActive(138)) return(true);
-				if(((IConnection)mConnection).IsActive(139)) return(true);
-				if(((IConnection)mConnection).IsActive(140)) return(true);
-				if(((IConnection)mConnection).IsActive(141)) return(true);
-				if(((IConnection)mConnection).IsActive(142)) return(true);
-				if(((IConnection)mConnection).IsActive(143)) return(true);
-				if(((IConnection)mConnection).IsActive(144)) return(true);
-				if(((IConnection)mConnection).IsActive(145)) return(true);
-				if(((IConnection)mConnection).IsActive(146)) return(true);
-				if(((IConnection)mConnection).IsActive(147)) return(true);
-				if(((IConnection)mConnection).IsActive(148)) return(true);
-				if(((IConnection)mConnection).IsActive(149)) return(true);
-				if(((IConnection)mConnection).IsActive(150)) return(true);
-				if(((IConnection)mConnection).IsActive(151)) return(true);
-				if(((IConnection)mConnection).IsActive(152)) return(true);
-				if(((IConnection)mConnection).IsActive(153)) return(true);
-				if(((IConnection)mConnection).IsActive(154)) return(true);
-				if(((IConnection)mConnection).IsActive(155)) return(true);
-				if(((IConnection)mConnection).IsActive(156)) return(true);
-				if(((IConnection)mConnection).IsActive(157)) return(true);
-				if(((IConnection)mConnection).IsActive(158)) return(true);
-				if(((IConnection)mConnection).IsActive(159)) return(true);
-				if(((IConnection)mConnection).IsActive(160)) return(true);
-				if(((IConnection)mConnection).IsActive(161)) return(true);
-				if(((IConnection)mConnection).IsActive(162)) return(true);
-				if(((IConnection)mConnection).IsActive(163)) return(true);
-				if(((IConnection)mConnection).IsActive(164)) return(true);
-				if(((IConnection)mConnection).IsActive(165)) return(true);
-				if(((IConnection)mConnection).IsActive(166)) return(true);
-				if(((IConnection)mConnection).IsActive(167)) return(true);
-				if(((IConnection)mConnection).IsActive(168)) return(true);
-				if(((IConnection)mConnection).IsActive(169)) return(true);
-				if(((IConnection)mConnection).IsActive(170)) return(true);
-				if(((IConnection)mConnection).IsActive(171)) return(true);
-				if(((IConnection)mConnection).IsActive(172)) return(true);
-				if(((IConnection)mConnection).IsActive(173)) return(true);
-				if(((IConnection)mConnection).IsActive(174)) return(true);
-				if(((IConnection)mConnection).IsActive(175)) return(true);
+				if(mConnection.IsActive(100)) return(true);
+				if(mConnection.IsActive(101)) return(true);
+				if(mConnection.IsActive(102)) return(true);
+				if(mConnection.IsActive(103)) return(true);
+				if(mConnection.IsActive(104)) return(true);
+				if(mConnection.IsActive(105)) return(true);
+				if(mConnection.IsActive(106)) return(true);
+				if(mConnection.IsActive(107)) return(true);
+				if(mConnection.IsActive(108)) return(true);
+				if(mConnection.IsActive(109)) return(true);
+				if(mConnection.IsActive(110)) return(true);
+				if(mConnection.IsActive(111)) return(true);
+				if(mConnection.IsActive(112)) return(true);
+				if(mConnection.IsActive(113)) return(true);
+				if(mConnection.IsActive(114)) return(true);
+				if(mConnection.IsActive(115)) return(true);
+				if(mConnection.IsActive(116)) return(true);
+				if(mConnection.IsActive(117)) return(true);
+				if(mConnection.IsActive(118)) return(true);
+				if(mConnection.IsActive(119)) return(true);
+				if(mConnection.IsActive(120)) return(true);
+				if(mConnection.IsActive(121)) return(true);
+				if(mConnection.IsActive(122)) return(true);
+				if(mConnection.IsActive(123)) return(true);
+				if(mConnection.IsActive(124)) return(true);
+				if(mConnection.IsActive(125)) return(true);
+				if(mConnection.IsActive(126)) return(true);
+				if(mConnection.IsActive(127)) return(true);
+				if(mConnection.IsActive(128)) return(true);
+				if(mConnection.IsActive(129)) return(true);
+				if(mConnection.IsActive(130)) return(true);
+				if(mConnection.IsActive(131)) return(true);
+				if(mConnection.IsActive(132)) return(true);
+				if(mConnection.IsActive(133)) return(true);
+				if(mConnection.IsActive(134)) return(true);
+				if(mConnection.IsActive(135)) return(true);
+				if(mConnection.IsActive(136)) return(true);
+				if(mConnection.IsActive(137)) return(true);
+				if(mConnection.IsActive(138)) return(true);
+				if(mConnection.IsActive(139)) return(true);
+				if(mConnection.IsActive(140)) return(true);
+				if(mConnection.IsActive(141)) return(true);
+				if(mConnection.IsActive(142)) return(true);
+				if(mConnection.IsActive(143)) return(true);
+				if(mConnection.IsActive(144)) return(true);
+				if(mConnection.IsActive(145)) return(true);
+				if(mConnection.IsActive(146)) return(true);
+				if(mConnection.IsActive(147)) return(true);
+				if(mConnection.IsActive(148)) return(true);
+				if(mConnection.IsActive(149)) return(true);
+				if(mConnection.IsActive(150)) return(true);
+				if(mConnection.IsActive(151)) return(true);
+				if(mConnection.IsActive(152)) return(true);
+				if(mConnection.IsActive(153)) return(true);
+				if(mConnection.IsActive(154)) return(true);
+				if(mConnection.IsActive(155)) return(true);
+				if(mConnection.IsActive(156)) return(true);
+				if(mConnection.IsActive(157)) return(true);
+				if(mConnection.IsActive(158)) return(true);
+				if(mConnection.IsActive(159)) return(true);
+				if(mConnection.IsActive(160)) return(true);
+				if(mConnection.IsActive(161)) return(true);
+				if(mConnection.IsActive(162)) return(true);
+				if(mConnection.IsActive(163)) return(true);
+				if(mConnection.IsActive(164)) return(true);
+				if(mConnection.IsActive(165)) return(true);
+				if(mConnection.IsActive(166)) return(true);
+				if(mConnection.IsActive(167)) return(true);
+				if(mConnection.IsActive(168)) return(true);
+				if(mConnection.IsActive(169)) return(true);
+				if(mConnection.IsActive(170)) return(true);
+				if(mConnection.IsActive(171)) return(true);
+				if(mConnection.IsActive(172)) return(true);
+				if(mConnection.IsActive(173)) return(true);
+				if(mConnection.IsActive(174)) return(true);
+				if(mConnection.IsActive(175)) return(true);
 				return (false);
 			}
 			/// <summary>

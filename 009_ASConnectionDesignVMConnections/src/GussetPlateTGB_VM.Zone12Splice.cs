@@ -35,7 +35,7 @@ namespace ASConnectionDesignVM.Connections
             /// row to the wrong activity flag.
             /// </summary>
             [PropertyVisible(238)]
-            public bool IsVisibleUBranch_Splice_Material { get { return ((IConnection)mConnection).IsActive(238); } }
+            public bool IsVisibleUBranch_Splice_Material { get { return mConnection.IsActive(238); } }
 
             /// <summary>
             /// The editor works with an int key, while the connection stores a PlateComponentType.
@@ -67,7 +67,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(239)]
-            public bool IsVisibleUBranch_Splice_PlatesComponentType { get { return ((IConnection)mConnection).IsActive(239); } }
+            public bool IsVisibleUBranch_Splice_PlatesComponentType { get { return mConnection.IsActive(239); } }
 
             [Property(240, "LABEL_SER_0000003A", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 64, Html = "BoltsAS")]
             public string UBranch_Splice_Bolts_bolt
@@ -77,7 +77,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(240)]
-            public bool IsVisibleUBranch_Splice_Bolts_bolt { get { return ((IConnection)mConnection).IsActive(240); } }
+            public bool IsVisibleUBranch_Splice_Bolts_bolt { get { return mConnection.IsActive(240); } }
 
             /// <summary>
             /// Column and row counts are plain ints. Any value the editor accepts is passed through
@@ -94,7 +94,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(241)]
-            public bool IsVisibleUBranch_Splice_Bolts_ncol { get { return ((IConnection)mConnection).IsActive(241); } }
+            public bool IsVisibleUBranch_Splice_Bolts_ncol { get { return mConnection.IsActive(241); } }
 
             [Property(242, "LABEL_SER_00000192", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 66, Html = "BoltsGroupAS")]
             public int UBranch_Splice_Bolts_nrow
@@ -104,7 +104,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(242)]
-            public bool IsVisibleUBranch_Splice_Bolts_nrow { get { return ((IConnection)mConnection).IsActive(242); } }
+            public bool IsVisibleUBranch_Splice_Bolts_nrow { get { return mConnection.IsActive(242); } }
 
             /// <summary>
             /// spaH and spaV share the "70 mm" specification, while the two edge distances below
@@ -121,7 +121,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(243)]
-            public bool IsVisibleUBranch_Splice_Bolts_spaH { get { return ((IConnection)mConnection).IsActive(243); } }
+            public bool IsVisibleUBranch_Splice_Bolts_spaH { get { return mConnection.IsActive(243); } }
 
             [Property(244, "LABEL_SER_00000193", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 68, Html = "BoltsGroupAS")]
             [QuantitySpecifications("70 mm")]
@@ -132,7 +132,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(244)]
-            public bool IsVisibleUBranch_Splice_Bolts_spaV { get { return ((IConnection)mConnection).IsActive(244); } }
+            public bool IsVisibleUBranch_Splice_Bolts_spaV { get { return mConnection.IsActive(244); } }
 
             [Property(245, "LABEL_SER_00000194", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 69, Html = "BoltsGroupAS")]
             [QuantitySpecifications("40 mm")]
@@ -143,7 +143,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(245)]
-            public bool IsVisibleUBranch_Splice_Leh { get { return ((IConnection)mConnection).IsActive(245); } }
+            public bool IsVisibleUBranch_Splice_Leh { get { return mConnection.IsActive(245); } }
 
             [Property(246, "LABEL_SER_00000195", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 70, Html = "BoltsGroupAS")]
             [QuantitySpecifications("40 mm")]
@@ -154,7 +154,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(246)]
-            public bool IsVisibleUBranch_Splice_Lev { get { return ((IConnection)mConnection).IsActive(246); } }
+            public bool IsVisibleUBranch_Splice_Lev { get { return mConnection.IsActive(246); } }
 
             [Property(247, "LABEL_SER_0000018B", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 71, Html = "GussetSplices")]
             [QuantitySpecifications("10 mm")]
@@ -165,7 +165,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(247)]
-            public bool IsVisibleUBranch_Splice_t { get { return ((IConnection)mConnection).IsActive(247); } }
+            public bool IsVisibleUBranch_Splice_t { get { return mConnection.IsActive(247); } }
 
             /// <summary>
             /// The hole type and the slot direction are separate rows with separate IDs (248 and
@@ -189,7 +189,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(248)]
-            public bool IsVisibleUBranch_Splice_Bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(248); } }
+            public bool IsVisibleUBranch_Splice_Bolts_bolt_HT { get { return mConnection.IsActive(248); } }
 
             [Property(249, "LABEL_SER_00000178", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 73, Html = "HoleSlotAllCodes")]
             public int UBranch_Splice_Bolts_bolt_VertSlot
@@ -209,7 +209,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(249)]
-            public bool IsVisibleUBranch_Splice_Bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(249); } }
+            public bool IsVisibleUBranch_Splice_Bolts_bolt_VertSlot { get { return mConnection.IsActive(249); } }
 
             [Property(250, "LABEL_SER_000001D1", typeof(LanguageStrings.ASStrings), IsLeading = false, OrderIndex = 74, Html = "GussetSplices")]
             public bool UBranch_Splice_Double
@@ -219,7 +219,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(250)]
-            public bool IsVisibleUBranch_Splice_Double { get { return ((IConnection)mConnection).IsActive(250); } }
+            public bool IsVisibleUBranch_Splice_Double { get { return mConnection.IsActive(250); } }
 
             /// <summary>
             /// The "0.0 mm" specification differs from the other lengths here, which use whole
@@ -234,7 +234,7 @@ namespace ASConnectionDesignVM.Connections
             }
 
             [PropertyVisible(251)]
-            public bool IsVisibleUBranch_Splice_Ecc { get { return ((IConnection)mConnection).IsActive(251); } }
+            public bool IsVisibleUBranch_Splice_Ecc { get { return mConnection.IsActive(251); } }
         }
     }
 }

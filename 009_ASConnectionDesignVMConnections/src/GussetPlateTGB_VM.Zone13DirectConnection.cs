@@ -281,7 +281,7 @@ new General.Core.DisplayedKeyValuePair<int>
             /// from its visibility rule.
             /// </summary>
             [PropertyVisible(252)]
-            public bool IsVisibleULBranch_ConnectorType { get { return ((IConnection)mConnection).IsActive(252); } }
+            public bool IsVisibleULBranch_ConnectorType { get { return mConnection.IsActive(252); } }
 
             [Property(253, "LABEL_SER_00000039", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 1, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
             public int ULBranch_DC_Welded
@@ -317,7 +317,7 @@ new General.Core.DisplayedKeyValuePair<int>
             /// The field stays in the editor only while the connection reports id 253 as active.
             /// </summary>
             [PropertyVisible(253)]
-            public bool IsVisibleULBranch_DC_Welded { get { return ((IConnection)mConnection).IsActive(253); } }
+            public bool IsVisibleULBranch_DC_Welded { get { return mConnection.IsActive(253); } }
 
             [Property(254, "LABEL_SER_00000187", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 2, Html = "EndConnectionType", IsLeading = false)]
             public int ULBranch_DC_EndConnectionType
@@ -364,7 +364,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(254)]
-            public bool IsVisibleULBranch_DC_EndConnectionType { get { return ((IConnection)mConnection).IsActive(254); } }
+            public bool IsVisibleULBranch_DC_EndConnectionType { get { return mConnection.IsActive(254); } }
 
             /// <summary>
             /// The QuantitySpecifications string is given with its unit, and so are the similar
@@ -386,7 +386,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(255)]
-            public bool IsVisibleULBranch_s { get { return ((IConnection)mConnection).IsActive(255); } }
+            public bool IsVisibleULBranch_s { get { return mConnection.IsActive(255); } }
 
             [Property(256, "LABEL_SER_00000185", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 4, Html = "GussetAngles", IsLeading = false)]
             public bool ULBranch_WithAngles
@@ -403,7 +403,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(256)]
-            public bool IsVisibleULBranch_WithAngles { get { return ((IConnection)mConnection).IsActive(256); } }
+            public bool IsVisibleULBranch_WithAngles { get { return mConnection.IsActive(256); } }
 
             [Property(257, "LABEL_SER_00000186", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 5, Html = "GussetSplices", IsLeading = false)]
             public bool ULBranch_WithPlates
@@ -420,7 +420,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(257)]
-            public bool IsVisibleULBranch_WithPlates { get { return ((IConnection)mConnection).IsActive(257); } }
+            public bool IsVisibleULBranch_WithPlates { get { return mConnection.IsActive(257); } }
 
             [Property(258, "LABEL_SER_00000188", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 6, Html = "EndConnectionType", IsLeading = false)]
             public int ULBranch_DC_EndTeeConnectorType
@@ -455,7 +455,7 @@ new General.Core.DisplayedKeyValuePair<int>
             /// Visibility follows id 258, the same id as the field's Property attribute.
             /// </summary>
             [PropertyVisible(258)]
-            public bool IsVisibleULBranch_DC_EndTeeConnectorType { get { return ((IConnection)mConnection).IsActive(258); } }
+            public bool IsVisibleULBranch_DC_EndTeeConnectorType { get { return mConnection.IsActive(258); } }
 
             [Property(259, "LABEL_SER_00000033", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 7, Html = "MaterialAS-NZS", IsLeading = false)]
             public string ULBranch_DC_EndTeeConnectorMaterial
@@ -476,7 +476,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(259)]
-            public bool IsVisibleULBranch_DC_EndTeeConnectorMaterial { get { return ((IConnection)mConnection).IsActive(259); } }
+            public bool IsVisibleULBranch_DC_EndTeeConnectorMaterial { get { return mConnection.IsActive(259); } }
 
             /// <summary>
             /// IDs 259 and 260 sit next to each other. The section picked here comes from the
@@ -501,7 +501,7 @@ new General.Core.DisplayedKeyValuePair<int>
             /// Visibility follows id 260, the same id the section's article list uses.
             /// </summary>
             [PropertyVisible(260)]
-            public bool IsVisibleULBranch_DC_EndTeeSection { get { return ((IConnection)mConnection).IsActive(260); } }
+            public bool IsVisibleULBranch_DC_EndTeeSection { get { return mConnection.IsActive(260); } }
 
             [Property(261, "LABEL_SER_00000189", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 9, Html = "EndConnectionType", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
@@ -517,7 +517,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(261)]
-            public bool IsVisibleULBranch_DC_EndTeePlateThickness { get { return ((IConnection)mConnection).IsActive(261); } }
+            public bool IsVisibleULBranch_DC_EndTeePlateThickness { get { return mConnection.IsActive(261); } }
 
             [Property(262, "LABEL_SER_0000018A", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 10, Html = "EndConnectionType", IsLeading = false)]
             [QuantitySpecifications("12 mm")]
@@ -533,7 +533,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(262)]
-            public bool IsVisibleULBranch_DC_EndFlangePlateThickness { get { return ((IConnection)mConnection).IsActive(262); } }
+            public bool IsVisibleULBranch_DC_EndFlangePlateThickness { get { return mConnection.IsActive(262); } }
 
             /// <summary>
             /// Entries chosen for this field come from ULBranch_DC_EndPlateMaterialArticleContent,
@@ -555,7 +555,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(263)]
-            public bool IsVisibleULBranch_DC_EndPlateMaterial { get { return ((IConnection)mConnection).IsActive(263); } }
+            public bool IsVisibleULBranch_DC_EndPlateMaterial { get { return mConnection.IsActive(263); } }
 
             [Property(264, "LABEL_SER_0000018B", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 12, Html = "EndConnectionType", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
@@ -571,7 +571,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(264)]
-            public bool IsVisibleULBranch_DC_EndPlateThickness { get { return ((IConnection)mConnection).IsActive(264); } }
+            public bool IsVisibleULBranch_DC_EndPlateThickness { get { return mConnection.IsActive(264); } }
 
             [Property(265, "LABEL_SER_000000C1", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 13, Html = "PlateComponentType", IsLeading = false)]
             public int ULPlateType
@@ -605,7 +605,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(265)]
-            public bool IsVisibleULPlateType { get { return ((IConnection)mConnection).IsActive(265); } }
+            public bool IsVisibleULPlateType { get { return mConnection.IsActive(265); } }
 
             /// <summary>
             /// Entries chosen for this field come from
@@ -629,7 +629,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(266)]
-            public bool IsVisibleULBranch_DC_CoverPlatesMaterial { get { return ((IConnection)mConnection).IsActive(266); } }
+            public bool IsVisibleULBranch_DC_CoverPlatesMaterial { get { return mConnection.IsActive(266); } }
 
             [Property(267, "LABEL_SER_0000021A", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 15, Html = "EndConnectionType", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
@@ -645,7 +645,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(267)]
-            public bool IsVisibleULBranch_DC_CoverPlatesSpliceGap { get { return ((IConnection)mConnection).IsActive(267); } }
+            public bool IsVisibleULBranch_DC_CoverPlatesSpliceGap { get { return mConnection.IsActive(267); } }
 
             [Property(268, "LABEL_SER_0000021C", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 16, Html = "EndConnectionType", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
@@ -661,7 +661,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(268)]
-            public bool IsVisibleULBranch_DC_CoverPlatesThickness { get { return ((IConnection)mConnection).IsActive(268); } }
+            public bool IsVisibleULBranch_DC_CoverPlatesThickness { get { return mConnection.IsActive(268); } }
 
 
 
@@ -697,7 +697,7 @@ new General.Core.DisplayedKeyValuePair<int>
             }
 
             [PropertyVisible(269)]
-            public bool IsVisibleULBranch_DC_CoverPlatesComponentType { get { return ((IConnection)mConnection).IsActive(269); } }
+            public bool IsVisibleULBranch_DC_CoverPlatesComponentType { get { return mConnection.IsActive(269); } }
 
         }
         

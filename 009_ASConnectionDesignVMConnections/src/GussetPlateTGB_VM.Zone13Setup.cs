@@ -86,7 +86,7 @@ namespace ASConnectionDesignVM.Connections
                 // the only one active.
                 foreach( Int32 Index in new Int32[] {252,253,254,255,256,257,258,259,260,261,262,263,264,265,266,267,268,269,270,271,272,273,274,275,276,277,278,279,280,281,282,283,284,285,286,287,288,289,290,291,292,293,294,295,296,297,298,299,300,301,302,303,304,305,306,307,308,309,310,311,312,313,314,315,316,317,318,319,320,321,322,323,324,325,326,327} )
                 {
-                    if( ((IConnection)mConnection).IsActive( Index ) ) { return true;}
+                    if(mConnection.IsActive( Index ) ) { return true;}
                 }
                 return false;
             }

@@ -181,7 +181,7 @@
                {
                   // The visibility id must equal the PropertyAttribute id above (480). If the two
                   // IDs differ, the field is shown or hidden according to the wrong setting.
-                  return ((IConnection)mConnection).IsActive(480);
+                  return mConnection.IsActive(480);
                }
             }
             [PropertyAttribute(481, "LABEL_SER_00000039", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 1, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
@@ -220,7 +220,7 @@
                {
                   // This flag is shown only while the connection reports id 481 active. The same
                   // rule applies to every IsVisible property in this zone.
-                  return ((IConnection)mConnection).IsActive(481);
+                  return mConnection.IsActive(481);
                }
             }
             [PropertyAttribute(482, "LABEL_SER_00000187", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 2, Html = "EndConnectionType", IsLeading = false)]
@@ -265,7 +265,7 @@
                get
                {
                   // The end detail list is shown only while id 482 is active.
-                  return ((IConnection)mConnection).IsActive(482);
+                  return mConnection.IsActive(482);
                }
             }
             /// <summary>
@@ -297,7 +297,7 @@
                {
                   // The setback is hidden unless id 483 is active, and its value is kept while it
                   // is hidden.
-                  return ((IConnection)mConnection).IsActive(483);
+                  return mConnection.IsActive(483);
                }
             }
             [PropertyAttribute(484, "LABEL_SER_00000185", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 4, Html = "GussetAngles", IsLeading = false)]
@@ -325,7 +325,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(484);
+                  return mConnection.IsActive(484);
                }
             }
             [PropertyAttribute(485, "LABEL_SER_00000186", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 5, Html = "GussetSplices", IsLeading = false)]
@@ -350,7 +350,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(485);
+                  return mConnection.IsActive(485);
                }
             }
             /// <summary>
@@ -392,7 +392,7 @@
                get
                {
                   // The tee connector type is visible only for designs that activate id 486.
-                  return ((IConnection)mConnection).IsActive(486);
+                  return mConnection.IsActive(486);
                }
             }
             [PropertyAttribute(487, "LABEL_SER_00000033", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 7, Html = "MaterialAS-NZS", IsLeading = false)]
@@ -419,7 +419,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(487);
+                  return mConnection.IsActive(487);
                }
             }
             [PropertyAttribute(488, "LABEL_SER_00000076", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 8, Html = "SectionTEN", IsLeading = false)]
@@ -442,7 +442,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(488);
+                  return mConnection.IsActive(488);
                }
             }
             [PropertyAttribute(489, "LABEL_SER_00000189", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 9, Html = "EndConnectionType", IsLeading = false)]
@@ -466,7 +466,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(489);
+                  return mConnection.IsActive(489);
                }
             }
             [PropertyAttribute(490, "LABEL_SER_0000018A", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 10, Html = "EndConnectionType", IsLeading = false)]
@@ -490,7 +490,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(490);
+                  return mConnection.IsActive(490);
                }
             }
             [PropertyAttribute(491, "LABEL_SER_00000033", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 11, Html = "MaterialAS-NZS", IsLeading = false)]
@@ -513,7 +513,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(491);
+                  return mConnection.IsActive(491);
                }
             }
             [PropertyAttribute(492, "LABEL_SER_0000018B", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 12, Html = "EndConnectionType", IsLeading = false)]
@@ -537,7 +537,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(492);
+                  return mConnection.IsActive(492);
                }
             }
             [PropertyAttribute(493, "LABEL_SER_000000C1", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 13, Html = "PlateComponentType", IsLeading = false)]
@@ -578,7 +578,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(493);
+                  return mConnection.IsActive(493);
                }
             }
             [PropertyAttribute(494, "LABEL_SER_00000222", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 14, Html = "MaterialAS-NZS", IsLeading = false)]
@@ -603,7 +603,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(494);
+                  return mConnection.IsActive(494);
                }
             }
             [PropertyAttribute(495, "LABEL_SER_0000021A", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 15, Html = "EndConnectionType", IsLeading = false)]
@@ -627,7 +627,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(495);
+                  return mConnection.IsActive(495);
                }
             }
             [PropertyAttribute(496, "LABEL_SER_0000021C", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 16, Html = "EndConnectionType", IsLeading = false)]
@@ -651,7 +651,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(496);
+                  return mConnection.IsActive(496);
                }
             }
             [PropertyAttribute(497, "LABEL_SER_00000223", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 17, Html = "PlateComponentType", IsLeading = false)]
@@ -690,7 +690,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(497);
+                  return mConnection.IsActive(497);
                }
             }
             [PropertyAttribute(498, "LABEL_SER_0000008E", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 18, Html = "FilletWeldsAS", IsLeading = false)]
@@ -715,7 +715,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(498);
+                  return mConnection.IsActive(498);
                }
             }
             [PropertyAttribute(499, "LABEL_SER_00000245", typeof(ASConnectionDesign.LanguageStrings.ASStrings), OrderIndex = 19, Html = "FilletWeldsAS", IsLeading = false)]
@@ -739,7 +739,7 @@
             {
                get
                {
-                  return ((IConnection)mConnection).IsActive(499);
+                  return mConnection.IsActive(499);
                }
             }
             /// <summary>

@@ -34,7 +34,7 @@ namespace ASConnectionDesignVM.Connections
 					// Visibility is asked of the connection by the same range id the matching
 					// editable property uses. If the two IDs differ, the field shows or hides on
 					// another input's state.
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_ENDTEETYPE);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_ENDTEETYPE);
 				}
 			}
 
@@ -72,7 +72,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_ENDTEESTEMFLANGEWELDSIZE);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_ENDTEESTEMFLANGEWELDSIZE);
 				}
 			}
 
@@ -101,7 +101,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_ENDPLATEBRACEWELDCLEARANCE);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_ENDPLATEBRACEWELDCLEARANCE);
 				}
 			}
 
@@ -129,7 +129,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DIRECTLYWELDRETURN);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DIRECTLYWELDRETURN);
 				}
 			}
 
@@ -158,7 +158,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DIRECTLYBOLTEDENDPLATESLOTTEDWELDLENGTH);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DIRECTLYBOLTEDENDPLATESLOTTEDWELDLENGTH);
 				}
 			}
 
@@ -186,7 +186,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_BOLT);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_BOLT);
 				}
 			}
 
@@ -242,7 +242,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_BOLT_HT);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_BOLT_HT);
 				}
 			}
 
@@ -289,7 +289,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_BOLT_VERTSLOT);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_BOLT_VERTSLOT);
 				}
 			}
 
@@ -337,7 +337,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRGUSSET_DC_BOLTS_BOLT_HT);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRGUSSET_DC_BOLTS_BOLT_HT);
 				}
 			}
 
@@ -382,7 +382,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRGUSSET_DC_BOLTS_BOLT_VERTSLOT);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRGUSSET_DC_BOLTS_BOLT_VERTSLOT);
 				}
 			}
 
@@ -412,7 +412,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_NCOL);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_NCOL);
 				}
 			}
 
@@ -442,7 +442,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_NROW);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_NROW);
 				}
 			}
 
@@ -473,7 +473,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_SPAH);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_SPAH);
 				}
 			}
 
@@ -502,7 +502,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_SPAV);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_BOLTS_SPAV);
 				}
 			}
 
@@ -531,7 +531,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_LEH);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_LEH);
 				}
 			}
 
@@ -560,7 +560,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_LEV);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_LEV);
 				}
 			}
 
@@ -590,7 +590,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_PLATEMATERIAL);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_PLATEMATERIAL);
 				}
 			}
 
@@ -619,7 +619,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_PLATETHICKNESS);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_PLATETHICKNESS);
 				}
 			}
 
@@ -666,7 +666,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_PLATECOMPONENTTYPE);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_PLATECOMPONENTTYPE);
 				}
 			}
 
@@ -695,7 +695,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_SETBACK);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_SETBACK);
 				}
 			}
 
@@ -723,7 +723,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_WELD);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_WELD);
 				}
 			}
 
@@ -752,7 +752,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_WELDSIZE);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_WELDSIZE);
 				}
 			}
 
@@ -781,7 +781,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_WELDLENGTH);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_WELDLENGTH);
 				}
 			}
 
@@ -813,7 +813,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_WELDCLEARANCE);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TIEROD_WELDCLEARANCE);
 				}
 			}
 
@@ -843,7 +843,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_FLATTENEDENDCLEARANCE);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_FLATTENEDENDCLEARANCE);
 				}
 			}
 
@@ -874,7 +874,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TOE_L);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_TOE_L);
 				}
 			}
 
@@ -903,7 +903,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_HEEL_L);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_HEEL_L);
 				}
 			}
 
@@ -933,7 +933,7 @@ namespace ASConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_WELD);
+					return mConnection.IsActive((int)GussetPlateTGB_Control.RANGE_TRIPLET.LRBRANCH_DC_WELD);
 				}
 			}
 

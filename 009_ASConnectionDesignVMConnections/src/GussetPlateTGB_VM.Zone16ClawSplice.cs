@@ -31,7 +31,7 @@ namespace ASConnectionDesignVM.Connections
             /// otherwise a field would show or hide based on another field's state.
             /// </summary>
             [PropertyVisible(528)]
-            public bool IsVisibleLRBranch_DC_Weld_Size => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(528);
+            public bool IsVisibleLRBranch_DC_Weld_Size => mConnection.IsActive(528);
 
             /// <summary>
             /// Property IDs run from 528 to 555 and order indexes from 48 to 75 in this zone, one
@@ -46,7 +46,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_DC_s == value) return; mConnection.LRBranch_DC_s = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(529)]
-            public bool IsVisibleLRBranch_DC_s => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(529);
+            public bool IsVisibleLRBranch_DC_s => mConnection.IsActive(529);
 
             [Property(530, "LABEL_SER_00000032", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "ClawAngles", OrderIndex = 50)]
             public string LRBranch_Claw_Angle
@@ -55,7 +55,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Claw_Angle == value) return; mConnection.LRBranch_Claw_Angle = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(530)]
-            public bool IsVisibleLRBranch_Claw_Angle => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(530);
+            public bool IsVisibleLRBranch_Claw_Angle => mConnection.IsActive(530);
 
             [Property(531, "LABEL_SER_00000033", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "MaterialAS-NZS", OrderIndex = 51)]
             public string LRBranch_Claw_Material
@@ -64,7 +64,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Claw_Material == value) return; mConnection.LRBranch_Claw_Material = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(531)]
-            public bool IsVisibleLRBranch_Claw_Material => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(531);
+            public bool IsVisibleLRBranch_Claw_Material => mConnection.IsActive(531);
 
             /// <summary>
             /// This flag shares the ClawAngles help topic with the angle selection; it is a
@@ -77,7 +77,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Claw_LSOGus == value) return; mConnection.LRBranch_Claw_LSOGus = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(532)]
-            public bool IsVisibleLRBranch_Claw_LSOGus => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(532);
+            public bool IsVisibleLRBranch_Claw_LSOGus => mConnection.IsActive(532);
 
             [Property(533, "LABEL_SER_0000003A", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "BoltsGroupAS", OrderIndex = 53)]
             public string LRBranch_Claw_Bolts_bolt
@@ -86,7 +86,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Claw_Bolts_bolt == value) return; mConnection.LRBranch_Claw_Bolts_bolt = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(533)]
-            public bool IsVisibleLRBranch_Claw_Bolts_bolt => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(533);
+            public bool IsVisibleLRBranch_Claw_Bolts_bolt => mConnection.IsActive(533);
 
             /// <summary>
             /// Row count is a plain int with no bounds applied here; zero or negative values go to
@@ -99,7 +99,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Claw_Bolts_nrow == value) return; mConnection.LRBranch_Claw_Bolts_nrow = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(534)]
-            public bool IsVisibleLRBranch_Claw_Bolts_nrow => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(534);
+            public bool IsVisibleLRBranch_Claw_Bolts_nrow => mConnection.IsActive(534);
 
             [Property(535, "LABEL_SER_00000229", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "BoltsGroupAS", OrderIndex = 55)]
             [QuantitySpecifications(@"100 mm")]
@@ -109,7 +109,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Claw_Gage == value) return; mConnection.LRBranch_Claw_Gage = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(535)]
-            public bool IsVisibleLRBranch_Claw_Gage => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(535);
+            public bool IsVisibleLRBranch_Claw_Gage => mConnection.IsActive(535);
 
             [Property(536, "LABEL_SER_00000121", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "BoltsGroupAS", OrderIndex = 56)]
             [QuantitySpecifications(@"70 mm")]
@@ -119,7 +119,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Claw_Bolts_spaV == value) return; mConnection.LRBranch_Claw_Bolts_spaV = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(536)]
-            public bool IsVisibleLRBranch_Claw_Bolts_spaV => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(536);
+            public bool IsVisibleLRBranch_Claw_Bolts_spaV => mConnection.IsActive(536);
 
             [Property(537, "LABEL_SER_00000177", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "HoleSlotAllCodes", OrderIndex = 57)]
             public int LRBranch_Claw_Bolts_bolt_HT
@@ -147,7 +147,7 @@ namespace ASConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(3, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000010),
             };
             [PropertyVisible(537)]
-            public bool IsVisibleLRBranch_Claw_Bolts_bolt_HT => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(537);
+            public bool IsVisibleLRBranch_Claw_Bolts_bolt_HT => mConnection.IsActive(537);
 
             [Property(538, "LABEL_SER_00000178", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "HoleSlotAllCodes", OrderIndex = 58)]
             public int LRBranch_Claw_Bolts_bolt_VertSlot
@@ -170,7 +170,7 @@ namespace ASConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(1, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000005B),
             };
             [PropertyVisible(538)]
-            public bool IsVisibleLRBranch_Claw_Bolts_bolt_VertSlot => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(538);
+            public bool IsVisibleLRBranch_Claw_Bolts_bolt_VertSlot => mConnection.IsActive(538);
 
             [Property(539, "LABEL_SER_00000194", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "BoltsGroupAS", OrderIndex = 59)]
             [QuantitySpecifications(@"40 mm")]
@@ -180,7 +180,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Claw_Leh == value) return; mConnection.LRBranch_Claw_Leh = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(539)]
-            public bool IsVisibleLRBranch_Claw_Leh => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(539);
+            public bool IsVisibleLRBranch_Claw_Leh => mConnection.IsActive(539);
 
             [Property(540, "LABEL_SER_0000022A", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "BoltsGroupAS", OrderIndex = 60)]
             [QuantitySpecifications(@"40 mm")]
@@ -190,7 +190,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Claw_Lev == value) return; mConnection.LRBranch_Claw_Lev = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(540)]
-            public bool IsVisibleLRBranch_Claw_Lev => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(540);
+            public bool IsVisibleLRBranch_Claw_Lev => mConnection.IsActive(540);
 
             /// <summary>
             /// Eccentricity defaults to 0.0 mm, the only zero default in this zone.
@@ -203,7 +203,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Claw_Ecc == value) return; mConnection.LRBranch_Claw_Ecc = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(541)]
-            public bool IsVisibleLRBranch_Claw_Ecc => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(541);
+            public bool IsVisibleLRBranch_Claw_Ecc => mConnection.IsActive(541);
 
             [Property(542, "LABEL_SER_00000033", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "MaterialAS-NZS", OrderIndex = 62)]
             public string LRBranch_Splice_Material
@@ -212,7 +212,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Splice_Material == value) return; mConnection.LRBranch_Splice_Material = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(542)]
-            public bool IsVisibleLRBranch_Splice_Material => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(542);
+            public bool IsVisibleLRBranch_Splice_Material => mConnection.IsActive(542);
 
             [Property(543, "LABEL_SER_000000C1", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "PlateComponentType", OrderIndex = 63)]
             public int LRBranch_Splice_PlatesComponentType
@@ -233,7 +233,7 @@ namespace ASConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(1, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000044),
             };
             [PropertyVisible(543)]
-            public bool IsVisibleLRBranch_Splice_PlatesComponentType => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(543);
+            public bool IsVisibleLRBranch_Splice_PlatesComponentType => mConnection.IsActive(543);
 
             [Property(544, "LABEL_SER_0000003A", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "BoltsAS", OrderIndex = 64)]
             public string LRBranch_Splice_Bolts_bolt
@@ -242,7 +242,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Splice_Bolts_bolt == value) return; mConnection.LRBranch_Splice_Bolts_bolt = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(544)]
-            public bool IsVisibleLRBranch_Splice_Bolts_bolt => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(544);
+            public bool IsVisibleLRBranch_Splice_Bolts_bolt => mConnection.IsActive(544);
 
             /// <summary>
             /// The splice group has both column and row counts, while the claw group only exposes
@@ -255,7 +255,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Splice_Bolts_ncol == value) return; mConnection.LRBranch_Splice_Bolts_ncol = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(545)]
-            public bool IsVisibleLRBranch_Splice_Bolts_ncol => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(545);
+            public bool IsVisibleLRBranch_Splice_Bolts_ncol => mConnection.IsActive(545);
 
             [Property(546, "LABEL_SER_00000192", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "BoltsGroupAS", OrderIndex = 66)]
             public int LRBranch_Splice_Bolts_nrow
@@ -264,7 +264,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Splice_Bolts_nrow == value) return; mConnection.LRBranch_Splice_Bolts_nrow = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(546)]
-            public bool IsVisibleLRBranch_Splice_Bolts_nrow => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(546);
+            public bool IsVisibleLRBranch_Splice_Bolts_nrow => mConnection.IsActive(546);
 
             [Property(547, "LABEL_SER_00000121", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "BoltsGroupAS", OrderIndex = 67)]
             [QuantitySpecifications(@"70 mm")]
@@ -274,7 +274,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Splice_Bolts_spaH == value) return; mConnection.LRBranch_Splice_Bolts_spaH = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(547)]
-            public bool IsVisibleLRBranch_Splice_Bolts_spaH => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(547);
+            public bool IsVisibleLRBranch_Splice_Bolts_spaH => mConnection.IsActive(547);
 
             [Property(548, "LABEL_SER_00000193", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "BoltsGroupAS", OrderIndex = 68)]
             [QuantitySpecifications(@"70 mm")]
@@ -284,7 +284,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Splice_Bolts_spaV == value) return; mConnection.LRBranch_Splice_Bolts_spaV = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(548)]
-            public bool IsVisibleLRBranch_Splice_Bolts_spaV => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(548);
+            public bool IsVisibleLRBranch_Splice_Bolts_spaV => mConnection.IsActive(548);
 
             [Property(549, "LABEL_SER_00000194", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "BoltsGroupAS", OrderIndex = 69)]
             [QuantitySpecifications(@"40 mm")]
@@ -294,7 +294,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Splice_Leh == value) return; mConnection.LRBranch_Splice_Leh = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(549)]
-            public bool IsVisibleLRBranch_Splice_Leh => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(549);
+            public bool IsVisibleLRBranch_Splice_Leh => mConnection.IsActive(549);
 
             [Property(550, "LABEL_SER_00000195", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "BoltsGroupAS", OrderIndex = 70)]
             [QuantitySpecifications(@"40 mm")]
@@ -304,7 +304,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Splice_Lev == value) return; mConnection.LRBranch_Splice_Lev = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(550)]
-            public bool IsVisibleLRBranch_Splice_Lev => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(550);
+            public bool IsVisibleLRBranch_Splice_Lev => mConnection.IsActive(550);
 
             [Property(551, "LABEL_SER_0000018B", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "GussetSplices", OrderIndex = 71)]
             [QuantitySpecifications(@"10 mm")]
@@ -314,7 +314,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Splice_t == value) return; mConnection.LRBranch_Splice_t = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(551)]
-            public bool IsVisibleLRBranch_Splice_t => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(551);
+            public bool IsVisibleLRBranch_Splice_t => mConnection.IsActive(551);
 
             [Property(552, "LABEL_SER_00000177", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "HoleSlotAllCodes", OrderIndex = 72)]
             public int LRBranch_Splice_Bolts_bolt_HT
@@ -336,7 +336,7 @@ namespace ASConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(3, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_00000010),
             };
             [PropertyVisible(552)]
-            public bool IsVisibleLRBranch_Splice_Bolts_bolt_HT => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(552);
+            public bool IsVisibleLRBranch_Splice_Bolts_bolt_HT => mConnection.IsActive(552);
 
             [Property(553, "LABEL_SER_00000178", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "HoleSlotAllCodes", OrderIndex = 73)]
             public int LRBranch_Splice_Bolts_bolt_VertSlot
@@ -353,7 +353,7 @@ namespace ASConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(1, ASConnectionDesign.LanguageStrings.ASStrings.DROPDOWN_SER_0000005B),
             };
             [PropertyVisible(553)]
-            public bool IsVisibleLRBranch_Splice_Bolts_bolt_VertSlot => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(553);
+            public bool IsVisibleLRBranch_Splice_Bolts_bolt_VertSlot => mConnection.IsActive(553);
 
             /// <summary>
             /// This toggles a double splice; whether other splice inputs become active when it
@@ -366,7 +366,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Splice_Double == value) return; mConnection.LRBranch_Splice_Double = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(554)]
-            public bool IsVisibleLRBranch_Splice_Double => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(554);
+            public bool IsVisibleLRBranch_Splice_Double => mConnection.IsActive(554);
 
             [Property(555, "LABEL_SER_00000174", typeof(ASConnectionDesign.LanguageStrings.ASStrings), Html = "ConnEccCBB", OrderIndex = 75)]
             [QuantitySpecifications(@"0.0 mm")]
@@ -376,7 +376,7 @@ namespace ASConnectionDesignVM.Connections
                 set { if (mConnection.LRBranch_Splice_Ecc == value) return; mConnection.LRBranch_Splice_Ecc = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible(555)]
-            public bool IsVisibleLRBranch_Splice_Ecc => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(555);
+            public bool IsVisibleLRBranch_Splice_Ecc => mConnection.IsActive(555);
         }
     }
 }

@@ -36,10 +36,10 @@ namespace ASConnectionDesignVM.Connections
         // narrower than the brace list built in the other zones. The lambda re-reads
         // mDatabase.Sections on every call, so it sees the database as it stands when the list is
         // built, not when the constructor ran.
-        this.mArticleFactoryChord_Section = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) this.mDatabase.Sections, new IsActiveArticleItemDelegate((string Item) => (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 0 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 1 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 2));
+        this.mArticleFactoryChord_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, new IsActiveArticleItemDelegate((string Item) => ((TArticleList<Section, SectionFilter>)this.mDatabase.Sections)[Item].Shape == 0 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 1 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 2));
         // Only materials whose MaterialType casts to 0 are offered; the same test is repeated for
         // every member zone.
-        this.mArticleFactoryChord_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) this.mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => (int) ((TArticleList<Material, MaterialFilter>) this.mDatabase.Materials)[Item].MaterialType == 0));
+        this.mArticleFactoryChord_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == 0));
       }
 
       /// <summary>When implemented in a derived class, returns True if the underlying data
@@ -127,7 +127,7 @@ namespace ASConnectionDesignVM.Connections
       {
         // Convert.ToInt32 on the boxed enum yields its underlying value, which the editor matches
         // against the keys in SupportingMemberFlangePositionList.
-        get => Convert.ToInt32((object) this.mConnection.SupportingMemberFlangePosition);
+        get => Convert.ToInt32(this.mConnection.SupportingMemberFlangePosition);
         set
         {
           if ((int) this.mConnection.SupportingMemberFlangePosition == value)
@@ -190,8 +190,8 @@ namespace ASConnectionDesignVM.Connections
         // Brace sections accept Shape values 0 through 8, a wider set than the chord filter's 0 to
         // 2. Each comparison indexes the section list again by Item, so an Item missing from the
         // list fails inside this delegate.
-        this.mArticleFactoryURBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) this.mDatabase.Sections, new IsActiveArticleItemDelegate((string Item) => (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 5 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 6 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 3 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 7 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 1 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 2 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 8 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 4 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 0));
-        this.mArticleFactoryURBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) this.mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => (int) ((TArticleList<Material, MaterialFilter>) this.mDatabase.Materials)[Item].MaterialType == 0));
+        this.mArticleFactoryURBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, new IsActiveArticleItemDelegate((string Item) => (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 5 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 6 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 3 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 7 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 1 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 2 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 8 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 4 || ((TArticleList<Section, SectionFilter>)this.mDatabase.Sections)[Item].Shape == 0));
+        this.mArticleFactoryURBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == 0));
       }
 
       /// <summary>When implemented in a derived class, returns True if the underlying data
@@ -298,7 +298,7 @@ namespace ASConnectionDesignVM.Connections
       [Property(21, "LABEL_SER_00000227", typeof(ASStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
       public int URBranch_Rotation
       {
-        get => Convert.ToInt32((object) this.mConnection.URBranch_Rotation);
+        get => Convert.ToInt32(this.mConnection.URBranch_Rotation);
         set
         {
           // The comparison is done on the underlying int so an unchanged selection from the
@@ -462,8 +462,8 @@ namespace ASConnectionDesignVM.Connections
       {
         this.mConnection = Connection;
         this.mDatabase = Database;
-        this.mArticleFactoryUBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) this.mDatabase.Sections, new IsActiveArticleItemDelegate((string Item) => (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 5 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 6 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 3 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 7 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 1 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 2 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 8 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 4 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 0));
-        this.mArticleFactoryUBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) this.mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => (int) ((TArticleList<Material, MaterialFilter>) this.mDatabase.Materials)[Item].MaterialType == 0));
+        this.mArticleFactoryUBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, new IsActiveArticleItemDelegate((string Item) => (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 5 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 6 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 3 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 7 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 1 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 2 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 8 || (int) ((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape == 4 || ((TArticleList<Section, SectionFilter>)this.mDatabase.Sections)[Item].Shape == 0));
+        this.mArticleFactoryUBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == 0));
       }
 
       /// <summary>When implemented in a derived class, returns True if the underlying data

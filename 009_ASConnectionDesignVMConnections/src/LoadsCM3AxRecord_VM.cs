@@ -133,8 +133,8 @@ namespace ASConnectionDesignVM.Connections
 			{
 				LoadsCM3AxRecord _temp = new LoadsCM3AxRecord();
 				_temp.Description = item.Description;
-				_temp.Axial = (Quantity)item.Axial;
-				_temp.M33 = (Quantity)item.M33;
+				_temp.Axial = item.Axial;
+				_temp.M33 = item.M33;
 				_temp.LoadType = item.LoadType;
 				_records[_index] = _temp;
 				_index++;

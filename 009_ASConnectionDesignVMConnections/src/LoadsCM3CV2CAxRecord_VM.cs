@@ -126,9 +126,9 @@ namespace ASConnectionDesignVM.Connections
 			{
 				LoadsCM3CV2CAxRecord _temp = new LoadsCM3CV2CAxRecord();
 				_temp.Description = item.Description;
-				_temp.Axial = (Quantity)item.Axial;
-				_temp.M33 = (Quantity)item.M33;
-				_temp.V22 = (Quantity)item.V22;
+				_temp.Axial = item.Axial;
+				_temp.M33 = item.M33;
+				_temp.V22 = item.V22;
 				_records[_index] = _temp;
 				_index++;
 			}

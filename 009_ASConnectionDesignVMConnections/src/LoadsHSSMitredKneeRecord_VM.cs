@@ -174,12 +174,12 @@ namespace ASConnectionDesignVM.Connections
 			{
 				LoadsHSSMitredKneeRecord _temp = new LoadsHSSMitredKneeRecord();
 				_temp.Description = item.Description;
-				_temp.Nx_2 = (Quantity)item.Nx_2;
-				_temp.Vx_2 = (Quantity)item.Vx_2;
-				_temp.Mx_2 = (Quantity)item.Mx_2;
-				_temp.Nx_1 = (Quantity)item.Nx_1;
-				_temp.Vx_1 = (Quantity)item.Vx_1;
-				_temp.Mx_1 = (Quantity)item.Mx_1;
+				_temp.Nx_2 = item.Nx_2;
+				_temp.Vx_2 = item.Vx_2;
+				_temp.Mx_2 = item.Mx_2;
+				_temp.Nx_1 = item.Nx_1;
+				_temp.Vx_1 = item.Vx_1;
+				_temp.Mx_1 = item.Mx_1;
 				_records[_index] = _temp;
 				_index++;
 			}

@@ -132,8 +132,8 @@ namespace ASConnectionDesignVM.Connections
 			{
 				LoadsM3AxRecord _temp = new LoadsM3AxRecord();
 				_temp.Description = item.Description;
-				_temp.Nx = (Quantity)item.Nx;
-				_temp.Mx = (Quantity)item.Mx;
+				_temp.Nx = item.Nx;
+				_temp.Mx = item.Mx;
 				_temp.LoadType = item.LoadType;
 				_records[_index] = _temp;
 				_index++;

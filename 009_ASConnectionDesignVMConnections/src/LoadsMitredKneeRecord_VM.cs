@@ -124,9 +124,9 @@ namespace ASConnectionDesignVM.Connections
 			{
 				LoadsMitredKneeRecord _temp = new LoadsMitredKneeRecord();
 				_temp.Description = item.Description;
-				_temp.Nx_1 = (Quantity)item.Nx_1;
-				_temp.Vx_1 = (Quantity)item.Vx_1;
-				_temp.Mx = (Quantity)item.Mx;
+				_temp.Nx_1 = item.Nx_1;
+				_temp.Vx_1 = item.Vx_1;
+				_temp.Mx = item.Mx;
 				_records[_index] = _temp;
 				_index++;
 			}

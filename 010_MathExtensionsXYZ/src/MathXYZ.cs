@@ -297,7 +297,7 @@ namespace MathExtensions.XYZ
             if (Num == 0) return xyz.ZERO;
             xyz P = xyz.ZERO;
             for (int i = 0; i < Num; i++) P += Points[i];
-            P /= (double)Num;
+            P /= Num;
             return P;
         }
 

@@ -183,7 +183,7 @@ namespace Bentley.Structural.Units
                 {
                     // Items are compared in order and position by position, which matches the
                     // order-sensitive hash.
-                    if (!x[i].Equals((object)y[i]))
+                    if (!x[i].Equals(y[i]))
                         return false;
                 }
 

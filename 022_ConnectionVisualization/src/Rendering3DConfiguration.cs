@@ -70,7 +70,7 @@ namespace ConnectionVisualization
     {
       get
       {
-        DVector3d vector = (DVector3d)m_configuration3D.ViewMatrix.ColumnX;
+        DVector3d vector = m_configuration3D.ViewMatrix.ColumnX;
         return new xyz(vector.X, vector.Y, vector.Z);
       }
     }
@@ -79,7 +79,7 @@ namespace ConnectionVisualization
     {
       get
       {
-        DVector3d vector = (DVector3d)m_configuration3D.ViewMatrix.ColumnY;
+        DVector3d vector = m_configuration3D.ViewMatrix.ColumnY;
         return new xyz(vector.X, vector.Y, vector.Z);
       }
     }
@@ -88,7 +88,7 @@ namespace ConnectionVisualization
     {
       get
       {
-        DVector3d vector = (DVector3d)m_configuration3D.ViewMatrix.ColumnZ;
+        DVector3d vector = m_configuration3D.ViewMatrix.ColumnZ;
         return new xyz(vector.X, vector.Y, vector.Z);
       }
     }

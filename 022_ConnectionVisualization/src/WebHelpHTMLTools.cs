@@ -119,7 +119,7 @@ namespace ConnectionVisualization
         {
           if (e.className != null)
           {
-            string Name = (string)e.className;
+            string Name = e.className;
 
             // The class must match exactly, so a div holding more than one class name is not
             // cleared.

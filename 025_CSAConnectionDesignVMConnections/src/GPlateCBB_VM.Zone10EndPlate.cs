@@ -55,7 +55,7 @@ namespace CSAConnectionDesignVM.Connections
                     // The cast reaches IsActive through the IConnection interface. If mConnection
                     // did not implement IConnection, "as" would give null and this call would
                     // throw a NullReferenceException rather than hide the input.
-                    return (mConnection as IConnection).IsActive(208);
+                    return mConnection.IsActive(208);
                 }
             }
             #endregion
@@ -91,7 +91,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(209);
+                    return mConnection.IsActive(209);
                 }
             }
             #endregion
@@ -125,7 +125,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(210);
+                    return mConnection.IsActive(210);
                 }
             }
 
@@ -155,7 +155,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(211);
+                    return mConnection.IsActive(211);
                 }
             }
 
@@ -214,7 +214,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(212);
+                    return mConnection.IsActive(212);
                 }
             }
 
@@ -248,7 +248,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(213);
+                    return mConnection.IsActive(213);
                 }
             }
             #endregion
@@ -277,7 +277,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(214);
+                    return mConnection.IsActive(214);
                 }
             }
 
@@ -329,7 +329,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(215);
+                    return mConnection.IsActive(215);
                 }
             }
             #endregion
@@ -356,7 +356,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(216);
+                    return mConnection.IsActive(216);
                 }
             }
             #endregion
@@ -385,7 +385,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(217);
+                    return mConnection.IsActive(217);
                 }
             }
 
@@ -420,7 +420,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(218);
+                    return mConnection.IsActive(218);
                 }
             }
 
@@ -451,7 +451,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(219);
+                    return mConnection.IsActive(219);
                 }
             }
 
@@ -488,7 +488,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(220);
+                    return mConnection.IsActive(220);
                 }
             }
 
@@ -541,7 +541,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(221);
+                    return mConnection.IsActive(221);
                 }
             }
             #endregion
@@ -591,7 +591,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(222);
+                    return mConnection.IsActive(222);
                 }
             }
 
@@ -640,7 +640,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(223);
+                    return mConnection.IsActive(223);
                 }
             }
             #endregion
@@ -686,7 +686,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(224);
+                    return mConnection.IsActive(224);
                 }
             }
             #endregion
@@ -719,7 +719,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(225);
+                    return mConnection.IsActive(225);
                 }
             }
             #endregion
@@ -752,7 +752,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(226);
+                    return mConnection.IsActive(226);
                 }
             }
             #endregion
@@ -785,7 +785,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(227);
+                    return mConnection.IsActive(227);
                 }
             }
             #endregion
@@ -817,7 +817,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(228);
+                    return mConnection.IsActive(228);
                 }
             }
             #endregion
@@ -850,7 +850,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(229);
+                    return mConnection.IsActive(229);
                 }
             }
             #endregion
@@ -883,7 +883,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(230);
+                    return mConnection.IsActive(230);
                 }
             }
             #endregion
@@ -916,7 +916,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(231);
+                    return mConnection.IsActive(231);
                 }
             }
             #endregion
@@ -949,7 +949,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return (mConnection as IConnection).IsActive(232);
+                    return mConnection.IsActive(232);
                 }
             }
             #endregion

@@ -94,7 +94,7 @@ namespace CSAConnectionDesignVM.Connections
 				{
 					// The cast to int has no effect here because nrow is read as an int. The early
 					// return keeps notifications for real changes only.
-					if ((int)mConnection.LColCnx_CA_BP_bolts_nrow == value) return;
+					if (mConnection.LColCnx_CA_BP_bolts_nrow == value) return;
 					mConnection.LColCnx_CA_BP_bolts_nrow = value;
 					NotifyPropertiesChanged();
 				}
@@ -115,7 +115,7 @@ namespace CSAConnectionDesignVM.Connections
 				get { return mConnection.LColCnx_CA_BP_bolts_ncol; }
 				set
 				{
-					if ((int)mConnection.LColCnx_CA_BP_bolts_ncol == value) return;
+					if (mConnection.LColCnx_CA_BP_bolts_ncol == value) return;
 					mConnection.LColCnx_CA_BP_bolts_ncol = value;
 					NotifyPropertiesChanged();
 				}
@@ -387,7 +387,7 @@ namespace CSAConnectionDesignVM.Connections
 				get { return mConnection.LColCnx_SP_BP_bolts_nrow; }
 				set
 				{
-					if ((int)mConnection.LColCnx_SP_BP_bolts_nrow == value) return;
+					if (mConnection.LColCnx_SP_BP_bolts_nrow == value) return;
 					mConnection.LColCnx_SP_BP_bolts_nrow = value;
 					NotifyPropertiesChanged();
 				}
@@ -404,7 +404,7 @@ namespace CSAConnectionDesignVM.Connections
 				get { return mConnection.LColCnx_SP_BP_bolts_ncol; }
 				set
 				{
-					if ((int)mConnection.LColCnx_SP_BP_bolts_ncol == value) return;
+					if (mConnection.LColCnx_SP_BP_bolts_ncol == value) return;
 					mConnection.LColCnx_SP_BP_bolts_ncol = value;
 					NotifyPropertiesChanged();
 				}

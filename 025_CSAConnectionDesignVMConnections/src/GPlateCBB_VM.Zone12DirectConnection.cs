@@ -59,7 +59,7 @@ namespace CSAConnectionDesignVM.Connections
             /// current settings. The connection, not this class, holds the rule.
             /// </summary>
             [PropertyVisible((int)ConnectionProperties.URBrace_s)]
-            public bool IsVisibleURBrace_s { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_s); } }
+            public bool IsVisibleURBrace_s { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_s); } }
 
             /// <summary>
             /// brace setback
@@ -82,7 +82,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ConnectionProperties.UpperRightBraceDirectlyBoltedEndPlateBraceSetback)]
-            public bool IsVisibleUpperRightBraceDirectlyBoltedEndPlateBraceSetback { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.UpperRightBraceDirectlyBoltedEndPlateBraceSetback); } }
+            public bool IsVisibleUpperRightBraceDirectlyBoltedEndPlateBraceSetback { get { return mConnection.IsActive((int)ConnectionProperties.UpperRightBraceDirectlyBoltedEndPlateBraceSetback); } }
 
             /// <summary>
             /// gusset with angles
@@ -103,7 +103,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ConnectionProperties.URBrace_WithAngles)]
-            public bool IsVisibleURBrace_WithAngles { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_WithAngles); } }
+            public bool IsVisibleURBrace_WithAngles { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_WithAngles); } }
 
             /// <summary>
             /// gusset with splice plates
@@ -123,7 +123,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ConnectionProperties.URBrace_WithPlates)]
-            public bool IsVisibleURBrace_WithPlates { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_WithPlates); } }
+            public bool IsVisibleURBrace_WithPlates { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_WithPlates); } }
 
 
             /// <summary>
@@ -167,7 +167,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ConnectionProperties.URBrace_DC_Welded)]
-            public bool IsVisibleURBrace_DC_Welded { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_DC_Welded); } }
+            public bool IsVisibleURBrace_DC_Welded { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_DC_Welded); } }
 
             /// <summary>
             /// end connection type
@@ -214,7 +214,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ConnectionProperties.URBrace_DC_EndConnectionType)]
-            public bool IsVisibleURBrace_DC_EndConnectionType { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_DC_EndConnectionType); } }
+            public bool IsVisibleURBrace_DC_EndConnectionType { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_DC_EndConnectionType); } }
 
             /// <summary>
             /// end connector type for end T section
@@ -249,7 +249,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible((int)ConnectionProperties.URBrace_DC_EndTeeConnectorType)]
-            public bool IsVisibleURBrace_DC_EndTeeConnectorType { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_DC_EndTeeConnectorType); } }
+            public bool IsVisibleURBrace_DC_EndTeeConnectorType { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_DC_EndTeeConnectorType); } }
             /// <summary>
             /// end connector material in a end T section
             /// </summary>
@@ -267,7 +267,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible((int)ConnectionProperties.URBrace_DC_EndTeeConnectorMaterial)]
-            public bool IsVisibleURBrace_DC_EndTeeConnectorMaterial { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_DC_EndTeeConnectorMaterial); } }
+            public bool IsVisibleURBrace_DC_EndTeeConnectorMaterial { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_DC_EndTeeConnectorMaterial); } }
 
             /// <summary>
             /// type T selection
@@ -303,7 +303,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ConnectionProperties.URBrace_DC_EndTeeSection)]
-            public bool IsVisibleURBrace_DC_EndTeeSection { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_DC_EndTeeSection); } }
+            public bool IsVisibleURBrace_DC_EndTeeSection { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_DC_EndTeeSection); } }
 
             /// <summary>
             /// end connector plate thickness for a end T section connection
@@ -323,7 +323,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible((int)ConnectionProperties.URBrace_DC_EndTeePlateThickness)]
-            public bool IsVisibleURBrace_DC_EndTeePlateThickness { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_DC_EndTeePlateThickness); } }
+            public bool IsVisibleURBrace_DC_EndTeePlateThickness { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_DC_EndTeePlateThickness); } }
 
             /// <summary>
             /// end flange plate thickness for a end T section connection
@@ -342,7 +342,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible((int)ConnectionProperties.URBrace_DC_EndFlangePlateThickness)]
-            public bool IsVisibleURBrace_DC_EndFlangePlateThickness { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_DC_EndFlangePlateThickness); } }
+            public bool IsVisibleURBrace_DC_EndFlangePlateThickness { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_DC_EndFlangePlateThickness); } }
 
 
             /// <summary>
@@ -376,7 +376,7 @@ namespace CSAConnectionDesignVM.Connections
                 return mArticleFactoryURBrace_DC_EndPlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
             }
             [PropertyVisible((int)ConnectionProperties.URBrace_DC_EndPlateMaterial)]
-            public bool IsVisibleURBrace_DC_EndPlateMaterial { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_DC_EndPlateMaterial); } }
+            public bool IsVisibleURBrace_DC_EndPlateMaterial { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_DC_EndPlateMaterial); } }
 
             /// <summary>
             /// end plate thickness
@@ -395,7 +395,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible((int)ConnectionProperties.URBrace_DC_EndPlateThickness)]
-            public bool IsVisibleURBrace_DC_EndPlateThickness { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_DC_EndPlateThickness); } }
+            public bool IsVisibleURBrace_DC_EndPlateThickness { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_DC_EndPlateThickness); } }
 
 
 
@@ -430,7 +430,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ConnectionProperties.URBrace_DC_CoverPlatesMaterial)]
-            public bool IsVisibleURBrace_DC_CoverPlatesMaterial { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_DC_CoverPlatesMaterial); } }
+            public bool IsVisibleURBrace_DC_CoverPlatesMaterial { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_DC_CoverPlatesMaterial); } }
 
             /// <summary>
             /// cover plates splice gap
@@ -450,7 +450,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ConnectionProperties.URBrace_DC_CoverPlatesSpliceGap)]
-            public bool IsVisibleURBrace_DC_CoverPlatesSpliceGap { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_DC_CoverPlatesSpliceGap); } }
+            public bool IsVisibleURBrace_DC_CoverPlatesSpliceGap { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_DC_CoverPlatesSpliceGap); } }
 
             /// <summary>
             /// cover plates thickness
@@ -470,7 +470,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)ConnectionProperties.URBrace_DC_CoverPlatesThickness)]
-            public bool IsVisibleURBrace_DC_CoverPlatesThickness { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBrace_DC_CoverPlatesThickness); } }
+            public bool IsVisibleURBrace_DC_CoverPlatesThickness { get { return mConnection.IsActive((int)ConnectionProperties.URBrace_DC_CoverPlatesThickness); } }
 
             /// <summary>
             /// cover plates hole type
@@ -510,7 +510,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible((int)ConnectionProperties.URBraceDirectlyBoltedCoverPlatesHoleType)]
-            public bool IsVisibleURBraceDirectlyBoltedCoverPlatesHoleType { get { return ((IConnection)mConnection).IsActive((int)ConnectionProperties.URBraceDirectlyBoltedCoverPlatesHoleType); } }
+            public bool IsVisibleURBraceDirectlyBoltedCoverPlatesHoleType { get { return mConnection.IsActive((int)ConnectionProperties.URBraceDirectlyBoltedCoverPlatesHoleType); } }
 
 
             /// <summary>

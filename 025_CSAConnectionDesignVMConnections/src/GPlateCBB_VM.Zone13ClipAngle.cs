@@ -41,7 +41,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 // Visibility is decided by the connection model for id 329, so the input hides
                 // whenever the model marks that id inactive.
-                get { return ((IConnection)mConnection).IsActive(329); }
+                get { return mConnection.IsActive(329); }
             }
             #endregion // Method
 
@@ -64,7 +64,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(330)]
             public bool IsVisibleURColCnx_SP_BP_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(330); }
+                get { return mConnection.IsActive(330); }
             }
             #endregion // Method
 
@@ -87,7 +87,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(331)]
             public bool IsVisibleURColCnx_SP_a
             {
-                get { return ((IConnection)mConnection).IsActive(331); }
+                get { return mConnection.IsActive(331); }
             }
             #endregion // Method
 
@@ -109,7 +109,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(332)]
             public bool IsVisibleURColCnx_SP_SP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(332); }
+                get { return mConnection.IsActive(332); }
             }
             #endregion // Method
 
@@ -136,7 +136,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(333)]
             public bool IsVisibleURColCnx_SP_SP_welds_Weld_Size
             {
-                get { return ((IConnection)mConnection).IsActive(333); }
+                get { return mConnection.IsActive(333); }
             }
             #endregion // Method
 
@@ -163,7 +163,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(334)]
             public bool IsVisibleURColCnx_SP_Eccentricity
             {
-                get { return ((IConnection)mConnection).IsActive(334); }
+                get { return mConnection.IsActive(334); }
             }
             #endregion // Method
 
@@ -189,7 +189,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(335)]
             public bool IsVisibleURColCnx_DW_BP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(335); }
+                get { return mConnection.IsActive(335); }
             }
 
             [Property(336, "LABEL_DEP_000000C9", typeof(CSAStrings), OrderIndex = 18, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -210,7 +210,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(336)]
             public bool IsVisibleURColCnx_DW_BP_welds_Weld_Size
             {
-                get { return ((IConnection)mConnection).IsActive(336); }
+                get { return mConnection.IsActive(336); }
             }
             #endregion // Method
 
@@ -236,7 +236,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(337)]
             public bool IsVisibleURColCnx_CA_Angle
             {
-                get { return ((IConnection)mConnection).IsActive(337); }
+                get { return mConnection.IsActive(337); }
             }
             #endregion // Method
 
@@ -258,7 +258,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(338)]
             public bool IsVisibleURColCnx_CA_Material
             {
-                get { return ((IConnection)mConnection).IsActive(338); }
+                get { return mConnection.IsActive(338); }
             }
             #endregion // Method
 
@@ -280,7 +280,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(339)]
             public bool IsVisibleURColCnx_CA_LongSideOnSupport
             {
-                get { return ((IConnection)mConnection).IsActive(339); }
+                get { return mConnection.IsActive(339); }
             }
 
             /// <summary>
@@ -305,7 +305,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(340)]
             public bool IsVisibleURColCnx_CA_Eccentricity
             {
-                get { return ((IConnection)mConnection).IsActive(340); }
+                get { return mConnection.IsActive(340); }
             }
 
             [Property(341, "LABEL_SER_00000021", typeof(CSAStrings), OrderIndex = 23, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
@@ -342,7 +342,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(341)]
             public bool IsVisibleURColCnx_CA_WeldedToSupport
             {
-                get { return ((IConnection)mConnection).IsActive(341); }
+                get { return mConnection.IsActive(341); }
             }
 
             /// <summary>
@@ -367,7 +367,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(342)]
             public bool IsVisibleURColCnx_CA_Gage
             {
-                get { return ((IConnection)mConnection).IsActive(342); }
+                get { return mConnection.IsActive(342); }
             }
             #endregion // Method
 
@@ -389,7 +389,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(343)]
             public bool IsVisibleURColCnx_CA_SP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(343); }
+                get { return mConnection.IsActive(343); }
             }
 
             [Property(344, "LABEL_SER_00000023", typeof(CSAStrings), OrderIndex = 26, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -423,7 +423,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(344)]
             public bool IsVisibleURColCnx_CA_SP_bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(344); }
+                get { return mConnection.IsActive(344); }
             }
 
             [Property(345, "LABEL_SER_00000024", typeof(CSAStrings), OrderIndex = 27, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -457,7 +457,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(345)]
             public bool IsVisibleURColCnx_CA_SP_bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(345); }
+                get { return mConnection.IsActive(345); }
             }
 
             [Property(346, "LABEL_SER_00000025", typeof(CSAStrings), OrderIndex = 28, Html = "BoltsGroupAS", IsLeading = false)]
@@ -479,7 +479,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(346)]
             public bool IsVisibleURColCnx_CA_SP_bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(346); }
+                get { return mConnection.IsActive(346); }
             }
 
             [Property(347, "LABEL_DEP_00000113", typeof(CSAStrings), OrderIndex = 29, Html = "BoltsGroupAS", IsLeading = false)]
@@ -499,7 +499,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(347)]
             public bool IsVisibleURColCnx_CA_SP_bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(347); }
+                get { return mConnection.IsActive(347); }
             }
 
             [Property(348, "LABEL_SER_00000026", typeof(CSAStrings), OrderIndex = 30, Html = "BoltsGroupAS", IsLeading = false)]
@@ -520,7 +520,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(348)]
             public bool IsVisibleURColCnx_CA_SP_bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(348); }
+                get { return mConnection.IsActive(348); }
             }
 
             [Property(349, "LABEL_SER_00000027", typeof(CSAStrings), OrderIndex = 31, Html = "BoltsGroupAS", IsLeading = false)]
@@ -541,7 +541,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(349)]
             public bool IsVisibleURColCnx_CA_SP_bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(349); }
+                get { return mConnection.IsActive(349); }
             }
 
             [Property(350, "LABEL_SER_00000028", typeof(CSAStrings), OrderIndex = 32, Html = "BoltsGroupAS", IsLeading = false)]
@@ -562,7 +562,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(350)]
             public bool IsVisibleURColCnx_CA_SP_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(350); }
+                get { return mConnection.IsActive(350); }
             }
 
             [Property(351, "LABEL_SER_00000029", typeof(CSAStrings), OrderIndex = 33, Html = "BoltsGroupAS", IsLeading = false)]
@@ -583,7 +583,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(351)]
             public bool IsVisibleURColCnx_CA_SP_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(351); }
+                get { return mConnection.IsActive(351); }
             }
 
             [Property(352, "LABEL_DEP_0000011F", typeof(CSAStrings), OrderIndex = 34, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -603,7 +603,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(352)]
             public bool IsVisibleURColCnx_CA_SP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(352); }
+                get { return mConnection.IsActive(352); }
             }
 
             [Property(353, "LABEL_DEP_000000C9", typeof(CSAStrings), OrderIndex = 35, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -624,7 +624,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(353)]
             public bool IsVisibleURColCnx_CA_SP_welds_Weld_Size
             {
-                get { return ((IConnection)mConnection).IsActive(353); }
+                get { return mConnection.IsActive(353); }
             }
 
             [Property(354, "LABEL_SER_00000063", typeof(CSAStrings), OrderIndex = 36, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
@@ -658,7 +658,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(354)]
             public bool IsVisibleURColCnx_CA_WeldedToBeam
             {
-                get { return ((IConnection)mConnection).IsActive(354); }
+                get { return mConnection.IsActive(354); }
             }
 
             [Property(355, "LABEL_DEP_00000030", typeof(CSAStrings), OrderIndex = 37, Html = "BoltsCSA", IsLeading = false)]
@@ -678,7 +678,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(355)]
             public bool IsVisibleURColCnx_CA_BP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(355); }
+                get { return mConnection.IsActive(355); }
             }
 
             [Property(356, "LABEL_SER_00000023", typeof(CSAStrings), OrderIndex = 38, Html = "HoleSlotAllCodes", IsLeading = false)]

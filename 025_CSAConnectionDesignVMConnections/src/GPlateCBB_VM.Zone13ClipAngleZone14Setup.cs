@@ -29,10 +29,10 @@ namespace CSAConnectionDesignVM.Connections
             public DisplayedKeyValuePair<int>[] URColCnx_CA_BP_bolts_bolt_HTList =>
                     new DisplayedKeyValuePair<int>[]
                     {
-                                    new DisplayedKeyValuePair<int>((int)0, CSAStrings.DROPDOWN_DEP_0000000C),
-                                    new DisplayedKeyValuePair<int>((int)1, CSAStrings.DROPDOWN_DEP_0000000D),
-                                    new DisplayedKeyValuePair<int>((int)2, CSAStrings.DROPDOWN_DEP_0000000E),
-                                    new DisplayedKeyValuePair<int>((int)3, CSAStrings.DROPDOWN_DEP_0000000F)
+                                    new DisplayedKeyValuePair<int>(0, CSAStrings.DROPDOWN_DEP_0000000C),
+                                    new DisplayedKeyValuePair<int>(1, CSAStrings.DROPDOWN_DEP_0000000D),
+                                    new DisplayedKeyValuePair<int>(2, CSAStrings.DROPDOWN_DEP_0000000E),
+                                    new DisplayedKeyValuePair<int>(3, CSAStrings.DROPDOWN_DEP_0000000F)
                     };
 
             [PropertyVisible(356)]
@@ -74,8 +74,8 @@ namespace CSAConnectionDesignVM.Connections
             public DisplayedKeyValuePair<int>[] URColCnx_CA_BP_bolts_bolt_VertSlotList =>
                     new DisplayedKeyValuePair<int>[]
                     {
-                             new DisplayedKeyValuePair<int>((int)0, CSAStrings.DROPDOWN_DEP_00000067),
-                             new DisplayedKeyValuePair<int>((int)1, CSAStrings.DROPDOWN_DEP_00000068)
+                             new DisplayedKeyValuePair<int>(0, CSAStrings.DROPDOWN_DEP_00000067),
+                             new DisplayedKeyValuePair<int>(1, CSAStrings.DROPDOWN_DEP_00000068)
                     };
 
             [PropertyVisible(357)]

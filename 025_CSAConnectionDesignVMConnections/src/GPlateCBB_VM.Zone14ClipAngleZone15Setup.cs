@@ -42,7 +42,7 @@
                        /// values list, so the row and its choices appear and disappear together.
                        /// </summary>
                        [PropertyVisible(393)]
-                       public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt_HT => ((IConnection)(mConnection)).IsActive(393);
+                       public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt_HT => mConnection.IsActive(393);
             
                        // 81 URBeamCnx_CA_SP_bolts_bolt_VertSlot
                        [Property(394, "LABEL_SER_00000024", typeof(CSAStrings), OrderIndex = 27, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -80,7 +80,7 @@
                           }
                        }
                        [PropertyVisible(394)]
-                       public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt_VertSlot => ((IConnection)(mConnection)).IsActive(394);
+                       public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt_VertSlot => mConnection.IsActive(394);
             
                        // 82 URBeamCnx_CA_SP_bolts_nrow
                        [Property(395, "LABEL_SER_00000025", typeof(CSAStrings), OrderIndex = 28, Html = "BoltsGroupAS", IsLeading = false)]
@@ -89,7 +89,7 @@
                           // The bolt row count is read through an int cast; the setter stores the
                           // int straight back with no range check, so zero or negative counts
                           // reach the connection as given.
-                          get => (int)mConnection.URBeamCnx_CA_SP_bolts_nrow;
+                          get => mConnection.URBeamCnx_CA_SP_bolts_nrow;
                           set
                           {
                              if (mConnection.URBeamCnx_CA_SP_bolts_nrow == value) return;
@@ -98,13 +98,13 @@
                           }
                        }
                        [PropertyVisible(395)]
-                       public bool IsVisibleURBeamCnx_CA_SP_bolts_nrow => ((IConnection)(mConnection)).IsActive(395);
+                       public bool IsVisibleURBeamCnx_CA_SP_bolts_nrow => mConnection.IsActive(395);
             
                        // 83 URBeamCnx_CA_SP_bolts_ncol
                        [Property(396, "LABEL_DEP_00000113", typeof(CSAStrings), OrderIndex = 29, Html = "BoltsGroupAS", IsLeading = false)]
                        public int URBeamCnx_CA_SP_bolts_ncol
                        {
-                          get => (int)mConnection.URBeamCnx_CA_SP_bolts_ncol;
+                          get => mConnection.URBeamCnx_CA_SP_bolts_ncol;
                           set
                           {
                              if (mConnection.URBeamCnx_CA_SP_bolts_ncol == value) return;
@@ -113,7 +113,7 @@
                           }
                        }
                        [PropertyVisible(396)]
-                       public bool IsVisibleURBeamCnx_CA_SP_bolts_ncol => ((IConnection)(mConnection)).IsActive(396);
+                       public bool IsVisibleURBeamCnx_CA_SP_bolts_ncol => mConnection.IsActive(396);
             
                        // 84 URBeamCnx_CA_SP_bolts_spaH
                        [Property(397, "LABEL_SER_00000026", typeof(CSAStrings), OrderIndex = 30, Html = "BoltsGroupAS", IsLeading = false)]
@@ -131,7 +131,7 @@
                          }
                        }
                        [PropertyVisible(397)]
-                       public bool IsVisibleURBeamCnx_CA_SP_bolts_spaH => ((IConnection)(mConnection)).IsActive(397);
+                       public bool IsVisibleURBeamCnx_CA_SP_bolts_spaH => mConnection.IsActive(397);
             
                        // 85 URBeamCnx_CA_SP_bolts_spaV
                        [Property(398, "LABEL_SER_00000027", typeof(CSAStrings), OrderIndex = 31, Html = "BoltsGroupAS", IsLeading = false)]
@@ -147,7 +147,7 @@
                          }
                        }
                        [PropertyVisible(398)]
-                       public bool IsVisibleURBeamCnx_CA_SP_bolts_spaV => ((IConnection)(mConnection)).IsActive(398);
+                       public bool IsVisibleURBeamCnx_CA_SP_bolts_spaV => mConnection.IsActive(398);
             
                        // 86 URBeamCnx_CA_SP_Leh
                        [Property(399, "LABEL_SER_00000028", typeof(CSAStrings), OrderIndex = 32, Html = "BoltsGroupAS", IsLeading = false)]
@@ -165,7 +165,7 @@
                          }
                        }
                        [PropertyVisible(399)]
-                       public bool IsVisibleURBeamCnx_CA_SP_Leh => ((IConnection)(mConnection)).IsActive(399);
+                       public bool IsVisibleURBeamCnx_CA_SP_Leh => mConnection.IsActive(399);
             
                        // 87 URBeamCnx_CA_SP_Lev
                        [Property(400, "LABEL_SER_00000029", typeof(CSAStrings), OrderIndex = 33, Html = "BoltsGroupAS", IsLeading = false)]
@@ -181,7 +181,7 @@
                          }
                        }
                        [PropertyVisible(400)]
-                       public bool IsVisibleURBeamCnx_CA_SP_Lev => ((IConnection)(mConnection)).IsActive(400);
+                       public bool IsVisibleURBeamCnx_CA_SP_Lev => mConnection.IsActive(400);
             
                        // 88 URBeamCnx_CA_SP_welds_Weld
                        [Property(401, "LABEL_DEP_0000011F", typeof(CSAStrings), OrderIndex = 34, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -198,7 +198,7 @@
                           }
                        }
                        [PropertyVisible(401)]
-                       public bool IsVisibleURBeamCnx_CA_SP_welds_Weld => ((IConnection)(mConnection)).IsActive(401);
+                       public bool IsVisibleURBeamCnx_CA_SP_welds_Weld => mConnection.IsActive(401);
             
                        // 89 URBeamCnx_CA_SP_welds_Weld_Size
                        [Property(402, "LABEL_DEP_000000C9", typeof(CSAStrings), OrderIndex = 35, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -216,7 +216,7 @@
                          }
                        }
                        [PropertyVisible(402)]
-                       public bool IsVisibleURBeamCnx_CA_SP_welds_Weld_Size => ((IConnection)(mConnection)).IsActive(402);
+                       public bool IsVisibleURBeamCnx_CA_SP_welds_Weld_Size => mConnection.IsActive(402);
             
                     #endregion
             
@@ -250,7 +250,7 @@
                           }
                        }
                        [PropertyVisible(403)]
-                       public bool IsVisibleURBeamCnx_CA_WeldedToBeam => ((IConnection)(mConnection)).IsActive(403);
+                       public bool IsVisibleURBeamCnx_CA_WeldedToBeam => mConnection.IsActive(403);
             
                     #endregion
             
@@ -271,7 +271,7 @@
                           }
                        }
                        [PropertyVisible(404)]
-                       public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt => ((IConnection)(mConnection)).IsActive(404);
+                       public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt => mConnection.IsActive(404);
             
                        // 93 URBeamCnx_CA_BP_bolts_bolt_HT
                        [Property(405, "LABEL_SER_00000023", typeof(CSAStrings), OrderIndex = 38, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -300,7 +300,7 @@
                           }
                        }
                        [PropertyVisible(405)]
-                       public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt_HT => ((IConnection)(mConnection)).IsActive(405);
+                       public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt_HT => mConnection.IsActive(405);
             
                        // 94 URBeamCnx_CA_BP_bolts_bolt_VertSlot
                        [Property(406, "LABEL_SER_00000024", typeof(CSAStrings), OrderIndex = 39, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -325,7 +325,7 @@
                           }
                        }
                        [PropertyVisible(406)]
-                       public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt_VertSlot => ((IConnection)(mConnection)).IsActive(406);
+                       public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt_VertSlot => mConnection.IsActive(406);
             
                        // 95 URBeamCnx_CA_BP_bolts_nrow
                        [Property(407, "LABEL_DEP_00000109", typeof(CSAStrings), OrderIndex = 40, Html = "BoltsGroupAS", IsLeading = false)]
@@ -333,7 +333,7 @@
                        {
                           // As with the other bolt group, row and column counts are written
                           // without bounds.
-                          get => (int)mConnection.URBeamCnx_CA_BP_bolts_nrow;
+                          get => mConnection.URBeamCnx_CA_BP_bolts_nrow;
                           set
                           {
                              if (mConnection.URBeamCnx_CA_BP_bolts_nrow == value) return;
@@ -342,13 +342,13 @@
                           }
                        }
                        [PropertyVisible(407)]
-                       public bool IsVisibleURBeamCnx_CA_BP_bolts_nrow => ((IConnection)(mConnection)).IsActive(407);
+                       public bool IsVisibleURBeamCnx_CA_BP_bolts_nrow => mConnection.IsActive(407);
             
                        // 96 URBeamCnx_CA_BP_bolts_ncol
                        [Property(408, "LABEL_DEP_00000113", typeof(CSAStrings), OrderIndex = 41, Html = "BoltsGroupAS", IsLeading = false)]
                        public int URBeamCnx_CA_BP_bolts_ncol
                        {
-                          get => (int)mConnection.URBeamCnx_CA_BP_bolts_ncol;
+                          get => mConnection.URBeamCnx_CA_BP_bolts_ncol;
                           set
                           {
                              if (mConnection.URBeamCnx_CA_BP_bolts_ncol == value) return;
@@ -357,7 +357,7 @@
                           }
                        }
                        [PropertyVisible(408)]
-                       public bool IsVisibleURBeamCnx_CA_BP_bolts_ncol => ((IConnection)(mConnection)).IsActive(408);
+                       public bool IsVisibleURBeamCnx_CA_BP_bolts_ncol => mConnection.IsActive(408);
             
                        // 97 URBeamCnx_CA_BP_bolts_spaH
                        [Property(409, "LABEL_DEP_0000010A", typeof(CSAStrings), OrderIndex = 42, Html = "BoltsGroupAS", IsLeading = false)]
@@ -373,7 +373,7 @@
                          }
                        }
                        [PropertyVisible(409)]
-                       public bool IsVisibleURBeamCnx_CA_BP_bolts_spaH => ((IConnection)(mConnection)).IsActive(409);
+                       public bool IsVisibleURBeamCnx_CA_BP_bolts_spaH => mConnection.IsActive(409);
             
                        // 98 URBeamCnx_CA_BP_bolts_spaV
                        [Property(410, "LABEL_DEP_0000010B", typeof(CSAStrings), OrderIndex = 43, Html = "BoltsGroupAS", IsLeading = false)]
@@ -389,7 +389,7 @@
                          }
                        }
                        [PropertyVisible(410)]
-                       public bool IsVisibleURBeamCnx_CA_BP_bolts_spaV => ((IConnection)(mConnection)).IsActive(410);
+                       public bool IsVisibleURBeamCnx_CA_BP_bolts_spaV => mConnection.IsActive(410);
             
                        // 99 URBeamCnx_CA_BP_Leh
                        [Property(411, "LABEL_SER_0000002C", typeof(CSAStrings), OrderIndex = 44, Html = "BoltsGroupAS", IsLeading = false)]
@@ -405,7 +405,7 @@
                          }
                        }
                        [PropertyVisible(411)]
-                       public bool IsVisibleURBeamCnx_CA_BP_Leh => ((IConnection)(mConnection)).IsActive(411);
+                       public bool IsVisibleURBeamCnx_CA_BP_Leh => mConnection.IsActive(411);
             
                        // 100 URBeamCnx_CA_BP_Lev
                        [Property(412, "LABEL_SER_00000029", typeof(CSAStrings), OrderIndex = 45, Html = "BoltsGroupAS", IsLeading = false)]
@@ -421,7 +421,7 @@
                          }
                        }
                        [PropertyVisible(412)]
-                       public bool IsVisibleURBeamCnx_CA_BP_Lev => ((IConnection)(mConnection)).IsActive(412);
+                       public bool IsVisibleURBeamCnx_CA_BP_Lev => mConnection.IsActive(412);
             
                        // 101 URBeamCnx_CA_BP_welds_Weld
                        [Property(413, "LABEL_DEP_0000011F", typeof(CSAStrings), OrderIndex = 46, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -436,7 +436,7 @@
                           }
                        }
                        [PropertyVisible(413)]
-                       public bool IsVisibleURBeamCnx_CA_BP_welds_Weld => ((IConnection)(mConnection)).IsActive(413);
+                       public bool IsVisibleURBeamCnx_CA_BP_welds_Weld => mConnection.IsActive(413);
             
                        // 102 URBeamCnx_CA_BP_welds_Weld_Size
                        [Property(414, "LABEL_DEP_000000C9", typeof(CSAStrings), OrderIndex = 47, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -452,7 +452,7 @@
                          }
                        }
                        [PropertyVisible(414)]
-                       public bool IsVisibleURBeamCnx_CA_BP_welds_Weld_Size => ((IConnection)(mConnection)).IsActive(414);
+                       public bool IsVisibleURBeamCnx_CA_BP_welds_Weld_Size => mConnection.IsActive(414);
             
                        // 103 URBeamCnx_CA_SP_L
                        [Property(415, "LABEL_SER_0000002E", typeof(CSAStrings), OrderIndex = 48, Html = "LengthCnx", IsLeading = false)]
@@ -470,7 +470,7 @@
                          }
                        }
                        [PropertyVisible(415)]
-                       public bool IsVisibleURBeamCnx_CA_SP_L => ((IConnection)(mConnection)).IsActive(415);
+                       public bool IsVisibleURBeamCnx_CA_SP_L => mConnection.IsActive(415);
             
                     #endregion
 
@@ -524,7 +524,7 @@
                          }
                        }
                        [PropertyVisible(416)]
-                       public bool IsVisibleULBrace_GussetPlate_t => ((IConnection)(mConnection)).IsActive(416);
+                       public bool IsVisibleULBrace_GussetPlate_t => mConnection.IsActive(416);
             
                     #endregion
 

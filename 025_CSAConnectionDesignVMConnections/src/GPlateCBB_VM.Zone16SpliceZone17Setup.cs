@@ -60,7 +60,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(477);
+		            return mConnection.IsActive(477);
 	            } 
             }
 			#endregion
@@ -96,7 +96,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(478);
+		            return mConnection.IsActive(478);
 	            } 
             }
 			#endregion
@@ -124,7 +124,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(479);
+		            return mConnection.IsActive(479);
 	            } 
             }
 			#endregion
@@ -155,7 +155,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(480);
+		            return mConnection.IsActive(480);
 	            } 
             }
 			#endregion
@@ -186,7 +186,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(481);
+		            return mConnection.IsActive(481);
 	            } 
             }
 			#endregion
@@ -216,7 +216,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(482);
+		            return mConnection.IsActive(482);
 	            } 
             }
 			#endregion
@@ -247,7 +247,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(483);
+		            return mConnection.IsActive(483);
 	            } 
             }
 			#endregion
@@ -274,7 +274,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(484);
+		            return mConnection.IsActive(484);
 	            } 
             }
 			#endregion
@@ -306,7 +306,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(485);
+		            return mConnection.IsActive(485);
 	            } 
             }
 			#endregion
@@ -334,7 +334,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(486);
+		            return mConnection.IsActive(486);
 	            } 
             }
 			#endregion
@@ -362,7 +362,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(487);
+		            return mConnection.IsActive(487);
 	            } 
             }
 			#endregion
@@ -390,7 +390,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(488);
+		            return mConnection.IsActive(488);
 	            } 
             }
 			#endregion
@@ -422,7 +422,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(489);
+		            return mConnection.IsActive(489);
 	            } 
             }
 			#endregion
@@ -470,7 +470,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(490);
+		            return mConnection.IsActive(490);
 	            } 
             }
 			#endregion
@@ -513,7 +513,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(491);
+		            return mConnection.IsActive(491);
 	            } 
             }
 			#endregion
@@ -544,7 +544,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(492);
+		            return mConnection.IsActive(492);
 	            } 
             }
 			#endregion
@@ -576,7 +576,7 @@ namespace CSAConnectionDesignVM.Connections
             { 
 	            get
 	            { 
-		            return (mConnection as IConnection).IsActive(493);
+		            return mConnection.IsActive(493);
 	            } 
             }
 			#endregion
@@ -728,7 +728,7 @@ namespace CSAConnectionDesignVM.Connections
 				{
 					// IsActive is declared on IConnection, so the field is viewed through that
 					// interface to reach it.
-					if ((mConnection as IConnection).IsActive(i)) return true;
+					if (mConnection.IsActive(i)) return true;
 				}
 				return false;
 			}

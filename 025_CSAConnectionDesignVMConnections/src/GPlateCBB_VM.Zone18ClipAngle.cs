@@ -51,7 +51,7 @@ namespace CSAConnectionDesignVM.Connections
 			            // Visibility is read from the connection by field id on every get, so it
 			            // reflects the active options at the time of the query rather than a
 			            // cached state.
-			            get { return ((IConnection)mConnection).IsActive(553); }
+			            get { return mConnection.IsActive(553); }
 			        }
 			
 			        /// <summary>
@@ -76,7 +76,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(554)]
 			        public bool IsVisibleULBeamCnx_SP_BP_Lev
 			        {
-			            get { return ((IConnection)mConnection).IsActive(554); }
+			            get { return mConnection.IsActive(554); }
 			        }
 			
 			        [Property(555, "LABEL_SER_00000062", typeof(LanguageStrings.CSAStrings), OrderIndex = 12, Html = "ShearPlateCSA", IsLeading = false)]
@@ -97,7 +97,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(555)]
 			        public bool IsVisibleULBeamCnx_SP_BP_Leh
 			        {
-			            get { return ((IConnection)mConnection).IsActive(555); }
+			            get { return mConnection.IsActive(555); }
 			        }
 			
 			        [Property(556, "LABEL_DEP_00000152", typeof(LanguageStrings.CSAStrings), OrderIndex = 13, Html = "ShearPlateCSA", IsLeading = false)]
@@ -118,7 +118,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(556)]
 			        public bool IsVisibleULBeamCnx_SP_a
 			        {
-			            get { return ((IConnection)mConnection).IsActive(556); }
+			            get { return mConnection.IsActive(556); }
 			        }
 			
 			        /// <summary>
@@ -142,7 +142,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(557)]
 			        public bool IsVisibleULBeamCnx_SP_SP_welds_Weld
 			        {
-			            get { return ((IConnection)mConnection).IsActive(557); }
+			            get { return mConnection.IsActive(557); }
 			        }
 			
 			        [Property(558, "LABEL_DEP_00000158", typeof(LanguageStrings.CSAStrings), OrderIndex = 15, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -163,7 +163,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(558)]
 			        public bool IsVisibleULBeamCnx_SP_SP_welds_Weld_Size
 			        {
-			            get { return ((IConnection)mConnection).IsActive(558); }
+			            get { return mConnection.IsActive(558); }
 			        }
 			
 			        /// <summary>
@@ -189,7 +189,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(559)]
 			        public bool IsVisibleULBeamCnx_SP_Eccentricity
 			        {
-			            get { return ((IConnection)mConnection).IsActive(559); }
+			            get { return mConnection.IsActive(559); }
 			        }
 			
 			        /// <summary>
@@ -213,7 +213,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(560)]
 			        public bool IsVisibleULBeamCnx_DW_BP_welds_Weld
 			        {
-			            get { return ((IConnection)mConnection).IsActive(560); }
+			            get { return mConnection.IsActive(560); }
 			        }
 			
 			        [Property(561, "LABEL_DEP_0000016A", typeof(LanguageStrings.CSAStrings), OrderIndex = 18, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -234,7 +234,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(561)]
 			        public bool IsVisibleULBeamCnx_DW_BP_welds_Weld_Size
 			        {
-			            get { return ((IConnection)mConnection).IsActive(561); }
+			            get { return mConnection.IsActive(561); }
 			        }
 			
 			        [Property(562, "LABEL_DEP_00000028", typeof(LanguageStrings.CSAStrings), OrderIndex = 19, Html = "AnglesGussetAS", IsLeading = false)]
@@ -254,7 +254,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(562)]
 			        public bool IsVisibleULBeamCnx_CA_Angle
 			        {
-			            get { return ((IConnection)mConnection).IsActive(562); }
+			            get { return mConnection.IsActive(562); }
 			        }
 			
 			        [Property(563, "LABEL_DEP_00000029", typeof(LanguageStrings.CSAStrings), OrderIndex = 20, Html = "MaterialCSA", IsLeading = false)]
@@ -274,7 +274,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(563)]
 			        public bool IsVisibleULBeamCnx_CA_Material
 			        {
-			            get { return ((IConnection)mConnection).IsActive(563); }
+			            get { return mConnection.IsActive(563); }
 			        }
 			
 			        [Property(564, "LABEL_SER_00000065", typeof(LanguageStrings.CSAStrings), OrderIndex = 21, Html = "BraceLSOS", IsLeading = false)]
@@ -294,7 +294,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(564)]
 			        public bool IsVisibleULBeamCnx_CA_LongSideOnSupport
 			        {
-			            get { return ((IConnection)mConnection).IsActive(564); }
+			            get { return mConnection.IsActive(564); }
 			        }
 			
 			        /// <summary>
@@ -319,7 +319,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(565)]
 			        public bool IsVisibleULBeamCnx_CA_Eccentricity
 			        {
-			            get { return ((IConnection)mConnection).IsActive(565); }
+			            get { return mConnection.IsActive(565); }
 			        }
 			
 			        [Property(566, "LABEL_SER_0000002B", typeof(LanguageStrings.CSAStrings), OrderIndex = 23, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
@@ -364,7 +364,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(566)]
 			        public bool IsVisibleULBeamCnx_CA_WeldedToSupport
 			        {
-			            get { return ((IConnection)mConnection).IsActive(566); }
+			            get { return mConnection.IsActive(566); }
 			        }
 			
 			        [Property(567, "LABEL_SER_00000022", typeof(LanguageStrings.CSAStrings), OrderIndex = 24, Html = "BoltsGroupAS", IsLeading = false)]
@@ -385,7 +385,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(567)]
 			        public bool IsVisibleULBeamCnx_CA_Gage
 			        {
-			            get { return ((IConnection)mConnection).IsActive(567); }
+			            get { return mConnection.IsActive(567); }
 			        }
 			
 			        [Property(568, "LABEL_DEP_00000030", typeof(LanguageStrings.CSAStrings), OrderIndex = 25, Html = "BoltsCSA", IsLeading = false)]
@@ -405,7 +405,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(568)]
 			        public bool IsVisibleULBeamCnx_CA_SP_bolts_bolt
 			        {
-			            get { return ((IConnection)mConnection).IsActive(568); }
+			            get { return mConnection.IsActive(568); }
 			        }
 			
 			        [Property(569, "LABEL_SER_00000023", typeof(LanguageStrings.CSAStrings), OrderIndex = 26, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -449,7 +449,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(569)]
 			        public bool IsVisibleULBeamCnx_CA_SP_bolts_bolt_HT
 			        {
-			            get { return ((IConnection)mConnection).IsActive(569); }
+			            get { return mConnection.IsActive(569); }
 			        }
 			
 			        [Property(570, "LABEL_SER_00000024", typeof(LanguageStrings.CSAStrings), OrderIndex = 27, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -488,7 +488,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(570)]
 			        public bool IsVisibleULBeamCnx_CA_SP_bolts_bolt_VertSlot
 			        {
-			            get { return ((IConnection)mConnection).IsActive(570); }
+			            get { return mConnection.IsActive(570); }
 			        }
 			
 			        [Property(571, "LABEL_SER_00000025", typeof(LanguageStrings.CSAStrings), OrderIndex = 28, Html = "BoltsGroupAS", IsLeading = false)]
@@ -510,7 +510,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(571)]
 			        public bool IsVisibleULBeamCnx_CA_SP_bolts_nrow
 			        {
-			            get { return ((IConnection)mConnection).IsActive(571); }
+			            get { return mConnection.IsActive(571); }
 			        }
 			
 			        [Property(572, "LABEL_DEP_00000113", typeof(LanguageStrings.CSAStrings), OrderIndex = 29, Html = "BoltsGroupAS", IsLeading = false)]
@@ -530,7 +530,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(572)]
 			        public bool IsVisibleULBeamCnx_CA_SP_bolts_ncol
 			        {
-			            get { return ((IConnection)mConnection).IsActive(572); }
+			            get { return mConnection.IsActive(572); }
 			        }
 			
 			        [Property(573, "LABEL_SER_00000026", typeof(LanguageStrings.CSAStrings), OrderIndex = 30, Html = "BoltsGroupAS", IsLeading = false)]
@@ -551,7 +551,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(573)]
 			        public bool IsVisibleULBeamCnx_CA_SP_bolts_spaH
 			        {
-			            get { return ((IConnection)mConnection).IsActive(573); }
+			            get { return mConnection.IsActive(573); }
 			        }
 			
 			        [Property(574, "LABEL_SER_00000027", typeof(LanguageStrings.CSAStrings), OrderIndex = 31, Html = "BoltsGroupAS", IsLeading = false)]
@@ -572,7 +572,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(574)]
 			        public bool IsVisibleULBeamCnx_CA_SP_bolts_spaV
 			        {
-			            get { return ((IConnection)mConnection).IsActive(574); }
+			            get { return mConnection.IsActive(574); }
 			        }
 			
 			        [Property(575, "LABEL_SER_00000028", typeof(LanguageStrings.CSAStrings), OrderIndex = 32, Html = "BoltsGroupAS", IsLeading = false)]
@@ -593,7 +593,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(575)]
 			        public bool IsVisibleULBeamCnx_CA_SP_Leh
 			        {
-			            get { return ((IConnection)mConnection).IsActive(575); }
+			            get { return mConnection.IsActive(575); }
 			        }
 			
 			        [Property(576, "LABEL_SER_00000029", typeof(LanguageStrings.CSAStrings), OrderIndex = 33, Html = "BoltsGroupAS", IsLeading = false)]
@@ -614,7 +614,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(576)]
 			        public bool IsVisibleULBeamCnx_CA_SP_Lev
 			        {
-			            get { return ((IConnection)mConnection).IsActive(576); }
+			            get { return mConnection.IsActive(576); }
 			        }
 			
 			        /// <summary>
@@ -637,7 +637,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(577)]
 			        public bool IsVisibleULBeamCnx_CA_SP_welds_Weld
 			        {
-			            get { return ((IConnection)mConnection).IsActive(577); }
+			            get { return mConnection.IsActive(577); }
 			        }
 			
 			        [Property(578, "LABEL_DEP_000000C9", typeof(LanguageStrings.CSAStrings), OrderIndex = 35, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -658,7 +658,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(578)]
 			        public bool IsVisibleULBeamCnx_CA_SP_welds_Weld_Size
 			        {
-			            get { return ((IConnection)mConnection).IsActive(578); }
+			            get { return mConnection.IsActive(578); }
 			        }
 			
 			        [Property(579, "LABEL_SER_00000063", typeof(LanguageStrings.CSAStrings), OrderIndex = 36, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
@@ -698,7 +698,7 @@ namespace CSAConnectionDesignVM.Connections
 			        [PropertyVisible(579)]
 			        public bool IsVisibleULBeamCnx_CA_WeldedToBeam
 			        {
-			            get { return ((IConnection)mConnection).IsActive(579); }
+			            get { return mConnection.IsActive(579); }
 			        }
         }
     }

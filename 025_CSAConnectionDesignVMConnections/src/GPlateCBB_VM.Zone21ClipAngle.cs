@@ -66,7 +66,7 @@ namespace CSAConnectionDesignVM.Connections
             /// as active.
             /// </summary>
             [PropertyVisible(697)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(697); } }
+            public bool IsVisibleLLColCnx_CA_SP_bolts_bolt_VertSlot { get { return mConnection.IsActive(697); } }
 
             #endregion
 
@@ -89,7 +89,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(698)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_nrow { get { return ((IConnection)mConnection).IsActive(698); } }
+            public bool IsVisibleLLColCnx_CA_SP_bolts_nrow { get { return mConnection.IsActive(698); } }
 
             #endregion
 
@@ -108,7 +108,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(699)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_ncol { get { return ((IConnection)mConnection).IsActive(699); } }
+            public bool IsVisibleLLColCnx_CA_SP_bolts_ncol { get { return mConnection.IsActive(699); } }
 
             #endregion
 
@@ -135,7 +135,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(700)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_spaH { get { return ((IConnection)mConnection).IsActive(700); } }
+            public bool IsVisibleLLColCnx_CA_SP_bolts_spaH { get { return mConnection.IsActive(700); } }
 
             #endregion
 
@@ -155,7 +155,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(701)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_spaV { get { return ((IConnection)mConnection).IsActive(701); } }
+            public bool IsVisibleLLColCnx_CA_SP_bolts_spaV { get { return mConnection.IsActive(701); } }
 
             #endregion
 
@@ -175,7 +175,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(702)]
-            public bool IsVisibleLLColCnx_CA_SP_Leh { get { return ((IConnection)mConnection).IsActive(702); } }
+            public bool IsVisibleLLColCnx_CA_SP_Leh { get { return mConnection.IsActive(702); } }
 
             #endregion
 
@@ -196,7 +196,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(703)]
-            public bool IsVisibleLLColCnx_CA_SP_Lev { get { return ((IConnection)mConnection).IsActive(703); } }
+            public bool IsVisibleLLColCnx_CA_SP_Lev { get { return mConnection.IsActive(703); } }
 
 
             #endregion
@@ -220,7 +220,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(704)]
-            public bool IsVisibleLLColCnx_CA_SP_welds_Weld { get { return ((IConnection)mConnection).IsActive(704); } }
+            public bool IsVisibleLLColCnx_CA_SP_welds_Weld { get { return mConnection.IsActive(704); } }
 
             #endregion
 
@@ -241,7 +241,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(705)]
-            public bool IsVisibleLLColCnx_CA_SP_welds_Weld_Size { get { return ((IConnection)mConnection).IsActive(705); } }
+            public bool IsVisibleLLColCnx_CA_SP_welds_Weld_Size { get { return mConnection.IsActive(705); } }
 
             #endregion
 
@@ -282,7 +282,7 @@ namespace CSAConnectionDesignVM.Connections
             /// settings. Each still shows only when IsActive reports its own number as active.
             /// </summary>
             [PropertyVisible(706)]
-            public bool IsVisibleLLColCnx_CA_WeldedToBeam { get { return ((IConnection)mConnection).IsActive(706); } }
+            public bool IsVisibleLLColCnx_CA_WeldedToBeam { get { return mConnection.IsActive(706); } }
 
             #endregion
 
@@ -301,7 +301,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(707)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_bolt { get { return ((IConnection)mConnection).IsActive(707); } }
+            public bool IsVisibleLLColCnx_CA_BP_bolts_bolt { get { return mConnection.IsActive(707); } }
 
             #endregion
 
@@ -340,7 +340,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(708)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(708); } }
+            public bool IsVisibleLLColCnx_CA_BP_bolts_bolt_HT { get { return mConnection.IsActive(708); } }
 
             #endregion
 
@@ -378,7 +378,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(709)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(709); } }
+            public bool IsVisibleLLColCnx_CA_BP_bolts_bolt_VertSlot { get { return mConnection.IsActive(709); } }
 
             #endregion
 
@@ -397,7 +397,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(710)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_nrow { get { return ((IConnection)mConnection).IsActive(710); } }
+            public bool IsVisibleLLColCnx_CA_BP_bolts_nrow { get { return mConnection.IsActive(710); } }
 
             #endregion
 
@@ -416,7 +416,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(711)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_ncol { get { return ((IConnection)mConnection).IsActive(711); } }
+            public bool IsVisibleLLColCnx_CA_BP_bolts_ncol { get { return mConnection.IsActive(711); } }
 
             #endregion
 
@@ -436,7 +436,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(712)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_spaH { get { return ((IConnection)mConnection).IsActive(712); } }
+            public bool IsVisibleLLColCnx_CA_BP_bolts_spaH { get { return mConnection.IsActive(712); } }
 
             #endregion
 
@@ -456,7 +456,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(713)]
-            public bool IsVisibleLLColCnx_CA_BP_bolts_spaV { get { return ((IConnection)mConnection).IsActive(713); } }
+            public bool IsVisibleLLColCnx_CA_BP_bolts_spaV { get { return mConnection.IsActive(713); } }
 
             #endregion
 
@@ -480,7 +480,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(714)]
-            public bool IsVisibleLLColCnx_CA_BP_Leh { get { return ((IConnection)mConnection).IsActive(714); } }
+            public bool IsVisibleLLColCnx_CA_BP_Leh { get { return mConnection.IsActive(714); } }
 
             #endregion
 
@@ -500,7 +500,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(715)]
-            public bool IsVisibleLLColCnx_CA_BP_Lev { get { return ((IConnection)mConnection).IsActive(715); } }
+            public bool IsVisibleLLColCnx_CA_BP_Lev { get { return mConnection.IsActive(715); } }
 
             #endregion
 
@@ -519,7 +519,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(716)]
-            public bool IsVisibleLLColCnx_CA_BP_welds_Weld { get { return ((IConnection)mConnection).IsActive(716); } }
+            public bool IsVisibleLLColCnx_CA_BP_welds_Weld { get { return mConnection.IsActive(716); } }
 
             #endregion
 
@@ -539,7 +539,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(717)]
-            public bool IsVisibleLLColCnx_CA_BP_welds_Weld_Size { get { return ((IConnection)mConnection).IsActive(717); } }
+            public bool IsVisibleLLColCnx_CA_BP_welds_Weld_Size { get { return mConnection.IsActive(717); } }
 
             #endregion
 
@@ -563,7 +563,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(718)]
-            public bool IsVisibleLLColCnx_CA_SP_L { get { return ((IConnection)mConnection).IsActive(718); } }
+            public bool IsVisibleLLColCnx_CA_SP_L { get { return mConnection.IsActive(718); } }
 
             #endregion
 

@@ -39,7 +39,7 @@ namespace CSAConnectionDesignVM.Connections
             /// returns true for that id.
             /// </summary>
             [PropertyVisible(670)]
-            public bool IsVisibleLLColCnx_ClipType => ((IConnection)mConnection).IsActive(670);
+            public bool IsVisibleLLColCnx_ClipType => mConnection.IsActive(670);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Gusset plate - End projection
@@ -69,7 +69,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(671)]
-            public bool IsVisibleLLBrace_GussetPlate_sC => ((IConnection)mConnection).IsActive(671);
+            public bool IsVisibleLLBrace_GussetPlate_sC => mConnection.IsActive(671);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - Thickness
@@ -93,7 +93,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(672)]
-            public bool IsVisibleLLColCnx_SP_tp => ((IConnection)mConnection).IsActive(672);
+            public bool IsVisibleLLColCnx_SP_tp => mConnection.IsActive(672);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - Material
@@ -114,7 +114,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(673)]
-            public bool IsVisibleLLColCnx_SP_Material => ((IConnection)mConnection).IsActive(673);
+            public bool IsVisibleLLColCnx_SP_Material => mConnection.IsActive(673);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - Bolts - Bolt
@@ -133,7 +133,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(674)]
-            public bool IsVisibleLLColCnx_SP_BP_bolts_bolt => ((IConnection)mConnection).IsActive(674);
+            public bool IsVisibleLLColCnx_SP_BP_bolts_bolt => mConnection.IsActive(674);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - Bolts - Bolt - Hole
@@ -177,7 +177,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(675)]
-            public bool IsVisibleLLColCnx_SP_BP_bolts_bolt_HT => ((IConnection)mConnection).IsActive(675);
+            public bool IsVisibleLLColCnx_SP_BP_bolts_bolt_HT => mConnection.IsActive(675);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - Bolts - Bolt - Slot
@@ -212,7 +212,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(676)]
-            public bool IsVisibleLLColCnx_SP_BP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(676);
+            public bool IsVisibleLLColCnx_SP_BP_bolts_bolt_VertSlot => mConnection.IsActive(676);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - Bolts - Number of rows
@@ -235,7 +235,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(677)]
-            public bool IsVisibleLLColCnx_SP_BP_bolts_nrow => ((IConnection)mConnection).IsActive(677);
+            public bool IsVisibleLLColCnx_SP_BP_bolts_nrow => mConnection.IsActive(677);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - Bolts - Number of columns
@@ -257,7 +257,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(678)]
-            public bool IsVisibleLLColCnx_SP_BP_bolts_ncol => ((IConnection)mConnection).IsActive(678);
+            public bool IsVisibleLLColCnx_SP_BP_bolts_ncol => mConnection.IsActive(678);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - Bolts - Horizontal spacing
@@ -282,7 +282,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(679)]
-            public bool IsVisibleLLColCnx_SP_BP_bolts_spaH => ((IConnection)mConnection).IsActive(679);
+            public bool IsVisibleLLColCnx_SP_BP_bolts_spaH => mConnection.IsActive(679);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - Bolts - Vertical spacing
@@ -302,7 +302,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(680)]
-            public bool IsVisibleLLColCnx_SP_BP_bolts_spaV => ((IConnection)mConnection).IsActive(680);
+            public bool IsVisibleLLColCnx_SP_BP_bolts_spaV => mConnection.IsActive(680);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - Vertical edge distance
@@ -325,7 +325,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(681)]
-            public bool IsVisibleLLColCnx_SP_BP_Lev => ((IConnection)mConnection).IsActive(681);
+            public bool IsVisibleLLColCnx_SP_BP_Lev => mConnection.IsActive(681);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - Horizontal edge distance
@@ -345,7 +345,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(682)]
-            public bool IsVisibleLLColCnx_SP_BP_Leh => ((IConnection)mConnection).IsActive(682);
+            public bool IsVisibleLLColCnx_SP_BP_Leh => mConnection.IsActive(682);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - End projection
@@ -369,7 +369,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(683)]
-            public bool IsVisibleLLColCnx_SP_a => ((IConnection)mConnection).IsActive(683);
+            public bool IsVisibleLLColCnx_SP_a => mConnection.IsActive(683);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - Clip - Shear weld - Weld type
@@ -388,7 +388,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(684)]
-            public bool IsVisibleLLColCnx_SP_SP_welds_Weld => ((IConnection)mConnection).IsActive(684);
+            public bool IsVisibleLLColCnx_SP_SP_welds_Weld => mConnection.IsActive(684);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Clip - Shear plate - Clip - Shear weld - Size
@@ -412,7 +412,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(685)]
-            public bool IsVisibleLLColCnx_SP_SP_welds_Weld_Size => ((IConnection)mConnection).IsActive(685);
+            public bool IsVisibleLLColCnx_SP_SP_welds_Weld_Size => mConnection.IsActive(685);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Shear plate - Eccentricity
@@ -436,7 +436,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(686)]
-            public bool IsVisibleLLColCnx_SP_Eccentricity => ((IConnection)mConnection).IsActive(686);
+            public bool IsVisibleLLColCnx_SP_Eccentricity => mConnection.IsActive(686);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Weld to gusset or shear plate - Weld type
@@ -459,7 +459,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(687)]
-            public bool IsVisibleLLColCnx_DW_BP_welds_Weld => ((IConnection)mConnection).IsActive(687);
+            public bool IsVisibleLLColCnx_DW_BP_welds_Weld => mConnection.IsActive(687);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Weld to gusset or shear plate - Size
@@ -479,7 +479,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(688)]
-            public bool IsVisibleLLColCnx_DW_BP_welds_Weld_Size => ((IConnection)mConnection).IsActive(688);
+            public bool IsVisibleLLColCnx_DW_BP_welds_Weld_Size => mConnection.IsActive(688);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Angles - Angle
@@ -498,7 +498,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(689)]
-            public bool IsVisibleLLColCnx_CA_Angle => ((IConnection)mConnection).IsActive(689);
+            public bool IsVisibleLLColCnx_CA_Angle => mConnection.IsActive(689);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Angles - Material
@@ -517,7 +517,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(690)]
-            public bool IsVisibleLLColCnx_CA_Material => ((IConnection)mConnection).IsActive(690);
+            public bool IsVisibleLLColCnx_CA_Material => mConnection.IsActive(690);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Angles - Long side on support
@@ -540,7 +540,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(691)]
-            public bool IsVisibleLLColCnx_CA_LongSideOnSupport => ((IConnection)mConnection).IsActive(691);
+            public bool IsVisibleLLColCnx_CA_LongSideOnSupport => mConnection.IsActive(691);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Angles - Eccentricity
@@ -564,7 +564,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(692)]
-            public bool IsVisibleLLColCnx_CA_Eccentricity => ((IConnection)mConnection).IsActive(692);
+            public bool IsVisibleLLColCnx_CA_Eccentricity => mConnection.IsActive(692);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Angles - Bolted or welded to support
@@ -603,7 +603,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(693)]
-            public bool IsVisibleLLColCnx_CA_WeldedToSupport => ((IConnection)mConnection).IsActive(693);
+            public bool IsVisibleLLColCnx_CA_WeldedToSupport => mConnection.IsActive(693);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Angles - Gage
@@ -626,7 +626,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(694)]
-            public bool IsVisibleLLColCnx_CA_Gage => ((IConnection)mConnection).IsActive(694);
+            public bool IsVisibleLLColCnx_CA_Gage => mConnection.IsActive(694);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Angles - Angle - Bolts - Bolt
@@ -645,7 +645,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(695)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_bolt => ((IConnection)mConnection).IsActive(695);
+            public bool IsVisibleLLColCnx_CA_SP_bolts_bolt => mConnection.IsActive(695);
             #endregion
 
             #region Lateral load transfer to column - Connection of Braces to Column - Angles - Angle - Bolts - Bolt - Hole
@@ -682,7 +682,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(696)]
-            public bool IsVisibleLLColCnx_CA_SP_bolts_bolt_HT => ((IConnection)mConnection).IsActive(696);
+            public bool IsVisibleLLColCnx_CA_SP_bolts_bolt_HT => mConnection.IsActive(696);
             #endregion
             #endregion
         }

@@ -322,7 +322,7 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryLRBrace_GussetPlate_Material =
                   new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, MaterialFilter>
                   (
-                    (TArticleList<ConnectionDesignFramework.Database.Material, MaterialFilter>)mDatabase.Materials,
+                    mDatabase.Materials,
                     (Item) =>
                     {
                         // The item key indexes the database material list; each call looks the

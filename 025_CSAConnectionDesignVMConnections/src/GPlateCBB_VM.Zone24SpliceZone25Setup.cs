@@ -41,67 +41,67 @@ namespace CSAConnectionDesignVM.Connections
             {
                 // The cast to IConnection is needed because IsActive is reached through that
                 // interface, not through the connection's own type.
-                get { return ((IConnection)mConnection).IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_ncol); }
+                get { return mConnection.IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_ncol); }
             }
 
             [PropertyVisible((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_nrow)]
             public bool IsVisibleLRBrace_Splice_Bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_nrow); }
+                get { return mConnection.IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_nrow); }
             }
 
             [PropertyVisible((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_spaH)]
             public bool IsVisibleLRBrace_Splice_Bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_spaH); }
+                get { return mConnection.IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_spaH); }
             }
 
             [PropertyVisible((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_spaV)]
             public bool IsVisibleLRBrace_Splice_Bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_spaV); }
+                get { return mConnection.IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_spaV); }
             }
 
             [PropertyVisible((int)EGPlateCBBIndex.cnLRBrace_Splice_Leh)]
             public bool IsVisibleLRBrace_Splice_Leh
             {
-                get { return ((IConnection)mConnection).IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Leh); }
+                get { return mConnection.IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Leh); }
             }
 
             [PropertyVisible((int)EGPlateCBBIndex.cnLRBrace_Splice_Lev)]
             public bool IsVisibleLRBrace_Splice_Lev
             {
-                get { return ((IConnection)mConnection).IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Lev); }
+                get { return mConnection.IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Lev); }
             }
 
             [PropertyVisible((int)EGPlateCBBIndex.cnLRBrace_Splice_t)]
             public bool IsVisibleLRBrace_Splice_t
             {
-                get { return ((IConnection)mConnection).IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_t); }
+                get { return mConnection.IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_t); }
             }
 
             [PropertyVisible((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_bolt_HT)]
             public bool IsVisibleLRBrace_Splice_Bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_bolt_HT); }
+                get { return mConnection.IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_bolt_HT); }
             }
 
             [PropertyVisible((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_bolt_VertSlot)]
             public bool IsVisibleLRBrace_Splice_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_bolt_VertSlot); }
+                get { return mConnection.IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_bolt_VertSlot); }
             }
 
             [PropertyVisible((int)EGPlateCBBIndex.cnLRBrace_Splice_Double)]
             public bool IsVisibleLRBrace_Splice_Double
             {
-                get { return ((IConnection)mConnection).IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Double); }
+                get { return mConnection.IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Double); }
             }
 
             [PropertyVisible((int)EGPlateCBBIndex.cnLRBrace_Splice_Ecc)]
             public bool IsVisibleLRBrace_Splice_Ecc
             {
-                get { return ((IConnection)mConnection).IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Ecc); }
+                get { return mConnection.IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Ecc); }
             }
 
             #endregion
@@ -446,7 +446,7 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     // Returns on the first active index, so an empty or fully inactive zone costs
                     // all 49 calls and yields false.
-                    if (((IConnection)mConnection).IsActive(BIndex)) return true;
+                    if (mConnection.IsActive(BIndex)) return true;
                 }
 
                 return false;

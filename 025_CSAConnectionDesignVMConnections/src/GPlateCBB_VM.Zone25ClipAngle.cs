@@ -66,7 +66,7 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     // Visibility is decided by the connection through the same number as the
                     // Property attribute. The view model keeps no rule of its own.
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(873);
+                    return this.mConnection.IsActive(873);
                 }
             }
 
@@ -98,7 +98,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(874);
+                    return this.mConnection.IsActive(874);
                 }
             }
 
@@ -125,7 +125,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(875);
+                    return this.mConnection.IsActive(875);
                 }
             }
 
@@ -158,7 +158,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(876);
+                    return this.mConnection.IsActive(876);
                 }
             }
             [Property(877, "LABEL_SER_00000027", typeof(CSAStrings), OrderIndex = 31, Html = "BoltsGroupAS", IsLeading = false)]
@@ -184,7 +184,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(877);
+                    return this.mConnection.IsActive(877);
                 }
             }
             /// <summary>
@@ -213,7 +213,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(878);
+                    return this.mConnection.IsActive(878);
                 }
             }
             [Property(879, "LABEL_SER_00000029", typeof(CSAStrings), OrderIndex = 33, Html = "BoltsGroupAS", IsLeading = false)]
@@ -239,7 +239,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(879);
+                    return this.mConnection.IsActive(879);
                 }
             }
 
@@ -271,7 +271,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(880);
+                    return this.mConnection.IsActive(880);
                 }
             }
             /// <summary>
@@ -300,7 +300,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(881);
+                    return this.mConnection.IsActive(881);
                 }
             }
             /// <summary>
@@ -343,7 +343,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(882);
+                    return this.mConnection.IsActive(882);
                 }
             }
 
@@ -374,7 +374,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(883);
+                    return this.mConnection.IsActive(883);
                 }
             }
             /// <summary>
@@ -420,7 +420,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(884);
+                    return this.mConnection.IsActive(884);
                 }
             }
 
@@ -465,7 +465,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(885);
+                    return this.mConnection.IsActive(885);
                 }
             }
 
@@ -495,7 +495,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(886);
+                    return this.mConnection.IsActive(886);
                 }
             }
 
@@ -522,7 +522,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(887);
+                    return this.mConnection.IsActive(887);
                 }
             }
 
@@ -549,7 +549,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(888);
+                    return this.mConnection.IsActive(888);
                 }
             }
             [Property(889, "LABEL_SER_00000027", typeof(CSAStrings), OrderIndex = 43, Html = "BoltsGroupAS", IsLeading = false)]
@@ -575,7 +575,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(889);
+                    return this.mConnection.IsActive(889);
                 }
             }
             /// <summary>
@@ -605,7 +605,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(890);
+                    return this.mConnection.IsActive(890);
                 }
             }
             [Property(891, "LABEL_SER_00000029", typeof(CSAStrings), OrderIndex = 45, Html = "BoltsGroupAS", IsLeading = false)]
@@ -631,7 +631,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(891);
+                    return this.mConnection.IsActive(891);
                 }
             }
 
@@ -662,7 +662,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(892);
+                    return this.mConnection.IsActive(892);
                 }
             }
             [Property(893, "LABEL_DEP_000000C9", typeof(CSAStrings), OrderIndex = 47, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -688,7 +688,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(893);
+                    return this.mConnection.IsActive(893);
                 }
             }
 
@@ -727,7 +727,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((ConnectionDesignFramework.Framework.IConnection)this.mConnection).IsActive(894);
+                    return this.mConnection.IsActive(894);
                 }
             }
         }

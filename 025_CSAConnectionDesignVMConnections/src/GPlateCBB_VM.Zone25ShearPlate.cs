@@ -51,7 +51,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				// Visibility is not stored here; IsActive(846) asks the connection each time, so
 				// it follows whatever the other inputs currently select.
-				get => ((IConnection)mConnection).IsActive(846);                
+				get => mConnection.IsActive(846);                
 			}
 			/// <summary>
 			/// PropertyAttribute ties this property to ID 847, which must match the PropertyVisible
@@ -81,7 +81,7 @@ namespace CSAConnectionDesignVM.Connections
 			[PropertyVisible(847)]
 			public bool IsVisibleLRBrace_GussetPlate_sC
 			{
-				get => ((IConnection)mConnection).IsActive(847);                
+				get => mConnection.IsActive(847);                
 			}
 			#endregion
 			#region ID 848  LRColCnx_SP_tp 
@@ -102,7 +102,7 @@ namespace CSAConnectionDesignVM.Connections
 			[PropertyVisible(848)]
 			public bool IsVisibleLRColCnx_SP_tp
 			{
-				get => ((IConnection)mConnection).IsActive(848);                
+				get => mConnection.IsActive(848);                
 			}
 			#endregion
 			#region ID 849  LRColCnx_SP_Material 
@@ -122,7 +122,7 @@ namespace CSAConnectionDesignVM.Connections
 			[PropertyVisible(849)]
 			public bool IsVisibleLRColCnx_SP_Material
 			{
-				get => ((IConnection)mConnection).IsActive(849);                
+				get => mConnection.IsActive(849);                
 			}
 			#endregion
 			#region ID 850  LRColCnx_SP_BP_bolts_bolt 
@@ -142,7 +142,7 @@ namespace CSAConnectionDesignVM.Connections
 			[PropertyVisible(850)]
 			public bool IsVisibleLRColCnx_SP_BP_bolts_bolt
 			{
-				get => ((IConnection)mConnection).IsActive(850);                
+				get => mConnection.IsActive(850);                
 			}
 			#endregion
 			#region ID 851  LRColCnx_SP_BP_bolts_bolt_HT 
@@ -202,7 +202,7 @@ namespace CSAConnectionDesignVM.Connections
 			[PropertyVisible(851)]
 			public bool IsVisibleLRColCnx_SP_BP_bolts_bolt_HT
 			{
-				get => ((IConnection)mConnection).IsActive(851);                
+				get => mConnection.IsActive(851);                
 			}
 			#endregion
 			#region ID 852  LRColCnx_SP_BP_bolts_bolt_VertSlot 
@@ -247,7 +247,7 @@ namespace CSAConnectionDesignVM.Connections
 			[PropertyVisible(852)]
 			public bool IsVisibleLRColCnx_SP_BP_bolts_bolt_VertSlot
 			{
-				get => ((IConnection)mConnection).IsActive(852);                
+				get => mConnection.IsActive(852);                
 			}
 			#endregion
 			#region ID 853  LRColCnx_SP_BP_bolts_nrow 
@@ -269,7 +269,7 @@ namespace CSAConnectionDesignVM.Connections
 			[PropertyVisible(853)]
 			public bool IsVisibleLRColCnx_SP_BP_bolts_nrow
 			{
-				get => ((IConnection)mConnection).IsActive(853);                
+				get => mConnection.IsActive(853);                
 			}
 			#endregion
 			#region ID 854  LRColCnx_SP_BP_bolts_ncol 
@@ -290,7 +290,7 @@ namespace CSAConnectionDesignVM.Connections
 			[PropertyVisible(854)]
 			public bool IsVisibleLRColCnx_SP_BP_bolts_ncol
 			{
-				get => ((IConnection)mConnection).IsActive(854);                
+				get => mConnection.IsActive(854);                
 			}
 			#endregion
 			#region ID 855  LRColCnx_SP_BP_bolts_spaH 
@@ -311,7 +311,7 @@ namespace CSAConnectionDesignVM.Connections
 			[PropertyVisible(855)]
 			public bool IsVisibleLRColCnx_SP_BP_bolts_spaH
 			{
-				get => ((IConnection)mConnection).IsActive(855);                
+				get => mConnection.IsActive(855);                
 			}
 			#endregion
 			#region ID 856  LRColCnx_SP_BP_bolts_spaV 
@@ -332,7 +332,7 @@ namespace CSAConnectionDesignVM.Connections
 			[PropertyVisible(856)]
 			public bool IsVisibleLRColCnx_SP_BP_bolts_spaV
 			{
-				get => ((IConnection)mConnection).IsActive(856);                
+				get => mConnection.IsActive(856);                
 			}
 			#endregion
 			#region ID 857  LRColCnx_SP_BP_Lev 
@@ -353,7 +353,7 @@ namespace CSAConnectionDesignVM.Connections
 			[PropertyVisible(857)]
 			public bool IsVisibleLRColCnx_SP_BP_Lev
 			{
-				get => ((IConnection)mConnection).IsActive(857);                
+				get => mConnection.IsActive(857);                
 			}
 			#endregion
 			#endregion
@@ -383,7 +383,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(858)]
             public bool IsVisibleLRColCnx_SP_BP_Leh
             {
-                get => ((IConnection)mConnection).IsActive(858);                
+                get => mConnection.IsActive(858);                
             }
             #endregion
             #region ID 859  LRColCnx_SP_a 
@@ -404,7 +404,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(859)]
             public bool IsVisibleLRColCnx_SP_a
             {
-                get => ((IConnection)mConnection).IsActive(859);                
+                get => mConnection.IsActive(859);                
             }
             #endregion
             #region ID 860  LRColCnx_SP_SP_welds_Weld 
@@ -424,7 +424,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(860)]
             public bool IsVisibleLRColCnx_SP_SP_welds_Weld
             {
-                get => ((IConnection)mConnection).IsActive(860);                
+                get => mConnection.IsActive(860);                
             }
             #endregion
             #region ID 861  LRColCnx_SP_SP_welds_Weld_Size 
@@ -445,7 +445,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(861)]
             public bool IsVisibleLRColCnx_SP_SP_welds_Weld_Size
             {
-                get => ((IConnection)mConnection).IsActive(861);                
+                get => mConnection.IsActive(861);                
             }
             #endregion
             #region ID 862  LRColCnx_SP_Eccentricity 
@@ -469,7 +469,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(862)]
             public bool IsVisibleLRColCnx_SP_Eccentricity
             {
-                get => ((IConnection)mConnection).IsActive(862);                
+                get => mConnection.IsActive(862);                
             }
             #endregion
 
@@ -492,7 +492,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(863)]
             public bool IsVisibleLRColCnx_DW_BP_welds_Weld
             {
-                get => ((IConnection)mConnection).IsActive(863);                
+                get => mConnection.IsActive(863);                
             }
             #endregion
             #region ID 864  LRColCnx_DW_BP_welds_Weld_Size 
@@ -513,7 +513,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(864)]
             public bool IsVisibleLRColCnx_DW_BP_welds_Weld_Size
             {
-                get => ((IConnection)mConnection).IsActive(864);                
+                get => mConnection.IsActive(864);                
             }
             #endregion
 
@@ -536,7 +536,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(865)]
             public bool IsVisibleLRColCnx_CA_Angle
             {
-                get => ((IConnection)mConnection).IsActive(865);                
+                get => mConnection.IsActive(865);                
             }
             #endregion
             #region ID 866  LRColCnx_CA_Material 
@@ -560,7 +560,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(866)]
             public bool IsVisibleLRColCnx_CA_Material
             {
-                get => ((IConnection)mConnection).IsActive(866);                
+                get => mConnection.IsActive(866);                
             }
             #endregion
             #region ID 867  LRColCnx_CA_LongSideOnSupport 
@@ -584,7 +584,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(867)]
             public bool IsVisibleLRColCnx_CA_LongSideOnSupport
             {
-                get => ((IConnection)mConnection).IsActive(867);                
+                get => mConnection.IsActive(867);                
             }
             #endregion
             #region ID 868  LRColCnx_CA_Eccentricity 
@@ -609,7 +609,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(868)]
             public bool IsVisibleLRColCnx_CA_Eccentricity
             {
-                get => ((IConnection)mConnection).IsActive(868);                
+                get => mConnection.IsActive(868);                
             }
             #endregion
 
@@ -658,7 +658,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(869)]
             public bool IsVisibleLRColCnx_CA_WeldedToSupport
             {
-                get => ((IConnection)mConnection).IsActive(869);                
+                get => mConnection.IsActive(869);                
             }
             #endregion
             #region ID 870  LRColCnx_CA_Gage 
@@ -683,7 +683,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(870)]
             public bool IsVisibleLRColCnx_CA_Gage
             {
-                get => ((IConnection)mConnection).IsActive(870);                
+                get => mConnection.IsActive(870);                
             }
             #endregion
 
@@ -710,7 +710,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(871)]
             public bool IsVisibleLRColCnx_CA_SP_bolts_bolt
             {
-                get => ((IConnection)mConnection).IsActive(871);                
+                get => mConnection.IsActive(871);                
             }
             #endregion
             #region ID 872  LRColCnx_CA_SP_bolts_bolt_HT 
@@ -763,7 +763,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(872)]
             public bool IsVisibleLRColCnx_CA_SP_bolts_bolt_HT
             {
-                get => ((IConnection)mConnection).IsActive(872);                
+                get => mConnection.IsActive(872);                
             }
             #endregion
 

@@ -69,7 +69,7 @@ namespace CSAConnectionDesignVM.Connections
             /// follows whatever the model currently allows.
             /// </summary>
             [PropertyVisible((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_ConnectionType)]
-            public bool IsVisibleLRBeamCnx_CA_BP_bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_ConnectionType); } }
+            public bool IsVisibleLRBeamCnx_CA_BP_bolts_bolt_VertSlot { get { return mConnection.IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_ConnectionType); } }
 
             [Property((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFG, "LABEL_DEP_00000109", typeof(CSAStrings), OrderIndex = 40, Html = "BoltsGroupAS", IsLeading = false)]
             public int LRBeamCnx_CA_BP_bolts_nrow
@@ -86,7 +86,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFG)]
-            public bool IsVisibleLRBeamCnx_CA_BP_bolts_nrow { get { return ((IConnection)mConnection).IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFG); } }
+            public bool IsVisibleLRBeamCnx_CA_BP_bolts_nrow { get { return mConnection.IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFG); } }
 
             [Property((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFK, "LABEL_DEP_00000113", typeof(CSAStrings), OrderIndex = 41, Html = "BoltsGroupAS", IsLeading = false)]
             public int LRBeamCnx_CA_BP_bolts_ncol
@@ -101,7 +101,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFK)]
-            public bool IsVisibleLRBeamCnx_CA_BP_bolts_ncol { get { return ((IConnection)mConnection).IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFK); } }
+            public bool IsVisibleLRBeamCnx_CA_BP_bolts_ncol { get { return mConnection.IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFK); } }
 
             [Property((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFL, "LABEL_DEP_0000010A", typeof(CSAStrings), OrderIndex = 42, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
@@ -119,7 +119,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFL)]
-            public bool IsVisibleLRBeamCnx_CA_BP_bolts_spaH { get { return ((IConnection)mConnection).IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFL); } }
+            public bool IsVisibleLRBeamCnx_CA_BP_bolts_spaH { get { return mConnection.IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFL); } }
 
             [Property((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFM, "LABEL_DEP_0000010B", typeof(CSAStrings), OrderIndex = 43, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
@@ -135,7 +135,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFM)]
-            public bool IsVisibleLRBeamCnx_CA_BP_bolts_spaV { get { return ((IConnection)mConnection).IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFM); } }
+            public bool IsVisibleLRBeamCnx_CA_BP_bolts_spaV { get { return mConnection.IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFM); } }
 
             [Property((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFN, "LABEL_SER_0000002C", typeof(CSAStrings), OrderIndex = 44, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
@@ -151,7 +151,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFN)]
-            public bool IsVisibleLRBeamCnx_CA_BP_Leh { get { return ((IConnection)mConnection).IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFN); } }
+            public bool IsVisibleLRBeamCnx_CA_BP_Leh { get { return mConnection.IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFN); } }
 
             [Property((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFO, "LABEL_SER_00000029", typeof(CSAStrings), OrderIndex = 45, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
@@ -167,7 +167,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFO)]
-            public bool IsVisibleLRBeamCnx_CA_BP_Lev { get { return ((IConnection)mConnection).IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFO); } }
+            public bool IsVisibleLRBeamCnx_CA_BP_Lev { get { return mConnection.IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_bolts_CategoryFO); } }
 
             [Property((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_welds_CategoryFQ, "LABEL_DEP_0000011F", typeof(CSAStrings), OrderIndex = 46, Html = "FilletWeldsCSA", IsLeading = false)]
             public string LRBeamCnx_CA_BP_welds_Weld
@@ -184,7 +184,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_welds_CategoryFQ)]
-            public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld { get { return ((IConnection)mConnection).IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_welds_CategoryFQ); } }
+            public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld { get { return mConnection.IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_welds_CategoryFQ); } }
 
             [Property((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_welds_CategoryFR, "LABEL_DEP_000000C9", typeof(CSAStrings), OrderIndex = 47, Html = "FilletWeldsCSA", IsLeading = false)]
             [QuantitySpecifications("3.0 mm")]
@@ -200,7 +200,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_welds_CategoryFR)]
-            public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld_Size { get { return ((IConnection)mConnection).IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_welds_CategoryFR); } }
+            public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld_Size { get { return mConnection.IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_BP_welds_CategoryFR); } }
 
             /// <summary>
             /// OrderIndex runs from 39 to 48 in this zone, which sets the order of the fields in
@@ -220,7 +220,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_SP_CategoryFT)]
-            public bool IsVisibleLRBeamCnx_CA_SP_L { get { return ((IConnection)mConnection).IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_SP_CategoryFT); } }
+            public bool IsVisibleLRBeamCnx_CA_SP_L { get { return mConnection.IsActive((int)LogicalGrouping.GPlateCBB_LRBeamCnx_CA_SP_CategoryFT); } }
             };
         #endregion
     }

@@ -61,7 +61,7 @@ namespace CSAConnectionDesignVM.Connections
                 set { if (mConnection.LRBrace_Section == value) { return; } mConnection.LRBrace_Section = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible((int)Fi.LRBrace_Section)]
-            public Boolean IsVisibleLRBrace_Section { get { return ((IConnection)mConnection).IsActive((int)Fi.LRBrace_Section); } }
+            public Boolean IsVisibleLRBrace_Section { get { return mConnection.IsActive((int)Fi.LRBrace_Section); } }
             #endregion
 
             #region MATERIAL
@@ -76,7 +76,7 @@ namespace CSAConnectionDesignVM.Connections
                 set { if (mConnection.LRBrace_Material == value) { return; } mConnection.LRBrace_Material = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible((int)Fi.LRBrace_Material)]
-            public Boolean IsVisibleLRBrace_Material { get { return ((IConnection)mConnection).IsActive((int)Fi.LRBrace_Material); } }
+            public Boolean IsVisibleLRBrace_Material { get { return mConnection.IsActive((int)Fi.LRBrace_Material); } }
             #endregion
 
             #region LRBrace_SlopeAngle
@@ -91,7 +91,7 @@ namespace CSAConnectionDesignVM.Connections
                 set { if (mConnection.LRBrace_SlopeAngle == value) { return; } mConnection.LRBrace_SlopeAngle = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible((int)Fi.LRBrace_SlopeAngle)]
-            public Boolean IsVisibleLRBrace_SlopeAngle { get { return ((IConnection)mConnection).IsActive((int)Fi.LRBrace_SlopeAngle); } }
+            public Boolean IsVisibleLRBrace_SlopeAngle { get { return mConnection.IsActive((int)Fi.LRBrace_SlopeAngle); } }
             #endregion
 
             #region LRBrace_Rotation
@@ -117,7 +117,7 @@ namespace CSAConnectionDesignVM.Connections
             public DisplayedKeyValuePair<Int32>[] LRBrace_RotationList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, CSAStrings.DROPDOWN_SER_00000015), new DisplayedKeyValuePair<int>(1, CSAStrings.DROPDOWN_SER_00000011), new DisplayedKeyValuePair<int>(2, CSAStrings.DROPDOWN_SER_00000012), new DisplayedKeyValuePair<int>(3, CSAStrings.DROPDOWN_SER_00000013), new DisplayedKeyValuePair<int>(4, CSAStrings.DROPDOWN_SER_00000014) }; }
             }
             [PropertyVisible((int)Fi.LRBrace_Rotation)]
-            public Boolean IsVisibleLRBrace_Rotation { get { return ((IConnection)mConnection).IsActive((int)Fi.LRBrace_Rotation); } }
+            public Boolean IsVisibleLRBrace_Rotation { get { return mConnection.IsActive((int)Fi.LRBrace_Rotation); } }
             #endregion
 
             #region LRBrace_OSL
@@ -132,7 +132,7 @@ namespace CSAConnectionDesignVM.Connections
                 set { if (mConnection.LRBrace_OSL == value) { return; } mConnection.LRBrace_OSL = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible((int)Fi.LRBrace_OSL)]
-            public Boolean IsVisibleLRBrace_OSL { get { return ((IConnection)mConnection).IsActive((int)Fi.LRBrace_OSL); } }
+            public Boolean IsVisibleLRBrace_OSL { get { return mConnection.IsActive((int)Fi.LRBrace_OSL); } }
             #endregion
 
             #region LRBrace_LSOG
@@ -143,7 +143,7 @@ namespace CSAConnectionDesignVM.Connections
                 set { if (mConnection.LRBrace_LSOG == value) { return; } mConnection.LRBrace_LSOG = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible((int)Fi.LRBrace_LSOG)]
-            public Boolean IsVisibleLRBrace_LSOG { get { return ((IConnection)mConnection).IsActive((int)Fi.LRBrace_LSOG); } }
+            public Boolean IsVisibleLRBrace_LSOG { get { return mConnection.IsActive((int)Fi.LRBrace_LSOG); } }
             #endregion
 
             #region LRBrace_Invert
@@ -154,7 +154,7 @@ namespace CSAConnectionDesignVM.Connections
                 set { if (mConnection.LRBrace_Invert == value) { return; } mConnection.LRBrace_Invert = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible((int)Fi.LRBrace_Invert)]
-            public Boolean IsVisibleLRBrace_Invert { get { return ((IConnection)mConnection).IsActive((int)Fi.LRBrace_Invert); } }
+            public Boolean IsVisibleLRBrace_Invert { get { return mConnection.IsActive((int)Fi.LRBrace_Invert); } }
             #endregion
 
             #region LRBrace_dV
@@ -173,7 +173,7 @@ namespace CSAConnectionDesignVM.Connections
                 set { if (mConnection.LRBrace_dV == value) { return; } mConnection.LRBrace_dV = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible((int)Fi.LRBrace_dV)]
-            public Boolean IsVisibleLRBrace_dV { get { return ((IConnection)mConnection).IsActive((int)Fi.LRBrace_dV); } }
+            public Boolean IsVisibleLRBrace_dV { get { return mConnection.IsActive((int)Fi.LRBrace_dV); } }
             #endregion
 
             #region LRBrace_WP_x
@@ -189,7 +189,7 @@ namespace CSAConnectionDesignVM.Connections
                 set { if (mConnection.LRBrace_WP_x == value) { return; } mConnection.LRBrace_WP_x = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible((int)Fi.LRBrace_WP_x)]
-            public Boolean IsVisibleLRBrace_WP_x { get { return ((IConnection)mConnection).IsActive((int)Fi.LRBrace_WP_x); } }
+            public Boolean IsVisibleLRBrace_WP_x { get { return mConnection.IsActive((int)Fi.LRBrace_WP_x); } }
             #endregion
 
             #region LRBrace_WP_y
@@ -201,7 +201,7 @@ namespace CSAConnectionDesignVM.Connections
                 set { if (mConnection.LRBrace_WP_y == value) { return; } mConnection.LRBrace_WP_y = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible((int)Fi.LRBrace_WP_y)]
-            public Boolean IsVisibleLRBrace_WP_y { get { return ((IConnection)mConnection).IsActive((int)Fi.LRBrace_WP_y); } }
+            public Boolean IsVisibleLRBrace_WP_y { get { return mConnection.IsActive((int)Fi.LRBrace_WP_y); } }
             #endregion
 
             #region LRBrace_GussetPlate_Le
@@ -217,7 +217,7 @@ namespace CSAConnectionDesignVM.Connections
                 set { if (mConnection.LRBrace_GussetPlate_Le == value) { return; } mConnection.LRBrace_GussetPlate_Le = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible((int)Fi.LRBrace_GussetPlate_Le)]
-            public Boolean IsVisibleLRBrace_GussetPlate_Le { get { return ((IConnection)mConnection).IsActive((int)Fi.LRBrace_GussetPlate_Le); } }
+            public Boolean IsVisibleLRBrace_GussetPlate_Le { get { return mConnection.IsActive((int)Fi.LRBrace_GussetPlate_Le); } }
             #endregion
 
             #region LRBrace_GussetPlate_LeS
@@ -229,7 +229,7 @@ namespace CSAConnectionDesignVM.Connections
                 set { if (mConnection.LRBrace_GussetPlate_LeS == value) { return; } mConnection.LRBrace_GussetPlate_LeS = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible((int)Fi.LRBrace_GussetPlate_LeS)]
-            public Boolean IsVisibleLRBrace_GussetPlate_LeS { get { return ((IConnection)mConnection).IsActive((int)Fi.LRBrace_GussetPlate_LeS); } }
+            public Boolean IsVisibleLRBrace_GussetPlate_LeS { get { return mConnection.IsActive((int)Fi.LRBrace_GussetPlate_LeS); } }
             #endregion
 
             #region LRBrace_GussetPlate_LeI
@@ -241,7 +241,7 @@ namespace CSAConnectionDesignVM.Connections
                 set { if (mConnection.LRBrace_GussetPlate_LeI == value) { return; } mConnection.LRBrace_GussetPlate_LeI = value; NotifyPropertiesChanged(); }
             }
             [PropertyVisible((int)Fi.LRBrace_GussetPlate_LeI)]
-            public Boolean IsVisibleLRBrace_GussetPlate_LeI { get { return ((IConnection)mConnection).IsActive((int)Fi.LRBrace_GussetPlate_LeI); } }
+            public Boolean IsVisibleLRBrace_GussetPlate_LeI { get { return mConnection.IsActive((int)Fi.LRBrace_GussetPlate_LeI); } }
             #endregion
 
         }

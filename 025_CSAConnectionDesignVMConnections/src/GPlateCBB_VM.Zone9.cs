@@ -90,7 +90,7 @@ namespace CSAConnectionDesignVM.Connections
                     , 140, 141, 142, 143, 144, 145, 146, 147, 148, 149
                     , 150, 151, 152, 153, 154, 155, 156, 157, 158, 159 })
                 {
-                    if (((IConnection)mConnection).IsActive(aFI))
+                    if (mConnection.IsActive(aFI))
                     {
                         // The loop stops at the first active field. If no listed field is active,
                         // the method returns false.

@@ -64,7 +64,7 @@ namespace CSAConnectionDesignVM.Connections
             // Visibility is decided by the connection model through IsActive, using the same id as
             // the property attribute. Changing an id in one attribute without the other would show
             // or hide the wrong row.
-            get { return ((IConnection)mConnection).IsActive(80); }
+            get { return mConnection.IsActive(80); }
          }
 
          // RightBeam_s
@@ -90,7 +90,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(81)]
          public bool IsVisibleRightBeam_s
          {
-            get { return ((IConnection)mConnection).IsActive(81); }
+            get { return mConnection.IsActive(81); }
          }
 
          // RColCnx_CA_Angle
@@ -349,7 +349,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(82)]
          public bool IsVisibleRColCnx_CA_Angle
          {
-            get { return ((IConnection)mConnection).IsActive(82); }
+            get { return mConnection.IsActive(82); }
          }
 
          // RColCnx_CA_Material
@@ -373,7 +373,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(83)]
          public bool IsVisibleRColCnx_CA_Material
          {
-            get { return ((IConnection)mConnection).IsActive(83); }
+            get { return mConnection.IsActive(83); }
          }
 
          // RColCnx_CA_LongSideOnSupport
@@ -397,7 +397,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(84)]
          public bool IsVisibleRColCnx_CA_LongSideOnSupport
          {
-            get { return ((IConnection)mConnection).IsActive(84); }
+            get { return mConnection.IsActive(84); }
          }
 
          // RColCnx_CA_Eccentricity
@@ -422,7 +422,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(85)]
          public bool IsVisibleRColCnx_CA_Eccentricity
          {
-            get { return ((IConnection)mConnection).IsActive(85); }
+            get { return mConnection.IsActive(85); }
          }
 
          // RColCnx_CA_WeldedToSupport
@@ -462,7 +462,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(86)]
          public bool IsVisibleRColCnx_CA_WeldedToSupport
          {
-            get { return ((IConnection)mConnection).IsActive(86); }
+            get { return mConnection.IsActive(86); }
          }
 
          // RColCnx_CA_Gage
@@ -485,7 +485,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(87)]
          public bool IsVisibleRColCnx_CA_Gage
          {
-            get { return ((IConnection)mConnection).IsActive(87); }
+            get { return mConnection.IsActive(87); }
          }
 
          // RColCnx_CA_SP_bolts_bolt
@@ -507,7 +507,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(88)]
          public bool IsVisibleRColCnx_CA_SP_bolts_bolt
          {
-            get { return ((IConnection)mConnection).IsActive(88); }
+            get { return mConnection.IsActive(88); }
          }
 
          // RColCnx_CA_SP_bolts_bolt_HT
@@ -547,7 +547,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(89)]
          public bool IsVisibleRColCnx_CA_SP_bolts_bolt_HT
          {
-            get { return ((IConnection)mConnection).IsActive(89); }
+            get { return mConnection.IsActive(89); }
          }
 
          // RColCnx_CA_SP_bolts_bolt_VertSlot
@@ -582,7 +582,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(90)]
          public bool IsVisibleRColCnx_CA_SP_bolts_bolt_VertSlot
          {
-            get { return ((IConnection)mConnection).IsActive(90); }
+            get { return mConnection.IsActive(90); }
          }
 
          // RColCnx_CA_SP_bolts_nrow
@@ -608,7 +608,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(91)]
          public bool IsVisibleRColCnx_CA_SP_bolts_nrow
          {
-            get { return ((IConnection)mConnection).IsActive(91); }
+            get { return mConnection.IsActive(91); }
          }
 
          // RColCnx_CA_SP_bolts_ncol
@@ -632,7 +632,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(92)]
          public bool IsVisibleRColCnx_CA_SP_bolts_ncol
          {
-            get { return ((IConnection)mConnection).IsActive(92); }
+            get { return mConnection.IsActive(92); }
          }
 
          // RColCnx_CA_SP_bolts_spaH
@@ -657,7 +657,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(93)]
          public bool IsVisibleRColCnx_CA_SP_bolts_spaH
          {
-            get { return ((IConnection)mConnection).IsActive(93); }
+            get { return mConnection.IsActive(93); }
          }
 
          // RColCnx_CA_SP_bolts_spaV
@@ -682,7 +682,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(94)]
          public bool IsVisibleRColCnx_CA_SP_bolts_spaV
          {
-            get { return ((IConnection)mConnection).IsActive(94); }
+            get { return mConnection.IsActive(94); }
          }
 
          // RColCnx_CA_SP_Leh
@@ -708,7 +708,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(95)]
          public bool IsVisibleRColCnx_CA_SP_Leh
          {
-            get { return ((IConnection)mConnection).IsActive(95); }
+            get { return mConnection.IsActive(95); }
          }
 
          // RColCnx_CA_SP_Lev
@@ -733,7 +733,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(96)]
          public bool IsVisibleRColCnx_CA_SP_Lev
          {
-            get { return ((IConnection)mConnection).IsActive(96); }
+            get { return mConnection.IsActive(96); }
          }
 
          // RColCnx_CA_SP_welds_Weld
@@ -758,7 +758,7 @@ namespace CSAConnectionDesignVM.Connections
          [PropertyVisible(97)]
          public bool IsVisibleRColCnx_CA_SP_welds_Weld
          {
-            get { return ((IConnection)mConnection).IsActive(97); }
+            get { return mConnection.IsActive(97); }
          }
 
          // RColCnx_CA_SP_welds_Weld_Size
@@ -784,7 +784,7 @@ namespace CSAConnectionDesignVM.Connections
          public bool IsVisibleRColCnx_CA_SP_welds_Weld_Size
          {
             // The weld size row shows only when the model reports id 98 active.
-            get { return ((IConnection)mConnection).IsActive(98); }
+            get { return mConnection.IsActive(98); }
          }
 
       }

@@ -23,7 +23,7 @@ namespace CSAConnectionDesignVM.Connections
             /// decides whether the editor shows it.
             /// </summary>
             [PropertyVisible(201)]
-            public bool IsVisibleUBranch_DC_TieRod_Setback { get { return ((IConnection)mConnection).IsActive(201); } }
+            public bool IsVisibleUBranch_DC_TieRod_Setback { get { return mConnection.IsActive(201); } }
 
             #endregion
 
@@ -58,7 +58,7 @@ namespace CSAConnectionDesignVM.Connections
             /// elsewhere that toggles id 202 takes effect on the next refresh.
             /// </summary>
             [PropertyVisible(202)]
-            public bool IsVisibleUBranch_DC_TieRod_Weld { get { return ((IConnection)mConnection).IsActive(202); } }
+            public bool IsVisibleUBranch_DC_TieRod_Weld { get { return mConnection.IsActive(202); } }
             #endregion
 
             #region Weld Size (mm)
@@ -85,7 +85,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(203)]
-            public bool IsVisibleUBranch_DC_TieRod_WeldSize { get { return ((IConnection)mConnection).IsActive(203); } }
+            public bool IsVisibleUBranch_DC_TieRod_WeldSize { get { return mConnection.IsActive(203); } }
             #endregion
 
             #region Weld Length (mm)
@@ -109,7 +109,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(204)]
-            public bool IsVisibleUBranch_DC_TieRod_WeldLength { get { return ((IConnection)mConnection).IsActive(204); } }
+            public bool IsVisibleUBranch_DC_TieRod_WeldLength { get { return mConnection.IsActive(204); } }
             #endregion
 
             #region Weld Clearance (mm)
@@ -128,7 +128,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(205)]
-            public bool IsVisibleUBranch_DC_TieRod_WeldClearance { get { return ((IConnection)mConnection).IsActive(205); } }
+            public bool IsVisibleUBranch_DC_TieRod_WeldClearance { get { return mConnection.IsActive(205); } }
             #endregion
             #endregion
 
@@ -151,7 +151,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(206)]
-            public bool IsVisibleUBranch_FlattenedEndClearance { get { return ((IConnection)mConnection).IsActive(206); } }
+            public bool IsVisibleUBranch_FlattenedEndClearance { get { return mConnection.IsActive(206); } }
             #endregion
 
             #region Toe Length (mm)
@@ -174,7 +174,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(207)]
-            public bool IsVisibleUBranch_DC_Toe_L { get { return ((IConnection)mConnection).IsActive(207); } }
+            public bool IsVisibleUBranch_DC_Toe_L { get { return mConnection.IsActive(207); } }
             #endregion
 
             #region Heel Length (mm)
@@ -193,7 +193,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(208)]
-            public bool IsVisibleUBranch_DC_Heel_L { get { return ((IConnection)mConnection).IsActive(208); } }
+            public bool IsVisibleUBranch_DC_Heel_L { get { return mConnection.IsActive(208); } }
             #endregion
 
             #region Weld Type
@@ -215,7 +215,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(209)]
-            public bool IsVisibleUBranch_DC_Weld { get { return ((IConnection)mConnection).IsActive(209); } }
+            public bool IsVisibleUBranch_DC_Weld { get { return mConnection.IsActive(209); } }
             #endregion
 
             #region Weld Size (mm)
@@ -234,7 +234,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(210)]
-            public bool IsVisibleUBranch_DC_Weld_Size { get { return ((IConnection)mConnection).IsActive(210); } }
+            public bool IsVisibleUBranch_DC_Weld_Size { get { return mConnection.IsActive(210); } }
             #endregion
 
             #region Distance Between Weld And Plate End (mm)
@@ -257,7 +257,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(211)]
-            public bool IsVisibleUBranch_DC_s { get { return ((IConnection)mConnection).IsActive(211); } }
+            public bool IsVisibleUBranch_DC_s { get { return mConnection.IsActive(211); } }
             #endregion
 
             #region Claw angle capacity
@@ -279,7 +279,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(212)]
-            public bool IsVisibleUBranch_Claw_Angle { get { return ((IConnection)mConnection).IsActive(212); } }
+            public bool IsVisibleUBranch_Claw_Angle { get { return mConnection.IsActive(212); } }
             #endregion
 
             #region Material Code
@@ -301,7 +301,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(213)]
-            public bool IsVisibleUBranch_Claw_Material { get { return ((IConnection)mConnection).IsActive(213); } }
+            public bool IsVisibleUBranch_Claw_Material { get { return mConnection.IsActive(213); } }
             #endregion
 
             #region Claw Plates Support LSO Gusset Plate
@@ -323,7 +323,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(214)]
-            public bool IsVisibleUBranch_Claw_LSOGus { get { return ((IConnection)mConnection).IsActive(214); } }
+            public bool IsVisibleUBranch_Claw_LSOGus { get { return mConnection.IsActive(214); } }
             #endregion
 
             #region Bolt Size Code
@@ -341,7 +341,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(215)]
-            public bool IsVisibleUBranch_Claw_Bolts_bolt { get { return ((IConnection)mConnection).IsActive(215); } }
+            public bool IsVisibleUBranch_Claw_Bolts_bolt { get { return mConnection.IsActive(215); } }
             #endregion
 
             #region No of Bolt Rows
@@ -363,7 +363,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(216)]
-            public bool IsVisibleUBranch_Claw_Bolts_nrow { get { return ((IConnection)mConnection).IsActive(216); } }
+            public bool IsVisibleUBranch_Claw_Bolts_nrow { get { return mConnection.IsActive(216); } }
             #endregion
 
             #region Bolt Edge Gage, G/a (mm)
@@ -382,7 +382,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(217)]
-            public bool IsVisibleUBranch_Claw_Gage { get { return ((IConnection)mConnection).IsActive(217); } }
+            public bool IsVisibleUBranch_Claw_Gage { get { return mConnection.IsActive(217); } }
             #endregion
 
             #region Vertical Bolts Spacing
@@ -401,7 +401,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(218)]
-            public bool IsVisibleUBranch_Claw_Bolts_spaV { get { return ((IConnection)mConnection).IsActive(218); } }
+            public bool IsVisibleUBranch_Claw_Bolts_spaV { get { return mConnection.IsActive(218); } }
             #endregion
             #region hole types
 
@@ -450,7 +450,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(219)]
-            public bool IsVisibleUBranch_Claw_Bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(219); } }
+            public bool IsVisibleUBranch_Claw_Bolts_bolt_HT { get { return mConnection.IsActive(219); } }
 
             /// <summary>
             /// The slot direction uses the same int and enum bridge as the hole type, this time
@@ -493,7 +493,7 @@ namespace CSAConnectionDesignVM.Connections
             /// can stay hidden while the hole type shows.
             /// </summary>
             [PropertyVisible(220)]
-            public bool IsVisibleUBranch_Claw_Bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(220); } }
+            public bool IsVisibleUBranch_Claw_Bolts_bolt_VertSlot { get { return mConnection.IsActive(220); } }
             #endregion
             #region Horz Edge Distance, Leh (mm)
 
@@ -511,7 +511,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(221)]
-            public bool IsVisibleUBranch_Claw_Leh { get { return ((IConnection)mConnection).IsActive(221); } }
+            public bool IsVisibleUBranch_Claw_Leh { get { return mConnection.IsActive(221); } }
             #endregion
 
             #region Vertical Edge Distance, Lev (mm)
@@ -530,7 +530,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(222)]
-            public bool IsVisibleUBranch_Claw_Lev { get { return ((IConnection)mConnection).IsActive(222); } }
+            public bool IsVisibleUBranch_Claw_Lev { get { return mConnection.IsActive(222); } }
             #endregion
             #region ECC (mm)
 
@@ -552,7 +552,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(223)]
-            public bool IsVisibleUBranch_Claw_Ecc { get { return ((IConnection)mConnection).IsActive(223); } }
+            public bool IsVisibleUBranch_Claw_Ecc { get { return mConnection.IsActive(223); } }
             #endregion
 
             #region Brace Splice
@@ -575,7 +575,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(224)]
-            public bool IsVisibleUBranch_Splice_Material { get { return ((IConnection)mConnection).IsActive(224); } }
+            public bool IsVisibleUBranch_Splice_Material { get { return mConnection.IsActive(224); } }
             #endregion
 
             #region Bolt Size Code
@@ -597,7 +597,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(225)]
-            public bool IsVisibleUBranch_Splice_Bolts_bolt { get { return ((IConnection)mConnection).IsActive(225); } }
+            public bool IsVisibleUBranch_Splice_Bolts_bolt { get { return mConnection.IsActive(225); } }
             #endregion
 
             #region No of Bolt Columns
@@ -618,7 +618,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(226)]
-            public bool IsVisibleUBranch_Splice_Bolts_ncol { get { return ((IConnection)mConnection).IsActive(226); } }
+            public bool IsVisibleUBranch_Splice_Bolts_ncol { get { return mConnection.IsActive(226); } }
             #endregion
 
             #region No of Bolt Rows
@@ -636,7 +636,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(227)]
-            public bool IsVisibleUBranch_Splice_Bolts_nrow { get { return ((IConnection)mConnection).IsActive(227); } }
+            public bool IsVisibleUBranch_Splice_Bolts_nrow { get { return mConnection.IsActive(227); } }
             #endregion
 
             #region Horz Bolt Spacing, Sh (mm)
@@ -659,7 +659,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(228)]
-            public bool IsVisibleUBranch_Splice_Bolts_spaH { get { return ((IConnection)mConnection).IsActive(228); } }
+            public bool IsVisibleUBranch_Splice_Bolts_spaH { get { return mConnection.IsActive(228); } }
             #endregion
 
             #region Vert Bolt Spacing, Sv (mm)
@@ -678,7 +678,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(229)]
-            public bool IsVisibleUBranch_Splice_Bolts_spaV { get { return ((IConnection)mConnection).IsActive(229); } }
+            public bool IsVisibleUBranch_Splice_Bolts_spaV { get { return mConnection.IsActive(229); } }
             #endregion
 
             #region Horz Edge Distance, Leh (mm)
@@ -697,7 +697,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(230)]
-            public bool IsVisibleUBranch_Splice_Leh { get { return ((IConnection)mConnection).IsActive(230); } }
+            public bool IsVisibleUBranch_Splice_Leh { get { return mConnection.IsActive(230); } }
             #endregion
 
             #region Vertical Edge Distance, Lev (mm)
@@ -716,7 +716,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(231)]
-            public bool IsVisibleUBranch_Splice_Lev { get { return ((IConnection)mConnection).IsActive(231); } }
+            public bool IsVisibleUBranch_Splice_Lev { get { return mConnection.IsActive(231); } }
             #endregion
 
             #region Gusset Splice Thickness
@@ -741,7 +741,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(232)]
-            public bool IsVisibleUBranch_Splice_t { get { return ((IConnection)mConnection).IsActive(232); } }
+            public bool IsVisibleUBranch_Splice_t { get { return mConnection.IsActive(232); } }
             #endregion
             #endregion
         }

@@ -53,7 +53,7 @@ namespace CSAConnectionDesignVM.Connections
                 // IsActive is reached through the IConnection interface, so it keeps working if
                 // the connection type implements it explicitly. The field is visible only while
                 // the connection reports id 174 as active.
-                get { return ((IConnection)this.mConnection).IsActive(174); }
+                get { return this.mConnection.IsActive(174); }
             }
 
 
@@ -78,7 +78,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(175)]
             public bool IsVisibleUBranch_DC_EndFlangePlateThickness
             {
-                get { return ((IConnection)this.mConnection).IsActive(175); }
+                get { return this.mConnection.IsActive(175); }
             }
 
 
@@ -104,7 +104,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(176)]
             public bool IsVisibleUBranch_DC_EndPlateMaterial
             {
-                get { return ((IConnection)this.mConnection).IsActive(176); }
+                get { return this.mConnection.IsActive(176); }
             }
 
 
@@ -125,7 +125,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(177)]
             public bool IsVisibleUBranch_DC_EndPlateThickness
             {
-                get { return ((IConnection)this.mConnection).IsActive(177); }
+                get { return this.mConnection.IsActive(177); }
             }
 
 
@@ -145,7 +145,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(178)]
             public bool IsVisibleUBranch_DC_CoverPlatesMaterial
             {
-                get { return ((IConnection)this.mConnection).IsActive(178); }
+                get { return this.mConnection.IsActive(178); }
             }
 
 
@@ -166,7 +166,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(179)]
             public bool IsVisibleUBranch_DC_CoverPlatesSpliceGap
             {
-                get { return ((IConnection)this.mConnection).IsActive(179); }
+                get { return this.mConnection.IsActive(179); }
             }
 
 
@@ -187,7 +187,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(180)]
             public bool IsVisibleUBranch_DC_CoverPlatesThickness
             {
-                get { return ((IConnection)this.mConnection).IsActive(180); }
+                get { return this.mConnection.IsActive(180); }
             }
 
 
@@ -207,7 +207,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(181)]
             public bool IsVisibleUBranch_DC_EndWeld
             {
-                get { return ((IConnection)this.mConnection).IsActive(181); }
+                get { return this.mConnection.IsActive(181); }
             }
 
 
@@ -232,7 +232,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(182)]
             public bool IsVisibleUBranch_DC_EndWeldSize
             {
-                get { return ((IConnection)this.mConnection).IsActive(182); }
+                get { return this.mConnection.IsActive(182); }
             }
 
 
@@ -265,13 +265,13 @@ namespace CSAConnectionDesignVM.Connections
             {
                 // A new array is built on every read, so each binding refresh gets a fresh list
                 // with the current localized strings.
-                get { return new[] { new KeyValuePair((int)0, CSAStrings.DROPDOWN_DEP_00000030), new KeyValuePair((int)1, CSAStrings.DROPDOWN_DEP_00000031), }; }
+                get { return new[] { new KeyValuePair(0, CSAStrings.DROPDOWN_DEP_00000030), new KeyValuePair(1, CSAStrings.DROPDOWN_DEP_00000031), }; }
             }
 
             [PropertyVisible(183)]
             public bool IsVisibleUBranch_DC_EndWeldType
             {
-                get { return ((IConnection)this.mConnection).IsActive(183); }
+                get { return this.mConnection.IsActive(183); }
             }
 
 
@@ -292,7 +292,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(184)]
             public bool IsVisibleUBranch_DC_EndTeeStemFlangeWeldSize
             {
-                get { return ((IConnection)this.mConnection).IsActive(184); }
+                get { return this.mConnection.IsActive(184); }
             }
 
 
@@ -313,7 +313,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(185)]
             public bool IsVisibleUBranch_DC_EndPlateBraceWeldClearance
             {
-                get { return ((IConnection)this.mConnection).IsActive(185); }
+                get { return this.mConnection.IsActive(185); }
             }
 
 
@@ -333,7 +333,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(186)]
             public bool IsVisibleUBranchDirectlyWeldReturn
             {
-                get { return ((IConnection)this.mConnection).IsActive(186); }
+                get { return this.mConnection.IsActive(186); }
             }
 
 
@@ -357,7 +357,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(187)]
             public bool IsVisibleUBranchDirectlyBoltedEndPlateSlottedWeldLength
             {
-                get { return ((IConnection)this.mConnection).IsActive(187); }
+                get { return this.mConnection.IsActive(187); }
             }
 
 
@@ -377,7 +377,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(188)]
             public bool IsVisibleUBranch_DC_Bolts_bolt
             {
-                get { return ((IConnection)this.mConnection).IsActive(188); }
+                get { return this.mConnection.IsActive(188); }
             }
 
 
@@ -403,13 +403,13 @@ namespace CSAConnectionDesignVM.Connections
             {
                 // This is the same four-entry hole list used for the gusset bolts under id 191.
                 // Change both together so the branch and gusset choices stay matched.
-                get { return new[] { new KeyValuePair((int)0, CSAStrings.DROPDOWN_DEP_0000000C), new KeyValuePair((int)1, CSAStrings.DROPDOWN_DEP_0000000D), new KeyValuePair((int)2, CSAStrings.DROPDOWN_DEP_0000000E), new KeyValuePair((int)3, CSAStrings.DROPDOWN_DEP_0000000F), }; }
+                get { return new[] { new KeyValuePair(0, CSAStrings.DROPDOWN_DEP_0000000C), new KeyValuePair(1, CSAStrings.DROPDOWN_DEP_0000000D), new KeyValuePair(2, CSAStrings.DROPDOWN_DEP_0000000E), new KeyValuePair(3, CSAStrings.DROPDOWN_DEP_0000000F), }; }
             }
 
             [PropertyVisible(189)]
             public bool IsVisibleUBranch_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)this.mConnection).IsActive(189); }
+                get { return this.mConnection.IsActive(189); }
             }
 
 
@@ -433,13 +433,13 @@ namespace CSAConnectionDesignVM.Connections
             {
                 // The keys must match the numeric values of SlotDirection. Swapping the two
                 // entries would change which slot direction each label picks.
-                get { return new[] { new KeyValuePair((int)0, CSAStrings.DROPDOWN_DEP_00000068), new KeyValuePair((int)1, CSAStrings.DROPDOWN_DEP_00000067), }; }
+                get { return new[] { new KeyValuePair(0, CSAStrings.DROPDOWN_DEP_00000068), new KeyValuePair(1, CSAStrings.DROPDOWN_DEP_00000067), }; }
             }
 
             [PropertyVisible(190)]
             public bool IsVisibleUBranch_DC_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)this.mConnection).IsActive(190); }
+                get { return this.mConnection.IsActive(190); }
             }
 
 
@@ -462,13 +462,13 @@ namespace CSAConnectionDesignVM.Connections
             public KeyValuePair[] UGusset_DC_Bolts_bolt_HTList
             {
                 // This is the same options as UBranch_DC_Bolts_bolt_HTList. Keep the two in step.
-                get { return new[] { new KeyValuePair((int)0, CSAStrings.DROPDOWN_DEP_0000000C), new KeyValuePair((int)1, CSAStrings.DROPDOWN_DEP_0000000D), new KeyValuePair((int)2, CSAStrings.DROPDOWN_DEP_0000000E), new KeyValuePair((int)3, CSAStrings.DROPDOWN_DEP_0000000F), }; }
+                get { return new[] { new KeyValuePair(0, CSAStrings.DROPDOWN_DEP_0000000C), new KeyValuePair(1, CSAStrings.DROPDOWN_DEP_0000000D), new KeyValuePair(2, CSAStrings.DROPDOWN_DEP_0000000E), new KeyValuePair(3, CSAStrings.DROPDOWN_DEP_0000000F), }; }
             }
 
             [PropertyVisible(191)]
             public bool IsVisibleUGusset_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)this.mConnection).IsActive(191); }
+                get { return this.mConnection.IsActive(191); }
             }
 
 
@@ -492,13 +492,13 @@ namespace CSAConnectionDesignVM.Connections
             {
                 // This is the same two options as the branch slot list. Key order must match
                 // SlotDirection.
-                get { return new[] { new KeyValuePair((int)0, CSAStrings.DROPDOWN_DEP_00000068), new KeyValuePair((int)1, CSAStrings.DROPDOWN_DEP_00000067), }; }
+                get { return new[] { new KeyValuePair(0, CSAStrings.DROPDOWN_DEP_00000068), new KeyValuePair(1, CSAStrings.DROPDOWN_DEP_00000067), }; }
             }
 
             [PropertyVisible(192)]
             public bool IsVisibleUGusset_DC_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)this.mConnection).IsActive(192); }
+                get { return this.mConnection.IsActive(192); }
             }
 
 
@@ -520,7 +520,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(193)]
             public bool IsVisibleUBranch_DC_Bolts_ncol
             {
-                get { return ((IConnection)this.mConnection).IsActive(193); }
+                get { return this.mConnection.IsActive(193); }
             }
 
 
@@ -542,7 +542,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(194)]
             public bool IsVisibleUBranch_DC_Bolts_nrow
             {
-                get { return ((IConnection)this.mConnection).IsActive(194); }
+                get { return this.mConnection.IsActive(194); }
             }
 
 
@@ -563,7 +563,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(195)]
             public bool IsVisibleUBranch_DC_Bolts_spaH
             {
-                get { return ((IConnection)this.mConnection).IsActive(195); }
+                get { return this.mConnection.IsActive(195); }
             }
 
 
@@ -584,7 +584,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(196)]
             public bool IsVisibleUBranch_DC_Bolts_spaV
             {
-                get { return ((IConnection)this.mConnection).IsActive(196); }
+                get { return this.mConnection.IsActive(196); }
             }
 
 
@@ -605,7 +605,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(197)]
             public bool IsVisibleUBranch_DC_Leh
             {
-                get { return ((IConnection)this.mConnection).IsActive(197); }
+                get { return this.mConnection.IsActive(197); }
             }
 
 
@@ -626,7 +626,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(198)]
             public bool IsVisibleUBranch_DC_Lev
             {
-                get { return ((IConnection)this.mConnection).IsActive(198); }
+                get { return this.mConnection.IsActive(198); }
             }
 
 
@@ -646,7 +646,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(199)]
             public bool IsVisibleUBranch_DC_TieRod_PlateMaterial
             {
-                get { return ((IConnection)this.mConnection).IsActive(199); }
+                get { return this.mConnection.IsActive(199); }
             }
 
 
@@ -667,7 +667,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(200)]
             public bool IsVisibleUBranch_DC_TieRod_PlateThickness
             {
-                get { return ((IConnection)this.mConnection).IsActive(200); }
+                get { return this.mConnection.IsActive(200); }
             }
 
 

@@ -210,7 +210,7 @@ namespace CSAConnectionDesignVM.Connections
       /// without being cached here.
       /// </summary>
       [PropertyVisible(308)]
-      public bool IsVisibleLLBranch_DC_Welded { get { return ((IConnection)mConnection).IsActive(308); } }
+      public bool IsVisibleLLBranch_DC_Welded { get { return mConnection.IsActive(308); } }
       [Property(309, "LABEL_SER_0000004D", typeof(CSAStrings), OrderIndex = 1, Html = "EndConnectionType")]
       public int LLBranch_DC_EndConnectionType
       {
@@ -233,7 +233,7 @@ namespace CSAConnectionDesignVM.Connections
         get { return new DisplayedKeyValuePair<int>[] {new DisplayedKeyValuePair<int>(0, CSAStrings.DROPDOWN_MAR_00000007),new DisplayedKeyValuePair<int>(2, CSAStrings.DROPDOWN_SER_00000016),new DisplayedKeyValuePair<int>(4, CSAStrings.DROPDOWN_SER_00000017),new DisplayedKeyValuePair<int>(1, CSAStrings.DROPDOWN_SER_00000005),new DisplayedKeyValuePair<int>(3, CSAStrings.DROPDOWN_SER_00000018),new DisplayedKeyValuePair<int>(5, CSAStrings.DROPDOWN_SER_00000019),new DisplayedKeyValuePair<int>(6, CSAStrings.DROPDOWN_SER_0000001A) }; }
       }
       [PropertyVisible(309)]
-      public bool IsVisibleLLBranch_DC_EndConnectionType { get { return ((IConnection)mConnection).IsActive(309); } }
+      public bool IsVisibleLLBranch_DC_EndConnectionType { get { return mConnection.IsActive(309); } }
       /// <summary>
       /// The quantity specification gives the default in millimetres, here 20 mm; the user may
       /// enter other units.
@@ -253,7 +253,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(310)]
-      public bool IsVisibleLLBranch_s { get { return ((IConnection)mConnection).IsActive(310); } }
+      public bool IsVisibleLLBranch_s { get { return mConnection.IsActive(310); } }
       /// <summary>
       /// Switching angles on or off can change which of the plate and weld settings below are
       /// active, hence the broad notification.
@@ -270,7 +270,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(311)]
-      public bool IsVisibleLLBranch_WithAngles { get { return ((IConnection)mConnection).IsActive(311); } }
+      public bool IsVisibleLLBranch_WithAngles { get { return mConnection.IsActive(311); } }
       /// <summary>
       /// Like LLBranch_WithAngles, this toggle can change the visibility of later settings.
       /// </summary>
@@ -286,7 +286,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(312)]
-      public bool IsVisibleLLBranch_WithPlates { get { return ((IConnection)mConnection).IsActive(312); } }
+      public bool IsVisibleLLBranch_WithPlates { get { return mConnection.IsActive(312); } }
       [Property(313, "LABEL_SER_0000004E", typeof(CSAStrings), OrderIndex = 5, Html = "EndConnectionType")]
       public int LLBranch_DC_EndTeeConnectorType
       {
@@ -307,7 +307,7 @@ namespace CSAConnectionDesignVM.Connections
         get { return new DisplayedKeyValuePair<int>[] {new DisplayedKeyValuePair<int>(0, CSAStrings.DROPDOWN_SER_00000006),new DisplayedKeyValuePair<int>(1, CSAStrings.DROPDOWN_SER_00000007) }; }
       }
       [PropertyVisible(313)]
-      public bool IsVisibleLLBranch_DC_EndTeeConnectorType { get { return ((IConnection)mConnection).IsActive(313); } }
+      public bool IsVisibleLLBranch_DC_EndTeeConnectorType { get { return mConnection.IsActive(313); } }
       /// <summary>
       /// The value is a catalogue entry name; its choices come from
       /// LLBranch_DC_EndTeeConnectorMaterialArticleContent through id 314.
@@ -324,7 +324,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(314)]
-      public bool IsVisibleLLBranch_DC_EndTeeConnectorMaterial { get { return ((IConnection)mConnection).IsActive(314); } }
+      public bool IsVisibleLLBranch_DC_EndTeeConnectorMaterial { get { return mConnection.IsActive(314); } }
       /// <summary>
       /// Choices come from LLBranch_DC_EndTeeSectionArticleContent through id 315.
       /// </summary>
@@ -340,7 +340,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(315)]
-      public bool IsVisibleLLBranch_DC_EndTeeSection { get { return ((IConnection)mConnection).IsActive(315); } }
+      public bool IsVisibleLLBranch_DC_EndTeeSection { get { return mConnection.IsActive(315); } }
       /// <summary>
       /// Default 10 mm.
       /// </summary>
@@ -357,7 +357,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(316)]
-      public bool IsVisibleLLBranch_DC_EndTeePlateThickness { get { return ((IConnection)mConnection).IsActive(316); } }
+      public bool IsVisibleLLBranch_DC_EndTeePlateThickness { get { return mConnection.IsActive(316); } }
       /// <summary>
       /// Default 12 mm, thicker than the other plate defaults here.
       /// </summary>
@@ -374,7 +374,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(317)]
-      public bool IsVisibleLLBranch_DC_EndFlangePlateThickness { get { return ((IConnection)mConnection).IsActive(317); } }
+      public bool IsVisibleLLBranch_DC_EndFlangePlateThickness { get { return mConnection.IsActive(317); } }
       /// <summary>
       /// Choices come from LLBranch_DC_EndPlateMaterialArticleContent through id 318.
       /// </summary>
@@ -390,7 +390,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(318)]
-      public bool IsVisibleLLBranch_DC_EndPlateMaterial { get { return ((IConnection)mConnection).IsActive(318); } }
+      public bool IsVisibleLLBranch_DC_EndPlateMaterial { get { return mConnection.IsActive(318); } }
       [Property(319, "LABEL_DEP_00000105", typeof(CSAStrings), OrderIndex = 11, Html = "EndConnectionType")]
       [QuantitySpecifications("10 mm")]
       public Bentley.Structural.Units.Quantity LLBranch_DC_EndPlateThickness
@@ -404,7 +404,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(319)]
-      public bool IsVisibleLLBranch_DC_EndPlateThickness { get { return ((IConnection)mConnection).IsActive(319); } }
+      public bool IsVisibleLLBranch_DC_EndPlateThickness { get { return mConnection.IsActive(319); } }
       /// <summary>
       /// Choices come from LLBranch_DC_CoverPlatesMaterialArticleContent through id 320.
       /// </summary>
@@ -420,7 +420,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(320)]
-      public bool IsVisibleLLBranch_DC_CoverPlatesMaterial { get { return ((IConnection)mConnection).IsActive(320); } }
+      public bool IsVisibleLLBranch_DC_CoverPlatesMaterial { get { return mConnection.IsActive(320); } }
       /// <summary>
       /// The splice gap is a length with a 10 mm default, not a thickness.
       /// </summary>
@@ -437,7 +437,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(321)]
-      public bool IsVisibleLLBranch_DC_CoverPlatesSpliceGap { get { return ((IConnection)mConnection).IsActive(321); } }
+      public bool IsVisibleLLBranch_DC_CoverPlatesSpliceGap { get { return mConnection.IsActive(321); } }
       [Property(322, "LABEL_SER_0000007C", typeof(CSAStrings), OrderIndex = 14, Html = "EndConnectionType")]
       [QuantitySpecifications("10 mm")]
       public Bentley.Structural.Units.Quantity LLBranch_DC_CoverPlatesThickness
@@ -451,7 +451,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(322)]
-      public bool IsVisibleLLBranch_DC_CoverPlatesThickness { get { return ((IConnection)mConnection).IsActive(322); } }
+      public bool IsVisibleLLBranch_DC_CoverPlatesThickness { get { return mConnection.IsActive(322); } }
       /// <summary>
       /// Choices come from LLBranch_DC_EndWeldArticleContent through id 323.
       /// </summary>
@@ -467,7 +467,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(323)]
-      public bool IsVisibleLLBranch_DC_EndWeld { get { return ((IConnection)mConnection).IsActive(323); } }
+      public bool IsVisibleLLBranch_DC_EndWeld { get { return mConnection.IsActive(323); } }
       /// <summary>
       /// Default fillet size 6 mm.
       /// </summary>
@@ -484,7 +484,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
       [PropertyVisible(324)]
-      public bool IsVisibleLLBranch_DC_EndWeldSize { get { return ((IConnection)mConnection).IsActive(324); } }
+      public bool IsVisibleLLBranch_DC_EndWeldSize { get { return mConnection.IsActive(324); } }
       /// <summary>
       /// No Html help topic is given for this property, unlike its neighbours.
       /// </summary>
@@ -510,7 +510,7 @@ namespace CSAConnectionDesignVM.Connections
         get { return new DisplayedKeyValuePair<int>[] {new DisplayedKeyValuePair<int>(0, CSAStrings.DROPDOWN_DEP_00000030),new DisplayedKeyValuePair<int>(1, CSAStrings.DROPDOWN_DEP_00000031) }; }
       }
       [PropertyVisible(325)]
-      public bool IsVisibleLLBranch_DC_EndWeldType { get { return ((IConnection)mConnection).IsActive(325); } }
+      public bool IsVisibleLLBranch_DC_EndWeldType { get { return mConnection.IsActive(325); } }
     }
   }
 }

@@ -47,7 +47,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// changes the stored value.
 			/// </summary>
 			[PropertyVisible(446)]
-			public bool IsVisibleLBranch_Splice_Bolts_bolt_HT => ((IConnection)mConnection).IsActive(446);
+			public bool IsVisibleLBranch_Splice_Bolts_bolt_HT => mConnection.IsActive(446);
 
 			// Bolt SlotC
 			[Property(447, nameof(CSAStrings.LABEL_SER_00000024), typeof(CSAStrings), OrderIndex = 68, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -73,7 +73,7 @@ namespace CSAConnectionDesignVM.Connections
 			public DisplayedKeyValuePair<int>[] LBranch_Splice_Bolts_bolt_VertSlotList => new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, CSAStrings.DROPDOWN_DEP_00000068), new DisplayedKeyValuePair<int>(1, CSAStrings.DROPDOWN_DEP_00000067) };
 
 			[PropertyVisible(447)]
-			public bool IsVisibleLBranch_Splice_Bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(447);
+			public bool IsVisibleLBranch_Splice_Bolts_bolt_VertSlot => mConnection.IsActive(447);
 
 			// Double Splice
 			[Property(448, nameof(CSAStrings.LABEL_DEP_00000161), typeof(CSAStrings), OrderIndex = 69, Html = "GussetSplices", IsLeading = false)]
@@ -90,7 +90,7 @@ namespace CSAConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(448)]
-			public bool IsVisibleLBranch_Splice_Double => ((IConnection)mConnection).IsActive(448);
+			public bool IsVisibleLBranch_Splice_Double => mConnection.IsActive(448);
 
 			// Eccentricy Offset 
 			[Property(449, nameof(CSAStrings.LABEL_SER_00000020), typeof(CSAStrings), OrderIndex = 70, Html = "ConnEccCBB", IsLeading = false)]
@@ -110,7 +110,7 @@ namespace CSAConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(449)]
-			public bool IsVisibleLBranch_Splice_Ecc => ((IConnection)mConnection).IsActive(449);
+			public bool IsVisibleLBranch_Splice_Ecc => mConnection.IsActive(449);
 
 		}
 		#endregion
@@ -172,7 +172,7 @@ namespace CSAConnectionDesignVM.Connections
 				// active index found ends the scan.
 				foreach (int ItemIndex in new int[] { 450, 451, 452, 453, 454, 455, 456, 457, 458, 459, 460, 461, 462, 463, 464, 465, 466, 467, 468, 469, 470, 471, 472, 473, 474, 475, 476, 477, 478, 479, 480, 481, 482, 483, 484, 485, 486, 487, 488, 489, 490, 491, 492, 493, 494, 495, 496, 497, 498, 499, 500, 501, 502, 503, 504, 505, 506, 507, 508, 509, 510, 511, 512, 513, 514, 515, 516, 517, 518, 519, 520 })
 				{
-					if (((IConnection)mConnection).IsActive(ItemIndex)) return true;
+					if (mConnection.IsActive(ItemIndex)) return true;
 				}
 				return false;
 			}

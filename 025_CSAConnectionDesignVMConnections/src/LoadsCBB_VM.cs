@@ -50,7 +50,7 @@ namespace CSAConnectionDesignVM.Connections
       ILoadsCBBRecord[] data = new ILoadsCBBRecord[Records.Length];
       int index = 0;
       foreach (LoadsCBBRecord_VM record in Records)
-        data[index++] = (ILoadsCBBRecord) new LoadsCBBRecord()
+        data[index++] = new LoadsCBBRecord()
         {
           Description = record.Description,
           Axial = record.Axial,

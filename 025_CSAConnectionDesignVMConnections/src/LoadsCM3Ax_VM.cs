@@ -36,7 +36,7 @@ namespace CSAConnectionDesignVM.Connections
       ILoadsCM3AxRecord[] data = new ILoadsCM3AxRecord[Records.Length];
       int index = 0;
       foreach (LoadsCM3AxRecord_VM record in Records)
-        data[index++] = (ILoadsCM3AxRecord) new LoadsCM3AxRecord()
+        data[index++] = new LoadsCM3AxRecord()
         {
           Description = record.Description,
           Axial = record.Axial,

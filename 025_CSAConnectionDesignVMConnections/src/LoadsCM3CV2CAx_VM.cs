@@ -35,7 +35,7 @@ namespace CSAConnectionDesignVM.Connections
       ILoadsCM3CV2CAxRecord[] data = new ILoadsCM3CV2CAxRecord[Records.Length];
       int index = 0;
       foreach (LoadsCM3CV2CAxRecord_VM record in Records)
-        data[index++] = (ILoadsCM3CV2CAxRecord) new LoadsCM3CV2CAxRecord()
+        data[index++] = new LoadsCM3CV2CAxRecord()
         {
           Description = record.Description,
           Axial = record.Axial,

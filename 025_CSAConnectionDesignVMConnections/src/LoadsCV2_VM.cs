@@ -32,7 +32,7 @@ namespace CSAConnectionDesignVM.Connections
       ILoadsCV2Record[] data = new ILoadsCV2Record[Records.Length];
       int index = 0;
       foreach (LoadsCV2Record_VM record in Records)
-        data[index++] = (ILoadsCV2Record) new LoadsCV2Record()
+        data[index++] = new LoadsCV2Record()
         {
           Description = record.Description,
           V2 = record.V2

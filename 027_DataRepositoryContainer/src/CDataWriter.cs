@@ -40,19 +40,19 @@ namespace DataRepositoryContainer
 				{
 					if (Row.Value.GetType() == typeof(Int32))
 					{
-						mWriter.WriteInt((string)Row.Key, (int)Row.Value);
+						mWriter.WriteInt(Row.Key, (int)Row.Value);
 					}
 					else
 					{
 						if (Row.Value.GetType() == typeof(String))
 						{
-							mWriter.WriteStr((string)Row.Key, Row.Value.ToString());
+							mWriter.WriteStr(Row.Key, Row.Value.ToString());
 						}
 						else
 						{
 							if (Row.Value.GetType() == typeof(Double))
 							{
-								mWriter.WriteDbl((string)Row.Key, (double)Row.Value);
+								mWriter.WriteDbl(Row.Key, (double)Row.Value);
 							}
 							else
 							{
@@ -61,13 +61,13 @@ namespace DataRepositoryContainer
 									// true is written as 1 and false as 0, so the value reads back
 									// as an int, not a bool.
 									bool BoolValue = Convert.ToBoolean(Row.Value);
-									mWriter.WriteInt((string)Row.Key, Convert.ToInt32(BoolValue));
+									mWriter.WriteInt(Row.Key, Convert.ToInt32(BoolValue));
 								}
 								else
 								{
 									if (Row.Value.GetType() == typeof(CDataTable))
 									{
-										mContainer.RelativePath((string)Row.Key);
+										mContainer.RelativePath(Row.Key);
 										try
 										{
 											WriteTable((ITable)Row.Value);
@@ -79,7 +79,7 @@ namespace DataRepositoryContainer
 									}
 									else
 									{
-										mWriter.WriteStr((string)Row.Key, Row.Value.ToString()); // Default using string writer
+										mWriter.WriteStr(Row.Key, Row.Value.ToString()); // Default using string writer
 									}
 								}
 							}

@@ -42,7 +42,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(79)]
-			public bool IsVisibleBeamTopFlangeWeldSize { get { return ((IConnection)mConnection).IsActive(79); } }
+			public bool IsVisibleBeamTopFlangeWeldSize { get { return mConnection.IsActive(79); } }
 			[Property(80, "LABEL_SCR_000001E6", typeof(ENStrings), OrderIndex = 8, Html = "BoltedEndPlateWeldingEN", IsLeading = false)]
 			public int BeamBottomFlangeWeldType
 			{
@@ -76,7 +76,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(80)]
-			public bool IsVisibleBeamBottomFlangeWeldType { get { return ((IConnection)mConnection).IsActive(80); } }
+			public bool IsVisibleBeamBottomFlangeWeldType { get { return mConnection.IsActive(80); } }
 			[Property(81, "LABEL_SCR_000001E7", typeof(ENStrings), OrderIndex = 9, Html = "BoltedEndPlateWeldingEN", IsLeading = false)]
 			public string BeamBottomFlangeWeld
 			{
@@ -95,7 +95,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(81)]
-			public bool IsVisibleBeamBottomFlangeWeld { get { return ((IConnection)mConnection).IsActive(81); } }
+			public bool IsVisibleBeamBottomFlangeWeld { get { return mConnection.IsActive(81); } }
 			[Property(82, "LABEL_SCR_000001E8", typeof(ENStrings), OrderIndex = 10, Html = "BoltedEndPlateWeldingEN", IsLeading = false)]
 			[QuantitySpecifications("10 mm")]
 			public Bentley.Structural.Units.Quantity BeamBottomFlangeWeldSize
@@ -115,7 +115,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(82)]
-			public bool IsVisibleBeamBottomFlangeWeldSize { get { return ((IConnection)mConnection).IsActive(82); } }
+			public bool IsVisibleBeamBottomFlangeWeldSize { get { return mConnection.IsActive(82); } }
 			[Property(83, "LABEL_SCR_000000B3", typeof(ENStrings), OrderIndex = 11, Html = "BoltedEndPlateWeldingEN", IsLeading = false)]
 			public string WebShearWeld
 			{
@@ -134,7 +134,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(83)]
-			public bool IsVisibleWebShearWeld { get { return ((IConnection)mConnection).IsActive(83); } }
+			public bool IsVisibleWebShearWeld { get { return mConnection.IsActive(83); } }
 			[Property(84, "LABEL_SCR_000000B4", typeof(ENStrings), OrderIndex = 12, Html = "BoltedEndPlateWeldingEN", IsLeading = false)]
 			[QuantitySpecifications("10 mm")]
 			public Bentley.Structural.Units.Quantity WebShearWeldSize
@@ -154,7 +154,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(84)]
-			public bool IsVisibleWebShearWeldSize { get { return ((IConnection)mConnection).IsActive(84); } }
+			public bool IsVisibleWebShearWeldSize { get { return mConnection.IsActive(84); } }
 			[Property(85, "LABEL_SCR_000000B5", typeof(ENStrings), OrderIndex = 13, Html = "BoltedEndPlateWeldingEN", IsLeading = false)]
 			public int HaunchFlangeWeldType
 			{
@@ -183,7 +183,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(85)]
-			public bool IsVisibleHaunchFlangeWeldType { get { return ((IConnection)mConnection).IsActive(85); } }
+			public bool IsVisibleHaunchFlangeWeldType { get { return mConnection.IsActive(85); } }
 			[Property(86, "LABEL_SCR_000000B6", typeof(ENStrings), OrderIndex = 14, Html = "BoltedEndPlateWeldingEN", IsLeading = false)]
 			public string HaunchFlangeWeld
 			{
@@ -202,7 +202,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(86)]
-			public bool IsVisibleHaunchFlangeWeld { get { return ((IConnection)mConnection).IsActive(86); } }
+			public bool IsVisibleHaunchFlangeWeld { get { return mConnection.IsActive(86); } }
 			[Property(87, "LABEL_SCR_000000B7", typeof(ENStrings), OrderIndex = 15, Html = "BoltedEndPlateWeldingEN", IsLeading = false)]
 			[QuantitySpecifications("8 mm")]
 			public Bentley.Structural.Units.Quantity HaunchFlangeWeldSize
@@ -222,7 +222,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(87)]
-			public bool IsVisibleHaunchFlangeWeldSize { get { return ((IConnection)mConnection).IsActive(87); } }
+			public bool IsVisibleHaunchFlangeWeldSize { get { return mConnection.IsActive(87); } }
 			[Property(88, "LABEL_SCR_000000B8", typeof(ENStrings), OrderIndex = 16, Html = "BoltedEndPlateWeldingEN", IsLeading = false)]
 			public string HaunchToBeamWeld
 			{
@@ -241,7 +241,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(88)]
-			public bool IsVisibleHaunchToBeamWeld { get { return ((IConnection)mConnection).IsActive(88); } }
+			public bool IsVisibleHaunchToBeamWeld { get { return mConnection.IsActive(88); } }
 			[Property(89, "LABEL_SCR_000000B9", typeof(ENStrings), OrderIndex = 17, Html = "BoltedEndPlateWeldingEN", IsLeading = false)]
 			[QuantitySpecifications("8 mm")]
 			public Bentley.Structural.Units.Quantity HaunchToBeamWeldSize
@@ -261,7 +261,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(89)]
-			public bool IsVisibleHaunchToBeamWeldSize { get { return ((IConnection)mConnection).IsActive(89); } }
+			public bool IsVisibleHaunchToBeamWeldSize { get { return mConnection.IsActive(89); } }
 			/// <summary>
 			/// The bolt is kept as a string, so the compare in the setter is an exact,
 			/// case-sensitive ordinal match.
@@ -284,7 +284,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(90)]
-			public bool IsVisibleBolt { get { return ((IConnection)mConnection).IsActive(90); } }
+			public bool IsVisibleBolt { get { return mConnection.IsActive(90); } }
 			/// <summary>
 			/// BoltColumns uses the help page BoltColumnConfig, not the end plate pages used by the
 			/// spacing and edge inputs that follow.
@@ -319,7 +319,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(91)]
-			public bool IsVisibleBoltColumns { get { return ((IConnection)mConnection).IsActive(91); } }
+			public bool IsVisibleBoltColumns { get { return mConnection.IsActive(91); } }
 			[Property(92, "LABEL_MAR_00000010", typeof(ENStrings), OrderIndex = 20, Html = "BoltColumnConfig", IsLeading = false)]
 			[QuantitySpecifications("2 in")]
 			public Bentley.Structural.Units.Quantity SpaH2
@@ -339,7 +339,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(92)]
-			public bool IsVisibleSpaH2 { get { return ((IConnection)mConnection).IsActive(92); } }
+			public bool IsVisibleSpaH2 { get { return mConnection.IsActive(92); } }
 			[Property(93, "LABEL_SCR_000000BD", typeof(ENStrings), OrderIndex = 21, Html = "BoltedEndPlate", IsLeading = false)]
 			[QuantitySpecifications("90 mm")]
 			public Bentley.Structural.Units.Quantity SpaH
@@ -359,7 +359,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(93)]
-			public bool IsVisibleSpaH { get { return ((IConnection)mConnection).IsActive(93); } }
+			public bool IsVisibleSpaH { get { return mConnection.IsActive(93); } }
 			[Property(94, "LABEL_SCR_000000BE", typeof(ENStrings), OrderIndex = 22, Html = "BoltedEndPlate", IsLeading = false)]
 			[QuantitySpecifications("50 mm")]
 			public Bentley.Structural.Units.Quantity Lev
@@ -379,7 +379,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(94)]
-			public bool IsVisibleLev { get { return ((IConnection)mConnection).IsActive(94); } }
+			public bool IsVisibleLev { get { return mConnection.IsActive(94); } }
 			[Property(95, "LABEL_SCR_000000BF", typeof(ENStrings), OrderIndex = 23, Html = "BoltedEndPlate", IsLeading = false)]
 			[QuantitySpecifications("55 mm")]
 			public Bentley.Structural.Units.Quantity Leh
@@ -399,7 +399,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(95)]
-			public bool IsVisibleLeh { get { return ((IConnection)mConnection).IsActive(95); } }
+			public bool IsVisibleLeh { get { return mConnection.IsActive(95); } }
 			[Property(96, "LABEL_SCR_000000E0", typeof(ENStrings), OrderIndex = 24, Html = "HoleSlotAllCodes", IsLeading = false)]
 			public int ColumnPlateBoltsBoltHT
 			{
@@ -432,7 +432,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(96)]
-			public bool IsVisibleColumnPlateBoltsBoltHT { get { return ((IConnection)mConnection).IsActive(96); } }
+			public bool IsVisibleColumnPlateBoltsBoltHT { get { return mConnection.IsActive(96); } }
 			[Property(97, "LABEL_SCR_000000E1", typeof(ENStrings), OrderIndex = 25, Html = "HoleSlotAllCodes", IsLeading = false)]
 			public int ColumnPlateBoltsBoltVertSlot
 			{
@@ -463,7 +463,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(97)]
-			public bool IsVisibleColumnPlateBoltsBoltVertSlot { get { return ((IConnection)mConnection).IsActive(97); } }
+			public bool IsVisibleColumnPlateBoltsBoltVertSlot { get { return mConnection.IsActive(97); } }
 			[Property(98, "LABEL_SCR_000000BB", typeof(ENStrings), OrderIndex = 26, Html = "HoleSlotAllCodes", IsLeading = false)]
 			public int EndPlateBoltsBoltHT
 			{
@@ -492,7 +492,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(98)]
-			public bool IsVisibleEndPlateBoltsBoltHT { get { return ((IConnection)mConnection).IsActive(98); } }
+			public bool IsVisibleEndPlateBoltsBoltHT { get { return mConnection.IsActive(98); } }
 			[Property(99, "LABEL_SCR_000000BC", typeof(ENStrings), OrderIndex = 27, Html = "HoleSlotAllCodes", IsLeading = false)]
 			public int EndPlateBoltsBoltVertSlot
 			{
@@ -519,7 +519,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(99)]
-			public bool IsVisibleEndPlateBoltsBoltVertSlot { get { return ((IConnection)mConnection).IsActive(99); } }
+			public bool IsVisibleEndPlateBoltsBoltVertSlot { get { return mConnection.IsActive(99); } }
 			[Property(100, "LABEL_SCR_000000E2", typeof(ENStrings), OrderIndex = 28, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
 			[QuantitySpecifications("40 mm")]
 			public Bentley.Structural.Units.Quantity OuterTopBoltBeamFlangeDistance
@@ -539,7 +539,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(100)]
-			public bool IsVisibleOuterTopBoltBeamFlangeDistance { get { return ((IConnection)mConnection).IsActive(100); } }
+			public bool IsVisibleOuterTopBoltBeamFlangeDistance { get { return mConnection.IsActive(100); } }
 			[Property(101, "LABEL_SCR_000000C1", typeof(ENStrings), OrderIndex = 29, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
 			public int InnerTopBoltRow
 			{
@@ -570,7 +570,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(101)]
-			public bool IsVisibleInnerTopBoltRow { get { return ((IConnection)mConnection).IsActive(101); } }
+			public bool IsVisibleInnerTopBoltRow { get { return mConnection.IsActive(101); } }
 			[Property(102, "LABEL_SCR_000000C2", typeof(ENStrings), OrderIndex = 30, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
 			[QuantitySpecifications("60 mm")]
 			public Bentley.Structural.Units.Quantity InnerTopBoltBeamFlangeDistance
@@ -590,7 +590,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(102)]
-			public bool IsVisibleInnerTopBoltBeamFlangeDistance { get { return ((IConnection)mConnection).IsActive(102); } }
+			public bool IsVisibleInnerTopBoltBeamFlangeDistance { get { return mConnection.IsActive(102); } }
 			[Property(103, "LABEL_SCR_000000C3", typeof(ENStrings), OrderIndex = 31, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
 			[QuantitySpecifications("90 mm")]
 			public Bentley.Structural.Units.Quantity InnerTopBoltSpaV
@@ -610,7 +610,7 @@ using ENConnectionDesign.Connections;
 				}
 			}
 			[PropertyVisible(103)]
-			public bool IsVisibleInnerTopBoltSpaV { get { return ((IConnection)mConnection).IsActive(103); } }
+			public bool IsVisibleInnerTopBoltSpaV { get { return mConnection.IsActive(103); } }
 			[Property(104, "LABEL_SCR_000000C4", typeof(ENStrings), OrderIndex = 32, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
 			public int InnerBottomBoltRow
 			{

@@ -44,7 +44,7 @@ namespace ENConnectionDesignVM.Connections
             /// while the connection reports it as active.
             /// </summary>
             [PropertyVisible((int)BEPlateBCF.ePropertiesBase.WebStiffenerWeldSize)]
-            public bool IsVisibleWebStiffenerWeldSize => ((IConnection)mConnection).IsActive((int)BEPlateBCF.ePropertiesBase.WebStiffenerWeldSize);
+            public bool IsVisibleWebStiffenerWeldSize => mConnection.IsActive((int)BEPlateBCF.ePropertiesBase.WebStiffenerWeldSize);
 
 
             #endregion PropertiesZone7

@@ -48,7 +48,7 @@ namespace ENConnectionDesignVM.Connections
             {
                 // Visibility comes from the connection's active state for the same id as the
                 // property attribute. Both IDs must match, or the wrong field is shown or hidden.
-                get { return ((IConnection)mConnection).IsActive(66); }
+                get { return mConnection.IsActive(66); }
             }
 
             #endregion
@@ -75,7 +75,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(67)]
             public bool IsVisibleLeftHaunchLength
             {
-                get { return ((IConnection)mConnection).IsActive(67); }
+                get { return mConnection.IsActive(67); }
             }
 
             #endregion
@@ -124,7 +124,7 @@ namespace ENConnectionDesignVM.Connections
                 // at least one of them is active and hides when none is.
                 foreach (int code in new int[] { 68, 69, 70, 71 })
                 {
-                    if (((IConnection)mConnection).IsActive(code)) { return true; }
+                    if (mConnection.IsActive(code)) { return true; }
                 }
                 return false;
             }
@@ -159,7 +159,7 @@ namespace ENConnectionDesignVM.Connections
             }
             /// <summary>Gets the visibility flag of SupportSection</summary>
             [PropertyVisible(68)]
-            public bool IsVisibleSupportSection { get { return ((IConnection)mConnection).IsActive(68); } }
+            public bool IsVisibleSupportSection { get { return mConnection.IsActive(68); } }
 
             #endregion
 
@@ -186,7 +186,7 @@ namespace ENConnectionDesignVM.Connections
             }
             /// <summary>Gets the visibility flag of SupportMaterial</summary>
             [PropertyVisible(69)]
-            public bool IsVisibleSupportMaterial { get { return ((IConnection)mConnection).IsActive(69); } }
+            public bool IsVisibleSupportMaterial { get { return mConnection.IsActive(69); } }
 
             #endregion
 
@@ -209,7 +209,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(70)]
             public bool IsVisibleColumnEnd
             {
-                get { return ((IConnection)mConnection).IsActive(70); }
+                get { return mConnection.IsActive(70); }
             }
 
             #endregion
@@ -253,7 +253,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(71)]
             public bool IsVisibleColumnFlangePosition
             {
-                get { return ((IConnection)mConnection).IsActive(71); }
+                get { return mConnection.IsActive(71); }
             }
 
             #endregion
@@ -325,7 +325,7 @@ namespace ENConnectionDesignVM.Connections
                         91, 92, 93,  94,  95,  96, 97,  98,  99, 100, 101,
                         102, 103,  104,  105,  106,   107,   108,  109,   110,  111})
                 {
-                    if (((IConnection)mConnection).IsActive(code)) { return true; }
+                    if (mConnection.IsActive(code)) { return true; }
                 }
                 return false;
             }
@@ -371,7 +371,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(72)]
             public bool IsVisibleBEPlateType
             {
-                get { return ((IConnection)mConnection).IsActive(72); }
+                get { return mConnection.IsActive(72); }
             }
             #endregion
 
@@ -402,7 +402,7 @@ namespace ENConnectionDesignVM.Connections
             }
             /// <summary>Gets the visibility flag of EndplateMaterial</summary>
             [PropertyVisible(73)]
-            public bool IsVisibleEndplateMaterial { get { return ((IConnection)mConnection).IsActive(73); } }
+            public bool IsVisibleEndplateMaterial { get { return mConnection.IsActive(73); } }
 
             #endregion
 
@@ -426,7 +426,7 @@ namespace ENConnectionDesignVM.Connections
             }
             /// <summary>Gets the visibility flag of Tp</summary>
             [PropertyVisible(74)]
-            public bool IsVisibleTp { get { return ((IConnection)mConnection).IsActive(74); } }
+            public bool IsVisibleTp { get { return mConnection.IsActive(74); } }
 
             #endregion
 
@@ -450,7 +450,7 @@ namespace ENConnectionDesignVM.Connections
             }
             /// <summary>Gets the visibility flag of FlushExtensionDistance</summary>
             [PropertyVisible(75)]
-            public bool IsVisibleFlushExtensionDistance { get { return ((IConnection)mConnection).IsActive(75); } }
+            public bool IsVisibleFlushExtensionDistance { get { return mConnection.IsActive(75); } }
 
             #endregion
 
@@ -470,7 +470,7 @@ namespace ENConnectionDesignVM.Connections
             }
             /// <summary>Gets the visibility flag of BottomFlushExtensionDistance</summary>
             [PropertyVisible(76)]
-            public bool IsVisibleBottomFlushExtensionDistance { get { return ((IConnection)mConnection).IsActive(76); } }
+            public bool IsVisibleBottomFlushExtensionDistance { get { return mConnection.IsActive(76); } }
 
             #endregion
 
@@ -511,7 +511,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(77)]
             public bool IsVisibleBeamTopFlangeWeldType
             {
-                get { return ((IConnection)mConnection).IsActive(77); }
+                get { return mConnection.IsActive(77); }
             }
 
             #endregion
@@ -542,7 +542,7 @@ namespace ENConnectionDesignVM.Connections
             }
             /// <summary>Gets the visibility flag of BeamTopFlangeWeld</summary>
             [PropertyVisible(78)]
-            public bool IsVisibleBeamTopFlangeWeld { get { return ((IConnection)mConnection).IsActive(78); } }
+            public bool IsVisibleBeamTopFlangeWeld { get { return mConnection.IsActive(78); } }
 
             #endregion
 

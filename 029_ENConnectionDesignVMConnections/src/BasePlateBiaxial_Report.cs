@@ -220,7 +220,7 @@ namespace ENConnectionDesignVM.Connections
                 if (mConnection.IsActive((int)BasePlateBiaxial.EResultID.AnchorGeometry))
                     Reporter.Value(ENConnectionDesign.LanguageStrings.ENStrings.LABEL_SCR_00000068, mConnection.AnchorGeometry.Description()); // Anchor geometry
                 if (mConnection.IsActive((int)BasePlateBiaxial.EResultID.AnchorCoordinates))
-                    Reporter.DataTable(ENConnectionDesign.LanguageStrings.ENStrings.LABEL_SCR_00000069, (IDataTable)mConnection.AnchorCoordinates); // Anchor coordinates
+                    Reporter.DataTable(ENConnectionDesign.LanguageStrings.ENStrings.LABEL_SCR_00000069, mConnection.AnchorCoordinates); // Anchor coordinates
                 // Counts are printed with ToString, without unit conversion or smart formatting.
                 // The same applies to the numbers of reinforcement bars.
                 if (mConnection.IsActive((int)BasePlateBiaxial.EResultID.AnchorsNrRows))

@@ -87,7 +87,7 @@ namespace ENConnectionDesignVM.Connections
             if (mConnection.IsActive(39))
                 Reporter.Value(ENStrings.LABEL_GON_00000004, mConnection.ArrangementType.Description()); //Arrangement Type
             if (mConnection.IsActive(40))
-                Reporter.DataTable(ENStrings.LABEL_GON_00000005, (IDataTable)mConnection.BoltsCoordinates); //Bolts Coordinates
+                Reporter.DataTable(ENStrings.LABEL_GON_00000005, mConnection.BoltsCoordinates); //Bolts Coordinates
             if (mConnection.IsActive(41))
                 Reporter.Value(ENStrings.LABEL_GON_00000006, mConnection.Ncol.ToString()); //N° of Columns
             if (mConnection.IsActive(42))

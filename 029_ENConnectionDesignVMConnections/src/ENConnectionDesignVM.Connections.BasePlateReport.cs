@@ -136,7 +136,7 @@ namespace ENConnectionDesignVM.Connections
             // The explicit cast throws InvalidCastException if AnchorCoordinates does not
             // implement IDataTable. The anchor coordinates are emitted as a table rather than a
             // single value.
-            if (mConnection.IsActive(0x5E)) { Reporter.DataTable(ENStrings.LABEL_SCR_00000069, (IDataTable)mConnection.AnchorCoordinates); }
+            if (mConnection.IsActive(0x5E)) { Reporter.DataTable(ENStrings.LABEL_SCR_00000069, mConnection.AnchorCoordinates); }
             // Counts are integers and use plain ToString, with no unit conversion.
             if (mConnection.IsActive(0x5F)) { Reporter.Value(ENStrings.LABEL_SCR_0000006A, mConnection.AnchorsNrRows.ToString()); }
             if (mConnection.IsActive(0x60)) { Reporter.Value(ENStrings.LABEL_SCR_0000006B, mConnection.AnchorsNrPerRow.ToString()); }

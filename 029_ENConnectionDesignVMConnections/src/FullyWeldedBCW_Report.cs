@@ -59,29 +59,29 @@ namespace ENConnectionDesignVM.Connections
 			// The cast is needed to reach IsActive on CDFConnection. The field IDs run in order
 			// from 34 to 55 across the whole report, so an added or reordered value needs its own
 			// matching id.
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(34))
+			if (mConnection.IsActive(34))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_000000A3, mConnection.BeamSection);
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(35))
+			if (mConnection.IsActive(35))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_000000A4, mConnection.BeamPlateMaterial);
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(36))
+			if (mConnection.IsActive(36))
 			{
 				// The slope is formatted as text without ToUnitSystem, unlike the length values
 				// below.
 				Reporter.Value(ENStrings.LABEL_SCR_000000A1, mConnection.SlopeAngle.ToSmartString(DataType.Text));
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(37))
+			if (mConnection.IsActive(37))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_00000109, mConnection.ConnEccHrz.ToUnitSystem().ToSmartString());
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(38))
+			if (mConnection.IsActive(38))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_0000010A, mConnection.Setback.ToUnitSystem().ToSmartString());
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(39))
+			if (mConnection.IsActive(39))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_000001EB, LanguageReport.Description(mConnection.BeamFlangePosition));
 			}
@@ -91,19 +91,19 @@ namespace ENConnectionDesignVM.Connections
 			// layouts.
 			Reporter.TitleBegin(ENStrings.LABEL_SCR_00000006);
 			Reporter.TitleBegin(ENStrings.LABEL_SCR_00000087);
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(40))
+			if (mConnection.IsActive(40))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_00000132, mConnection.SupportSection);
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(41))
+			if (mConnection.IsActive(41))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_00000133, mConnection.SupportPlateMaterial);
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(42))
+			if (mConnection.IsActive(42))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_0000010F, mConnection.IsColumnEnd.ToYesNoString());
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(43))
+			if (mConnection.IsActive(43))
 			{
 				// This uses the same label as the beam flange position, so the enclosing section
 				// title is what tells the two apart.
@@ -121,43 +121,43 @@ namespace ENConnectionDesignVM.Connections
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_00000048, mJoint.Description);
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(44))
+			if (mConnection.IsActive(44))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_0000013A, mConnection.ExtensionPlateTp.ToUnitSystem().ToSmartString());
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(45))
+			if (mConnection.IsActive(45))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_0000013B, mConnection.ExtensionPlateMaterial);
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(46))
+			if (mConnection.IsActive(46))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_0000013C, mConnection.ExtensionPlateWeldsWeld);
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(47))
+			if (mConnection.IsActive(47))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_0000013D, mConnection.ExtensionPlateWeldsWeldSize.ToUnitSystem().ToSmartString());
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(48))
+			if (mConnection.IsActive(48))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_0000013E, mConnection.WeldColumnWeb);
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(49))
+			if (mConnection.IsActive(49))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_0000013F, mConnection.WeldColumnWebSize.ToUnitSystem().ToSmartString());
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(50))
+			if (mConnection.IsActive(50))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_00000140, mConnection.BottomExtensionPlateWeldsWeld);
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(51))
+			if (mConnection.IsActive(51))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_00000141, mConnection.BottomExtensionPlateWeldsWeldSize.ToUnitSystem().ToSmartString());
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(52))
+			if (mConnection.IsActive(52))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_00000142, mConnection.BottomWeldColumnWeb);
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(53))
+			if (mConnection.IsActive(53))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_00000143, mConnection.BottomWeldColumnWebSize.ToUnitSystem().ToSmartString());
 			}
@@ -169,11 +169,11 @@ namespace ENConnectionDesignVM.Connections
 			// sample turns the joint's raw thickness into a length quantity before unit
 			// conversion.
 			Reporter.Value(ENStrings.LABEL_SCR_0000005B, Quantity.FromSample(mJoint.VerticalExtPlateThickness, Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(54))
+			if (mConnection.IsActive(54))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_00000149, mConnection.StiffenerVerticalWeld);
 			}
-			if (((ConnectionDesignFramework.Framework.CDFConnection)mConnection).IsActive(55))
+			if (mConnection.IsActive(55))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_0000014A, mConnection.StiffenerVerticalWeldSize.ToUnitSystem().ToSmartString());
 			}

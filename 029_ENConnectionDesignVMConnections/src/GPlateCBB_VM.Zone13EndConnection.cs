@@ -56,7 +56,7 @@ namespace ENConnectionDesignVM.Connections
             /// id active.
             /// </summary>
             [PropertyVisible(182)]
-            public bool IsVisibleURBrace_s { get { return ((IConnection)mConnection).IsActive(182); } }
+            public bool IsVisibleURBrace_s { get { return mConnection.IsActive(182); } }
 
 
             /// <summary>
@@ -79,7 +79,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(183)]
-            public bool IsVisibleUpperRightBraceDirectlyBoltedEndPlateBraceSetback { get { return ((IConnection)mConnection).IsActive(183); } }
+            public bool IsVisibleUpperRightBraceDirectlyBoltedEndPlateBraceSetback { get { return mConnection.IsActive(183); } }
 
 
             /// <summary>
@@ -102,7 +102,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(184)]
-            public bool IsVisibleURBrace_WithAngles { get { return ((IConnection)mConnection).IsActive(184); } }
+            public bool IsVisibleURBrace_WithAngles { get { return mConnection.IsActive(184); } }
 
 
             [PropertyAttribute(185, "LABEL_SCR_000001B2", typeof(ENStrings), OrderIndex = 3, Html = @"GussetSplices", IsLeading = false)] // LABEL_SCR_000001B2=Brace with gusset splices:
@@ -120,7 +120,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(185)]
-            public bool IsVisibleURBrace_WithPlates { get { return ((IConnection)mConnection).IsActive(185); } }
+            public bool IsVisibleURBrace_WithPlates { get { return mConnection.IsActive(185); } }
 
 
             /// <summary>
@@ -166,7 +166,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(186)]
-            public bool IsVisibleURBrace_DC_Welded { get { return ((IConnection)mConnection).IsActive(186); } }
+            public bool IsVisibleURBrace_DC_Welded { get { return mConnection.IsActive(186); } }
 
 
             [PropertyAttribute(187, "LABEL_SCR_000001B3", typeof(ENStrings), OrderIndex = 5, Html = @"EndConnectionType", IsLeading = false)] // LABEL_SCR_000001B3=End connection
@@ -213,7 +213,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(187)]
-            public bool IsVisibleURBrace_DC_EndConnectionType { get { return ((IConnection)mConnection).IsActive(187); } }
+            public bool IsVisibleURBrace_DC_EndConnectionType { get { return mConnection.IsActive(187); } }
 
 
             [PropertyAttribute(188, "LABEL_SCR_000001B4", typeof(ENStrings), OrderIndex = 6, Html = @"EndConnectionType", IsLeading = false)] // LABEL_SCR_000001B4=End Tee connection type
@@ -248,7 +248,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(188)]
-            public bool IsVisibleURBrace_DC_EndTeeConnectorType { get { return ((IConnection)mConnection).IsActive(188); } }
+            public bool IsVisibleURBrace_DC_EndTeeConnectorType { get { return mConnection.IsActive(188); } }
 
 
             /// <summary>
@@ -272,7 +272,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(189)]
-            public bool IsVisibleURBrace_DC_EndTeeConnectorMaterial { get { return ((IConnection)mConnection).IsActive(189); } }
+            public bool IsVisibleURBrace_DC_EndTeeConnectorMaterial { get { return mConnection.IsActive(189); } }
 
 
             [PropertyAttribute(190, "LABEL_SCR_00000048", typeof(ENStrings), OrderIndex = 8, Html = @"SectionTEN", IsLeading = false)] // LABEL_SCR_00000048=Tee section
@@ -290,7 +290,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(190)]
-            public bool IsVisibleURBrace_DC_EndTeeSection { get { return ((IConnection)mConnection).IsActive(190); } }
+            public bool IsVisibleURBrace_DC_EndTeeSection { get { return mConnection.IsActive(190); } }
 
 
             /// <summary>
@@ -315,7 +315,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(191)]
-            public bool IsVisibleURBrace_DC_EndTeePlateThickness { get { return ((IConnection)mConnection).IsActive(191); } }
+            public bool IsVisibleURBrace_DC_EndTeePlateThickness { get { return mConnection.IsActive(191); } }
 
 
             [PropertyAttribute(192, "LABEL_SER_0000000A", typeof(ENStrings), OrderIndex = 10, Html = @"EndConnectionType", IsLeading = false)] // LABEL_SER_0000000A=Tee flange plate thickness
@@ -334,7 +334,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(192)]
-            public bool IsVisibleURBrace_DC_EndFlangePlateThickness { get { return ((IConnection)mConnection).IsActive(192); } }
+            public bool IsVisibleURBrace_DC_EndFlangePlateThickness { get { return mConnection.IsActive(192); } }
 
 
             [PropertyAttribute(193, "LABEL_SCR_00000049", typeof(ENStrings), OrderIndex = 11, Html = @"MaterialEN", IsLeading = false)]
@@ -352,7 +352,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(193)]
-            public bool IsVisibleURBrace_DC_EndPlateMaterial { get { return ((IConnection)mConnection).IsActive(193); } }
+            public bool IsVisibleURBrace_DC_EndPlateMaterial { get { return mConnection.IsActive(193); } }
 
 
             [PropertyAttribute(194, "LABEL_SCR_000000AA", typeof(ENStrings), OrderIndex = 12, Html = @"EndConnectionType", IsLeading = false)] // LABEL_SCR_000000AA=End plate thickness:
@@ -371,7 +371,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(194)]
-            public bool IsVisibleURBrace_DC_EndPlateThickness { get { return ((IConnection)mConnection).IsActive(194); } }
+            public bool IsVisibleURBrace_DC_EndPlateThickness { get { return mConnection.IsActive(194); } }
 
         
             [PropertyAttribute(195, "LABEL_SER_0000000B", typeof(ENStrings), OrderIndex = 13, Html = @"MaterialEN", IsLeading = false)] // LABEL_SER_0000000B=Cover plate material:
@@ -389,7 +389,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(195)]
-            public bool IsVisibleURBrace_DC_CoverPlatesMaterial { get { return ((IConnection)mConnection).IsActive(195); } }
+            public bool IsVisibleURBrace_DC_CoverPlatesMaterial { get { return mConnection.IsActive(195); } }
 
 
             [PropertyAttribute(196, "LABEL_SER_0000000C", typeof(ENStrings), OrderIndex = 14, Html = @"EndConnectionType", IsLeading = false)] // LABEL_SER_0000000C=Cover plate gap:
@@ -408,7 +408,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(196)]
-            public bool IsVisibleURBrace_DC_CoverPlatesSpliceGap { get { return ((IConnection)mConnection).IsActive(196); } }
+            public bool IsVisibleURBrace_DC_CoverPlatesSpliceGap { get { return mConnection.IsActive(196); } }
 
 
             [PropertyAttribute(197, "LABEL_SER_0000000D", typeof(ENStrings), OrderIndex = 15, Html = @"EndConnectionType", IsLeading = false)] // LABEL_SER_0000000D=Cover plate thickness
@@ -427,7 +427,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(197)]
-            public bool IsVisibleURBrace_DC_CoverPlatesThickness { get { return ((IConnection)mConnection).IsActive(197); } }
+            public bool IsVisibleURBrace_DC_CoverPlatesThickness { get { return mConnection.IsActive(197); } }
 
 
             [PropertyAttribute(198, "LABEL_SCR_0000005D", typeof(ENStrings), OrderIndex = 16, Html = @"FilletWeldEN", IsLeading = false)] // LABEL_SCR_0000005D=End weld name:
@@ -445,7 +445,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(198)]
-            public bool IsVisibleURBrace_DC_EndWeld { get { return ((IConnection)mConnection).IsActive(198); } }
+            public bool IsVisibleURBrace_DC_EndWeld { get { return mConnection.IsActive(198); } }
 
 
             [PropertyAttribute(199, "LABEL_SER_0000000E", typeof(ENStrings), OrderIndex = 17, Html = @"FilletWeldEN", IsLeading = false)] // LABEL_SER_0000000E=Weld size:
@@ -464,7 +464,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(199)]
-            public bool IsVisibleURBrace_DC_EndWeldSize { get { return ((IConnection)mConnection).IsActive(199); } }
+            public bool IsVisibleURBrace_DC_EndWeldSize { get { return mConnection.IsActive(199); } }
 
 
             [PropertyAttribute(200, "LABEL_SER_0000000F", typeof(ENStrings), OrderIndex = 18, Html = @"WeldTypeAllCodes", IsLeading = false)] // LABEL_SER_0000000F=Weld type
@@ -500,7 +500,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(200)]
-            public bool IsVisibleURBrace_DC_EndWeldType { get { return ((IConnection)mConnection).IsActive(200); } }
+            public bool IsVisibleURBrace_DC_EndWeldType { get { return mConnection.IsActive(200); } }
 
 
             [PropertyAttribute(201, "LABEL_SER_00000010", typeof(ENStrings), OrderIndex = 19, Html = @"FilletWeldEN", IsLeading = false)] // LABEL_SER_00000010=Welded tee stem flange weld size:
@@ -519,7 +519,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(201)]
-            public bool IsVisibleURBrace_DC_EndTeeStemFlangeWeldSize { get { return ((IConnection)mConnection).IsActive(201); } }
+            public bool IsVisibleURBrace_DC_EndTeeStemFlangeWeldSize { get { return mConnection.IsActive(201); } }
 
 
             [PropertyAttribute(202, "LABEL_SER_00000013", typeof(ENStrings), OrderIndex = 20, Html = @"SlottedWeldLength", IsLeading = false)] // LABEL_SER_00000013=Slotted weld length
@@ -538,7 +538,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(202)]
-            public bool IsVisibleURBraceDirectlyBoltedEndPlateSlottedWeldLength { get { return ((IConnection)mConnection).IsActive(202); } }
+            public bool IsVisibleURBraceDirectlyBoltedEndPlateSlottedWeldLength { get { return mConnection.IsActive(202); } }
 
 
             /// <summary>
@@ -580,7 +580,7 @@ namespace ENConnectionDesignVM.Connections
             /// This is shown or hidden by id 203, the same id that feeds the bolt article list.
             /// </summary>
             [PropertyVisible(203)]
-            public bool IsVisibleURBrace_DC_Bolts_bolt { get { return ((IConnection)mConnection).IsActive(203); } }
+            public bool IsVisibleURBrace_DC_Bolts_bolt { get { return mConnection.IsActive(203); } }
 
             /// <summary>
             /// The tie rod, weld, claw and splice article lists below are tied to IDs 214 to 239,

@@ -25,7 +25,7 @@ namespace ENConnectionDesignVM.Connections
                 // The number passed to IsActive must stay equal to the id in PropertyVisible
                 // above, and to the id of the PropertyAttribute it controls. A mismatch shows or
                 // hides the wrong field.
-                get { return ((IConnection)mConnection).IsActive(343); }
+                get { return mConnection.IsActive(343); }
             }
 
             /// <summary>
@@ -56,7 +56,7 @@ namespace ENConnectionDesignVM.Connections
             {
                 // The cast to IConnection is needed to reach IsActive through that interface.
                 // Every visibility getter here uses the same pattern.
-                get { return ((IConnection)mConnection).IsActive(344); }
+                get { return mConnection.IsActive(344); }
             }
 
             /// <summary>
@@ -85,7 +85,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(345)]
             public bool IsVisibleLLBrace_DC_EndTeePlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(345); }
+                get { return mConnection.IsActive(345); }
             }
 
             /// <summary>
@@ -112,7 +112,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(346)]
             public bool IsVisibleLLBrace_DC_EndFlangePlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(346); }
+                get { return mConnection.IsActive(346); }
             }
 
             /// <summary>
@@ -138,7 +138,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(347)]
             public bool IsVisibleLLBrace_DC_EndPlateMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(347); }
+                get { return mConnection.IsActive(347); }
             }
 
             /// <summary>
@@ -163,7 +163,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(348)]
             public bool IsVisibleLLBrace_DC_EndPlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(348); }
+                get { return mConnection.IsActive(348); }
             }
 
             /// <summary>
@@ -187,7 +187,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(349)]
             public bool IsVisibleLLBrace_DC_CoverPlatesMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(349); }
+                get { return mConnection.IsActive(349); }
             }
 
             /// <summary>
@@ -212,7 +212,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(350)]
             public bool IsVisibleLLBrace_DC_CoverPlatesSpliceGap
             {
-                get { return ((IConnection)mConnection).IsActive(350); }
+                get { return mConnection.IsActive(350); }
             }
 
             /// <summary>
@@ -237,7 +237,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(351)]
             public bool IsVisibleLLBrace_DC_CoverPlatesThickness
             {
-                get { return ((IConnection)mConnection).IsActive(351); }
+                get { return mConnection.IsActive(351); }
             }
 
             /// <summary>
@@ -263,7 +263,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(352)]
             public bool IsVisibleLLBrace_DC_EndWeld
             {
-                get { return ((IConnection)mConnection).IsActive(352); }
+                get { return mConnection.IsActive(352); }
             }
 
             /// <summary>
@@ -288,7 +288,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(353)]
             public bool IsVisibleLLBrace_DC_EndWeldSize
             {
-                get { return ((IConnection)mConnection).IsActive(353); }
+                get { return mConnection.IsActive(353); }
             }
 
             /// <summary>
@@ -336,7 +336,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(354)]
             public bool IsVisibleLLBrace_DC_EndWeldType
             {
-                get { return ((IConnection)mConnection).IsActive(354); }
+                get { return mConnection.IsActive(354); }
             }
 
             /// <summary>
@@ -361,7 +361,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(355)]
             public bool IsVisibleLLBrace_DC_EndTeeStemFlangeWeldSize
             {
-                get { return ((IConnection)mConnection).IsActive(355); }
+                get { return mConnection.IsActive(355); }
             }
 
             /// <summary>
@@ -386,7 +386,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(356)]
             public bool IsVisibleLLBraceDirectlyBoltedEndPlateSlottedWeldLength
             {
-                get { return ((IConnection)mConnection).IsActive(356); }
+                get { return mConnection.IsActive(356); }
             }
 
             /// <summary>
@@ -412,7 +412,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(357)]
             public bool IsVisibleLLBrace_DC_Bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(357); }
+                get { return mConnection.IsActive(357); }
             }
 
             /// <summary>
@@ -458,7 +458,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(358)]
             public bool IsVisibleLLBrace_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(358); }
+                get { return mConnection.IsActive(358); }
             }
 
             /// <summary>
@@ -501,7 +501,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(359)]
             public bool IsVisibleLLBrace_DC_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(359); }
+                get { return mConnection.IsActive(359); }
             }
 
             /// <summary>
@@ -544,7 +544,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(360)]
             public bool IsVisibleLLGusset_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(360); }
+                get { return mConnection.IsActive(360); }
             }
 
             /// <summary>
@@ -583,7 +583,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(361)]
             public bool IsVisibleLLGusset_DC_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(361); }
+                get { return mConnection.IsActive(361); }
             }
 
             /// <summary>
@@ -609,7 +609,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(362)]
             public bool IsVisibleLLBrace_DC_Bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(362); }
+                get { return mConnection.IsActive(362); }
             }
 
             /// <summary>
@@ -633,7 +633,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(363)]
             public bool IsVisibleLLBrace_DC_Bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(363); }
+                get { return mConnection.IsActive(363); }
             }
 
             /// <summary>
@@ -660,7 +660,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(364)]
             public bool IsVisibleLLBrace_DC_Bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(364); }
+                get { return mConnection.IsActive(364); }
             }
 
             /// <summary>
@@ -685,7 +685,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(365)]
             public bool IsVisibleLLBrace_DC_Bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(365); }
+                get { return mConnection.IsActive(365); }
             }
 
             /// <summary>
@@ -710,7 +710,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(366)]
             public bool IsVisibleLLBrace_DC_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(366); }
+                get { return mConnection.IsActive(366); }
             }
 
             /// <summary>
@@ -735,7 +735,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(367)]
             public bool IsVisibleLLBrace_DC_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(367); }
+                get { return mConnection.IsActive(367); }
             }
 
             /// <summary>
@@ -761,7 +761,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(368)]
             public bool IsVisibleLLBrace_DC_TieRod_PlateMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(368); }
+                get { return mConnection.IsActive(368); }
             }
 
             /// <summary>
@@ -786,7 +786,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(369)]
             public bool IsVisibleLLBrace_DC_TieRod_PlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(369); }
+                get { return mConnection.IsActive(369); }
             }
 
             /// <summary>
@@ -813,7 +813,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(370)]
             public bool IsVisibleLLBrace_DC_TieRod_Setback
             {
-                get { return ((IConnection)mConnection).IsActive(370); }
+                get { return mConnection.IsActive(370); }
             }
 
             /// <summary>

@@ -25,10 +25,10 @@ namespace ENConnectionDesignVM.Connections
 				);
 				// A null predicate means no item is filtered out, so every weld in the database is
 				// offered.
-				this.mArticleFactoryURColCnx_DW_BP_welds_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(this.mDatabase.Welds, (ConnectionDesignFrameworkVM.Database.IsActiveArticleItemDelegate)null);
+				this.mArticleFactoryURColCnx_DW_BP_welds_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(this.mDatabase.Welds, null);
 				// This is a separate factory over the same Welds table as the column-side weld, so
 				// the two weld lists are built independently of each other.
-				this.mArticleFactoryURBeamCnx_DW_BP_welds_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(this.mDatabase.Welds, (ConnectionDesignFrameworkVM.Database.IsActiveArticleItemDelegate)null);
+				this.mArticleFactoryURBeamCnx_DW_BP_welds_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(this.mDatabase.Welds, null);
 
 			}
 			
@@ -324,10 +324,10 @@ namespace ENConnectionDesignVM.Connections
 				}
 				);
 				// A null predicate means no filtering, so every weld in the database is offered.
-				this.mArticleFactoryURBrace_DC_EndWeld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(this.mDatabase.Welds, (ConnectionDesignFrameworkVM.Database.IsActiveArticleItemDelegate)null);
+				this.mArticleFactoryURBrace_DC_EndWeld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(this.mDatabase.Welds, null);
 				// A null predicate means every bolt in the database is offered. The same applies
 				// to the claw and splice bolt lists below.
-				this.mArticleFactoryURBrace_DC_Bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(this.mDatabase.Bolts, (ConnectionDesignFrameworkVM.Database.IsActiveArticleItemDelegate)null);
+				this.mArticleFactoryURBrace_DC_Bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(this.mDatabase.Bolts, null);
 				this.mArticleFactoryURBrace_DC_TieRod_PlateMaterial = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(this.mDatabase.Materials, (string Item) =>
 				{
 					return (this.mDatabase.Materials[Item]).MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel;
@@ -335,8 +335,8 @@ namespace ENConnectionDesignVM.Connections
 				);
 				// The tie-rod weld and the general weld lists each use an unfiltered factory over
 				// Welds.
-				this.mArticleFactoryURBrace_DC_TieRod_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(this.mDatabase.Welds, (ConnectionDesignFrameworkVM.Database.IsActiveArticleItemDelegate)null);
-				this.mArticleFactoryURBrace_DC_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(this.mDatabase.Welds, (ConnectionDesignFrameworkVM.Database.IsActiveArticleItemDelegate)null);
+				this.mArticleFactoryURBrace_DC_TieRod_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(this.mDatabase.Welds, null);
+				this.mArticleFactoryURBrace_DC_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(this.mDatabase.Welds, null);
 				// The claw section list accepts angle (L) sections. Any other shape is excluded.
 				this.mArticleFactoryURBrace_Claw_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(this.mDatabase.Sections, (string Item) =>
 				{
@@ -348,13 +348,13 @@ namespace ENConnectionDesignVM.Connections
 					return (this.mDatabase.Materials[Item]).MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel;
 				}
 				);
-				this.mArticleFactoryURBrace_Claw_Bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(this.mDatabase.Bolts, (ConnectionDesignFrameworkVM.Database.IsActiveArticleItemDelegate)null);
+				this.mArticleFactoryURBrace_Claw_Bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(this.mDatabase.Bolts, null);
 				this.mArticleFactoryURBrace_Splice_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(this.mDatabase.Materials, (string Item) =>
 				{
 					return (this.mDatabase.Materials[Item]).MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel;
 				}
 				);
-				this.mArticleFactoryURBrace_Splice_Bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(this.mDatabase.Bolts, (ConnectionDesignFrameworkVM.Database.IsActiveArticleItemDelegate)null);
+				this.mArticleFactoryURBrace_Splice_Bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(this.mDatabase.Bolts, null);
 
 			}
 			

@@ -446,14 +446,14 @@ namespace ENConnectionDesignVM.Connections
                 // Only materials whose type is steel are offered for the gusset plate. The
                 // predicate looks each candidate up by name in the same Materials list, so it is
                 // only asked about names already in that list.
-                mArticleFactoryULBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials, delegate(string Item) { return ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel; });
+                mArticleFactoryULBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item) { return ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel; });
                 // A null filter leaves the weld list unfiltered, so every weld in the database is
                 // offered.
-                mArticleFactoryULColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
+                mArticleFactoryULColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 // This has its own factory, separate from the column-side one, though both read
                 // the same Welds list, so the beam-side and column-side weld lists are built
                 // independently.
-                mArticleFactoryULBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
+                mArticleFactoryULBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
             }
 
             /// <summary>

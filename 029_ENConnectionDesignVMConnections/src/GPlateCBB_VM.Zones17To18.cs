@@ -127,13 +127,13 @@ namespace ENConnectionDesignVM.Connections
         // Only materials whose MaterialType is FE_BS_M_S are offered for the gusset plate. The
         // delegate reads mDatabase.Materials again on every call, so it follows later changes to
         // the database's list.
-        this.mArticleFactoryLRBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) this.mDatabase.Materials, (IsActiveArticleItemDelegate) (Item => ((TArticleList<Material, MaterialFilter>) this.mDatabase.Materials)[Item].MaterialType == MaterialTypes.FE_BS_M_S));
+        this.mArticleFactoryLRBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, Item => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == MaterialTypes.FE_BS_M_S);
         // A null delegate sets no material-style filter. The weld list is given as the database
         // has it.
-        this.mArticleFactoryLRColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>) this.mDatabase.Welds, (IsActiveArticleItemDelegate) null);
+        this.mArticleFactoryLRColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
         // This field has its own factory even though it reads the same Welds list as the column
         // weld. Each dropdown can then build its collection on its own.
-        this.mArticleFactoryLRBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>) this.mDatabase.Welds, (IsActiveArticleItemDelegate) null);
+        this.mArticleFactoryLRBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
       }
 
       public override bool IsAnyDataActive()

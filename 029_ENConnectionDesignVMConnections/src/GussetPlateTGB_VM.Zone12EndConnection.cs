@@ -59,7 +59,7 @@ namespace ENConnectionDesignVM.Connections
                 // Visibility comes entirely from the connection's IsActive for this property code.
                 // Because of that, changing another field can show or hide this one after
                 // NotifyPropertiesChanged.
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_Welded); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_Welded); }
             }
 
             /// <summary>
@@ -91,7 +91,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndConnectionType)]
             public bool IsVisibleURBranch_DC_EndConnectionType
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndConnectionType); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndConnectionType); }
             }
 
             /// <summary>
@@ -112,7 +112,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch__s)]
             public bool IsVisibleURBranch_s
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch__s); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch__s); }
             }
 
             /// <summary>
@@ -134,7 +134,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_WithAngles)]
             public bool IsVisibleURBranch_WithAngles
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_WithAngles); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_WithAngles); }
             }
 
             [PropertyAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_WithPlates, "LABEL_SCR_000001B2", typeof(ENStrings), OrderIndex = 4, Html = "GussetSplices", IsLeading = false)]
@@ -152,7 +152,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_WithPlates)]
             public bool IsVisibleURBranch_WithPlates
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_WithPlates); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_WithPlates); }
             }
 
 
@@ -183,7 +183,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectorType)]
             public bool IsVisibleURBranch_DC_EndTeeConnectorType
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectorType); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectorType); }
             }
 
             /// <summary>
@@ -200,7 +200,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectorMaterial)]
             public bool IsVisibleURBranch_DC_EndTeeConnectorMaterial
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectorMaterial); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectorMaterial); }
             }
 
             [PropertyAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectorSection, "LABEL_SCR_00000048", typeof(ENStrings), OrderIndex = 7, Html = "SectionTEN", IsLeading = false)]
@@ -213,7 +213,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectorSection)]
             public bool IsVisibleURBranch_DC_EndTeeSection
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectorSection); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectorSection); }
             }
 
             /// <summary>
@@ -232,7 +232,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStub150EndPlateWeldBoltedThickness)]
             public bool IsVisibleURBranch_DC_EndTeePlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStub150EndPlateWeldBoltedThickness); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStub150EndPlateWeldBoltedThickness); }
             }
 
             /// <summary>
@@ -251,7 +251,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectionPlateThickness)]
             public bool IsVisibleURBranch_DC_EndFlangePlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectionPlateThickness); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectionPlateThickness); }
             }
 
             /// <summary>
@@ -269,7 +269,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStubPlateMaterial)]
             public bool IsVisibleURBranch_DC_EndPlateMaterial
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStubPlateMaterial); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStubPlateMaterial); }
             }
 
             [PropertyAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStubPlateThickness,
@@ -284,7 +284,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStubPlateThickness)]
             public bool IsVisibleURBranch_DC_EndPlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStubPlateThickness); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStubPlateThickness); }
             }
 
             /// <summary>
@@ -320,7 +320,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStub150EndPlateWeldBoltedMaterial)]
             public bool IsVisibleURBranch_DC_CoverPlatesMaterial
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStub150EndPlateWeldBoltedMaterial); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStub150EndPlateWeldBoltedMaterial); }
             }
 
             /// <summary>
@@ -338,7 +338,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStub150EndPlateWeldBoltedSpliceGap)]
             public bool IsVisibleURBranch_DC_CoverPlatesSpliceGap
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStub150EndPlateWeldBoltedSpliceGap); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStub150EndPlateWeldBoltedSpliceGap); }
             }
 
             /// <summary>
@@ -357,7 +357,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStub150EndPlateWeldBoltedThickness1)]
             public bool IsVisibleURBranch_DC_CoverPlatesThickness
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStub150EndPlateWeldBoltedThickness1); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndStub150EndPlateWeldBoltedThickness1); }
             }
 
             /// <summary>
@@ -385,7 +385,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndWeld)]
             public bool IsVisibleURBranch_DC_EndWeld
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndWeld); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndWeld); }
             }
 
             /// <summary>
@@ -402,7 +402,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndWeldSize)]
             public bool IsVisibleURBranch_DC_EndWeldSize
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndWeldSize); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndWeldSize); }
             }
 
             /// <summary>
@@ -431,7 +431,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_WeldTypeDraw)]
             public bool IsVisibleURBranch_DC_EndWeldType
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_WeldTypeDraw); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_WeldTypeDraw); }
             }
 
             [PropertyAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeStemFlangeWeldSize, "LABEL_SER_00000010", typeof(ENStrings), OrderIndex = 18, Html = "FilletWeldsEN", IsLeading = false)]
@@ -445,7 +445,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeStemFlangeWeldSize)]
             public bool IsVisibleURBranch_DC_EndTeeStemFlangeWeldSize
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeStemFlangeWeldSize); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeStemFlangeWeldSize); }
             }
 
             /// <summary>
@@ -464,7 +464,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_SlottedWeldLength)]
             public bool IsVisibleURBranchDirectlyBoltedEndPlateSlottedWeldLength
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_SlottedWeldLength); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_SlottedWeldLength); }
             }
 
             /// <summary>
@@ -491,7 +491,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_Bolts_bolt)]
             public bool IsVisibleURBranch_DC_Bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_Bolts_bolt); }
+                get { return mConnection.IsActive((int)GussetPlateTGBPropertiesCodes.Branch_Fin_Bolts_bolt); }
             }
             #endregion Branch Fin
 

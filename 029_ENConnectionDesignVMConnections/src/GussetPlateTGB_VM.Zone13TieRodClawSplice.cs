@@ -50,7 +50,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_DC_TieRod_WeldLength is visible
             /// </summary>
             [PropertyVisible(232)]
-            public Boolean IsVisibleUBranch_DC_TieRod_WeldLength { get { return ((IConnection)this.mConnection).IsActive(232); } }
+            public Boolean IsVisibleUBranch_DC_TieRod_WeldLength { get { return this.mConnection.IsActive(232); } }
 
             /// <summary>
             /// UBranch_FlattenedEndClearance is
@@ -75,7 +75,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_FlattenedEndClearance is visible
             /// </summary>
             [PropertyVisible(233)]
-            public Boolean IsVisibleUBranch_FlattenedEndClearance { get { return ((IConnection)this.mConnection).IsActive(233); } }
+            public Boolean IsVisibleUBranch_FlattenedEndClearance { get { return this.mConnection.IsActive(233); } }
 
             /// <summary>
             /// UBranch_DC_Toe is toe weld length
@@ -98,7 +98,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_DC_Toe is visible
             /// </summary>
             [PropertyVisible(234)]
-            public Boolean IsVisibleUBranch_DC_Toe_L { get { return ((IConnection)this.mConnection).IsActive(234); } }
+            public Boolean IsVisibleUBranch_DC_Toe_L { get { return this.mConnection.IsActive(234); } }
 
             /// <summary>
             /// UBranch_DC_Heel is heel weld length
@@ -121,7 +121,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_DC_Heel is visible
             /// </summary>
             [PropertyVisible(235)]
-            public Boolean IsVisibleUBranch_DC_Heel_L { get { return ((IConnection)this.mConnection).IsActive(235); } }
+            public Boolean IsVisibleUBranch_DC_Heel_L { get { return this.mConnection.IsActive(235); } }
 
             /// <summary>
             /// UBranch_DC_Weld is toe weld size
@@ -145,7 +145,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_DC_Weld is visible
             /// </summary>
             [PropertyVisible(236)]
-            public Boolean IsVisibleUBranch_DC_Weld { get { return ((IConnection)this.mConnection).IsActive(236); } }
+            public Boolean IsVisibleUBranch_DC_Weld { get { return this.mConnection.IsActive(236); } }
 
             /// <summary>
             /// UBranch_DC_Weld_Size is toe weld size
@@ -168,7 +168,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_DC_Weld_Size is visible
             /// </summary>
             [PropertyVisible(237)]
-            public Boolean IsVisibleUBranch_DC_Weld_Size { get { return ((IConnection)this.mConnection).IsActive(237); } }
+            public Boolean IsVisibleUBranch_DC_Weld_Size { get { return this.mConnection.IsActive(237); } }
 
             /// <summary>
             /// UBranch_DC_s is
@@ -191,7 +191,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_DC_s is visible
             /// </summary>
             [PropertyVisible(238)]
-            public Boolean IsVisibleUBranch_DC_s { get { return ((IConnection)this.mConnection).IsActive(238); } }
+            public Boolean IsVisibleUBranch_DC_s { get { return this.mConnection.IsActive(238); } }
 
             /// <summary>
             /// UBranch_Claw_Angle is a angle of claw at branch end
@@ -215,7 +215,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Claw_Angle is visible
             /// </summary>
             [PropertyVisible(239)]
-            public Boolean IsVisibleUBranch_Claw_Angle { get { return ((IConnection)this.mConnection).IsActive(239); } }
+            public Boolean IsVisibleUBranch_Claw_Angle { get { return this.mConnection.IsActive(239); } }
 
             /// <summary>
             /// UBranch_Claw_Material is a claw_Material at branch end
@@ -237,7 +237,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Claw_Material is visible
             /// </summary>
             [PropertyVisible(240)]
-            public Boolean IsVisibleUBranch_Claw_Material { get { return ((IConnection)this.mConnection).IsActive(240); } }
+            public Boolean IsVisibleUBranch_Claw_Material { get { return this.mConnection.IsActive(240); } }
 
             /// <summary>
             /// UBranch_Claw_LSOGus is a Claw_LSOGus at branch end
@@ -261,7 +261,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Claw_LSOGus is visible
             /// </summary>
             [PropertyVisible(241)]
-            public Boolean IsVisibleUBranch_Claw_LSOGus { get { return ((IConnection)this.mConnection).IsActive(241); } }
+            public Boolean IsVisibleUBranch_Claw_LSOGus { get { return this.mConnection.IsActive(241); } }
 
             /// <summary>
             /// UBranch_Claw_Bolts_bolt is claw bolt diameter
@@ -283,7 +283,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Claw_Bolts_bolt is visible
             /// </summary>
             [PropertyVisible(242)]
-            public Boolean IsVisibleUBranch_Claw_Bolts_bolt { get { return ((IConnection)this.mConnection).IsActive(242); } }
+            public Boolean IsVisibleUBranch_Claw_Bolts_bolt { get { return this.mConnection.IsActive(242); } }
 
             /// <summary>
             /// UBranch_Claw_Bolts_nrow is claw bolt row
@@ -307,7 +307,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Claw_Bolts_nrow is visible
             /// </summary>
             [PropertyVisible(243)]
-            public Boolean IsVisibleUBranch_Claw_Bolts_nrow { get { return ((IConnection)this.mConnection).IsActive(243); } }
+            public Boolean IsVisibleUBranch_Claw_Bolts_nrow { get { return this.mConnection.IsActive(243); } }
 
             /// <summary>
             /// UBranch_Claw_Gage is gage of claw bolt
@@ -330,7 +330,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Claw_Gage is visible
             /// </summary>
             [PropertyVisible(244)]
-            public Boolean IsVisibleUBranch_Claw_Gage { get { return ((IConnection)this.mConnection).IsActive(244); } }
+            public Boolean IsVisibleUBranch_Claw_Gage { get { return this.mConnection.IsActive(244); } }
 
             /// <summary>
             /// UBranch_Claw_Bolts_spaV is claw bolt pitch
@@ -353,7 +353,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Claw_Bolts_spaV is visible
             /// </summary>
             [PropertyVisible(245)]
-            public Boolean IsVisibleUBranch_Claw_Bolts_spaV { get { return ((IConnection)this.mConnection).IsActive(245); } }
+            public Boolean IsVisibleUBranch_Claw_Bolts_spaV { get { return this.mConnection.IsActive(245); } }
 
             /// <summary>
             /// UBranch_Claw_Bolts_bolt_HT is Horizontal hole type
@@ -381,7 +381,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Claw_Bolts_bolt_HT is visible
             /// </summary>
             [PropertyVisible(246)]
-            public Boolean IsVisibleUBranch_Claw_Bolts_bolt_HT { get { return ((IConnection)this.mConnection).IsActive(246); } }
+            public Boolean IsVisibleUBranch_Claw_Bolts_bolt_HT { get { return this.mConnection.IsActive(246); } }
 
             /// <summary>
             /// Gets the UBranch_Claw_Bolts_bolt_HTList.
@@ -427,7 +427,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Claw_Bolts_bolt_VertSlot is visible
             /// </summary>
             [PropertyVisible(247)]
-            public Boolean IsVisibleUBranch_Claw_Bolts_bolt_VertSlot { get { return ((IConnection)this.mConnection).IsActive(247); } }
+            public Boolean IsVisibleUBranch_Claw_Bolts_bolt_VertSlot { get { return this.mConnection.IsActive(247); } }
 
             /// <summary>
             /// Gets the UBranch_Claw_Bolts_bolt_VertSlotList.
@@ -468,7 +468,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Claw_Leh is visible
             /// </summary>
             [PropertyVisible(248)]
-            public Boolean IsVisibleUBranch_Claw_Leh { get { return ((IConnection)this.mConnection).IsActive(248); } }
+            public Boolean IsVisibleUBranch_Claw_Leh { get { return this.mConnection.IsActive(248); } }
 
             /// <summary>
             /// UBranch_Claw_Lev is Edge to bolt vertical distance in Claw_Bolts_Plate
@@ -491,7 +491,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Claw_Lev is visible
             /// </summary>
             [PropertyVisible(249)]
-            public Boolean IsVisibleUBranch_Claw_Lev { get { return ((IConnection)this.mConnection).IsActive(249); } }
+            public Boolean IsVisibleUBranch_Claw_Lev { get { return this.mConnection.IsActive(249); } }
 
             /// <summary>
             /// UBranch_Claw_Ecc is Eccentricity of Claw_Bolts_Plate
@@ -516,7 +516,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Claw_Ecc is visible
             /// </summary>
             [PropertyVisible(250)]
-            public Boolean IsVisibleUBranch_Claw_Ecc { get { return ((IConnection)this.mConnection).IsActive(250); } }
+            public Boolean IsVisibleUBranch_Claw_Ecc { get { return this.mConnection.IsActive(250); } }
 
             /// <summary>
             /// UBranch_Splice_Material is a Splice_Material at branch end
@@ -538,7 +538,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Splice_Material is visible
             /// </summary>
             [PropertyVisible(251)]
-            public Boolean IsVisibleUBranch_Splice_Material { get { return ((IConnection)this.mConnection).IsActive(251); } }
+            public Boolean IsVisibleUBranch_Splice_Material { get { return this.mConnection.IsActive(251); } }
 
             /// <summary>
             /// UBranch_Splice_Bolts_bolt is Splice bolt diameter
@@ -560,7 +560,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Splice_Bolts_bolt is visible
             /// </summary>
             [PropertyVisible(252)]
-            public Boolean IsVisibleUBranch_Splice_Bolts_bolt { get { return ((IConnection)this.mConnection).IsActive(252); } }
+            public Boolean IsVisibleUBranch_Splice_Bolts_bolt { get { return this.mConnection.IsActive(252); } }
 
             /// <summary>
             /// UBranch_Splice_Bolts_ncol is bolt Column of Splice
@@ -584,7 +584,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Splice_Bolts_ncol is visible
             /// </summary>
             [PropertyVisible(253)]
-            public Boolean IsVisibleUBranch_Splice_Bolts_ncol { get { return ((IConnection)this.mConnection).IsActive(253); } }
+            public Boolean IsVisibleUBranch_Splice_Bolts_ncol { get { return this.mConnection.IsActive(253); } }
 
             /// <summary>
             /// UBranch_Splice_Bolts_nrow is bolt Row of Splice
@@ -607,7 +607,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Splice_Bolts_nrow is visible
             /// </summary>
             [PropertyVisible(254)]
-            public Boolean IsVisibleUBranch_Splice_Bolts_nrow { get { return ((IConnection)this.mConnection).IsActive(254); } }
+            public Boolean IsVisibleUBranch_Splice_Bolts_nrow { get { return this.mConnection.IsActive(254); } }
 
             /// <summary>
             /// UBranch_Splice_Bolts_spaH is Horizontal distance of Bolt of Splice
@@ -630,7 +630,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Splice_Bolts_spaH is visible
             /// </summary>
             [PropertyVisible(255)]
-            public Boolean IsVisibleUBranch_Splice_Bolts_spaH { get { return ((IConnection)this.mConnection).IsActive(255); } }
+            public Boolean IsVisibleUBranch_Splice_Bolts_spaH { get { return this.mConnection.IsActive(255); } }
 
             /// <summary>
             /// UBranch_Splice_Bolts_spaV is Vertical distance of Bolt of Splice
@@ -653,7 +653,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Splice_Bolts_spaV is visible
             /// </summary>
             [PropertyVisible(256)]
-            public Boolean IsVisibleUBranch_Splice_Bolts_spaV { get { return ((IConnection)this.mConnection).IsActive(256); } }
+            public Boolean IsVisibleUBranch_Splice_Bolts_spaV { get { return this.mConnection.IsActive(256); } }
 
             /// <summary>
             /// UBranch_Splice_Leh is Edge to bolt horizontal distance in Splice_Bolts_Plate
@@ -676,7 +676,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Splice_Leh is visible
             /// </summary>
             [PropertyVisible(257)]
-            public Boolean IsVisibleUBranch_Splice_Leh { get { return ((IConnection)this.mConnection).IsActive(257); } }
+            public Boolean IsVisibleUBranch_Splice_Leh { get { return this.mConnection.IsActive(257); } }
 
             /// <summary>
             /// UBranch_Splice_Lev is Edge to bolt vertical distance in Splice_Bolts_Plate
@@ -699,7 +699,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Splice_Lev is visible
             /// </summary>
             [PropertyVisible(258)]
-            public Boolean IsVisibleUBranch_Splice_Lev { get { return ((IConnection)this.mConnection).IsActive(258); } }
+            public Boolean IsVisibleUBranch_Splice_Lev { get { return this.mConnection.IsActive(258); } }
 
             /// <summary>
             /// UBranch_Splice_t is Thickness of Splice Plate
@@ -722,7 +722,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Splice_t is visible
             /// </summary>
             [PropertyVisible(259)]
-            public Boolean IsVisibleUBranch_Splice_t { get { return ((IConnection)this.mConnection).IsActive(259); } }
+            public Boolean IsVisibleUBranch_Splice_t { get { return this.mConnection.IsActive(259); } }
 
             /// <summary>
             /// UBranch_Splice_Bolts_bolt_HT is Horizontal hole type
@@ -746,7 +746,7 @@ namespace ENConnectionDesignVM.Connections
             /// UBranch_Splice_Bolts_bolt_HT is visible
             /// </summary>
             [PropertyVisible(260)]
-            public Boolean IsVisibleUBranch_Splice_Bolts_bolt_HT { get { return ((IConnection)this.mConnection).IsActive(260); } }
+            public Boolean IsVisibleUBranch_Splice_Bolts_bolt_HT { get { return this.mConnection.IsActive(260); } }
 
             /// <summary>
             /// Gets the UBranch_Splice_Bolts_bolt_HTList.

@@ -40,7 +40,7 @@ namespace ENConnectionDesignVM.Connections
         // Each IsVisible property asks the connection whether its id is active. The number passed
         // to IsActive must match the PropertyVisible id and the PropertyAttribute id of the field
         // it controls, or the wrong field will show or hide.
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(355); }
+        get { return mConnection.IsActive(355); }
       }
 
       /// <summary>
@@ -90,7 +90,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(356)]
       public bool IsVisibleLLGusset_DC_Bolts_bolt_VertSlot
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(356); }
+        get { return mConnection.IsActive(356); }
       }
 
       /// <summary>
@@ -115,7 +115,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(357)]
       public bool IsVisibleLLBranch_DC_Bolts_ncol
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(357); }
+        get { return mConnection.IsActive(357); }
       }
 
       [PropertyAttribute(358, nameof(ENStrings.LABEL_SER_0000001D), typeof(ENStrings),
@@ -133,7 +133,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(358)]
       public bool IsVisibleLLBranch_DC_Bolts_nrow
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(358); }
+        get { return mConnection.IsActive(358); }
       }
 
       /// <summary>
@@ -158,7 +158,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(359)]
       public bool IsVisibleLLBranch_DC_Bolts_spaH
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(359); }
+        get { return mConnection.IsActive(359); }
       }
 
       [PropertyAttribute(360, nameof(ENStrings.LABEL_SCR_000001B8), typeof(ENStrings),
@@ -177,7 +177,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(360)]
       public bool IsVisibleLLBranch_DC_Bolts_spaV
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(360); }
+        get { return mConnection.IsActive(360); }
       }
 
       [PropertyAttribute(361, nameof(ENStrings.LABEL_SCR_000001B9), typeof(ENStrings),
@@ -196,7 +196,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(361)]
       public bool IsVisibleLLBranch_DC_Leh
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(361); }
+        get { return mConnection.IsActive(361); }
       }
 
       [PropertyAttribute(362, nameof(ENStrings.LABEL_SCR_000001BA), typeof(ENStrings),
@@ -215,7 +215,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(362)]
       public bool IsVisibleLLBranch_DC_Lev
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(362); }
+        get { return mConnection.IsActive(362); }
       }
 
       /// <summary>
@@ -240,7 +240,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(363)]
       public bool IsVisibleLLBranch_DC_TieRod_PlateMaterial
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(363); }
+        get { return mConnection.IsActive(363); }
       }
 
       [PropertyAttribute(364, nameof(ENStrings.LABEL_SER_00000016), typeof(ENStrings),
@@ -259,7 +259,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(364)]
       public bool IsVisibleLLBranch_DC_TieRod_PlateThickness
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(364); }
+        get { return mConnection.IsActive(364); }
       }
 
       [PropertyAttribute(365, nameof(ENStrings.LABEL_SER_00000008), typeof(ENStrings),
@@ -278,7 +278,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(365)]
       public bool IsVisibleLLBranch_DC_TieRod_Setback
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(365); }
+        get { return mConnection.IsActive(365); }
       }
 
       [PropertyAttribute(366, nameof(ENStrings.LABEL_SCR_0000005D), typeof(ENStrings),
@@ -296,7 +296,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(366)]
       public bool IsVisibleLLBranch_DC_TieRod_Weld
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(366); }
+        get { return mConnection.IsActive(366); }
       }
 
       [PropertyAttribute(367, nameof(ENStrings.LABEL_SCR_0000005E), typeof(ENStrings),
@@ -315,7 +315,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(367)]
       public bool IsVisibleLLBranch_DC_TieRod_WeldSize
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(367); }
+        get { return mConnection.IsActive(367); }
       }
 
       [PropertyAttribute(368, nameof(ENStrings.LABEL_SER_00000017), typeof(ENStrings),
@@ -334,7 +334,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(368)]
       public bool IsVisibleLLBranch_DC_TieRod_WeldLength
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(368); }
+        get { return mConnection.IsActive(368); }
       }
 
       /// <summary>
@@ -357,7 +357,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(369)]
       public bool IsVisibleLLBranch_FlattenedEndClearance
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(369); }
+        get { return mConnection.IsActive(369); }
       }
 
       [PropertyAttribute(370, nameof(ENStrings.LABEL_SCR_000001BB), typeof(ENStrings),
@@ -376,7 +376,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(370)]
       public bool IsVisibleLLBranch_DC_Toe_L
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(370); }
+        get { return mConnection.IsActive(370); }
       }
 
       [PropertyAttribute(371, nameof(ENStrings.LABEL_SCR_000001BC), typeof(ENStrings),
@@ -395,7 +395,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(371)]
       public bool IsVisibleLLBranch_DC_Heel_L
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(371); }
+        get { return mConnection.IsActive(371); }
       }
 
       [PropertyAttribute(372, nameof(ENStrings.LABEL_SER_0000001E), typeof(ENStrings),
@@ -413,7 +413,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(372)]
       public bool IsVisibleLLBranch_DC_Weld
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(372); }
+        get { return mConnection.IsActive(372); }
       }
 
       [PropertyAttribute(373, nameof(ENStrings.LABEL_SCR_0000005E), typeof(ENStrings),
@@ -432,7 +432,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(373)]
       public bool IsVisibleLLBranch_DC_Weld_Size
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(373); }
+        get { return mConnection.IsActive(373); }
       }
 
       [PropertyAttribute(374, nameof(ENStrings.LABEL_SER_00000019), typeof(ENStrings),
@@ -451,7 +451,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(374)]
       public bool IsVisibleLLBranch_DC_s
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(374); }
+        get { return mConnection.IsActive(374); }
       }
 
       [PropertyAttribute(375, nameof(ENStrings.LABEL_JOA_0000002B), typeof(ENStrings),
@@ -469,7 +469,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(375)]
       public bool IsVisibleLLBranch_Claw_Angle
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(375); }
+        get { return mConnection.IsActive(375); }
       }
 
       [PropertyAttribute(376, nameof(ENStrings.LABEL_SCR_00000049), typeof(ENStrings),
@@ -487,7 +487,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(376)]
       public bool IsVisibleLLBranch_Claw_Material
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(376); }
+        get { return mConnection.IsActive(376); }
       }
 
       /// <summary>
@@ -509,7 +509,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(377)]
       public bool IsVisibleLLBranch_Claw_LSOGus
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(377); }
+        get { return mConnection.IsActive(377); }
       }
 
       [PropertyAttribute(378, nameof(ENStrings.LABEL_SCR_000000BA), typeof(ENStrings),
@@ -527,7 +527,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(378)]
       public bool IsVisibleLLBranch_Claw_Bolts_bolt
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(378); }
+        get { return mConnection.IsActive(378); }
       }
 
       [PropertyAttribute(379, nameof(ENStrings.LABEL_SER_0000001C), typeof(ENStrings),
@@ -545,7 +545,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(379)]
       public bool IsVisibleLLBranch_Claw_Bolts_nrow
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(379); }
+        get { return mConnection.IsActive(379); }
       }
 
       [PropertyAttribute(380, nameof(ENStrings.LABEL_JOA_0000002E), typeof(ENStrings),
@@ -564,7 +564,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(380)]
       public bool IsVisibleLLBranch_Claw_Gage
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(380); }
+        get { return mConnection.IsActive(380); }
       }
 
       [PropertyAttribute(381, nameof(ENStrings.LABEL_SCR_00000116), typeof(ENStrings),
@@ -583,7 +583,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(381)]
       public bool IsVisibleLLBranch_Claw_Bolts_spaV
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(381); }
+        get { return mConnection.IsActive(381); }
       }
 
       /// <summary>
@@ -627,7 +627,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(382)]
       public bool IsVisibleLLBranch_Claw_Bolts_bolt_HT
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(382); }
+        get { return mConnection.IsActive(382); }
       }
 
       /// <summary>
@@ -667,7 +667,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(383)]
       public bool IsVisibleLLBranch_Claw_Bolts_bolt_VertSlot
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(383); }
+        get { return mConnection.IsActive(383); }
       }
 
       /// <summary>
@@ -690,7 +690,7 @@ namespace ENConnectionDesignVM.Connections
       [PropertyVisible(384)]
       public bool IsVisibleLLBranch_Claw_Leh
       {
-        get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(384); }
+        get { return mConnection.IsActive(384); }
       }
     }
   }

@@ -52,7 +52,7 @@ namespace ENConnectionDesignVM.Connections
             /// field therefore shows or hides as soon as other settings on the connection change.
             /// </summary>
             [PropertyVisible(400)]
-            public bool IsVisibleLBranch_DC_Welded => ((IConnection)mConnection).IsActive(400);
+            public bool IsVisibleLBranch_DC_Welded => mConnection.IsActive(400);
             #endregion
 
             #region Variant 1
@@ -79,7 +79,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(401)]
-            public bool IsVisibleLBranch_DC_EndConnectionType => ((IConnection)mConnection).IsActive(401);
+            public bool IsVisibleLBranch_DC_EndConnectionType => mConnection.IsActive(401);
             #endregion
 
             #region Variant 2
@@ -102,7 +102,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(402)]
-            public bool IsVisibleLBranch_s => ((IConnection)mConnection).IsActive(402);
+            public bool IsVisibleLBranch_s => mConnection.IsActive(402);
             #endregion
 
             #region Variant 3
@@ -123,7 +123,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(403)]
-            public bool IsVisibleLBranch_WithAngles => ((IConnection)mConnection).IsActive(403);
+            public bool IsVisibleLBranch_WithAngles => mConnection.IsActive(403);
             #endregion
 
             #region Variant 4
@@ -140,7 +140,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(404)]
-            public bool IsVisibleLBranch_WithPlates => ((IConnection)mConnection).IsActive(404);
+            public bool IsVisibleLBranch_WithPlates => mConnection.IsActive(404);
             #endregion
 
             #region Variant 5
@@ -165,7 +165,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(405)]
-            public bool IsVisibleLBranch_DC_EndTeeConnectorType => ((IConnection)mConnection).IsActive(405);
+            public bool IsVisibleLBranch_DC_EndTeeConnectorType => mConnection.IsActive(405);
             #endregion
 
             #region Variant 6
@@ -201,7 +201,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(406)]
-            public bool IsVisibleLBranch_DC_EndTeeConnectorMaterial => ((IConnection)mConnection).IsActive(406);
+            public bool IsVisibleLBranch_DC_EndTeeConnectorMaterial => mConnection.IsActive(406);
             #endregion
 
             #region Variant 7
@@ -226,7 +226,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(407)]
-            public bool IsVisibleLBranch_DC_EndTeeSection => ((IConnection)mConnection).IsActive(407);
+            public bool IsVisibleLBranch_DC_EndTeeSection => mConnection.IsActive(407);
             #endregion
 
             #region Variant 8
@@ -248,7 +248,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(408)]
-            public bool IsVisibleLBranch_DC_EndTeePlateThickness => ((IConnection)mConnection).IsActive(408);
+            public bool IsVisibleLBranch_DC_EndTeePlateThickness => mConnection.IsActive(408);
             #endregion
 
             #region Variant 9
@@ -266,7 +266,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(409)]
-            public bool IsVisibleLBranch_DC_EndFlangePlateThickness => ((IConnection)mConnection).IsActive(409);
+            public bool IsVisibleLBranch_DC_EndFlangePlateThickness => mConnection.IsActive(409);
             #endregion
 
             #region Variant 10
@@ -291,7 +291,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(410)]
-            public bool IsVisibleLBranch_DC_EndPlateMaterial => ((IConnection)mConnection).IsActive(410);
+            public bool IsVisibleLBranch_DC_EndPlateMaterial => mConnection.IsActive(410);
             #endregion
 
             #region Variant 11
@@ -309,7 +309,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(411)]
-            public bool IsVisibleLBranch_DC_EndPlateThickness => ((IConnection)mConnection).IsActive(411);
+            public bool IsVisibleLBranch_DC_EndPlateThickness => mConnection.IsActive(411);
             #endregion
 
             #region Variant 12
@@ -334,7 +334,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(412)]
-            public bool IsVisibleLBranch_DC_CoverPlatesMaterial => ((IConnection)mConnection).IsActive(412);
+            public bool IsVisibleLBranch_DC_CoverPlatesMaterial => mConnection.IsActive(412);
             #endregion
 
             #region Variant 13
@@ -352,7 +352,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(413)]
-            public bool IsVisibleLBranch_DC_CoverPlatesSpliceGap => ((IConnection)mConnection).IsActive(413);
+            public bool IsVisibleLBranch_DC_CoverPlatesSpliceGap => mConnection.IsActive(413);
             #endregion
 
             #region Variant 14
@@ -370,7 +370,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(414)]
-            public bool IsVisibleLBranch_DC_CoverPlatesThickness => ((IConnection)mConnection).IsActive(414);
+            public bool IsVisibleLBranch_DC_CoverPlatesThickness => mConnection.IsActive(414);
             #endregion
 
             #region Variant 15
@@ -395,7 +395,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(415)]
-            public bool IsVisibleLBranch_DC_EndWeld => ((IConnection)mConnection).IsActive(415);
+            public bool IsVisibleLBranch_DC_EndWeld => mConnection.IsActive(415);
             #endregion
 
             #region Variant 16
@@ -413,7 +413,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(416)]
-            public bool IsVisibleLBranch_DC_EndWeldSize => ((IConnection)mConnection).IsActive(416);
+            public bool IsVisibleLBranch_DC_EndWeldSize => mConnection.IsActive(416);
             #endregion
 
             #region Variant 17
@@ -441,7 +441,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             [PropertyVisible(417)]
-            public bool IsVisibleLBranch_DC_EndWeldType => ((IConnection)mConnection).IsActive(417);
+            public bool IsVisibleLBranch_DC_EndWeldType => mConnection.IsActive(417);
             #endregion
 
             #region Variant 18

@@ -169,7 +169,7 @@ namespace ENConnectionDesignVM.Connections
                 // HE asymmetric, HES) and channels are offered for this brace. Each candidate is
                 // looked up by name in mDatabase.Sections when the filter runs, so adding a shape
                 // here means adding one more comparison to this chain.
-                mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>)mDatabase.Sections,
+                mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
                                                                                                         (string Item) => (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Angle)
                                                                                                                       || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.HSS_RECT)
                                                                                                                       || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Beam)
@@ -181,7 +181,7 @@ namespace ENConnectionDesignVM.Connections
                                                                                                                       || (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.HSS_ROUND));
 
                 // Brace materials are limited to entries whose MaterialType is Steel.
-                mArticleFactoryLRBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials,
+                mArticleFactoryLRBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                                                                                                             (string Item) => (((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel));
             }
 
@@ -497,12 +497,12 @@ namespace ENConnectionDesignVM.Connections
 
                 // The gusset plate material list uses the same steel-only filter as the brace
                 // material list in Zone9.
-                mArticleFactoryUBranch_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials,
+                mArticleFactoryUBranch_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                                                                                                                       (string Item) => (((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel));
 
                 // This weld catalogue gets no filter predicate, unlike the section and material
                 // factories above.
-                mArticleFactoryUChordCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>)mDatabase.Welds, null);
+                mArticleFactoryUChordCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
             }
 
 

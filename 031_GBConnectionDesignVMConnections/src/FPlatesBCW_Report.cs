@@ -80,31 +80,31 @@ namespace GBConnectionDesignVM.Connections
             Reporter.TitleBegin(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_0000006C);
             // IsActive is reached through the CDFConnection cast. The number passed picks which
             // input item is tested, so the numbers must stay tied to the field shown under them.
-            if (((CDFConnection)mConnection).IsActive(3)) // Beam Section
+            if (mConnection.IsActive(3)) // Beam Section
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_0000004E,
                     mConnection.BeamSection);
             }
 
-            if (((CDFConnection)mConnection).IsActive(4)) // BeamPlateMaterial
+            if (mConnection.IsActive(4)) // BeamPlateMaterial
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_0000004F,
                     mConnection.BeamPlateMaterial);
             }
 
-            if (((CDFConnection)mConnection).IsActive(5)) // Skew Angle
+            if (mConnection.IsActive(5)) // Skew Angle
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_00000050,
                     mConnection.SkewAngle.ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(6)) // Slope Angle
+            if (mConnection.IsActive(6)) // Slope Angle
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_00000051,
                     mConnection.SlopeAngle.ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(7)) // Setback
+            if (mConnection.IsActive(7)) // Setback
             {
                 // ToUnitSystem converts the length into the current display unit system before
                 // ToSmartString formats it. Without the conversion the text would show the stored
@@ -113,7 +113,7 @@ namespace GBConnectionDesignVM.Connections
                     mConnection.Setback.ToUnitSystem().ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(8)) // ConnEccHrz
+            if (mConnection.IsActive(8)) // ConnEccHrz
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000F1,
                     mConnection.ConnEccHrz.ToUnitSystem().ToSmartString());
@@ -128,19 +128,19 @@ namespace GBConnectionDesignVM.Connections
             //13-2-2 Support
             Reporter.TitleBegin(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_00000001);
             Reporter.TitleBegin(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_0000006C);
-            if (((CDFConnection)mConnection).IsActive(9)) // Support Section
+            if (mConnection.IsActive(9)) // Support Section
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_00000054,
                     mConnection.SupportSection);
             }
 
-            if (((CDFConnection)mConnection).IsActive(10)) // Support Plate Material
+            if (mConnection.IsActive(10)) // Support Plate Material
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_00000055,
                     mConnection.SupportPlateMaterial);
             }
 
-            if (((CDFConnection)mConnection).IsActive(11)) // ColumnEnd
+            if (mConnection.IsActive(11)) // ColumnEnd
             {
                 // The flag is printed as yes/no text rather than as a raw boolean.
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_00000056,
@@ -180,19 +180,19 @@ namespace GBConnectionDesignVM.Connections
             // The next three items print the connection's own top plate L, B and Tp values. These
             // are separate from the joint length above and are shown only when their items are
             // active.
-            if (((CDFConnection)mConnection).IsActive(12))
+            if (mConnection.IsActive(12))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000B9,
                     mConnection.TopFPlateL.ToUnitSystem().ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(13))
+            if (mConnection.IsActive(13))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000BA,
                     mConnection.TopFPlateB.ToUnitSystem().ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(14))
+            if (mConnection.IsActive(14))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000DA,
                     mConnection.TopFPlateTp.ToUnitSystem().ToSmartString());
@@ -207,38 +207,38 @@ namespace GBConnectionDesignVM.Connections
                     Bentley.Structural.Units.Quantity.FromSample(mJoint.BottomFlangePlateLength, Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(15))
+            if (mConnection.IsActive(15))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000BB,
                     mConnection.BottomFPlateL.ToUnitSystem().ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(16))
+            if (mConnection.IsActive(16))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000BC,
                     mConnection.BottomFPlateB.ToUnitSystem().ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(17))
+            if (mConnection.IsActive(17))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000DC,
                     mConnection.BottomFPlateTp.ToUnitSystem().ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(18))
+            if (mConnection.IsActive(18))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000F2,
                     mConnection.ws.ToUnitSystem().ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(19))
+            if (mConnection.IsActive(19))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000F3,
                     mConnection.wh.ToUnitSystem().ToSmartString());
             }
 
             // Only the top plate material is listed in this block, and it is shown under item 20.
-            if (((CDFConnection)mConnection).IsActive(20))
+            if (mConnection.IsActive(20))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000DF,
                     mConnection.TopFPlateMaterial);
@@ -250,13 +250,13 @@ namespace GBConnectionDesignVM.Connections
 
             //14-2-2 Bolts 
             Reporter.TitleBegin(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_0000006D);
-            if (((CDFConnection)mConnection).IsActive(21)) // Bolt Details
+            if (mConnection.IsActive(21)) // Bolt Details
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_00000020,
                     mConnection.FPlateBeamPlateBoltsBolted.Description());
             }
 
-            if (((CDFConnection)mConnection).IsActive(22))
+            if (mConnection.IsActive(22))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_0000005D,
                     mConnection.FPlateBeamPlateBoltsBolt);
@@ -270,7 +270,7 @@ namespace GBConnectionDesignVM.Connections
                      mJoint.FlangePlateBeamNcol.ToString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(23))
+            if (mConnection.IsActive(23))
             {
                 // The row count is a plain integer, formatted with ToString and no unit
                 // conversion.
@@ -278,23 +278,23 @@ namespace GBConnectionDesignVM.Connections
                     mConnection.FPlateBeamPlateBoltsNrow.ToString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(24))
+            if (mConnection.IsActive(24))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_00000061,
                     mConnection.FPlateBeamPlateBoltsSpah.ToUnitSystem().ToSmartString());
             }
-            if (((CDFConnection)mConnection).IsActive(25))
+            if (mConnection.IsActive(25))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_00000062,
                     mConnection.FPlateBeamPlateBoltsSpav.ToUnitSystem().ToSmartString());
 
             }
-            if (((CDFConnection)mConnection).IsActive(26))
+            if (mConnection.IsActive(26))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000E0,
                     mConnection.FPlateTopFPlateLev.ToUnitSystem().ToSmartString());
             }
-            if (((CDFConnection)mConnection).IsActive(27))
+            if (mConnection.IsActive(27))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000E1,
                         mConnection.FPlateTopFPlateLeh.ToUnitSystem().ToSmartString());
@@ -306,24 +306,24 @@ namespace GBConnectionDesignVM.Connections
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000E5,
                      Bentley.Structural.Units.Quantity.FromSample(mJoint.BottomFlangePlateDistToBeamEdge, Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm")).ToUnitSystem().ToSmartString());
             }
-            if (((CDFConnection)mConnection).IsActive(28))
+            if (mConnection.IsActive(28))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000E2,
                         mConnection.FPlateTopef.ToUnitSystem().ToSmartString());
             }
-            if (((CDFConnection)mConnection).IsActive(29))
+            if (mConnection.IsActive(29))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000E3,
                         mConnection.FPlateBottomFPlateLev.ToUnitSystem().ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(30))
+            if (mConnection.IsActive(30))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000E4,
                         mConnection.FPlateBottomFPlateLeh.ToUnitSystem().ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(31))
+            if (mConnection.IsActive(31))
             {
                 // Shares its label with the joint distance above. When both conditions hold, the
                 // same caption appears twice with two values.
@@ -331,37 +331,37 @@ namespace GBConnectionDesignVM.Connections
                     mConnection.FPlateBotef.ToUnitSystem().ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(32))
+            if (mConnection.IsActive(32))
             {
                 // Hole type and slot settings are enum-like values shown through Description(), so
                 // the report shows readable text instead of member names.
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_00000065,
                     mConnection.FPBeamPlateBoltsBoltHT.Description());
             }
-            if (((CDFConnection)mConnection).IsActive(33))
+            if (mConnection.IsActive(33))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_00000066,
                     mConnection.FPBeamPlateBoltsBoltVertSlot.Description());
             }
-            if (((CDFConnection)mConnection).IsActive(34))
+            if (mConnection.IsActive(34))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000B2,
                     mConnection.TopFPlateBoltsBoltHT.Description());
             }
 
-            if (((CDFConnection)mConnection).IsActive(35))
+            if (mConnection.IsActive(35))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000B3,
                     mConnection.TopFPlateBoltsBoltVertSlot.Description());
             }
 
-            if (((CDFConnection)mConnection).IsActive(36))
+            if (mConnection.IsActive(36))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000B4,
                     mConnection.BottomFPlateBoltsBoltHT.Description());
             }
 
-            if (((CDFConnection)mConnection).IsActive(37))
+            if (mConnection.IsActive(37))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000B5,
                     mConnection.BottomFPlateBoltsBoltVertSlot.Description());
@@ -370,25 +370,25 @@ namespace GBConnectionDesignVM.Connections
 
 
             // 14-2-3 Welds    
-            if (((CDFConnection)mConnection).IsActive(38)) // Weld Type
+            if (mConnection.IsActive(38)) // Weld Type
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000B6,
                     mConnection.FPlateBeamPlateWeldsWeld);
             }
 
-            if (((CDFConnection)mConnection).IsActive(39))
+            if (mConnection.IsActive(39))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000E6,
                     mConnection.FPlateArrangeF.Description());
             }
 
-            if (((CDFConnection)mConnection).IsActive(40))
+            if (mConnection.IsActive(40))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000E7,
                     mConnection.FPlateBeamPlateWeldsWeldSize.ToUnitSystem().ToSmartString());
             }
 
-            if (((CDFConnection)mConnection).IsActive(41))
+            if (mConnection.IsActive(41))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000E8,
                      mConnection.BottomFPlateWeldsWeldSize.ToUnitSystem().ToSmartString());
@@ -402,13 +402,13 @@ namespace GBConnectionDesignVM.Connections
             Reporter.TitleBegin(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_0000006E);
             // Web plate weld type and size are both gated by IsActive, so this heading can appear
             // with no entries under it.
-            if (((CDFConnection)mConnection).IsActive(42))
+            if (mConnection.IsActive(42))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_00000086,
                     mConnection.MemberPlateWeldsWeld);
             }
 
-            if (((CDFConnection)mConnection).IsActive(43))
+            if (mConnection.IsActive(43))
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_000000F4,
                     mConnection.MemberPlateWeldsWeldSize.ToUnitSystem().ToSmartString());

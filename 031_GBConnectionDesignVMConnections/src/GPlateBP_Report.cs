@@ -720,7 +720,7 @@ namespace GBConnectionDesignVM.Connections
                     // joint is not of that type at run time, the cast throws InvalidCastException.
                     // The value is written only when the matching _Visible method returns true.
                     if (mConnection.UpperRightConnectorColumnClipAnglesSupportLeH_Visible())
-                        Reporter.Value(GBStrings.LABEL_RCL_000001BB, Quantity.FromSample(((GussetColumnBaseBracesJoint)mJoint).UpperRightConnectorColumnClipAnglesSupportLeH, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                        Reporter.Value(GBStrings.LABEL_RCL_000001BB, Quantity.FromSample(mJoint.UpperRightConnectorColumnClipAnglesSupportLeH, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
 
                     if (mConnection.IsActive((int)GplateBPEntities.URColCnx_CA_SP_bolts_bolt))
                         Reporter.Value(GBStrings.LABEL_RCL_0000005D,  mConnection.URColCnx_CA_SP_bolts_bolt);
@@ -1136,7 +1136,7 @@ namespace GBConnectionDesignVM.Connections
                     // This uses the same cast as the upper-right entry, so it throws under the
                     // same condition if the joint is not a GussetColumnBaseBracesJoint.
                     if (mConnection.UpperLeftConnectorColumnClipAnglesSupportLeH_Visible())
-                        Reporter.Value(GBStrings.LABEL_RCL_000001BB, Quantity.FromSample(((GussetColumnBaseBracesJoint)mJoint).UpperLeftConnectorColumnClipAnglesSupportLeH, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
+                        Reporter.Value(GBStrings.LABEL_RCL_000001BB, Quantity.FromSample(mJoint.UpperLeftConnectorColumnClipAnglesSupportLeH, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
 
                     if (mConnection.IsActive((int)GplateBPEntities.ULColCnx_CA_SP_bolts_bolt))
                         Reporter.Value(GBStrings.LABEL_RCL_0000005D,  mConnection.ULColCnx_CA_SP_bolts_bolt);

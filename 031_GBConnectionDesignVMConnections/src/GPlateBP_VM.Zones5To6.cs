@@ -44,7 +44,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x56)]
             public bool IsVisibleAnchorsLeH { 
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x56);
+                    return this.mConnection.IsActive(0x56);
                 }
             }
 
@@ -66,7 +66,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x57)]
             public bool IsVisibleAnchorsSpa {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x57);
+                    return this.mConnection.IsActive(0x57);
                 }
             }
 
@@ -112,7 +112,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x58)]
             public bool IsVisibleAnchorType {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x58);
+                    return this.mConnection.IsActive(0x58);
                 }
             }
 
@@ -133,7 +133,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x59)]
             public bool IsVisibleAnchorLockNutProvided {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x59);
+                    return this.mConnection.IsActive(0x59);
                 }
             }
 
@@ -158,7 +158,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x5A)]
             public bool IsVisibleAnchor {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x5A);
+                    return this.mConnection.IsActive(0x5A);
                 }
             }
 
@@ -184,7 +184,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x5B)]
             public bool IsVisibleAnchorsLength {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x5B);
+                    return this.mConnection.IsActive(0x5B);
                 }
             }
 
@@ -209,7 +209,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x5C)]
             public bool IsVisibleAnchorMaterial {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x5C);
+                    return this.mConnection.IsActive(0x5C);
                 }
             }
         }
@@ -258,7 +258,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x5D)]
             public bool IsVisibleURBrace_GussetPlate_t {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x5D);
+                    return this.mConnection.IsActive(0x5D);
                 }
             }
 
@@ -279,7 +279,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x5E)]
             public bool IsVisibleURBrace_GussetPlate_Material {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x5E);
+                    return this.mConnection.IsActive(0x5E);
                 }
             }
 
@@ -301,7 +301,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x5F)]
             public bool IsVisibleURBrace_GussetPlate_VerLength {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x5F);
+                    return this.mConnection.IsActive(0x5F);
                 }
             }
 
@@ -323,7 +323,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x60)]
             public bool IsVisibleURBrace_GussetPlate_HorLength {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x60);
+                    return this.mConnection.IsActive(0x60);
                 }
             }
 
@@ -344,7 +344,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x61)]
             public bool IsVisibleURBrace_WithReinforcementArea {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x61);
+                    return this.mConnection.IsActive(0x61);
                 }
             }
 
@@ -370,7 +370,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x62)]
             public bool IsVisibleURBrace_ReinforcementThickness {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x62);
+                    return this.mConnection.IsActive(0x62);
                 }
             }
 
@@ -392,7 +392,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x63)]
             public bool IsVisibleURBrace_ReinforcementHeight {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x63);
+                    return this.mConnection.IsActive(0x63);
                 }
             }
 
@@ -414,7 +414,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x64)]
             public bool IsVisibleURBrace_ReinforcementLength {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x64);
+                    return this.mConnection.IsActive(0x64);
                 }
             }
 
@@ -435,7 +435,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x65)]
             public bool IsVisibleURBrace_ReinforcementWeld {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x65);
+                    return this.mConnection.IsActive(0x65);
                 }
             }
 
@@ -460,7 +460,7 @@ namespace GBConnectionDesignVM.Connections {
             [PropertyVisible(0x66)]
             public bool IsVisibleURBrace_ReinforcementWeldD {
                 get {
-                    return ((IConnection)this.mConnection).IsActive(0x66);
+                    return this.mConnection.IsActive(0x66);
                 }
             }
 
@@ -475,8 +475,8 @@ namespace GBConnectionDesignVM.Connections {
                 this.mDatabase = Database;
                 // The filter looks up each item by name in the database materials list on every
                 // call. An item is active only when its MaterialType is Steel.
-                this.mArticleFactoryURBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials, (string Item) => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel);
-                this.mArticleFactoryURBrace_ReinforcementWeld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>)this.mDatabase.Welds, (IsActiveArticleItemDelegate)null);
+                this.mArticleFactoryURBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel);
+                this.mArticleFactoryURBrace_ReinforcementWeld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
             }
 
             /// <summary>
@@ -490,7 +490,7 @@ namespace GBConnectionDesignVM.Connections {
                 // The loop returns on the first active id. It returns false only when all ten IDs
                 // are inactive.
                 foreach (int pId in array2) {
-                    if (((IConnection)this.mConnection).IsActive(pId)) {
+                    if (this.mConnection.IsActive(pId)) {
                         return true;
                     }
                 }

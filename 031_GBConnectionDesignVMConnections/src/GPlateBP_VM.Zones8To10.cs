@@ -25,7 +25,7 @@ namespace GBConnectionDesignVM.Connections
             {
                 // Visibility depends only on whether the connection reports this id as active. The
                 // editor matches this flag to the property through the shared id.
-                get { return ((IConnection)mConnection).IsActive(187); }
+                get { return mConnection.IsActive(187); }
             }
             #endregion
 
@@ -69,7 +69,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(188)]
             public bool IsVisibleURColCnx_CA_SP_bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(188); }
+                get { return mConnection.IsActive(188); }
             }
             #endregion
 
@@ -107,7 +107,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(189)]
             public bool IsVisibleURColCnx_CA_SP_bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(189); }
+                get { return mConnection.IsActive(189); }
             }
             #endregion
 
@@ -130,7 +130,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(190)]
             public bool IsVisibleURColCnx_CA_SP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(190); }
+                get { return mConnection.IsActive(190); }
             }
             #endregion
 
@@ -152,7 +152,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(191)]
             public bool IsVisibleURColCnx_CA_SP_welds_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(191); }
+                get { return mConnection.IsActive(191); }
             }
             #endregion
 
@@ -189,7 +189,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(192)]
             public bool IsVisibleURColCnx_CA_WeldedToBeam
             {
-                get { return ((IConnection)mConnection).IsActive(192); }
+                get { return mConnection.IsActive(192); }
             }
             #endregion
 
@@ -212,7 +212,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(193)]
             public bool IsVisibleURColCnx_CA_BP_bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(193); }
+                get { return mConnection.IsActive(193); }
             }
             #endregion
 
@@ -234,7 +234,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(194)]
             public bool IsVisibleURColCnx_CA_BP_bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(194); }
+                get { return mConnection.IsActive(194); }
             }
             #endregion
 
@@ -261,7 +261,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(195)]
             public bool IsVisibleURColCnx_CA_BP_bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(195); }
+                get { return mConnection.IsActive(195); }
             }
             #endregion
 
@@ -283,7 +283,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(196)]
             public bool IsVisibleURColCnx_CA_BP_bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(196); }
+                get { return mConnection.IsActive(196); }
             }
             #endregion
 
@@ -308,7 +308,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(197)]
             public bool IsVisibleURColCnx_CA_BP_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(197); }
+                get { return mConnection.IsActive(197); }
             }
             #endregion
 
@@ -330,7 +330,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(198)]
             public bool IsVisibleURColCnx_CA_BP_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(198); }
+                get { return mConnection.IsActive(198); }
             }
             #endregion
 
@@ -351,7 +351,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(199)]
             public bool IsVisibleURColCnx_CA_BP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(199); }
+                get { return mConnection.IsActive(199); }
             }
             #endregion
 
@@ -393,7 +393,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(200)]
             public bool IsVisibleURColCnx_CA_BP_bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(200); }
+                get { return mConnection.IsActive(200); }
             }
             #endregion
 
@@ -429,7 +429,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(201)]
             public bool IsVisibleURColCnx_CA_BP_bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(201); }
+                get { return mConnection.IsActive(201); }
             }
             #endregion
 
@@ -450,7 +450,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(202)]
             public bool IsVisibleURColCnx_CA_BP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(202); }
+                get { return mConnection.IsActive(202); }
             }
             #endregion
 
@@ -476,7 +476,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(203)]
             public bool IsVisibleURColCnx_CA_BP_welds_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(203); }
+                get { return mConnection.IsActive(203); }
             }
             #endregion
 
@@ -501,7 +501,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(204)]
             public bool IsVisibleURColCnx_CA_SP_L
             {
-                get { return ((IConnection)mConnection).IsActive(204); }
+                get { return mConnection.IsActive(204); }
             }
             #endregion
 
@@ -551,7 +551,7 @@ namespace GBConnectionDesignVM.Connections
                 // Returns on the first active id, so the order of IDs changes nothing but how much
                 // work is done.
                 foreach (int lData in lRequiredData)
-                    if (((IConnection)mConnection).IsActive(lData))
+                    if (mConnection.IsActive(lData))
                         return true;
 
                 return false;
@@ -593,7 +593,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(205)]
             public bool IsVisibleURBeamCnx_DW_BP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(205); }
+                get { return mConnection.IsActive(205); }
             }
             #endregion
 
@@ -615,7 +615,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(206)]
             public bool IsVisibleURBeamCnx_DW_BP_welds_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(206); }
+                get { return mConnection.IsActive(206); }
             }
             #endregion
 
@@ -669,7 +669,7 @@ namespace GBConnectionDesignVM.Connections
                 };
 
                 foreach (int lData in lRequiredData)
-                    if (((IConnection)mConnection).IsActive(lData))
+                    if (mConnection.IsActive(lData))
                         return true;
 
                 return false;
@@ -745,7 +745,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(207)]
             public bool IsVisibleULBrace_GussetPlate_t
             {
-                get { return ((IConnection)mConnection).IsActive(207); }
+                get { return mConnection.IsActive(207); }
             }
             #endregion
 

@@ -54,7 +54,7 @@ namespace GBConnectionDesignVM.Connections
             /// </summary>
             [PropertyVisible(254)]
             public bool IsVisibleURBrace_GussetPlate_sC
-            { get { return ((IConnection)mConnection).IsActive(254); } }
+            { get { return mConnection.IsActive(254); } }
 
             [Property(255, "LABEL_RCL_0000007C", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 2, Html = "Single_plate")]
             [General.Core.QuantitySpecifications("6 mm")]
@@ -72,7 +72,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(255)]
             public bool IsVisibleURColCnx_SP_tp
-            { get { return ((IConnection)mConnection).IsActive(255); } }
+            { get { return mConnection.IsActive(255); } }
 
             [Property(256, "LABEL_RCL_0000001F", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 3, Html = "Material")]
             public string URColCnx_SP_Material
@@ -89,7 +89,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(256)]
             public bool IsVisibleURColCnx_SP_Material
-            { get { return ((IConnection)mConnection).IsActive(256); } }
+            { get { return mConnection.IsActive(256); } }
 
             [Property(257, "LABEL_RCL_0000005D", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 4, Html = "Bolt")]
             public string URColCnx_SP_BP_bolts_bolt
@@ -106,7 +106,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(257)]
             public bool IsVisibleURColCnx_SP_BP_bolts_bolt
-            { get { return ((IConnection)mConnection).IsActive(257); } }
+            { get { return mConnection.IsActive(257); } }
 
             [Property(258, "LABEL_RCL_000001A2", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 5, Html = "HTSlot")]
             public int URColCnx_SP_BP_bolts_bolt_HT
@@ -149,7 +149,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(258)]
             public bool IsVisibleURColCnx_SP_BP_bolts_bolt_HT
-            { get { return ((IConnection)mConnection).IsActive(258); } }
+            { get { return mConnection.IsActive(258); } }
 
             [Property(259, "LABEL_RCL_000001A3", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 6, Html = "HTSlot")]
             public int URColCnx_SP_BP_bolts_bolt_VertSlot
@@ -183,7 +183,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(259)]
             public bool IsVisibleURColCnx_SP_BP_bolts_bolt_VertSlot
-            { get { return ((IConnection)mConnection).IsActive(259); } }
+            { get { return mConnection.IsActive(259); } }
 
             [Property(260, "LABEL_RCL_00000060", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 7, Html = "Single_plate")]
             public int URColCnx_SP_BP_bolts_nrow
@@ -203,7 +203,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(260)]
             public bool IsVisibleURColCnx_SP_BP_bolts_nrow
-            { get { return ((IConnection)mConnection).IsActive(260); } }
+            { get { return mConnection.IsActive(260); } }
 
             [Property(261, "LABEL_RCL_0000005F", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 8, Html = "Single_plate")]
             public int URColCnx_SP_BP_bolts_ncol
@@ -220,7 +220,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(261)]
             public bool IsVisibleURColCnx_SP_BP_bolts_ncol
-            { get { return ((IConnection)mConnection).IsActive(261); } }
+            { get { return mConnection.IsActive(261); } }
 
             [Property(262, "LABEL_RCL_00000061", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 9, Html = "Single_plate")]
             [General.Core.QuantitySpecifications("76 mm")]
@@ -241,7 +241,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(262)]
             public bool IsVisibleURColCnx_SP_BP_bolts_spaH
-            { get { return ((IConnection)mConnection).IsActive(262); } }
+            { get { return mConnection.IsActive(262); } }
 
             [Property(263, "LABEL_RCL_00000062", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 10, Html = "Single_plate")]
             [General.Core.QuantitySpecifications("76 mm")]
@@ -259,7 +259,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(263)]
             public bool IsVisibleURColCnx_SP_BP_bolts_spaV
-            { get { return ((IConnection)mConnection).IsActive(263); } }
+            { get { return mConnection.IsActive(263); } }
 
             [Property(264, "LABEL_RCL_00000063", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 11, Html = "Single_plate")]
             [General.Core.QuantitySpecifications("50 mm")]
@@ -277,7 +277,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(264)]
             public bool IsVisibleURColCnx_SP_BP_Lev
-            { get { return ((IConnection)mConnection).IsActive(264); } }
+            { get { return mConnection.IsActive(264); } }
 
             [Property(265, "LABEL_RCL_00000064", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 12, Html = "Single_plate")]
             [General.Core.QuantitySpecifications("50 mm")]
@@ -295,7 +295,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(265)]
             public bool IsVisibleURColCnx_SP_BP_Leh
-            { get { return ((IConnection)mConnection).IsActive(265); } }
+            { get { return mConnection.IsActive(265); } }
 
             /// <summary>
             /// The default given by QuantitySpecifications is 76 mm, like the bolt spacings above.
@@ -317,7 +317,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(266)]
             public bool IsVisibleURColCnx_SP_a
-            { get { return ((IConnection)mConnection).IsActive(266); } }
+            { get { return mConnection.IsActive(266); } }
 
             [Property(267, "LABEL_RCL_000001B5", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 14, Html = "FilletWeld")]
             public string URColCnx_SP_SP_welds_Weld
@@ -334,7 +334,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(267)]
             public bool IsVisibleURColCnx_SP_SP_welds_Weld
-            { get { return ((IConnection)mConnection).IsActive(267); } }
+            { get { return mConnection.IsActive(267); } }
 
             [Property(268, "LABEL_RCL_000001FC", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 15, Html = "FilletWeld")]
             public int URColCnx_SP_SP_welds_Weld_D
@@ -353,7 +353,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(268)]
             public bool IsVisibleURColCnx_SP_SP_welds_Weld_D
-            { get { return ((IConnection)mConnection).IsActive(268); } }
+            { get { return mConnection.IsActive(268); } }
 
             /// <summary>
             /// The default is 0.0 mm, so a new design starts with no offset until the user enters
@@ -375,7 +375,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(269)]
             public bool IsVisibleURColCnx_SP_Eccentricity
-            { get { return ((IConnection)mConnection).IsActive(269); } }
+            { get { return mConnection.IsActive(269); } }
 
             [Property(270, "LABEL_RCL_000001B6", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 17, Html = "FilletWeld")]
             public string URColCnx_DW_BP_welds_Weld
@@ -392,7 +392,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(270)]
             public bool IsVisibleURColCnx_DW_BP_welds_Weld
-            { get { return ((IConnection)mConnection).IsActive(270); } }
+            { get { return mConnection.IsActive(270); } }
 
             [Property(271, "LABEL_RCL_000001FE", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 18, Html = "FilletWeld")]
             public int URColCnx_DW_BP_welds_Weld_D
@@ -409,7 +409,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(271)]
             public bool IsVisibleURColCnx_DW_BP_welds_Weld_D
-            { get { return ((IConnection)mConnection).IsActive(271); } }
+            { get { return mConnection.IsActive(271); } }
 
             [Property(272, "LABEL_RCL_00000057", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 19, Html = "AnglesG")]
             public string URColCnx_CA_Angle
@@ -426,7 +426,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(272)]
             public bool IsVisibleURColCnx_CA_Angle
-            { get { return ((IConnection)mConnection).IsActive(272); } }
+            { get { return mConnection.IsActive(272); } }
 
             /// <summary>
             /// This uses the same label resource as URColCnx_SP_Material. The two are told apart
@@ -447,7 +447,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(273)]
             public bool IsVisibleURColCnx_CA_Material
-            { get { return ((IConnection)mConnection).IsActive(273); } }
+            { get { return mConnection.IsActive(273); } }
 
             [Property(274, "LABEL_RCL_000001B8", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 21, Html = "BraceLSOS")]
             public bool URColCnx_CA_LongSideOnSupport
@@ -464,7 +464,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(274)]
             public bool IsVisibleURColCnx_CA_LongSideOnSupport
-            { get { return ((IConnection)mConnection).IsActive(274); } }
+            { get { return mConnection.IsActive(274); } }
 
             /// <summary>
             /// This uses the same label as URColCnx_SP_Eccentricity under a separate id. IsActive
@@ -486,7 +486,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(275)]
             public bool IsVisibleURColCnx_CA_Eccentricity
-            { get { return ((IConnection)mConnection).IsActive(275); } }
+            { get { return mConnection.IsActive(275); } }
 
             [Property(276, "LABEL_RCL_000001B9", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 23, Html = "boltedWelded")]
             public int URColCnx_CA_WeldedToSupport
@@ -523,7 +523,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(276)]
             public bool IsVisibleURColCnx_CA_WeldedToSupport
-            { get { return ((IConnection)mConnection).IsActive(276); } }
+            { get { return mConnection.IsActive(276); } }
 
             /// <summary>
             /// The default given by QuantitySpecifications is 140 mm.
@@ -544,7 +544,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(277)]
             public bool IsVisibleURColCnx_CA_Gage
-            { get { return ((IConnection)mConnection).IsActive(277); } }
+            { get { return mConnection.IsActive(277); } }
 
             [Property(278, "LABEL_RCL_0000005D", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 25, Html = "Bolt")]
             public string URColCnx_CA_SP_bolts_bolt
@@ -561,7 +561,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(278)]
             public bool IsVisibleURColCnx_CA_SP_bolts_bolt
-            { get { return ((IConnection)mConnection).IsActive(278); } }
+            { get { return mConnection.IsActive(278); } }
 
             [Property(279, "LABEL_RCL_000001A2", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 26, Html = "HTSlot")]
             public int URColCnx_CA_SP_bolts_bolt_HT
@@ -597,7 +597,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(279)]
             public bool IsVisibleURColCnx_CA_SP_bolts_bolt_HT
-            { get { return ((IConnection)mConnection).IsActive(279); } }
+            { get { return mConnection.IsActive(279); } }
 
             [Property(280, "LABEL_RCL_000001A3", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 27, Html = "HTSlot")]
             public int URColCnx_CA_SP_bolts_bolt_VertSlot
@@ -629,7 +629,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(280)]
             public bool IsVisibleURColCnx_CA_SP_bolts_bolt_VertSlot
-            { get { return ((IConnection)mConnection).IsActive(280); } }
+            { get { return mConnection.IsActive(280); } }
 
             [Property(281, "LABEL_RCL_00000060", typeof(GBConnectionDesign.LanguageStrings.GBStrings), OrderIndex = 28, Html = "BoltsGroup")]
             public int URColCnx_CA_SP_bolts_nrow
@@ -648,7 +648,7 @@ namespace GBConnectionDesignVM.Connections
 
             [PropertyVisible(281)]
             public bool IsVisibleURColCnx_CA_SP_bolts_nrow
-            { get { return ((IConnection)mConnection).IsActive(281); } }
+            { get { return mConnection.IsActive(281); } }
 
             #endregion
 

@@ -25,7 +25,7 @@ namespace GBConnectionDesignVM.Connections
             /// makes the editor show a field under the wrong condition or never at all.
             /// </summary>
             [PropertyVisible(315)]
-            public bool IsVisibleURBeamCnx_SP_a => ((IConnection)mConnection).IsActive(315);
+            public bool IsVisibleURBeamCnx_SP_a => mConnection.IsActive(315);
 
 
             [Property(316, "LABEL_RCL_000000B6", typeof(GBStrings), OrderIndex = 14, Html = "FilletWeld", IsLeading = false)]
@@ -49,7 +49,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(316)]
-            public bool IsVisibleURBeamCnx_SP_SP_welds_Weld => ((IConnection)mConnection).IsActive(316);
+            public bool IsVisibleURBeamCnx_SP_SP_welds_Weld => mConnection.IsActive(316);
 
 
             /// <summary>
@@ -71,7 +71,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(317)]
-            public bool IsVisibleURBeamCnx_SP_SP_welds_Weld_D => ((IConnection)mConnection).IsActive(317);
+            public bool IsVisibleURBeamCnx_SP_SP_welds_Weld_D => mConnection.IsActive(317);
 
 
             /// <summary>
@@ -97,7 +97,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(318)]
-            public bool IsVisibleURBeamCnx_SP_Eccentricity => ((IConnection)mConnection).IsActive(318);
+            public bool IsVisibleURBeamCnx_SP_Eccentricity => mConnection.IsActive(318);
 
 
             /// <summary>
@@ -120,7 +120,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(319)]
-            public bool IsVisibleURBeamCnx_DW_BP_welds_Weld => ((IConnection)mConnection).IsActive(319);
+            public bool IsVisibleURBeamCnx_DW_BP_welds_Weld => mConnection.IsActive(319);
 
 
             [Property(320, "LABEL_RCL_000001FF", typeof(GBStrings), OrderIndex = 18, Html = "FilletWeld", IsLeading = false)]
@@ -138,7 +138,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(320)]
-            public bool IsVisibleURBeamCnx_DW_BP_welds_Weld_D => ((IConnection)mConnection).IsActive(320);
+            public bool IsVisibleURBeamCnx_DW_BP_welds_Weld_D => mConnection.IsActive(320);
 
 
             [Property(321, "LABEL_RCL_00000057", typeof(GBStrings), OrderIndex = 19, Html = "AnglesG", IsLeading = false)]
@@ -156,7 +156,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(321)]
-            public bool IsVisibleURBeamCnx_CA_Angle => ((IConnection)mConnection).IsActive(321);
+            public bool IsVisibleURBeamCnx_CA_Angle => mConnection.IsActive(321);
 
 
             [Property(322, "LABEL_RCL_0000001F", typeof(GBStrings), OrderIndex = 20, Html = "Material", IsLeading = false)]
@@ -174,7 +174,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(322)]
-            public bool IsVisibleURBeamCnx_CA_Material => ((IConnection)mConnection).IsActive(322);
+            public bool IsVisibleURBeamCnx_CA_Material => mConnection.IsActive(322);
 
 
             [Property(323, "LABEL_RCL_000001F6", typeof(GBStrings), OrderIndex = 21, Html = "BraceLSOS", IsLeading = false)]
@@ -192,7 +192,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(323)]
-            public bool IsVisibleURBeamCnx_CA_LongSideOnSupport => ((IConnection)mConnection).IsActive(323);
+            public bool IsVisibleURBeamCnx_CA_LongSideOnSupport => mConnection.IsActive(323);
 
 
             [Property(324, "LABEL_RCL_000001B0", typeof(GBStrings), OrderIndex = 22, Html = "ConnEccCBB", IsLeading = false)]
@@ -211,7 +211,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(324)]
-            public bool IsVisibleURBeamCnx_CA_Eccentricity => ((IConnection)mConnection).IsActive(324);
+            public bool IsVisibleURBeamCnx_CA_Eccentricity => mConnection.IsActive(324);
 
 
             [Property(325, "LABEL_RCL_000001F1", typeof(GBStrings), OrderIndex = 23, Html = "boltedWelded", IsLeading = false)]
@@ -250,7 +250,7 @@ namespace GBConnectionDesignVM.Connections
             };
 
             [PropertyVisible(325)]
-            public bool IsVisibleURBeamCnx_CA_WeldedToSupport => ((IConnection)mConnection).IsActive(325);
+            public bool IsVisibleURBeamCnx_CA_WeldedToSupport => mConnection.IsActive(325);
 
 
             /// <summary>
@@ -274,7 +274,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(326)]
-            public bool IsVisibleURBeamCnx_CA_Gage => ((IConnection)mConnection).IsActive(326);
+            public bool IsVisibleURBeamCnx_CA_Gage => mConnection.IsActive(326);
 
 
             [Property(327, "LABEL_RCL_0000005D", typeof(GBStrings), OrderIndex = 25, Html = "Bolt", IsLeading = false)]
@@ -292,7 +292,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(327)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt => ((IConnection)mConnection).IsActive(327);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt => mConnection.IsActive(327);
 
 
             [Property(328, "LABEL_RCL_000001A2", typeof(GBStrings), OrderIndex = 26, Html = "HTSlot", IsLeading = false)]
@@ -332,7 +332,7 @@ namespace GBConnectionDesignVM.Connections
             };
 
             [PropertyVisible(328)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt_HT => ((IConnection)mConnection).IsActive(328);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt_HT => mConnection.IsActive(328);
 
 
             [Property(329, "LABEL_RCL_000001A3", typeof(GBStrings), OrderIndex = 27, Html = "HTSlot", IsLeading = false)]
@@ -364,7 +364,7 @@ namespace GBConnectionDesignVM.Connections
             };
 
             [PropertyVisible(329)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(329);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt_VertSlot => mConnection.IsActive(329);
 
 
             /// <summary>
@@ -386,7 +386,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(330)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_nrow => ((IConnection)mConnection).IsActive(330);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_nrow => mConnection.IsActive(330);
 
 
             [Property(331, "LABEL_RCL_0000005F", typeof(GBStrings), OrderIndex = 29, Html = "BoltsGroup", IsLeading = false)]
@@ -404,7 +404,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(331)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_ncol => ((IConnection)mConnection).IsActive(331);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_ncol => mConnection.IsActive(331);
 
 
             [Property(332, "LABEL_RCL_00000061", typeof(GBStrings), OrderIndex = 30, Html = "BoltsGroup", IsLeading = false)]
@@ -423,7 +423,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(332)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_spaH => ((IConnection)mConnection).IsActive(332);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_spaH => mConnection.IsActive(332);
 
 
             [Property(333, "LABEL_RCL_00000062", typeof(GBStrings), OrderIndex = 31, Html = "BoltsGroup", IsLeading = false)]
@@ -442,7 +442,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(333)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_spaV => ((IConnection)mConnection).IsActive(333);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_spaV => mConnection.IsActive(333);
 
 
             [Property(334, "LABEL_RCL_000001BB", typeof(GBStrings), OrderIndex = 32, Html = "BoltsGroup", IsLeading = false)]
@@ -461,7 +461,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(334)]
-            public bool IsVisibleURBeamCnx_CA_SP_Leh => ((IConnection)mConnection).IsActive(334);
+            public bool IsVisibleURBeamCnx_CA_SP_Leh => mConnection.IsActive(334);
 
 
             [Property(335, "LABEL_RCL_000001BC", typeof(GBStrings), OrderIndex = 33, Html = "BoltsGroup", IsLeading = false)]
@@ -480,7 +480,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(335)]
-            public bool IsVisibleURBeamCnx_CA_SP_Lev => ((IConnection)mConnection).IsActive(335);
+            public bool IsVisibleURBeamCnx_CA_SP_Lev => mConnection.IsActive(335);
 
 
             [Property(336, "LABEL_RCL_000001F2", typeof(GBStrings), OrderIndex = 34, Html = "FilletWeld", IsLeading = false)]
@@ -498,7 +498,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(336)]
-            public bool IsVisibleURBeamCnx_CA_SP_welds_Weld => ((IConnection)mConnection).IsActive(336);
+            public bool IsVisibleURBeamCnx_CA_SP_welds_Weld => mConnection.IsActive(336);
 
 
             [Property(337, "LABEL_RCL_000001FC", typeof(GBStrings), OrderIndex = 35, Html = "FilletWeld", IsLeading = false)]
@@ -516,7 +516,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(337)]
-            public bool IsVisibleURBeamCnx_CA_SP_welds_Weld_D => ((IConnection)mConnection).IsActive(337);
+            public bool IsVisibleURBeamCnx_CA_SP_welds_Weld_D => mConnection.IsActive(337);
 
 
             /// <summary>
@@ -550,7 +550,7 @@ namespace GBConnectionDesignVM.Connections
             };
 
             [PropertyVisible(338)]
-            public bool IsVisibleURBeamCnx_CA_WeldedToBeam => ((IConnection)mConnection).IsActive(338);
+            public bool IsVisibleURBeamCnx_CA_WeldedToBeam => mConnection.IsActive(338);
 
 
             /// <summary>
@@ -573,7 +573,7 @@ namespace GBConnectionDesignVM.Connections
             }
 
             [PropertyVisible(339)]
-            public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt => ((IConnection)mConnection).IsActive(339);
+            public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt => mConnection.IsActive(339);
 
 
             [Property(340, "LABEL_RCL_000001A2", typeof(GBStrings), OrderIndex = 38, Html = "HTSlot", IsLeading = false)]
@@ -604,7 +604,7 @@ namespace GBConnectionDesignVM.Connections
             };
 
             [PropertyVisible(340)]
-            public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt_HT => ((IConnection)mConnection).IsActive(340);
+            public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt_HT => mConnection.IsActive(340);
 
 
             [Property(341, "LABEL_RCL_000001A3", typeof(GBStrings), OrderIndex = 39, Html = "HTSlot", IsLeading = false)]
@@ -633,7 +633,7 @@ namespace GBConnectionDesignVM.Connections
             };
 
             [PropertyVisible(341)]
-            public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(341);
+            public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt_VertSlot => mConnection.IsActive(341);
             #endregion
         }
         #endregion

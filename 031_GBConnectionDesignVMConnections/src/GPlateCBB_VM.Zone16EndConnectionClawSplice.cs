@@ -50,7 +50,7 @@ namespace GBConnectionDesignVM.Connections
                 // Visibility is decided by the connection through IConnection.IsActive, not by
                 // this class. Changing one setting can show or hide others once notification has
                 // been raised.
-                get { return ((IConnection)mConnection).IsActive(374); }
+                get { return mConnection.IsActive(374); }
             }
 
 
@@ -73,7 +73,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(375)]
             public bool IsVisibleULBrace_DC_Heel_L
             {
-                get { return ((IConnection)mConnection).IsActive(375); }
+                get { return mConnection.IsActive(375); }
             }
 
             [Property(376, nameof(GBStrings.LABEL_RCL_000001A6), typeof(GBStrings), OrderIndex = 15, Html = "FilletWeld", IsLeading = false)]
@@ -94,7 +94,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(376)]
             public bool IsVisibleULBrace_DC_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(376); }
+                get { return mConnection.IsActive(376); }
             }
 
             [Property(377, nameof(GBStrings.LABEL_RCL_000001FC), typeof(GBStrings), OrderIndex = 16, Html = "FilletWeld", IsLeading = false)]
@@ -115,7 +115,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(377)]
             public bool IsVisibleULBrace_DC_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(377); }
+                get { return mConnection.IsActive(377); }
             }
 
 
@@ -138,7 +138,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(378)]
             public bool IsVisibleULBrace_DC_s
             {
-                get { return ((IConnection)mConnection).IsActive(378); }
+                get { return mConnection.IsActive(378); }
             }
 
             [Property(379, nameof(GBStrings.LABEL_RCL_000001A9), typeof(GBStrings), OrderIndex = 18, Html = "TeeSlottedEN", IsLeading = false)]
@@ -179,7 +179,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(379)]
             public bool IsVisibleULBrace_DC_EndConnectionType
             {
-                get { return ((IConnection)mConnection).IsActive(379); }
+                get { return mConnection.IsActive(379); }
             }
 
 
@@ -216,7 +216,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(380)]
             public bool IsVisibleULBrace_DC_EndTeeConnectorType
             {
-                get { return ((IConnection)mConnection).IsActive(380); }
+                get { return mConnection.IsActive(380); }
             }
 
 
@@ -242,7 +242,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(381)]
             public bool IsVisibleULBrace_DC_EndTeeConnectorMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(381); }
+                get { return mConnection.IsActive(381); }
             }
 
 
@@ -262,7 +262,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(382)]
             public bool IsVisibleULBrace_DC_EndTeeSection
             {
-                get { return ((IConnection)mConnection).IsActive(382); }
+                get { return mConnection.IsActive(382); }
             }
 
             /// <summary>
@@ -286,7 +286,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(383)]
             public bool IsVisibleULBrace_DC_EndTeePlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(383); }
+                get { return mConnection.IsActive(383); }
             }
 
             [Property(384, nameof(GBStrings.LABEL_RCL_0000001F), typeof(GBStrings), OrderIndex = 23, Html = "MaterialEN", IsLeading = false)]
@@ -305,7 +305,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(384)]
             public bool IsVisibleULBrace_DC_EndPlateMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(384); }
+                get { return mConnection.IsActive(384); }
             }
 
             /// <summary>
@@ -329,7 +329,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(385)]
             public bool IsVisibleULBrace_DC_EndPlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(385); }
+                get { return mConnection.IsActive(385); }
             }
 
             [Property(386, nameof(GBStrings.LABEL_RCL_00000157), typeof(GBStrings), OrderIndex = 25, Html = "FilletWeldEN", IsLeading = false)]
@@ -348,7 +348,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(386)]
             public bool IsVisibleULBrace_DC_EndWeld
             {
-                get { return ((IConnection)mConnection).IsActive(386); }
+                get { return mConnection.IsActive(386); }
             }
 
             /// <summary>
@@ -371,7 +371,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(387)]
             public bool IsVisibleULBrace_DC_EndWeld_D
             {
-                get { return ((IConnection)mConnection).IsActive(387); }
+                get { return mConnection.IsActive(387); }
             }
 
 
@@ -395,7 +395,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(388)]
             public bool IsVisibleULBraceDirectlyBoltedEndPlateSlottedWeldLength
             {
-                get { return ((IConnection)mConnection).IsActive(388); }
+                get { return mConnection.IsActive(388); }
             }
 
 
@@ -415,7 +415,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(389)]
             public bool IsVisibleULBrace_Claw_Angle
             {
-                get { return ((IConnection)mConnection).IsActive(389); }
+                get { return mConnection.IsActive(389); }
             }
 
             [Property(390, nameof(GBStrings.LABEL_RCL_0000001F), typeof(GBStrings), OrderIndex = 29, Html = "Material", IsLeading = false)]
@@ -434,7 +434,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(390)]
             public bool IsVisibleULBrace_Claw_Material
             {
-                get { return ((IConnection)mConnection).IsActive(390); }
+                get { return mConnection.IsActive(390); }
             }
 
             /// <summary>
@@ -457,7 +457,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(391)]
             public bool IsVisibleULBrace_Claw_LSOGus
             {
-                get { return ((IConnection)mConnection).IsActive(391); }
+                get { return mConnection.IsActive(391); }
             }
 
 
@@ -477,7 +477,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(392)]
             public bool IsVisibleULBrace_Claw_Bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(392); }
+                get { return mConnection.IsActive(392); }
             }
 
 
@@ -517,7 +517,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(393)]
             public bool IsVisibleULBrace_Claw_Bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(393); }
+                get { return mConnection.IsActive(393); }
             }
 
 
@@ -539,7 +539,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(394)]
             public bool IsVisibleULBrace_Claw_Bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(394); }
+                get { return mConnection.IsActive(394); }
             }
 
 
@@ -564,7 +564,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(395)]
             public bool IsVisibleULBrace_Claw_Gage
             {
-                get { return ((IConnection)mConnection).IsActive(395); }
+                get { return mConnection.IsActive(395); }
             }
 
 
@@ -585,7 +585,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(396)]
             public bool IsVisibleULBrace_Claw_Bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(396); }
+                get { return mConnection.IsActive(396); }
             }
 
             [Property(397, nameof(GBStrings.LABEL_RCL_000001A3), typeof(GBStrings), OrderIndex = 36, Html = "HTSlot", IsLeading = false)]
@@ -621,7 +621,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(397)]
             public bool IsVisibleULBrace_Claw_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(397); }
+                get { return mConnection.IsActive(397); }
             }
 
 
@@ -642,7 +642,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(398)]
             public bool IsVisibleULBrace_Claw_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(398); }
+                get { return mConnection.IsActive(398); }
             }
 
 
@@ -663,7 +663,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(399)]
             public bool IsVisibleULBrace_Claw_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(399); }
+                get { return mConnection.IsActive(399); }
             }
 
 
@@ -688,7 +688,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(400)]
             public bool IsVisibleULBrace_Claw_Ecc
             {
-                get { return ((IConnection)mConnection).IsActive(400); }
+                get { return mConnection.IsActive(400); }
             }
 
 
@@ -708,7 +708,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(401)]
             public bool IsVisibleULBrace_Splice_Material
             {
-                get { return ((IConnection)mConnection).IsActive(401); }
+                get { return mConnection.IsActive(401); }
             }
 
             /// <summary>
@@ -731,7 +731,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(402)]
             public bool IsVisibleULBrace_Splice_Bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(402); }
+                get { return mConnection.IsActive(402); }
             }
 
 

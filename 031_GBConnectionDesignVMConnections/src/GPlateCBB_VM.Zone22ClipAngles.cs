@@ -55,7 +55,7 @@ namespace GBConnectionDesignVM.Connections
             {
                 // IsActive is called through IConnection, so the cast is needed for the call to
                 // reach it.
-                get { return ((IConnection)mConnection).IsActive(637); }
+                get { return mConnection.IsActive(637); }
             }
 
 
@@ -88,7 +88,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(638)]
             public bool IsVisibleLLBeamCnx_SP_SP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(638); }
+                get { return mConnection.IsActive(638); }
             }
 
             /// <summary>
@@ -114,7 +114,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(639)]
             public bool IsVisibleLLBeamCnx_SP_SP_welds_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(639); }
+                get { return mConnection.IsActive(639); }
             }
 
 
@@ -147,7 +147,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(640)]
             public bool IsVisibleLLBeamCnx_SP_Eccentricity
             {
-                get { return ((IConnection)mConnection).IsActive(640); }
+                get { return mConnection.IsActive(640); }
             }
 
             #endregion
@@ -178,7 +178,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(641)]
             public bool IsVisibleLLBeamCnx_DW_BP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(641); }
+                get { return mConnection.IsActive(641); }
             }
 
             /// <summary>
@@ -204,7 +204,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(642)]
             public bool IsVisibleLLBeamCnx_DW_BP_welds_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(642); }
+                get { return mConnection.IsActive(642); }
             }
 
 
@@ -236,7 +236,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(643)]
             public bool IsVisibleLLBeamCnx_CA_Angle
             {
-                get { return ((IConnection)mConnection).IsActive(643); }
+                get { return mConnection.IsActive(643); }
             }
 
             [Property(644, "LABEL_RCL_0000001F", typeof(GBStrings),
@@ -259,7 +259,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(644)]
             public bool IsVisibleLLBeamCnx_CA_Material
             {
-                get { return ((IConnection)mConnection).IsActive(644); }
+                get { return mConnection.IsActive(644); }
             }
 
             /// <summary>
@@ -286,7 +286,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(645)]
             public bool IsVisibleLLBeamCnx_CA_LongSideOnSupport
             {
-                get { return ((IConnection)mConnection).IsActive(645); }
+                get { return mConnection.IsActive(645); }
             }
 
             [QuantitySpecifications("0.0 mm")]
@@ -310,7 +310,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(646)]
             public bool IsVisibleLLBeamCnx_CA_Eccentricity
             {
-                get { return ((IConnection)mConnection).IsActive(646); }
+                get { return mConnection.IsActive(646); }
             }
 
             [Property(647, "LABEL_RCL_000001F1", typeof(GBStrings),
@@ -350,7 +350,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(647)]
             public bool IsVisibleLLBeamCnx_CA_WeldedToSupport
             {
-                get { return ((IConnection)mConnection).IsActive(647); }
+                get { return mConnection.IsActive(647); }
             }
 
             /// <summary>
@@ -378,7 +378,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(648)]
             public bool IsVisibleLLBeamCnx_CA_Gage
             {
-                get { return ((IConnection)mConnection).IsActive(648); }
+                get { return mConnection.IsActive(648); }
             }
 
             [Property(649, "LABEL_RCL_0000005D", typeof(GBStrings),
@@ -401,7 +401,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(649)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(649); }
+                get { return mConnection.IsActive(649); }
             }
 
             [Property(650, "LABEL_RCL_000001A2", typeof(GBStrings),
@@ -442,7 +442,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(650)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(650); }
+                get { return mConnection.IsActive(650); }
             }
 
             [Property(651, "LABEL_RCL_000001A3", typeof(GBStrings),
@@ -479,7 +479,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(651)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(651); }
+                get { return mConnection.IsActive(651); }
             }
 
             /// <summary>
@@ -506,7 +506,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(652)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(652); }
+                get { return mConnection.IsActive(652); }
             }
 
             /// <summary>
@@ -533,7 +533,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(653)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(653); }
+                get { return mConnection.IsActive(653); }
             }
 
             /// <summary>
@@ -561,7 +561,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(654)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(654); }
+                get { return mConnection.IsActive(654); }
             }
 
             [QuantitySpecifications("76 mm")]
@@ -585,7 +585,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(655)]
             public bool IsVisibleLLBeamCnx_CA_SP_bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(655); }
+                get { return mConnection.IsActive(655); }
             }
 
             /// <summary>
@@ -613,7 +613,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(656)]
             public bool IsVisibleLLBeamCnx_CA_SP_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(656); }
+                get { return mConnection.IsActive(656); }
             }
 
             [QuantitySpecifications("35 mm")]
@@ -637,7 +637,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(657)]
             public bool IsVisibleLLBeamCnx_CA_SP_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(657); }
+                get { return mConnection.IsActive(657); }
             }
 
             /// <summary>
@@ -664,7 +664,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(658)]
             public bool IsVisibleLLBeamCnx_CA_SP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(658); }
+                get { return mConnection.IsActive(658); }
             }
 
             /// <summary>
@@ -691,7 +691,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(659)]
             public bool IsVisibleLLBeamCnx_CA_SP_welds_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(659); }
+                get { return mConnection.IsActive(659); }
             }
 
             [Property(660, "LABEL_RCL_000001BD", typeof(GBStrings),
@@ -728,7 +728,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(660)]
             public bool IsVisibleLLBeamCnx_CA_WeldedToBeam
             {
-                get { return ((IConnection)mConnection).IsActive(660); }
+                get { return mConnection.IsActive(660); }
             }
 
             /// <summary>
@@ -755,7 +755,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(661)]
             public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(661); }
+                get { return mConnection.IsActive(661); }
             }
 
             [Property(662, "LABEL_RCL_000001A2", typeof(GBStrings),
@@ -794,7 +794,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(662)]
             public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(662); }
+                get { return mConnection.IsActive(662); }
             }
 
             [Property(663, "LABEL_RCL_000001A3", typeof(GBStrings),

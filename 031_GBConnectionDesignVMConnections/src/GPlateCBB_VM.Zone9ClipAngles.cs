@@ -27,7 +27,7 @@ namespace GBConnectionDesignVM.Connections
             {
                 // mConnection is cast to IConnection to reach IsActive. The result depends
                 // entirely on the connection's state for the given id.
-                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_SP_a); }
+                get { return mConnection.IsActive((int)EItemId.RColCnx_SP_a); }
             }
 
             //---------------------EXPOSING EDITABLE PROPERTIES-------------------
@@ -56,7 +56,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible((int)EItemId.RColCnx_SP_SP_welds_Weld)]
             public bool IsVisibleRColCnx_SP_SP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_SP_SP_welds_Weld); }
+                get { return mConnection.IsActive((int)EItemId.RColCnx_SP_SP_welds_Weld); }
             }
 
             [Property(111, "LABEL_RCL_000001FC", typeof(GBStrings), OrderIndex = 15, Html = "FilletWeld", IsLeading = false)]
@@ -84,7 +84,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(111)]
             public bool IsVisibleRColCnx_SP_SP_welds_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(111); }
+                get { return mConnection.IsActive(111); }
             }
 
             //---------------------EXPOSING EDITABLE PROPERTIES-------------------
@@ -108,7 +108,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(112)]
             public bool IsVisibleRColCnx_SP_Eccentricity
             {
-                get { return ((IConnection)mConnection).IsActive(112); }
+                get { return mConnection.IsActive(112); }
             }
 
             [Property((int)EItemId.RColCnx_CA_Angle, "LABEL_RCL_00000057", typeof(GBStrings), OrderIndex = 17, Html = "AnglesG", IsLeading = false)]
@@ -130,7 +130,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible((int)EItemId.RColCnx_CA_Angle)]
             public bool IsVisibleRColCnx_CA_Angle
             {
-                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_CA_Angle); }
+                get { return mConnection.IsActive((int)EItemId.RColCnx_CA_Angle); }
             }
 
             [Property((int)EItemId.RColCnx_CA_Material, "LABEL_RCL_0000001F", typeof(GBStrings), OrderIndex = 18, Html = "Material", IsLeading = false)]
@@ -152,7 +152,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible((int)EItemId.RColCnx_CA_Material)]
             public bool IsVisibleRColCnx_CA_Material
             {
-                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_CA_Material); }
+                get { return mConnection.IsActive((int)EItemId.RColCnx_CA_Material); }
             }
 
             [Property(115, "LABEL_RCL_000001B8", typeof(GBStrings), OrderIndex = 19, Html = "AnglesG", IsLeading = false)]
@@ -174,7 +174,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(115)]
             public bool IsVisibleRColCnx_CA_LongSideOnSupport
             {
-                get { return ((IConnection)mConnection).IsActive(115); }
+                get { return mConnection.IsActive(115); }
             }
 
             /// <summary>
@@ -202,7 +202,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(116)]
             public bool IsVisibleRColCnx_CA_Eccentricity
             {
-                get { return ((IConnection)mConnection).IsActive(116); }
+                get { return mConnection.IsActive(116); }
             }
 
             [Property(117, "LABEL_RCL_000001B9", typeof(GBStrings), OrderIndex = 21, Html = "boltedWelded", IsLeading = false)]
@@ -254,7 +254,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(117)]
             public bool IsVisibleRColCnx_CA_WeldedToSupport
             {
-                get { return ((IConnection)mConnection).IsActive(117); }
+                get { return mConnection.IsActive(117); }
             }
 
             [Property(118, "LABEL_RCL_000001BA", typeof(GBStrings), OrderIndex = 22, Html = "BoltsGroup", IsLeading = false)]
@@ -277,7 +277,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(118)]
             public bool IsVisibleRColCnx_CA_Gage
             {
-                get { return ((IConnection)mConnection).IsActive(118); }
+                get { return mConnection.IsActive(118); }
             }
 
             [Property((int)EItemId.RColCnx_CA_SP_bolts_bolt, "LABEL_RCL_0000005D", typeof(GBStrings), OrderIndex = 23, Html = "Bolt", IsLeading = false)]
@@ -299,7 +299,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible((int)EItemId.RColCnx_CA_SP_bolts_bolt)]
             public bool IsVisibleRColCnx_CA_SP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_CA_SP_bolts_bolt); }
+                get { return mConnection.IsActive((int)EItemId.RColCnx_CA_SP_bolts_bolt); }
             }
 
             [Property(120, "LABEL_RCL_000001A2", typeof(GBStrings), OrderIndex = 24, Html = "HTSlot", IsLeading = false)]
@@ -346,7 +346,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(120)]
             public bool IsVisibleRColCnx_CA_SP_bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(120); }
+                get { return mConnection.IsActive(120); }
             }
 
             [Property(121, "LABEL_RCL_000001A3", typeof(GBStrings), OrderIndex = 25, Html = "HTSlot", IsLeading = false)]
@@ -388,7 +388,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(121)]
             public bool IsVisibleRColCnx_CA_SP_bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(121); }
+                get { return mConnection.IsActive(121); }
             }
 
             [Property(122, "LABEL_RCL_00000060", typeof(GBStrings), OrderIndex = 26, Html = "BoltsGroup", IsLeading = false)]
@@ -413,7 +413,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(122)]
             public bool IsVisibleRColCnx_CA_SP_bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(122); }
+                get { return mConnection.IsActive(122); }
             }
 
             [Property(123, "LABEL_RCL_0000005F", typeof(GBStrings), OrderIndex = 27, Html = "BoltsGroup", IsLeading = false)]
@@ -435,7 +435,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(123)]
             public bool IsVisibleRColCnx_CA_SP_bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(123); }
+                get { return mConnection.IsActive(123); }
             }
 
             [Property(124, "LABEL_RCL_00000061", typeof(GBStrings), OrderIndex = 28, Html = "BoltsGroup", IsLeading = false)]
@@ -458,7 +458,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(124)]
             public bool IsVisibleRColCnx_CA_SP_bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(124); }
+                get { return mConnection.IsActive(124); }
             }
 
             [Property(125, "LABEL_RCL_00000062", typeof(GBStrings), OrderIndex = 29, Html = "BoltsGroup", IsLeading = false)]
@@ -481,7 +481,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(125)]
             public bool IsVisibleRColCnx_CA_SP_bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(125); }
+                get { return mConnection.IsActive(125); }
             }
 
             [Property(126, "LABEL_RCL_000001BB", typeof(GBStrings), OrderIndex = 30, Html = "BoltsGroup", IsLeading = false)]
@@ -504,7 +504,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(126)]
             public bool IsVisibleRColCnx_CA_SP_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(126); }
+                get { return mConnection.IsActive(126); }
             }
 
             [Property(127, "LABEL_RCL_000001BC", typeof(GBStrings), OrderIndex = 31, Html = "BoltsGroup", IsLeading = false)]
@@ -527,7 +527,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(127)]
             public bool IsVisibleRColCnx_CA_SP_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(127); }
+                get { return mConnection.IsActive(127); }
             }
 
             /// <summary>
@@ -553,7 +553,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible((int)EItemId.RColCnx_CA_SP_welds_Weld)]
             public bool IsVisibleRColCnx_CA_SP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_CA_SP_welds_Weld); }
+                get { return mConnection.IsActive((int)EItemId.RColCnx_CA_SP_welds_Weld); }
             }
 
             [Property(129, "LABEL_RCL_000001FC", typeof(GBStrings), OrderIndex = 33, Html = "FilletWeld", IsLeading = false)]
@@ -575,7 +575,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(129)]
             public bool IsVisibleRColCnx_CA_SP_welds_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(129); }
+                get { return mConnection.IsActive(129); }
             }
 
             [Property(130, "LABEL_RCL_000001F1", typeof(GBStrings), OrderIndex = 34, Html = "boltedWelded", IsLeading = false)]
@@ -614,7 +614,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(130)]
             public bool IsVisibleRColCnx_CA_WeldedToBeam
             {
-                get { return ((IConnection)mConnection).IsActive(130); }
+                get { return mConnection.IsActive(130); }
             }
 
             [Property((int)EItemId.RColCnx_CA_BP_bolts_bolt, "LABEL_RCL_0000005D", typeof(GBStrings), OrderIndex = 35, Html = "Bolt", IsLeading = false)]
@@ -636,7 +636,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible((int)EItemId.RColCnx_CA_BP_bolts_bolt)]
             public bool IsVisibleRColCnx_CA_BP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive((int)EItemId.RColCnx_CA_BP_bolts_bolt); }
+                get { return mConnection.IsActive((int)EItemId.RColCnx_CA_BP_bolts_bolt); }
             }
 
             [Property(132, "LABEL_RCL_000001A2", typeof(GBStrings), OrderIndex = 36, Html = "HTSlot", IsLeading = false)]
@@ -679,7 +679,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(132)]
             public bool IsVisibleRColCnx_CA_BP_bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(132); }
+                get { return mConnection.IsActive(132); }
             }
 
             [Property(133, "LABEL_RCL_000001A3", typeof(GBStrings), OrderIndex = 37, Html = "HTSlot", IsLeading = false)]
@@ -717,7 +717,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(133)]
             public bool IsVisibleRColCnx_CA_BP_bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(133); }
+                get { return mConnection.IsActive(133); }
             }
 
             [Property(134, "LABEL_RCL_00000060", typeof(GBStrings), OrderIndex = 38, Html = "BoltsGroup", IsLeading = false)]
@@ -739,7 +739,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(134)]
             public bool IsVisibleRColCnx_CA_BP_bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(134); }
+                get { return mConnection.IsActive(134); }
             }
 
             [Property(135, "LABEL_RCL_0000005F", typeof(GBStrings), OrderIndex = 39, Html = "BoltsGroup", IsLeading = false)]
@@ -761,7 +761,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(135)]
             public bool IsVisibleRColCnx_CA_BP_bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(135); }
+                get { return mConnection.IsActive(135); }
             }
 
             [Property(136, "LABEL_RCL_00000061", typeof(GBStrings), OrderIndex = 40, Html = "BoltsGroup", IsLeading = false)]
@@ -784,7 +784,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(136)]
             public bool IsVisibleRColCnx_CA_BP_bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(136); }
+                get { return mConnection.IsActive(136); }
             }
 
         }

@@ -52,7 +52,7 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasRightBeam;
+                    return mConnection.HasRightBeam;
                 }
 
                 set
@@ -60,9 +60,9 @@ namespace GBConnectionDesignVM.Connections
                     // The equality check returns early so that an unchanged value does not raise
                     // change notifications. Without it, every write would refresh all dependent
                     // visibility.
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasRightBeam == value)
+                    if (mConnection.HasRightBeam == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasRightBeam = value;
+                    mConnection.HasRightBeam = value;
                     // The notification covers several properties, not just this one. Changing
                     // which members are present can switch other IDs' IsActive state, so their
                     // visibility must be re-read.
@@ -85,14 +85,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasLeftBeam;
+                    return mConnection.HasLeftBeam;
                 }
 
                 set
                 {
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasLeftBeam == value)
+                    if (mConnection.HasLeftBeam == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasLeftBeam = value;
+                    mConnection.HasLeftBeam = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -109,14 +109,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasURBrace;
+                    return mConnection.HasURBrace;
                 }
 
                 set
                 {
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasURBrace == value)
+                    if (mConnection.HasURBrace == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasURBrace = value;
+                    mConnection.HasURBrace = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -133,14 +133,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasULBrace;
+                    return mConnection.HasULBrace;
                 }
 
                 set
                 {
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasULBrace == value)
+                    if (mConnection.HasULBrace == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasULBrace = value;
+                    mConnection.HasULBrace = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -157,14 +157,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasLLBrace;
+                    return mConnection.HasLLBrace;
                 }
 
                 set
                 {
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasLLBrace == value)
+                    if (mConnection.HasLLBrace == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasLLBrace = value;
+                    mConnection.HasLLBrace = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -181,14 +181,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasLRBrace;
+                    return mConnection.HasLRBrace;
                 }
 
                 set
                 {
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasLRBrace == value)
+                    if (mConnection.HasLRBrace == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).HasLRBrace = value;
+                    mConnection.HasLRBrace = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -209,14 +209,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).AlignBeams;
+                    return mConnection.AlignBeams;
                 }
 
                 set
                 {
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).AlignBeams == value)
+                    if (mConnection.AlignBeams == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).AlignBeams = value;
+                    mConnection.AlignBeams = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -325,14 +325,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).Column_Section;
+                    return mConnection.Column_Section;
                 }
 
                 set
                 {
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).Column_Section == value)
+                    if (mConnection.Column_Section == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).Column_Section = value;
+                    mConnection.Column_Section = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -351,14 +351,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).Column_Material;
+                    return mConnection.Column_Material;
                 }
 
                 set
                 {
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).Column_Material == value)
+                    if (mConnection.Column_Material == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).Column_Material = value;
+                    mConnection.Column_Material = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -379,15 +379,15 @@ namespace GBConnectionDesignVM.Connections
                     // Convert.ToInt32 yields the underlying value of the SupportOrientation enum.
                     // The editor works with ints, which the list below maps back to display
                     // strings.
-                    return Convert.ToInt32(((GBConnectionDesign.Connections.IGPlateCBB)mConnection).ColumnOrientation);
+                    return Convert.ToInt32(mConnection.ColumnOrientation);
                 }
                 set
                 {
                     // The stored enum is compared as an int against the incoming value, so
                     // selecting the current entry again does not notify.
-                    if ((int)((GBConnectionDesign.Connections.IGPlateCBB)mConnection).ColumnOrientation == value)
+                    if ((int)mConnection.ColumnOrientation == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).ColumnOrientation = (SupportOrientation)value;
+                    mConnection.ColumnOrientation = (SupportOrientation)value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -418,14 +418,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return Convert.ToInt32(((GBConnectionDesign.Connections.IGPlateCBB)mConnection).SupportingMemberFlangePosition);
+                    return Convert.ToInt32(mConnection.SupportingMemberFlangePosition);
                 }
 
                 set
                 {
-                    if ((int)((GBConnectionDesign.Connections.IGPlateCBB)mConnection).SupportingMemberFlangePosition == value)
+                    if ((int)mConnection.SupportingMemberFlangePosition == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).SupportingMemberFlangePosition = (BuiltUpIFlangePosition)value;
+                    mConnection.SupportingMemberFlangePosition = (BuiltUpIFlangePosition)value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -456,16 +456,16 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).IsColumnEnd;
+                    return mConnection.IsColumnEnd;
                 }
 
                 set
                 {
                     // The change is skipped when the value is unchanged. A real change notifies so
                     // that rows depending on the column end can update their visibility.
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).IsColumnEnd == value)
+                    if (mConnection.IsColumnEnd == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).IsColumnEnd = value;
+                    mConnection.IsColumnEnd = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -570,14 +570,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Section;
+                    return mConnection.RightBeam_Section;
                 }
 
                 set
                 {
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Section == value)
+                    if (mConnection.RightBeam_Section == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Section = value;
+                    mConnection.RightBeam_Section = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -594,14 +594,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Material;
+                    return mConnection.RightBeam_Material;
                 }
 
                 set
                 {
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Material == value)
+                    if (mConnection.RightBeam_Material == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Material = value;
+                    mConnection.RightBeam_Material = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -619,14 +619,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return Convert.ToInt32(((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeamFlangePosition);
+                    return Convert.ToInt32(mConnection.RightBeamFlangePosition);
                 }
 
                 set
                 {
-                    if ((int)((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeamFlangePosition == value)
+                    if ((int)mConnection.RightBeamFlangePosition == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeamFlangePosition = (BuiltUpIFlangePosition)value;
+                    mConnection.RightBeamFlangePosition = (BuiltUpIFlangePosition)value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -662,16 +662,16 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Coped_dc1;
+                    return mConnection.RightBeam_Coped_dc1;
                 }
 
                 set
                 {
                     // Quantity values are compared with == before storing. An equal value leaves
                     // the connection untouched and raises no notification.
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Coped_dc1 == value)
+                    if (mConnection.RightBeam_Coped_dc1 == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Coped_dc1 = value;
+                    mConnection.RightBeam_Coped_dc1 = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -692,14 +692,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Coped_ct;
+                    return mConnection.RightBeam_Coped_ct;
                 }
 
                 set
                 {
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Coped_ct == value)
+                    if (mConnection.RightBeam_Coped_ct == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Coped_ct = value;
+                    mConnection.RightBeam_Coped_ct = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -720,14 +720,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Coped_dc2;
+                    return mConnection.RightBeam_Coped_dc2;
                 }
 
                 set
                 {
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Coped_dc2 == value)
+                    if (mConnection.RightBeam_Coped_dc2 == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Coped_dc2 = value;
+                    mConnection.RightBeam_Coped_dc2 = value;
                     this.NotifyPropertiesChanged();
                 }
             }
@@ -748,14 +748,14 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Coped_cb;
+                    return mConnection.RightBeam_Coped_cb;
                 }
 
                 set
                 {
-                    if (((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Coped_cb == value)
+                    if (mConnection.RightBeam_Coped_cb == value)
                         return;
-                    ((GBConnectionDesign.Connections.IGPlateCBB)mConnection).RightBeam_Coped_cb = value;
+                    mConnection.RightBeam_Coped_cb = value;
                     this.NotifyPropertiesChanged();
                 }
             }

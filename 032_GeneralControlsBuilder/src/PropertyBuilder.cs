@@ -315,7 +315,7 @@ namespace General.ControlsBuilder
 
                                            return quantity.ToDouble().FromDataType(dataType.Value);
                                        },
-                                       actionResult == null ? (Action<Quantity>)null : GetSetter<Quantity>(propertyFunc, propertyName, actionResult, validateFunc),
+                                       actionResult == null ? null : GetSetter<Quantity>(propertyFunc, propertyName, actionResult, validateFunc),
                                        IsVisibleFunc);
         }
 
@@ -345,7 +345,7 @@ namespace General.ControlsBuilder
                                            // chosen.
                                            return propertyFunc().Get<double>(propertyName);
                                        },
-                                       actionResult == null ? (Action<double>)null : GetSetter<double>(propertyFunc, propertyName, actionResult, validateFunc),
+                                       actionResult == null ? null : GetSetter<double>(propertyFunc, propertyName, actionResult, validateFunc),
                                        IsVisibleFunc);
         }
 
@@ -370,7 +370,7 @@ namespace General.ControlsBuilder
                                        {
                                            return propertyFunc().Get<string>(propertyName);
                                        },
-                                       actionResult == null ? (Action<string>)null : GetSetter<string>(propertyFunc, propertyName, actionResult),
+                                       actionResult == null ? null : GetSetter<string>(propertyFunc, propertyName, actionResult),
                                        IsVisibleFunc);
         }
 
@@ -395,7 +395,7 @@ namespace General.ControlsBuilder
                                        {
                                            return propertyFunc().Get<bool>(propertyName);
                                        },
-                                       actionResult == null ? (Action<bool>)null : GetSetter<bool>(propertyFunc, propertyName, actionResult),
+                                       actionResult == null ? null : GetSetter<bool>(propertyFunc, propertyName, actionResult),
                                        IsVisibleFunc);
         }
 
@@ -422,7 +422,7 @@ namespace General.ControlsBuilder
                                        {
                                            return propertyFunc().Get<int>(propertyName);
                                        },
-                                       actionResult == null ? (Action<int>)null : GetSetter<int>(propertyFunc, propertyName, actionResult, validateFunc),
+                                       actionResult == null ? null : GetSetter<int>(propertyFunc, propertyName, actionResult, validateFunc),
                                        IsVisibleFunc);
         }
 
@@ -453,7 +453,7 @@ namespace General.ControlsBuilder
                                            // double, string or any other stored value.
                                            return propertyFunc().Get(propertyName);
                                        },
-                                       actionResult == null ? (Action<object>)null : GetSetter<object>(propertyFunc, propertyName, actionResult),
+                                       actionResult == null ? null : GetSetter<object>(propertyFunc, propertyName, actionResult),
                                        items, IsVisibleFunc, isEditableCombo);
         }
 
@@ -511,7 +511,7 @@ namespace General.ControlsBuilder
             // The grid reads a fresh list on each access and writes through the table setter when
             // editing is allowed.
             data.Linker = new EventPropertyLinker<IEnumerable>(() => PropertyToEnumerable(properties, propertyName),
-                                                               actionResult == null ? (Action<IEnumerable>)null : GetTableSetter(properties, propertyName, columnsArray, actionResult));
+                                                               actionResult == null ? null : GetTableSetter(properties, propertyName, columnsArray, actionResult));
             return new PropertyWorksheetDataItem(propertyLabel, data)
             {
                 NewItemHandler = new FunctionEventLinker(() => new PropertyRowData(PropertySet.New(opennedWorksheetRow, table[0].Identifier))),

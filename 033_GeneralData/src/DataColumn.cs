@@ -31,7 +31,7 @@ namespace General.Data
                     if (value.Equals(@"null", StringComparison.InvariantCultureIgnoreCase))
                         break;
                     if (!value.StartsWith(@"""") || !value.EndsWith(@""""))
-                        conversor = (IConversor)BasicConversorFor.String;
+                        conversor = BasicConversorFor.String;
                     break;
                 }
 
@@ -145,7 +145,7 @@ namespace General.Data
             : base(name, rowSet, transactions)
         {
             m_comparer = comparer ?? EqualityComparer<T>.Default;
-            var defValue = (object)defaultValue == null ? default(T) : defaultValue;
+            var defValue = defaultValue == null ? default(T) : defaultValue;
             m_data = new SparseArray<Guid, T>(m_comparer, defValue);
 
             m_indexer = indexer;
@@ -199,7 +199,7 @@ namespace General.Data
         public override void CopyFrom(Column sourceColumn, Guid sourceRow, Guid targetRow)
         {
             var source = sourceColumn as DataColumn<T>;
-            if ((object)source == null)
+            if (source == null)
                 throw new ArgumentException(@"Column must be of the same type to perform this operation");
             SetValue(targetRow, source[sourceRow]);
         }
@@ -211,7 +211,7 @@ namespace General.Data
         public override bool ValueEquals(Guid guid, Column otherColumn, Guid otherGuid)
         {
             var second = otherColumn as DataColumn<T>;
-            if ((object)second == null)
+            if (second == null)
                 return false;
             if (IsDefault(guid) && second.IsDefault(otherGuid))
                 return true;

@@ -306,7 +306,7 @@ namespace General.GraphicsCore
         {
             IntPtr hElem = m_cache.BeginElement(m_currentTransform);
             SetMaterialToElement(hElem);
-            m_qv.cs_qv_addPoints(hElem, points.Count, points.ToArray(), (int[]) null);
+            m_qv.cs_qv_addPoints(hElem, points.Count, points.ToArray(), null);
             m_cache.EndElement(hElem);
             return hElem;
         }
@@ -805,7 +805,7 @@ namespace General.GraphicsCore
             // cache.
             var start = m_currentTransform.MultiplyPoint(initP.X, initP.Y, initP.Z);
             DPoint3d? end = finalP == null ? null :
-                (DPoint3d?) m_currentTransform.MultiplyPoint(finalP.Value.X, finalP.Value.Y, finalP.Value.Z);
+                m_currentTransform.MultiplyPoint(finalP.Value.X, finalP.Value.Y, finalP.Value.Z);
 
             var textPosition = new TextPosition(start, end, hAlignment, vAlignment);
             

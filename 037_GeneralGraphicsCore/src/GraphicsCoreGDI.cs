@@ -13,7 +13,7 @@ namespace General.GraphicsCore
 
         public static Color ToColor(RGBAColor color)
         {
-            return Color.FromArgb((int)color.alpha, (int)color.red, (int)color.green, (int)color.blue);
+            return Color.FromArgb(color.alpha, color.red, color.green, color.blue);
         }
 
         public static Brush ToBrush(RGBAColor color)

@@ -49,7 +49,7 @@ namespace ISConnectionDesignVM.Connections
       /// follows whatever state the last setter left.
       /// </summary>
       [PropertyVisible(349)]
-      public bool IsVisibleURColCnx_CA_SP_bolts_spaH => ((IConnection) mConnection).IsActive(349);
+      public bool IsVisibleURColCnx_CA_SP_bolts_spaH => mConnection.IsActive(349);
 
       [Property(350, "LABEL_SER_000001A8", typeof(ISStrings), Html = "BoltGroupEN", IsLeading = false, OrderIndex = 31)]
       [QuantitySpecifications("70.0 mm")]
@@ -66,7 +66,7 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible(350)]
-      public bool IsVisibleURColCnx_CA_SP_bolts_spaV => ((IConnection) mConnection).IsActive(350);
+      public bool IsVisibleURColCnx_CA_SP_bolts_spaV => mConnection.IsActive(350);
 
       /// <summary>
       /// The 35.0 mm default is half of the 70.0 mm spacing default used by the two spacing rows
@@ -87,7 +87,7 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible(351)]
-      public bool IsVisibleURColCnx_CA_SP_Leh => ((IConnection) mConnection).IsActive(351);
+      public bool IsVisibleURColCnx_CA_SP_Leh => mConnection.IsActive(351);
 
       [Property(352, "LABEL_SER_000001AA", typeof(ISStrings), Html = "BoltGroupEN", IsLeading = false, OrderIndex = 33)]
       [QuantitySpecifications("35.0 mm")]
@@ -104,7 +104,7 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible(352)]
-      public bool IsVisibleURColCnx_CA_SP_Lev => ((IConnection) mConnection).IsActive(352);
+      public bool IsVisibleURColCnx_CA_SP_Lev => mConnection.IsActive(352);
 
       /// <summary>
       /// Weld and bolt choices are held as plain strings. Comparison is ordinal string equality, so
@@ -124,7 +124,7 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible((int)ISProperties.URColCnx_CA_SP_welds_Weld)]
-      public bool IsVisibleURColCnx_CA_SP_welds_Weld => ((IConnection) mConnection).IsActive((int)ISProperties.URColCnx_CA_SP_welds_Weld);
+      public bool IsVisibleURColCnx_CA_SP_welds_Weld => mConnection.IsActive((int)ISProperties.URColCnx_CA_SP_welds_Weld);
 
       /// <summary>
       /// This weld size row and the one at id 366 share label LABEL_SER_00000039 and the 3.0 mm
@@ -145,14 +145,14 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible(354)]
-      public bool IsVisibleURColCnx_CA_SP_welds_Weld_Size => ((IConnection) mConnection).IsActive(354);
+      public bool IsVisibleURColCnx_CA_SP_welds_Weld_Size => mConnection.IsActive(354);
 
       [Property(355, "LABEL_SER_000001E7", typeof(ISStrings), Html = "BoltedWeldedAS-NZS", IsLeading = false, OrderIndex = 36)]
       public int URColCnx_CA_WeldedToBeam
       {
         // The stored value is a ConnectionTypes enum. The editor works with its integer form, so
         // the getter casts the enum to int.
-        get => Convert.ToInt32((ConnectionTypes) mConnection.URColCnx_CA_WeldedToBeam);
+        get => Convert.ToInt32(mConnection.URColCnx_CA_WeldedToBeam);
         set
         {
           // The comparison is done on the integer form to match the int the editor passes in.
@@ -178,7 +178,7 @@ namespace ISConnectionDesignVM.Connections
       };
 
       [PropertyVisible(355)]
-      public bool IsVisibleURColCnx_CA_WeldedToBeam => ((IConnection) mConnection).IsActive(355);
+      public bool IsVisibleURColCnx_CA_WeldedToBeam => mConnection.IsActive(355);
 
       [Property(356, "LABEL_SER_00000093", typeof(ISStrings), Html = "BoltsIS", IsLeading = false, OrderIndex = 37)]
       public string URColCnx_CA_BP_bolts_bolt
@@ -194,14 +194,14 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible(356)]
-      public bool IsVisibleURColCnx_CA_BP_bolts_bolt => ((IConnection) mConnection).IsActive(356);
+      public bool IsVisibleURColCnx_CA_BP_bolts_bolt => mConnection.IsActive(356);
 
       [Property(357, "LABEL_SER_00000196", typeof(ISStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 38)]
       public int URColCnx_CA_BP_bolts_bolt_HT
       {
         // HoleTypes is exposed as an int in the same way. The list at id 357 offers the keys 0 to
         // 3.
-        get => Convert.ToInt32((HoleTypes) mConnection.URColCnx_CA_BP_bolts_bolt_HT);
+        get => Convert.ToInt32(mConnection.URColCnx_CA_BP_bolts_bolt_HT);
         set
         {
           if ((int) mConnection.URColCnx_CA_BP_bolts_bolt_HT == value)
@@ -225,13 +225,13 @@ namespace ISConnectionDesignVM.Connections
       };
 
       [PropertyVisible(357)]
-      public bool IsVisibleURColCnx_CA_BP_bolts_bolt_HT => ((IConnection) mConnection).IsActive(357);
+      public bool IsVisibleURColCnx_CA_BP_bolts_bolt_HT => mConnection.IsActive(357);
 
       [Property(358, "LABEL_SER_00000197", typeof(ISStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 39)]
       public int URColCnx_CA_BP_bolts_bolt_VertSlot
       {
         // SlotDirection is exposed as an int. Only 0 and 1 are offered in the list at id 358.
-        get => Convert.ToInt32((SlotDirection) mConnection.URColCnx_CA_BP_bolts_bolt_VertSlot);
+        get => Convert.ToInt32(mConnection.URColCnx_CA_BP_bolts_bolt_VertSlot);
         set
         {
           if ((int) mConnection.URColCnx_CA_BP_bolts_bolt_VertSlot == value)
@@ -249,7 +249,7 @@ namespace ISConnectionDesignVM.Connections
       };
 
       [PropertyVisible(358)]
-      public bool IsVisibleURColCnx_CA_BP_bolts_bolt_VertSlot => ((IConnection) mConnection).IsActive(358);
+      public bool IsVisibleURColCnx_CA_BP_bolts_bolt_VertSlot => mConnection.IsActive(358);
 
       /// <summary>
       /// Row and column counts are passed through as given. The setter places no bound on them, so
@@ -269,7 +269,7 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible(359)]
-      public bool IsVisibleURColCnx_CA_BP_bolts_nrow => ((IConnection) mConnection).IsActive(359);
+      public bool IsVisibleURColCnx_CA_BP_bolts_nrow => mConnection.IsActive(359);
 
       [Property(360, "LABEL_SER_000001A6", typeof(ISStrings), Html = "BoltGroupEN", IsLeading = false, OrderIndex = 41)]
       public int URColCnx_CA_BP_bolts_ncol
@@ -285,7 +285,7 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible(360)]
-      public bool IsVisibleURColCnx_CA_BP_bolts_ncol => ((IConnection) mConnection).IsActive(360);
+      public bool IsVisibleURColCnx_CA_BP_bolts_ncol => mConnection.IsActive(360);
 
       /// <summary>
       /// The BP spacing and edge rows reuse the SP label keys and defaults, except the BP
@@ -306,7 +306,7 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible(361)]
-      public bool IsVisibleURColCnx_CA_BP_bolts_spaH => ((IConnection) mConnection).IsActive(361);
+      public bool IsVisibleURColCnx_CA_BP_bolts_spaH => mConnection.IsActive(361);
 
       [Property(362, "LABEL_SER_000001A8", typeof(ISStrings), Html = "BoltGroupEN", IsLeading = false, OrderIndex = 43)]
       [QuantitySpecifications("70.0 mm")]
@@ -323,7 +323,7 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible(362)]
-      public bool IsVisibleURColCnx_CA_BP_bolts_spaV => ((IConnection) mConnection).IsActive(362);
+      public bool IsVisibleURColCnx_CA_BP_bolts_spaV => mConnection.IsActive(362);
 
       [Property(363, "LABEL_SER_000001AC", typeof(ISStrings), Html = "BoltGroupEN", IsLeading = false, OrderIndex = 44)]
       [QuantitySpecifications("35.0 mm")]
@@ -340,7 +340,7 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible(363)]
-      public bool IsVisibleURColCnx_CA_BP_Leh => ((IConnection) mConnection).IsActive(363);
+      public bool IsVisibleURColCnx_CA_BP_Leh => mConnection.IsActive(363);
 
       [Property(364, "LABEL_SER_000001AA", typeof(ISStrings), Html = "BoltGroupEN", IsLeading = false, OrderIndex = 45)]
       [QuantitySpecifications("35.0 mm")]
@@ -357,7 +357,7 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible(364)]
-      public bool IsVisibleURColCnx_CA_BP_Lev => ((IConnection) mConnection).IsActive(364);
+      public bool IsVisibleURColCnx_CA_BP_Lev => mConnection.IsActive(364);
 
       [Property((int)ISProperties.URColCnx_CA_BP_welds_Weld, "LABEL_SER_000001E6", typeof(ISStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 46)]
       public string URColCnx_CA_BP_welds_Weld
@@ -373,7 +373,7 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible((int)ISProperties.URColCnx_CA_BP_welds_Weld)]
-      public bool IsVisibleURColCnx_CA_BP_welds_Weld => ((IConnection) mConnection).IsActive((int)ISProperties.URColCnx_CA_BP_welds_Weld);
+      public bool IsVisibleURColCnx_CA_BP_welds_Weld => mConnection.IsActive((int)ISProperties.URColCnx_CA_BP_welds_Weld);
 
       [Property(366, "LABEL_SER_00000039", typeof(ISStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 47)]
       [QuantitySpecifications("3.0 mm")]
@@ -390,7 +390,7 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible(366)]
-      public bool IsVisibleURColCnx_CA_BP_welds_Weld_Size => ((IConnection) mConnection).IsActive(366);
+      public bool IsVisibleURColCnx_CA_BP_welds_Weld_Size => mConnection.IsActive(366);
 
       /// <summary>
       /// This row's OrderIndex of 48 is the last one in this zone. It matches the upper bound of
@@ -411,7 +411,7 @@ namespace ISConnectionDesignVM.Connections
       }
 
       [PropertyVisible(367)]
-      public bool IsVisibleURColCnx_CA_SP_L => ((IConnection) mConnection).IsActive(367);
+      public bool IsVisibleURColCnx_CA_SP_L => mConnection.IsActive(367);
     }
 
     [PropertyGroup("LABEL_SER_000000CC", typeof(ISStrings), 0, 1)]

@@ -55,7 +55,7 @@ namespace ISConnectionDesignVM.Connections
             /// another field's rule.
             /// </summary>
             [PropertyVisible(321)]
-            public bool IsVisibleURColCnx_SP_tp => ((IConnection)mConnection).IsActive(321);
+            public bool IsVisibleURColCnx_SP_tp => mConnection.IsActive(321);
 
             [Property((int)ISProperties.URColCnx_SP_Material, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 3, Html = "MaterialIS", IsLeading = false)]
             public string URColCnx_SP_Material
@@ -69,7 +69,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible((int)ISProperties.URColCnx_SP_Material)]
-            public bool IsVisibleURColCnx_SP_Material => ((IConnection)mConnection).IsActive((int)ISProperties.URColCnx_SP_Material);
+            public bool IsVisibleURColCnx_SP_Material => mConnection.IsActive((int)ISProperties.URColCnx_SP_Material);
 
             [Property(323, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 4, Html = "BoltsIS", IsLeading = false)]
             public string URColCnx_SP_BP_bolts_bolt
@@ -83,7 +83,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(323)]
-            public bool IsVisibleURColCnx_SP_BP_bolts_bolt => ((IConnection)mConnection).IsActive(323);
+            public bool IsVisibleURColCnx_SP_BP_bolts_bolt => mConnection.IsActive(323);
 
             [Property(324, "LABEL_SER_00000196", typeof(ISStrings), OrderIndex = 5, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int URColCnx_SP_BP_bolts_bolt_HT
@@ -126,7 +126,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(324)]
-            public bool IsVisibleURColCnx_SP_BP_bolts_bolt_HT => ((IConnection)mConnection).IsActive(324);
+            public bool IsVisibleURColCnx_SP_BP_bolts_bolt_HT => mConnection.IsActive(324);
 
             [Property(325, "LABEL_SER_00000197", typeof(ISStrings), OrderIndex = 6, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int URColCnx_SP_BP_bolts_bolt_VertSlot
@@ -156,7 +156,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(325)]
-            public bool IsVisibleURColCnx_SP_BP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(325);
+            public bool IsVisibleURColCnx_SP_BP_bolts_bolt_VertSlot => mConnection.IsActive(325);
 
             /// <summary>
             /// Row and column counts are passed through unchecked; zero or negative counts go to
@@ -174,7 +174,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(326)]
-            public bool IsVisibleURColCnx_SP_BP_bolts_nrow => ((IConnection)mConnection).IsActive(326);
+            public bool IsVisibleURColCnx_SP_BP_bolts_nrow => mConnection.IsActive(326);
 
             [Property(327, "LABEL_SER_000001A6", typeof(ISStrings), OrderIndex = 8, Html = "SPGussetInterfaces", IsLeading = false)]
             public int URColCnx_SP_BP_bolts_ncol
@@ -188,7 +188,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(327)]
-            public bool IsVisibleURColCnx_SP_BP_bolts_ncol => ((IConnection)mConnection).IsActive(327);
+            public bool IsVisibleURColCnx_SP_BP_bolts_ncol => mConnection.IsActive(327);
 
             /// <summary>
             /// Horizontal and vertical bolt spacing both default to 70.0 mm, and the edge distances
@@ -206,7 +206,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(328)]
-            public bool IsVisibleURColCnx_SP_BP_bolts_spaH => ((IConnection)mConnection).IsActive(328);
+            public bool IsVisibleURColCnx_SP_BP_bolts_spaH => mConnection.IsActive(328);
 
             [Property(329, "LABEL_SER_000001E1", typeof(ISStrings), OrderIndex = 10, Html = "SPGussetInterfaces", IsLeading = false), QuantitySpecifications("70.0 mm")]
             public Quantity URColCnx_SP_BP_bolts_spaV
@@ -220,7 +220,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(329)]
-            public bool IsVisibleURColCnx_SP_BP_bolts_spaV => ((IConnection)mConnection).IsActive(329);
+            public bool IsVisibleURColCnx_SP_BP_bolts_spaV => mConnection.IsActive(329);
 
             [Property(330, "LABEL_SER_000001E2", typeof(ISStrings), OrderIndex = 11, Html = "SPGussetInterfaces", IsLeading = false), QuantitySpecifications("35.0 mm")]
             public Quantity URColCnx_SP_BP_Lev
@@ -234,7 +234,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(330)]
-            public bool IsVisibleURColCnx_SP_BP_Lev => ((IConnection)mConnection).IsActive(330);
+            public bool IsVisibleURColCnx_SP_BP_Lev => mConnection.IsActive(330);
 
             [Property(331, "LABEL_SER_000001E3", typeof(ISStrings), OrderIndex = 12, Html = "SPGussetInterfaces", IsLeading = false), QuantitySpecifications("35.0 mm")]
             public Quantity URColCnx_SP_BP_Leh
@@ -248,7 +248,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(331)]
-            public bool IsVisibleURColCnx_SP_BP_Leh => ((IConnection)mConnection).IsActive(331);
+            public bool IsVisibleURColCnx_SP_BP_Leh => mConnection.IsActive(331);
 
             [Property(332, "LABEL_SER_000001E4", typeof(ISStrings), OrderIndex = 13, Html = "SPGussetInterfaces", IsLeading = false), QuantitySpecifications("70.0 mm")]
             public Quantity URColCnx_SP_a
@@ -262,7 +262,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(332)]
-            public bool IsVisibleURColCnx_SP_a => ((IConnection)mConnection).IsActive(332);
+            public bool IsVisibleURColCnx_SP_a => mConnection.IsActive(332);
 
             [Property((int)ISProperties.URColCnx_SP_SP_welds_Weld, "LABEL_SER_000000C7", typeof(ISStrings), OrderIndex = 14, Html = "FilletWeldEN", IsLeading = false)]
             public string URColCnx_SP_SP_welds_Weld
@@ -276,7 +276,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible((int)ISProperties.URColCnx_SP_SP_welds_Weld)]
-            public bool IsVisibleURColCnx_SP_SP_welds_Weld => ((IConnection)mConnection).IsActive((int)ISProperties.URColCnx_SP_SP_welds_Weld);
+            public bool IsVisibleURColCnx_SP_SP_welds_Weld => mConnection.IsActive((int)ISProperties.URColCnx_SP_SP_welds_Weld);
 
             [Property(334, "LABEL_SER_000001E5", typeof(ISStrings), OrderIndex = 15, Html = "FilletWeldEN", IsLeading = false), QuantitySpecifications("3.0 mm")]
             public Quantity URColCnx_SP_SP_welds_Weld_Size
@@ -290,7 +290,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(334)]
-            public bool IsVisibleURColCnx_SP_SP_welds_Weld_Size => ((IConnection)mConnection).IsActive(334);
+            public bool IsVisibleURColCnx_SP_SP_welds_Weld_Size => mConnection.IsActive(334);
 
             /// <summary>
             /// Eccentricity defaults to 0.0 mm, which means no offset; this default is shared with
@@ -308,7 +308,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(335)]
-            public bool IsVisibleURColCnx_SP_Eccentricity => ((IConnection)mConnection).IsActive(335);
+            public bool IsVisibleURColCnx_SP_Eccentricity => mConnection.IsActive(335);
             #endregion
 
             #region Direct Welded
@@ -328,7 +328,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible((int)ISProperties.URColCnx_DW_BP_welds_Weld)]
-            public bool IsVisibleURColCnx_DW_BP_welds_Weld => ((IConnection)mConnection).IsActive((int)ISProperties.URColCnx_DW_BP_welds_Weld);
+            public bool IsVisibleURColCnx_DW_BP_welds_Weld => mConnection.IsActive((int)ISProperties.URColCnx_DW_BP_welds_Weld);
 
             [Property(337, "LABEL_SER_00000039", typeof(ISStrings), OrderIndex = 18, Html = "FilletWeldEN", IsLeading = false), QuantitySpecifications("3.0 mm")]
             public Quantity URColCnx_DW_BP_welds_Weld_Size
@@ -342,7 +342,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(337)]
-            public bool IsVisibleURColCnx_DW_BP_welds_Weld_Size => ((IConnection)mConnection).IsActive(337);
+            public bool IsVisibleURColCnx_DW_BP_welds_Weld_Size => mConnection.IsActive(337);
 
             #endregion
 
@@ -359,7 +359,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible((int)ISProperties.URColCnx_CA_Angle)]
-            public bool IsVisibleURColCnx_CA_Angle => ((IConnection)mConnection).IsActive((int)ISProperties.URColCnx_CA_Angle);
+            public bool IsVisibleURColCnx_CA_Angle => mConnection.IsActive((int)ISProperties.URColCnx_CA_Angle);
 
             [Property((int)ISProperties.URColCnx_CA_Material, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 20, Html = "MaterialIS", IsLeading = false)]
             public string URColCnx_CA_Material
@@ -373,7 +373,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible((int)ISProperties.URColCnx_CA_Material)]
-            public bool IsVisibleURColCnx_CA_Material => ((IConnection)mConnection).IsActive((int)ISProperties.URColCnx_CA_Material);
+            public bool IsVisibleURColCnx_CA_Material => mConnection.IsActive((int)ISProperties.URColCnx_CA_Material);
 
             /// <summary>
             /// Because this is a bool, the grid shows it as a check box; no value list is needed.
@@ -390,7 +390,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(340)]
-            public bool IsVisibleURColCnx_CA_LongSideOnSupport => ((IConnection)mConnection).IsActive(340);
+            public bool IsVisibleURColCnx_CA_LongSideOnSupport => mConnection.IsActive(340);
 
             [Property(341, "LABEL_SER_000001A1", typeof(ISStrings), OrderIndex = 22, Html = "ConnEccCBB", IsLeading = false), QuantitySpecifications("0.0 mm")]
             public Quantity URColCnx_CA_Eccentricity
@@ -404,7 +404,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(341)]
-            public bool IsVisibleURColCnx_CA_Eccentricity => ((IConnection)mConnection).IsActive(341);
+            public bool IsVisibleURColCnx_CA_Eccentricity => mConnection.IsActive(341);
 
             [Property(342, "LABEL_SER_000001A3", typeof(ISStrings), OrderIndex = 23, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
             public int URColCnx_CA_WeldedToSupport
@@ -437,7 +437,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(342)]
-            public bool IsVisibleURColCnx_CA_WeldedToSupport => ((IConnection)mConnection).IsActive(342);
+            public bool IsVisibleURColCnx_CA_WeldedToSupport => mConnection.IsActive(342);
 
             /// <summary>
             /// Gage defaults to 125.0 mm and is passed to the connection without checks against the
@@ -455,7 +455,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(343)]
-            public bool IsVisibleURColCnx_CA_Gage => ((IConnection)mConnection).IsActive(343);
+            public bool IsVisibleURColCnx_CA_Gage => mConnection.IsActive(343);
 
             [Property(344, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 25, Html = "BoltsIS", IsLeading = false)]
             public string URColCnx_CA_SP_bolts_bolt
@@ -469,7 +469,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(344)]
-            public bool IsVisibleURColCnx_CA_SP_bolts_bolt => ((IConnection)mConnection).IsActive(344);
+            public bool IsVisibleURColCnx_CA_SP_bolts_bolt => mConnection.IsActive(344);
 
             [Property(345, "LABEL_SER_00000196", typeof(ISStrings), OrderIndex = 26, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int URColCnx_CA_SP_bolts_bolt_HT
@@ -501,7 +501,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(345)]
-            public bool IsVisibleURColCnx_CA_SP_bolts_bolt_HT => ((IConnection)mConnection).IsActive(345);
+            public bool IsVisibleURColCnx_CA_SP_bolts_bolt_HT => mConnection.IsActive(345);
 
             [Property(346, "LABEL_SER_00000197", typeof(ISStrings), OrderIndex = 27, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int URColCnx_CA_SP_bolts_bolt_VertSlot
@@ -529,7 +529,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(346)]
-            public bool IsVisibleURColCnx_CA_SP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(346);
+            public bool IsVisibleURColCnx_CA_SP_bolts_bolt_VertSlot => mConnection.IsActive(346);
 
             [Property(347, "LABEL_SER_000001A5", typeof(ISStrings), OrderIndex = 28, Html = "BoltGroupEN", IsLeading = false)]
             public int URColCnx_CA_SP_bolts_nrow
@@ -543,7 +543,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(347)]
-            public bool IsVisibleURColCnx_CA_SP_bolts_nrow => ((IConnection)mConnection).IsActive(347);
+            public bool IsVisibleURColCnx_CA_SP_bolts_nrow => mConnection.IsActive(347);
 
             [Property(348, "LABEL_SER_000001A6", typeof(ISStrings), OrderIndex = 29, Html = "BoltGroupEN", IsLeading = false)]
             public int URColCnx_CA_SP_bolts_ncol
@@ -557,7 +557,7 @@ namespace ISConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(348)]
-            public bool IsVisibleURColCnx_CA_SP_bolts_ncol => ((IConnection)mConnection).IsActive(348);
+            public bool IsVisibleURColCnx_CA_SP_bolts_ncol => mConnection.IsActive(348);
             #endregion
 
             #endregion

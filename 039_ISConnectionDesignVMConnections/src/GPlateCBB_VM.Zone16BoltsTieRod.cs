@@ -39,7 +39,7 @@ namespace ISConnectionDesignVM.Connections
             /// attributes for that ID are not declared in this zone.
             /// </summary>
             [PropertyVisible(439)]
-            public bool IsVisibleULBrace_DC_EndWeldType => ((IConnection)mConnection).IsActive(439);
+            public bool IsVisibleULBrace_DC_EndWeldType => mConnection.IsActive(439);
 
             /// <summary>
             /// OrderIndex runs 19 to 46 through this zone with no gaps. It sets the display order,
@@ -66,7 +66,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(440)]
-            public bool IsVisibleULBrace_DC_EndTeeStemFlangeWeldSize => ((IConnection)mConnection).IsActive(440);
+            public bool IsVisibleULBrace_DC_EndTeeStemFlangeWeldSize => mConnection.IsActive(440);
 
             /// <summary>
             /// This uses the same label key as ULBrace_DC_TieRod_WeldClearance (461), so the two
@@ -87,7 +87,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(441)]
-            public bool IsVisibleULBrace_DC_EndPlateBraceWeldClearance => ((IConnection)mConnection).IsActive(441);
+            public bool IsVisibleULBrace_DC_EndPlateBraceWeldClearance => mConnection.IsActive(441);
 
             /// <summary>
             /// This field has no Html value, unlike most in this zone.
@@ -106,7 +106,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(442)]
-            public bool IsVisibleULWeldReturn => ((IConnection)mConnection).IsActive(442);
+            public bool IsVisibleULWeldReturn => mConnection.IsActive(442);
 
             [Property(443, "LABEL_SER_000001CC", typeof(ISStrings), OrderIndex = 22, Html = "SlottedWeldLength", IsLeading = false)]
             [QuantitySpecifications("100 mm")]
@@ -123,7 +123,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(443)]
-            public bool IsVisibleULBraceDirectlyBoltedEndPlateSlottedWeldLength => ((IConnection)mConnection).IsActive(443);
+            public bool IsVisibleULBraceDirectlyBoltedEndPlateSlottedWeldLength => mConnection.IsActive(443);
 
             [Property(444, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 23, Html = "BoltsIS", IsLeading = false)]
             public string ULBrace_DC_Bolts_bolt
@@ -141,7 +141,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(444)]
-            public bool IsVisibleULBrace_DC_Bolts_bolt => ((IConnection)mConnection).IsActive(444);
+            public bool IsVisibleULBrace_DC_Bolts_bolt => mConnection.IsActive(444);
 
             [Property(445, "LABEL_SER_00000196", typeof(ISStrings), OrderIndex = 24, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int ULBrace_DC_Bolts_bolt_HT
@@ -183,7 +183,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(445)]
-            public bool IsVisibleULBrace_DC_Bolts_bolt_HT => ((IConnection)mConnection).IsActive(445);
+            public bool IsVisibleULBrace_DC_Bolts_bolt_HT => mConnection.IsActive(445);
 
             [Property(446, "LABEL_SER_00000197", typeof(ISStrings), OrderIndex = 25, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int ULBrace_DC_Bolts_bolt_VertSlot
@@ -219,7 +219,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(446)]
-            public bool IsVisibleULBrace_DC_Bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(446);
+            public bool IsVisibleULBrace_DC_Bolts_bolt_VertSlot => mConnection.IsActive(446);
 
             [Property(447, "LABEL_SER_000001CD", typeof(ISStrings), OrderIndex = 26, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int ULGusset_DC_Bolts_bolt_HT
@@ -255,7 +255,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(447)]
-            public bool IsVisibleULGusset_DC_Bolts_bolt_HT => ((IConnection)mConnection).IsActive(447);
+            public bool IsVisibleULGusset_DC_Bolts_bolt_HT => mConnection.IsActive(447);
 
             [Property(448, "LABEL_SER_000001CE", typeof(ISStrings), OrderIndex = 27, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int ULGusset_DC_Bolts_bolt_VertSlot
@@ -289,7 +289,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(448)]
-            public bool IsVisibleULGusset_DC_Bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(448);
+            public bool IsVisibleULGusset_DC_Bolts_bolt_VertSlot => mConnection.IsActive(448);
 
             /// <summary>
             /// The bolt column and row counts are passed through as plain ints. This property adds
@@ -309,7 +309,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(449)]
-            public bool IsVisibleULBrace_DC_Bolts_ncol => ((IConnection)mConnection).IsActive(449);
+            public bool IsVisibleULBrace_DC_Bolts_ncol => mConnection.IsActive(449);
 
             /// <summary>
             /// The row count follows the same rule as the column count: no bound is applied in this
@@ -329,7 +329,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(450)]
-            public bool IsVisibleULBrace_DC_Bolts_nrow => ((IConnection)mConnection).IsActive(450);
+            public bool IsVisibleULBrace_DC_Bolts_nrow => mConnection.IsActive(450);
 
             /// <summary>
             /// The horizontal spacing is paired with ULBrace_DC_Bolts_spaV. Both are given as 70 mm
@@ -350,7 +350,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(451)]
-            public bool IsVisibleULBrace_DC_Bolts_spaH => ((IConnection)mConnection).IsActive(451);
+            public bool IsVisibleULBrace_DC_Bolts_spaH => mConnection.IsActive(451);
 
             [Property(452, "LABEL_SER_000001D2", typeof(ISStrings), OrderIndex = 31, Html = "BoltGroupEN", IsLeading = false)]
             [QuantitySpecifications("70 mm")]
@@ -367,7 +367,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(452)]
-            public bool IsVisibleULBrace_DC_Bolts_spaV => ((IConnection)mConnection).IsActive(452);
+            public bool IsVisibleULBrace_DC_Bolts_spaV => mConnection.IsActive(452);
 
             /// <summary>
             /// Leh and Lev are the two edge distances of the brace bolt group. Each is given as 40
@@ -388,7 +388,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(453)]
-            public bool IsVisibleULBrace_DC_Leh => ((IConnection)mConnection).IsActive(453);
+            public bool IsVisibleULBrace_DC_Leh => mConnection.IsActive(453);
 
             [Property(454, "LABEL_SER_000001D4", typeof(ISStrings), OrderIndex = 33, Html = "BoltGroupEN", IsLeading = false)]
             [QuantitySpecifications("40 mm")]
@@ -405,7 +405,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(454)]
-            public bool IsVisibleULBrace_DC_Lev => ((IConnection)mConnection).IsActive(454);
+            public bool IsVisibleULBrace_DC_Lev => mConnection.IsActive(454);
 
             /// <summary>
             /// The tie-rod properties 455 to 461 all use the TieRodBrace Html value. The material
@@ -425,7 +425,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(455)]
-            public bool IsVisibleULBrace_DC_TieRod_PlateMaterial => ((IConnection)mConnection).IsActive(455);
+            public bool IsVisibleULBrace_DC_TieRod_PlateMaterial => mConnection.IsActive(455);
 
             [Property(456, "LABEL_SER_00000168", typeof(ISStrings), OrderIndex = 35, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
@@ -442,7 +442,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(456)]
-            public bool IsVisibleULBrace_DC_TieRod_PlateThickness => ((IConnection)mConnection).IsActive(456);
+            public bool IsVisibleULBrace_DC_TieRod_PlateThickness => mConnection.IsActive(456);
 
             [Property(457, "LABEL_SER_000001BC", typeof(ISStrings), OrderIndex = 36, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("20 mm")]
@@ -459,7 +459,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(457)]
-            public bool IsVisibleULBrace_DC_TieRod_Setback => ((IConnection)mConnection).IsActive(457);
+            public bool IsVisibleULBrace_DC_TieRod_Setback => mConnection.IsActive(457);
 
             [Property(458, "LABEL_SER_00000038", typeof(ISStrings), OrderIndex = 37, Html = "TieRodBrace", IsLeading = false)]
             public string ULBrace_DC_TieRod_Weld
@@ -475,7 +475,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(458)]
-            public bool IsVisibleULBrace_DC_TieRod_Weld => ((IConnection)mConnection).IsActive(458);
+            public bool IsVisibleULBrace_DC_TieRod_Weld => mConnection.IsActive(458);
 
             /// <summary>
             /// This uses the same label key as ULBrace_DC_Weld_Size (466), so the two weld sizes
@@ -496,7 +496,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(459)]
-            public bool IsVisibleULBrace_DC_TieRod_WeldSize => ((IConnection)mConnection).IsActive(459);
+            public bool IsVisibleULBrace_DC_TieRod_WeldSize => mConnection.IsActive(459);
 
             [Property(460, "LABEL_SER_000001D5", typeof(ISStrings), OrderIndex = 39, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("200 mm")]
@@ -513,7 +513,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(460)]
-            public bool IsVisibleULBrace_DC_TieRod_WeldLength => ((IConnection)mConnection).IsActive(460);
+            public bool IsVisibleULBrace_DC_TieRod_WeldLength => mConnection.IsActive(460);
 
             [Property(461, "LABEL_SER_000001CA", typeof(ISStrings), OrderIndex = 40, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("5 mm")]
@@ -530,7 +530,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(461)]
-            public bool IsVisibleULBrace_DC_TieRod_WeldClearance => ((IConnection)mConnection).IsActive(461);
+            public bool IsVisibleULBrace_DC_TieRod_WeldClearance => mConnection.IsActive(461);
 
             /// <summary>
             /// This field has no Html value, unlike the other fields in the bracing settings around
@@ -551,7 +551,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(462)]
-            public bool IsVisibleULBrace_FlattenedEndClearance => ((IConnection)mConnection).IsActive(462);
+            public bool IsVisibleULBrace_FlattenedEndClearance => mConnection.IsActive(462);
 
             /// <summary>
             /// The toe and heel lengths both default to 200 mm in their quantity specifications and
@@ -572,7 +572,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(463)]
-            public bool IsVisibleULBrace_DC_Toe_L => ((IConnection)mConnection).IsActive(463);
+            public bool IsVisibleULBrace_DC_Toe_L => mConnection.IsActive(463);
 
             [Property(464, "LABEL_SER_000001D8", typeof(ISStrings), OrderIndex = 43, Html = "FilletWeldEN", IsLeading = false)]
             [QuantitySpecifications("200 mm")]
@@ -589,7 +589,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(464)]
-            public bool IsVisibleULBrace_DC_Heel_L => ((IConnection)mConnection).IsActive(464);
+            public bool IsVisibleULBrace_DC_Heel_L => mConnection.IsActive(464);
 
             [Property(465, "LABEL_SER_000001D9", typeof(ISStrings), OrderIndex = 44, Html = "FilletWeldEN", IsLeading = false)]
             public string ULBrace_DC_Weld
@@ -605,7 +605,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(465)]
-            public bool IsVisibleULBrace_DC_Weld => ((IConnection)mConnection).IsActive(465);
+            public bool IsVisibleULBrace_DC_Weld => mConnection.IsActive(465);
 
             [Property(466, "LABEL_SER_00000039", typeof(ISStrings), OrderIndex = 45, Html = "FilletWeldEN", IsLeading = false)]
             [QuantitySpecifications("6 mm")]
@@ -622,7 +622,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(466)]
-            public bool IsVisibleULBrace_DC_Weld_Size => ((IConnection)mConnection).IsActive(466);
+            public bool IsVisibleULBrace_DC_Weld_Size => mConnection.IsActive(466);
 
             /// <summary>
             /// This is the last field in the zone, at OrderIndex 46. It uses its own Html value,
@@ -643,7 +643,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(467)]
-            public bool IsVisibleULBrace_DC_s => ((IConnection)mConnection).IsActive(467);
+            public bool IsVisibleULBrace_DC_s => mConnection.IsActive(467);
         }
     }
 }

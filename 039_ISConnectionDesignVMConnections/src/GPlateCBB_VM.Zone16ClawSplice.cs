@@ -46,7 +46,7 @@ namespace ISConnectionDesignVM.Connections
             /// field's visibility would follow a different setting.
             /// </summary>
             [PropertyVisible(468)]
-            public bool IsVisibleULBrace_Claw_Angle => ((IConnection)mConnection).IsActive(468);
+            public bool IsVisibleULBrace_Claw_Angle => mConnection.IsActive(468);
 
             [Property(469, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 48, Html = "MaterialIS")]
             public string ULBrace_Claw_Material
@@ -61,7 +61,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(469)]
-            public bool IsVisibleULBrace_Claw_Material => ((IConnection)mConnection).IsActive(469);
+            public bool IsVisibleULBrace_Claw_Material => mConnection.IsActive(469);
 
             /// <summary>
             /// This is the only checkbox among the claw fields; like every other setter it writes
@@ -80,7 +80,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(470)]
-            public bool IsVisibleULBrace_Claw_LSOGus => ((IConnection)mConnection).IsActive(470);
+            public bool IsVisibleULBrace_Claw_LSOGus => mConnection.IsActive(470);
 
             [Property(471, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 50, Html = "BoltGroupEN")]
             public string ULBrace_Claw_Bolts_bolt
@@ -95,7 +95,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(471)]
-            public bool IsVisibleULBrace_Claw_Bolts_bolt => ((IConnection)mConnection).IsActive(471);
+            public bool IsVisibleULBrace_Claw_Bolts_bolt => mConnection.IsActive(471);
 
             [Property(472, "LABEL_SER_000001CF", typeof(ISStrings), OrderIndex = 51, Html = "BoltGroupEN")]
             public int ULBrace_Claw_Bolts_nrow
@@ -110,7 +110,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(472)]
-            public bool IsVisibleULBrace_Claw_Bolts_nrow => ((IConnection)mConnection).IsActive(472);
+            public bool IsVisibleULBrace_Claw_Bolts_nrow => mConnection.IsActive(472);
 
             [Property(473, "LABEL_SER_000001DC", typeof(ISStrings), OrderIndex = 52, Html = "BoltGroupEN")]
             [QuantitySpecifications("100 mm")]
@@ -126,7 +126,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(473)]
-            public bool IsVisibleULBrace_Claw_Gage => ((IConnection)mConnection).IsActive(473);
+            public bool IsVisibleULBrace_Claw_Gage => mConnection.IsActive(473);
 
             [Property(474, "LABEL_SER_000001D1", typeof(ISStrings), OrderIndex = 53, Html = "BoltGroupEN")]
             [QuantitySpecifications("70 mm")]
@@ -142,7 +142,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(474)]
-            public bool IsVisibleULBrace_Claw_Bolts_spaV => ((IConnection)mConnection).IsActive(474);
+            public bool IsVisibleULBrace_Claw_Bolts_spaV => mConnection.IsActive(474);
 
             [Property(475, "LABEL_SER_00000196", typeof(ISStrings), OrderIndex = 54, Html = "HoleSlotAllCodes")]
             public int ULBrace_Claw_Bolts_bolt_HT
@@ -172,7 +172,7 @@ namespace ISConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, ISStrings.DROPDOWN_SER_0000003C), new DisplayedKeyValuePair<int>(1, ISStrings.DROPDOWN_SER_0000003D), new DisplayedKeyValuePair<int>(2, ISStrings.DROPDOWN_SER_0000003E), new DisplayedKeyValuePair<int>(3, ISStrings.DROPDOWN_SER_0000003F)};
 
             [PropertyVisible(475)]
-            public bool IsVisibleULBrace_Claw_Bolts_bolt_HT => ((IConnection)mConnection).IsActive(475);
+            public bool IsVisibleULBrace_Claw_Bolts_bolt_HT => mConnection.IsActive(475);
 
             [Property(476, "LABEL_SER_00000197", typeof(ISStrings), OrderIndex = 55, Html = "HoleSlotAllCodes")]
             public int ULBrace_Claw_Bolts_bolt_VertSlot
@@ -196,7 +196,7 @@ namespace ISConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, ISStrings.DROPDOWN_SER_00000057), new DisplayedKeyValuePair<int>(1, ISStrings.DROPDOWN_SER_00000056)};
 
             [PropertyVisible(476)]
-            public bool IsVisibleULBrace_Claw_Bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(476);
+            public bool IsVisibleULBrace_Claw_Bolts_bolt_VertSlot => mConnection.IsActive(476);
 
             /// <summary>
             /// Leh and Lev share the same "40 mm" specification but are stored separately in the
@@ -216,7 +216,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(477)]
-            public bool IsVisibleULBrace_Claw_Leh => ((IConnection)mConnection).IsActive(477);
+            public bool IsVisibleULBrace_Claw_Leh => mConnection.IsActive(477);
 
             [Property(478, "LABEL_SER_000001DD", typeof(ISStrings), OrderIndex = 57, Html = "BoltGroupEN")]
             [QuantitySpecifications("40 mm")]
@@ -232,7 +232,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(478)]
-            public bool IsVisibleULBrace_Claw_Lev => ((IConnection)mConnection).IsActive(478);
+            public bool IsVisibleULBrace_Claw_Lev => mConnection.IsActive(478);
 
             [Property(479, "LABEL_SER_000001A1", typeof(ISStrings), OrderIndex = 58, Html = "ConnEccCBB")]
             [QuantitySpecifications("0.0 mm")]
@@ -248,7 +248,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(479)]
-            public bool IsVisibleULBrace_Claw_Ecc => ((IConnection)mConnection).IsActive(479);
+            public bool IsVisibleULBrace_Claw_Ecc => mConnection.IsActive(479);
 
             /// <summary>
             /// The splice material reuses the material label LABEL_SER_00000022 from the claw. The
@@ -268,7 +268,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(480)]
-            public bool IsVisibleULBrace_Splice_Material => ((IConnection)mConnection).IsActive(480);
+            public bool IsVisibleULBrace_Splice_Material => mConnection.IsActive(480);
 
             [Property(481, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 60, Html = "BoltsIS")]
             public string ULBrace_Splice_Bolts_bolt
@@ -283,7 +283,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(481)]
-            public bool IsVisibleULBrace_Splice_Bolts_bolt => ((IConnection)mConnection).IsActive(481);
+            public bool IsVisibleULBrace_Splice_Bolts_bolt => mConnection.IsActive(481);
 
             /// <summary>
             /// The splice bolt group has both column and row counts, while the claw group above
@@ -302,7 +302,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(482)]
-            public bool IsVisibleULBrace_Splice_Bolts_ncol => ((IConnection)mConnection).IsActive(482);
+            public bool IsVisibleULBrace_Splice_Bolts_ncol => mConnection.IsActive(482);
 
             [Property(483, "LABEL_SER_000001D0", typeof(ISStrings), OrderIndex = 62, Html = "BoltGroupEN")]
             public int ULBrace_Splice_Bolts_nrow
@@ -317,7 +317,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(483)]
-            public bool IsVisibleULBrace_Splice_Bolts_nrow => ((IConnection)mConnection).IsActive(483);
+            public bool IsVisibleULBrace_Splice_Bolts_nrow => mConnection.IsActive(483);
 
             [Property(484, "LABEL_SER_000001D1", typeof(ISStrings), OrderIndex = 63, Html = "BoltGroupEN")]
             [QuantitySpecifications("70 mm")]
@@ -333,7 +333,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(484)]
-            public bool IsVisibleULBrace_Splice_Bolts_spaH => ((IConnection)mConnection).IsActive(484);
+            public bool IsVisibleULBrace_Splice_Bolts_spaH => mConnection.IsActive(484);
 
             [Property(485, "LABEL_SER_000001D2", typeof(ISStrings), OrderIndex = 64, Html = "BoltGroupEN")]
             [QuantitySpecifications("70 mm")]
@@ -349,7 +349,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(485)]
-            public bool IsVisibleULBrace_Splice_Bolts_spaV => ((IConnection)mConnection).IsActive(485);
+            public bool IsVisibleULBrace_Splice_Bolts_spaV => mConnection.IsActive(485);
 
             [Property(486, "LABEL_SER_000001D3", typeof(ISStrings), OrderIndex = 65, Html = "BoltGroupEN")]
             [QuantitySpecifications("40 mm")]
@@ -365,7 +365,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(486)]
-            public bool IsVisibleULBrace_Splice_Leh => ((IConnection)mConnection).IsActive(486);
+            public bool IsVisibleULBrace_Splice_Leh => mConnection.IsActive(486);
 
             [Property(487, "LABEL_SER_000001D4", typeof(ISStrings), OrderIndex = 66, Html = "BoltGroupEN")]
             [QuantitySpecifications("40 mm")]
@@ -381,7 +381,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(487)]
-            public bool IsVisibleULBrace_Splice_Lev => ((IConnection)mConnection).IsActive(487);
+            public bool IsVisibleULBrace_Splice_Lev => mConnection.IsActive(487);
 
             [Property(488, "LABEL_SER_00000082", typeof(ISStrings), OrderIndex = 67, Html = "GussetSplices")]
             [QuantitySpecifications("10 mm")]
@@ -397,7 +397,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(488)]
-            public bool IsVisibleULBrace_Splice_t => ((IConnection)mConnection).IsActive(488);
+            public bool IsVisibleULBrace_Splice_t => mConnection.IsActive(488);
 
             [Property(489, "LABEL_SER_00000196", typeof(ISStrings), OrderIndex = 68, Html = "HoleSlotAllCodes")]
             public int ULBrace_Splice_Bolts_bolt_HT
@@ -422,7 +422,7 @@ namespace ISConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, ISStrings.DROPDOWN_SER_0000003C), new DisplayedKeyValuePair<int>(1, ISStrings.DROPDOWN_SER_0000003D), new DisplayedKeyValuePair<int>(2, ISStrings.DROPDOWN_SER_0000003E), new DisplayedKeyValuePair<int>(3, ISStrings.DROPDOWN_SER_0000003F)};
 
             [PropertyVisible(489)]
-            public bool IsVisibleULBrace_Splice_Bolts_bolt_HT => ((IConnection)mConnection).IsActive(489);
+            public bool IsVisibleULBrace_Splice_Bolts_bolt_HT => mConnection.IsActive(489);
 
             [Property(490, "LABEL_SER_00000197", typeof(ISStrings), OrderIndex = 69, Html = "HoleSlotAllCodes")]
             public int ULBrace_Splice_Bolts_bolt_VertSlot
@@ -445,7 +445,7 @@ namespace ISConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>(0, ISStrings.DROPDOWN_SER_00000057), new DisplayedKeyValuePair<int>(1, ISStrings.DROPDOWN_SER_00000056)};
 
             [PropertyVisible(490)]
-            public bool IsVisibleULBrace_Splice_Bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(490);
+            public bool IsVisibleULBrace_Splice_Bolts_bolt_VertSlot => mConnection.IsActive(490);
 
             /// <summary>
             /// This boolean is stored as given. Any effect it has on the other splice fields comes
@@ -464,7 +464,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(491)]
-            public bool IsVisibleULBrace_Splice_Double => ((IConnection)mConnection).IsActive(491);
+            public bool IsVisibleULBrace_Splice_Double => mConnection.IsActive(491);
 
             /// <summary>
             /// The "0.0 mm" specification is shared with the claw eccentricity, but the two values
@@ -484,7 +484,7 @@ namespace ISConnectionDesignVM.Connections
             }
 
             [PropertyVisible(492)]
-            public bool IsVisibleULBrace_Splice_Ecc => ((IConnection)mConnection).IsActive(492);
+            public bool IsVisibleULBrace_Splice_Ecc => mConnection.IsActive(492);
         }
 
         [PropertyGroup("LABEL_SER_000000CC", typeof(ISStrings), 0, 1)]

@@ -42,7 +42,7 @@ namespace ISConnectionDesignVM.Connections
       /// </summary>
       [PropertyVisibleAttribute(544)]
       public bool IsVisibleULBeamCnx_SP_tp
-      { get { return ((IConnection)mConnection).IsActive(544); } }
+      { get { return mConnection.IsActive(544); } }
 
       /// <summary>
       /// This shares its label key with the clip angle material at id 562. Only the id and help
@@ -61,7 +61,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(545)]
       public bool IsVisibleULBeamCnx_SP_Material
-      { get { return ((IConnection)mConnection).IsActive(545); } }
+      { get { return mConnection.IsActive(545); } }
 
 
       [PropertyAttribute(546, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 4, Html = "BoltsCSA", IsLeading = false)]
@@ -77,7 +77,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(546)]
       public bool IsVisibleULBeamCnx_SP_BP_bolts_bolt
-      { get { return ((IConnection)mConnection).IsActive(546); } }
+      { get { return mConnection.IsActive(546); } }
 
       [PropertyAttribute(547, "LABEL_SER_00000196", typeof(ISStrings), OrderIndex = 5, Html = "HoleSlotAllCodes", IsLeading = false)]
       public int ULBeamCnx_SP_BP_bolts_bolt_HT
@@ -102,7 +102,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(547)]
       public bool IsVisibleULBeamCnx_SP_BP_bolts_bolt_HT
-      { get { return ((IConnection)mConnection).IsActive(547); } }
+      { get { return mConnection.IsActive(547); } }
 
       [PropertyAttribute(548, "LABEL_SER_00000197", typeof(ISStrings), OrderIndex = 6, Html = "HoleSlotAllCodes", IsLeading = false)]
       public int ULBeamCnx_SP_BP_bolts_bolt_VertSlot
@@ -126,7 +126,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(548)]
       public bool IsVisibleULBeamCnx_SP_BP_bolts_bolt_VertSlot
-      { get { return ((IConnection)mConnection).IsActive(548); } }
+      { get { return mConnection.IsActive(548); } }
 
       [PropertyAttribute(549, "LABEL_SER_000001DF", typeof(ISStrings), OrderIndex = 7, Html = "ShearPlateCSA", IsLeading = false)]
       public int ULBeamCnx_SP_BP_bolts_nrow
@@ -141,7 +141,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(549)]
       public bool IsVisibleULBeamCnx_SP_BP_bolts_nrow
-      { get { return ((IConnection)mConnection).IsActive(549); } }
+      { get { return mConnection.IsActive(549); } }
 
       [PropertyAttribute(550, "LABEL_SER_000001A6", typeof(ISStrings), OrderIndex = 8, Html = "ShearPlateCSA", IsLeading = false)]
       public int ULBeamCnx_SP_BP_bolts_ncol
@@ -156,7 +156,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(550)]
       public bool IsVisibleULBeamCnx_SP_BP_bolts_ncol
-      { get { return ((IConnection)mConnection).IsActive(550); } }
+      { get { return mConnection.IsActive(550); } }
 
       [PropertyAttribute(551, "LABEL_SER_000001E0", typeof(ISStrings), OrderIndex = 9, Html = "ShearPlateCSA", IsLeading = false)]
       [QuantitySpecifications("70.0 mm")]
@@ -172,7 +172,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(551)]
       public bool IsVisibleULBeamCnx_SP_BP_bolts_spaH
-      { get { return ((IConnection)mConnection).IsActive(551); } }
+      { get { return mConnection.IsActive(551); } }
 
       [PropertyAttribute(552, "LABEL_SER_000001E1", typeof(ISStrings), OrderIndex = 10, Html = "ShearPlateCSA", IsLeading = false)]
       [QuantitySpecifications("70.0 mm")]
@@ -188,7 +188,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(552)]
       public bool IsVisibleULBeamCnx_SP_BP_bolts_spaV
-      { get { return ((IConnection)mConnection).IsActive(552); } }
+      { get { return mConnection.IsActive(552); } }
 
       [PropertyAttribute(553, "LABEL_SER_000001E2", typeof(ISStrings), OrderIndex = 11, Html = "ShearPlateCSA", IsLeading = false)]
       [QuantitySpecifications("35.0 mm")]
@@ -204,7 +204,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(553)]
       public bool IsVisibleULBeamCnx_SP_BP_Lev
-      { get { return ((IConnection)mConnection).IsActive(553); } }
+      { get { return mConnection.IsActive(553); } }
 
       [PropertyAttribute(554, "LABEL_SER_000001E3", typeof(ISStrings), OrderIndex = 12, Html = "ShearPlateCSA", IsLeading = false)]
       [QuantitySpecifications("35.0 mm")]
@@ -220,7 +220,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(554)]
       public bool IsVisibleULBeamCnx_SP_BP_Leh
-      { get { return ((IConnection)mConnection).IsActive(554); } }
+      { get { return mConnection.IsActive(554); } }
 
       [PropertyAttribute(555, "LABEL_SER_000001E4", typeof(ISStrings), OrderIndex = 13, Html = "ShearPlateCSA", IsLeading = false)]
       [QuantitySpecifications("70.0 mm")]
@@ -236,7 +236,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(555)]
       public bool IsVisibleULBeamCnx_SP_a
-      { get { return ((IConnection)mConnection).IsActive(555); } }
+      { get { return mConnection.IsActive(555); } }
 
       [PropertyAttribute(556, "LABEL_SER_000000C7", typeof(ISStrings), OrderIndex = 14, Html = "FilletWeldsCSA", IsLeading = false)]
       public String ULBeamCnx_SP_SP_welds_Weld
@@ -251,7 +251,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(556)]
       public bool IsVisibleULBeamCnx_SP_SP_welds_Weld
-      { get { return ((IConnection)mConnection).IsActive(556); } }
+      { get { return mConnection.IsActive(556); } }
 
       [PropertyAttribute(557, "LABEL_SER_000001E5", typeof(ISStrings), OrderIndex = 15, Html = "FilletWeldsCSA", IsLeading = false)]
       [QuantitySpecifications("3.0 mm")]
@@ -267,7 +267,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(557)]
       public bool IsVisibleULBeamCnx_SP_SP_welds_Weld_Size
-      { get { return ((IConnection)mConnection).IsActive(557); } }
+      { get { return mConnection.IsActive(557); } }
 
       /// <summary>
       /// The default here is given in millimetres. The clip angle eccentricity at id 564 defaults
@@ -287,7 +287,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(558)]
       public bool IsVisibleULBeamCnx_SP_Eccentricity
-      { get { return ((IConnection)mConnection).IsActive(558); } }
+      { get { return mConnection.IsActive(558); } }
 
       [PropertyAttribute(559, "LABEL_SER_000001E6", typeof(ISStrings), OrderIndex = 17, Html = "FilletWeldEN", IsLeading = false)]
       public String ULBeamCnx_DW_BP_welds_Weld
@@ -302,7 +302,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(559)]
       public bool IsVisibleULBeamCnx_DW_BP_welds_Weld
-      { get { return ((IConnection)mConnection).IsActive(559); } }
+      { get { return mConnection.IsActive(559); } }
 
       [PropertyAttribute(560, "LABEL_SER_000001E9", typeof(ISStrings), OrderIndex = 18, Html = "FilletWeldEN", IsLeading = false)]
       [QuantitySpecifications("3.0 mm")]
@@ -318,7 +318,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(560)]
       public bool IsVisibleULBeamCnx_DW_BP_welds_Weld_Size
-      { get { return ((IConnection)mConnection).IsActive(560); } }
+      { get { return mConnection.IsActive(560); } }
 
       [PropertyAttribute(561, "LABEL_SER_00000131", typeof(ISStrings), OrderIndex = 19, Html = "AnglesGussetInterfaces", IsLeading = false)]
       public String ULBeamCnx_CA_Angle
@@ -333,7 +333,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(561)]
       public bool IsVisibleULBeamCnx_CA_Angle
-      { get { return ((IConnection)mConnection).IsActive(561); } }
+      { get { return mConnection.IsActive(561); } }
 
       [PropertyAttribute(562, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 20, Html = "MaterialIS", IsLeading = false)]
       public String ULBeamCnx_CA_Material
@@ -348,7 +348,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(562)]
       public bool IsVisibleULBeamCnx_CA_Material
-      { get { return ((IConnection)mConnection).IsActive(562); } }
+      { get { return mConnection.IsActive(562); } }
 
       [PropertyAttribute(563, "LABEL_SER_000001EA", typeof(ISStrings), OrderIndex = 21, Html = "BraceLSOS", IsLeading = false)]
       public Boolean ULBeamCnx_CA_LongSideOnSupport
@@ -363,7 +363,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(563)]
       public bool IsVisibleULBeamCnx_CA_LongSideOnSupport
-      { get { return ((IConnection)mConnection).IsActive(563); } }
+      { get { return mConnection.IsActive(563); } }
 
       /// <summary>
       /// This reuses the label key of id 558, so both eccentricity rows carry the same caption and
@@ -383,7 +383,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(564)]
       public bool IsVisibleULBeamCnx_CA_Eccentricity
-      { get { return ((IConnection)mConnection).IsActive(564); } }
+      { get { return mConnection.IsActive(564); } }
 
       [PropertyAttribute(565, "LABEL_SER_000001AB", typeof(ISStrings), OrderIndex = 23, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
       public int ULBeamCnx_CA_WeldedToSupport
@@ -411,7 +411,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(565)]
       public bool IsVisibleULBeamCnx_CA_WeldedToSupport
-      { get { return ((IConnection)mConnection).IsActive(565); } }
+      { get { return mConnection.IsActive(565); } }
 
       [PropertyAttribute(566, "LABEL_SER_000001A4", typeof(ISStrings), OrderIndex = 24, Html = "BoltGroupEN", IsLeading = false)]
       [QuantitySpecifications("125.0 mm")]
@@ -427,7 +427,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(566)]
       public bool IsVisibleULBeamCnx_CA_Gage
-      { get { return ((IConnection)mConnection).IsActive(566); } }
+      { get { return mConnection.IsActive(566); } }
 
       /// <summary>
       /// This bolt label key is also used at id 546. The bolt properties for the shear plate and
@@ -446,7 +446,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(567)]
       public bool IsVisibleULBeamCnx_CA_SP_bolts_bolt
-      { get { return ((IConnection)mConnection).IsActive(567); } }
+      { get { return mConnection.IsActive(567); } }
 
       [PropertyAttribute(568, "LABEL_SER_00000196", typeof(ISStrings), OrderIndex = 26, Html = "HoleSlotAllCodes", IsLeading = false)]
       public int ULBeamCnx_CA_SP_bolts_bolt_HT
@@ -469,7 +469,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(568)]
       public bool IsVisibleULBeamCnx_CA_SP_bolts_bolt_HT
-      { get { return ((IConnection)mConnection).IsActive(568); } }
+      { get { return mConnection.IsActive(568); } }
 
       [PropertyAttribute(569, "LABEL_SER_00000197", typeof(ISStrings), OrderIndex = 27, Html = "HoleSlotAllCodes", IsLeading = false)]
       public int ULBeamCnx_CA_SP_bolts_bolt_VertSlot
@@ -491,7 +491,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(569)]
       public bool IsVisibleULBeamCnx_CA_SP_bolts_bolt_VertSlot
-      { get { return ((IConnection)mConnection).IsActive(569); } }
+      { get { return mConnection.IsActive(569); } }
 
       [PropertyAttribute(570, "LABEL_SER_000001A5", typeof(ISStrings), OrderIndex = 28, Html = "BoltGroupEN", IsLeading = false)]
       public int ULBeamCnx_CA_SP_bolts_nrow
@@ -506,7 +506,7 @@ namespace ISConnectionDesignVM.Connections
       }
       [PropertyVisibleAttribute(570)]
       public bool IsVisibleULBeamCnx_CA_SP_bolts_nrow
-      { get { return ((IConnection)mConnection).IsActive(570); } }
+      { get { return mConnection.IsActive(570); } }
     }
   }
 }

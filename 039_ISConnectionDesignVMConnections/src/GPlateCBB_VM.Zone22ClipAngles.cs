@@ -51,7 +51,7 @@ namespace ISConnectionDesignVM.Connections
         /// Otherwise the row's visibility is decided by a different property.
         /// </summary>
         [PropertyVisible(729)]
-        public bool IsVisibleLLBeamCnx_SP_a { get { return ((IConnection)mConnection).IsActive(729); } }
+        public bool IsVisibleLLBeamCnx_SP_a { get { return mConnection.IsActive(729); } }
 	
 
 		/// <summary>
@@ -72,7 +72,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(730)]
-        public bool IsVisibleLLBeamCnx_SP_SP_welds_Weld { get { return ((IConnection)mConnection).IsActive(730); } }
+        public bool IsVisibleLLBeamCnx_SP_SP_welds_Weld { get { return mConnection.IsActive(730); } }
 	
 
 		[Property(731, "LABEL_SER_000001E5", typeof(ISStrings), OrderIndex = 15, Html="FilletWeldsCSA", IsLeading = false)]
@@ -90,7 +90,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(731)]
-        public bool IsVisibleLLBeamCnx_SP_SP_welds_Weld_Size { get { return ((IConnection)mConnection).IsActive(731); } }
+        public bool IsVisibleLLBeamCnx_SP_SP_welds_Weld_Size { get { return mConnection.IsActive(731); } }
 	
 
 		/// <summary>
@@ -112,7 +112,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(732)]
-        public bool IsVisibleLLBeamCnx_SP_Eccentricity { get { return ((IConnection)mConnection).IsActive(732); } }
+        public bool IsVisibleLLBeamCnx_SP_Eccentricity { get { return mConnection.IsActive(732); } }
 	
 
 		[Property(733, "LABEL_SER_000001E6", typeof(ISStrings), OrderIndex = 17, Html="FilletWeldEN", IsLeading = false)]
@@ -129,7 +129,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(733)]
-        public bool IsVisibleLLBeamCnx_DW_BP_welds_Weld { get { return ((IConnection)mConnection).IsActive(733); } }
+        public bool IsVisibleLLBeamCnx_DW_BP_welds_Weld { get { return mConnection.IsActive(733); } }
 	
 
 		[Property(734, "LABEL_SER_000001E9", typeof(ISStrings), OrderIndex = 18, Html="FilletWeldEN", IsLeading = false)]
@@ -147,7 +147,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(734)]
-        public bool IsVisibleLLBeamCnx_DW_BP_welds_Weld_Size { get { return ((IConnection)mConnection).IsActive(734); } }
+        public bool IsVisibleLLBeamCnx_DW_BP_welds_Weld_Size { get { return mConnection.IsActive(734); } }
 	
 
 		[Property(735, "LABEL_SER_00000131", typeof(ISStrings), OrderIndex = 19, Html="AnglesGussetInterfaces", IsLeading = false)]
@@ -164,7 +164,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(735)]
-        public bool IsVisibleLLBeamCnx_CA_Angle { get { return ((IConnection)mConnection).IsActive(735); } }
+        public bool IsVisibleLLBeamCnx_CA_Angle { get { return mConnection.IsActive(735); } }
 	
 
 		[Property(736, "LABEL_SER_00000022", typeof(ISStrings), OrderIndex = 20, Html="MaterialIS", IsLeading = false)]
@@ -181,7 +181,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(736)]
-        public bool IsVisibleLLBeamCnx_CA_Material { get { return ((IConnection)mConnection).IsActive(736); } }
+        public bool IsVisibleLLBeamCnx_CA_Material { get { return mConnection.IsActive(736); } }
 	
 
 		/// <summary>
@@ -201,7 +201,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(737)]
-        public bool IsVisibleLLBeamCnx_CA_LongSideOnSupport { get { return ((IConnection)mConnection).IsActive(737); } }
+        public bool IsVisibleLLBeamCnx_CA_LongSideOnSupport { get { return mConnection.IsActive(737); } }
 	
 
 		[Property(738, "LABEL_SER_000001A1", typeof(ISStrings), OrderIndex = 22, Html="ConnEccCBB", IsLeading = false)]
@@ -219,7 +219,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(738)]
-        public bool IsVisibleLLBeamCnx_CA_Eccentricity { get { return ((IConnection)mConnection).IsActive(738); } }
+        public bool IsVisibleLLBeamCnx_CA_Eccentricity { get { return mConnection.IsActive(738); } }
 	
 
 		[Property(739, "LABEL_SER_000001AB", typeof(ISStrings), OrderIndex = 23, Html="BoltedWeldedAS-NZS", IsLeading = false)]
@@ -263,7 +263,7 @@ namespace ISConnectionDesignVM.Connections
         }
 
         [PropertyVisible(739)]
-        public bool IsVisibleLLBeamCnx_CA_WeldedToSupport { get { return ((IConnection)mConnection).IsActive(739); } }
+        public bool IsVisibleLLBeamCnx_CA_WeldedToSupport { get { return mConnection.IsActive(739); } }
 	
 
 		[Property(740, "LABEL_SER_000001A4", typeof(ISStrings), OrderIndex = 24, Html="BoltGroupEN", IsLeading = false)]
@@ -281,7 +281,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(740)]
-        public bool IsVisibleLLBeamCnx_CA_Gage { get { return ((IConnection)mConnection).IsActive(740); } }
+        public bool IsVisibleLLBeamCnx_CA_Gage { get { return mConnection.IsActive(740); } }
 	
 
 		[Property(741, "LABEL_SER_00000093", typeof(ISStrings), OrderIndex = 25, Html="BoltsIS", IsLeading = false)]
@@ -298,7 +298,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(741)]
-        public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt { get { return ((IConnection)mConnection).IsActive(741); } }
+        public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt { get { return mConnection.IsActive(741); } }
 	
 
 		[Property(742, "LABEL_SER_00000196", typeof(ISStrings), OrderIndex = 26, Html="HoleSlotAllCodes", IsLeading = false)]
@@ -335,7 +335,7 @@ namespace ISConnectionDesignVM.Connections
         }
 
         [PropertyVisible(742)]
-        public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(742); } }
+        public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt_HT { get { return mConnection.IsActive(742); } }
 	
 
 		[Property(743, "LABEL_SER_00000197", typeof(ISStrings), OrderIndex = 27, Html="HoleSlotAllCodes", IsLeading = false)]
@@ -369,7 +369,7 @@ namespace ISConnectionDesignVM.Connections
         }
 
         [PropertyVisible(743)]
-        public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(743); } }
+        public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt_VertSlot { get { return mConnection.IsActive(743); } }
 	
 
 		/// <summary>
@@ -390,7 +390,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(744)]
-        public bool IsVisibleLLBeamCnx_CA_SP_bolts_nrow { get { return ((IConnection)mConnection).IsActive(744); } }
+        public bool IsVisibleLLBeamCnx_CA_SP_bolts_nrow { get { return mConnection.IsActive(744); } }
 	
 
 		/// <summary>
@@ -411,7 +411,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(745)]
-        public bool IsVisibleLLBeamCnx_CA_SP_bolts_ncol { get { return ((IConnection)mConnection).IsActive(745); } }
+        public bool IsVisibleLLBeamCnx_CA_SP_bolts_ncol { get { return mConnection.IsActive(745); } }
 	
 
 		/// <summary>
@@ -433,7 +433,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(746)]
-        public bool IsVisibleLLBeamCnx_CA_SP_bolts_spaH { get { return ((IConnection)mConnection).IsActive(746); } }
+        public bool IsVisibleLLBeamCnx_CA_SP_bolts_spaH { get { return mConnection.IsActive(746); } }
 	
 
 		[Property(747, "LABEL_SER_000001A8", typeof(ISStrings), OrderIndex = 31, Html="BoltGroupEN", IsLeading = false)]
@@ -451,7 +451,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(747)]
-        public bool IsVisibleLLBeamCnx_CA_SP_bolts_spaV { get { return ((IConnection)mConnection).IsActive(747); } }
+        public bool IsVisibleLLBeamCnx_CA_SP_bolts_spaV { get { return mConnection.IsActive(747); } }
 	
 
 		/// <summary>
@@ -473,7 +473,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(748)]
-        public bool IsVisibleLLBeamCnx_CA_SP_Leh { get { return ((IConnection)mConnection).IsActive(748); } }
+        public bool IsVisibleLLBeamCnx_CA_SP_Leh { get { return mConnection.IsActive(748); } }
 	
 
 		[Property(749, "LABEL_SER_000001AA", typeof(ISStrings), OrderIndex = 33, Html="BoltGroupEN", IsLeading = false)]
@@ -491,7 +491,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(749)]
-        public bool IsVisibleLLBeamCnx_CA_SP_Lev { get { return ((IConnection)mConnection).IsActive(749); } }
+        public bool IsVisibleLLBeamCnx_CA_SP_Lev { get { return mConnection.IsActive(749); } }
 	
 
 		[Property(750, "LABEL_SER_000001E6", typeof(ISStrings), OrderIndex = 34, Html="FilletWeldEN", IsLeading = false)]
@@ -508,7 +508,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(750)]
-        public bool IsVisibleLLBeamCnx_CA_SP_welds_Weld { get { return ((IConnection)mConnection).IsActive(750); } }
+        public bool IsVisibleLLBeamCnx_CA_SP_welds_Weld { get { return mConnection.IsActive(750); } }
 	
 
 		[Property(751, "LABEL_SER_00000039", typeof(ISStrings), OrderIndex = 35, Html="FilletWeldEN", IsLeading = false)]
@@ -526,7 +526,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(751)]
-        public bool IsVisibleLLBeamCnx_CA_SP_welds_Weld_Size { get { return ((IConnection)mConnection).IsActive(751); } }
+        public bool IsVisibleLLBeamCnx_CA_SP_welds_Weld_Size { get { return mConnection.IsActive(751); } }
 	
 
 		[Property(752, "LABEL_SER_000001E7", typeof(ISStrings), OrderIndex = 36, Html="BoltedWeldedAS-NZS", IsLeading = false)]
@@ -560,7 +560,7 @@ namespace ISConnectionDesignVM.Connections
         }
 
         [PropertyVisible(752)]
-        public bool IsVisibleLLBeamCnx_CA_WeldedToBeam { get { return ((IConnection)mConnection).IsActive(752); } }
+        public bool IsVisibleLLBeamCnx_CA_WeldedToBeam { get { return mConnection.IsActive(752); } }
 	
 
 		/// <summary>
@@ -581,7 +581,7 @@ namespace ISConnectionDesignVM.Connections
 	    }
 
         [PropertyVisible(753)]
-        public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt { get { return ((IConnection)mConnection).IsActive(753); } }
+        public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt { get { return mConnection.IsActive(753); } }
 	
 
 		[Property(754, "LABEL_SER_00000196", typeof(ISStrings), OrderIndex = 38, Html="HoleSlotAllCodes", IsLeading = false)]
@@ -615,7 +615,7 @@ namespace ISConnectionDesignVM.Connections
         }
 
         [PropertyVisible(754)]
-        public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(754); } }
+        public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_HT { get { return mConnection.IsActive(754); } }
 	
 
 		[Property(755, "LABEL_SER_00000197", typeof(ISStrings), OrderIndex = 39, Html="HoleSlotAllCodes", IsLeading = false)]

@@ -200,7 +200,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(890)]
             public bool IsVisibleLRBeamCnx_ClipType
             {
-                get { return ((IConnection)mConnection).IsActive(890); }
+                get { return mConnection.IsActive(890); }
             }
 
             
@@ -230,7 +230,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(891)]
             public bool IsVisibleLRBrace_GussetPlate_sB
             {
-                get { return ((IConnection)mConnection).IsActive(891); }
+                get { return mConnection.IsActive(891); }
             }
 
             /// <summary>
@@ -254,7 +254,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(892)]
             public bool IsVisibleLRBeamCnx_SP_tp
             {
-                get { return ((IConnection)mConnection).IsActive(892); }
+                get { return mConnection.IsActive(892); }
             }
 
             /// <summary>
@@ -278,7 +278,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(893)]
             public bool IsVisibleLRBeamCnx_SP_Material
             {
-                get { return ((IConnection)mConnection).IsActive(893); }
+                get { return mConnection.IsActive(893); }
             }
 
             /// <summary>
@@ -302,7 +302,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(894)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(894); }
+                get { return mConnection.IsActive(894); }
             }
 
             /// <summary>
@@ -347,7 +347,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(895)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(895); }
+                get { return mConnection.IsActive(895); }
             }
 
             /// <summary>
@@ -388,7 +388,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(896)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(896); }
+                get { return mConnection.IsActive(896); }
             }
 
             /// <summary>
@@ -411,7 +411,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(897)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(897); }
+                get { return mConnection.IsActive(897); }
             }
 
             /// <summary>
@@ -435,7 +435,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(898)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(898); }
+                get { return mConnection.IsActive(898); }
             }
 
             /// <summary>
@@ -460,7 +460,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(899)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(899); }
+                get { return mConnection.IsActive(899); }
             }
 
             [Property(900, "LABEL_SER_000001E1", typeof(ISStrings), OrderIndex = 10, Html = "ShearPlateCSA", IsLeading = false)]
@@ -481,7 +481,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(900)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(900); }
+                get { return mConnection.IsActive(900); }
             }
 
             /// <summary>
@@ -506,7 +506,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(901)]
             public bool IsVisibleLRBeamCnx_SP_BP_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(901); }
+                get { return mConnection.IsActive(901); }
             }
 
             [Property(902, "LABEL_SER_000001E3", typeof(ISStrings), OrderIndex = 12, Html = "ShearPlateCSA", IsLeading = false)]
@@ -527,7 +527,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(902)]
             public bool IsVisibleLRBeamCnx_SP_BP_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(902); }
+                get { return mConnection.IsActive(902); }
             }
 
             /// <summary>
@@ -551,7 +551,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(903)]
             public bool IsVisibleLRBeamCnx_SP_a
             {
-                get { return ((IConnection)mConnection).IsActive(903); }
+                get { return mConnection.IsActive(903); }
             }
 
             /// <summary>
@@ -575,7 +575,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(904)]
             public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(904); }
+                get { return mConnection.IsActive(904); }
             }
 
             /// <summary>
@@ -599,7 +599,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(905)]
             public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld_Size
             {
-                get { return ((IConnection)mConnection).IsActive(905); }
+                get { return mConnection.IsActive(905); }
             }
 
             /// <summary>
@@ -624,7 +624,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(906)]
             public bool IsVisibleLRBeamCnx_SP_Eccentricity
             {
-                get { return ((IConnection)mConnection).IsActive(906); }
+                get { return mConnection.IsActive(906); }
             }
 
             /// <summary>
@@ -648,7 +648,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(907)]
             public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(907); }
+                get { return mConnection.IsActive(907); }
             }
 
             /// <summary>
@@ -672,7 +672,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(908)]
             public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld_Size
             {
-                get { return ((IConnection)mConnection).IsActive(908); }
+                get { return mConnection.IsActive(908); }
             }
 
             /// <summary>
@@ -695,7 +695,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(909)]
             public bool IsVisibleLRBeamCnx_CA_Angle
             {
-                get { return ((IConnection)mConnection).IsActive(909); }
+                get { return mConnection.IsActive(909); }
             }
 
             /// <summary>
@@ -718,7 +718,7 @@ namespace ISConnectionDesignVM.Connections
             [PropertyVisible(910)]
             public bool IsVisibleLRBeamCnx_CA_Material
             {
-                get { return ((IConnection)mConnection).IsActive(910); }
+                get { return mConnection.IsActive(910); }
             }
 
             #endregion

@@ -46,7 +46,7 @@ namespace ISConnectionDesignVM.Connections {
       public bool IsVisibleRColCnx_SP_BP_bolts_ncol {
         // The explicit cast to IConnection is needed to reach IsActive; if the connection did not
         // implement it, the as-cast would yield null and this getter would throw.
-        get { return (mConnection as IConnection).IsActive(93); }
+        get { return mConnection.IsActive(93); }
       }
 
       #endregion
@@ -70,7 +70,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(94)]
       public bool IsVisibleRColCnx_SP_BP_bolts_spaH {
-        get { return (mConnection as IConnection).IsActive(94); }
+        get { return mConnection.IsActive(94); }
       }
 
       #endregion
@@ -91,7 +91,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(95)]
       public bool IsVisibleRColCnx_SP_BP_bolts_spaV {
-        get { return (mConnection as IConnection).IsActive(95); }
+        get { return mConnection.IsActive(95); }
       }
 
       #endregion
@@ -112,7 +112,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(96)]
       public bool IsVisibleRColCnx_SP_BP_Lev {
-        get { return (mConnection as IConnection).IsActive(96); }
+        get { return mConnection.IsActive(96); }
       }
 
       #endregion
@@ -133,7 +133,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(97)]
       public bool IsVisibleRColCnx_SP_BP_Leh {
-        get { return (mConnection as IConnection).IsActive(97); }
+        get { return mConnection.IsActive(97); }
       }
 
       #endregion
@@ -154,7 +154,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(98)]
       public bool IsVisibleRColCnx_SP_a {
-        get { return (mConnection as IConnection).IsActive(98); }
+        get { return mConnection.IsActive(98); }
       }
 
       #endregion
@@ -174,7 +174,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(99)]
       public bool IsVisibleRColCnx_SP_SP_welds_Weld {
-        get { return (mConnection as IConnection).IsActive(99); }
+        get { return mConnection.IsActive(99); }
       }
 
       #endregion
@@ -195,7 +195,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(100)]
       public bool IsVisibleRColCnx_SP_SP_welds_Weld_Size {
-        get { return (mConnection as IConnection).IsActive(100); }
+        get { return mConnection.IsActive(100); }
       }
 
       #endregion
@@ -220,7 +220,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(101)]
       public bool IsVisibleRColCnx_SP_Eccentricity {
-        get { return (mConnection as IConnection).IsActive(101); }
+        get { return mConnection.IsActive(101); }
       }
 
       #endregion
@@ -240,7 +240,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(102)]
       public bool IsVisibleRColCnx_CA_Angle {
-        get { return (mConnection as IConnection).IsActive(102); }
+        get { return mConnection.IsActive(102); }
       }
 
       #endregion
@@ -260,7 +260,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(103)]
       public bool IsVisibleRColCnx_CA_Material {
-        get { return (mConnection as IConnection).IsActive(103); }
+        get { return mConnection.IsActive(103); }
       }
 
       #endregion
@@ -280,7 +280,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(104)]
       public bool IsVisibleRColCnx_CA_LongSideOnSupport {
-        get { return (mConnection as IConnection).IsActive(104); }
+        get { return mConnection.IsActive(104); }
       }
 
       #endregion
@@ -305,7 +305,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(105)]
       public bool IsVisibleRColCnx_CA_Eccentricity {
-        get { return (mConnection as IConnection).IsActive(105); }
+        get { return mConnection.IsActive(105); }
       }
 
       #endregion
@@ -341,7 +341,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(106)]
       public bool IsVisibleRColCnx_CA_WeldedToSupport {
-        get { return (mConnection as IConnection).IsActive(106); }
+        get { return mConnection.IsActive(106); }
       }
 
       #endregion
@@ -362,7 +362,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(107)]
       public bool IsVisibleRColCnx_CA_Gage {
-        get { return (mConnection as IConnection).IsActive(107); }
+        get { return mConnection.IsActive(107); }
       }
 
       #endregion
@@ -382,7 +382,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(108)]
       public bool IsVisibleRColCnx_CA_SP_bolts_bolt {
-        get { return (mConnection as IConnection).IsActive(108); }
+        get { return mConnection.IsActive(108); }
       }
 
       #endregion
@@ -420,7 +420,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(109)]
       public bool IsVisibleRColCnx_CA_SP_bolts_bolt_HT {
-        get { return (mConnection as IConnection).IsActive(109); }
+        get { return mConnection.IsActive(109); }
       }
 
       #endregion
@@ -450,7 +450,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(110)]
       public bool IsVisibleRColCnx_CA_SP_bolts_bolt_VertSlot {
-        get { return (mConnection as IConnection).IsActive(110); }
+        get { return mConnection.IsActive(110); }
       }
 
       #endregion
@@ -470,7 +470,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(111)]
       public bool IsVisibleRColCnx_CA_SP_bolts_nrow {
-        get { return (mConnection as IConnection).IsActive(111); }
+        get { return mConnection.IsActive(111); }
       }
 
       #endregion
@@ -490,7 +490,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(112)]
       public bool IsVisibleRColCnx_CA_SP_bolts_ncol {
-        get { return (mConnection as IConnection).IsActive(112); }
+        get { return mConnection.IsActive(112); }
       }
 
       #endregion
@@ -515,7 +515,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(113)]
       public bool IsVisibleRColCnx_CA_SP_bolts_spaH {
-        get { return (mConnection as IConnection).IsActive(113); }
+        get { return mConnection.IsActive(113); }
       }
 
       #endregion
@@ -536,7 +536,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(114)]
       public bool IsVisibleRColCnx_CA_SP_bolts_spaV {
-        get { return (mConnection as IConnection).IsActive(114); }
+        get { return mConnection.IsActive(114); }
       }
 
       #endregion
@@ -557,7 +557,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(115)]
       public bool IsVisibleRColCnx_CA_SP_Leh {
-        get { return (mConnection as IConnection).IsActive(115); }
+        get { return mConnection.IsActive(115); }
       }
 
       #endregion
@@ -578,7 +578,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(116)]
       public bool IsVisibleRColCnx_CA_SP_Lev {
-        get { return (mConnection as IConnection).IsActive(116); }
+        get { return mConnection.IsActive(116); }
       }
 
       #endregion
@@ -601,7 +601,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(117)]
       public bool IsVisibleRColCnx_CA_SP_welds_Weld {
-        get { return (mConnection as IConnection).IsActive(117); }
+        get { return mConnection.IsActive(117); }
       }
 
       #endregion
@@ -626,7 +626,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(118)]
       public bool IsVisibleRColCnx_CA_SP_welds_Weld_Size {
-        get { return (mConnection as IConnection).IsActive(118); }
+        get { return mConnection.IsActive(118); }
       }
 
       #endregion
@@ -656,7 +656,7 @@ namespace ISConnectionDesignVM.Connections {
 
       [PropertyVisible(119)]
       public bool IsVisibleRColCnx_CA_WeldedToBeam {
-        get { return (mConnection as IConnection).IsActive(119); }
+        get { return mConnection.IsActive(119); }
       }
 
       #endregion

@@ -368,8 +368,8 @@ namespace ISConnectionDesignVM.Connections
                 // Only materials whose MaterialType is NotDefined are offered for this item. The
                 // predicate indexes mDatabase.Materials on each call, so it reads the database
                 // contents at the time the list is built, not at construction.
-                mArticleFactoryLLColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (IsActiveArticleItemDelegate)
-          (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.NotDefined));
+                mArticleFactoryLLColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
+          Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.NotDefined);
 
                 // Passing null as the predicate leaves the bolt list unfiltered. The weld and bolt
                 // factories below follow the same pattern.
@@ -381,14 +381,14 @@ namespace ISConnectionDesignVM.Connections
 
                 // Only sections shaped LAngle or L are offered as the clip angle. Any other shape
                 // is filtered out of the list.
-                mArticleFactoryLLColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (IsActiveArticleItemDelegate)
-          (Item => mDatabase.Sections[Item].Shape == SectionShapes.LAngle
-               || mDatabase.Sections[Item].Shape == SectionShapes.L));
+                mArticleFactoryLLColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
+          Item => mDatabase.Sections[Item].Shape == SectionShapes.LAngle
+               || mDatabase.Sections[Item].Shape == SectionShapes.L);
 
                 // This uses the same NotDefined material filter as the shear plate material. It is
                 // a separate factory so that each article item keeps its own collection.
-                mArticleFactoryLLColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (IsActiveArticleItemDelegate)
-          (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.NotDefined));
+                mArticleFactoryLLColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
+          Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.NotDefined);
 
                 mArticleFactoryLLColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
 

@@ -40,7 +40,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(168)]
-            public bool IsVisibleLColCnx_SP_BP_bolts_bolt =>((IConnection) mConnection).IsActive(168);
+            public bool IsVisibleLColCnx_SP_BP_bolts_bolt => mConnection.IsActive(168);
 
             /// <summary>
             /// The hole type is exposed as an int so the editor can bind it to the dropdown list
@@ -78,7 +78,7 @@ namespace NZSConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(3,NZSStrings.DROPDOWN_CAR_0000000E),
             };
             [PropertyVisible(169)]
-            public bool IsVisibleLColCnx_SP_BP_bolts_bolt_HT =>((IConnection) mConnection).IsActive(169);
+            public bool IsVisibleLColCnx_SP_BP_bolts_bolt_HT => mConnection.IsActive(169);
 
             /// <summary>
             /// This field stores a SlotDirection as an int, in the same way as the hole type above.
@@ -107,7 +107,7 @@ namespace NZSConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(1,NZSStrings.DROPDOWN_CAR_00000060),
             };
             [PropertyVisible(170)]
-            public bool IsVisibleLColCnx_SP_BP_bolts_bolt_VertSlot =>((IConnection) mConnection).IsActive(170);
+            public bool IsVisibleLColCnx_SP_BP_bolts_bolt_VertSlot => mConnection.IsActive(170);
 
             /// <summary>
             /// The row and column counts go to the connection unchecked. Zero or negative counts
@@ -126,7 +126,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(171)]
-            public bool IsVisibleLColCnx_SP_BP_bolts_nrow =>((IConnection) mConnection).IsActive(171);
+            public bool IsVisibleLColCnx_SP_BP_bolts_nrow => mConnection.IsActive(171);
 
             [Property(172, "LABEL_CAR_000000FF", typeof(NZSStrings), OrderIndex = 9, Html = "WSPlateAS", IsLeading = false )]
             public int LColCnx_SP_BP_bolts_ncol
@@ -141,7 +141,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(172)]
-            public bool IsVisibleLColCnx_SP_BP_bolts_ncol =>((IConnection) mConnection).IsActive(172);
+            public bool IsVisibleLColCnx_SP_BP_bolts_ncol => mConnection.IsActive(172);
 
             /// <summary>
             /// QuantitySpecifications gives the default shown for this quantity, 70.0 mm here.
@@ -163,7 +163,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(173)]
-            public bool IsVisibleLColCnx_SP_BP_bolts_spaH =>((IConnection) mConnection).IsActive(173);
+            public bool IsVisibleLColCnx_SP_BP_bolts_spaH => mConnection.IsActive(173);
 
             [Property(174, "LABEL_CAR_00000025", typeof(NZSStrings), OrderIndex = 11, Html = "WSPlateAS", IsLeading = false )]
             [QuantitySpecifications("70.0 mm" )]
@@ -179,7 +179,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(174)]
-            public bool IsVisibleLColCnx_SP_BP_bolts_spaV =>((IConnection) mConnection).IsActive(174);
+            public bool IsVisibleLColCnx_SP_BP_bolts_spaV => mConnection.IsActive(174);
 
             /// <summary>
             /// The edge distances default to 35.0 mm, which is half of the 70.0 mm bolt spacing
@@ -199,7 +199,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(175)]
-            public bool IsVisibleLColCnx_SP_BP_Lev =>((IConnection) mConnection).IsActive(175);
+            public bool IsVisibleLColCnx_SP_BP_Lev => mConnection.IsActive(175);
 
             [Property(176, "LABEL_CAR_00000027", typeof(NZSStrings), OrderIndex = 13, Html = "WSPlateAS", IsLeading = false )]
             [QuantitySpecifications("35.0 mm" )]
@@ -215,7 +215,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(176)]
-            public bool IsVisibleLColCnx_SP_BP_Leh =>((IConnection) mConnection).IsActive(176);
+            public bool IsVisibleLColCnx_SP_BP_Leh => mConnection.IsActive(176);
 
             [Property(177, "LABEL_JOA_0000001D", typeof(NZSStrings), OrderIndex = 14, Html = "WSPlateAS", IsLeading = false )]
             [QuantitySpecifications("55.0 mm" )]
@@ -231,7 +231,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(177)]
-            public bool IsVisibleLColCnx_SP_a =>((IConnection) mConnection).IsActive(177);
+            public bool IsVisibleLColCnx_SP_a => mConnection.IsActive(177);
 
             [Property(178, "LABEL_SER_00000028", typeof(NZSStrings), OrderIndex = 15, Html = "FilletWeldsAS", IsLeading = false )]
             public string LColCnx_SP_SP_welds_Weld
@@ -246,7 +246,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(178)]
-            public bool IsVisibleLColCnx_SP_SP_welds_Weld =>((IConnection) mConnection).IsActive(178);
+            public bool IsVisibleLColCnx_SP_SP_welds_Weld => mConnection.IsActive(178);
 
             [Property(179, "LABEL_CAR_00000077", typeof(NZSStrings), OrderIndex = 16, Html = "FilletWeldsAS", IsLeading = false )]
             [QuantitySpecifications("8 mm" )]
@@ -262,7 +262,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(179)]
-            public bool IsVisibleLColCnx_SP_SP_welds_Weld_Size =>((IConnection) mConnection).IsActive(179);
+            public bool IsVisibleLColCnx_SP_SP_welds_Weld_Size => mConnection.IsActive(179);
 
             /// <summary>
             /// Id 180 reuses the label and Html key of id 184, so the plate and the clip-angle
@@ -283,7 +283,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(180)]
-            public bool IsVisibleLColCnx_SP_Eccentricity =>((IConnection) mConnection).IsActive(180);
+            public bool IsVisibleLColCnx_SP_Eccentricity => mConnection.IsActive(180);
 
             /// <summary>
             /// From here on, the fields belong to the clip-angle option. Their labels repeat those
@@ -303,7 +303,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(181)]
-            public bool IsVisibleLColCnx_CA_Angle =>((IConnection) mConnection).IsActive(181);
+            public bool IsVisibleLColCnx_CA_Angle => mConnection.IsActive(181);
 
             [Property(182, "LABEL_CAR_0000001A", typeof(NZSStrings), OrderIndex = 19, Html = "MaterialAS-NZS", IsLeading = false )]
             public string LColCnx_CA_Material
@@ -318,7 +318,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(182)]
-            public bool IsVisibleLColCnx_CA_Material =>((IConnection) mConnection).IsActive(182);
+            public bool IsVisibleLColCnx_CA_Material => mConnection.IsActive(182);
 
             [Property(183, "LABEL_SER_0000001F", typeof(NZSStrings), OrderIndex = 20, Html = "AnglesGussetAS", IsLeading = false )]
             public bool LColCnx_CA_LongSideOnSupport
@@ -333,7 +333,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(183)]
-            public bool IsVisibleLColCnx_CA_LongSideOnSupport =>((IConnection) mConnection).IsActive(183);
+            public bool IsVisibleLColCnx_CA_LongSideOnSupport => mConnection.IsActive(183);
 
             /// <summary>
             /// Like the plate eccentricity, this field defaults to 0.0 mm.
@@ -352,7 +352,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(184)]
-            public bool IsVisibleLColCnx_CA_Eccentricity =>((IConnection) mConnection).IsActive(184);
+            public bool IsVisibleLColCnx_CA_Eccentricity => mConnection.IsActive(184);
 
             /// <summary>
             /// The ConnectionTypes value is carried as an int. Unlike the hole and slot lists, its
@@ -382,7 +382,7 @@ namespace NZSConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(2,NZSStrings.DROPDOWN_CAR_0000000A),
             };
             [PropertyVisible(185)]
-            public bool IsVisibleLColCnx_CA_WeldedToSupport =>((IConnection) mConnection).IsActive(185);
+            public bool IsVisibleLColCnx_CA_WeldedToSupport => mConnection.IsActive(185);
 
             /// <summary>
             /// The gage defaults to 125 mm.
@@ -401,7 +401,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(186)]
-            public bool IsVisibleLColCnx_CA_Gage =>((IConnection) mConnection).IsActive(186);
+            public bool IsVisibleLColCnx_CA_Gage => mConnection.IsActive(186);
 
             [Property(187, "LABEL_CAR_00000021", typeof(NZSStrings), OrderIndex = 24, Html = "BoltsAS", IsLeading = false )]
             public string LColCnx_CA_SP_bolts_bolt
@@ -416,7 +416,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(187)]
-            public bool IsVisibleLColCnx_CA_SP_bolts_bolt =>((IConnection) mConnection).IsActive(187);
+            public bool IsVisibleLColCnx_CA_SP_bolts_bolt => mConnection.IsActive(187);
 
             [Property(188, "LABEL_SER_00000023", typeof(NZSStrings), OrderIndex = 25, Html = "HoleSlotAllCodes", IsLeading = false )]
             public int LColCnx_CA_SP_bolts_bolt_HT
@@ -439,7 +439,7 @@ namespace NZSConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(3,NZSStrings.DROPDOWN_CAR_0000000E),
             };
             [PropertyVisible(188)]
-            public bool IsVisibleLColCnx_CA_SP_bolts_bolt_HT =>((IConnection) mConnection).IsActive(188);
+            public bool IsVisibleLColCnx_CA_SP_bolts_bolt_HT => mConnection.IsActive(188);
 
             [Property(189, "LABEL_SER_00000024", typeof(NZSStrings), OrderIndex = 26, Html = "HoleSlotAllCodes", IsLeading = false )]
             public int LColCnx_CA_SP_bolts_bolt_VertSlot
@@ -460,7 +460,7 @@ namespace NZSConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(1,NZSStrings.DROPDOWN_CAR_00000060),
             };
             [PropertyVisible(189)]
-            public bool IsVisibleLColCnx_CA_SP_bolts_bolt_VertSlot =>((IConnection) mConnection).IsActive(189);
+            public bool IsVisibleLColCnx_CA_SP_bolts_bolt_VertSlot => mConnection.IsActive(189);
 
             /// <summary>
             /// The clip-angle bolt counts share their label strings with the plate bolt counts at
@@ -479,7 +479,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(190)]
-            public bool IsVisibleLColCnx_CA_SP_bolts_nrow =>((IConnection) mConnection).IsActive(190);
+            public bool IsVisibleLColCnx_CA_SP_bolts_nrow => mConnection.IsActive(190);
 
             [Property(191, "LABEL_CAR_000000FF", typeof(NZSStrings), OrderIndex = 28, Html = "BoltsGroupAS", IsLeading = false )]
             public int LColCnx_CA_SP_bolts_ncol
@@ -494,7 +494,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(191)]
-            public bool IsVisibleLColCnx_CA_SP_bolts_ncol =>((IConnection) mConnection).IsActive(191);
+            public bool IsVisibleLColCnx_CA_SP_bolts_ncol => mConnection.IsActive(191);
 
             [Property(192, "LABEL_CAR_00000024", typeof(NZSStrings), OrderIndex = 29, Html = "BoltsGroupAS", IsLeading = false )]
             [QuantitySpecifications("70.0 mm" )]
@@ -510,7 +510,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(192)]
-            public bool IsVisibleLColCnx_CA_SP_bolts_spaH =>((IConnection) mConnection).IsActive(192);
+            public bool IsVisibleLColCnx_CA_SP_bolts_spaH => mConnection.IsActive(192);
 
             [Property(193, "LABEL_CAR_00000025", typeof(NZSStrings), OrderIndex = 30, Html = "BoltsGroupAS", IsLeading = false )]
             [QuantitySpecifications("70.0 mm" )]
@@ -526,7 +526,7 @@ namespace NZSConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(193)]
-            public bool IsVisibleLColCnx_CA_SP_bolts_spaV =>((IConnection) mConnection).IsActive(193);
+            public bool IsVisibleLColCnx_CA_SP_bolts_spaV => mConnection.IsActive(193);
         }
         #endregion
     }

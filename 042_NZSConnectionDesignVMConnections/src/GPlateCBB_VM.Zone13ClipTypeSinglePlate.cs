@@ -134,7 +134,7 @@ namespace NZSConnectionDesignVM.Connections
 					// The cast goes through IConnection because IsActive is reached through that
 					// interface. If mConnection does not implement it, the cast yields null and
 					// this line throws a NullReferenceException instead of returning false.
-					if ((mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(key))
+					if (mConnection.IsActive(key))
 						return true;
 				}
 				// This is reached only when no key in the list is active. The caller can then
@@ -366,7 +366,7 @@ namespace NZSConnectionDesignVM.Connections
 				{
 					// The field is shown only while the connection marks id 326 as active. The
 					// same pattern applies to each IsVisible getter below.
-					return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(326);
+					return mConnection.IsActive(326);
 				}
 			}
 			#endregion // IsVisible
@@ -402,7 +402,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(327);
+					return mConnection.IsActive(327);
 				}
 			}
 			#endregion // IsVisible
@@ -451,7 +451,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(328);
+					return mConnection.IsActive(328);
 				}
 			}
 			#endregion // IsVisible
@@ -485,7 +485,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(329);
+					return mConnection.IsActive(329);
 				}
 			}
 			#endregion // IsVisible
@@ -519,7 +519,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(330);
+					return mConnection.IsActive(330);
 				}
 			}
 			#endregion // IsVisible
@@ -549,7 +549,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(331);
+					return mConnection.IsActive(331);
 				}
 			}
 			#endregion // IsVisible
@@ -596,7 +596,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(332);
+					return mConnection.IsActive(332);
 				}
 			}
 			#endregion // IsVisible
@@ -642,7 +642,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(333);
+					return mConnection.IsActive(333);
 				}
 			}
 			#endregion // IsVisible
@@ -674,7 +674,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(334);
+					return mConnection.IsActive(334);
 				}
 			}
 			#endregion // IsVisible
@@ -707,7 +707,7 @@ namespace NZSConnectionDesignVM.Connections
 			{
 				get
 				{
-					return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(335);
+					return mConnection.IsActive(335);
 				}
 			}
 			#endregion // IsVisible

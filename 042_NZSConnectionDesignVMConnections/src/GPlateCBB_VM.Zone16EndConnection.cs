@@ -163,7 +163,7 @@ namespace NZSConnectionDesignVM.Connections
           // Boxing the enum and passing it through Convert.ToInt32 yields its underlying number.
           // That number must match the keys in ULBrace_DC_WeldedList, which offers only 1 and 2,
           // so the editor can find the current entry.
-          return System.Convert.ToInt32((object) this.mConnection.ULBrace_DC_Welded);
+          return System.Convert.ToInt32(this.mConnection.ULBrace_DC_Welded);
         }
         set
         {
@@ -205,7 +205,7 @@ namespace NZSConnectionDesignVM.Connections
       {
         get
         {
-          return System.Convert.ToInt32((object) this.mConnection.ULBrace_DC_EndConnectionType);
+          return System.Convert.ToInt32(this.mConnection.ULBrace_DC_EndConnectionType);
         }
         set
         {
@@ -257,7 +257,7 @@ namespace NZSConnectionDesignVM.Connections
         // is a grouping or help key here, not a unique identifier.
         get
         {
-          return System.Convert.ToInt32((object) this.mConnection.ULBrace_DC_EndTeeConnectorType);
+          return System.Convert.ToInt32(this.mConnection.ULBrace_DC_EndTeeConnectorType);
         }
         set
         {
@@ -456,7 +456,7 @@ namespace NZSConnectionDesignVM.Connections
       {
         get
         {
-          return System.Convert.ToInt32((object) this.mConnection.ULPlateType);
+          return System.Convert.ToInt32(this.mConnection.ULPlateType);
         }
         set
         {
@@ -576,7 +576,7 @@ namespace NZSConnectionDesignVM.Connections
       {
         get
         {
-          return System.Convert.ToInt32((object) this.mConnection.ULBrace_DC_CoverPlatesComponentType);
+          return System.Convert.ToInt32(this.mConnection.ULBrace_DC_CoverPlatesComponentType);
         }
         set
         {
@@ -665,7 +665,7 @@ namespace NZSConnectionDesignVM.Connections
       {
         get
         {
-          return System.Convert.ToInt32((object) this.mConnection.ULBrace_DC_EndWeldType);
+          return System.Convert.ToInt32(this.mConnection.ULBrace_DC_EndWeldType);
         }
         set
         {

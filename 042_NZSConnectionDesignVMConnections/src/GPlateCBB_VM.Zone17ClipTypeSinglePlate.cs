@@ -23,7 +23,7 @@ namespace NZSConnectionDesignVM.Connections
 				// Steel is the only material type offered for this plate; the delegate decides per
 				// catalogue key whether an entry is active in the list, and the entry is looked up
 				// again on every check.
-				mArticleFactoryULColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials, new IsActiveArticleItemDelegate(
+				mArticleFactoryULColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate(
 				delegate (string Item)
 				{
 					// The indexer lookup assumes the key exists in the materials catalogue; an
@@ -38,14 +38,14 @@ namespace NZSConnectionDesignVM.Connections
 				mArticleFactoryULColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>)mDatabase.Welds,null);
 				// Only equal and unequal angle shapes are offered for the clip angle; every other
 				// section shape in the catalogue is filtered out of this list.
-				mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>)mDatabase.Sections, new IsActiveArticleItemDelegate(
+				mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, new IsActiveArticleItemDelegate(
 				delegate (string Item)
 				{
 					return ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.L || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.LUnequal;
 				}));
 				// The clip angle material uses the same steel-only rule as the plate material, in
 				// a separate factory so each list is built independently.
-				mArticleFactoryULColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials, new IsActiveArticleItemDelegate(
+				mArticleFactoryULColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate(
 				delegate (string Item)
 				{
 					return ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel;
@@ -71,7 +71,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     // Activity is decided by the connection model, so the zone follows whatever
                     // clip type or plate type currently switches fields on or off.
-                    if (((IConnection)mConnection).IsActive(attributeId))
+                    if (mConnection.IsActive(attributeId))
                     {
                         return true;
                     }
@@ -339,7 +339,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     // The field shows only while the connection reports the attribute as active;
                     // the same pattern holds for every IsVisible property below.
-                    return ((IConnection)mConnection).IsActive(507);
+                    return mConnection.IsActive(507);
                 }
             }
 
@@ -368,7 +368,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(508);
+                    return mConnection.IsActive(508);
                 }
             }
 
@@ -406,7 +406,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(509);
+                    return mConnection.IsActive(509);
                 }
             }
 
@@ -433,7 +433,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(510);
+                    return mConnection.IsActive(510);
                 }
             }
 
@@ -462,7 +462,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(511);
+                    return mConnection.IsActive(511);
                 }
             }
 
@@ -485,7 +485,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(512);
+                    return mConnection.IsActive(512);
                 }
             }
 
@@ -525,7 +525,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(513);
+                    return mConnection.IsActive(513);
                 }
             }
 
@@ -563,7 +563,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(514);
+                    return mConnection.IsActive(514);
                 }
             }
 
@@ -590,7 +590,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(515);
+                    return mConnection.IsActive(515);
                 }
             }
 
@@ -613,7 +613,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(516);
+                    return mConnection.IsActive(516);
                 }
             }
 
@@ -640,7 +640,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(517);
+                    return mConnection.IsActive(517);
                 }
             }
 
@@ -664,7 +664,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(518);
+                    return mConnection.IsActive(518);
                 }
             }
 

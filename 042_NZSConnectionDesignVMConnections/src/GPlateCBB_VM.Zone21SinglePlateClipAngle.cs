@@ -35,7 +35,7 @@ namespace NZSConnectionDesignVM.Connections
                     // The cast to IConnection is needed because IsActive is reached through that
                     // interface; the model decides which settings apply, and this getter only
                     // reports that answer each time it is read.
-                    return ((IConnection)mConnection).IsActive(700);
+                    return mConnection.IsActive(700);
                 }
             }
             #endregion Connection ID: 700
@@ -77,7 +77,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(701);
+                    return mConnection.IsActive(701);
                 }
             }
             #endregion Connection ID: 701
@@ -110,7 +110,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(702);
+                    return mConnection.IsActive(702);
                 }
             }
             #endregion Connection ID: 702
@@ -142,7 +142,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(703);
+                    return mConnection.IsActive(703);
                 }
             }
             #endregion Connection ID: 703
@@ -174,7 +174,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(704);
+                    return mConnection.IsActive(704);
                 }
             }
             #endregion Connection ID: 704
@@ -205,7 +205,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(705);
+                    return mConnection.IsActive(705);
                 }
             }
             #endregion Connection ID: 705
@@ -235,7 +235,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(706);
+                    return mConnection.IsActive(706);
                 }
             }
             #endregion Connection ID: 706
@@ -264,7 +264,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(707);
+                    return mConnection.IsActive(707);
                 }
             }
             #endregion Connection ID: 707
@@ -294,7 +294,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(708);
+                    return mConnection.IsActive(708);
                 }
             }
             #endregion Connection ID: 708
@@ -322,7 +322,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(709);
+                    return mConnection.IsActive(709);
                 }
             }
             #endregion Connection ID: 709
@@ -352,7 +352,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(710);
+                    return mConnection.IsActive(710);
                 }
             }
             #endregion Connection ID: 710
@@ -383,7 +383,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(711);
+                    return mConnection.IsActive(711);
                 }
             }
             #endregion Connection ID: 711
@@ -433,7 +433,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(712);
+                    return mConnection.IsActive(712);
                 }
             }
             #endregion Connection ID: 712
@@ -463,7 +463,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(713);
+                    return mConnection.IsActive(713);
                 }
             }
             #endregion Connection ID: 713
@@ -491,7 +491,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(714);
+                    return mConnection.IsActive(714);
                 }
             }
             #endregion Connection ID: 714
@@ -538,7 +538,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(715);
+                    return mConnection.IsActive(715);
                 }
             }
             #endregion Connection ID: 715
@@ -578,7 +578,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(716);
+                    return mConnection.IsActive(716);
                 }
             }
             #endregion Connection ID: 716
@@ -610,7 +610,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(717);
+                    return mConnection.IsActive(717);
                 }
             }
             #endregion Connection ID: 717
@@ -639,7 +639,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(718);
+                    return mConnection.IsActive(718);
                 }
             }
             #endregion Connection ID: 718
@@ -669,7 +669,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(719);
+                    return mConnection.IsActive(719);
                 }
             }
             #endregion Connection ID: 719
@@ -700,7 +700,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(720);
+                    return mConnection.IsActive(720);
                 }
             }
             #endregion Connection ID: 720
@@ -730,7 +730,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(721);
+                    return mConnection.IsActive(721);
                 }
             }
             #endregion Connection ID: 721
@@ -760,7 +760,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(722);
+                    return mConnection.IsActive(722);
                 }
             }
             #endregion Connection ID: 722
@@ -790,7 +790,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(723);
+                    return mConnection.IsActive(723);
                 }
             }
             #endregion Connection ID: 723
@@ -819,7 +819,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(724);
+                    return mConnection.IsActive(724);
                 }
             }
             #endregion Connection ID: 724
@@ -858,7 +858,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(725);
+                    return mConnection.IsActive(725);
                 }
             }
             #endregion Connection ID: 725
@@ -888,7 +888,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(726);
+                    return mConnection.IsActive(726);
                 }
             }
             #endregion Connection ID: 726

@@ -64,7 +64,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_SP_welds_Weld_Size);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_SP_welds_Weld_Size);
                 }
             }
 
@@ -118,7 +118,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_WeldedToBeam);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_WeldedToBeam);
                 }
             }
 
@@ -151,7 +151,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt);
                 }
             }
 
@@ -201,7 +201,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt_HT);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt_HT);
                 }
             }
 
@@ -248,7 +248,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt_VertSlot);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_bolt_VertSlot);
                 }
             }
 
@@ -280,7 +280,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_nrow);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_nrow);
                 }
             }
 
@@ -308,7 +308,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_ncol);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_ncol);
                 }
             }
 
@@ -342,7 +342,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_spaH);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_spaH);
                 }
             }
 
@@ -371,7 +371,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_spaV);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_BP_bolts_spaV);
                 }
             }
 
@@ -404,7 +404,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_Leh);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_BP_Leh);
                 }
             }
 
@@ -433,7 +433,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_Lev);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_BP_Lev);
                 }
             }
 
@@ -465,7 +465,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_welds_Weld);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_BP_welds_Weld);
                 }
             }
 
@@ -494,7 +494,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_BP_welds_Weld_Size);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_BP_welds_Weld_Size);
                 }
             }
 
@@ -527,7 +527,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RColCnx_CA_SP_L);
+                    return mConnection.IsActive((int)ConnectorIds.RColCnx_CA_SP_L);
                 }
             }
 
@@ -579,7 +579,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RightColumnBEPlateType);
+                    return mConnection.IsActive((int)ConnectorIds.RightColumnBEPlateType);
                 }
             }
 
@@ -611,7 +611,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RightColumnEndplateMaterial);
+                    return mConnection.IsActive((int)ConnectorIds.RightColumnEndplateMaterial);
                 }
             }
 
@@ -643,7 +643,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RightColumnTp);
+                    return mConnection.IsActive((int)ConnectorIds.RightColumnTp);
                 }
             }
 
@@ -687,7 +687,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive((int)ConnectorIds.RightColumnEndPlateComponentType);
+                    return mConnection.IsActive((int)ConnectorIds.RightColumnEndPlateComponentType);
                 }
             }
 
@@ -722,7 +722,7 @@ namespace NZSConnectionDesignVM.Connections
                 {
                     // The id passed here must be the top distance's id, not the bottom one's.
                     // Otherwise both rows would show and hide together.
-                    return ((IConnection)mConnection).IsActive(
+                    return mConnection.IsActive(
                         (int)ConnectorIds.RightColumnFlushExtensionDistance);
                 }
             }
@@ -752,7 +752,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(
+                    return mConnection.IsActive(
                         (int)ConnectorIds.RightColumnBottomFlushExtensionDistance);
                 }
             }
@@ -804,7 +804,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(
+                    return mConnection.IsActive(
                         (int)ConnectorIds.RightColumnBeamTopFlangeWeldType);
                 }
             }
@@ -833,7 +833,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(
+                    return mConnection.IsActive(
                         (int)ConnectorIds.RightColumnBeamTopFlangeWeld);
                 }
             }
@@ -866,7 +866,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(
+                    return mConnection.IsActive(
                         (int)ConnectorIds.RightColumnBeamTopFlangeWeldSize);
                 }
             }
@@ -914,7 +914,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(
+                    return mConnection.IsActive(
                         (int)ConnectorIds.RightColumnBeamBottomFlangeWeldType);
                 }
             }

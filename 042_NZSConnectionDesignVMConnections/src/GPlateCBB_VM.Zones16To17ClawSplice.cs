@@ -110,7 +110,7 @@ namespace NZSConnectionDesignVM.Connections
                     // The enum is boxed so that Convert.ToInt32 yields its underlying integer. The
                     // keys in the list below use the same conversion, so the selected item matches
                     // an entry.
-                    get { return Convert.ToInt32((object)mConnection.ULBrace_Claw_Bolts_bolt_HT); }
+                    get { return Convert.ToInt32(mConnection.ULBrace_Claw_Bolts_bolt_HT); }
                     set
                     {
                         // The int is cast back to HoleTypes before the equality check. Comparing
@@ -154,7 +154,7 @@ namespace NZSConnectionDesignVM.Connections
                 [PropertyAttribute(489, nameof(NZSStrings.LABEL_SER_00000024), typeof(NZSStrings), OrderIndex = 58, Html = "HoleSlotAllCodes", IsLeading = false)]
                 public int ULBrace_Claw_Bolts_bolt_VertSlot
                 {
-                    get { return Convert.ToInt32((object)mConnection.ULBrace_Claw_Bolts_bolt_VertSlot); }
+                    get { return Convert.ToInt32(mConnection.ULBrace_Claw_Bolts_bolt_VertSlot); }
                     set
                     {
                         if (mConnection.ULBrace_Claw_Bolts_bolt_VertSlot == (SlotDirection)value) return;
@@ -287,7 +287,7 @@ namespace NZSConnectionDesignVM.Connections
                 [PropertyAttribute(494, nameof(NZSStrings.LABEL_CAR_000000A7), typeof(NZSStrings), OrderIndex = 63, Html = "PlateComponentType", IsLeading = false)]
                 public int ULBrace_Splice_PlatesComponentType
                 {
-                    get { return Convert.ToInt32((object)mConnection.ULBrace_Splice_PlatesComponentType); }
+                    get { return Convert.ToInt32(mConnection.ULBrace_Splice_PlatesComponentType); }
                     set
                     {
                         if (mConnection.ULBrace_Splice_PlatesComponentType == (PlateComponentType)value) return;
@@ -494,7 +494,7 @@ namespace NZSConnectionDesignVM.Connections
                 [PropertyAttribute(503, nameof(NZSStrings.LABEL_SER_00000023), typeof(NZSStrings), OrderIndex = 72, Html = "HoleSlotAllCodes", IsLeading = false)]
                 public int ULBrace_Splice_Bolts_bolt_HT
                 {
-                    get { return Convert.ToInt32((object)mConnection.ULBrace_Splice_Bolts_bolt_HT); }
+                    get { return Convert.ToInt32(mConnection.ULBrace_Splice_Bolts_bolt_HT); }
                     set
                     {
                         if (mConnection.ULBrace_Splice_Bolts_bolt_HT == (HoleTypes)value) return;
@@ -532,7 +532,7 @@ namespace NZSConnectionDesignVM.Connections
                 [PropertyAttribute(504, nameof(NZSStrings.LABEL_SER_00000024), typeof(NZSStrings), OrderIndex = 73, Html = "HoleSlotAllCodes", IsLeading = false)]
                 public int ULBrace_Splice_Bolts_bolt_VertSlot
                 {
-                    get { return Convert.ToInt32((object)mConnection.ULBrace_Splice_Bolts_bolt_VertSlot); }
+                    get { return Convert.ToInt32(mConnection.ULBrace_Splice_Bolts_bolt_VertSlot); }
                     set
                     {
                         if (mConnection.ULBrace_Splice_Bolts_bolt_VertSlot == (SlotDirection)value) return;

@@ -59,7 +59,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(765)]
-			public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(765); } }
+			public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt_HT { get { return mConnection.IsActive(765); } }
 			#endregion
 			#region CA_SP_bolts_bolt_VertSlot
 			[PropertyAttribute(766, "LABEL_SER_00000024", typeof(NZSStrings), OrderIndex = 28, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -88,7 +88,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(766)]
-			public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(766); } }
+			public bool IsVisibleLLBeamCnx_CA_SP_bolts_bolt_VertSlot { get { return mConnection.IsActive(766); } }
 			#endregion
 			#region CA_SP_bolts_nrow
 			[PropertyAttribute(767, "LABEL_CAR_000000F5", typeof(NZSStrings), OrderIndex = 29, Html = "BoltsGroupAS", IsLeading = false)]
@@ -105,7 +105,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(767)]
-			public bool IsVisibleLLBeamCnx_CA_SP_bolts_nrow { get { return ((IConnection)mConnection).IsActive(767); } }
+			public bool IsVisibleLLBeamCnx_CA_SP_bolts_nrow { get { return mConnection.IsActive(767); } }
 			#endregion
 			#region CA_SP_bolts_ncol
 			[PropertyAttribute(768, "LABEL_CAR_000000FF", typeof(NZSStrings), OrderIndex = 30, Html = "BoltsGroupAS", IsLeading = false)]
@@ -122,7 +122,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(768)]
-			public bool IsVisibleLLBeamCnx_CA_SP_bolts_ncol { get { return ((IConnection)mConnection).IsActive(768); } }
+			public bool IsVisibleLLBeamCnx_CA_SP_bolts_ncol { get { return mConnection.IsActive(768); } }
 			#endregion
 			#region CA_SP_bolts_spaH
 			[PropertyAttribute(769, "LABEL_CAR_00000024", typeof(NZSStrings), OrderIndex = 31, Html = "BoltsGroupAS", IsLeading = false)]
@@ -140,7 +140,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(769)]
-			public bool IsVisibleLLBeamCnx_CA_SP_bolts_spaH { get { return ((IConnection)mConnection).IsActive(769); } }
+			public bool IsVisibleLLBeamCnx_CA_SP_bolts_spaH { get { return mConnection.IsActive(769); } }
 			#endregion
 			#region CA_SP_bolts_spaV
 			[PropertyAttribute(770, "LABEL_CAR_00000025", typeof(NZSStrings), OrderIndex = 32, Html = "BoltsGroupAS", IsLeading = false)]
@@ -156,7 +156,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(770)]
-			public bool IsVisibleLLBeamCnx_CA_SP_bolts_spaV { get { return ((IConnection)mConnection).IsActive(770); } }
+			public bool IsVisibleLLBeamCnx_CA_SP_bolts_spaV { get { return mConnection.IsActive(770); } }
 			#endregion
 			#region CA_SP_Leh
 			[PropertyAttribute(771, "LABEL_SER_00000026", typeof(NZSStrings), OrderIndex = 33, Html = "BoltsGroupAS", IsLeading = false)]
@@ -172,7 +172,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(771)]
-			public bool IsVisibleLLBeamCnx_CA_SP_Leh { get { return ((IConnection)mConnection).IsActive(771); } }
+			public bool IsVisibleLLBeamCnx_CA_SP_Leh { get { return mConnection.IsActive(771); } }
 			#endregion
 			#region CA_SP_Lev
 			[PropertyAttribute(772, "LABEL_SER_00000027", typeof(NZSStrings), OrderIndex = 34, Html = "BoltsGroupAS", IsLeading = false)]
@@ -188,7 +188,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(772)]
-			public bool IsVisibleLLBeamCnx_CA_SP_Lev { get { return ((IConnection)mConnection).IsActive(772); } }
+			public bool IsVisibleLLBeamCnx_CA_SP_Lev { get { return mConnection.IsActive(772); } }
 			#endregion
 			#region CA_SP_welds_Weld
 			[PropertyAttribute(773, "LABEL_CAR_0000010D", typeof(NZSStrings), OrderIndex = 35, Html = "FilletWeldsAS", IsLeading = false)]
@@ -205,7 +205,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(773)]
-			public bool IsVisibleLLBeamCnx_CA_SP_welds_Weld { get { return ((IConnection)mConnection).IsActive(773); } }
+			public bool IsVisibleLLBeamCnx_CA_SP_welds_Weld { get { return mConnection.IsActive(773); } }
 			#endregion
 			#region CA_SP_welds_Weld_Size
 			[PropertyAttribute(774, "LABEL_CAR_00000077", typeof(NZSStrings), OrderIndex = 36, Html = "FilletWeldsAS", IsLeading = false)]
@@ -221,7 +221,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(774)]
-			public bool IsVisibleLLBeamCnx_CA_SP_welds_Weld_Size { get { return ((IConnection)mConnection).IsActive(774); } }
+			public bool IsVisibleLLBeamCnx_CA_SP_welds_Weld_Size { get { return mConnection.IsActive(774); } }
 			#endregion
 			#region CA_WeldedToBeam
 			[PropertyAttribute(775, "LABEL_SER_0000005F", typeof(NZSStrings), OrderIndex = 37, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
@@ -251,7 +251,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(775)]
-			public bool IsVisibleLLBeamCnx_CA_WeldedToBeam { get { return ((IConnection)mConnection).IsActive(775); } }
+			public bool IsVisibleLLBeamCnx_CA_WeldedToBeam { get { return mConnection.IsActive(775); } }
 			#endregion
 			#region CA_BP_bolts_bolt
 			[PropertyAttribute(776, "LABEL_CAR_00000021", typeof(NZSStrings), OrderIndex = 38, Html = "BoltsAS", IsLeading = false)]
@@ -266,7 +266,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(776)]
-			public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt { get { return ((IConnection)mConnection).IsActive(776); } }
+			public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt { get { return mConnection.IsActive(776); } }
 			#endregion
 			#region CA_BP_bolts_bolt_HT
 			[PropertyAttribute(777, "LABEL_SER_00000023", typeof(NZSStrings), OrderIndex = 39, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -296,7 +296,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(777)]
-			public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(777); } }
+			public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_HT { get { return mConnection.IsActive(777); } }
 			#endregion
 			#region CA_BP_bolts_bolt_VertSlot
 			[PropertyAttribute(778, "LABEL_SER_00000024", typeof(NZSStrings), OrderIndex = 40, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -324,7 +324,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(778)]
-			public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(778); } }
+			public bool IsVisibleLLBeamCnx_CA_BP_bolts_bolt_VertSlot { get { return mConnection.IsActive(778); } }
 			#endregion
 			#region CA_BP_bolts_nrow
 			[PropertyAttribute(779, "LABEL_CAR_000000F5", typeof(NZSStrings), OrderIndex = 41, Html = "BoltsGroupAS", IsLeading = false)]
@@ -340,7 +340,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(779)]
-			public bool IsVisibleLLBeamCnx_CA_BP_bolts_nrow { get { return ((IConnection)mConnection).IsActive(779); } }
+			public bool IsVisibleLLBeamCnx_CA_BP_bolts_nrow { get { return mConnection.IsActive(779); } }
 			#endregion
 			#region CA_BP_bolts_ncol
 			[PropertyAttribute(780, "LABEL_CAR_000000FF", typeof(NZSStrings), OrderIndex = 42, Html = "BoltsGroupAS", IsLeading = false)]
@@ -355,7 +355,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(780)]
-			public bool IsVisibleLLBeamCnx_CA_BP_bolts_ncol { get { return ((IConnection)mConnection).IsActive(780); } }
+			public bool IsVisibleLLBeamCnx_CA_BP_bolts_ncol { get { return mConnection.IsActive(780); } }
 			#endregion
 			#region CA_BP_bolts_spaH
 			[PropertyAttribute(781, "LABEL_CAR_00000024", typeof(NZSStrings), OrderIndex = 43, Html = "BoltsGroupAS", IsLeading = false)]
@@ -372,7 +372,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(781)]
-			public bool IsVisibleLLBeamCnx_CA_BP_bolts_spaH { get { return ((IConnection)mConnection).IsActive(781); } }
+			public bool IsVisibleLLBeamCnx_CA_BP_bolts_spaH { get { return mConnection.IsActive(781); } }
 			#endregion
 			#region CA_BP_bolts_spaV
 			[PropertyAttribute(782, "LABEL_CAR_00000025", typeof(NZSStrings), OrderIndex = 44, Html = "BoltsGroupAS", IsLeading = false)]
@@ -388,7 +388,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(782)]
-			public bool IsVisibleLLBeamCnx_CA_BP_bolts_spaV { get { return ((IConnection)mConnection).IsActive(782); } }
+			public bool IsVisibleLLBeamCnx_CA_BP_bolts_spaV { get { return mConnection.IsActive(782); } }
 			#endregion
 			#region CA_BP_Leh
 			/// <summary>
@@ -408,7 +408,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(783)]
-			public bool IsVisibleLLBeamCnx_CA_BP_Leh { get { return ((IConnection)mConnection).IsActive(783); } }
+			public bool IsVisibleLLBeamCnx_CA_BP_Leh { get { return mConnection.IsActive(783); } }
 			#endregion
 			#region CA_BP_Lev
 			[PropertyAttribute(784, "LABEL_SER_00000027", typeof(NZSStrings), OrderIndex = 46, Html = "BoltsGroupAS", IsLeading = false)]
@@ -424,7 +424,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(784)]
-			public bool IsVisibleLLBeamCnx_CA_BP_Lev { get { return ((IConnection)mConnection).IsActive(784); } }
+			public bool IsVisibleLLBeamCnx_CA_BP_Lev { get { return mConnection.IsActive(784); } }
 			#endregion
 			#region CA_BP_welds_Weld
 			[PropertyAttribute(785, "LABEL_CAR_0000010D", typeof(NZSStrings), OrderIndex = 47, Html = "FilletWeldsAS", IsLeading = false)]
@@ -440,7 +440,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(785)]
-			public bool IsVisibleLLBeamCnx_CA_BP_welds_Weld { get { return ((IConnection)mConnection).IsActive(785); } }
+			public bool IsVisibleLLBeamCnx_CA_BP_welds_Weld { get { return mConnection.IsActive(785); } }
 			#endregion
 			#region CA_BP_welds_Weld_Size
 			[PropertyAttribute(786, "LABEL_CAR_00000077", typeof(NZSStrings), OrderIndex = 48, Html = "FilletWeldsAS", IsLeading = false)]
@@ -456,7 +456,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(786)]
-			public bool IsVisibleLLBeamCnx_CA_BP_welds_Weld_Size { get { return ((IConnection)mConnection).IsActive(786); } }
+			public bool IsVisibleLLBeamCnx_CA_BP_welds_Weld_Size { get { return mConnection.IsActive(786); } }
 			#endregion
 			#region CA_SP_L
 			[PropertyAttribute(787, "LABEL_SER_0000002C", typeof(NZSStrings), OrderIndex = 49, Html = "LengthCnx", IsLeading = false)]
@@ -474,7 +474,7 @@ namespace NZSConnectionDesignVM.Connections
 				}
 			}
 			[PropertyVisible(787)]
-			public bool IsVisibleLLBeamCnx_CA_SP_L { get { return ((IConnection)mConnection).IsActive(787); } }
+			public bool IsVisibleLLBeamCnx_CA_SP_L { get { return mConnection.IsActive(787); } }
 			#endregion
 			#endregion
 			#endregion
@@ -512,7 +512,7 @@ namespace NZSConnectionDesignVM.Connections
 				// one of its inputs is live.
 				int[] bscActive = { 788, 789, 790, 791, 792 };
 				// Returns on the first active id, so later IDs are not checked once one is active.
-				foreach (int bs in bscActive) if (((IConnection)mConnection).IsActive(bs)) return true;
+				foreach (int bs in bscActive) if (mConnection.IsActive(bs)) return true;
 				return false;
 			}
 			#endregion

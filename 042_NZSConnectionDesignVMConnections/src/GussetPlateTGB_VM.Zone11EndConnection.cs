@@ -66,7 +66,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 // Visibility is decided by the connection model for id 99; this view model keeps
                 // no state of its own.
-                get { return ((IConnection)mConnection).IsActive(99); }
+                get { return mConnection.IsActive(99); }
             }
 
             /// <summary>
@@ -112,7 +112,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(100)]
             public bool IsVisibleURBranch_DC_EndConnectionType
             {
-                get { return ((IConnection)mConnection).IsActive(100); }
+                get { return mConnection.IsActive(100); }
             }
 
             /// <summary>
@@ -137,7 +137,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(101)]
             public bool IsVisibleURBranch_s
             {
-                get { return ((IConnection)mConnection).IsActive(101); }
+                get { return mConnection.IsActive(101); }
             }
 
             /// <summary>
@@ -161,7 +161,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(102)]
             public bool IsVisibleURBranch_WithAngles
             {
-                get { return ((IConnection)mConnection).IsActive(102); }
+                get { return mConnection.IsActive(102); }
             }
 
             [PropertyAttribute(103, "LABEL_SER_0000004B", typeof(NZSStrings), OrderIndex = 4, Html = "GussetSplices", IsLeading = false)]
@@ -180,7 +180,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(103)]
             public bool IsVisibleURBranch_WithPlates
             {
-                get { return ((IConnection)mConnection).IsActive(103); }
+                get { return mConnection.IsActive(103); }
             }
 
             [PropertyAttribute(104, "LABEL_SER_0000004D", typeof(NZSStrings), OrderIndex = 5, Html = "EndConnectionType", IsLeading = false)]
@@ -213,7 +213,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(104)]
             public bool IsVisibleURBranch_DC_EndTeeConnectorType
             {
-                get { return ((IConnection)mConnection).IsActive(104); }
+                get { return mConnection.IsActive(104); }
             }
 
             [PropertyAttribute(105, "LABEL_CAR_0000001A", typeof(NZSStrings), OrderIndex = 6, Html = "MaterialAS-NZS", IsLeading = false)]
@@ -251,7 +251,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(105)]
             public bool IsVisibleURBranch_DC_EndTeeConnectorMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(105); }
+                get { return mConnection.IsActive(105); }
             }
 
             [PropertyAttribute(106, "LABEL_CAR_0000005F", typeof(NZSStrings), OrderIndex = 7, Html = "SectionTEN", IsLeading = false)]
@@ -282,7 +282,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(106)]
             public bool IsVisibleURBranch_DC_EndTeeSection
             {
-                get { return ((IConnection)mConnection).IsActive(106); }
+                get { return mConnection.IsActive(106); }
             }
 
             [PropertyAttribute(107, "LABEL_SER_0000004E", typeof(NZSStrings), OrderIndex = 8, Html = "EndConnectionType", IsLeading = false)]
@@ -315,7 +315,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(107)]
             public bool IsVisibleURBranch_DC_EndTeePlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(107); }
+                get { return mConnection.IsActive(107); }
             }
 
             [PropertyAttribute(108, "LABEL_SER_0000004F", typeof(NZSStrings), OrderIndex = 9, Html = "EndConnectionType", IsLeading = false)]
@@ -348,7 +348,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(108)]
             public bool IsVisibleURBranch_DC_EndFlangePlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(108); }
+                get { return mConnection.IsActive(108); }
             }
 
             [PropertyAttribute(109, "LABEL_CAR_0000001A", typeof(NZSStrings), OrderIndex = 10, Html = "MaterialAS-NZS", IsLeading = false)]
@@ -379,7 +379,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(109)]
             public bool IsVisibleURBranch_DC_EndPlateMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(109); }
+                get { return mConnection.IsActive(109); }
             }
 
             [PropertyAttribute(110, "LABEL_SER_0000002E", typeof(NZSStrings), OrderIndex = 11, Html = "EndConnectionType", IsLeading = false)]
@@ -411,7 +411,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(110)]
             public bool IsVisibleURBranch_DC_EndPlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(110); }
+                get { return mConnection.IsActive(110); }
             }
 
             /// <summary>
@@ -449,7 +449,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(111)]
             public bool IsVisibleURPlateType
             {
-                get { return ((IConnection)mConnection).IsActive(111); }
+                get { return mConnection.IsActive(111); }
             }
 
             /// <summary>
@@ -484,7 +484,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(112)]
             public bool IsVisibleURBranch_DC_CoverPlatesMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(112); }
+                get { return mConnection.IsActive(112); }
             }
 
             [PropertyAttribute(113, "LABEL_JOA_00000004", typeof(NZSStrings), OrderIndex = 14, Html = "EndConnectionType", IsLeading = false)]
@@ -516,7 +516,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(113)]
             public bool IsVisibleURBranch_DC_CoverPlatesSpliceGap
             {
-                get { return ((IConnection)mConnection).IsActive(113); }
+                get { return mConnection.IsActive(113); }
             }
 
             [PropertyAttribute(114, "LABEL_JOA_00000005", typeof(NZSStrings), OrderIndex = 15, Html = "EndConnectionType", IsLeading = false)]
@@ -548,7 +548,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(114)]
             public bool IsVisibleURBranch_DC_CoverPlatesThickness
             {
-                get { return ((IConnection)mConnection).IsActive(114); }
+                get { return mConnection.IsActive(114); }
             }
 
             [PropertyAttribute(115, "LABEL_JOA_00000006", typeof(NZSStrings), OrderIndex = 16, Html = "PlateComponentType", IsLeading = false)]
@@ -593,7 +593,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(115)]
             public bool IsVisibleURBranch_DC_CoverPlatesComponentType
             {
-                get { return ((IConnection)mConnection).IsActive(115); }
+                get { return mConnection.IsActive(115); }
             }
 
             /// <summary>
@@ -627,7 +627,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(116)]
             public bool IsVisibleURBranch_DC_EndWeld
             {
-                get { return ((IConnection)mConnection).IsActive(116); }
+                get { return mConnection.IsActive(116); }
             }
 
             /// <summary>
@@ -650,7 +650,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(117)]
             public bool IsVisibleURBranch_DC_EndWeldSize
             {
-                get { return ((IConnection)mConnection).IsActive(117); }
+                get { return mConnection.IsActive(117); }
             }
 
             /// <summary>

@@ -47,25 +47,25 @@ namespace NZSConnectionDesignVM.Connections
         // per item and looks the item up again through mDatabase, so it sees the database as it is
         // when the collection is built, not when the factory is created. Every material list here
         // is restricted to steel.
-        mArticleFactoryUBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) mDatabase.Materials, (IsActiveArticleItemDelegate) (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
+        mArticleFactoryUBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
         // End tee sections are limited to tee sections.
-        mArticleFactoryUBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) mDatabase.Sections, (IsActiveArticleItemDelegate) (Item => mDatabase.Sections[Item].Shape == SectionShapes.T));
-        mArticleFactoryUBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) mDatabase.Materials, (IsActiveArticleItemDelegate) (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
-        mArticleFactoryUBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) mDatabase.Materials, (IsActiveArticleItemDelegate) (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
+        mArticleFactoryUBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.T);
+        mArticleFactoryUBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
+        mArticleFactoryUBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
         // A null delegate applies no activity filter, so every weld in the database is listed. The
         // other weld and bolt factories work the same way.
-        mArticleFactoryUBranch_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>) mDatabase.Welds, (IsActiveArticleItemDelegate) null);
-        mArticleFactoryUBranch_DC_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>((TArticleList<Bolt, BoltFilter>) mDatabase.Bolts, (IsActiveArticleItemDelegate) null);
-        mArticleFactoryUBranch_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) mDatabase.Materials, (IsActiveArticleItemDelegate) (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
-        mArticleFactoryUBranch_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>) mDatabase.Welds, (IsActiveArticleItemDelegate) null);
-        mArticleFactoryUBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>((TArticleList<Weld, WeldFilter>) mDatabase.Welds, (IsActiveArticleItemDelegate) null);
+        mArticleFactoryUBranch_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
+        mArticleFactoryUBranch_DC_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
+        mArticleFactoryUBranch_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
+        mArticleFactoryUBranch_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
+        mArticleFactoryUBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
         // Claw angles are limited to angles with one leg curtailed; other angle shapes are
         // excluded.
-        mArticleFactoryUBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) mDatabase.Sections, (IsActiveArticleItemDelegate) (Item => mDatabase.Sections[Item].Shape == SectionShapes.AngleWithOneLegCurtailed));
-        mArticleFactoryUBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) mDatabase.Materials, (IsActiveArticleItemDelegate) (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
-        mArticleFactoryUBranch_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>((TArticleList<Bolt, BoltFilter>) mDatabase.Bolts, (IsActiveArticleItemDelegate) null);
-        mArticleFactoryUBranch_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) mDatabase.Materials, (IsActiveArticleItemDelegate) (Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
-        mArticleFactoryUBranch_Splice_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>((TArticleList<Bolt, BoltFilter>) mDatabase.Bolts, (IsActiveArticleItemDelegate) null);
+        mArticleFactoryUBranch_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.AngleWithOneLegCurtailed);
+        mArticleFactoryUBranch_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
+        mArticleFactoryUBranch_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
+        mArticleFactoryUBranch_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
+        mArticleFactoryUBranch_Splice_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
       }
 
       public override bool IsAnyDataActive() {

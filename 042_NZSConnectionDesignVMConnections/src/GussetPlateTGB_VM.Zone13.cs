@@ -262,7 +262,7 @@ namespace NZSConnectionDesignVM.Connections
 				// Visibility is decided by the connection model for id 249, not by this view
 				// model. mConnection must implement IConnection; otherwise the as-cast yields null
 				// and IsActive throws.
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(249);}
+				get{return mConnection.IsActive(249);}
 			}
             #endregion
 		
@@ -315,7 +315,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(250)]
 			public bool IsVisibleULBranch_DC_EndConnectionType
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(250);}
+				get{return mConnection.IsActive(250);}
 			}
             #endregion
 
@@ -348,7 +348,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(251)]
 			public bool IsVisibleULBranch_s
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(251);}
+				get{return mConnection.IsActive(251);}
 			}
             #endregion
 		
@@ -378,7 +378,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(252)]
 			public bool IsVisibleULBranch_WithAngles
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(252);}
+				get{return mConnection.IsActive(252);}
 			}
             #endregion
 		
@@ -404,7 +404,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(253)]
 			public bool IsVisibleULBranch_WithPlates
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(253);}
+				get{return mConnection.IsActive(253);}
 			}
             #endregion
 		
@@ -448,7 +448,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(254)]
 			public bool IsVisibleULBranch_DC_EndTeeConnectorType
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(254);}
+				get{return mConnection.IsActive(254);}
 			}
             #endregion
 
@@ -476,7 +476,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(255)]
 			public bool IsVisibleULBranch_DC_EndTeeConnectorMaterial
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(255);}
+				get{return mConnection.IsActive(255);}
 			}
             #endregion
 
@@ -506,7 +506,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(256)]
 			public bool IsVisibleULBranch_DC_EndTeeSection
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(256);}
+				get{return mConnection.IsActive(256);}
 			}
             #endregion
 
@@ -537,7 +537,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(257)]
 			public bool IsVisibleULBranch_DC_EndTeePlateThickness
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(257);}
+				get{return mConnection.IsActive(257);}
 			}
             #endregion
 
@@ -564,7 +564,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(258)]
 			public bool IsVisibleULBranch_DC_EndFlangePlateThickness
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(258);}
+				get{return mConnection.IsActive(258);}
 			}
             #endregion
 
@@ -594,7 +594,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(259)]
 			public bool IsVisibleULBranch_DC_EndPlateMaterial
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(259);}
+				get{return mConnection.IsActive(259);}
 			}
             #endregion
 
@@ -621,7 +621,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(260)]
 			public bool IsVisibleULBranch_DC_EndPlateThickness
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(260);}
+				get{return mConnection.IsActive(260);}
 			}
             #endregion
 		
@@ -668,7 +668,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(261)]
 			public bool IsVisibleULPlateType
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(261);}
+				get{return mConnection.IsActive(261);}
 			}
             #endregion
 
@@ -698,7 +698,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(262)]
 			public bool IsVisibleULBranch_DC_CoverPlatesMaterial
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(262);}
+				get{return mConnection.IsActive(262);}
 			}
             #endregion
 
@@ -729,7 +729,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(263)]
 			public bool IsVisibleULBranch_DC_CoverPlatesSpliceGap
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(263);}
+				get{return mConnection.IsActive(263);}
 			}
             #endregion
 
@@ -756,7 +756,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(264)]
 			public bool IsVisibleULBranch_DC_CoverPlatesThickness
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(264);}
+				get{return mConnection.IsActive(264);}
 			}
             #endregion
 		
@@ -794,7 +794,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(265)]
 			public bool IsVisibleULBranch_DC_CoverPlatesComponentType
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(265);}
+				get{return mConnection.IsActive(265);}
 			}
             #endregion
 
@@ -824,7 +824,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(266)]
 			public bool IsVisibleULBranch_DC_EndWeld
 			{
-				get{return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(266);}
+				get{return mConnection.IsActive(266);}
 			}
             #endregion
 		}

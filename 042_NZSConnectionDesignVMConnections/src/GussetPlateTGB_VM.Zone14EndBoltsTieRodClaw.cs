@@ -47,7 +47,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 // Visibility depends only on IsActive for the input's id. The input is hidden
                 // whenever the connection reports that id as inactive, whatever value it holds.
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_Gus_LL_DC_Bolts_bolt_VertSlot); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_Gus_LL_DC_Bolts_bolt_VertSlot); }
             }
 
             /// <summary>
@@ -79,7 +79,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_Bolts_ncol)]
             public Boolean IsVisibleLLBranch_DC_Bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_Bolts_ncol); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_Bolts_ncol); }
             }
 
             [Property((int)GussetPlateTGB.present_LL_DC_Bolts_nrow, "LABEL_SER_00000056", typeof(NZSStrings), IsLeading = false, Html = "BoltsGroupAS", OrderIndex = 30)]
@@ -96,7 +96,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_Bolts_nrow)]
             public Boolean IsVisibleLLBranch_DC_Bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_Bolts_nrow); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_Bolts_nrow); }
             }
 
             /// <summary>
@@ -117,7 +117,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_Bolts_spaH)]
             public Boolean IsVisibleLLBranch_DC_Bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_Bolts_spaH); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_Bolts_spaH); }
             }
 
             [Property((int)GussetPlateTGB.present_LL_DC_Bolts_spaV, "LABEL_SER_00000057", typeof(NZSStrings), IsLeading = false, Html = "BoltsGroupAS", OrderIndex = 32), QuantitySpecifications("70 mm")]
@@ -134,7 +134,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_Bolts_spaV)]
             public Boolean IsVisibleLLBranch_DC_Bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_Bolts_spaV); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_Bolts_spaV); }
             }
 
             /// <summary>
@@ -154,7 +154,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_Leh)]
             public Boolean IsVisibleLLBranch_DC_Leh
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_Leh); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_Leh); }
             }
 
             [Property((int)GussetPlateTGB.present_LL_DC_Lev, "LABEL_SER_00000059", typeof(NZSStrings), IsLeading = false, Html = "BoltsGroupAS", OrderIndex = 34), QuantitySpecifications("40 mm")]
@@ -171,7 +171,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_Lev)]
             public Boolean IsVisibleLLBranch_DC_Lev
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_Lev); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_Lev); }
             }
 
             /// <summary>
@@ -192,7 +192,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_TieRod_PlateMaterial)]
             public Boolean IsVisibleLLBranch_DC_TieRod_PlateMaterial
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_PlateMaterial); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_PlateMaterial); }
             }
 
             [Property((int)GussetPlateTGB.present_LL_DC_TieRod_PlateThickness, "LABEL_JOA_0000000A", typeof(NZSStrings), IsLeading = false, Html = "TieRodBrace", OrderIndex = 36), QuantitySpecifications("10 mm")]
@@ -209,7 +209,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_TieRod_PlateThickness)]
             public Boolean IsVisibleLLBranch_DC_TieRod_PlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_PlateThickness); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_PlateThickness); }
             }
 
             /// <summary>
@@ -250,7 +250,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_TieRod_PlateComponentType)]
             public Boolean IsVisibleLLBranch_DC_TieRod_PlateComponentType
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_PlateComponentType); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_PlateComponentType); }
             }
 
             [Property((int)GussetPlateTGB.present_LL_DC_TieRod_Setback, "LABEL_JOA_0000000B", typeof(NZSStrings), IsLeading = false, Html = "TieRodBrace", OrderIndex = 38), QuantitySpecifications("20 mm")]
@@ -267,7 +267,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_TieRod_Setback)]
             public Boolean IsVisibleLLBranch_DC_TieRod_Setback
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_Setback); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_Setback); }
             }
 
             /// <summary>
@@ -288,7 +288,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_TieRod_Weld)]
             public Boolean IsVisibleLLBranch_DC_TieRod_Weld
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_Weld); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_Weld); }
             }
 
             [Property((int)GussetPlateTGB.present_LL_DC_TieRod_WeldSize, "LABEL_CAR_00000077", typeof(NZSStrings), IsLeading = false, Html = "TieRodBrace", OrderIndex = 40), QuantitySpecifications("6 mm")]
@@ -305,7 +305,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_TieRod_WeldSize)]
             public Boolean IsVisibleLLBranch_DC_TieRod_WeldSize
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_WeldSize); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_WeldSize); }
             }
 
             [Property((int)GussetPlateTGB.present_LL_DC_TieRod_WeldLength, "LABEL_JOA_0000000C", typeof(NZSStrings), IsLeading = false, Html = "TieRodBrace", OrderIndex = 41), QuantitySpecifications("200 mm")]
@@ -322,7 +322,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_TieRod_WeldLength)]
             public Boolean IsVisibleLLBranch_DC_TieRod_WeldLength
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_WeldLength); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_WeldLength); }
             }
 
             [Property((int)GussetPlateTGB.present_LL_DC_TieRod_WeldClearance, "LABEL_SER_00000052", typeof(NZSStrings), IsLeading = false, Html = "TieRodBrace", OrderIndex = 42), QuantitySpecifications("5 mm")]
@@ -339,7 +339,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_TieRod_WeldClearance)]
             public Boolean IsVisibleLLBranch_DC_TieRod_WeldClearance
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_WeldClearance); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_TieRod_WeldClearance); }
             }
 
             /// <summary>
@@ -360,7 +360,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_Gus_LL_DC_FlatEndClear)]
             public Boolean IsVisibleLLBranch_FlattenedEndClearance
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_Gus_LL_DC_FlatEndClear); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_Gus_LL_DC_FlatEndClear); }
             }
 
             /// <summary>
@@ -380,7 +380,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_Toe_L)]
             public Boolean IsVisibleLLBranch_DC_Toe_L
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_Toe_L); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_Toe_L); }
             }
 
             [Property((int)GussetPlateTGB.present_LL_DC_Heel_L, "LABEL_SER_0000005B", typeof(NZSStrings), IsLeading = false, Html = "FilletWeldsAS", OrderIndex = 45), QuantitySpecifications("200 mm")]
@@ -397,7 +397,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_Heel_L)]
             public Boolean IsVisibleLLBranch_DC_Heel_L
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_Heel_L); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_Heel_L); }
             }
 
             [Property((int)GussetPlateTGB.present_LL_DC_Weld, "LABEL_SER_00000091", typeof(NZSStrings), IsLeading = false, Html = "FilletWeldsAS", OrderIndex = 46)]
@@ -414,7 +414,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_Weld)]
             public Boolean IsVisibleLLBranch_DC_Weld
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_Weld); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_Weld); }
             }
 
             [Property((int)GussetPlateTGB.present_LL_DC_Weld_Size, "LABEL_CAR_00000077", typeof(NZSStrings), IsLeading = false, Html = "FilletWeldsAS", OrderIndex = 47), QuantitySpecifications("6 mm")]
@@ -431,7 +431,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_Weld_Size)]
             public Boolean IsVisibleLLBranch_DC_Weld_Size
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_Weld_Size); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_Weld_Size); }
             }
 
             /// <summary>
@@ -451,7 +451,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible((int)GussetPlateTGB.present_LL_DC_s)]
             public Boolean IsVisibleLLBranch_DC_s
             {
-                get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_DC_s); }
+                get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_DC_s); }
             }
 
             /// <summary>
@@ -473,7 +473,7 @@ namespace NZSConnectionDesignVM.Connections
             }
             [PropertyVisible((int)GussetPlateTGB.present_LL_Claw_Angle)]
             public Boolean IsVisibleLLBranch_Claw_Angle
-            { get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_Claw_Angle); } }
+            { get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_Claw_Angle); } }
 
             [Property((int)GussetPlateTGB.present_LL_Claw_Material, "LABEL_CAR_0000001A", typeof(NZSStrings), IsLeading = false,
                 Html = "MaterialAS-NZS", OrderIndex = 50)]
@@ -489,7 +489,7 @@ namespace NZSConnectionDesignVM.Connections
             }
             [PropertyVisible((int)GussetPlateTGB.present_LL_Claw_Material)]
             public Boolean IsVisibleLLBranch_Claw_Material
-            { get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_Claw_Material); } }
+            { get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_Claw_Material); } }
 
             /// <summary>
             /// LSOGus is a Boolean input. The equality guard in its setter works the same way as
@@ -509,7 +509,7 @@ namespace NZSConnectionDesignVM.Connections
             }
             [PropertyVisible((int)GussetPlateTGB.present_LL_Claw_LSOGus)]
             public Boolean IsVisibleLLBranch_Claw_LSOGus
-            { get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_Claw_LSOGus); } }
+            { get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_Claw_LSOGus); } }
             #endregion
 
             #region Claws for Load-Limited GPs
@@ -531,7 +531,7 @@ namespace NZSConnectionDesignVM.Connections
             }
             [PropertyVisible((int)GussetPlateTGB.present_LL_Claw_Bolts_bolt)]
             public Boolean IsVisibleLLBranch_Claw_Bolts_bolt
-            { get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_Claw_Bolts_bolt); } }
+            { get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_Claw_Bolts_bolt); } }
 
             [Property((int)GussetPlateTGB.present_LL_Claw_Bolts_nrow,
                 "LABEL_SER_00000055",
@@ -548,7 +548,7 @@ namespace NZSConnectionDesignVM.Connections
             }
             [PropertyVisible((int)GussetPlateTGB.present_LL_Claw_Bolts_nrow)]
             public Boolean IsVisibleLLBranch_Claw_Bolts_nrow
-            { get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_Claw_Bolts_nrow); } }
+            { get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_Claw_Bolts_nrow); } }
 
             /// <summary>
             /// The specified size for the claw gage is 100 mm.
@@ -568,7 +568,7 @@ namespace NZSConnectionDesignVM.Connections
             }
             [PropertyVisible((int)GussetPlateTGB.present_LL_Claw_Gage)]
             public Boolean IsVisibleLLBranch_Claw_Gage
-            { get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_Claw_Gage); } }
+            { get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_Claw_Gage); } }
 
             /// <summary>
             /// The vertical claw bolt spacing has the same specified size as the branch spacings,
@@ -589,7 +589,7 @@ namespace NZSConnectionDesignVM.Connections
             }
             [PropertyVisible((int)GussetPlateTGB.present_LL_Claw_Bolts_spaV)]
             public Boolean IsVisibleLLBranch_Claw_Bolts_spaV
-            { get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_Claw_Bolts_spaV); } }
+            { get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_Claw_Bolts_spaV); } }
 
             /// <summary>
             /// The hole type is exposed as Int32 for the same reason as the plate component type.
@@ -629,7 +629,7 @@ namespace NZSConnectionDesignVM.Connections
             }
             [PropertyVisible((int)GussetPlateTGB.present_LL_Claw_Bolts_bolt_HT)]
             public Boolean IsVisibleLLBranch_Claw_Bolts_bolt_HT
-            { get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_Claw_Bolts_bolt_HT); } }
+            { get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_Claw_Bolts_bolt_HT); } }
 
             [Property((int)GussetPlateTGB.present_LL_Claw_Bolts_bolt_VertSlot,
                 "LABEL_SER_00000024", typeof(NZSStrings), IsLeading = false, Html = "HoleSlotAllCodes", OrderIndex = 57)]
@@ -664,7 +664,7 @@ namespace NZSConnectionDesignVM.Connections
             }
             [PropertyVisible((int)GussetPlateTGB.present_LL_Claw_Bolts_bolt_VertSlot)]
             public Boolean IsVisibleLLBranch_Claw_Bolts_bolt_VertSlot
-            { get { return ((IConnection)mConnection).IsActive((int)GussetPlateTGB.present_LL_Claw_Bolts_bolt_VertSlot); } }
+            { get { return mConnection.IsActive((int)GussetPlateTGB.present_LL_Claw_Bolts_bolt_VertSlot); } }
             #endregion
 
         }

@@ -59,7 +59,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 // IsActive is reached through the IConnection interface, not through mConnection's
                 // own type. The shown code gives the connection no other way to decide visibility.
-                get { return ((IConnection)this.mConnection).IsActive(326); }
+                get { return this.mConnection.IsActive(326); }
             }
             #endregion
 
@@ -91,7 +91,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(327)]
             public bool IsVisibleLLBranch_WithAngles
             {
-                get { return ((IConnection)this.mConnection).IsActive(327); }
+                get { return this.mConnection.IsActive(327); }
             }
             #endregion
 
@@ -117,7 +117,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(328)]
             public bool IsVisibleLLBranch_WithPlates
             {
-                get { return ((IConnection)this.mConnection).IsActive(328); }
+                get { return this.mConnection.IsActive(328); }
             }
             #endregion
 
@@ -170,7 +170,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(329)]
             public bool IsVisibleLLBranch_DC_EndTeeConnectorType
             {
-                get { return ((IConnection)this.mConnection).IsActive(329); }
+                get { return this.mConnection.IsActive(329); }
             }
             #endregion
 
@@ -198,7 +198,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(330)]
             public bool IsVisibleLLBranch_DC_EndTeeConnectorMaterial
             {
-                get { return ((IConnection)this.mConnection).IsActive(330); }
+                get { return this.mConnection.IsActive(330); }
             }
             #endregion
 
@@ -224,7 +224,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(331)]
             public bool IsVisibleLLBranch_DC_EndTeeSection
             {
-                get { return ((IConnection)this.mConnection).IsActive(331); }
+                get { return this.mConnection.IsActive(331); }
             }
             #endregion
 
@@ -256,7 +256,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(332)]
             public bool IsVisibleLLBranch_DC_EndTeePlateThickness
             {
-                get { return ((IConnection)this.mConnection).IsActive(332); }
+                get { return this.mConnection.IsActive(332); }
             }
             #endregion
 
@@ -283,7 +283,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(333)]
             public bool IsVisibleLLBranch_DC_EndFlangePlateThickness
             {
-                get { return ((IConnection)this.mConnection).IsActive(333); }
+                get { return this.mConnection.IsActive(333); }
             }
             #endregion
 
@@ -309,7 +309,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(334)]
             public bool IsVisibleLLBranch_DC_EndPlateMaterial
             {
-                get { return ((IConnection)this.mConnection).IsActive(334); }
+                get { return this.mConnection.IsActive(334); }
             }
             #endregion
 
@@ -336,7 +336,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(335)]
             public bool IsVisibleLLBranch_DC_EndPlateThickness
             {
-                get { return ((IConnection)this.mConnection).IsActive(335); }
+                get { return this.mConnection.IsActive(335); }
             }
             #endregion
 
@@ -383,7 +383,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(336)]
             public bool IsVisibleLLPlateType
             {
-                get { return ((IConnection)this.mConnection).IsActive(336); }
+                get { return this.mConnection.IsActive(336); }
             }
             #endregion
 
@@ -409,7 +409,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(337)]
             public bool IsVisibleLLBranch_DC_CoverPlatesMaterial
             {
-                get { return ((IConnection)this.mConnection).IsActive(337); }
+                get { return this.mConnection.IsActive(337); }
             }
             #endregion
 
@@ -436,7 +436,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(338)]
             public bool IsVisibleLLBranch_DC_CoverPlatesSpliceGap
             {
-                get { return ((IConnection)this.mConnection).IsActive(338); }
+                get { return this.mConnection.IsActive(338); }
             }
             #endregion
 
@@ -463,7 +463,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(339)]
             public bool IsVisibleLLBranch_DC_CoverPlatesThickness
             {
-                get { return ((IConnection)this.mConnection).IsActive(339); }
+                get { return this.mConnection.IsActive(339); }
             }
             #endregion
 
@@ -506,7 +506,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(340)]
             public bool IsVisibleLLBranch_DC_CoverPlatesComponentType
             {
-                get { return ((IConnection)this.mConnection).IsActive(340); }
+                get { return this.mConnection.IsActive(340); }
             }
             #endregion
 
@@ -532,7 +532,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(341)]
             public bool IsVisibleLLBranch_DC_EndWeld
             {
-                get { return ((IConnection)this.mConnection).IsActive(341); }
+                get { return this.mConnection.IsActive(341); }
             }
             #endregion
 
@@ -559,7 +559,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(342)]
             public bool IsVisibleLLBranch_DC_EndWeldSize
             {
-                get { return ((IConnection)this.mConnection).IsActive(342); }
+                get { return this.mConnection.IsActive(342); }
             }
             #endregion
 
@@ -603,7 +603,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(343)]
             public bool IsVisibleLLBranch_DC_EndWeldType
             {
-                get { return ((IConnection)this.mConnection).IsActive(343); }
+                get { return this.mConnection.IsActive(343); }
             }
             #endregion
 
@@ -630,7 +630,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(344)]
             public bool IsVisibleLLBranch_DC_EndTeeStemFlangeWeldSize
             {
-                get { return ((IConnection)this.mConnection).IsActive(344); }
+                get { return this.mConnection.IsActive(344); }
             }
             #endregion
 
@@ -657,7 +657,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(345)]
             public bool IsVisibleLLBranch_DC_EndPlateBraceWeldClearance
             {
-                get { return ((IConnection)this.mConnection).IsActive(345); }
+                get { return this.mConnection.IsActive(345); }
             }
             #endregion
 
@@ -683,7 +683,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(346)]
             public bool IsVisibleLLBranchDirectlyWeldReturn
             {
-                get { return ((IConnection)this.mConnection).IsActive(346); }
+                get { return this.mConnection.IsActive(346); }
             }
             #endregion
 
@@ -714,7 +714,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(347)]
             public bool IsVisibleLLBranchDirectlyBoltedEndPlateSlottedWeldLength
             {
-                get { return ((IConnection)this.mConnection).IsActive(347); }
+                get { return this.mConnection.IsActive(347); }
             }
             #endregion
 
@@ -740,7 +740,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(348)]
             public bool IsVisibleLLBranch_DC_Bolts_bolt
             {
-                get { return ((IConnection)this.mConnection).IsActive(348); }
+                get { return this.mConnection.IsActive(348); }
             }
             #endregion
 
@@ -790,7 +790,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(349)]
             public bool IsVisibleLLBranch_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)this.mConnection).IsActive(349); }
+                get { return this.mConnection.IsActive(349); }
             }
             #endregion
 
@@ -838,7 +838,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(350)]
             public bool IsVisibleLLBranch_DC_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)this.mConnection).IsActive(350); }
+                get { return this.mConnection.IsActive(350); }
             }
             #endregion
 
@@ -885,7 +885,7 @@ namespace NZSConnectionDesignVM.Connections
             [PropertyVisible(351)]
             public bool IsVisibleLLGusset_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)this.mConnection).IsActive(351); }
+                get { return this.mConnection.IsActive(351); }
             }
             #endregion
 

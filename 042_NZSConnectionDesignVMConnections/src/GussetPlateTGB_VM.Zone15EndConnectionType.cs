@@ -72,7 +72,7 @@ namespace NZSConnectionDesignVM.Connections
                 // The loop stops at the first active id, so the order of the array matters only
                 // for speed.
                 foreach (int ID in IDs)
-                    if (((IConnection)mConnection).IsActive(ID))
+                    if (mConnection.IsActive(ID))
                         return true;
 
                 // No id is active, so the editor can drop the zone.
@@ -304,7 +304,7 @@ namespace NZSConnectionDesignVM.Connections
                     // Visibility is read from the connection each time it is asked for, so it
                     // follows the latest IsActive state after any notify. Each IsVisible getter in
                     // this zone does the same.
-                    return ((IConnection)mConnection).IsActive(399);
+                    return mConnection.IsActive(399);
                 }
             }
 
@@ -359,7 +359,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(400);
+                    return mConnection.IsActive(400);
                 }
             }
 
@@ -399,7 +399,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(401);
+                    return mConnection.IsActive(401);
                 }
             }
 
@@ -431,7 +431,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(402);
+                    return mConnection.IsActive(402);
                 }
             }
 
@@ -463,7 +463,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(403);
+                    return mConnection.IsActive(403);
                 }
             }
 
@@ -507,7 +507,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(404);
+                    return mConnection.IsActive(404);
                 }
             }
 
@@ -545,7 +545,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(405);
+                    return mConnection.IsActive(405);
                 }
             }
 
@@ -580,7 +580,7 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(406);
+                    return mConnection.IsActive(406);
                 }
             }
 

@@ -26,10 +26,10 @@ namespace NZSConnectionDesignVM.Connections
         this.mDatabase = Database;
         // Brace sections are limited to channel, angle, pipe, slotted tube and U shapes; any other
         // shape in the database never appears in the section list.
-        this.mArticleFactoryLLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (IsActiveArticleItemDelegate)((string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.CF || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LF || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeShape || this.mDatabase.Sections[Item].Shape == SectionShapes.SquarePipeShape || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeUnKnown || this.mDatabase.Sections[Item].Shape == SectionShapes.SlottedTube || this.mDatabase.Sections[Item].Shape == SectionShapes.C));
+        this.mArticleFactoryLLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.CF || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LF || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeShape || this.mDatabase.Sections[Item].Shape == SectionShapes.SquarePipeShape || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeUnKnown || this.mDatabase.Sections[Item].Shape == SectionShapes.SlottedTube || this.mDatabase.Sections[Item].Shape == SectionShapes.C);
         // Only steel materials are offered; materials of any other type are filtered out of the
         // list.
-        this.mArticleFactoryLLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (IsActiveArticleItemDelegate)((string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
+        this.mArticleFactoryLLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
       }
       /// <summary>
       /// Returns true when at least one field of this zone is active, so the zone shows as long as
@@ -405,8 +405,8 @@ namespace NZSConnectionDesignVM.Connections
         this.mConnection = Connection;
         this.mDatabase = Database;
         // Same shape filter as the lower-left branch, so both braces offer the same sections.
-        this.mArticleFactoryLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (IsActiveArticleItemDelegate)((string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.CF || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LF || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeShape || this.mDatabase.Sections[Item].Shape == SectionShapes.SquarePipeShape || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeUnKnown || this.mDatabase.Sections[Item].Shape == SectionShapes.SlottedTube || this.mDatabase.Sections[Item].Shape == SectionShapes.C));
-        this.mArticleFactoryLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (IsActiveArticleItemDelegate)((string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
+        this.mArticleFactoryLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.C || this.mDatabase.Sections[Item].Shape == SectionShapes.CF || this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.LF || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeShape || this.mDatabase.Sections[Item].Shape == SectionShapes.SquarePipeShape || this.mDatabase.Sections[Item].Shape == SectionShapes.PipeUnKnown || this.mDatabase.Sections[Item].Shape == SectionShapes.SlottedTube || this.mDatabase.Sections[Item].Shape == SectionShapes.C);
+        this.mArticleFactoryLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
       }
       public override bool IsAnyDataActive()
       {

@@ -28,7 +28,7 @@ namespace AISCConnectionDesign.Tests
             int code;
             // The start takes the global unit system as the host does: the other tests give it back
             // first, and the start gives it back after.
-            GlobalUnitSystem.Set((UnitSystem)null, "AISCConnectionDesign.Tests");
+            GlobalUnitSystem.Set(null, "AISCConnectionDesign.Tests");
             try
             {
                 code = (int)typeof(Catalogue).Assembly.EntryPoint.Invoke(null,
@@ -37,7 +37,7 @@ namespace AISCConnectionDesign.Tests
             finally
             {
                 Console.SetOut(console);
-                GlobalUnitSystem.Set((UnitSystem)null, "ConnectionDesignHost");
+                GlobalUnitSystem.Set(null, "ConnectionDesignHost");
             }
             Assert.True(code == 0, output.ToString());
             return output.ToString();

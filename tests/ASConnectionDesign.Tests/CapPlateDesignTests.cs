@@ -59,7 +59,7 @@ namespace ASConnectionDesign.Tests
             var capPlateLoads = ASLoadConversor.ConvertLoadsCM3CV2CAx(cursor, loads, joint);
             var results = new DesignResultsCollector(new TextProvider());
             var objects = new AS4100_98_DesignObjects(new DesignConfiguration(false, false, null, results), cursor, parameters);
-            var supportInfo = new MemberHSSInfo(((SupportBeamJointDeprecated)joint).SupportSection, ((SupportBeamJointDeprecated)joint).SupportMaterial, Rotation.Angle0);
+            var supportInfo = new MemberHSSInfo(joint.SupportSection, joint.SupportMaterial, Rotation.Angle0);
             var plateInfo = new CapPlate.PlateDesignInfo(joint.CapPlateMaterial, joint.DistBoltsFlange, joint.PlateLeH, joint.PlateLeV, joint.PlateSpaV, joint.CapPlateHoleType, joint.CapPlateVertSlot, PlateComponentType.Plate);
             var boltInfo = new CapPlate.BoltDesignInfo(joint.BoltsBeam, joint.PlateSpaV, joint.LongBoltSpacing);
             var design = new CapPlate.CapPlateDesign(capPlateLoads, objects.Designer, objects.Optimizer, objects.DesignCode, joint.Connector, parameters, supportInfo, plateInfo, boltInfo);

@@ -148,7 +148,7 @@ namespace ConnectionDesignFramework.Tests.Component
 
         protected override string VariableName(int ID) => nameof(Thickness);
 
-        protected override int? HasError(int ID) => Thickness > 0 ? (int?)null : 1;
+        protected override int? HasError(int ID) => Thickness > 0 ? null : 1;
 
         public override bool EqualData(CDFConnection Other)
         {

@@ -46,8 +46,8 @@ namespace JalsaLia.Tests
             var cdf = new CDF();
             new Catalogue(catalogue).PushInto(cdf.Database);
             var database = (IConnectionDatabase)cdf.Database;
-            var section = (Section)database.Sections["IPE300"];
-            var steel = (Material)database.Materials["S355"];
+            var section = database.Sections["IPE300"];
+            var steel = database.Materials["S355"];
             var beam = new RBeamIInfo(new SectionIInfo(section, BuiltUpIFlangePosition.TopFlange), steel, MemberSectionType.Prismatic, 0, 0);
             var thickness = new TValueAlertDbl(0, id => { }) { Value = 60 };
             var leh = new TValueAlertDbl(1, id => { }) { Value = 30 };
@@ -56,7 +56,7 @@ namespace JalsaLia.Tests
             var pattern = new RBoltsPatternData { SpaH = 90, DistanceToInsideBolts = 60, InternalBoltsSpaV = 90, WebTensionBolts = 2 };
             var welds = new RWeldsData { FlangeWeldSize = 8, WebWeldSize = 6 };
             var rows = new RowPotencialCapacitiesBS(new TDesignCodeBS(), new RSupportInfo(section, steel, JointType.BeamSplice), beam, plate,
-                (Bolt)database.Bolts["M20-8.8"], pattern, welds, false, CompressionCapacity, 0, true);
+                database.Bolts["M20-8.8"], pattern, welds, false, CompressionCapacity, 0, true);
             rows.Calculate();
             return rows;
         }

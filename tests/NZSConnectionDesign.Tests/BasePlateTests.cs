@@ -26,13 +26,13 @@ namespace NZSConnectionDesign.Tests
             TextWriter console = Console.Out;
             var output = new StringWriter();
             Console.SetOut(output);
-            GlobalUnitSystem.Set((UnitSystem)null, GlobalUnitSystem.Owner ?? "NZSConnectionDesign.Tests");
+            GlobalUnitSystem.Set(null, GlobalUnitSystem.Owner ?? "NZSConnectionDesign.Tests");
             try { return (int)typeof(Catalogue).Assembly.EntryPoint.Invoke(null, new object[] { new[] { Sample } }); }
             finally
             {
                 Console.SetOut(console);
                 Output = output.ToString();
-                GlobalUnitSystem.Set((UnitSystem)null, GlobalUnitSystem.Owner ?? "NZSConnectionDesign.Tests");
+                GlobalUnitSystem.Set(null, GlobalUnitSystem.Owner ?? "NZSConnectionDesign.Tests");
             }
         }
 

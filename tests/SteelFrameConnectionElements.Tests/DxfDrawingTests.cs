@@ -38,7 +38,7 @@ namespace SteelFrameConnectionElements.Tests
             // IDxf -> IDxfDrawer adapter); the connection draws a 200 x 300 plate centred on the
             // origin with a line 50 from its left side.
             var drawer = new DXFDrawer();
-            IDxf dxf = (IDxf)Activator.CreateInstance(typeof(Dxf), (IDxfDrawer)drawer);
+            IDxf dxf = (IDxf)Activator.CreateInstance(typeof(Dxf), drawer);
             dxf.cdxfGeneralPlate(200, 300, 50, false);
 
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dxf");

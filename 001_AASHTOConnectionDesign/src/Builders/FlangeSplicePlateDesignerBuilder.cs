@@ -36,7 +36,7 @@ namespace AASHTOConnectionDesign.Builders
                                            m_joint.TopFlangeUniformBoltsTransversalSpacing,
                                            m_joint.TopFlangeUniformBolts.Grade,
                                            m_joint.TopFlangeUniformBolts.SlipClass,
-                                           ((Article)m_joint.TopFlangeUniformBolts).Name);
+                                           m_joint.TopFlangeUniformBolts.Name);
         }
 
         private BoltGroupDesignInfo CreateRightTopBoltGroupDesignInfo()
@@ -52,7 +52,7 @@ namespace AASHTOConnectionDesign.Builders
                                            m_joint.TopFlangeUniformBoltsTransversalSpacing,
                                            m_joint.TopFlangeUniformBolts.Grade,
                                            m_joint.TopFlangeUniformBolts.SlipClass,
-                                           ((Article)m_joint.TopFlangeUniformBolts).Name);
+                                           m_joint.TopFlangeUniformBolts.Name);
         }
 
         private BoltGroupDesignInfo CreateLeftBottomBoltGroupDesignInfo()
@@ -65,7 +65,7 @@ namespace AASHTOConnectionDesign.Builders
                                            m_joint.BottomFlangeUniformBoltsTransversalSpacing,
                                            m_joint.BottomFlangeUniformBolts.Grade,
                                            m_joint.BottomFlangeUniformBolts.SlipClass,
-                                           ((Article)m_joint.BottomFlangeUniformBolts).Name);
+                                           m_joint.BottomFlangeUniformBolts.Name);
         }
 
         private BoltGroupDesignInfo CreateRightBottomBoltGroupDesignInfo()
@@ -80,7 +80,7 @@ namespace AASHTOConnectionDesign.Builders
                                            m_joint.BottomFlangeUniformBoltsTransversalSpacing,
                                            m_joint.BottomFlangeUniformBolts.Grade,
                                            m_joint.BottomFlangeUniformBolts.SlipClass,
-                                           ((Article)m_joint.BottomFlangeUniformBolts).Name);
+                                           m_joint.BottomFlangeUniformBolts.Name);
         }
 
         private FlangePlateDesignInfo CreateTopFlangePlateDesignInfo()

@@ -34,7 +34,7 @@ namespace AASHTOConnectionDesign.Builders
                                            m_joint.LeftPlateBeamSpaH,
                                            m_joint.LeftBeamBolts.Grade,
                                            m_joint.LeftBeamBolts.SlipClass,
-                                           ((Article)m_joint.LeftBeamBolts).Name) { InternalEdgeDistance = m_joint.LeftLongDistToEdge };
+                                           m_joint.LeftBeamBolts.Name) { InternalEdgeDistance = m_joint.LeftLongDistToEdge };
         }
 
         private BoltGroupDesignInfo CreateRightBoltGroupDesignInfo()
@@ -47,7 +47,7 @@ namespace AASHTOConnectionDesign.Builders
                                            m_joint.RightPlateBeamSpaH,
                                            m_joint.RightBeamBolts.Grade,
                                            m_joint.RightBeamBolts.SlipClass,
-                                           ((Article)m_joint.RightBeamBolts).Name) { InternalEdgeDistance = m_joint.RightLongDistToEdge };
+                                           m_joint.RightBeamBolts.Name) { InternalEdgeDistance = m_joint.RightLongDistToEdge };
         }
 
         /// <summary>

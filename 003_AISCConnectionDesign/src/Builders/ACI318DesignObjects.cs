@@ -13,7 +13,7 @@ namespace AISCConnectionDesign.Builders
 
 		public ACI318DesignObjects(ACIDesignCode designCode)
 		{
-			ISpecificationACI318 edition = designCode == ACIDesignCode.ACI318_08 ? (ISpecificationACI318)new SpecificationACI_08() : new SpecificationACI_11();
+			ISpecificationACI318 edition = designCode == ACIDesignCode.ACI318_08 ? new SpecificationACI_08() : new SpecificationACI_11();
 			m_concreteDesignCode = new TDesignCodeACI(new SpecificationACI(edition));
 		}
 

@@ -502,7 +502,7 @@ namespace AISCConnectionDesign.Builders
       // When there is an opposite beam the deeper of the two beams is used; for example, depths 18
       // and 21 give 21. The value is passed on as the maximum beam depth for the diagonal
       // stiffeners.
-      double largestSectionDepth = ((joint as SupportBeamJointDeprecated).HasOppositeBeam) ? Max(joint.BeamMemberInfo.d, joint.OppositeBeamMemberInfo.d)
+      double largestSectionDepth = (joint.HasOppositeBeam) ? Max(joint.BeamMemberInfo.d, joint.OppositeBeamMemberInfo.d)
         : joint.BeamMemberInfo.d;
       PRConnectorDesignAISC prDesign = new PRConnectorDesignAISC(designLoadsStatic, designer, designObjects.Optimizer,
               designObjects.DesignCode, joint.Connector, designParameters);
@@ -518,14 +518,14 @@ namespace AISCConnectionDesign.Builders
       }
 
       // A doubler designer is attached only for panel zones that use doubler stiffeners.
-      if (((TColumnPanelZone)joint.GetStiffenerConnector()).WebPanelZoneStiffenersType == WebStiffenerType.WithDoublerStiffeners)
+      if (joint.GetStiffenerConnector().WebPanelZoneStiffenersType == WebStiffenerType.WithDoublerStiffeners)
       {
         columnPanelZoneDesigner.DoublerStiffenerDesignerAISC =
         CreateDoubleStiffenerDesignerAISC(designer, designObjects.Optimizer, designObjects.DesignCode, designParameters, joint.DoublerStiffenerInfo, joint.SupportMemberInfo);
       }
 
       // Transverse stiffeners are designed unless their location is set to "no".
-      if (((TColumnPanelZone)joint.GetStiffenerConnector()).TransverseStiffenersLocation != TransverseStiffenerLocation.None)
+      if (joint.GetStiffenerConnector().TransverseStiffenersLocation != TransverseStiffenerLocation.None)
       {
         var transverseStiffenerDesigner =
                     new StiffenerTransverseDesignerAISC(designLoadsSeismic, designer, designObjects.Optimizer, designObjects.DesignCode, designParameters,
@@ -533,14 +533,14 @@ namespace AISCConnectionDesign.Builders
 
         if (designParameters.HasOppositeConnection)
         {
-          transverseStiffenerDesigner.AssignOppositeConnectorData(((TColumnPanelZone)joint.GetStiffenerConnector()).LeftBeamConnectorThickness,
-            ((TColumnPanelZone)joint.GetStiffenerConnector()).FlangeForcesCoincide());
+          transverseStiffenerDesigner.AssignOppositeConnectorData(joint.GetStiffenerConnector().LeftBeamConnectorThickness,
+            joint.GetStiffenerConnector().FlangeForcesCoincide());
         }
         // The support depth, flange width, flange thickness and web thickness are given to the
         // transverse stiffener designer directly from the support section.
         transverseStiffenerDesigner.AssignSupportSectionInfo(joint.SupportSection.Depth, joint.SupportSection.bf, joint.SupportSection.tf, joint.SupportSection.tw);
 
-        if (((TColumnPanelZone)joint.GetStiffenerConnector()).WebPanelZoneStiffenersType == WebStiffenerType.WithDoublerStiffeners)
+        if (joint.GetStiffenerConnector().WebPanelZoneStiffenersType == WebStiffenerType.WithDoublerStiffeners)
         {
           // With doublers, the doubler thickness is passed to the transverse stiffener designer as
           // well.
@@ -550,12 +550,12 @@ namespace AISCConnectionDesign.Builders
       }
       // This branch runs only for diagonal stiffeners, so the doubler check inside it, which needs
       // the doubler type, never passes.
-      if (((TColumnPanelZone)joint.GetStiffenerConnector()).WebPanelZoneStiffenersType == WebStiffenerType.WithDiagonalStiffeners)
+      if (joint.GetStiffenerConnector().WebPanelZoneStiffenersType == WebStiffenerType.WithDiagonalStiffeners)
       {
         var diagonalStiffenersDesigner = CreateDiagonalStiffenerDesignerAISC(designer, designLoadsSeismic, designParameters, designObjects,
           joint.SkewAngle, joint.DiagonalStiffenerInfo, joint.SupportMemberInfo, largestSectionDepth);
 
-        if (((TColumnPanelZone)joint.GetStiffenerConnector()).WebPanelZoneStiffenersType == WebStiffenerType.WithDoublerStiffeners)
+        if (joint.GetStiffenerConnector().WebPanelZoneStiffenersType == WebStiffenerType.WithDoublerStiffeners)
         {
           diagonalStiffenersDesigner.AssingDoublerThickness(joint.DoublerStiffenerInfo.Thickness);
         }

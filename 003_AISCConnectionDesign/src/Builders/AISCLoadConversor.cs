@@ -1089,20 +1089,20 @@ namespace AISCConnectionDesign.Builders
                 return ConvertLoadsStiffenerM(loadsCursor,
                                     sheetLoads,
                                     joint.SlopeAngle,
-                                    ((ConnectionDesignFramework.Joint.StiffenerSupportBeamJoint)joint).LeftBeamSlopeAngle,
-                                    ((SteelFrameConnectionElements.TColumnPanelZone)((ConnectionDesignFramework.Joint.StiffenerSupportBeamJoint)joint).GetStiffenerConnector()).RightArm,
-                                    ((SteelFrameConnectionElements.TColumnPanelZone)((ConnectionDesignFramework.Joint.StiffenerSupportBeamJoint)joint).GetStiffenerConnector()).LeftArm,
-                                    ((SteelFrameConnectionElements.TColumnPanelZone)((ConnectionDesignFramework.Joint.StiffenerSupportBeamJoint)joint).GetStiffenerConnector()).CenteredMembers,
+                                    joint.LeftBeamSlopeAngle,
+                                    joint.GetStiffenerConnector().RightArm,
+                                    joint.GetStiffenerConnector().LeftArm,
+                                    joint.GetStiffenerConnector().CenteredMembers,
                                     joint.HasOppositeBeam,
                                     considerSeismicProvisions);
             }
             return ConvertLoadsStiffenerM(loadsCursor,
                                     sheetLoads,
                                     joint.SlopeAngle,
-                                    ((ConnectionDesignFramework.Joint.StiffenerSupportBeamJoint)joint).LeftBeamSlopeAngle,
-                                    ((SteelFrameConnectionElements.Connector.TConnector)joint.Connector).DistanceBetweenFlanges,
-                                    ((SteelFrameConnectionElements.TColumnPanelZone)((ConnectionDesignFramework.Joint.StiffenerSupportBeamJoint)joint).GetStiffenerConnector()).LeftArm,
-                                    ((SteelFrameConnectionElements.TColumnPanelZone)((ConnectionDesignFramework.Joint.StiffenerSupportBeamJoint)joint).GetStiffenerConnector()).CenteredMembers,
+                                    joint.LeftBeamSlopeAngle,
+                                    joint.Connector.DistanceBetweenFlanges,
+                                    joint.GetStiffenerConnector().LeftArm,
+                                    joint.GetStiffenerConnector().CenteredMembers,
                                     joint.HasOppositeBeam,
                                     considerSeismicProvisions);
         }

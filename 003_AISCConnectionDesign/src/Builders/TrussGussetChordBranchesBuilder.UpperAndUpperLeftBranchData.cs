@@ -33,7 +33,7 @@ namespace AISCConnectionDesign.Builders
                 case SectionShapes.HSS_CIRC:
                     // HSS braces have a bolting length only when hollow bolted; otherwise null is
                     // returned and callers must accept it.
-                    value = m_joint.UpperBranchIsHollowBolted ? m_joint.UpperBranchHollowAttachedConnectionWidth : (double?)null;
+                    value = m_joint.UpperBranchIsHollowBolted ? m_joint.UpperBranchHollowAttachedConnectionWidth : null;
                     break;
                 case SectionShapes.L:
                 case SectionShapes.LDouble:
@@ -49,7 +49,7 @@ namespace AISCConnectionDesign.Builders
                 case SectionShapes.FlatBar:
                     // Flat bars are handled the same way: the tie-rod width applies when tie-rod
                     // bolted, else null.
-                    value = m_joint.UpperBranchIsTieRodBolted ? m_joint.UpperBranchTieRodAttachedConnectionWidth : (double?)null;
+                    value = m_joint.UpperBranchIsTieRodBolted ? m_joint.UpperBranchTieRodAttachedConnectionWidth : null;
                     break;
                 default:
                     // Shapes outside the listed cases stop the calculation instead of returning a
@@ -515,7 +515,7 @@ namespace AISCConnectionDesign.Builders
         {
             // Null whenever the brace is not hollow bolted, even though the stored type may hold a
             // value.
-            return m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType : (SteelFrameConnectionElements.HollowSectionEndConnectionType?)null;
+            return m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType : null;
         }
 
         /// <summary>
@@ -550,7 +550,7 @@ namespace AISCConnectionDesign.Builders
             // Section data is returned only for a TeeAlone detail using a rolled tee. Tee-cap
             // details with a rolled tee still return null here.
             return ( m_joint.UpperLeftBranchIsHollowBolted && m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Section ) ?
-                    m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.d : (double?) null;
+                    m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.d : null;
         }
 
         /// <summary>
@@ -560,7 +560,7 @@ namespace AISCConnectionDesign.Builders
         double? GetUpperLeftBanchEndTeeConnectorSectionStemThickness()
         {
             return ( m_joint.UpperLeftBranchIsHollowBolted && m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Section ) ?
-                   m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.tw : (double?)null;
+                   m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.tw : null;
         }
 
         /// <summary>
@@ -570,7 +570,7 @@ namespace AISCConnectionDesign.Builders
         double? GetUpperLeftBanchEndTeeConnectorSectionBf()
         {
             return ( m_joint.UpperLeftBranchIsHollowBolted && m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Section ) ?
-                   m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.bf : (double?) null;
+                   m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.bf : null;
         }
 
         /// <summary>
@@ -580,7 +580,7 @@ namespace AISCConnectionDesign.Builders
         double? GetUpperLeftBanchEndTeeConnectorSectionK()
         {
             return ( m_joint.UpperLeftBranchIsHollowBolted && m_joint.UpperLeftBranchDirectlyBoltedEndConnectionType == SteelFrameConnectionElements.HollowSectionEndConnectionType.Tee && m_joint.UpperLeftBranchDirectlyBoltedEndTeeConnectorType == SteelFrameConnectionElements.EndTeeConnectorType.Section ) ?
-                   m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.k : (double?)null;
+                   m_joint.UpperLeftBranchDirectlyBoltedEndTeeSection.k : null;
         }
 
         /// <summary>
@@ -590,7 +590,7 @@ namespace AISCConnectionDesign.Builders
         double? GetUpperLeftBranchHollowSectionThickness()
         {
             // Connected wall thickness is reported only for hollow bolted braces.
-            return m_joint.UpperLeftBranchIsHollowBolted ? UpperLeftBranchVerticalData().ConnectedThickness : (double?)null;
+            return m_joint.UpperLeftBranchIsHollowBolted ? UpperLeftBranchVerticalData().ConnectedThickness : null;
         }
 
         /// <summary>
@@ -600,7 +600,7 @@ namespace AISCConnectionDesign.Builders
         double? GetUpperLeftBranchHollowSectionMaterialFy()
         {
             // Material Fy is reported only for hollow bolted braces.
-            return m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchMaterial.Fy : (double?) null;
+            return m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchMaterial.Fy : null;
         }
 
         double GetUpperLeftBranchSectionArea()
@@ -659,7 +659,7 @@ namespace AISCConnectionDesign.Builders
                     break;
                 case SectionShapes.HSS_RECT:
                 case SectionShapes.HSS_CIRC:
-                    value = m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : (double?)null;
+                    value = m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : null;
                     break;
                 case SectionShapes.L:
                 case SectionShapes.LDouble:
@@ -670,7 +670,7 @@ namespace AISCConnectionDesign.Builders
                     value = UpperLeftBranchVerticalData().InPlaneDepth;
                     break;
                 case SectionShapes.FlatBar:
-                    value = m_joint.UpperLeftBranchIsTieRodBolted ? m_joint.UpperLeftBranchTieRodAttachedConnectionWidth : (double?)null;
+                    value = m_joint.UpperLeftBranchIsTieRodBolted ? m_joint.UpperLeftBranchTieRodAttachedConnectionWidth : null;
                     break;
                 default:
                     throw new ArgumentException( "Brace section shape not allowed" );

@@ -812,7 +812,7 @@ namespace AISCConnectionDesign.Connections
             TargetConnection.SupsideplateBoltsBoltHT = SupsideplateBoltsBoltHT;
             TargetConnection.SupsideplateBoltsBoltVertSlot = SupsideplateBoltsBoltVertSlot;
             // The spreadsheets are copied last, after every field has been set.
-            CopySpreadsheetsTo(TargetConnection as IBS4AnglesBS);
+            CopySpreadsheetsTo(TargetConnection);
         }
 
         /// <summary>

@@ -609,9 +609,9 @@ namespace AISCConnectionDesign.Connections
         {
             ClipAngleJoint Joint_ = Joint as ClipAngleJoint;
             if (IsActive(8) && Joint_.BeamSection != null)
-                BeamSection = (Joint_ as ClipAngleJoint).BeamSection.Name;
+                BeamSection = Joint_.BeamSection.Name;
             if (IsActive(9) && Joint_.BeamMaterial != null)
-                BeamPlateMaterial = (Joint_ as ClipAngleJoint).BeamMaterial.Name;
+                BeamPlateMaterial = Joint_.BeamMaterial.Name;
             if (IsActive(10))
                 SkewAngle = Joint_.SkewAngle;
             if (IsActive(11))
@@ -633,15 +633,15 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(19))
                 Cb = Bentley.Structural.Units.Quantity.FromSample(Joint_.BottomCopeLength, Cb);
             if (IsActive(20) && Joint_.SupportSection != null)
-                SupportSection = (Joint_ as ClipAngleJoint).SupportSection.Name;
+                SupportSection = Joint_.SupportSection.Name;
             if (IsActive(21) && Joint_.SupportMaterial != null)
-                SupportPlateMaterial = (Joint_ as ClipAngleJoint).SupportMaterial.Name;
+                SupportPlateMaterial = Joint_.SupportMaterial.Name;
             if (IsActive(23))
                 SupportFlangePosition = Joint_.SupportFlangePosition;
             if (IsActive(24) && Joint_.Section != null)
-                Angle = (Joint_ as ClipAngleJoint).Section.Name;
+                Angle = Joint_.Section.Name;
             if (IsActive(25) && Joint_.Material != null)
-                CangleMaterial = (Joint_ as ClipAngleJoint).Material.Name;
+                CangleMaterial = Joint_.Material.Name;
             if (IsActive(26))
                 ShortSideOnBeam = Joint_.ShortSideOnBeam;
             if (IsActive(27))
@@ -655,7 +655,7 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(31))
                 BeamPlateBoltsBolted = Joint_.BeamConnectionType;
             if (IsActive(32) && Joint_.BoltsBeam != null)
-                BeamPlateBoltsBolt = (Joint_ as ClipAngleJoint).BoltsBeam.Name;
+                BeamPlateBoltsBolt = Joint_.BoltsBeam.Name;
             if (IsActive(33))
                 BeamPlateBoltsNcol = Joint_.AngleBeamNcol;
             if (IsActive(34))
@@ -677,13 +677,13 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(42))
                 BeamSidePlateBoltVertSlot = Joint_.AngleBeamVertSlot;
             if (IsActive(43) && Joint_.WeldBeam != null)
-                BeamPlateWeldsWeld = (Joint_ as ClipAngleJoint).WeldBeam.Name;
+                BeamPlateWeldsWeld = Joint_.WeldBeam.Name;
             if (IsActive(44))
                 BeamPlateWeldsWeldD = Joint_.BeamWeldD;
             if (IsActive(45))
                 SupportPlateBoltsBolted = Joint_.SupportConnectionType;
             if (IsActive(46) && Joint_.BoltsSupport != null)
-                SupportPlateBoltsBolt = (Joint_ as ClipAngleJoint).BoltsSupport.Name;
+                SupportPlateBoltsBolt = Joint_.BoltsSupport.Name;
             if (IsActive(47))
                 SupportPlateBoltsNcol = Joint_.AngleSupportNcol;
             if (IsActive(48))
@@ -705,7 +705,7 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(56))
                 SupSidePlateBoltVertSlot = Joint_.AngleSupportVertSlot;
             if (IsActive(57) && Joint_.WeldSupport != null)
-                SupportPlateWeldsWeld = (Joint_ as ClipAngleJoint).WeldSupport.Name;
+                SupportPlateWeldsWeld = Joint_.WeldSupport.Name;
             if (IsActive(58))
                 SupportPlateWeldsWeldD = Joint_.SupportWeldD;
         }

@@ -330,7 +330,7 @@ namespace AISCConnectionDesign.Connections
                 case 3: return Bolted == ConnectionTypes.Bolted;
                 // Casting to int accepts the enum value 0 along with the three listed codes; for
                 // other codes this flag is inactive and EqualData and AcquireData skip it.
-                case 5: return MatchesShape(SupportSection, SectionShapes.I) && ((int)DesignCode == 0 || DesignCode == AISCDesignCode.AISC_05_LRFD || DesignCode == AISCDesignCode.AISC_10_ASD || DesignCode == AISCDesignCode.AISC_10_LRFD);
+                case 5: return MatchesShape(SupportSection, SectionShapes.I) && (DesignCode == 0 || DesignCode == AISCDesignCode.AISC_05_LRFD || DesignCode == AISCDesignCode.AISC_10_ASD || DesignCode == AISCDesignCode.AISC_10_LRFD);
                 case 10: return MatchesShape(BeamSection, SectionShapes.I);
                 case 11: return MatchesShape(BeamSection, SectionShapes.I);
                 // IDs 13 and 22 (flange positions) are never active, so EqualData ignores them and
@@ -535,17 +535,17 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(30)) EndPlateWeldsWeldD = localJoint.BeamWeldD;
             // ID 31 activity comes from the base class; this cast assumes the joint's connection
             // type uses matching enum values.
-            if (IsActive(31)) Bolted = (SteelFrameConnectionElements.ConnectionTypes)localJoint.SupportConnectionType;
+            if (IsActive(31)) Bolted = localJoint.SupportConnectionType;
             if (IsActive(32) && localJoint.BoltsSupport != null) Bolt = localJoint.BoltsSupport.Name;
             if (IsActive(33)) Nrow = localJoint.EndPlateSupportNrow;
             if (IsActive(34)) SpaH = Quantity.FromSample(localJoint.EndPlateSupportSpaH, SpaH);
             if (IsActive(35)) SpaV = Quantity.FromSample(localJoint.EndPlateSupportSpaV, SpaV);
             if (IsActive(36)) Lev = Quantity.FromSample(localJoint.EndPlateSupportLeV, Lev);
             if (IsActive(37)) Leh = Quantity.FromSample(localJoint.EndPlateSupportLeH, Leh);
-            if (IsActive(38)) SupportPlateBoltHT = (SteelFrameConnectionElements.HoleTypes)localJoint.SupportHoleType;
-            if (IsActive(39)) SupportPlateBoltVertSlot = (SteelFrameConnectionElements.SlotDirection)localJoint.SupportVertSlot;
-            if (IsActive(40)) EndPlateBoltHT = (SteelFrameConnectionElements.HoleTypes)localJoint.EndPlateSupportHoleType;
-            if (IsActive(41)) EndPlateBoltVertSlot = (SteelFrameConnectionElements.SlotDirection)localJoint.EndPlateSupportVertSlot;
+            if (IsActive(38)) SupportPlateBoltHT = localJoint.SupportHoleType;
+            if (IsActive(39)) SupportPlateBoltVertSlot = localJoint.SupportVertSlot;
+            if (IsActive(40)) EndPlateBoltHT = localJoint.EndPlateSupportHoleType;
+            if (IsActive(41)) EndPlateBoltVertSlot = localJoint.EndPlateSupportVertSlot;
             if (IsActive(42) && localJoint.WeldSupport != null) SupportPlateWeldsWeld = localJoint.WeldSupport.Name;
             if (IsActive(43)) SupportPlateWeldsWeldD = localJoint.SupportWeldD;
         }

@@ -2102,187 +2102,187 @@ namespace AISCConnectionDesign.Connections
         case 15:
           if (!this.IsActive(11))
             break;
-          return new EditionVariableData(11, this.BeamSection, (string) null, (string) null);
+          return new EditionVariableData(11, this.BeamSection, null, null);
         case 16:
           if (!this.IsActive(12))
             break;
-          return new EditionVariableData(12, this.BeamPlateMaterial, (string) null, (string) null);
+          return new EditionVariableData(12, this.BeamPlateMaterial, null, null);
         case 12:
           if (!this.IsActive(13))
             break;
-          return new EditionVariableData(13, this.SkewAngle.ToSmartString(DataType.Angle), (string) null, (string) null);
+          return new EditionVariableData(13, this.SkewAngle.ToSmartString(DataType.Angle), null, null);
         case 13:
           if (!this.IsActive(14))
             break;
-          return new EditionVariableData(14, this.SlopeAngle.ToSmartString(DataType.Angle), (string) null, (string) null);
+          return new EditionVariableData(14, this.SlopeAngle.ToSmartString(DataType.Angle), null, null);
         case 14:
           if (!this.IsActive(15))
             break;
           // Lengths are converted to the current unit system before they are formatted, so the
           // text matches what the user types elsewhere.
-          return new EditionVariableData(15, this.Setback.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(15, this.Setback.ToUnitSystem().ToSmartString(), null, null);
         case 86:
           if (!this.IsActive(16))
             break;
-          return new EditionVariableData(16, this.ConnEccHrz.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(16, this.ConnEccHrz.ToUnitSystem().ToSmartString(), null, null);
         case 35:
           if (!this.IsActive(35))
             break;
-          return new EditionVariableData(35, this.SupportSection, (string) null, (string) null);
+          return new EditionVariableData(35, this.SupportSection, null, null);
         case 36:
           if (!this.IsActive(36))
             break;
-          return new EditionVariableData(36, this.SupportPlateMaterial, (string) null, (string) null);
+          return new EditionVariableData(36, this.SupportPlateMaterial, null, null);
         case 515:
           if (!this.IsActive(39))
             break;
-          return new EditionVariableData(39, this.TopFPlateL.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(39, this.TopFPlateL.ToUnitSystem().ToSmartString(), null, null);
         case 516:
           if (!this.IsActive(40))
             break;
-          return new EditionVariableData(40, this.TopFPlateB.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(40, this.TopFPlateB.ToUnitSystem().ToSmartString(), null, null);
         case 517:
           if (!this.IsActive(41))
             break;
-          return new EditionVariableData(41, this.TopFPlateTp.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(41, this.TopFPlateTp.ToUnitSystem().ToSmartString(), null, null);
         case 544:
           if (!this.IsActive(42))
             break;
-          return new EditionVariableData(42, this.BottomFPlateL.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(42, this.BottomFPlateL.ToUnitSystem().ToSmartString(), null, null);
         case 545:
           if (!this.IsActive(43))
             break;
-          return new EditionVariableData(43, this.BottomFPlateB.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(43, this.BottomFPlateB.ToUnitSystem().ToSmartString(), null, null);
         case 546:
           if (!this.IsActive(44))
             break;
-          return new EditionVariableData(44, this.BottomFPlateTp.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(44, this.BottomFPlateTp.ToUnitSystem().ToSmartString(), null, null);
         case 80:
           if (!this.IsActive(45))
             break;
-          return new EditionVariableData(45, this.ws.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(45, this.ws.ToUnitSystem().ToSmartString(), null, null);
         case 81:
           if (!this.IsActive(46))
             break;
-          return new EditionVariableData(46, this.wh.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(46, this.wh.ToUnitSystem().ToSmartString(), null, null);
         case 54:
           if (!this.IsActive(47))
             break;
-          return new EditionVariableData(47, this.TopFPlateMaterial, (string) null, (string) null);
+          return new EditionVariableData(47, this.TopFPlateMaterial, null, null);
         case 6:
           if (!this.IsActive(49))
             break;
-          return new EditionVariableData(49, this.FPlateBeamPlateBoltsBolt, (string) null, (string) null);
+          return new EditionVariableData(49, this.FPlateBeamPlateBoltsBolt, null, null);
         case 2:
           if (!this.IsActive(51))
             break;
-          return new EditionVariableData(51, this.FPlateBeamPlateBoltsSpah.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(51, this.FPlateBeamPlateBoltsSpah.ToUnitSystem().ToSmartString(), null, null);
         case 1:
           if (!this.IsActive(52))
             break;
-          return new EditionVariableData(52, this.FPlateBeamPlateBoltsSpav.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(52, this.FPlateBeamPlateBoltsSpav.ToUnitSystem().ToSmartString(), null, null);
         case 506:
           if (!this.IsActive(53))
             break;
-          return new EditionVariableData(53, this.FPlateTopFPlateLev.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(53, this.FPlateTopFPlateLev.ToUnitSystem().ToSmartString(), null, null);
         case 507:
           if (!this.IsActive(54))
             break;
-          return new EditionVariableData(54, this.FPlateTopFPlateLeh.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(54, this.FPlateTopFPlateLeh.ToUnitSystem().ToSmartString(), null, null);
         case 518:
           if (!this.IsActive(55))
             break;
-          return new EditionVariableData(55, this.FPlateTopef.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(55, this.FPlateTopef.ToUnitSystem().ToSmartString(), null, null);
         case 535:
           if (!this.IsActive(56))
             break;
-          return new EditionVariableData(56, this.FPlateBottomFPlateLev.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(56, this.FPlateBottomFPlateLev.ToUnitSystem().ToSmartString(), null, null);
         case 536:
           if (!this.IsActive(57))
             break;
-          return new EditionVariableData(57, this.FPlateBottomFPlateLeh.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(57, this.FPlateBottomFPlateLeh.ToUnitSystem().ToSmartString(), null, null);
         case 547:
           if (!this.IsActive(58))
             break;
-          return new EditionVariableData(58, this.FPlateBotef.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(58, this.FPlateBotef.ToUnitSystem().ToSmartString(), null, null);
         case 7:
           if (!this.IsActive(59))
             break;
-          return new EditionVariableData(59, LanguageReport.Description(this.FPBeamPlateBoltsBoltHT), (string) null, (string) null);
+          return new EditionVariableData(59, LanguageReport.Description(this.FPBeamPlateBoltsBoltHT), null, null);
         case 8:
           if (!this.IsActive(60))
             break;
-          return new EditionVariableData(60, LanguageReport.Description(this.FPBeamPlateBoltsBoltVertSlot), (string) null, (string) null);
+          return new EditionVariableData(60, LanguageReport.Description(this.FPBeamPlateBoltsBoltVertSlot), null, null);
         case 511:
           if (!this.IsActive(61))
             break;
-          return new EditionVariableData(61, LanguageReport.Description(this.TopFPlateBoltsBoltHT), (string) null, (string) null);
+          return new EditionVariableData(61, LanguageReport.Description(this.TopFPlateBoltsBoltHT), null, null);
         case 512:
           if (!this.IsActive(62))
             break;
-          return new EditionVariableData(62, LanguageReport.Description(this.TopFPlateBoltsBoltVertSlot), (string) null, (string) null);
+          return new EditionVariableData(62, LanguageReport.Description(this.TopFPlateBoltsBoltVertSlot), null, null);
         case 540:
           if (!this.IsActive(63))
             break;
-          return new EditionVariableData(63, LanguageReport.Description(this.BottomFPlateBoltsBoltHT), (string) null, (string) null);
+          return new EditionVariableData(63, LanguageReport.Description(this.BottomFPlateBoltsBoltHT), null, null);
         case 541:
           if (!this.IsActive(64))
             break;
-          return new EditionVariableData(64, LanguageReport.Description(this.BottomFPlateBoltsBoltVertSlot), (string) null, (string) null);
+          return new EditionVariableData(64, LanguageReport.Description(this.BottomFPlateBoltsBoltVertSlot), null, null);
         // Weld sizes are whole sixteenths of an inch, so the "/16" suffix turns the stored integer
         // into a fraction. A value of 2 shows as 2/16.
         case 514:
           if (!this.IsActive(67))
             break;
-          return new EditionVariableData(67, this.FPlateBeamPlateWeldsWeldD.ToString(), (string) null, "/16");
+          return new EditionVariableData(67, this.FPlateBeamPlateWeldsWeldD.ToString(), null, "/16");
         case 543:
           if (!this.IsActive(68))
             break;
-          return new EditionVariableData(68, this.BottomFPlateWeldsWeldD.ToString(), (string) null, "/16");
+          return new EditionVariableData(68, this.BottomFPlateWeldsWeldD.ToString(), null, "/16");
         case 513:
           if (!this.IsActive(69))
             break;
-          return new EditionVariableData(69, this.TopWeldSetback.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(69, this.TopWeldSetback.ToUnitSystem().ToSmartString(), null, null);
         case 542:
           if (!this.IsActive(70))
             break;
-          return new EditionVariableData(70, this.BottomWeldSetback.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(70, this.BottomWeldSetback.ToUnitSystem().ToSmartString(), null, null);
         case 560:
           if (!this.IsActive(74))
             break;
-          return new EditionVariableData(74, this.MemberPlateWeldsWeldD.ToString(), (string) null, "/16");
+          return new EditionVariableData(74, this.MemberPlateWeldsWeldD.ToString(), null, "/16");
         case 570:
           if (!this.IsActive(76))
             break;
-          return new EditionVariableData(76, this.BottomMemberPlateWeldsWeldD.ToString(), (string) null, "/16");
+          return new EditionVariableData(76, this.BottomMemberPlateWeldsWeldD.ToString(), null, "/16");
         case 67:
           if (!this.IsActive(80))
             break;
-          return new EditionVariableData(80, this.Ls.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(80, this.Ls.ToUnitSystem().ToSmartString(), null, null);
         case 68:
           if (!this.IsActive(81))
             break;
-          return new EditionVariableData(81, this.Bs.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(81, this.Bs.ToUnitSystem().ToSmartString(), null, null);
         case 69:
           if (!this.IsActive(82))
             break;
-          return new EditionVariableData(82, this.CcLength.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(82, this.CcLength.ToUnitSystem().ToSmartString(), null, null);
         case 66:
           if (!this.IsActive(84))
             break;
-          return new EditionVariableData(84, this.Ts.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(84, this.Ts.ToUnitSystem().ToSmartString(), null, null);
         case 70:
           if (!this.IsActive(88))
             break;
-          return new EditionVariableData(88, this.StiffenersWeldD.ToString(), (string) null, "/16");
+          return new EditionVariableData(88, this.StiffenersWeldD.ToString(), null, "/16");
         case 71:
           if (!this.IsActive(93))
             break;
-          return new EditionVariableData(93, this.WebStiffenerTp.ToUnitSystem().ToSmartString(), (string) null, (string) null);
+          return new EditionVariableData(93, this.WebStiffenerTp.ToUnitSystem().ToSmartString(), null, null);
         case 73:
           if (!this.IsActive(99))
             break;
-          return new EditionVariableData(99, this.WebStiffenerWeldD.ToString(), (string) null, "/16");
+          return new EditionVariableData(99, this.WebStiffenerWeldD.ToString(), null, "/16");
         default:
           throw new ArgumentException();
       }

@@ -26,15 +26,15 @@ namespace AISCConnectionDesign.Connections
 
             // The design code and the braced frame type arrive as model values and are cast
             // straight to this library's enums. This only holds while the two enum layouts match.
-            DesignCode = (AISCDesignCode)mdlDesignParametersAISC.DesignCode;
+            DesignCode = mdlDesignParametersAISC.DesignCode;
             SeismicProvisions = mdlDesignParametersAISC.ConsiderSeismicProvisions;
-            BracedFrameSystem = (BracedFrameType)mdlDesignParametersAISC.BracedFrameType;
+            BracedFrameSystem = mdlDesignParametersAISC.BracedFrameType;
 
             HasUpperBraces = mdlJoint.HasUpperBraces;
-            UpperBracesMembersAvailable = (CVRBracesAvailable)mdlJoint.UpperBracesAvailable;
+            UpperBracesMembersAvailable = mdlJoint.UpperBracesAvailable;
 
             HasLowerBraces = mdlJoint.HasLowerBraces;
-            LowerBracesMembersAvailable = (CVRBracesAvailable)mdlJoint.LowerBracesAvailable;
+            LowerBracesMembersAvailable = mdlJoint.LowerBracesAvailable;
 
             // Every beam and brace property is guarded separately, so a missing member leaves its
             // properties at whatever values they already held. They are not reset, and a later
@@ -44,7 +44,7 @@ namespace AISCConnectionDesign.Connections
             if (mdlJoint.Beam != null)
                 Beam_Material = mdlJoint.Beam.Material;
             if (mdlJoint.Beam != null)
-                SupportingMemberFlangePosition = (BuiltUpIFlangePosition)mdlJoint.Beam.FlangePosition;
+                SupportingMemberFlangePosition = mdlJoint.Beam.FlangePosition;
 
             // In this method Brace1 feeds the UR (upper right) properties, Brace2 UL, Brace3 LL
             // and Brace4 LR. Keep this mapping in step with the visibility rules that test the
@@ -56,7 +56,7 @@ namespace AISCConnectionDesign.Connections
             if (mdlJoint.Brace1 != null)
                 URBrace_SlopeAngle = (double)mdlJoint.Brace1.SlopeAngle;
             if (mdlJoint.Brace1 != null)
-                URBrace_Rotation = (BraceRotationAngle)mdlJoint.Brace1.Rotation;
+                URBrace_Rotation = mdlJoint.Brace1.Rotation;
             if (mdlJoint.Brace1 != null)
                 URBrace_OSL = mdlJoint.Brace1.ConnectedToTheRightPlateSide;
             if (mdlJoint.Brace1 != null)
@@ -76,7 +76,7 @@ namespace AISCConnectionDesign.Connections
             if (mdlJoint.Brace2 != null)
                 ULBrace_SlopeAngle = (double)mdlJoint.Brace2.SlopeAngle;
             if (mdlJoint.Brace2 != null)
-                ULBrace_Rotation = (BraceRotationAngle)mdlJoint.Brace2.Rotation;
+                ULBrace_Rotation = mdlJoint.Brace2.Rotation;
             if (mdlJoint.Brace2 != null)
                 ULBrace_OSL = mdlJoint.Brace2.ConnectedToTheRightPlateSide;
             if (mdlJoint.Brace2 != null)
@@ -93,7 +93,7 @@ namespace AISCConnectionDesign.Connections
             if (mdlJoint.Brace3 != null)
                 LLBrace_SlopeAngle = (double)mdlJoint.Brace3.SlopeAngle;
             if (mdlJoint.Brace3 != null)
-                LLBrace_Rotation = (BraceRotationAngle)mdlJoint.Brace3.Rotation;
+                LLBrace_Rotation = mdlJoint.Brace3.Rotation;
             if (mdlJoint.Brace3 != null)
                 LLBrace_OSL = mdlJoint.Brace3.ConnectedToTheRightPlateSide;
             if (mdlJoint.Brace3 != null)
@@ -110,7 +110,7 @@ namespace AISCConnectionDesign.Connections
             if (mdlJoint.Brace4 != null)
                 LRBrace_SlopeAngle = (double)mdlJoint.Brace4.SlopeAngle;
             if (mdlJoint.Brace4 != null)
-                LRBrace_Rotation = (BraceRotationAngle)mdlJoint.Brace4.Rotation;
+                LRBrace_Rotation = mdlJoint.Brace4.Rotation;
             if (mdlJoint.Brace4 != null)
                 LRBrace_OSL = mdlJoint.Brace4.ConnectedToTheRightPlateSide;
             if (mdlJoint.Brace4 != null)

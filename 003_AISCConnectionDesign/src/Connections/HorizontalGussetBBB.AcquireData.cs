@@ -40,36 +40,36 @@ namespace AISCConnectionDesign.Connections
 				// The direct cast to Article throws InvalidCastException, rather than skipping,
 				// when the stored object is not an Article.
 				if (joint.RightBeamSection != null)
-					RightBeamSection = ((Article)joint.RightBeamSection).Name;
+					RightBeamSection = joint.RightBeamSection.Name;
 			}
 			if (IsActive(11))
 			{
 				if (joint.RightBeamMaterial != null)
-					RightBeamMaterial = ((Article)joint.RightBeamMaterial).Name;
+					RightBeamMaterial = joint.RightBeamMaterial.Name;
 			}
 			if (IsActive(12))
 				RightBeamSetback = Quantity.FromSample(joint.RightBeamSetback, RightBeamSetback);
 			if (IsActive(13))
 			{
 				if (joint.FrontBeamSection != null)
-					FrontBeamSection = ((Article)joint.FrontBeamSection).Name;
+					FrontBeamSection = joint.FrontBeamSection.Name;
 			}
 			if (IsActive(14))
 			{
 				if (joint.FrontBeamMaterial != null)
-					FrontBeamMaterial = ((Article)joint.FrontBeamMaterial).Name;
+					FrontBeamMaterial = joint.FrontBeamMaterial.Name;
 			}
 			if (IsActive(15))
 				FrontBeamSetback = Quantity.FromSample(joint.FrontBeamSetback, FrontBeamSetback);
 			if (IsActive(16))
 			{
 				if (joint.FrontRightBraceSection != null)
-					FrontRightBraceSection = ((Article)joint.FrontRightBraceSection).Name;
+					FrontRightBraceSection = joint.FrontRightBraceSection.Name;
 			}
 			if (IsActive(17))
 			{
 				if (joint.FrontRightBraceMaterial != null)
-					FrontRightBraceMaterial = ((Article)joint.FrontRightBraceMaterial).Name;
+					FrontRightBraceMaterial = joint.FrontRightBraceMaterial.Name;
 			}
 			// The skew angle is copied as it stands, not passed through Quantity.FromSample like
 			// the setbacks and working point coordinates around it.
@@ -92,7 +92,7 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(26))
 			{
 				if (joint.GussetMaterial != null)
-					GussetMaterial = ((Article)joint.GussetMaterial).Name;
+					GussetMaterial = joint.GussetMaterial.Name;
 			}
 			if (IsActive(27))
 				GussetJointClearanceBeamSide = Quantity.FromSample(joint.GussetJointClearanceBeamSide, GussetJointClearanceBeamSide);
@@ -122,7 +122,7 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(38))
 			{
 				if (joint.RightBeamToGussetDirectlyWeldedWeld != null)
-					RightBeamToGussetDirectlyWeldedWeld = ((Article)joint.RightBeamToGussetDirectlyWeldedWeld).Name;
+					RightBeamToGussetDirectlyWeldedWeld = joint.RightBeamToGussetDirectlyWeldedWeld.Name;
 			}
 			// Weld sizes marked D are copied directly, unlike the weld length that follows, which
 			// goes through Quantity.FromSample.
@@ -135,12 +135,12 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(42))
 			{
 				if (joint.RightBeamToGussetAngleSection != null)
-					RightBeamToGussetAngleSection = ((Article)joint.RightBeamToGussetAngleSection).Name;
+					RightBeamToGussetAngleSection = joint.RightBeamToGussetAngleSection.Name;
 			}
 			if (IsActive(43))
 			{
 				if (joint.RightBeamToGussetAngleMaterial != null)
-					RightBeamToGussetAngleMaterial = ((Article)joint.RightBeamToGussetAngleMaterial).Name;
+					RightBeamToGussetAngleMaterial = joint.RightBeamToGussetAngleMaterial.Name;
 			}
 			if (IsActive(44))
 				RightBeamToGussetAngleShortLegOnBeam = joint.RightBeamToGussetAngleShortLegOnBeam;
@@ -155,7 +155,7 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(49))
 			{
 				if (joint.RightBeamToGussetAngleBeamSideBolts != null)
-					RightBeamToGussetAngleBeamSideBolts = ((Article)joint.RightBeamToGussetAngleBeamSideBolts).Name;
+					RightBeamToGussetAngleBeamSideBolts = joint.RightBeamToGussetAngleBeamSideBolts.Name;
 			}
 			if (IsActive(50))
 				RightBeamToGussetAngleBeamSideBoltNcols = joint.RightBeamToGussetAngleBeamSideBoltNcols;
@@ -183,7 +183,7 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(60))
 			{
 				if (joint.RightBeamToGussetAngleBeamSideWeld != null)
-					RightBeamToGussetAngleBeamSideWeld = ((Article)joint.RightBeamToGussetAngleBeamSideWeld).Name;
+					RightBeamToGussetAngleBeamSideWeld = joint.RightBeamToGussetAngleBeamSideWeld.Name;
 			}
 			if (IsActive(61))
 				RightBeamToGussetAngleBeamSideWeldD = joint.RightBeamToGussetAngleBeamSideWeldD;
@@ -192,7 +192,7 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(63))
 			{
 				if (joint.RightBeamToGussetAngleSupportSideBolts != null)
-					RightBeamToGussetAngleSupportSideBolts = ((Article)joint.RightBeamToGussetAngleSupportSideBolts).Name;
+					RightBeamToGussetAngleSupportSideBolts = joint.RightBeamToGussetAngleSupportSideBolts.Name;
 			}
 			if (IsActive(64))
 				RightBeamToGussetAngleSupportSideBoltNcols = joint.RightBeamToGussetAngleSupportSideBoltNcols;
@@ -217,14 +217,14 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(74))
 			{
 				if (joint.RightBeamToGussetAngleSupportSideWeld != null)
-					RightBeamToGussetAngleSupportSideWeld = ((Article)joint.RightBeamToGussetAngleSupportSideWeld).Name;
+					RightBeamToGussetAngleSupportSideWeld = joint.RightBeamToGussetAngleSupportSideWeld.Name;
 			}
 			if (IsActive(75))
 				RightBeamToGussetAngleSupportSideWeldD = joint.RightBeamToGussetAngleSupportSideWeldD;
 			if (IsActive(76))
 			{
 				if (joint.RightBeamToGussetBolts != null)
-					RightBeamToGussetBolts = ((Article)joint.RightBeamToGussetBolts).Name;
+					RightBeamToGussetBolts = joint.RightBeamToGussetBolts.Name;
 			}
 			// The gusset side and the beam side of the bolted connection each have their own hole
 			// type and slot direction.
@@ -255,7 +255,7 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(88))
 			{
 				if (joint.FrontBeamToGussetDirectlyWeldedWeld != null)
-					FrontBeamToGussetDirectlyWeldedWeld = ((Article)joint.FrontBeamToGussetDirectlyWeldedWeld).Name;
+					FrontBeamToGussetDirectlyWeldedWeld = joint.FrontBeamToGussetDirectlyWeldedWeld.Name;
 			}
 			if (IsActive(89))
 				FrontBeamToGussetDirectlyWeldedWeldD = joint.FrontBeamToGussetDirectlyWeldedWeldD;
@@ -266,12 +266,12 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(92))
 			{
 				if (joint.FrontBeamToGussetAngleSection != null)
-					FrontBeamToGussetAngleSection = ((Article)joint.FrontBeamToGussetAngleSection).Name;
+					FrontBeamToGussetAngleSection = joint.FrontBeamToGussetAngleSection.Name;
 			}
 			if (IsActive(93))
 			{
 				if (joint.FrontBeamToGussetAngleMaterial != null)
-					FrontBeamToGussetAngleMaterial = ((Article)joint.FrontBeamToGussetAngleMaterial).Name;
+					FrontBeamToGussetAngleMaterial = joint.FrontBeamToGussetAngleMaterial.Name;
 			}
 			if (IsActive(94))
 				FrontBeamToGussetAngleShortLegOnBeam = joint.FrontBeamToGussetAngleShortLegOnBeam;
@@ -286,7 +286,7 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(99))
 			{
 				if (joint.FrontBeamToGussetAngleBeamSideBolts != null)
-					FrontBeamToGussetAngleBeamSideBolts = ((Article)joint.FrontBeamToGussetAngleBeamSideBolts).Name;
+					FrontBeamToGussetAngleBeamSideBolts = joint.FrontBeamToGussetAngleBeamSideBolts.Name;
 			}
 			if (IsActive(100))
 				FrontBeamToGussetAngleBeamSideBoltNcols = joint.FrontBeamToGussetAngleBeamSideBoltNcols;
@@ -311,7 +311,7 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(110))
 			{
 				if (joint.FrontBeamToGussetAngleBeamSideWeld != null)
-					FrontBeamToGussetAngleBeamSideWeld = ((Article)joint.FrontBeamToGussetAngleBeamSideWeld).Name;
+					FrontBeamToGussetAngleBeamSideWeld = joint.FrontBeamToGussetAngleBeamSideWeld.Name;
 			}
 			if (IsActive(111))
 				FrontBeamToGussetAngleBeamSideWeldD = joint.FrontBeamToGussetAngleBeamSideWeldD;
@@ -320,7 +320,7 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(113))
 			{
 				if (joint.FrontBeamToGussetAngleSupportSideBolts != null)
-					FrontBeamToGussetAngleSupportSideBolts = ((Article)joint.FrontBeamToGussetAngleSupportSideBolts).Name;
+					FrontBeamToGussetAngleSupportSideBolts = joint.FrontBeamToGussetAngleSupportSideBolts.Name;
 			}
 			if (IsActive(114))
 				FrontBeamToGussetAngleSupportSideBoltNcols = joint.FrontBeamToGussetAngleSupportSideBoltNcols;
@@ -345,14 +345,14 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(124))
 			{
 				if (joint.FrontBeamToGussetAngleSupportSideWeld != null)
-					FrontBeamToGussetAngleSupportSideWeld = ((Article)joint.FrontBeamToGussetAngleSupportSideWeld).Name;
+					FrontBeamToGussetAngleSupportSideWeld = joint.FrontBeamToGussetAngleSupportSideWeld.Name;
 			}
 			if (IsActive(125))
 				FrontBeamToGussetAngleSupportSideWeldD = joint.FrontBeamToGussetAngleSupportSideWeldD;
 			if (IsActive(126))
 			{
 				if (joint.FrontBeamToGussetBolts != null)
-					FrontBeamToGussetBolts = ((Article)joint.FrontBeamToGussetBolts).Name;
+					FrontBeamToGussetBolts = joint.FrontBeamToGussetBolts.Name;
 			}
 			if (IsActive(127))
 				FrontBeamToGussetGussetHoleType = joint.FrontBeamToGussetGussetHoleType;
@@ -379,7 +379,7 @@ namespace AISCConnectionDesign.Connections
 			if (IsActive(137))
 			{
 				if (joint.FrontRightBraceBolts != null)
-					FrontRightBraceBolts = ((Article)joint.FrontRightBraceBolts).Name;
+					FrontRightBraceBolts = joint.FrontRightBraceBolts.Name;
 			}
 			if (IsActive(138))
 				FrontRightBraceGussetHoleType = joint.FrontRightBraceGussetHoleType;

@@ -1067,7 +1067,7 @@ namespace AISCConnectionDesign.Connections
             targetJoint.FrontLeftBraceLeH = FrontLeftBraceLeH.ToDouble();
 
             // Updates design parameters
-            ((SteelFrameJoint)targetJoint).UpdateData();
+            targetJoint.UpdateData();
         }
 
         /// <summary>

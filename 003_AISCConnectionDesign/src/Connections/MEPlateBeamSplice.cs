@@ -904,9 +904,9 @@ namespace AISCConnectionDesign.Connections
                 case 9:
                     // The stiffener option exists for every configuration except value 0. Its
                     // thickness also needs the option ticked.
-                    return BEPlateType != ((ExtendedPlateConfiguration)0);
+                    return BEPlateType != 0;
                 case 10:
-                    return BEPlateType != ((ExtendedPlateConfiguration)0) && IncludeStiffener;
+                    return BEPlateType != 0 && IncludeStiffener;
                 case 12:
                     return BeamType == MemberSectionType.Tapered;
                 case 13:
@@ -987,7 +987,7 @@ namespace AISCConnectionDesign.Connections
                 case 56:
                     return BoltColumns == 4;
                 case 60:
-                    return BEPlateType != ((ExtendedPlateConfiguration)0) && BEPlateType != ((ExtendedPlateConfiguration)2);
+                    return BEPlateType != 0 && BEPlateType != ((ExtendedPlateConfiguration)2);
                 // IDs 61 and 62 are exclusive. Values 1 and 3 use the extended row count, and
                 // values 0 and 2 use the flushed count. IDs 65 and 66 split on 2 and 3, and IDs 70
                 // and 71 split the same way for the haunch. AcquireData and EqualData must see
@@ -1000,7 +1000,7 @@ namespace AISCConnectionDesign.Connections
                 // For value 0 that is the flushed count equal to 2, and for other values it is the
                 // row count above 1.
                 case 64:
-                    return (BEPlateType == (ExtendedPlateConfiguration)0 && InnerTopBoltRowFlushed == 2) || (BEPlateType != (ExtendedPlateConfiguration)0 && InnerTopBoltRow > 1);
+                    return (BEPlateType == 0 && InnerTopBoltRowFlushed == 2) || (BEPlateType != 0 && InnerTopBoltRow > 1);
                 // The bottom bolt inputs (IDs 65 to 69) apply only to beams that are not haunched.
                 // A haunched beam uses the haunch rows (IDs 70 to 74) instead.
                 case 65:
@@ -1010,9 +1010,9 @@ namespace AISCConnectionDesign.Connections
                 case 67:
                     return BeamType != MemberSectionType.Haunched;
                 case 68:
-                    return ((BEPlateType == (ExtendedPlateConfiguration)0 && InnerBottomBoltRowFlushed == 2) || (BEPlateType != (ExtendedPlateConfiguration)0 && InnerBottomBoltRow > 1)) && BeamType != MemberSectionType.Haunched;
+                    return ((BEPlateType == 0 && InnerBottomBoltRowFlushed == 2) || (BEPlateType != 0 && InnerBottomBoltRow > 1)) && BeamType != MemberSectionType.Haunched;
                 case 69:
-                    return BEPlateType != ((ExtendedPlateConfiguration)0) && BEPlateType != ((ExtendedPlateConfiguration)1) && BeamType != MemberSectionType.Haunched;
+                    return BEPlateType != 0 && BEPlateType != ((ExtendedPlateConfiguration)1) && BeamType != MemberSectionType.Haunched;
                 case 70:
                     return BeamType == MemberSectionType.Haunched && (BEPlateType == (ExtendedPlateConfiguration)2 || BEPlateType == (ExtendedPlateConfiguration)3);
                 case 71:
@@ -1022,28 +1022,28 @@ namespace AISCConnectionDesign.Connections
                 case 73:
                     return BeamType == MemberSectionType.Haunched && InnerHaunchBoltRow > 1;
                 case 74:
-                    return BEPlateType != ((ExtendedPlateConfiguration)0) && BEPlateType != ((ExtendedPlateConfiguration)1) && BeamType == MemberSectionType.Haunched;
+                    return BEPlateType != 0 && BEPlateType != ((ExtendedPlateConfiguration)1) && BeamType == MemberSectionType.Haunched;
                 // The top gusset inputs need configuration 0 or 2 and two flushed top rows.
                 // Thickness and position also need the gusset ticked. The distance (ID 78) does
                 // not check the row count, and the position and distance exclude haunched beams.
                 case 75:
-                    return (BEPlateType == (ExtendedPlateConfiguration)0 || BEPlateType == (ExtendedPlateConfiguration)2) && InnerTopBoltRowFlushed == 2;
+                    return (BEPlateType == 0 || BEPlateType == (ExtendedPlateConfiguration)2) && InnerTopBoltRowFlushed == 2;
                 case 76:
-                    return (BEPlateType == (ExtendedPlateConfiguration)0 || BEPlateType == (ExtendedPlateConfiguration)2) && IncludeInnerTopWebGussetPlate && InnerTopBoltRowFlushed == 2;
+                    return (BEPlateType == 0 || BEPlateType == (ExtendedPlateConfiguration)2) && IncludeInnerTopWebGussetPlate && InnerTopBoltRowFlushed == 2;
                 case 77:
-                    return (BEPlateType == (ExtendedPlateConfiguration)0 || BEPlateType == (ExtendedPlateConfiguration)2) && IncludeInnerTopWebGussetPlate && InnerTopBoltRowFlushed == 2 && BeamType != MemberSectionType.Haunched;
+                    return (BEPlateType == 0 || BEPlateType == (ExtendedPlateConfiguration)2) && IncludeInnerTopWebGussetPlate && InnerTopBoltRowFlushed == 2 && BeamType != MemberSectionType.Haunched;
                 case 78:
-                    return (BEPlateType == (ExtendedPlateConfiguration)0 || BEPlateType == (ExtendedPlateConfiguration)2) && IncludeInnerTopWebGussetPlate && BeamType != MemberSectionType.Haunched;
+                    return (BEPlateType == 0 || BEPlateType == (ExtendedPlateConfiguration)2) && IncludeInnerTopWebGussetPlate && BeamType != MemberSectionType.Haunched;
                 // The bottom gusset inputs mirror the top ones with configurations 0 or 1 and the
                 // bottom flushed count, and all four exclude haunched beams.
                 case 79:
-                    return (BEPlateType == (ExtendedPlateConfiguration)0 || BEPlateType == (ExtendedPlateConfiguration)1) && InnerBottomBoltRowFlushed == 2 && BeamType != MemberSectionType.Haunched;
+                    return (BEPlateType == 0 || BEPlateType == (ExtendedPlateConfiguration)1) && InnerBottomBoltRowFlushed == 2 && BeamType != MemberSectionType.Haunched;
                 case 80:
-                    return (BEPlateType == (ExtendedPlateConfiguration)0 || BEPlateType == (ExtendedPlateConfiguration)1) && IncludeInnerBottomWebGussetPlate && InnerBottomBoltRowFlushed == 2 && BeamType != MemberSectionType.Haunched;
+                    return (BEPlateType == 0 || BEPlateType == (ExtendedPlateConfiguration)1) && IncludeInnerBottomWebGussetPlate && InnerBottomBoltRowFlushed == 2 && BeamType != MemberSectionType.Haunched;
                 case 81:
-                    return (BEPlateType == (ExtendedPlateConfiguration)0 || BEPlateType == (ExtendedPlateConfiguration)1) && IncludeInnerBottomWebGussetPlate && InnerBottomBoltRowFlushed == 2 && BeamType != MemberSectionType.Haunched;
+                    return (BEPlateType == 0 || BEPlateType == (ExtendedPlateConfiguration)1) && IncludeInnerBottomWebGussetPlate && InnerBottomBoltRowFlushed == 2 && BeamType != MemberSectionType.Haunched;
                 case 82:
-                    return (BEPlateType == (ExtendedPlateConfiguration)0 || BEPlateType == (ExtendedPlateConfiguration)1) && IncludeInnerBottomWebGussetPlate && BeamType != MemberSectionType.Haunched;
+                    return (BEPlateType == 0 || BEPlateType == (ExtendedPlateConfiguration)1) && IncludeInnerBottomWebGussetPlate && BeamType != MemberSectionType.Haunched;
             }
 
             return base.IsActive(ID);
@@ -2170,7 +2170,7 @@ namespace AISCConnectionDesign.Connections
         /// </summary>
         public bool cnxExtEPlateAISCMEPSpliceFlush_Visible()
         {
-            return BEPlateType == ((ExtendedPlateConfiguration)0) && BeamType == MemberSectionType.Prismatic && BoltColumns == 2;
+            return BEPlateType == 0 && BeamType == MemberSectionType.Prismatic && BoltColumns == 2;
         }
 
         public bool cnxExtEPlateAISCMEPSpliceOneWay_Visible()
@@ -2185,7 +2185,7 @@ namespace AISCConnectionDesign.Connections
 
         public bool cnxMEPTaperedAISCMEPSpliceFlush_Visible()
         {
-            return BEPlateType == (ExtendedPlateConfiguration)0 && BeamType == MemberSectionType.Tapered && BoltColumns == 2;
+            return BEPlateType == 0 && BeamType == MemberSectionType.Tapered && BoltColumns == 2;
         }
 
         public bool cnxMEPTaperedAISCMEPSpliceOneWay_Visible()
@@ -2200,7 +2200,7 @@ namespace AISCConnectionDesign.Connections
 
         public bool cnxMEPHaunchedAISCMEPSpliceFlush_Visible()
         {
-            return BEPlateType == (ExtendedPlateConfiguration)0 && BeamType == MemberSectionType.Haunched && BoltColumns == 2;
+            return BEPlateType == 0 && BeamType == MemberSectionType.Haunched && BoltColumns == 2;
         }
 
         public bool cnxMEPHaunchedAISCMEPSpliceOneWay_Visible()
@@ -2215,7 +2215,7 @@ namespace AISCConnectionDesign.Connections
 
         public bool cnxExtEPlateAISCMEPSpliceFlush4Col_Visible()
         {
-            return BEPlateType == (ExtendedPlateConfiguration)0 && BeamType == MemberSectionType.Prismatic && BoltColumns == 4;
+            return BEPlateType == 0 && BeamType == MemberSectionType.Prismatic && BoltColumns == 4;
         }
 
         public bool cnxExtEPlateAISCMEPSpliceOneWay4Col_Visible()
@@ -2230,7 +2230,7 @@ namespace AISCConnectionDesign.Connections
 
         public bool cnxMEPTaperedAISCMEPSpliceFlush4Col_Visible()
         {
-            return BEPlateType == (ExtendedPlateConfiguration)0 && BeamType == MemberSectionType.Tapered && BoltColumns == 4;
+            return BEPlateType == 0 && BeamType == MemberSectionType.Tapered && BoltColumns == 4;
         }
 
         public bool cnxMEPTaperedAISCMEPSpliceOneWay4Col_Visible()
@@ -2245,7 +2245,7 @@ namespace AISCConnectionDesign.Connections
 
         public bool cnxMEPHaunchedAISCMEPSpliceFlush4Col_Visible()
         {
-            return BEPlateType == (ExtendedPlateConfiguration)0 && BeamType == MemberSectionType.Haunched && BoltColumns == 4;
+            return BEPlateType == 0 && BeamType == MemberSectionType.Haunched && BoltColumns == 4;
         }
 
         public bool cnxMEPHaunchedAISCMEPSpliceOneWay4Col_Visible()

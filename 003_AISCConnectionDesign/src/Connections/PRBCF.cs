@@ -1738,7 +1738,7 @@ namespace AISCConnectionDesign.Connections
             Data.Write(nameof(PRBeamPlateBoltsBoltVertSlot), (int)PRBeamPlateBoltsBoltVertSlot);
             Data.Write(nameof(Weldbeam), Weldbeam);
             // WeldbeamD is already an int. The cast does not change the stored value.
-            Data.Write(nameof(WeldbeamD), (int)WeldbeamD);
+            Data.Write(nameof(WeldbeamD), WeldbeamD);
             Data.Write(nameof(Arrange), (int)Arrange);
             General.Core.QuantityRepositoryTools.Write(Data, nameof(WeldSetBack), WeldSetBack);
             Data.Write(nameof(TopLPlateBoltsBolt), TopLPlateBoltsBolt);

@@ -506,7 +506,7 @@ namespace AISCConnectionDesign.Connections
             ConnectionDesignFramework.Joint.DesignParametersAISC dpAISC = DesignParameters as ConnectionDesignFramework.Joint.DesignParametersAISC;
             // The plate type is fixed for this connection and is not a user input.
             joint.SinglePlateType = SinglePlateTypes.Standard;
-            joint.SupportSection = (Section)mDatabase.Sections[SupportSection];
+            joint.SupportSection = mDatabase.Sections[SupportSection];
             joint.BeamSection = mDatabase.Sections[BeamSection];
             joint.SupportPositionType = JointType.BeamToColumnFlange;
             joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];

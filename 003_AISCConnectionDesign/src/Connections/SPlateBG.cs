@@ -682,13 +682,13 @@ namespace AISCConnectionDesign.Connections
             SinglePlateJoint Data = Joint as SinglePlateJoint;
             DesignParametersAISC dp = DesignParameters as DesignParametersAISC;
 
-            Data.SupportSection = (Section)mDatabase.Sections[SupportSection];
+            Data.SupportSection = mDatabase.Sections[SupportSection];
             Data.IsBeamEndInsideSupport = IsBeamEndInsideSupport;
             Data.SinglePlateType = SinglePlateType;
-            Data.BeamSection = (Section)mDatabase.Sections[BeamSection];
+            Data.BeamSection = mDatabase.Sections[BeamSection];
             // The support here is always a member beam (the girder), not a column.
             Data.SupportPositionType = JointType.BeamToGirder;
-            Data.BeamMaterial = (Material)mDatabase.Materials[BeamPlateMaterial];
+            Data.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             Data.CenteredMembers = centered;
             Data.DistTopGirder = DistTopGirder.ToDouble();
             Data.TopCopeDepth = Dc1.ToDouble();
@@ -703,7 +703,7 @@ namespace AISCConnectionDesign.Connections
                 dp.HasOppositeConnectionOnWeb = OppositeConnection;
             Data.HasOppositeBeam = OppositeConnection;
             Data.SinglePlateBeveledEdge = beveled;
-            Data.SupportMaterial = (Material)mDatabase.Materials[SupportPlateMaterial];
+            Data.SupportMaterial = mDatabase.Materials[SupportPlateMaterial];
             Data.EccentrictyCalcMethod = CalcBoltsEccW;
             Data.Setback = Setback.ToDouble();
             if (dp != null)
@@ -713,7 +713,7 @@ namespace AISCConnectionDesign.Connections
             if (dp != null)
                 dp.IsCorrosionExposed = IsCorrosionExposed;
             Data.SinglePlateTp = plateTp.ToDouble();
-            Data.Material = (Material)mDatabase.Materials[PlateMaterial];
+            Data.Material = mDatabase.Materials[PlateMaterial];
             Data.PosOfConnection = PosC;
             Data.DistTopEdge = DistTopPlateEdge.ToDouble();
             Data.SinglePlateNrow = Nrow;
@@ -724,12 +724,12 @@ namespace AISCConnectionDesign.Connections
             Data.SinglePlateLeH = Leh.ToDouble();
             Data.DistanceBoltLineWeldLine = A.ToDouble();
             Data.BoltsEccentricity = DistXCgP.ToDouble();
-            Data.BoltsPlate = (Bolt)mDatabase.Bolts[Bolt];
+            Data.BoltsPlate = mDatabase.Bolts[Bolt];
             Data.SinglePlateHoleType = PlateBoltsHT;
             Data.SinglePlateVertSlot = PlateBoltsVertSlot;
             Data.BeamHoleType = BeamPlateBoltsHT;
             Data.BeamVertSlot = BeamPlateBoltsVertSlot;
-            Data.SinglePlateWeld = (Weld)mDatabase.Welds[Weld];
+            Data.SinglePlateWeld = mDatabase.Welds[Weld];
             Data.SinglePlateWeldD = WeldD;
             if (dp != null)
                 dp.DesignCode = DesignCode;
@@ -756,11 +756,11 @@ namespace AISCConnectionDesign.Connections
             SinglePlateJoint Data = Joint as SinglePlateJoint;
 
             if (IsActive(3))//'CalcBoltsEccW'
-                this.CalcBoltsEccW = (SinglePlateEccentricityCalcMethod)Data.EccentrictyCalcMethod;
+                this.CalcBoltsEccW = Data.EccentrictyCalcMethod;
             if (IsActive(9))//'beveled'
-                this.beveled = (bool)Data.SinglePlateBeveledEdge;
+                this.beveled = Data.SinglePlateBeveledEdge;
             if (IsActive(10))//'MomentConnection'
-                this.MomentConnection = (bool)Data.MomentConnection;
+                this.MomentConnection = Data.MomentConnection;
             if (IsActive(11) && Data.BeamSection != null)//'BeamSection'
                 this.BeamSection = Data.BeamSection.Name;
             if (IsActive(12) && Data.BeamMaterial != null)//'BeamPlateMaterial'
@@ -768,9 +768,9 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(13))//'Setback'
                 this.Setback = Quantity.FromSample(Data.Setback, this.Setback);
             if (IsActive(14))//'IsBeamEndInsideSupport'
-                this.IsBeamEndInsideSupport = (bool)Data.IsBeamEndInsideSupport;
+                this.IsBeamEndInsideSupport = Data.IsBeamEndInsideSupport;
             if (IsActive(15))//'centered'
-                this.centered = (GirderBeamAlignment)Data.CenteredMembers;
+                this.centered = Data.CenteredMembers;
             if (IsActive(0x10))//'DistTopGirder'
                 this.DistTopGirder = Quantity.FromSample(Data.DistTopGirder, this.DistTopGirder);
             if (IsActive(0x11))//'SkewAngle'
@@ -778,9 +778,9 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(0x12))//'SlopeAngle'
                 this.SlopeAngle = (double)Data.SlopeAngle;
             if (IsActive(0x13))//'BeamFlangePosition'
-                this.BeamFlangePosition = (BuiltUpIFlangePosition)Data.BeamFlangePosition;
+                this.BeamFlangePosition = Data.BeamFlangePosition;
             if (IsActive(0x14))//'Rotation'
-                this.Rotation = (SectionRotationAngle)Data.Rotation;
+                this.Rotation = Data.Rotation;
             if (IsActive(0x16))//'Dc1'
                 this.Dc1 = Quantity.FromSample(Data.TopCopeDepth, this.Dc1);
             if (IsActive(0x17))//'Ct'
@@ -794,23 +794,23 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(0x1B) && Data.SupportMaterial != null)//'SupportPlateMaterial'
                 this.SupportPlateMaterial = Data.SupportMaterial.Name;
             if (IsActive(0x1C))//'SupportFlangePosition'
-                this.SupportFlangePosition = (BuiltUpIFlangePosition)Data.SupportFlangePosition;
+                this.SupportFlangePosition = Data.SupportFlangePosition;
             if (IsActive(0x1D))//'SinglePlateType'
-                this.SinglePlateType = (SinglePlateTypes)Data.SinglePlateType;
+                this.SinglePlateType = Data.SinglePlateType;
             if (IsActive(0x1E))//'plateTp'
                 this.plateTp = Quantity.FromSample(Data.SinglePlateTp, this.plateTp);
             if (IsActive(0x1F) && Data.Material != null)//'PlateMaterial'
                 this.PlateMaterial = Data.Material.Name;
             if (IsActive(0x20))//'PosC'
-                this.PosC = (ConnectionPosition)Data.PosOfConnection;
+                this.PosC = Data.PosOfConnection;
             if (IsActive(0x21))//'DistTopPlateEdge'
                 this.DistTopPlateEdge = Quantity.FromSample(Data.DistTopEdge, this.DistTopPlateEdge);
             if (IsActive(0x22) && Data.BoltsPlate != null)//'Bolt'
                 this.Bolt = Data.BoltsPlate.Name;
             if (IsActive(0x23))//'Nrow'
-                this.Nrow = (int)Data.SinglePlateNrow;
+                this.Nrow = Data.SinglePlateNrow;
             if (IsActive(0x24))//'Ncol'
-                this.Ncol = (int)Data.SinglePlateNcol;
+                this.Ncol = Data.SinglePlateNcol;
             if (IsActive(0x25))//'SpaH'
                 this.SpaH = Quantity.FromSample(Data.SinglePlateSpaH, this.SpaH);
             if (IsActive(0x26))//'SpaV'
@@ -824,17 +824,17 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(0x2A))//'DistXCgP'
                 this.DistXCgP = Quantity.FromSample(Data.BoltsEccentricity, this.DistXCgP);
             if (IsActive(0x2B))//'PlateBoltsHT'
-                this.PlateBoltsHT = (HoleTypes)Data.SinglePlateHoleType;
+                this.PlateBoltsHT = Data.SinglePlateHoleType;
             if (IsActive(0x2C))//'PlateBoltsVertSlot'
-                this.PlateBoltsVertSlot = (SlotDirection)Data.SinglePlateVertSlot;
+                this.PlateBoltsVertSlot = Data.SinglePlateVertSlot;
             if (IsActive(0x2D))//'BeamPlateBoltsHT'
-                this.BeamPlateBoltsHT = (HoleTypes)Data.BeamHoleType;
+                this.BeamPlateBoltsHT = Data.BeamHoleType;
             if (IsActive(0x2E))//'BeamPlateBoltsVertSlot'
-                this.BeamPlateBoltsVertSlot = (SlotDirection)Data.BeamVertSlot;
+                this.BeamPlateBoltsVertSlot = Data.BeamVertSlot;
             if (IsActive(0x2F) && Data.SinglePlateWeld != null)//'Weld'
                 this.Weld = Data.SinglePlateWeld.Name;
             if (IsActive(0x30))//'WeldD'
-                this.WeldD = (int)Data.SinglePlateWeldD;
+                this.WeldD = Data.SinglePlateWeldD;
         }
 
         /// <summary>
@@ -946,8 +946,8 @@ namespace AISCConnectionDesign.Connections
             PosC = (ConnectionPosition)Data.Read("PosC", (int)PosC);
             DistTopPlateEdge = Data.Read("DistTopPlateEdge", DistTopPlateEdge);
             Bolt = Data.Read("Bolt", Bolt);
-            Nrow = (int)Data.Read("Nrow", Nrow);
-            Ncol = (int)Data.Read("Ncol", Ncol);
+            Nrow = Data.Read("Nrow", Nrow);
+            Ncol = Data.Read("Ncol", Ncol);
             SpaH = Data.Read("SpaH", SpaH);
             SpaV = Data.Read("SpaV", SpaV);
             Lev = Data.Read("Lev", Lev);

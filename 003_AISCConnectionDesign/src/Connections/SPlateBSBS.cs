@@ -695,7 +695,7 @@ namespace AISCConnectionDesign.Connections
             joint.ExistsPlateWidthDxfVariable = true;
             joint.ExistsBoltInfoDxfVariables = true;
             joint.MeasureInternalTransversallDistanceToEdgeOnly = true;
-            ((SteelFrameJoint)joint).UpdateData();
+            joint.UpdateData();
        }
 
         public override void AcquireData(Joint Joint, object DesignParameters)

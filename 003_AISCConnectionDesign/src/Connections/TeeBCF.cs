@@ -891,16 +891,16 @@ namespace AISCConnectionDesign.Connections
 
             DesignCode = MDP.DesignCode;
 
-            if (MJ.Beam != (IBeam)null) BeamSection = MJ.Beam.Section;
-            if (MJ.Beam != (IBeam)null) BeamPlateMaterial = MJ.Beam.Material;
-            if (MJ.Beam != (IBeam)null) SlopeAngle = MJ.Beam.SlopeAngle;
-            if (MJ.Beam != (IBeam)null) Setback = Quantity.FromSample(MJ.Beam.SetBack, Setback);
-            if ( MJ.Beam != (IBeam)null) Rotation = Func_SectionRotationAngle(MJ.Beam.RotationAngle);
+            if (MJ.Beam != null) BeamSection = MJ.Beam.Section;
+            if (MJ.Beam != null) BeamPlateMaterial = MJ.Beam.Material;
+            if (MJ.Beam != null) SlopeAngle = MJ.Beam.SlopeAngle;
+            if (MJ.Beam != null) Setback = Quantity.FromSample(MJ.Beam.SetBack, Setback);
+            if ( MJ.Beam != null) Rotation = Func_SectionRotationAngle(MJ.Beam.RotationAngle);
 
-            if (MJ.Column != (IColumn)null) SupportSection = MJ.Column.Section;
-            if (MJ.Column != (IColumn)null) SupportPlateMaterial = MJ.Column.Material;
+            if (MJ.Column != null) SupportSection = MJ.Column.Section;
+            if (MJ.Column != null) SupportPlateMaterial = MJ.Column.Material;
             // ColumnEnd is taken from the column's IsTop flag.
-            if (MJ.Column != (IColumn)null) ColumnEnd = MJ.Column.IsTop;
+            if (MJ.Column != null) ColumnEnd = MJ.Column.IsTop;
         }
         
         #endregion

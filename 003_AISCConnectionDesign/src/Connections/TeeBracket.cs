@@ -129,16 +129,16 @@ namespace AISCConnectionDesign.Connections
             IsCorrosionExposed = false;
             HoleDef = true;
             ShearedEdges = true;
-            section = ((ConnectionDesignFramework.Database.IConnectionDatabase)mDatabase).Sections.DefaultI.Name;
-            PlateMaterial = ((ConnectionDesignFramework.Database.IConnectionDatabase)mDatabase).Materials.DefaultSteel.Name;
-            Btee = ((ConnectionDesignFramework.Database.IConnectionDatabase)mDatabase).Sections.DefaultT.Name;
-            BplateMaterial = ((ConnectionDesignFramework.Database.IConnectionDatabase)mDatabase).Materials.DefaultSteel.Name;
+            section = mDatabase.Sections.DefaultI.Name;
+            PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
+            Btee = mDatabase.Sections.DefaultT.Name;
+            BplateMaterial = mDatabase.Materials.DefaultSteel.Name;
             // Tee length, 5.5 in. It only applies to welded brackets (ID 10 is inactive when
             // bolted).
             Tl = Quantity.ParsePersistenceString("5.5 in");
             ECL = Quantity.ParsePersistenceString("13 in");
             Bolted = ConnectionTypes.Bolted;
-            Bolt = ((ConnectionDesignFramework.Database.IConnectionDatabase)mDatabase).Bolts.Default.Name;
+            Bolt = mDatabase.Bolts.Default.Name;
             // Three rows is the default. HasError rejects fewer than two.
             Nrow = 3;
             Spah = Quantity.ParsePersistenceString("3 in");
@@ -149,7 +149,7 @@ namespace AISCConnectionDesign.Connections
             SupportPlateBoltHT = HoleTypes.Standard;
             SupportPlateBoltVertSlot = SlotDirection.Vertical;
             IsBoltGroupNAatCG = false;
-            Weld = ((ConnectionDesignFramework.Database.IConnectionDatabase)mDatabase).Welds.Default.Name;
+            Weld = mDatabase.Welds.Default.Name;
             // Weld size in sixteenths. The editor shows D with a "/16" suffix, so the default of 2
             // reads as 2/16.
             D = 2;

@@ -47,12 +47,12 @@ namespace AISCConnectionDesign.Loads
 
         private bool ConnectorToBasePlateExists(BracePosition BraceIndex)
         {
-            return BraceExists(BraceIndex) && (((TBrace)m_braces[BraceIndex]).ConnectorToBeam != null);
+            return BraceExists(BraceIndex) && (m_braces[BraceIndex].ConnectorToBeam != null);
         }
 
         private bool ConnectorToColumnExists(BracePosition BraceIndex)
         {
-            return BraceExists(BraceIndex) && (((TBrace)m_braces[BraceIndex]).ConnectorToColumn != null);
+            return BraceExists(BraceIndex) && (m_braces[BraceIndex].ConnectorToColumn != null);
         }
 
         /// <summary>
@@ -82,16 +82,16 @@ namespace AISCConnectionDesign.Loads
                 if (m_columnWebPosition)
                 {
                     AssignLocation(LOCATION_RIGHT, -m_columnTransversalOffset
-                                                   - ((TBrace)m_braces[BracePosition.UpperRight]).AlphaBar
-                                                   - ((TBrace)m_braces[BracePosition.UpperRight]).ColumnLimit,
+                                                   - m_braces[BracePosition.UpperRight].AlphaBar
+                                                   - m_braces[BracePosition.UpperRight].ColumnLimit,
                         m_columnLongitudinalOffset);
                 }
                 else
                 {
                     AssignLocation(LOCATION_RIGHT, m_columnTransversalOffset,
                         m_columnLongitudinalOffset
-                        + ((TBrace)m_braces[BracePosition.UpperRight]).AlphaBar
-                        + ((TBrace)m_braces[BracePosition.UpperRight]).ColumnLimit);
+                        + m_braces[BracePosition.UpperRight].AlphaBar
+                        + m_braces[BracePosition.UpperRight].ColumnLimit);
                 }
             }
 
@@ -102,15 +102,15 @@ namespace AISCConnectionDesign.Loads
                 if (m_columnWebPosition)
                 {
                     AssignLocation(LOCATION_LEFT, -m_columnTransversalOffset
-                                                  + ((TBrace)m_braces[BracePosition.UpperLeft]).AlphaBar
-                                                  + ((TBrace)m_braces[BracePosition.UpperLeft]).ColumnLimit,
+                                                  + m_braces[BracePosition.UpperLeft].AlphaBar
+                                                  + m_braces[BracePosition.UpperLeft].ColumnLimit,
                         m_columnLongitudinalOffset);
                 }
                 else
                 {
                     AssignLocation(LOCATION_LEFT, m_columnTransversalOffset,
-                        m_columnLongitudinalOffset - ((TBrace)m_braces[BracePosition.UpperLeft]).AlphaBar
-                        - ((TBrace)m_braces[BracePosition.UpperLeft]).ColumnLimit);
+                        m_columnLongitudinalOffset - m_braces[BracePosition.UpperLeft].AlphaBar
+                        - m_braces[BracePosition.UpperLeft].ColumnLimit);
                 }
             }
         }
@@ -167,18 +167,18 @@ namespace AISCConnectionDesign.Loads
             {
                 MomentColumnForce = -m_interfacesLoads.Moment(ConnectorPosition.UpperRightColumn, LoadIndex)
                                     - m_interfacesLoads.Shear(ConnectorPosition.UpperRightColumn, LoadIndex)
-                                    * ((TBrace)m_braces[BracePosition.UpperRight]).ColumnLimit +
+                                    * m_braces[BracePosition.UpperRight].ColumnLimit +
                                     m_interfacesLoads.Axial(ConnectorPosition.UpperRightColumn, LoadIndex)
-                                    * ((TBrace)m_braces[BracePosition.UpperRight]).BetaBar;
+                                    * m_braces[BracePosition.UpperRight].BetaBar;
             }
 
             if (ConnectorToColumnExists(BracePosition.UpperLeft))
             {
                 MomentColumnForce += m_interfacesLoads.Moment(ConnectorPosition.UpperLeftColumn, LoadIndex)
                                      + m_interfacesLoads.Shear(ConnectorPosition.UpperLeftColumn, LoadIndex)
-                                     * ((TBrace)m_braces[BracePosition.UpperLeft]).ColumnLimit -
+                                     * m_braces[BracePosition.UpperLeft].ColumnLimit -
                                      m_interfacesLoads.Axial(ConnectorPosition.UpperLeftColumn, LoadIndex)
-                                     * ((TBrace)m_braces[BracePosition.UpperLeft]).BetaBar;
+                                     * m_braces[BracePosition.UpperLeft].BetaBar;
             }
 
             return MomentColumnForce;

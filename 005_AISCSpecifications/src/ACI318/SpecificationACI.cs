@@ -290,7 +290,7 @@ namespace AISCSpecifications.ACI318
         {
             //Design Pullout Strength for High Seismic ρ = 1.3 (ACI 318 Section D.3.3.4.3) , N0pan = \phi A N0pn
             return !Npn.HasValue 
-                ? (double?)null
+                ? null
                 : m_specificationACI318.AnchorPulloutStrength(GetPhiAnchorConditionB(), HighSeismicDesignCategory, Npn.Value);
         }
         public double AnchorNominalPulloutStrength(double Np, double PSIcp)

@@ -391,21 +391,21 @@ namespace AISCSpecifications.AISC360
             Anv = 0.0;
             // The shear-area formula depends on the row count, so the gross and net shear areas
             // are always chosen as a pair from the same branch.
-            if (EqShearGrossAreaAxialBlockShear.Condition((double)(nrow)))
+            if (EqShearGrossAreaAxialBlockShear.Condition(nrow))
             {
                 //more than one row of bolts
-                Agv = EqShearGrossAreaAxialBlockShear.CalcTrue(leH, (double)(ncol), spaH, tp);
+                Agv = EqShearGrossAreaAxialBlockShear.CalcTrue(leH, ncol, spaH, tp);
 
-                Anv = EqShearNetAreaAxialBlockShear.CalcTrue(leH, (double)(ncol), spaH, HDhor, tp);
+                Anv = EqShearNetAreaAxialBlockShear.CalcTrue(leH, ncol, spaH, HDhor, tp);
             }
             else
             {
-                Agv = EqShearGrossAreaAxialBlockShear.CalcFalse(leH, (double)(ncol), spaH, tp);
+                Agv = EqShearGrossAreaAxialBlockShear.CalcFalse(leH, ncol, spaH, tp);
 
-                Anv = EqShearNetAreaAxialBlockShear.CalcFalse(leH, (double)(ncol), spaH, HDhor, tp);
+                Anv = EqShearNetAreaAxialBlockShear.CalcFalse(leH, ncol, spaH, HDhor, tp);
             }//end if more than one row
              //tension path, fault by net area
-            Ant = EqTensionNetAreaAxialBlockShear.Calc(spaV, HDver, (double)(nrow), tp);
+            Ant = EqTensionNetAreaAxialBlockShear.Calc(spaV, HDver, nrow, tp);
             //multiplying factor
             ubs = GetTensionStressFactor(true);
         }//end CalculateAxialBlockShearParameters()
@@ -435,7 +435,7 @@ namespace AISCSpecifications.AISC360
 
         public double GetNetArea(int n, double Length, double HoleDimension, double t)
         {
-            return EqNetArea.Calc(Length, (double)(n), HoleDimension, t);
+            return EqNetArea.Calc(Length, n, HoleDimension, t);
         }//end GetNetArea(...)
 
 
@@ -717,7 +717,7 @@ namespace AISCSpecifications.AISC360
 
         public double GetShearEffectiveLength(double L, double Lh, int n)
         {
-            return EqShearEffectiveLength.Calc(L, (double)n, Lh);
+            return EqShearEffectiveLength.Calc(L, n, Lh);
         }
 
         public double GetTensionStressFactor(bool IsStressUniform)

@@ -580,7 +580,7 @@ namespace AISCSpecifications.AISC360
         /// </summary>
         public double? RectangularMaximumDuctilityRatio(bool ductilityRatioApplies)
         {
-            return ductilityRatioApplies ? (double?)EqRectangularMaximumDuctilityRatio.Calc() : null;
+            return ductilityRatioApplies ? EqRectangularMaximumDuctilityRatio.Calc() : null;
         }
 
         public double RectangularBranchDuctility(double Fyb, double Fub)

@@ -819,7 +819,7 @@ namespace ASConnectionDesign.Builders
                 loads.Count, loadIndex => loads.Description[loadIndex], loadIndex => DesignLoadType.Ultimate);
             var capPlateLoads = ASLoadConversor.ConvertLoadsCM3CV2CAx(cursor, loads, joint);
             AS4100_98_DesignObjects designObjects = new AS4100_98_DesignObjects(configuration, cursor, designParameters);
-            var supportBeamInfo = new MemberHSSInfo(((SupportBeamJointDeprecated)joint).SupportSection, ((SupportBeamJointDeprecated)joint).SupportMaterial, Rotation.Angle0);
+            var supportBeamInfo = new MemberHSSInfo(joint.SupportSection, joint.SupportMaterial, Rotation.Angle0);
             var plateInfo = new CapPlate.PlateDesignInfo(joint.CapPlateMaterial, joint.DistBoltsFlange, joint.PlateLeH, joint.PlateLeV, joint.PlateSpaV, joint.CapPlateHoleType, joint.CapPlateVertSlot, PlateComponentType.Plate);
             var boltInfo = new CapPlate.BoltDesignInfo(joint.BoltsBeam, joint.PlateSpaV, joint.LongBoltSpacing);
             return new CapPlate.CapPlateDesign(capPlateLoads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode,

@@ -465,7 +465,7 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.HSS_RECT:
                     // A CHS or RHS that is not hollow bolted has no transverse bolting length and
                     // returns null. It does not fall back to the section depth.
-                    return m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : (double?)null;
+                    return m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : null;
                 case SectionShapes.I:
                 case SectionShapes.I2C:
                 case SectionShapes.T:
@@ -476,7 +476,7 @@ namespace ASConnectionDesign.Builders
                 case SectionShapes.L:
                     return UpperLeftBranchVerticalData().InPlaneDepth;
                 case SectionShapes.ROUND_BAR:
-                    return m_joint.UpperLeftBranchIsTieRodBolted ? m_joint.UpperLeftBranchTieRodAttachedConnectionWidth : (double?)null;
+                    return m_joint.UpperLeftBranchIsTieRodBolted ? m_joint.UpperLeftBranchTieRodAttachedConnectionWidth : null;
                 default:
                     throw new ArgumentException("Brace section shape not allowed");
             }

@@ -1182,7 +1182,7 @@ namespace ASConnectionDesign.Connections
    __j_clip.UseBoltDistanceToLocateAngle = true;
    #endregion
 
-   ((SteelFrameJoint)__j_clip).UpdateData();
+   __j_clip.UpdateData();
   }
   #endregion
   #region SteelFrameJoint Acquisition

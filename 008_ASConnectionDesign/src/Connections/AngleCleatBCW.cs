@@ -1433,7 +1433,7 @@ namespace ASConnectionDesign.Connections
             joint.SupportFlangePosition = SupportFlangePosition;
             // This joint always locates the angle from the bolt distance to the top flange.
             joint.UseBoltDistanceToLocateAngle = true;
-            ((SteelFrameJoint)joint).UpdateData();
+            joint.UpdateData();
         }
         /// <summary>
         /// The inverse of AssingData: reads values back from the joint after design. Only active

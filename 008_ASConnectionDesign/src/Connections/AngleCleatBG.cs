@@ -762,7 +762,7 @@ namespace ASConnectionDesign.Connections
       j.AngleLength = Length.ToDouble();
       // Design flags are copied only when the parameters are DesignParametersAS. The joint's
       // HasOppositeBeam is set either way.
-      var dp2 = dp as DesignParametersAS;
+      var dp2 = dp;
       if (dp2 != null)
         dp2.HasOppositeConnectionOnWeb = OppositeConnection;
       j.HasOppositeBeam = OppositeConnection;

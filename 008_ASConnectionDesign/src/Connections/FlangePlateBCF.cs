@@ -1327,8 +1327,8 @@ namespace ASConnectionDesign.Connections
             steel.ColumnEndDistanceApplyInDesign = true;
             steel.UseDoublerPlateExtendedLength = true;
             steel.ConsiderDoublerTopBottomWelds = true;
-             
-            ((SteelFrameJoint)steel).UpdateData();
+                          
+            steel.UpdateData();
         }
 
         /// <summary>

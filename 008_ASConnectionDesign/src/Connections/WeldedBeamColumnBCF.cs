@@ -235,28 +235,28 @@ namespace ASConnectionDesign.Connections
 			CenteredBeamMembers = false;
 			// Default names come from the database defaults, so a new connection always starts
 			// with names that resolve in that database.
-			BeamSection = ((Section)mDatabase.Sections.DefaultI).Name;
-			BeamPlateMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
+			BeamSection = mDatabase.Sections.DefaultI.Name;
+			BeamPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			SlopeAngle = 0.0;
 			ConnEccHrz = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
 			BeamFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
-			LeftBeamSection = ((Section)mDatabase.Sections.DefaultI).Name;
-			LeftBeamMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
+			LeftBeamSection = mDatabase.Sections.DefaultI.Name;
+			LeftBeamMaterial = mDatabase.Materials.DefaultSteel.Name;
 			LeftBeamSkewAngle = 0.0;
 			LeftBeamSlopeAngle = 0.0;
 			LeftBeamConnectorType = MomentConnectorTypes.Default;
-			SupportSection = ((Section)mDatabase.Sections.DefaultI).Name;
-			SupportPlateMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
+			SupportSection = mDatabase.Sections.DefaultI.Name;
+			SupportPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			ColumnEnd = false;
 			ColumnEndDistance = Bentley.Structural.Units.Quantity.ParsePersistenceString("200 mm");
 			ColumnFlangePosition = BuiltUpIFlangePosition.CenteredOnWeb;
 			// The flange and web weld types default to FlangeWeldHole. That hides the weld name
 			// and size inputs (21, 22, 24 and 25) until another type is chosen.
 			BeamFlangeWeldType = WeldTypeDraw.FullPenetration;
-			FlangeWeld = ((Weld)mDatabase.Welds.Default).Name;
+			FlangeWeld = mDatabase.Welds.Default.Name;
 			BeamFlangeWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
 			BeamWebWeldType = WeldTypeDraw.FullPenetration;
-			WebShearWeld = ((Weld)mDatabase.Welds.Default).Name;
+			WebShearWeld = mDatabase.Welds.Default.Name;
 			BeamWebWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
 			// With no transverse stiffeners, every stiffener input from 27 to 39 starts hidden.
 			TransverseStiffenersLocation = TransverseStiffenerLocation.None;
@@ -268,10 +268,10 @@ namespace ASConnectionDesign.Connections
 			CcLength = Bentley.Structural.Units.Quantity.ParsePersistenceString("25 mm");
 			CcWidth = Bentley.Structural.Units.Quantity.ParsePersistenceString("25 mm");
 			Ts = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
-			StiffenersMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
+			StiffenersMaterial = mDatabase.Materials.DefaultSteel.Name;
 			StiffenersPlateType = PlateComponentType.Plate;
 			StiffenerWeldType = WeldTypeDraw.Fillet;
-			StiffenersWeld = ((Weld)mDatabase.Welds.Default).Name;
+			StiffenersWeld = mDatabase.Welds.Default.Name;
 			StiffenersWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("3 mm");
 			WebPanelZoneStiffenersType = WebStiffenerType.None;
 			DoublerLocation = WebDoublerLocation.OneSide;
@@ -281,13 +281,13 @@ namespace ASConnectionDesign.Connections
 			WebStiffenerCcWidth = Bentley.Structural.Units.Quantity.ParsePersistenceString("25 mm");
 			DoublersFlush = false;
 			DoublersExtensionLength = Bentley.Structural.Units.Quantity.ParsePersistenceString("75 mm");
-			WebStiffenerMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
+			WebStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
 			WebStiffenerPlateType = PlateComponentType.Plate;
 			WebStiffenerWeldType = WeldTypeDraw.Fillet;
-			WebStiffenerWeld = ((Weld)mDatabase.Welds.Default).Name;
+			WebStiffenerWeld = mDatabase.Welds.Default.Name;
 			WebStiffenerWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("3 mm");
 			WebStiffenerWebWeldType = WeldTypeDraw.Fillet;
-			WebStiffenerWebWeld = ((Weld)mDatabase.Welds.Default).Name;
+			WebStiffenerWebWeld = mDatabase.Welds.Default.Name;
 			WebStiffenerWebWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("3 mm");
 			// Welding full length by default hides the weld length input, ID 57.
 			WebShearStiffenerWeldedFullLength = true;

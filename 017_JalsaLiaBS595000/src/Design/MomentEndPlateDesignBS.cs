@@ -704,7 +704,7 @@ namespace JalsaLia.BS5950_00.Design
 					m_plateInfo.Thickness, 
 					m_weldsDesignInfo.BottomFlange.WeldSize
 				),
-				(double?) null
+				null
                 );
 		}
 
@@ -717,7 +717,7 @@ namespace JalsaLia.BS5950_00.Design
 					m_plateInfo.Thickness,
 					m_weldsDesignInfo.TopFlange.WeldSize
 				),
-				(double?) null
+				null
                 );
 		}
 
@@ -747,7 +747,7 @@ namespace JalsaLia.BS5950_00.Design
 		{
 			return new SmallDimensionCheckConstrains (
 				m_boltsDesignInfo.HorizontalSpacing,
-				(double?) null,
+				null,
 				m_designCode.GetMaximunCrossCentresBoltSpacingForSimpleMethod (m_plateInfo.Width)
 			);
 		}
@@ -790,7 +790,7 @@ namespace JalsaLia.BS5950_00.Design
 		{
 			return new SmallDimensionCheckConstrains (
 				m_boltsDesignInfo.HorizontalSpacing,
-				(double?) null,
+				null,
 				m_designCode.GetMaximunCrossCentresBoltSpacingForSimpleMethod (m_supportInfo.ConnectedWidth)
 			);
 		}
@@ -818,7 +818,7 @@ namespace JalsaLia.BS5950_00.Design
 					m_boltsDesignInfo.Bolt,
 					m_designParameters.ShearedEdges
 				),
-				(double?) null
+				null
 			);
 		}
 		
@@ -896,7 +896,7 @@ namespace JalsaLia.BS5950_00.Design
                 (
 				m_weldsHaunchDesignInfo.WebToBeam.WeldSize,
 				m_designCode.MinimumFilletWeldSize (),
-				(double?) null
+				null
                 );
 		}
 
@@ -906,7 +906,7 @@ namespace JalsaLia.BS5950_00.Design
                 (
 				m_haunchInfo.SectionBf,
 				m_beamInfo.Section.bfBot,
-				(double?) null
+				null
                 );
 		}
 
@@ -916,7 +916,7 @@ namespace JalsaLia.BS5950_00.Design
                 (
 				m_haunchInfo.SectionTw,
 				m_beamInfo.Section.tw,
-				(double?) null
+				null
                 );
 		}
 
@@ -926,7 +926,7 @@ namespace JalsaLia.BS5950_00.Design
                 (
 				(90.0) - m_haunchInfo.BottomFlangeAngle,
 				m_designCode.HaunchMinAngle(),
-				(double?) null
+				null
                 );
 		}
 		#endregion
@@ -993,11 +993,11 @@ namespace JalsaLia.BS5950_00.Design
 			// This warning is only meaningful with wind provisions. Its inputs are captured only
 			// while the tension and compression zones are reported.
 			if (!IncludeWindProvisions()) {
-				return (int?) null;
+				return null;
 			}
 			
 			if (!IsNonDuctilGeneralFailureMechanism() && !IsNonDuctilFailureMechanismInTension()) {
-				return (int?) null;
+				return null;
 			} else {
 				return (int?) WarningMessage.BrittleFailureNotMitigated;
 			}
@@ -1010,7 +1010,7 @@ namespace JalsaLia.BS5950_00.Design
 			if (MathEx.IsGreaterThan (((m_haunchInfo.InitialDepth - m_haunchInfo.SectionTf)),
 				((m_boltsDesignInfo.InnerHaunchBoltGroupInfoRowCount - 1.0) * m_boltsDesignInfo.InnerHaunchBoltGroupInfo.VerticalSpacing) + (m_boltsDesignInfo.InnerHaunchBoltGroupInfo.DistanceToBeamFlange - m_haunchInfo.SectionTf) +
 				(m_boltsDesignInfo.Bolt.WidthAcrossCorners / 2.0))) {
-				return (int?) null;
+				return null;
 			} else {
 				return (int?) WarningMessage.HaunchBoltsRowsNotAllowed;
 			}
@@ -1299,7 +1299,7 @@ namespace JalsaLia.BS5950_00.Design
 			Capacities.AddCapacity (ReportBeamWebWeldCapacityTension);
 			Capacities.AddCapacity (ReportBeamWebWeldCapacityShear);
 			
-			m_optimizer.OptimizeWeldSize ((UpdateDataDelegate) null, POnGetBeamWebWeldSize, POnSetBeamWebWeldSize, POnValidBeamWebWeldSize, Capacities, m_designCode.GetAllowedBSWeldSizes());
+			m_optimizer.OptimizeWeldSize (null, POnGetBeamWebWeldSize, POnSetBeamWebWeldSize, POnValidBeamWebWeldSize, Capacities, m_designCode.GetAllowedBSWeldSizes());
 			m_optimizer.Run ();
 		}
 		
@@ -1508,13 +1508,13 @@ namespace JalsaLia.BS5950_00.Design
 		{
 			UpdatePotencialCapacities ();
 			
-			return (double?) m_negativePotencialCapacities.MomentCapacity;
+			return m_negativePotencialCapacities.MomentCapacity;
 		}
 
 		protected double? GetPositiveMomentCapacity ()
 		{
 			UpdatePotencialCapacities ();
-			return (double?) m_positivePotencialCapacities.MomentCapacity;
+			return m_positivePotencialCapacities.MomentCapacity;
 		}
 		
 		protected double GetInPlaneNegativeMoment ()

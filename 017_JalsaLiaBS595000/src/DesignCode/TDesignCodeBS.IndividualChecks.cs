@@ -268,7 +268,7 @@ namespace JalsaLia.BS5950_00.DesignCode
             // constructor order: name, shape, bf, tf, d, tw, thickest element, T, area, Ixx, Iyy,
             // Sxx, Zxx.
             LateralTorsionalSectionInfo Section = new LateralTorsionalSectionInfo(
-                ((Article)BeamPlate.Section).Name, BeamPlate.Section.Shape, BeamPlate.Section.bf, BeamPlate.Section.tf, 
+                BeamPlate.Section.Name, BeamPlate.Section.Shape, BeamPlate.Section.bf, BeamPlate.Section.tf, 
                 BeamPlate.Section.d, BeamPlate.Section.tw, BeamPlate.Section.ThickestElement, 
                 BeamPlate.Section.T, BeamPlate.Section.Area, BeamPlate.Section.Ixx,  
                 BeamPlate.Section.Iyy, BeamPlate.Section.Sxx, BeamPlate.Section.Zxx);

@@ -20,7 +20,7 @@ namespace JalsaLia.BS5950_00.Equations
       /// </summary>
       private static void WriteConditionToLog(System.Boolean CorrosiveInfluences, System.Boolean Result)
       {
-		AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(63), CorrosiveInfluences.ToString(), global::System.Convert.ToString(Result)}, "", (EQuationPriority) 0);
+		AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(63), CorrosiveInfluences.ToString(), global::System.Convert.ToString(Result)}, "", 0);
     }
 
       /// <summary>
@@ -29,10 +29,10 @@ namespace JalsaLia.BS5950_00.Equations
       private static void WriteCalcTrueToLog(global::System.Double TimesFactor, global::System.Double t, global::System.Double Result)
       {
         if(MustApplyTimesFactor(TimesFactor))
-        {AddEquationToLog("{6} = {7} * (4*{8} + 40 {2}[mm]{2}) = {7} * (4*{9} + 40 {2}[mm]{2}) = {5}{10}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(71), TimesFactor.ToSmartString((DataType) 0), Nomenclature.DisplayName(362), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.2.5", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = {7} * (4*{8} + 40 {2}[mm]{2}) = {7} * (4*{9} + 40 {2}[mm]{2}) = {5}{10}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(71), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(362), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.2.5", 0);
         }
         else
-        {AddEquationToLog("{6} = 4*{7} + 40 {2}[mm]{2} = 4*{8} + 40 {2}[mm]{2} = {5}{9}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(71), Nomenclature.DisplayName(362), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.2.5", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = 4*{7} + 40 {2}[mm]{2} = 4*{8} + 40 {2}[mm]{2} = {5}{9}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(71), Nomenclature.DisplayName(362), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.2.5", 0);
         }}
 
       /// <summary>
@@ -41,10 +41,10 @@ namespace JalsaLia.BS5950_00.Equations
       private static void WriteCalcFalseToLog(global::System.Double TimesFactor, global::System.Double t, global::System.Double epsilon, global::System.Double Result)
       {
         if(MustApplyTimesFactor(TimesFactor))
-        {AddEquationToLog("{6} = {7} * (11*{8}*{9}) = {7} * (11*{10}*{11}) = {5}{12}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(71), TimesFactor.ToSmartString((DataType) 0), Nomenclature.DisplayName(362), Nomenclature.DisplayName(95), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), epsilon.ToSmartString((DataType) 0), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.2.5", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = {7} * (11*{8}*{9}) = {7} * (11*{10}*{11}) = {5}{12}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(71), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(362), Nomenclature.DisplayName(95), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), epsilon.ToSmartString(0), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.2.5", 0);
         }
         else
-        {AddEquationToLog("{6} = 11*{7}*{8} = 11*{9}*{10} = {5}{11}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(71), Nomenclature.DisplayName(362), Nomenclature.DisplayName(95), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), epsilon.ToSmartString((DataType) 0), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.2.5", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = 11*{7}*{8} = 11*{9}*{10} = {5}{11}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(71), Nomenclature.DisplayName(362), Nomenclature.DisplayName(95), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), epsilon.ToSmartString(0), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.2.5", 0);
         }}
 
         ///<summary>

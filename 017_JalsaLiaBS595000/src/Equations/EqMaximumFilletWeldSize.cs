@@ -19,10 +19,10 @@ namespace JalsaLia.BS5950_00.Equations
       {
         // The unfactored form writes only "12 mm". The computed result is not shown in it.
         if(MustApplyTimesFactor(TimesFactor))
-        {AddEquationToLog("{6} = {7} * (12 {2}[mm]{2}) = {7} * (12 {2}[mm]{2}) = {5}{8}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(343), TimesFactor.ToSmartString((DataType) 0), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "BCSA-JSCMC p15", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = {7} * (12 {2}[mm]{2}) = {7} * (12 {2}[mm]{2}) = {5}{8}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(343), TimesFactor.ToSmartString(0), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "BCSA-JSCMC p15", 0);
         }
         else
-        {AddEquationToLog("{6} = 12 {2}[mm]{2}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(343)}, "BCSA-JSCMC p15", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = 12 {2}[mm]{2}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(343)}, "BCSA-JSCMC p15", 0);
         }}
 
         ///<summary>

@@ -22,10 +22,10 @@ namespace JalsaLia.BS5950_00.Equations
       private static void WriteToLog(global::System.Double TimesFactor, global::System.Double d, global::System.Double Result)
       {
         if(MustApplyTimesFactor(TimesFactor))
-        {AddEquationToLog("{6} = {7} * (0.5*{8}) = {7} * (0.5*{9}) = {5}{10}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(368), TimesFactor.ToSmartString((DataType) 0), Nomenclature.DisplayName(64), d.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "BCSA-JSCSC p156", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = {7} * (0.5*{8}) = {7} * (0.5*{9}) = {5}{10}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(368), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(64), d.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "BCSA-JSCSC p156", 0);
         }
         else
-        {AddEquationToLog("{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(368), Nomenclature.DisplayName(64), d.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "BCSA-JSCSC p156", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = 0.5*{7} = 0.5*{8} = {5}{9}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(368), Nomenclature.DisplayName(64), d.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "BCSA-JSCSC p156", 0);
         }}
 
         ///<summary>

@@ -21,7 +21,7 @@ namespace JalsaLia.BS5950_00.Equations
       /// </summary>
       private static void WriteConditionToLog(System.Boolean CorrosiveInfluences, System.Boolean Result)
       {
-		AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(63), CorrosiveInfluences.ToString(), global::System.Convert.ToString(Result)}, "", (EQuationPriority) 0);
+		AddEquationToLog("{6}{3} ® {3}{5}{8}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(63), CorrosiveInfluences.ToString(), global::System.Convert.ToString(Result)}, "", 0);
     }
 
       /// <summary>
@@ -30,10 +30,10 @@ namespace JalsaLia.BS5950_00.Equations
       private static void WriteCalcTrueToLog(global::System.Double TimesFactor, global::System.Double t, global::System.Double Result)
       {
         if(MustApplyTimesFactor(TimesFactor))
-        {AddEquationToLog("{6} = {7} * (Min(16*{8}, 200 {2}[mm]{2})) = {7} * (Min(16*{9}, 200 {2}[mm]{2})) = {5}{10}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(354), TimesFactor.ToSmartString((DataType) 0), Nomenclature.DisplayName(362), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.1.2", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = {7} * (Min(16*{8}, 200 {2}[mm]{2})) = {7} * (Min(16*{9}, 200 {2}[mm]{2})) = {5}{10}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(354), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(362), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.1.2", 0);
         }
         else
-        {AddEquationToLog("{6} = Min(16*{7}, 200 {2}[mm]{2}) = Min(16*{8}, 200 {2}[mm]{2}) = {5}{9}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(354), Nomenclature.DisplayName(362), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.1.2", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = Min(16*{7}, 200 {2}[mm]{2}) = Min(16*{8}, 200 {2}[mm]{2}) = {5}{9}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(354), Nomenclature.DisplayName(362), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.1.2", 0);
         }}
 
       /// <summary>
@@ -42,10 +42,10 @@ namespace JalsaLia.BS5950_00.Equations
       private static void WriteCalcFalseToLog(global::System.Double TimesFactor, global::System.Double t, global::System.Double Result)
       {
         if(MustApplyTimesFactor(TimesFactor))
-        {AddEquationToLog("{6} = {7} * (14*{8}) = {7} * (14*{9}) = {5}{10}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(354), TimesFactor.ToSmartString((DataType) 0), Nomenclature.DisplayName(362), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.1.2", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = {7} * (14*{8}) = {7} * (14*{9}) = {5}{10}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(354), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(362), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.1.2", 0);
         }
         else
-        {AddEquationToLog("{6} = 14*{7} = 14*{8} = {5}{9}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(354), Nomenclature.DisplayName(362), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.1.2", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = 14*{7} = 14*{8} = {5}{9}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(354), Nomenclature.DisplayName(362), t.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.2.1.2", 0);
         }}
 
         ///<summary>

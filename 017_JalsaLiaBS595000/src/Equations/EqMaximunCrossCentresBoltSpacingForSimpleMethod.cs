@@ -22,10 +22,10 @@ namespace JalsaLia.BS5950_00.Equations
       private static void WriteToLog(global::System.Double TimesFactor, global::System.Double B, global::System.Double Result)
       {
         if(MustApplyTimesFactor(TimesFactor))
-        {AddEquationToLog("{6} = {7} * (0.55*{8}) = {7} * (0.55*{9}) = {5}{10}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(354), TimesFactor.ToSmartString((DataType) 0), Nomenclature.DisplayName(25), B.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.3.4.2", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = {7} * (0.55*{8}) = {7} * (0.55*{9}) = {5}{10}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(354), TimesFactor.ToSmartString(0), Nomenclature.DisplayName(25), B.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.3.4.2", 0);
         }
         else
-        {AddEquationToLog("{6} = 0.55*{7} = 0.55*{8} = {5}{9}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(354), Nomenclature.DisplayName(25), B.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.3.4.2", (EQuationPriority) 0);
+        {AddEquationToLog("{6} = 0.55*{7} = 0.55*{8} = {5}{9}{5}", new String[] {@"~*s~", @"~*S~", @"~Unit1~", @"~symbol~", @"~*I~", @"~*B~", Nomenclature.DisplayName(354), Nomenclature.DisplayName(25), B.ToSmartString((DataType) 8, @"{2}[", @"]{2}"), Result.ToSmartString((DataType) 8, @"{2}[", @"]{2}")}, "Cl. 6.3.4.2", 0);
         }}
 
         ///<summary>

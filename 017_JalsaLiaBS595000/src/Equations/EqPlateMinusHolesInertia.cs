@@ -69,7 +69,7 @@ namespace JalsaLia.BS5950_00.Equations
             // single hole area D_h*t_p. Example: t_p = 10, L = 200, n_b = 2, D_h = 22 and
             // SumSqrDist = 2*60^2 = 7200 give 6,666,667 - 17,747 - 1,584,000 = 5,064,920. With n_b
             // = 0 and SumSqrDist = 0 the gross inertia is returned.
-            double result = TimesFactor * (t_p * Math.Pow(L, 3.0) / 12.0 - (double)n_b * t_p * Math.Pow(D_h, 3.0) / 12.0 - D_h * t_p * SumSqrDist);
+            double result = TimesFactor * (t_p * Math.Pow(L, 3.0) / 12.0 - n_b * t_p * Math.Pow(D_h, 3.0) / 12.0 - D_h * t_p * SumSqrDist);
             if (EqEquation.IsLogginActive())
             {
                 WriteToLog(TimesFactor, t_p, L, n_b, D_h, SumSqrDist, result);
@@ -78,7 +78,7 @@ namespace JalsaLia.BS5950_00.Equations
         }
         public static double Calc(double t_p, double L, int n_b, double D_h, double SumSqrDist)
         {
-            double result = t_p * Math.Pow(L, 3.0) / 12.0 - (double)n_b * t_p * Math.Pow(D_h, 3.0) / 12.0 - D_h * t_p * SumSqrDist;
+            double result = t_p * Math.Pow(L, 3.0) / 12.0 - n_b * t_p * Math.Pow(D_h, 3.0) / 12.0 - D_h * t_p * SumSqrDist;
             if (EqEquation.IsLogginActive())
             {
                 WriteToLog(1.0, t_p, L, n_b, D_h, SumSqrDist, result);

@@ -45,7 +45,7 @@ namespace JalsaLia.BS5950_00.Equations
         }
         public static double Calc(double e_e, int n, double p_e, double D_h)
         {
-            double Result = (2.0 * e_e) + (((double)n - 1.0) * p_e) - (((double)n) * D_h);
+            double Result = (2.0 * e_e) + ((n - 1.0) * p_e) - (n * D_h);
             if (IsLogginActive()) WriteToLog(1.0, e_e, n, p_e, D_h, Result);
 
             return Result;

@@ -166,7 +166,7 @@ namespace ConnectionDesignFramework.Database
             // empty string when none match.
             foreach (T Item in mArticles.Values)
             {
-                Article Article = Item as Article;
+                Article Article = Item;
                 if (Article.ID == ID)
                 {
                     return Article.Name;

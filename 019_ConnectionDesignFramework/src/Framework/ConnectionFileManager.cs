@@ -90,7 +90,7 @@ namespace ConnectionDesignFramework.Framework
         {
             // Data is created before the existence check, so a missing file throws before any
             // connection is made.
-            IData Data = ((IDataRepository)new DataRepository()).New();
+            IData Data = new DataRepository().New();
             if (!File.Exists(FileName))
             {
                 throw new FileNotFoundException(string.Format(LanguageStrings.Exceptions.FileNotFound, FileName));
@@ -118,7 +118,7 @@ namespace ConnectionDesignFramework.Framework
         }
         public void Save(string FileName, CDFConnection Connection, string ClassName)
         {
-            IData Data = ((IDataRepository)new DataRepository()).New();
+            IData Data = new DataRepository().New();
             Connection.SaveDataTo(Data, true);
             TextPropertyWriter Writer = new TextPropertyWriter(GetDescriptor(Connection));
             Writer.Add(ClassName, Data);

@@ -56,7 +56,7 @@ namespace ConnectionDesignFramework.Registry
         /// </summary>
         private ClassData GetClassData(string StructuralType, string[] Filters)
         {
-            ClassData[] auxConnectionClasses = ((List<ClassData>)mStructuralTypeConnectionClasses[StructuralType]).ToArray();
+            ClassData[] auxConnectionClasses = mStructuralTypeConnectionClasses[StructuralType].ToArray();
             for (int i = 0; i < auxConnectionClasses.Length; i++)
             {
                 if (CheckIfConnectionMatches(StructuralType, auxConnectionClasses[i], Filters))
@@ -75,7 +75,7 @@ namespace ConnectionDesignFramework.Registry
         private string[] GetValuesFromFilter(string StructuralType, string[] Filters)
         {
             var returnValue = new HashSet<string>();
-            ClassData[] auxConnectionClasses = ((List<ClassData>)mStructuralTypeConnectionClasses[StructuralType]).ToArray();
+            ClassData[] auxConnectionClasses = mStructuralTypeConnectionClasses[StructuralType].ToArray();
             for (int i = 0; i < auxConnectionClasses.Length; i++)
             {
                 if (CheckIfConnectionMatches(StructuralType, auxConnectionClasses[i], Filters))

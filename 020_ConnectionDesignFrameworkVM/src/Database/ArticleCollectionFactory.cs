@@ -114,7 +114,7 @@ namespace ConnectionDesignFrameworkVM.Database
 
                 for (int ItemIndex = 0; ItemIndex < ItemIndexMax; ItemIndex++)
                 {
-                    string ItemName = ((Article)mArticleSourceList.ItemByIndex(ResionIndex, Tableindex, ItemIndex)).Name;
+                    string ItemName = mArticleSourceList.ItemByIndex(ResionIndex, Tableindex, ItemIndex).Name;
 
                     if (IsActiveElementItem(ItemName))
                     {
@@ -147,7 +147,7 @@ namespace ConnectionDesignFrameworkVM.Database
 
             for (int ItemIndex = 0; ItemIndex < ItemIndexMax; ItemIndex++)
             {
-                string ItemName = ((Article)mArticleSourceList.ItemByIndex(ResionIndex, TableIndex, ItemIndex)).Name;
+                string ItemName = mArticleSourceList.ItemByIndex(ResionIndex, TableIndex, ItemIndex).Name;
 
                 if (IsActiveElementItem(ItemName))
                 {

@@ -33,7 +33,7 @@ namespace ConnectionVisualization.View
         /// </summary>
         private double PercentageToPixelValue(double PixelValue, double PercentageValue)
         {
-            return Math.Round(PixelValue * (PercentageValue / (double)PERCENTAGE_VALUE));
+            return Math.Round(PixelValue * (PercentageValue / PERCENTAGE_VALUE));
         }
 
         public SaveImageDialogViewModel(double Width, double Heigth)

@@ -1341,7 +1341,7 @@ namespace CSAConnectionDesign.Builders
 			var designer = objects.Designer;
 
 			//Update the values for column info
-			var semiSupportInfo = new SteelFrameConnectionElements.Definitions.Elements.MemberHSSInfo(((SupportBeamJointDeprecated)joint).SupportSection, ((SupportBeamJointDeprecated)joint).SupportMaterial, 0);//rotation angle is zero
+			var semiSupportInfo = new SteelFrameConnectionElements.Definitions.Elements.MemberHSSInfo(joint.SupportSection, joint.SupportMaterial, 0);//rotation angle is zero
 			var plateInfo = new CSAConnectionDesign.CSAS16_2014.Design.CapPlate.PlateDesignInfo(joint.CapPlateMaterial, joint.DistBoltsFlange, joint.PlateLeH, joint.PlateLeV, joint.PlateSpaV, joint.CapPlateHoleType, joint.CapPlateVertSlot);
 			var boltInfo = new BoltDesignInfo(joint.BoltsBeam, joint.PlateSpaV, joint.LongBoltSpacing);
 			// No AfterOptimization handler is attached here, so nothing optimized is written back

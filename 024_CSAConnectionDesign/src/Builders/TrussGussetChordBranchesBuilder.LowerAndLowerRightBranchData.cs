@@ -140,7 +140,7 @@ namespace CSAConnectionDesign.Builders
                 return m_joint.LowerBranchDirectlyBoltedEndWeldSize;
 
             // Null marks a branch with no welded end plate, as opposed to a weld size of zero.
-            return m_joint.LowerBranchIsTieRodBolted ? m_joint.LowerBranchDirectlyBoltedTieRodWeldSize : (double?)null;
+            return m_joint.LowerBranchIsTieRodBolted ? m_joint.LowerBranchDirectlyBoltedTieRodWeldSize : null;
         }
 
         private double? GetLowerBranchBoltedEndTeePlateToCapWeldSize()
@@ -177,7 +177,7 @@ namespace CSAConnectionDesign.Builders
             if (m_joint.LowerBranchIsHollowBolted)
                 return m_joint.LowerBranchDirectlyBoltedEndPlateSlottedWeldLength;
 
-            return m_joint.LowerBranchIsTieRodBolted ? m_joint.LowerBranchDirectlyBoltedTieRodWeldLength : (double?)null;
+            return m_joint.LowerBranchIsTieRodBolted ? m_joint.LowerBranchDirectlyBoltedTieRodWeldLength : null;
         }
 
         private double? GetLowerBranchBottomFlangeThickness()
@@ -346,7 +346,7 @@ namespace CSAConnectionDesign.Builders
         private HollowSectionEndConnectionType? GetLowerRightBranchHollowEndConnectionType()
         {
             // A value only for hollow-bolted branches; others get null.
-            return m_joint.LowerRightBranchIsHollowBolted ? m_joint.LowerRightBranchDirectlyBoltedEndConnectionType : (HollowSectionEndConnectionType?)null;
+            return m_joint.LowerRightBranchIsHollowBolted ? m_joint.LowerRightBranchDirectlyBoltedEndConnectionType : null;
         }
 
         private EndTeeConnectorType? GetLowerRightBranchBoltedPlateTeeConnectorType()
@@ -419,7 +419,7 @@ namespace CSAConnectionDesign.Builders
         private double? GetLowerRightBranchHollowSectionThickness()
         {
             // The wall thickness is returned only for hollow-bolted branches.
-            return m_joint.LowerRightBranchIsHollowBolted ? LowerRightBranchVerticalData().ConnectedThickness : (double?)null;
+            return m_joint.LowerRightBranchIsHollowBolted ? LowerRightBranchVerticalData().ConnectedThickness : null;
         }
 
         /// <summary>
@@ -428,7 +428,7 @@ namespace CSAConnectionDesign.Builders
         /// </summary>
         private double? GetLowerRightBranchHollowSectionMaterialFy()
         {
-            return m_joint.LowerRightBranchIsHollowBolted ? m_joint.LowerRightBranchMaterial.Fy : (double?)null;
+            return m_joint.LowerRightBranchIsHollowBolted ? m_joint.LowerRightBranchMaterial.Fy : null;
         }
 
         private double GetLowerRightBranchSectionArea()
@@ -605,7 +605,7 @@ namespace CSAConnectionDesign.Builders
             if (m_joint.LowerRightBranchIsHollowBolted)
                 return m_joint.LowerRightBranchDirectlyBoltedEndWeldSize;
 
-            return m_joint.LowerRightBranchIsTieRodBolted ? m_joint.LowerRightBranchDirectlyBoltedTieRodWeldSize : (double?)null;
+            return m_joint.LowerRightBranchIsTieRodBolted ? m_joint.LowerRightBranchDirectlyBoltedTieRodWeldSize : null;
         }
 
         /// <summary>
@@ -647,7 +647,7 @@ namespace CSAConnectionDesign.Builders
             if (m_joint.LowerRightBranchIsHollowBolted)
                 return m_joint.LowerRightBranchDirectlyBoltedEndPlateSlottedWeldLength;
 
-            return m_joint.LowerRightBranchIsTieRodBolted ? m_joint.LowerRightBranchDirectlyBoltedTieRodWeldLength : (double?)null;
+            return m_joint.LowerRightBranchIsTieRodBolted ? m_joint.LowerRightBranchDirectlyBoltedTieRodWeldLength : null;
         }
 
         /// <summary>

@@ -1049,177 +1049,177 @@ namespace CSAConnectionDesign.Connections
                 if ((VariableName) == 15)
                 {
                     if ((IsActive(7)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(7, BeamSection, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(7, BeamSection, null, null);
                 }
                 else if ((VariableName) == 16)
                 {
                     if ((IsActive(8)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(8, BeamPlateMaterial, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(8, BeamPlateMaterial, null, null);
                 }
                 else if ((VariableName) == 12)
                 {
                     if ((IsActive(9)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(9, SkewAngle.ToSmartString(General.Core.DataType.DoubleAngle), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(9, SkewAngle.ToSmartString(General.Core.DataType.DoubleAngle), null, null);
                 }
                 else if ((VariableName) == 13)
                 {
                     if ((IsActive(10)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(10, SlopeAngle.ToSmartString(General.Core.DataType.DoubleAngle), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(10, SlopeAngle.ToSmartString(General.Core.DataType.DoubleAngle), null, null);
                 }
                 else if ((VariableName) == 86)
                 {
                     if ((IsActive(11)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(11, ConnEccHrz.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(11, ConnEccHrz.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 14)
                 {
                     if ((IsActive(12)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(12, Setback.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(12, Setback.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 18)
                 {
                     if ((IsActive(15)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(15, Dc1.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(15, Dc1.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 17)
                 {
                     if ((IsActive(16)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(16, Ct.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(16, Ct.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 20)
                 {
                     if ((IsActive(17)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(17, Dc2.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(17, Dc2.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 19)
                 {
                     if ((IsActive(18)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(18, Cb.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(18, Cb.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 35)
                 {
                     if ((IsActive(19)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(19, SupportSection, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(19, SupportSection, null, null);
                 }
                 else if ((VariableName) == 36)
                 {
                     if ((IsActive(20)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(20, SupportPlateMaterial, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(20, SupportPlateMaterial, null, null);
                 }
                 else if ((VariableName) == 53)
                 {
                     if ((IsActive(23)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(23, Angle, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(23, Angle, null, null);
                 }
                 else if ((VariableName) == 54)
                 {
                     if ((IsActive(24)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(24, CangleMaterial, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(24, CangleMaterial, null, null);
                 }
                 else if ((VariableName) == 51)
                 {
                     if ((IsActive(27)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(27, Length.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(27, Length.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 6)
                 {
                     if ((IsActive(31)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(31, BeamPlateBoltsBolt, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(31, BeamPlateBoltsBolt, null, null);
                 }
                 else if ((VariableName) == 2)
                 {
                     if ((IsActive(34)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(34, BeamPlateBoltsSpaH.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(34, BeamPlateBoltsSpaH.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 1)
                 {
                     if ((IsActive(35)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(35, BeamPlateBoltsSpaV.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(35, BeamPlateBoltsSpaV.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 4)
                 {
                     if ((IsActive(36)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(36, BeamSidePlateLev.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(36, BeamSidePlateLev.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 5)
                 {
                     if ((IsActive(37)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(37, BeamSidePlateLeh.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(37, BeamSidePlateLeh.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 7)
                 {
                     if ((IsActive(38)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(38, LanguageReport.Description(BeamPlateBoltsBoltHT), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(38, LanguageReport.Description(BeamPlateBoltsBoltHT), null, null);
                 }
                 else if ((VariableName) == 8)
                 {
                     if ((IsActive(39)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(39, LanguageReport.Description(BeamPlateBoltsBoltVertSlot), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(39, LanguageReport.Description(BeamPlateBoltsBoltVertSlot), null, null);
                 }
                 else if ((VariableName) == 9)
                 {
                     if ((IsActive(40)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(40, LanguageReport.Description(BeamSidePlateBoltHT), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(40, LanguageReport.Description(BeamSidePlateBoltHT), null, null);
                 }
                 else if ((VariableName) == 10)
                 {
                     if ((IsActive(41)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(41, LanguageReport.Description(BeamSidePlateBoltVertSlot), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(41, LanguageReport.Description(BeamSidePlateBoltVertSlot), null, null);
                 }
                 else if ((VariableName) == 11)
                 {
                     if ((IsActive(43)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(43, BeamPlateWeldsWeldSize.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(43, BeamPlateWeldsWeldSize.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 30)
                 {
                     if ((IsActive(45)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(45, SupportPlateBoltsBolt, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(45, SupportPlateBoltsBolt, null, null);
                 }
                 else if ((VariableName) == 26)
                 {
                     if ((IsActive(48)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(48, SupportPlateBoltsSpaH.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(48, SupportPlateBoltsSpaH.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 25)
                 {
                     if ((IsActive(49)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(49, SupportPlateBoltsSpaV.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(49, SupportPlateBoltsSpaV.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 28)
                 {
                     if ((IsActive(50)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(50, SupSidePlateLev.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(50, SupSidePlateLev.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 29)
                 {
                     if ((IsActive(51)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(51, SupSidePlateLeh.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(51, SupSidePlateLeh.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else if ((VariableName) == 31)
                 {
                     if ((IsActive(52)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(52, LanguageReport.Description(SupportPlateBoltsBoltHT), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(52, LanguageReport.Description(SupportPlateBoltsBoltHT), null, null);
                 }
                 else if ((VariableName) == 32)
                 {
                     if ((IsActive(53)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(53, LanguageReport.Description(SupportPlateBoltsBoltVertSlot), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(53, LanguageReport.Description(SupportPlateBoltsBoltVertSlot), null, null);
                 }
                 else if ((VariableName) == 33)
                 {
                     if ((IsActive(54)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(54, LanguageReport.Description(SupSidePlateBoltHT), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(54, LanguageReport.Description(SupSidePlateBoltHT), null, null);
                 }
                 else if ((VariableName) == 34)
                 {
                     if ((IsActive(55)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(55, LanguageReport.Description(SupSidePlateBoltVertSlot), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(55, LanguageReport.Description(SupSidePlateBoltVertSlot), null, null);
                 }
                 else if ((VariableName) == 37)
                 {
                     if ((IsActive(57)))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(57, SupportPlateWeldsWeldSize.ToUnitSystem().ToSmartString(), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(57, SupportPlateWeldsWeldSize.ToUnitSystem().ToSmartString(), null, null);
                 }
                 else throw new ArgumentException();
             }

@@ -165,18 +165,18 @@ namespace CSAConnectionDesign.Connections
                         // shape test, so MatchesShape only runs on names the database knows.
                         if (this.mDatabase.Sections[this.BeamSection] == null)
                         {
-                            return (int)ConnectionErrors.ObjectDoesNotExist;
+                            return ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!this.MatchesShape(this.BeamSection, new SectionShapes[]{
                             SectionShapes.I, SectionShapes.I }))
                         {
-                            return (int)ConnectionErrors.MustBeISection;
+                            return ConnectionErrors.MustBeISection;
                         }
                         if ((!(((Math.Abs(this.SkewAngle) > MathEx.ZERO) && this.MatchesShape(this.BeamSection, new SectionShapes[]{
                             SectionShapes.I })) || (Math.Abs(this.SkewAngle) < 1.0))) || (!(((Math.Abs(this.SlopeAngle) > MathEx.ZERO) && this.MatchesShape(this.BeamSection, new SectionShapes[]{
                             SectionShapes.I})) || (Math.Abs(this.SlopeAngle) < 1.0))))
                         {
-                            return (int)ConnectionErrors.MustBeIShapedBeamToAllowAngles;
+                            return ConnectionErrors.MustBeIShapedBeamToAllowAngles;
                         }
                     }
                 break;
@@ -188,11 +188,11 @@ namespace CSAConnectionDesign.Connections
                         }
                         if (this.mDatabase.Materials[this.BeamPlateMaterial] == null)
                         {
-                            return (int)ConnectionErrors.ObjectDoesNotExist;
+                            return ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!this.ValidMaterial(this.BeamPlateMaterial))
                         {
-                            return (int)ConnectionErrors.MustBeValidMaterial;
+                            return ConnectionErrors.MustBeValidMaterial;
                         }
                     }
                 break;
@@ -202,7 +202,7 @@ namespace CSAConnectionDesign.Connections
                         // -60) passes. A skew of 60.5 is reported as not considered.
                         if (!(Math.Abs(this.SkewAngle) < (60.0 + MathEx.ZERO)))
                         {
-                            return (int)ConnectionErrors.MustBeLessThanMaximumAllowed;
+                            return ConnectionErrors.MustBeLessThanMaximumAllowed;
                         }
                     }
                 break;
@@ -212,7 +212,7 @@ namespace CSAConnectionDesign.Connections
                         // limit. A slope of 45 passes and 46 fails.
                         if (!(Math.Abs(this.SlopeAngle) < (45.0 + MathEx.ZERO)))
                         {
-                            return (int)ConnectionErrors.MustBeLessThanMaximumAllowed;
+                            return ConnectionErrors.MustBeLessThanMaximumAllowed;
                         }
                     }
                 break;
@@ -221,7 +221,7 @@ namespace CSAConnectionDesign.Connections
                         if (!this.MatchesShape(this.BeamSection, new SectionShapes[]{
                             SectionShapes.I}))
                         {
-                            return (int)ConnectionErrors.InvidValue;
+                            return ConnectionErrors.InvidValue;
                         }
                     }
                 break;
@@ -231,7 +231,7 @@ namespace CSAConnectionDesign.Connections
                         // cope, but not negative. The defaults are all 0 mm.
                         if (!(Dc1.ToDouble() >= 0.0))
                         {
-                            return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero;
+                            return ConnectionErrors.MustBeGreaterThanOrEqualToZero;
                         }
                     }
                 break;
@@ -239,7 +239,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(Ct.ToDouble() >= 0.0))
                         {
-                            return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero;
+                            return ConnectionErrors.MustBeGreaterThanOrEqualToZero;
                         }
                     }
                 break;
@@ -247,7 +247,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(Dc2.ToDouble() >= 0.0))
                         {
-                            return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero;
+                            return ConnectionErrors.MustBeGreaterThanOrEqualToZero;
                         }
                     }
                 break;
@@ -255,7 +255,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(Cb.ToDouble() >= 0.0))
                         {
-                            return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero;
+                            return ConnectionErrors.MustBeGreaterThanOrEqualToZero;
                         }
                     }
                 break;
@@ -267,12 +267,12 @@ namespace CSAConnectionDesign.Connections
                         }
                         if (this.mDatabase.Sections[this.SupportSection] == null)
                         {
-                            return (int)ConnectionErrors.ObjectDoesNotExist;
+                            return ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!this.MatchesShape(this.SupportSection, new SectionShapes[]{
                             SectionShapes.I}))
                         {
-                            return (int)ConnectionErrors.MustBeISection;
+                            return ConnectionErrors.MustBeISection;
                         }
                     }
                 break;
@@ -284,11 +284,11 @@ namespace CSAConnectionDesign.Connections
                         }
                         if (this.mDatabase.Materials[this.SupportPlateMaterial] == null)
                         {
-                            return (int)ConnectionErrors.ObjectDoesNotExist;
+                            return ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!this.ValidMaterial(this.SupportPlateMaterial))
                         {
-                            return (int)ConnectionErrors.MustBeValidMaterial;
+                            return ConnectionErrors.MustBeValidMaterial;
                         }
                     }
                 break;
@@ -298,7 +298,7 @@ namespace CSAConnectionDesign.Connections
                         // strictly positive, so 0 mm is rejected here, unlike the cope values.
                         if (!(tp.ToDouble() > 0.0))
                         {
-                            return (int)ConnectionErrors.MustBeGreaterThanZero;
+                            return ConnectionErrors.MustBeGreaterThanZero;
                         }
                     }
                 break;
@@ -310,11 +310,11 @@ namespace CSAConnectionDesign.Connections
                         }
                         if (this.mDatabase.Materials[this.EndPlateMaterial] == null)
                         {
-                            return (int)ConnectionErrors.ObjectDoesNotExist;
+                            return ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!this.ValidMaterial(this.EndPlateMaterial))
                         {
-                            return (int)ConnectionErrors.MustBeValidMaterial;
+                            return ConnectionErrors.MustBeValidMaterial;
                         }
                     }
                 break;
@@ -325,7 +325,7 @@ namespace CSAConnectionDesign.Connections
                         // only when PosC is Top.
                         if (!this.TopRowDistanceValidForBeamGeometry(BeamSection, Dc1.ToDouble(), Lev.ToDouble(), BoltDistanceToTopBeamFlange.ToDouble()))
                         {
-                            return (int)ConnectionErrors.TopBoltRowDistanceNotAdequateToBeamGeometry;
+                            return ConnectionErrors.TopBoltRowDistanceNotAdequateToBeamGeometry;
                         }
                     }
                 break;
@@ -337,11 +337,11 @@ namespace CSAConnectionDesign.Connections
                         }
                         if (this.mDatabase.Welds[this.EndPlateWeldsWeld] == null)
                         {
-                            return (int)ConnectionErrors.ObjectDoesNotExist;
+                            return ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!ValidWelds(this.EndPlateWeldsWeld))
                         {
-                            return (int)ConnectionErrors.MustBeValidWeld;
+                            return ConnectionErrors.MustBeValidWeld;
                         }
                     }
                 break;
@@ -349,7 +349,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(EndPlateWeldsWeldSize.ToDouble() > 0.0))
                         {
-                            return (int)ConnectionErrors.MustBeGreaterThanZero;
+                            return ConnectionErrors.MustBeGreaterThanZero;
                         }
                     }
                 break;
@@ -361,11 +361,11 @@ namespace CSAConnectionDesign.Connections
                         }
                         if (this.mDatabase.Bolts[this.Bolt] == null)
                         {
-                            return (int)ConnectionErrors.ObjectDoesNotExist;
+                            return ConnectionErrors.ObjectDoesNotExist;
                         }
                         if (!this.ValidBolt(this.Bolt))
                         {
-                            return (int)ConnectionErrors.MustBeValidBolt;
+                            return ConnectionErrors.MustBeValidBolt;
                         }
                     }
                 break;
@@ -375,7 +375,7 @@ namespace CSAConnectionDesign.Connections
                         // this limit.
                         if (Nrow < 2)
                         {
-                            return (int)ConnectionErrors.MustBeInt2OrMore;
+                            return ConnectionErrors.MustBeInt2OrMore;
                         }
                     }
                 break;
@@ -383,7 +383,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(SpaH.ToDouble() > 0.0))
                         {
-                            return (int)ConnectionErrors.MustBeGreaterThanZero;
+                            return ConnectionErrors.MustBeGreaterThanZero;
                         }
                     }
                 break;
@@ -391,7 +391,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(SpaV.ToDouble() > 0.0))
                         {
-                            return (int)ConnectionErrors.MustBeGreaterThanZero;
+                            return ConnectionErrors.MustBeGreaterThanZero;
                         }
                     }
                 break;
@@ -399,7 +399,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(Lev.ToDouble() > 0.0))
                         {
-                            return (int)ConnectionErrors.MustBeGreaterThanZero;
+                            return ConnectionErrors.MustBeGreaterThanZero;
                         }
                     }
                 break;
@@ -407,7 +407,7 @@ namespace CSAConnectionDesign.Connections
                     {
                         if (!(Leh.ToDouble() > 0.0))
                         {
-                            return (int)ConnectionErrors.MustBeGreaterThanZero;
+                            return ConnectionErrors.MustBeGreaterThanZero;
                         }
                     }
                 break;
@@ -986,7 +986,7 @@ namespace CSAConnectionDesign.Connections
             var iModelJoint = ModelJoint as IModelJointBeamColumnWeb;
             var iModelDesignParameters = ModelJoint.DesignParameters;
             var lResult = new List<int>();
-            if (!iModelJoint.AreMembersPrismatic) lResult.Add((int)ConnectionErrors.ConnectionSupportsOnlyPrismaticMembers);
+            if (!iModelJoint.AreMembersPrismatic) lResult.Add(ConnectionErrors.ConnectionSupportsOnlyPrismaticMembers);
             Errors = lResult.ToArray();
             return lResult.Count == 0;
         }

@@ -318,42 +318,42 @@ namespace CSAConnectionDesign.Connections {
             if (_ModelJoint.Branch1 != null) {
                 // This is Branch1, the upper-right brace. It is skipped when the model has no
                 // Branch1, and the previous set-back then stays in place.
-                this.URBranch_s = (Quantity)Quantity.FromSample(_ModelJoint.Branch1.SetBack, this.URBranch_s);
+                this.URBranch_s = Quantity.FromSample(_ModelJoint.Branch1.SetBack, this.URBranch_s);
             }
             // Branch2 maps to the upper brace. The set-back is left unchanged when this branch is
             // absent from the model.
             if (_ModelJoint.Branch2 != null) {
                 // The current UBranch_s is the sample for the conversion, so it must be set before
                 // this runs.
-                this.UBranch_s = (Quantity)Quantity.FromSample(_ModelJoint.Branch2.SetBack, this.UBranch_s);
+                this.UBranch_s = Quantity.FromSample(_ModelJoint.Branch2.SetBack, this.UBranch_s);
             }
             // Branch3 maps to the upper-left brace. The set-back is left unchanged when this
             // branch is absent from the model.
             if (_ModelJoint.Branch3 != null) {
                 // The current ULBranch_s is the sample for the conversion, so it must be set
                 // before this runs.
-                this.ULBranch_s = (Quantity)Quantity.FromSample(_ModelJoint.Branch3.SetBack, this.ULBranch_s);
+                this.ULBranch_s = Quantity.FromSample(_ModelJoint.Branch3.SetBack, this.ULBranch_s);
             }
             // Branch4 maps to the lower-left brace. The set-back is left unchanged when this
             // branch is absent from the model.
             if (_ModelJoint.Branch4 != null) {
                 // The current LLBranch_s is the sample for the conversion, so it must be set
                 // before this runs.
-                this.LLBranch_s = (Quantity)Quantity.FromSample(_ModelJoint.Branch4.SetBack, this.LLBranch_s);
+                this.LLBranch_s = Quantity.FromSample(_ModelJoint.Branch4.SetBack, this.LLBranch_s);
             }
             // Branch5 maps to the lower brace. The set-back is left unchanged when this branch is
             // absent from the model.
             if (_ModelJoint.Branch5 != null) {
                 // The current LBranch_s is the sample for the conversion, so it must be set before
                 // this runs.
-                this.LBranch_s = (Quantity)Quantity.FromSample(_ModelJoint.Branch5.SetBack, this.LBranch_s);
+                this.LBranch_s = Quantity.FromSample(_ModelJoint.Branch5.SetBack, this.LBranch_s);
             }
             // Branch6 maps to the lower-right brace. The set-back is left unchanged when this
             // branch is absent from the model.
             if (_ModelJoint.Branch6 != null) {
                 // The current LRBranch_s is the sample for the conversion, so it must be set
                 // before this runs.
-                this.LRBranch_s = (Quantity)Quantity.FromSample(_ModelJoint.Branch6.SetBack, this.LRBranch_s);
+                this.LRBranch_s = Quantity.FromSample(_ModelJoint.Branch6.SetBack, this.LRBranch_s);
             }
         }
 

@@ -43,7 +43,7 @@ namespace CSAConnectionDesign.Connections
         /// Gives the base spreadsheet a new row with every force and moment set to a typed zero
         /// rather than null.
         /// </summary>
-        protected override ILoadsCBBRecord CreateRecord() => (ILoadsCBBRecord)new LoadsCBBRecord();
+        protected override ILoadsCBBRecord CreateRecord() => new LoadsCBBRecord();
 
         [DescriptorAttribute]
         public IStringColumn Description
@@ -53,7 +53,7 @@ namespace CSAConnectionDesign.Connections
                 // The adapter holds no data of its own; reads and writes go through the delegates
                 // to the record at the given row, so it stays valid as rows are added or removed.
                 if (this.mDescription == null)
-                    this.mDescription = (IStringColumn)new CStringColumn(new DGetCellValue<string>(this.GetDescription), new DSetCellValue<string>(this.SetDescription));
+                    this.mDescription = new CStringColumn(new DGetCellValue<string>(this.GetDescription), new DSetCellValue<string>(this.SetDescription));
                 return this.mDescription;
             }
         }
@@ -72,7 +72,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mAxial == null)
-                    this.mAxial = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetAxial), new DSetCellValue<Quantity>(this.SetAxial));
+                    this.mAxial = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetAxial), new DSetCellValue<Quantity>(this.SetAxial));
                 return this.mAxial;
             }
         }
@@ -87,7 +87,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mV2 == null)
-                    this.mV2 = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetV2), new DSetCellValue<Quantity>(this.SetV2));
+                    this.mV2 = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetV2), new DSetCellValue<Quantity>(this.SetV2));
                 return this.mV2;
             }
         }
@@ -102,7 +102,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mM33 == null)
-                    this.mM33 = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetM33), new DSetCellValue<Quantity>(this.SetM33));
+                    this.mM33 = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetM33), new DSetCellValue<Quantity>(this.SetM33));
                 return this.mM33;
             }
         }
@@ -117,7 +117,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mLeftBeamAxial == null)
-                    this.mLeftBeamAxial = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetLeftBeamAxial), new DSetCellValue<Quantity>(this.SetLeftBeamAxial));
+                    this.mLeftBeamAxial = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetLeftBeamAxial), new DSetCellValue<Quantity>(this.SetLeftBeamAxial));
                 return this.mLeftBeamAxial;
             }
         }
@@ -132,7 +132,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mLeftBeamV2 == null)
-                    this.mLeftBeamV2 = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetLeftBeamV2), new DSetCellValue<Quantity>(this.SetLeftBeamV2));
+                    this.mLeftBeamV2 = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetLeftBeamV2), new DSetCellValue<Quantity>(this.SetLeftBeamV2));
                 return this.mLeftBeamV2;
             }
         }
@@ -147,7 +147,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mLeftBeamM3 == null)
-                    this.mLeftBeamM3 = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetLeftBeamM3), new DSetCellValue<Quantity>(this.SetLeftBeamM3));
+                    this.mLeftBeamM3 = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetLeftBeamM3), new DSetCellValue<Quantity>(this.SetLeftBeamM3));
                 return this.mLeftBeamM3;
             }
         }
@@ -162,7 +162,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mColAxial == null)
-                    this.mColAxial = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetColAxial), new DSetCellValue<Quantity>(this.SetColAxial));
+                    this.mColAxial = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetColAxial), new DSetCellValue<Quantity>(this.SetColAxial));
                 return this.mColAxial;
             }
         }
@@ -177,7 +177,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mColV2 == null)
-                    this.mColV2 = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetColV2), new DSetCellValue<Quantity>(this.SetColV2));
+                    this.mColV2 = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetColV2), new DSetCellValue<Quantity>(this.SetColV2));
                 return this.mColV2;
             }
         }
@@ -192,7 +192,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mColM3 == null)
-                    this.mColM3 = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetColM3), new DSetCellValue<Quantity>(this.SetColM3));
+                    this.mColM3 = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetColM3), new DSetCellValue<Quantity>(this.SetColM3));
                 return this.mColM3;
             }
         }
@@ -207,7 +207,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mColM2 == null)
-                    this.mColM2 = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetColM2), new DSetCellValue<Quantity>(this.SetColM2));
+                    this.mColM2 = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetColM2), new DSetCellValue<Quantity>(this.SetColM2));
                 return this.mColM2;
             }
         }
@@ -222,7 +222,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mBrace1Axial == null)
-                    this.mBrace1Axial = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetBrace1Axial), new DSetCellValue<Quantity>(this.SetBrace1Axial));
+                    this.mBrace1Axial = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetBrace1Axial), new DSetCellValue<Quantity>(this.SetBrace1Axial));
                 return this.mBrace1Axial;
             }
         }
@@ -237,7 +237,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mBrace2Axial == null)
-                    this.mBrace2Axial = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetBrace2Axial), new DSetCellValue<Quantity>(this.SetBrace2Axial));
+                    this.mBrace2Axial = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetBrace2Axial), new DSetCellValue<Quantity>(this.SetBrace2Axial));
                 return this.mBrace2Axial;
             }
         }
@@ -252,7 +252,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mBrace3Axial == null)
-                    this.mBrace3Axial = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetBrace3Axial), new DSetCellValue<Quantity>(this.SetBrace3Axial));
+                    this.mBrace3Axial = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetBrace3Axial), new DSetCellValue<Quantity>(this.SetBrace3Axial));
                 return this.mBrace3Axial;
             }
         }
@@ -267,7 +267,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mBrace4Axial == null)
-                    this.mBrace4Axial = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetBrace4Axial), new DSetCellValue<Quantity>(this.SetBrace4Axial));
+                    this.mBrace4Axial = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetBrace4Axial), new DSetCellValue<Quantity>(this.SetBrace4Axial));
                 return this.mBrace4Axial;
             }
         }
@@ -282,7 +282,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public void SaveToRepository(string Name, IData Data)
         {
-            new SpreadSheetTableDataTransporter<ILoadsCBBRecord>((SpreadSheetData<ILoadsCBBRecord>)this).WriteToTable(Name, Data);
+            new SpreadSheetTableDataTransporter<ILoadsCBBRecord>(this).WriteToTable(Name, Data);
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public void ReadFromRepository(IData Data, string Name)
         {
-            new SpreadSheetTableDataTransporter<ILoadsCBBRecord>((SpreadSheetData<ILoadsCBBRecord>)this).ReadFromTable(Name, Data);
+            new SpreadSheetTableDataTransporter<ILoadsCBBRecord>(this).ReadFromTable(Name, Data);
         }
 
         /// <summary>
@@ -368,39 +368,39 @@ namespace CSAConnectionDesign.Connections
                 switch (Index)
                 {
                     case 0:
-                        return (IDataColumn)new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, this.Description);
+                        return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, this.Description);
                     case 1:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("Axial", "Right beam", EColumnDataType.Quantity, this.Axial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Right beam", EColumnDataType.Quantity, this.Axial);
                     case 2:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("V2", "Right beam", EColumnDataType.Quantity, this.V2);
+                        return new DataColumm<IQuantityColumn>("V2", "Right beam", EColumnDataType.Quantity, this.V2);
                     case 3:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("M3", "Right beam", EColumnDataType.Quantity, this.M33);
+                        return new DataColumm<IQuantityColumn>("M3", "Right beam", EColumnDataType.Quantity, this.M33);
                     case 4:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("Axial", "Left beam", EColumnDataType.Quantity, this.LeftBeamAxial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Left beam", EColumnDataType.Quantity, this.LeftBeamAxial);
                     case 5:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("V2", "Left beam", EColumnDataType.Quantity, this.LeftBeamV2);
+                        return new DataColumm<IQuantityColumn>("V2", "Left beam", EColumnDataType.Quantity, this.LeftBeamV2);
                     case 6:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("M3", "Left beam", EColumnDataType.Quantity, this.LeftBeamM3);
+                        return new DataColumm<IQuantityColumn>("M3", "Left beam", EColumnDataType.Quantity, this.LeftBeamM3);
                     case 7:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.Quantity, this.ColAxial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.Quantity, this.ColAxial);
                     case 8:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.Quantity, this.ColV2);
+                        return new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.Quantity, this.ColV2);
                     case 9:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("M3", "Column", EColumnDataType.Quantity, this.ColM3);
+                        return new DataColumm<IQuantityColumn>("M3", "Column", EColumnDataType.Quantity, this.ColM3);
                     case 10:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("M2", "Column", EColumnDataType.Quantity, this.ColM2);
+                        return new DataColumm<IQuantityColumn>("M2", "Column", EColumnDataType.Quantity, this.ColM2);
                     case 11:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("Axial", "Brace 1", EColumnDataType.Quantity, this.Brace1Axial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Brace 1", EColumnDataType.Quantity, this.Brace1Axial);
                     case 12:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("Axial", "Brace 2", EColumnDataType.Quantity, this.Brace2Axial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Brace 2", EColumnDataType.Quantity, this.Brace2Axial);
                     case 13:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("Axial", "Brace 3", EColumnDataType.Quantity, this.Brace3Axial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Brace 3", EColumnDataType.Quantity, this.Brace3Axial);
                     case 14:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("Axial", "Brace 4", EColumnDataType.Quantity, this.Brace4Axial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Brace 4", EColumnDataType.Quantity, this.Brace4Axial);
                     // Indexes outside 0 to ColumnCount-1 give null instead of throwing, so callers
                     // must stay within ColumnCount.
                     default:
-                        return (IDataColumn)null;
+                        return null;
                 }
             }
         }

@@ -27,7 +27,7 @@ namespace CSAConnectionDesign.Connections
         {
         }
 
-        protected override ILoadsCM3CV2CAxRecord CreateRecord() => (ILoadsCM3CV2CAxRecord)new LoadsCM3CV2CAxRecord();
+        protected override ILoadsCM3CV2CAxRecord CreateRecord() => new LoadsCM3CV2CAxRecord();
 
         [DescriptorAttribute]
         public IStringColumn Description
@@ -35,7 +35,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mDescription == null)
-                    this.mDescription = (IStringColumn)new CStringColumn(new DGetCellValue<string>(this.GetDescription), new DSetCellValue<string>(this.SetDescription));
+                    this.mDescription = new CStringColumn(new DGetCellValue<string>(this.GetDescription), new DSetCellValue<string>(this.SetDescription));
                 return this.mDescription;
             }
         }
@@ -50,7 +50,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mAxial == null)
-                    this.mAxial = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetAxial), new DSetCellValue<Quantity>(this.SetAxial));
+                    this.mAxial = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetAxial), new DSetCellValue<Quantity>(this.SetAxial));
                 return this.mAxial;
             }
         }
@@ -65,7 +65,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mM33 == null)
-                    this.mM33 = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetM33), new DSetCellValue<Quantity>(this.SetM33));
+                    this.mM33 = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetM33), new DSetCellValue<Quantity>(this.SetM33));
                 return this.mM33;
             }
         }
@@ -80,7 +80,7 @@ namespace CSAConnectionDesign.Connections
             get
             {
                 if (this.mV22 == null)
-                    this.mV22 = (IQuantityColumn)new CQuantityColumn(new DGetCellValue<Quantity>(this.GetV22), new DSetCellValue<Quantity>(this.SetV22));
+                    this.mV22 = new CQuantityColumn(new DGetCellValue<Quantity>(this.GetV22), new DSetCellValue<Quantity>(this.SetV22));
                 return this.mV22;
             }
         }
@@ -94,7 +94,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public void SaveToRepository(string Name, IData Data)
         {
-            new SpreadSheetTableDataTransporter<ILoadsCM3CV2CAxRecord>((SpreadSheetData<ILoadsCM3CV2CAxRecord>)this).WriteToTable(Name, Data);
+            new SpreadSheetTableDataTransporter<ILoadsCM3CV2CAxRecord>(this).WriteToTable(Name, Data);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace CSAConnectionDesign.Connections
         /// </summary>
         public void ReadFromRepository(IData Data, string Name)
         {
-            new SpreadSheetTableDataTransporter<ILoadsCM3CV2CAxRecord>((SpreadSheetData<ILoadsCM3CV2CAxRecord>)this).ReadFromTable(Name, Data);
+            new SpreadSheetTableDataTransporter<ILoadsCM3CV2CAxRecord>(this).ReadFromTable(Name, Data);
         }
 
         /// <summary>
@@ -151,15 +151,15 @@ namespace CSAConnectionDesign.Connections
                 switch (Index)
                 {
                     case 0:
-                        return (IDataColumn)new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, this.Description);
+                        return new DataColumm<IStringColumn>("Description", "Load", EColumnDataType.String, this.Description);
                     case 1:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.Quantity, this.Axial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Column", EColumnDataType.Quantity, this.Axial);
                     case 2:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("M3", "Column", EColumnDataType.Quantity, this.M33);
+                        return new DataColumm<IQuantityColumn>("M3", "Column", EColumnDataType.Quantity, this.M33);
                     case 3:
-                        return (IDataColumn)new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.Quantity, this.V22);
+                        return new DataColumm<IQuantityColumn>("V2", "Column", EColumnDataType.Quantity, this.V22);
                     default:
-                        return (IDataColumn)null;
+                        return null;
                 }
             }
         }

@@ -467,103 +467,103 @@ namespace CSAConnectionDesign.Connections
                 // The checks run in order: empty name, then database lookup, then shape. A later
                 // check therefore never sees a missing section.
                 case 6:
-                    if(string.IsNullOrWhiteSpace(this.BeamSection)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
-                    if (this.mDatabase.Sections[this.BeamSection] == null) {  return (int)ConnectionErrors.ObjectDoesNotExist; }
-                    if (!this.MatchesShape(this.BeamSection , SectionShapes.I , SectionShapes.I)) { return (int)ConnectionErrors.MustBeISection; }
-                    if ((!(Math.Abs(this.SkewAngle) < 1) && !this.MatchesShape(this.BeamSection , SectionShapes.I)) || (!(Math.Abs(this.slopeAngle) < 1) && !this.MatchesShape(this.BeamSection , SectionShapes.I))) { return (int)ConnectionErrors.MustBeIShapedBeamToAllowAngles; }
+                    if(string.IsNullOrWhiteSpace(this.BeamSection)) { return ConnectionErrors.ObjectMustBeAssigned; }
+                    if (this.mDatabase.Sections[this.BeamSection] == null) {  return ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.MatchesShape(this.BeamSection , SectionShapes.I , SectionShapes.I)) { return ConnectionErrors.MustBeISection; }
+                    if ((!(Math.Abs(this.SkewAngle) < 1) && !this.MatchesShape(this.BeamSection , SectionShapes.I)) || (!(Math.Abs(this.slopeAngle) < 1) && !this.MatchesShape(this.BeamSection , SectionShapes.I))) { return ConnectionErrors.MustBeIShapedBeamToAllowAngles; }
 
                     break;
                 case 7:
-                    if(string.IsNullOrWhiteSpace(this.BeamPlateMaterial)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
-                     if (this.mDatabase.Materials[this.BeamPlateMaterial] == null) { return (int)ConnectionErrors.ObjectDoesNotExist; }
-                    if (!this.ValidMaterial(this.BeamPlateMaterial)) { return (int)ConnectionErrors.MustBeValidMaterial ; }
+                    if(string.IsNullOrWhiteSpace(this.BeamPlateMaterial)) { return ConnectionErrors.ObjectMustBeAssigned; }
+                     if (this.mDatabase.Materials[this.BeamPlateMaterial] == null) { return ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.ValidMaterial(this.BeamPlateMaterial)) { return ConnectionErrors.MustBeValidMaterial; }
                     break;
                 case 8:
                     // Adding MathEx.ZERO lets exactly 60 pass, matching the "less or equal"
                     // message. The slope check does the same with 45.
-                    if(!(Math.Abs(this.SkewAngle) < 60 + MathEx.ZERO)) { return (int)ConnectionErrors.MustBeLessThanMaximumAllowed; }
+                    if(!(Math.Abs(this.SkewAngle) < 60 + MathEx.ZERO)) { return ConnectionErrors.MustBeLessThanMaximumAllowed; }
                     break;
                 case 9:
-                    if(!(Math.Abs(this.slopeAngle) < 45 + MathEx.ZERO)) { return (int)ConnectionErrors.MustBeLessThanMaximumAllowed; }
+                    if(!(Math.Abs(this.slopeAngle) < 45 + MathEx.ZERO)) { return ConnectionErrors.MustBeLessThanMaximumAllowed; }
                     break;
                 case 11:
                     // The "not >= 0" form also rejects NaN, which fails every comparison. The
                     // other numeric checks here are written the same way.
-                    if(!(this.Setback.ToDouble() >= 0)) { return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
+                    if(!(this.Setback.ToDouble() >= 0)) { return ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
                     break;
                 case 12:
-                    if(!this.MatchesShape(this.BeamSection , SectionShapes.I , SectionShapes.I)) { return (int)ConnectionErrors.MustBeISection; }
+                    if(!this.MatchesShape(this.BeamSection , SectionShapes.I , SectionShapes.I)) { return ConnectionErrors.MustBeISection; }
                     break;
                 case 14:
-                    if(!(this.dc1.ToDouble() >= 0)) { return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
+                    if(!(this.dc1.ToDouble() >= 0)) { return ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
                     break;
                 case 15:
-                    if(!(this.ct.ToDouble() >= 0)) { return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
+                    if(!(this.ct.ToDouble() >= 0)) { return ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
                     break;
                 case 16:
-                    if(!(this.dc2.ToDouble() >= 0)) { return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
+                    if(!(this.dc2.ToDouble() >= 0)) { return ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
                     break;
                 case 17:
-                    if(!(this.cb.ToDouble() >= 0)) { return (int)ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
+                    if(!(this.cb.ToDouble() >= 0)) { return ConnectionErrors.MustBeGreaterThanOrEqualToZero; }
                     break;
                 case 18:
-                    if(string.IsNullOrWhiteSpace(this.SupportSection)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
-                    if (this.mDatabase.Sections[this.SupportSection] == null) {  return (int)ConnectionErrors.ObjectDoesNotExist; }
-                    if (!this.MatchesShape(this.SupportSection , SectionShapes.I , SectionShapes.HSS_RECT , SectionShapes.HSS_CIRC)) { return (int)ConnectionErrors.MustBeValid_I_RECT_CIRC; }
+                    if(string.IsNullOrWhiteSpace(this.SupportSection)) { return ConnectionErrors.ObjectMustBeAssigned; }
+                    if (this.mDatabase.Sections[this.SupportSection] == null) {  return ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.MatchesShape(this.SupportSection , SectionShapes.I , SectionShapes.HSS_RECT , SectionShapes.HSS_CIRC)) { return ConnectionErrors.MustBeValid_I_RECT_CIRC; }
                     break;
                 case 19:
-                    if(string.IsNullOrWhiteSpace(this.SupportPlateMaterial)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
-                     if (this.mDatabase.Materials[this.SupportPlateMaterial] == null) { return (int)ConnectionErrors.ObjectDoesNotExist; }
-                    if (!this.ValidMaterial(this.SupportPlateMaterial)) { return (int)ConnectionErrors.MustBeValidMaterial ; }
+                    if(string.IsNullOrWhiteSpace(this.SupportPlateMaterial)) { return ConnectionErrors.ObjectMustBeAssigned; }
+                     if (this.mDatabase.Materials[this.SupportPlateMaterial] == null) { return ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.ValidMaterial(this.SupportPlateMaterial)) { return ConnectionErrors.MustBeValidMaterial; }
                     break;
 
                 case 22:
-                    if(!(this.plateTp.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
+                    if(!(this.plateTp.ToDouble() > 0)) { return ConnectionErrors.MustBeGreaterThanZero; }
                     break;
                 case 23:
-                    if(string.IsNullOrWhiteSpace(this.PlateMaterial)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
-                     if (this.mDatabase.Materials[this.PlateMaterial] == null) { return (int)ConnectionErrors.ObjectDoesNotExist; }
-                    if (!this.ValidMaterial(this.PlateMaterial)) { return (int)ConnectionErrors.MustBeValidMaterial ; }
+                    if(string.IsNullOrWhiteSpace(this.PlateMaterial)) { return ConnectionErrors.ObjectMustBeAssigned; }
+                     if (this.mDatabase.Materials[this.PlateMaterial] == null) { return ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.ValidMaterial(this.PlateMaterial)) { return ConnectionErrors.MustBeValidMaterial; }
                     break;
                 case 25:
-                    if(string.IsNullOrWhiteSpace(this.Bolt)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
-                     if (this.mDatabase.Bolts[this.Bolt] == null) { return (int)ConnectionErrors.ObjectDoesNotExist; }
-                    if (!this.ValidBolt(this.Bolt)) { return (int)ConnectionErrors.MustBeValidBolt ; }
+                    if(string.IsNullOrWhiteSpace(this.Bolt)) { return ConnectionErrors.ObjectMustBeAssigned; }
+                     if (this.mDatabase.Bolts[this.Bolt] == null) { return ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.ValidBolt(this.Bolt)) { return ConnectionErrors.MustBeValidBolt; }
                     break;
                 case 26:
                     // The top-row check depends on the beam section, the top cope depth, Lev and
                     // the distance to the first row together, so changing any of them can change
                     // this result.
-                    if (!TopRowDistanceValidForBeamGeometry(BeamSection, dc1.ToDouble(), Lev.ToDouble(), DistBeamTopFirstBoltsRow.ToDouble())) { return (int)ConnectionErrors.TopBoltRowDistanceNotAdequateToBeamGeometry; }
+                    if (!TopRowDistanceValidForBeamGeometry(BeamSection, dc1.ToDouble(), Lev.ToDouble(), DistBeamTopFirstBoltsRow.ToDouble())) { return ConnectionErrors.TopBoltRowDistanceNotAdequateToBeamGeometry; }
                     break;
                 case 27:
-                    if(!(this.A.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
+                    if(!(this.A.ToDouble() > 0)) { return ConnectionErrors.MustBeGreaterThanZero; }
                     break;
                 case 28:
-                    if(!(this.Nrow > 1)) { return (int)ConnectionErrors.MustBeInt1OrMore; }
+                    if(!(this.Nrow > 1)) { return ConnectionErrors.MustBeInt1OrMore; }
                     break;
                 case 29:
-                    if(!(this.Ncol > 0)) { return (int)ConnectionErrors.MustBeInt1OrMore; }
+                    if(!(this.Ncol > 0)) { return ConnectionErrors.MustBeInt1OrMore; }
                     break;
                 case 30:
-                    if(!(this.SpaH.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
+                    if(!(this.SpaH.ToDouble() > 0)) { return ConnectionErrors.MustBeGreaterThanZero; }
                     break;
                 case 31:
-                    if(!(this.SpaV.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
+                    if(!(this.SpaV.ToDouble() > 0)) { return ConnectionErrors.MustBeGreaterThanZero; }
                     break;
                 case 32:
-                    if(!(this.Lev.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
+                    if(!(this.Lev.ToDouble() > 0)) { return ConnectionErrors.MustBeGreaterThanZero; }
                     break;
                 case 33:
-                    if(!(this.Leh.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
+                    if(!(this.Leh.ToDouble() > 0)) { return ConnectionErrors.MustBeGreaterThanZero; }
                     break;
                 case 38:
-                    if(string.IsNullOrWhiteSpace(this.Weld)) { return (int)ConnectionErrors.ObjectMustBeAssigned; }
-                     if (this.mDatabase.Welds[this.Weld] == null) { return (int)ConnectionErrors.ObjectDoesNotExist; }
-                    if (!this.ValidWelds(this.Weld)) { return (int)ConnectionErrors.MustBeValidWeld ; }
+                    if(string.IsNullOrWhiteSpace(this.Weld)) { return ConnectionErrors.ObjectMustBeAssigned; }
+                     if (this.mDatabase.Welds[this.Weld] == null) { return ConnectionErrors.ObjectDoesNotExist; }
+                    if (!this.ValidWelds(this.Weld)) { return ConnectionErrors.MustBeValidWeld; }
                     break;
                 case 39:
-                    if(!(this.WeldSize.ToDouble() > 0)) { return (int)ConnectionErrors.MustBeGreaterThanZero; }
+                    if(!(this.WeldSize.ToDouble() > 0)) { return ConnectionErrors.MustBeGreaterThanZero; }
                     break;
 
             }
@@ -1087,7 +1087,7 @@ namespace CSAConnectionDesign.Connections
             List<int> _Errors = new List<int>();
             // Non-prismatic members are the only reason this method gives for rejecting a model
             // joint.
-            if (!_ModelJoint.AreMembersPrismatic) { _Errors.Add((int)ConnectionErrors.ConnectionSupportsOnlyPrismaticMembers); }
+            if (!_ModelJoint.AreMembersPrismatic) { _Errors.Add(ConnectionErrors.ConnectionSupportsOnlyPrismaticMembers); }
                        
              Errors = _Errors.ToArray();
             return (_Errors.Count == 0);

@@ -30,7 +30,7 @@ namespace CSAConnectionDesign.Connections
             // The base reset runs first, so the values below override whatever it sets.
             base.ResetToDefaults();
             AnalysisMethod = BoltGroupAnalysisMethod.Elastic;
-            Weld = ((Weld)mDatabase.Welds.Default).Name;
+            Weld = mDatabase.Welds.Default.Name;
             // Quantities are parsed from persistence strings in millimetres. For example, an 8 mm
             // weld on a 250 by 200 group with a 50 mm A size.
             WeldSize = Quantity.ParsePersistenceString("8 mm");

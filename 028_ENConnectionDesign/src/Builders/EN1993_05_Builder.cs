@@ -541,7 +541,7 @@ namespace ENConnectionDesign.Builders
             // The joint is cast to SupportBeamJointDeprecated to read the support section and
             // material. The cast throws InvalidCastException if the joint does not derive from
             // that type. The support member is always treated as not rotated.
-            MemberHSSInfo memberInfo = new MemberHSSInfo(((SupportBeamJointDeprecated)joint).SupportSection, ((SupportBeamJointDeprecated)joint).SupportMaterial, SteelFrameConnectionElements.Rotation.Angle0);
+            MemberHSSInfo memberInfo = new MemberHSSInfo(joint.SupportSection, joint.SupportMaterial, SteelFrameConnectionElements.Rotation.Angle0);
 
             EN1993_05.Design.CapPlate.PlateDesignInfo plateInfo = new EN1993_05.Design.CapPlate.PlateDesignInfo(joint.CapPlateMaterial, joint.DistBoltsFlange,
                 joint.PlateLeH, joint.PlateLeV, joint.PlateSpaV, joint.CapPlateHoleType, joint.CapPlateVertSlot);

@@ -844,35 +844,35 @@ namespace ENConnectionDesign.Connections
             CapPlateJointDxf joint = Joint as CapPlateJointDxf;
             DesignParametersEN dp = DesignParameters as DesignParametersEN;
 
-            ((SupportBeamJointDeprecated)joint).SupportSection = mDatabase.Sections[ColumnSection];
-            ((SupportBeamJointDeprecated)joint).BeamSection = mDatabase.Sections[BeamSection];
-            ((CapPlateJoint)joint).SupportOrientation = SupportOrientation;
-            ((SupportBeamJointDeprecated)joint).BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
-            ((SupportBeamJointDeprecated)joint).SupportMaterial = mDatabase.Materials[ColumnPlateMaterial];
-            ((CapPlateJoint)joint).BoltsBeam = mDatabase.Bolts[Bolt];
-            ((CapPlateJoint)joint).IsBuiltUp = BuiltUp;
-            ((CapPlateJoint)joint).ConnectionPlateThickness = BeamPlateTp.ToDouble();
-            ((CapPlateJoint)joint).CapPlateThickness = Tp.ToDouble();
+            joint.SupportSection = mDatabase.Sections[ColumnSection];
+            joint.BeamSection = mDatabase.Sections[BeamSection];
+            joint.SupportOrientation = SupportOrientation;
+            joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
+            joint.SupportMaterial = mDatabase.Materials[ColumnPlateMaterial];
+            joint.BoltsBeam = mDatabase.Bolts[Bolt];
+            joint.IsBuiltUp = BuiltUp;
+            joint.ConnectionPlateThickness = BeamPlateTp.ToDouble();
+            joint.CapPlateThickness = Tp.ToDouble();
             // A cap plate always sits at a column end, so both the design parameters and the joint
             // are flagged regardless of user input.
             if (dp != null) dp.IsColumnEnd = true;
-            ((SupportBeamJointDeprecated)joint).IsColumnEnd = true;
-            ((CapPlateJoint)joint).StiffenerNumber = Ns;
-            ((CapPlateJoint)joint).StiffenerChamfer = Cc.ToDouble();
-            ((CapPlateJoint)joint).StiffenerThickness = Ts.ToDouble();
-            ((CapPlateJoint)joint).StiffenerWidth = bs.ToDouble();
-            ((CapPlateJoint)joint).StiffenerFy = Fy.ToDouble();
-            ((CapPlateJoint)joint).CapPlateMaterial = mDatabase.Materials[CapPlateMaterial];
-            ((CapPlateJoint)joint).PlateLeV = Lev.ToDouble();
-            ((CapPlateJoint)joint).PlateLeH = Leh.ToDouble();
-            ((CapPlateJoint)joint).DistBoltsFlange = Pf.ToDouble();
-            ((CapPlateJoint)joint).PlateSpaV = SpaV.ToDouble();
-            ((CapPlateJoint)joint).CapPlateHoleType = CapPlateBoltsBoltHT;
-            ((CapPlateJoint)joint).CapPlateVertSlot = CapPlateBoltsBoltVertSlot;
-            ((CapPlateJoint)joint).SupportWeld = mDatabase.Welds[ColumnWeld];
-            ((CapPlateJoint)joint).SupportWeldSize = ColumnWeldSize.ToDouble();
-            ((CapPlateJoint)joint).BeamHoleType = BeamPlateBoltsBoltHT;
-            ((CapPlateJoint)joint).BeamVertSlot = BeamPlateBoltsBoltVertSlot;
+            joint.IsColumnEnd = true;
+            joint.StiffenerNumber = Ns;
+            joint.StiffenerChamfer = Cc.ToDouble();
+            joint.StiffenerThickness = Ts.ToDouble();
+            joint.StiffenerWidth = bs.ToDouble();
+            joint.StiffenerFy = Fy.ToDouble();
+            joint.CapPlateMaterial = mDatabase.Materials[CapPlateMaterial];
+            joint.PlateLeV = Lev.ToDouble();
+            joint.PlateLeH = Leh.ToDouble();
+            joint.DistBoltsFlange = Pf.ToDouble();
+            joint.PlateSpaV = SpaV.ToDouble();
+            joint.CapPlateHoleType = CapPlateBoltsBoltHT;
+            joint.CapPlateVertSlot = CapPlateBoltsBoltVertSlot;
+            joint.SupportWeld = mDatabase.Welds[ColumnWeld];
+            joint.SupportWeldSize = ColumnWeldSize.ToDouble();
+            joint.BeamHoleType = BeamPlateBoltsBoltHT;
+            joint.BeamVertSlot = BeamPlateBoltsBoltVertSlot;
             // From here to the end of the national annex block, values only reach the design when
             // design parameters were passed. Otherwise the joint is designed with whatever
             // parameters it already holds.
@@ -913,7 +913,7 @@ namespace ENConnectionDesign.Connections
             if (dp != null) dp.NationalAnnexParameters.LateralTorsionBucklingData.ModificationFactorValue = LateralTorsionBucklingModificationFactor;
             // UpdateData must run last so the joint recomputes with every value assigned above.
             if (dp != null) dp.NationalAnnexParameters.LateralTorsionBucklingData.BetaFactor = LateralTorsionBucklingBetaFactor;
-            ((SteelFrameJoint)joint).UpdateData();
+            joint.UpdateData();
         }
 
         /// <summary>
@@ -930,34 +930,34 @@ namespace ENConnectionDesign.Connections
 
             // A null section, material, bolt or weld on the joint leaves the stored name unchanged
             // instead of clearing it.
-            if (IsActive(36) && ((SupportBeamJointDeprecated)joint).BeamSection != null) BeamSection = ((SupportBeamJointDeprecated)joint).BeamSection.Name;
-            if (IsActive(37) && ((SupportBeamJointDeprecated)joint).BeamMaterial != null) BeamPlateMaterial = ((SupportBeamJointDeprecated)joint).BeamMaterial.Name;
+            if (IsActive(36) && joint.BeamSection != null) BeamSection = joint.BeamSection.Name;
+            if (IsActive(37) && joint.BeamMaterial != null) BeamPlateMaterial = joint.BeamMaterial.Name;
             // IsActive(38) is always false, so BuiltUp is never taken from the joint.
-            if (IsActive(38)) BuiltUp = ((CapPlateJoint)joint).IsBuiltUp;
-            if (IsActive(39) && ((SupportBeamJointDeprecated)joint).SupportSection != null) ColumnSection = ((SupportBeamJointDeprecated)joint).SupportSection.Name;
-            if (IsActive(40) && ((SupportBeamJointDeprecated)joint).SupportMaterial != null) ColumnPlateMaterial = ((SupportBeamJointDeprecated)joint).SupportMaterial.Name;
-            if (IsActive(41)) SupportOrientation = ((CapPlateJoint)joint).SupportOrientation;
-            if (IsActive(42)) Tp = Quantity.FromSample(((CapPlateJoint)joint).CapPlateThickness, Tp);
-            if (IsActive(43)) BeamPlateTp = Quantity.FromSample(((CapPlateJoint)joint).ConnectionPlateThickness, BeamPlateTp);
-            if (IsActive(44) && ((CapPlateJoint)joint).CapPlateMaterial != null) CapPlateMaterial = ((CapPlateJoint)joint).CapPlateMaterial.Name;
-            if (IsActive(45) && ((CapPlateJoint)joint).BoltsBeam != null) Bolt = ((CapPlateJoint)joint).BoltsBeam.Name;
-            if (IsActive(46)) Lev = Quantity.FromSample(((CapPlateJoint)joint).PlateLeV, Lev);
-            if (IsActive(47)) Leh = Quantity.FromSample(((CapPlateJoint)joint).PlateLeH, Leh);
-            if (IsActive(48)) Pf = Quantity.FromSample(((CapPlateJoint)joint).DistBoltsFlange, Pf);
-            if (IsActive(49)) SpaV = Quantity.FromSample(((CapPlateJoint)joint).PlateSpaV, SpaV);
-            if (IsActive(50)) CapPlateBoltsBoltHT = ((CapPlateJoint)joint).CapPlateHoleType;
-            if (IsActive(51)) CapPlateBoltsBoltVertSlot = ((CapPlateJoint)joint).CapPlateVertSlot;
-            if (IsActive(52)) BeamPlateBoltsBoltHT = ((CapPlateJoint)joint).BeamHoleType;
-            if (IsActive(53)) BeamPlateBoltsBoltVertSlot = ((CapPlateJoint)joint).BeamVertSlot;
-            if (IsActive(54) && ((CapPlateJoint)joint).SupportWeld != null) ColumnWeld = ((CapPlateJoint)joint).SupportWeld.Name;
-            if (IsActive(55)) ColumnWeldSize = Quantity.FromSample(((CapPlateJoint)joint).SupportWeldSize, ColumnWeldSize);
-            if (IsActive(56)) Ns = ((CapPlateJoint)joint).StiffenerNumber;
-            if (IsActive(57)) Cc = Quantity.FromSample(((CapPlateJoint)joint).StiffenerChamfer, Cc);
-            if (IsActive(58)) Ts = Quantity.FromSample(((CapPlateJoint)joint).StiffenerThickness, Ts);
-            if (IsActive(59)) bs = Quantity.FromSample(((CapPlateJoint)joint).StiffenerWidth, bs);
+            if (IsActive(38)) BuiltUp = joint.IsBuiltUp;
+            if (IsActive(39) && joint.SupportSection != null) ColumnSection = joint.SupportSection.Name;
+            if (IsActive(40) && joint.SupportMaterial != null) ColumnPlateMaterial = joint.SupportMaterial.Name;
+            if (IsActive(41)) SupportOrientation = joint.SupportOrientation;
+            if (IsActive(42)) Tp = Quantity.FromSample(joint.CapPlateThickness, Tp);
+            if (IsActive(43)) BeamPlateTp = Quantity.FromSample(joint.ConnectionPlateThickness, BeamPlateTp);
+            if (IsActive(44) && joint.CapPlateMaterial != null) CapPlateMaterial = joint.CapPlateMaterial.Name;
+            if (IsActive(45) && joint.BoltsBeam != null) Bolt = joint.BoltsBeam.Name;
+            if (IsActive(46)) Lev = Quantity.FromSample(joint.PlateLeV, Lev);
+            if (IsActive(47)) Leh = Quantity.FromSample(joint.PlateLeH, Leh);
+            if (IsActive(48)) Pf = Quantity.FromSample(joint.DistBoltsFlange, Pf);
+            if (IsActive(49)) SpaV = Quantity.FromSample(joint.PlateSpaV, SpaV);
+            if (IsActive(50)) CapPlateBoltsBoltHT = joint.CapPlateHoleType;
+            if (IsActive(51)) CapPlateBoltsBoltVertSlot = joint.CapPlateVertSlot;
+            if (IsActive(52)) BeamPlateBoltsBoltHT = joint.BeamHoleType;
+            if (IsActive(53)) BeamPlateBoltsBoltVertSlot = joint.BeamVertSlot;
+            if (IsActive(54) && joint.SupportWeld != null) ColumnWeld = joint.SupportWeld.Name;
+            if (IsActive(55)) ColumnWeldSize = Quantity.FromSample(joint.SupportWeldSize, ColumnWeldSize);
+            if (IsActive(56)) Ns = joint.StiffenerNumber;
+            if (IsActive(57)) Cc = Quantity.FromSample(joint.StiffenerChamfer, Cc);
+            if (IsActive(58)) Ts = Quantity.FromSample(joint.StiffenerThickness, Ts);
+            if (IsActive(59)) bs = Quantity.FromSample(joint.StiffenerWidth, bs);
             // IsActive(60) is always false, so a StiffenerFy changed on the joint is never stored
             // back.
-            if (IsActive(60)) Fy = Quantity.FromSample(((CapPlateJoint)joint).StiffenerFy, Fy);
+            if (IsActive(60)) Fy = Quantity.FromSample(joint.StiffenerFy, Fy);
         }
 
         /// <summary>

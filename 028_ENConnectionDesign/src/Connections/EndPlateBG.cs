@@ -1457,100 +1457,100 @@ namespace ENConnectionDesign.Connections
             {
                 case 15:
                     if (IsActive(41))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(41, BeamSection, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(41, BeamSection, null, null);
                     break;
                 case 16:
                     if (IsActive(42))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(42, BeamPlateMaterial, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(42, BeamPlateMaterial, null, null);
                     break;
                 case 12:
                     if (IsActive(44))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(44, General.Core.DoubleExtension.ToSmartString(SkewAngle, default(General.Core.DataType)), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(44, General.Core.DoubleExtension.ToSmartString(SkewAngle, default(General.Core.DataType)), null, null);
                     break;
                 case 86:
                     if (IsActive(45))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(45, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(ConnEccHrz)), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(45, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(ConnEccHrz)), null, null);
                     break;
                 case 18:
                     if (IsActive(50))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(50, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(Dc1)), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(50, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(Dc1)), null, null);
                     break;
                 case 17:
                     if (IsActive(51))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(51, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(Ct)), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(51, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(Ct)), null, null);
                     break;
                 case 20:
                     if (IsActive(52))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(52, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(Dc2)), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(52, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(Dc2)), null, null);
                     break;
                 case 19:
                     if (IsActive(53))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(53, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(Cb)), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(53, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(Cb)), null, null);
                     break;
                 case 35:
                     if (IsActive(54))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(54, SupportSection, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(54, SupportSection, null, null);
                     break;
                 case 36:
                     if (IsActive(55))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(55, SupportPlateMaterial, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(55, SupportPlateMaterial, null, null);
                     break;
                 case 50:
                     if (IsActive(58))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(58, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(tp)), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(58, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(tp)), null, null);
                     break;
                 case 54:
                     if (IsActive(59))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(59, EndPlateMaterial, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(59, EndPlateMaterial, null, null);
                     break;
                 case 95:
                     if (IsActive(60))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(60, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(FlushExtensionDistance)), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(60, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(FlushExtensionDistance)), null, null);
                     break;
                 case 11:
                     // The weld size field alone carries the extra tag "z".
                     if (IsActive(64))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(64, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(EndPlateWeldsWeldSize)), "z", (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(64, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(EndPlateWeldsWeldSize)), "z", null);
                     break;
                 case 30:
                     if (IsActive(65))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(65, Bolt, (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(65, Bolt, null, null);
                     break;
                 case 26:
                     if (IsActive(67))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(67, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(SpaH)), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(67, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(SpaH)), null, null);
                     break;
                 case 88:
                     if (IsActive(68))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(68, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(InnerTopBoltBeamFlangeDistance)), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(68, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(InnerTopBoltBeamFlangeDistance)), null, null);
                     break;
                 case 25:
                     if (IsActive(69))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(69, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(SpaV)), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(69, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(SpaV)), null, null);
                     break;
                 case 28:
                     if (IsActive(70))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(70, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(Lev)), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(70, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(Lev)), null, null);
                     break;
                 case 29:
                     if (IsActive(71))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(71, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(Leh)), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(71, CoreExtensions.ToSmartString(General.Core.QuantityExtensions.ToUnitSystem(Leh)), null, null);
                     break;
                 case 31:
                     if (IsActive(72))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(72, global::ENConnectionDesign.LanguageStrings.LanguageReport.Description(SupportPlateBoltHT), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(72, global::ENConnectionDesign.LanguageStrings.LanguageReport.Description(SupportPlateBoltHT), null, null);
                     break;
                 case 32:
                     if (IsActive(73))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(73, global::ENConnectionDesign.LanguageStrings.LanguageReport.Description(SupportPlateBoltVertSlot), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(73, global::ENConnectionDesign.LanguageStrings.LanguageReport.Description(SupportPlateBoltVertSlot), null, null);
                     break;
                 case 33:
                     if (IsActive(74))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(74, global::ENConnectionDesign.LanguageStrings.LanguageReport.Description(EndPlateBoltHT), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(74, global::ENConnectionDesign.LanguageStrings.LanguageReport.Description(EndPlateBoltHT), null, null);
                     break;
                 case 34:
                     if (IsActive(75))
-                        return new ConnectionDesignFramework.Framework.EditionVariableData(75, global::ENConnectionDesign.LanguageStrings.LanguageReport.Description(EndPlateBoltVertSlot), (string)null, (string)null);
+                        return new ConnectionDesignFramework.Framework.EditionVariableData(75, global::ENConnectionDesign.LanguageStrings.LanguageReport.Description(EndPlateBoltVertSlot), null, null);
                     break;
                 default:
                     throw new ArgumentException();

@@ -526,7 +526,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
 
                     // Check if exists on the database
-                    if ((object)mDatabase.Sections[BeamSection] == null)
+                    if (mDatabase.Sections[BeamSection] == null)
                         return 1;
 
                     // Check if it is an I-shape or a built-up shape
@@ -549,7 +549,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
 
                     // Check if exists on the database
-                    if ((object)mDatabase.Materials[BeamPlateMaterial] == null)
+                    if (mDatabase.Materials[BeamPlateMaterial] == null)
                         return 1;
 
                     // Check if it is a valid material
@@ -633,7 +633,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
 
                     // Check if exists on the database
-                    if ((object)mDatabase.Sections[SupportSection] == null)
+                    if (mDatabase.Sections[SupportSection] == null)
                         return 1;
 
                     // Check if is valid
@@ -647,7 +647,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
 
                     // Check if exists on the database
-                    if ((object)mDatabase.Materials[SupportPlateMaterial] == null)
+                    if (mDatabase.Materials[SupportPlateMaterial] == null)
                         return 1;
 
                     // Check if it is a valid material
@@ -669,7 +669,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
 
                     // Check if exists on the database
-                    if ((object)mDatabase.Materials[PlateMaterial] == null)
+                    if (mDatabase.Materials[PlateMaterial] == null)
                         return 1;
 
                     // Check if it is a valid material
@@ -691,7 +691,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
 
                     // Check if exists on the database
-                    if ((object)mDatabase.Bolts[Bolt] == null)
+                    if (mDatabase.Bolts[Bolt] == null)
                         return 1;
 
                     // Check if it is a valid bolt
@@ -759,7 +759,7 @@ namespace ENConnectionDesign.Connections
                         return 0;
 
                     // Check if exists on the database
-                    if ((object)mDatabase.Welds[Weld] == null)
+                    if (mDatabase.Welds[Weld] == null)
                         return 1;
 
                     // Check if weld is valid

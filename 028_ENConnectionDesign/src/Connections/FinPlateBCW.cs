@@ -628,7 +628,7 @@ namespace ENConnectionDesign.Connections
             // Several IDs share a label, for example 43, 58 and 62 all use the same material
             // string, and 51 and 60 share another. The ID, not the label, is what tells the
             // variables apart.
-            switch ((int)ID )
+            switch (ID)
             {        
                 case 1:
                     return LanguageStrings.ENStrings.LABEL_SCR_00000016;
@@ -803,7 +803,7 @@ namespace ENConnectionDesign.Connections
             // A null result means the variable has no error. Zero is returned only for a blank
             // section, material, bolt or weld name, and any positive code is an error number whose
             // meaning lives with the caller.
-            switch ((int)ID )
+            switch (ID)
             {        
                 case 2:
                     // The negated form also rejects NaN, because every comparison with NaN is
@@ -1177,7 +1177,7 @@ namespace ENConnectionDesign.Connections
         /// <returns>Whether a variable with the given ID is active or not.</returns>
         public override bool IsActive(int ID)
         {
-            switch ((int)ID)
+            switch (ID)
             {
                 case 2:
                     // Kc and the Mcr method only matter when the beam has no lateral-torsional
@@ -1514,7 +1514,7 @@ namespace ENConnectionDesign.Connections
             _Joint.SinglePlateWeldSize = WeldSize.ToDouble();
             _Joint.MomentConnection = false;
 
-            ((SteelFrameJoint)_Joint).UpdateData();
+            _Joint.UpdateData();
         }
 
         /// <summary>
@@ -1770,7 +1770,7 @@ namespace ENConnectionDesign.Connections
             // ArgumentException.
             if (Location == 0)
             {
-                switch ((int)VariableName )
+                switch (VariableName)
                 {        
                     // The cases use the edit-tab name codes, which differ from the variable IDs;
                     // for example code 15 maps to ID 42, the beam section.

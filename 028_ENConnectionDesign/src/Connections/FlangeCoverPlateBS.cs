@@ -147,7 +147,7 @@ namespace ENConnectionDesign.Connections
 
         private static int? PositiveOrError(double value)
         {
-            return value > 0d ? (int?)null : 6;
+            return value > 0d ? null : 6;
         }
 
         private static bool DiffersFrom(double first, double second)
@@ -162,7 +162,7 @@ namespace ENConnectionDesign.Connections
 
         private static EditionVariableData Edition(int id, string value)
         {
-            return new EditionVariableData(id, value, (string)null, (string)null);
+            return new EditionVariableData(id, value, null, null);
         }
 
         private static string FormatQuantity(DEF value)
@@ -654,7 +654,7 @@ namespace ENConnectionDesign.Connections
             joint.BeamFlangePosition = BeamFlangePosition;
             joint.Rotation = Rotation;
 
-            ((SteelFrameJoint)joint).UpdateData();
+            joint.UpdateData();
         }
 
         public override void AcquireData(Joint Joint, object DesignParameters)

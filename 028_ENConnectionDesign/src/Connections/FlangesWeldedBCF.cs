@@ -631,11 +631,11 @@ namespace ENConnectionDesign.Connections
                 // tolerance is added to the 60 degree limit, which lets a value equal to 60 pass
                 // whenever that tolerance is positive.
                 case 43:
-                    if (!(Math.Abs(this.LeftBeamSkewAngle) < (double)(60) + MathExtensions.MathEx.ZERO))
+                    if (!(Math.Abs(this.LeftBeamSkewAngle) < 60 + MathExtensions.MathEx.ZERO))
                         return 4;
                     break;
                 case 44:
-                    if (!(Math.Abs(this.LeftBeamSlopeAngle) < (double)(60) + MathExtensions.MathEx.ZERO))
+                    if (!(Math.Abs(this.LeftBeamSlopeAngle) < 60 + MathExtensions.MathEx.ZERO))
                         return 4;
                     break;
                 case 46:
@@ -1980,7 +1980,7 @@ namespace ENConnectionDesign.Connections
         {
             ConnectionDesignFramework.Model.IModelJointBeamColumnFlange localModelJoint = ModelJoint as ConnectionDesignFramework.Model.IModelJointBeamColumnFlange;
             // This value is read but is not used by any of the checks below.
-            object localDesignParameters = (object)ModelJoint.DesignParameters;
+            object localDesignParameters = ModelJoint.DesignParameters;
             List<int> localErrors = new List<int>();
             // Code 17 is returned for non-prismatic members. Only prismatic members can be
             // designed with this connection.

@@ -263,32 +263,32 @@ namespace ENConnectionDesign.Connections
             // item-specific checks. IDs with no case have no check.
             switch (ID)
             {
-                case 3: return AreValidBoltGrades(AllowedBoltGrades) == false ? (int?)36 : null; // Allowed bolt grades
+                case 3: return AreValidBoltGrades(AllowedBoltGrades) == false ? 36 : null; // Allowed bolt grades
                 // The test is written as !(x > 0) so that NaN also counts as an error. A plain x
                 // <= 0 would let NaN through.
-                case 5: return !(BoltPreloadReductionFactor > 0) ? (int?)6 : null;
-                case 6: return AreValidBucklingCurveLimits(BucklingCurveLimits) == false ? (int?)35 : null; // Bucling curve limits
-                case 7: return !(AlphaCCFactor > 0) ? (int?)6 : null;
-                case 8: return !(PartialSafetyFactorsGammaM0 > 0) ? (int?)6 : null;
-                case 9: return !(PartialSafetyFactorsGammaM1 > 0) ? (int?)6 : null;
-                case 10: return !(PartialSafetyFactorsGammaM2 > 0) ? (int?)6 : null;
-                case 11: return !(PartialSafetyFactorsGammaM3 > 0) ? (int?)6 : null;
-                case 12: return !(PartialSafetyFactorsGammaM3Ser > 0) ? (int?)6 : null;
-                case 13: return !(PartialSafetyFactorsGammaM4 > 0) ? (int?)6 : null;
-                case 14: return !(PartialSafetyFactorsGammaM5 > 0) ? (int?)6 : null;
-                case 15: return !(PartialSafetyFactorsGammaM6Ser > 0) ? (int?)6 : null;
-                case 16: return !(PartialSafetyFactorsGammaM7 > 0) ? (int?)6 : null;
-                case 17: return !(PartialSafetyFactorsGammaM2Section > 0) ? (int?)6 : null;
-                case 18: return !(PartialSafetyFactorsGammaMc > 0) ? (int?)6 : null;
-                case 19: return !(PartialSafetyFactorsGammaMu > 0) ? (int?)6 : null;
-                case 20: return !(PartialSafetyFactorsGammaMsre > 0) ? (int?)6 : null;
-                case 21: return !(PartialSafetyFactorsGammaMp > 0) ? (int?)6 : null;
-                case 23: return !(FastenersPartialSafetyFactorsGammaMsTension > 0) ? (int?)6 : null;
-                case 25: return !(FastenersPartialSafetyFactorsGammaMsShear > 0) ? (int?)6 : null;
-                case 26: return !(LateralTorsionBucklingLambdaLT_x1 > 0) ? (int?)6 : null;
-                case 29: return !(LateralTorsionBucklingAlphaLT_x1 > 0) ? (int?)6 : null;
-                case 32: return !(LateralTorsionBucklingModificationFactor > 0) ? (int?)6 : null;
-                case 33: return !(LateralTorsionBucklingBetaFactor > 0) ? (int?)6 : null;
+                case 5: return !(BoltPreloadReductionFactor > 0) ? 6 : null;
+                case 6: return AreValidBucklingCurveLimits(BucklingCurveLimits) == false ? 35 : null; // Bucling curve limits
+                case 7: return !(AlphaCCFactor > 0) ? 6 : null;
+                case 8: return !(PartialSafetyFactorsGammaM0 > 0) ? 6 : null;
+                case 9: return !(PartialSafetyFactorsGammaM1 > 0) ? 6 : null;
+                case 10: return !(PartialSafetyFactorsGammaM2 > 0) ? 6 : null;
+                case 11: return !(PartialSafetyFactorsGammaM3 > 0) ? 6 : null;
+                case 12: return !(PartialSafetyFactorsGammaM3Ser > 0) ? 6 : null;
+                case 13: return !(PartialSafetyFactorsGammaM4 > 0) ? 6 : null;
+                case 14: return !(PartialSafetyFactorsGammaM5 > 0) ? 6 : null;
+                case 15: return !(PartialSafetyFactorsGammaM6Ser > 0) ? 6 : null;
+                case 16: return !(PartialSafetyFactorsGammaM7 > 0) ? 6 : null;
+                case 17: return !(PartialSafetyFactorsGammaM2Section > 0) ? 6 : null;
+                case 18: return !(PartialSafetyFactorsGammaMc > 0) ? 6 : null;
+                case 19: return !(PartialSafetyFactorsGammaMu > 0) ? 6 : null;
+                case 20: return !(PartialSafetyFactorsGammaMsre > 0) ? 6 : null;
+                case 21: return !(PartialSafetyFactorsGammaMp > 0) ? 6 : null;
+                case 23: return !(FastenersPartialSafetyFactorsGammaMsTension > 0) ? 6 : null;
+                case 25: return !(FastenersPartialSafetyFactorsGammaMsShear > 0) ? 6 : null;
+                case 26: return !(LateralTorsionBucklingLambdaLT_x1 > 0) ? 6 : null;
+                case 29: return !(LateralTorsionBucklingAlphaLT_x1 > 0) ? 6 : null;
+                case 32: return !(LateralTorsionBucklingModificationFactor > 0) ? 6 : null;
+                case 33: return !(LateralTorsionBucklingBetaFactor > 0) ? 6 : null;
 
                 // The checks run in order, so a blank name reports only code 0 and a name missing
                 // from the database reports only code 1. The shape check runs only on a name that

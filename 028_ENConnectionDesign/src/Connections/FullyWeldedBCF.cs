@@ -1210,7 +1210,7 @@ namespace ENConnectionDesign.Connections
             target.ConsiderStandardWeldAccessHoles = true;
 			target.UseDoublerPlateExtendedLength = true;
 
-			((SteelFrameJoint)target).UpdateData();
+			target.UpdateData();
 
 		}
 

@@ -432,7 +432,7 @@ namespace ENConnectionDesign.Connections {
         /// </summary>
         public FullyWeldedBCW(Guid ID, IConnectionDatabase Database)
             : base(ID, Database) {
-            mDatabase = Database as IConnectionDatabase;
+            mDatabase = Database;
             AssignDefaultVariablesValue();
 
             // The load table is created after the defaults, and ResetToDefaults never recreates

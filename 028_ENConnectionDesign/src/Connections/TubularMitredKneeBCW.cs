@@ -74,19 +74,19 @@ namespace ENConnectionDesign.Connections
             LateralTorsionBucklingModificationFactorType = ModificationFactor.Equation;
             LateralTorsionBucklingModificationFactor = 1.0;
             LateralTorsionBucklingBetaFactor = 0.75;
-            BeamSection = ((Section)mDatabase.Sections.DefaultHssRect).Name;
-            BeamMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
+            BeamSection = mDatabase.Sections.DefaultHssRect.Name;
+            BeamMaterial = mDatabase.Materials.DefaultSteel.Name;
             BeamSlopeAngle = 0.0;
             BeamRotation = SectionRotationAngle.Angle_0;
-            SupportSection = ((Section)mDatabase.Sections.DefaultHssRect).Name;
-            SupportMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
-            PlateMaterial = ((Material)mDatabase.Materials.DefaultSteel).Name;
+            SupportSection = mDatabase.Sections.DefaultHssRect.Name;
+            SupportMaterial = mDatabase.Materials.DefaultSteel.Name;
+            PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             // Defaults are parsed from persistence strings with explicit millimetre units, so they
             // stay in millimetres whatever unit system is active.
             PlateLength = Quantity.ParsePersistenceString("500 mm");
             PlateWidth = Quantity.ParsePersistenceString("300 mm");
             PlateThickness = Quantity.ParsePersistenceString("28 mm");
-            Weld = ((Weld)mDatabase.Welds.Default).Name;
+            Weld = mDatabase.Welds.Default.Name;
             WeldSize = Quantity.ParsePersistenceString("6 mm");
         }
         /// <summary>

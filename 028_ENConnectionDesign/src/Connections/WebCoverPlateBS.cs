@@ -98,21 +98,21 @@ namespace ENConnectionDesign.Connections
 			// Quantities are parsed from persistence strings, so each default carries its own
 			// unit. AcquireData and FromSample later reuse that unit.
 			Setback = Bentley.Structural.Units.Quantity.ParsePersistenceString("0 mm");
-			LMemberSection = ((Article)mDatabase.Sections.DefaultI).Name;
-			LMemberPlateMaterial = ((Article)mDatabase.Materials.DefaultSteel).Name;
+			LMemberSection = mDatabase.Sections.DefaultI.Name;
+			LMemberPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			LeftBeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Surface;
 			LeftBeamRotation = SectionRotationAngle.Angle_0;
-			RMemberSection = ((Article)mDatabase.Sections.DefaultI).Name;
-			RMemberPlateMaterial = ((Article)mDatabase.Materials.DefaultSteel).Name;
+			RMemberSection = mDatabase.Sections.DefaultI.Name;
+			RMemberPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			RightBeamFlangePosition = SteelFrameConnectionElements.BuiltUpIFlangePosition.Surface;
 			RightBeamRotation = SectionRotationAngle.Angle_0;
 			PlateTp = Bentley.Structural.Units.Quantity.ParsePersistenceString("10 mm");
-			LPlateMaterial = ((Article)mDatabase.Materials.DefaultSteel).Name;
+			LPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			SymmetricalConnection = true;
 			PlateNp = true;
 			PosC = SteelFrameConnectionElements.ConnectionPosition.CenterLocated;
 			DistTopEdge = Bentley.Structural.Units.Quantity.ParsePersistenceString("50 mm");
-			LMemberPlateBoltsBolt = ((Article)mDatabase.Bolts.Default).Name;
+			LMemberPlateBoltsBolt = mDatabase.Bolts.Default.Name;
 			LMemberPlateBoltsNcol = 1;
 			// Three rows by default. HasError case 57 rejects fewer than two rows.
 			LMemberPlateBoltsNrow = 3;
@@ -125,7 +125,7 @@ namespace ENConnectionDesign.Connections
 			LPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
 			LPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
 			efL = Bentley.Structural.Units.Quantity.ParsePersistenceString("50 mm");
-			RMemberPlateBoltsBolt = ((Article)mDatabase.Bolts.Default).Name;
+			RMemberPlateBoltsBolt = mDatabase.Bolts.Default.Name;
 			RMemberPlateBoltsNcol = 1;
 			RMemberPlateBoltsNrow = 3;
 			RMemberPlateBoltsSpaH = Bentley.Structural.Units.Quantity.ParsePersistenceString("60 mm");
@@ -1153,8 +1153,8 @@ namespace ENConnectionDesign.Connections
 			casted__.SymmetricalConnection = SymmetricalConnection;
 			// An indexer lookup with a name missing from the database yields null here through the
 			// as cast. HasError codes 1 catch such names before design.
-			casted__.LeftBeamSection = mDatabase.Sections[LMemberSection] as Section;
-			casted__.RightBeamSection = mDatabase.Sections[RMemberSection] as Section;
+			casted__.LeftBeamSection = mDatabase.Sections[LMemberSection];
+			casted__.RightBeamSection = mDatabase.Sections[RMemberSection];
 			casted__.LeftBeamConnectionType = SteelFrameConnectionElements.ConnectionTypes.Splice;
 			casted__.RightBeamConnectionType = SteelFrameConnectionElements.ConnectionTypes.Splice;
 			// A splice always has a connection on the opposite side, so this is set true
@@ -1163,8 +1163,8 @@ namespace ENConnectionDesign.Connections
 				parameters.HasOppositeConnection = true;
 			// PlateNp is passed on as DoublePlate.
 			casted__.DoublePlate = PlateNp;
-			casted__.LeftBeamMaterial = mDatabase.Materials[LMemberPlateMaterial] as Material;
-			casted__.RightBeamMaterial = mDatabase.Materials[RMemberPlateMaterial] as Material;
+			casted__.LeftBeamMaterial = mDatabase.Materials[LMemberPlateMaterial];
+			casted__.RightBeamMaterial = mDatabase.Materials[RMemberPlateMaterial];
 			casted__.CenteredMembers = CenteredMembers;
 			casted__.Setback = Setback.ToDouble();
 			if (parameters != null)
@@ -1177,7 +1177,7 @@ namespace ENConnectionDesign.Connections
 			casted__.LeftPlateBeamSpaV = LMemberPlateBoltsSpaV.ToDouble();
 			casted__.LeftPlateBeamLeV = LPlateLev.ToDouble();
 			casted__.LeftPlateBeamLeH = LPlateLeh.ToDouble();
-			casted__.LeftBeamBolts = mDatabase.Bolts[LMemberPlateBoltsBolt] as Bolt;
+			casted__.LeftBeamBolts = mDatabase.Bolts[LMemberPlateBoltsBolt];
 			casted__.LeftBeamHoleType = LMemberPlateBoltsBoltHT;
 			casted__.LeftBeamVertSlot = LMemberPlateBoltsBoltVertSlot;
 			casted__.LeftPlateBeamHoleType = LPlateBoltsBoltHT;
@@ -1189,7 +1189,7 @@ namespace ENConnectionDesign.Connections
 			casted__.RightPlateBeamSpaV = RMemberPlateBoltsSpaV.ToDouble();
 			casted__.RightPlateBeamLeV = RPlateLev.ToDouble();
 			casted__.RightPlateBeamLeH = RPlateLeh.ToDouble();
-			casted__.RightBeamBolts = mDatabase.Bolts[RMemberPlateBoltsBolt] as Bolt;
+			casted__.RightBeamBolts = mDatabase.Bolts[RMemberPlateBoltsBolt];
 			casted__.RightBeamHoleType = RMemberPlateBoltsBoltHT;
 			casted__.RightBeamVertSlot = RMemberPlateBoltsBoltVertSlot;
 			casted__.RightPlateBeamHoleType = RPlateBoltsBoltHT;
@@ -1198,7 +1198,7 @@ namespace ENConnectionDesign.Connections
 			casted__.PlateThickness = PlateTp.ToDouble();
 			// One plate material, LPlateMaterial, serves the whole joint. No separate right plate
 			// material exists.
-			casted__.PlateMaterial = mDatabase.Materials[LPlateMaterial] as Material;
+			casted__.PlateMaterial = mDatabase.Materials[LPlateMaterial];
 			if (parameters != null)
 				parameters.ShearPlanePassesThroughBoltThreads = ShearPlanePassesThroughBoltThreads;
 			if (parameters != null)
@@ -1307,11 +1307,11 @@ namespace ENConnectionDesign.Connections
 			// bolt leaves the current name unchanged.
 			if (IsActive(41) && casted__.LeftBeamSection != null)
 			{
-				LMemberSection = ((Article)casted__.LeftBeamSection).Name;
+				LMemberSection = casted__.LeftBeamSection.Name;
 			}
 			if (IsActive(42) && casted__.LeftBeamMaterial != null)
 			{
-				LMemberPlateMaterial = ((Article)casted__.LeftBeamMaterial).Name;
+				LMemberPlateMaterial = casted__.LeftBeamMaterial.Name;
 			}
 			if (IsActive(43))
 			{
@@ -1323,11 +1323,11 @@ namespace ENConnectionDesign.Connections
 			}
 			if (IsActive(45) && casted__.RightBeamSection != null)
 			{
-				RMemberSection = ((Article)casted__.RightBeamSection).Name;
+				RMemberSection = casted__.RightBeamSection.Name;
 			}
 			if (IsActive(46) && casted__.RightBeamMaterial != null)
 			{
-				RMemberPlateMaterial = ((Article)casted__.RightBeamMaterial).Name;
+				RMemberPlateMaterial = casted__.RightBeamMaterial.Name;
 			}
 			if (IsActive(47))
 			{
@@ -1343,7 +1343,7 @@ namespace ENConnectionDesign.Connections
 			}
 			if (IsActive(50) && casted__.PlateMaterial != null)
 			{
-				LPlateMaterial = ((Article)casted__.PlateMaterial).Name;
+				LPlateMaterial = casted__.PlateMaterial.Name;
 			}
 			if (IsActive(51))
 			{
@@ -1363,7 +1363,7 @@ namespace ENConnectionDesign.Connections
 			}
 			if (IsActive(55) && casted__.LeftBeamBolts != null)
 			{
-				LMemberPlateBoltsBolt = ((Article)casted__.LeftBeamBolts).Name;
+				LMemberPlateBoltsBolt = casted__.LeftBeamBolts.Name;
 			}
 			if (IsActive(56))
 			{
@@ -1411,7 +1411,7 @@ namespace ENConnectionDesign.Connections
 			}
 			if (IsActive(67) && casted__.RightBeamBolts != null)
 			{
-				RMemberPlateBoltsBolt = ((Article)casted__.RightBeamBolts).Name;
+				RMemberPlateBoltsBolt = casted__.RightBeamBolts.Name;
 			}
 			if (IsActive(68))
 			{

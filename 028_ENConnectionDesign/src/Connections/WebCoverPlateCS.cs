@@ -849,9 +849,9 @@ namespace ENConnectionDesign.Connections
 				case 0x0000003B:
 					// The slot direction counts only for oversized or slotted holes. With standard
 					// holes, the default, it is inactive.
-					return LPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversize || LPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted;
+					return LPlateBoltsBoltHT == HoleTypes.Oversize || LPlateBoltsBoltHT == HoleTypes.Slotted;
 				case 0x0000003D:
-					return LmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversize || LmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted;
+					return LmemberPlateBoltsBoltHT == HoleTypes.Oversize || LmemberPlateBoltsBoltHT == HoleTypes.Slotted;
 				case 0x0000003E:
 					// Every right-side setting is active only when the connection is not
 					// symmetrical, because a symmetrical connection mirrors the left side. IDs
@@ -875,11 +875,11 @@ namespace ENConnectionDesign.Connections
 				case 0x00000046:
 					return !SymmetricalConnection;
 				case 0x00000047:
-					return !SymmetricalConnection && (RPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversize || RPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted);
+					return !SymmetricalConnection && (RPlateBoltsBoltHT == HoleTypes.Oversize || RPlateBoltsBoltHT == HoleTypes.Slotted);
 				case 0x00000048:
 					return !SymmetricalConnection;
 				case 0x00000049:
-					return !SymmetricalConnection && (RmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Oversize || RmemberPlateBoltsBoltHT == (SteelFrameConnectionElements.HoleTypes)SteelFrameConnectionElements.HoleTypes.Slotted);
+					return !SymmetricalConnection && (RmemberPlateBoltsBoltHT == HoleTypes.Oversize || RmemberPlateBoltsBoltHT == HoleTypes.Slotted);
 			}
 			// IDs not listed here, including the first loads ID, fall back to the base rule.
 			return base.IsActive(ID);
@@ -1139,18 +1139,18 @@ namespace ENConnectionDesign.Connections
 			base.Save(Data);
 			{
 				Loads.SaveToRepository("Loads", Data);
-				Data.Write("ShearPlanePassesThroughBoltThreads", (Boolean)ShearPlanePassesThroughBoltThreads);
-				Data.Write("IsCorrosionExposed", (Boolean)IsCorrosionExposed);
-				Data.Write("ConsiderStructuralIntegrity", (Boolean)ConsiderStructuralIntegrity);
-				Data.Write("ConsiderSlipResistance", (Boolean)ConsiderSlipResistance);
+				Data.Write("ShearPlanePassesThroughBoltThreads", ShearPlanePassesThroughBoltThreads);
+				Data.Write("IsCorrosionExposed", IsCorrosionExposed);
+				Data.Write("ConsiderStructuralIntegrity", ConsiderStructuralIntegrity);
+				Data.Write("ConsiderSlipResistance", ConsiderSlipResistance);
 				// Enums are stored as ints, so reordering or renumbering an enum would change what
 				// existing files mean.
 				Data.Write("SlipLimitState", (int)SlipLimitState);
-				Data.Write("NationalAnnexDescription", (string)NationalAnnexDescription);
-				Data.Write("AllowedBoltGrades", (string)AllowedBoltGrades);
+				Data.Write("NationalAnnexDescription", NationalAnnexDescription);
+				Data.Write("AllowedBoltGrades", AllowedBoltGrades);
 				Data.Write("TriangularLimitCalculationMethod", (int)TriangularLimitCalculationMethod);
 				Data.Write("BoltPreloadReductionFactor", (double)BoltPreloadReductionFactor);
-				Data.Write("BucklingCurveLimits", (string)BucklingCurveLimits);
+				Data.Write("BucklingCurveLimits", BucklingCurveLimits);
 				Data.Write("AlphaCCFactor", (double)AlphaCCFactor);
 				Data.Write("PartialSafetyFactorsGammaM0", (double)PartialSafetyFactorsGammaM0);
 				Data.Write("PartialSafetyFactorsGammaM1", (double)PartialSafetyFactorsGammaM1);
@@ -1179,19 +1179,19 @@ namespace ENConnectionDesign.Connections
 				Data.Write("LateralTorsionBucklingModificationFactor", (double)LateralTorsionBucklingModificationFactor);
 				Data.Write("LateralTorsionBucklingBetaFactor", (double)LateralTorsionBucklingBetaFactor);
 				QuantityRepositoryTools.Write(Data, "Setback", Setback);
-				Data.Write("TopColumnSection", (string)TopColumnSection);
-				Data.Write("TopColumnPlateMaterial", (string)TopColumnPlateMaterial);
+				Data.Write("TopColumnSection", TopColumnSection);
+				Data.Write("TopColumnPlateMaterial", TopColumnPlateMaterial);
 				Data.Write("TopColumnFlangePosition", (int)TopColumnFlangePosition);
-				Data.Write("BotColumnSection", (string)BotColumnSection);
-				Data.Write("BotColumnPlateMaterial", (string)BotColumnPlateMaterial);
+				Data.Write("BotColumnSection", BotColumnSection);
+				Data.Write("BotColumnPlateMaterial", BotColumnPlateMaterial);
 				Data.Write("BottomColumnFlangePosition", (int)BottomColumnFlangePosition);
 				QuantityRepositoryTools.Write(Data, "LPlateTp", LPlateTp);
-				Data.Write("LPlateMaterial", (string)LPlateMaterial);
-				Data.Write("SymmetricalConnection", (Boolean)SymmetricalConnection);
-				Data.Write("PlateNp", (Boolean)PlateNp);
-				Data.Write("LMemberPlateBoltsBolt", (string)LMemberPlateBoltsBolt);
-				Data.Write("LMemberPlateBoltsNcol", (int)LMemberPlateBoltsNcol);
-				Data.Write("LMemberPlateBoltsNrow", (int)LMemberPlateBoltsNrow);
+				Data.Write("LPlateMaterial", LPlateMaterial);
+				Data.Write("SymmetricalConnection", SymmetricalConnection);
+				Data.Write("PlateNp", PlateNp);
+				Data.Write("LMemberPlateBoltsBolt", LMemberPlateBoltsBolt);
+				Data.Write("LMemberPlateBoltsNcol", LMemberPlateBoltsNcol);
+				Data.Write("LMemberPlateBoltsNrow", LMemberPlateBoltsNrow);
 				QuantityRepositoryTools.Write(Data, "LMemberPlateBoltsSpaH", LMemberPlateBoltsSpaH);
 				QuantityRepositoryTools.Write(Data, "LMemberPlateBoltsSpaV", LMemberPlateBoltsSpaV);
 				QuantityRepositoryTools.Write(Data, "LPlateLev", LPlateLev);
@@ -1201,9 +1201,9 @@ namespace ENConnectionDesign.Connections
 				Data.Write("LPlateBoltsBoltVertSlot", (int)LPlateBoltsBoltVertSlot);
 				Data.Write("LmemberPlateBoltsBoltHT", (int)LmemberPlateBoltsBoltHT);
 				Data.Write("LmemberPlateBoltsBoltVertSlot", (int)LmemberPlateBoltsBoltVertSlot);
-				Data.Write("RMemberPlateBoltsBolt", (string)RMemberPlateBoltsBolt);
-				Data.Write("RMemberPlateBoltsNcol", (int)RMemberPlateBoltsNcol);
-				Data.Write("RMemberPlateBoltsNrow", (int)RMemberPlateBoltsNrow);
+				Data.Write("RMemberPlateBoltsBolt", RMemberPlateBoltsBolt);
+				Data.Write("RMemberPlateBoltsNcol", RMemberPlateBoltsNcol);
+				Data.Write("RMemberPlateBoltsNrow", RMemberPlateBoltsNrow);
 				QuantityRepositoryTools.Write(Data, "RMemberPlateBoltsSpaH", RMemberPlateBoltsSpaH);
 				QuantityRepositoryTools.Write(Data, "RMemberPlateBoltsSpaV", RMemberPlateBoltsSpaV);
 				QuantityRepositoryTools.Write(Data, "RPlateLev", RPlateLev);
@@ -1222,16 +1222,16 @@ namespace ENConnectionDesign.Connections
 			base.Load(Data);
 			{
 				Loads.ReadFromRepository(Data, "Loads");
-				ShearPlanePassesThroughBoltThreads = Data.Read("ShearPlanePassesThroughBoltThreads", (Boolean)ShearPlanePassesThroughBoltThreads);
-				IsCorrosionExposed = Data.Read("IsCorrosionExposed", (Boolean)IsCorrosionExposed);
-				ConsiderStructuralIntegrity = Data.Read("ConsiderStructuralIntegrity", (Boolean)ConsiderStructuralIntegrity);
-				ConsiderSlipResistance = Data.Read("ConsiderSlipResistance", (Boolean)ConsiderSlipResistance);
+				ShearPlanePassesThroughBoltThreads = Data.Read("ShearPlanePassesThroughBoltThreads", ShearPlanePassesThroughBoltThreads);
+				IsCorrosionExposed = Data.Read("IsCorrosionExposed", IsCorrosionExposed);
+				ConsiderStructuralIntegrity = Data.Read("ConsiderStructuralIntegrity", ConsiderStructuralIntegrity);
+				ConsiderSlipResistance = Data.Read("ConsiderSlipResistance", ConsiderSlipResistance);
 				SlipLimitState = (ENConnectionDesign.SlipResistanceLimitState)Data.Read("SlipLimitState", (int)SlipLimitState);
-				NationalAnnexDescription = Data.Read("NationalAnnexDescription", (string)NationalAnnexDescription);
-				AllowedBoltGrades = Data.Read("AllowedBoltGrades", (string)AllowedBoltGrades);
+				NationalAnnexDescription = Data.Read("NationalAnnexDescription", NationalAnnexDescription);
+				AllowedBoltGrades = Data.Read("AllowedBoltGrades", AllowedBoltGrades);
 				TriangularLimitCalculationMethod = (ENConnectionDesign.TriangularLimitMethod)Data.Read("TriangularLimitCalculationMethod", (int)TriangularLimitCalculationMethod);
 				BoltPreloadReductionFactor = (Double)Data.Read("BoltPreloadReductionFactor", (double)BoltPreloadReductionFactor);
-				BucklingCurveLimits = Data.Read("BucklingCurveLimits", (string)BucklingCurveLimits);
+				BucklingCurveLimits = Data.Read("BucklingCurveLimits", BucklingCurveLimits);
 				AlphaCCFactor = (Double)Data.Read("AlphaCCFactor", (double)AlphaCCFactor);
 				PartialSafetyFactorsGammaM0 = (Double)Data.Read("PartialSafetyFactorsGammaM0", (double)PartialSafetyFactorsGammaM0);
 				PartialSafetyFactorsGammaM1 = (Double)Data.Read("PartialSafetyFactorsGammaM1", (double)PartialSafetyFactorsGammaM1);
@@ -1260,19 +1260,19 @@ namespace ENConnectionDesign.Connections
 				LateralTorsionBucklingModificationFactor = (Double)Data.Read("LateralTorsionBucklingModificationFactor", (double)LateralTorsionBucklingModificationFactor);
 				LateralTorsionBucklingBetaFactor = (Double)Data.Read("LateralTorsionBucklingBetaFactor", (double)LateralTorsionBucklingBetaFactor);
 				Setback = QuantityRepositoryTools.Read(Data, "Setback", Setback);
-				TopColumnSection = Data.Read("TopColumnSection", (string)TopColumnSection);
-				TopColumnPlateMaterial = Data.Read("TopColumnPlateMaterial", (string)TopColumnPlateMaterial);
+				TopColumnSection = Data.Read("TopColumnSection", TopColumnSection);
+				TopColumnPlateMaterial = Data.Read("TopColumnPlateMaterial", TopColumnPlateMaterial);
 				TopColumnFlangePosition = (SteelFrameConnectionElements.BuiltUpIFlangePosition)Data.Read("TopColumnFlangePosition", (int)TopColumnFlangePosition);
-				BotColumnSection = Data.Read("BotColumnSection", (string)BotColumnSection);
-				BotColumnPlateMaterial = Data.Read("BotColumnPlateMaterial", (string)BotColumnPlateMaterial);
+				BotColumnSection = Data.Read("BotColumnSection", BotColumnSection);
+				BotColumnPlateMaterial = Data.Read("BotColumnPlateMaterial", BotColumnPlateMaterial);
 				BottomColumnFlangePosition = (SteelFrameConnectionElements.BuiltUpIFlangePosition)Data.Read("BottomColumnFlangePosition", (int)BottomColumnFlangePosition);
 				LPlateTp = QuantityRepositoryTools.Read(Data, "LPlateTp", LPlateTp);
-				LPlateMaterial = Data.Read("LPlateMaterial", (string)LPlateMaterial);
-				SymmetricalConnection = Data.Read("SymmetricalConnection", (Boolean)SymmetricalConnection);
-				PlateNp = Data.Read("PlateNp", (Boolean)PlateNp);
-				LMemberPlateBoltsBolt = Data.Read("LMemberPlateBoltsBolt", (string)LMemberPlateBoltsBolt);
-				LMemberPlateBoltsNcol = Data.Read("LMemberPlateBoltsNcol", (int)LMemberPlateBoltsNcol);
-				LMemberPlateBoltsNrow = Data.Read("LMemberPlateBoltsNrow", (int)LMemberPlateBoltsNrow);
+				LPlateMaterial = Data.Read("LPlateMaterial", LPlateMaterial);
+				SymmetricalConnection = Data.Read("SymmetricalConnection", SymmetricalConnection);
+				PlateNp = Data.Read("PlateNp", PlateNp);
+				LMemberPlateBoltsBolt = Data.Read("LMemberPlateBoltsBolt", LMemberPlateBoltsBolt);
+				LMemberPlateBoltsNcol = Data.Read("LMemberPlateBoltsNcol", LMemberPlateBoltsNcol);
+				LMemberPlateBoltsNrow = Data.Read("LMemberPlateBoltsNrow", LMemberPlateBoltsNrow);
 				LMemberPlateBoltsSpaH = QuantityRepositoryTools.Read(Data, "LMemberPlateBoltsSpaH", LMemberPlateBoltsSpaH);
 				LMemberPlateBoltsSpaV = QuantityRepositoryTools.Read(Data, "LMemberPlateBoltsSpaV", LMemberPlateBoltsSpaV);
 				LPlateLev = QuantityRepositoryTools.Read(Data, "LPlateLev", LPlateLev);
@@ -1282,9 +1282,9 @@ namespace ENConnectionDesign.Connections
 				LPlateBoltsBoltVertSlot = (SteelFrameConnectionElements.SlotDirection)Data.Read("LPlateBoltsBoltVertSlot", (int)LPlateBoltsBoltVertSlot);
 				LmemberPlateBoltsBoltHT = (SteelFrameConnectionElements.HoleTypes)Data.Read("LmemberPlateBoltsBoltHT", (int)LmemberPlateBoltsBoltHT);
 				LmemberPlateBoltsBoltVertSlot = (SteelFrameConnectionElements.SlotDirection)Data.Read("LmemberPlateBoltsBoltVertSlot", (int)LmemberPlateBoltsBoltVertSlot);
-				RMemberPlateBoltsBolt = Data.Read("RMemberPlateBoltsBolt", (string)RMemberPlateBoltsBolt);
-				RMemberPlateBoltsNcol = Data.Read("RMemberPlateBoltsNcol", (int)RMemberPlateBoltsNcol);
-				RMemberPlateBoltsNrow = Data.Read("RMemberPlateBoltsNrow", (int)RMemberPlateBoltsNrow);
+				RMemberPlateBoltsBolt = Data.Read("RMemberPlateBoltsBolt", RMemberPlateBoltsBolt);
+				RMemberPlateBoltsNcol = Data.Read("RMemberPlateBoltsNcol", RMemberPlateBoltsNcol);
+				RMemberPlateBoltsNrow = Data.Read("RMemberPlateBoltsNrow", RMemberPlateBoltsNrow);
 				RMemberPlateBoltsSpaH = QuantityRepositoryTools.Read(Data, "RMemberPlateBoltsSpaH", RMemberPlateBoltsSpaH);
 				RMemberPlateBoltsSpaV = QuantityRepositoryTools.Read(Data, "RMemberPlateBoltsSpaV", RMemberPlateBoltsSpaV);
 				RPlateLev = QuantityRepositoryTools.Read(Data, "RPlateLev", RPlateLev);
@@ -1582,10 +1582,10 @@ namespace ENConnectionDesign.Connections
 			var Cast_Joint = (ModelJoint as ConnectionDesignFramework.Model.IModelJointColumnSplice);
 			var Cast_DesignParameters = (ModelDesignParameters as ConnectionDesignFramework.Model.IModelJointDesignSupportBeam);
 			if (Cast_DesignParameters.NationalAnnexParameters != null) NationalAnnexDescription = Cast_DesignParameters.NationalAnnexParameters.Description;
-			if (Cast_DesignParameters.NationalAnnexParameters != null) AllowedBoltGrades = (string)Cast_DesignParameters.NationalAnnexParameters.AllowedBoltGradesStr;
+			if (Cast_DesignParameters.NationalAnnexParameters != null) AllowedBoltGrades = Cast_DesignParameters.NationalAnnexParameters.AllowedBoltGradesStr;
 			if (Cast_DesignParameters.NationalAnnexParameters != null) TriangularLimitCalculationMethod = Cast_DesignParameters.NationalAnnexParameters.EffectiveResistancesOfBoltRows;
 			if (Cast_DesignParameters.NationalAnnexParameters != null) BoltPreloadReductionFactor = (Double)Cast_DesignParameters.NationalAnnexParameters.BoltPreloadReductionFactor;
-			if (Cast_DesignParameters.NationalAnnexParameters != null) BucklingCurveLimits = (string)Cast_DesignParameters.NationalAnnexParameters.BucklingCurveLimitsStr;
+			if (Cast_DesignParameters.NationalAnnexParameters != null) BucklingCurveLimits = Cast_DesignParameters.NationalAnnexParameters.BucklingCurveLimitsStr;
 			if (Cast_DesignParameters.NationalAnnexParameters != null) AlphaCCFactor = (Double)Cast_DesignParameters.NationalAnnexParameters.AlphaCCFactor;
 			if (Cast_DesignParameters.NationalAnnexParameters != null && Cast_DesignParameters.NationalAnnexParameters.PartialSafetyFactorsData != null) PartialSafetyFactorsGammaM0 = (Double)Cast_DesignParameters.NationalAnnexParameters.PartialSafetyFactorsData.gammaM0;
 			if (Cast_DesignParameters.NationalAnnexParameters != null && Cast_DesignParameters.NationalAnnexParameters.PartialSafetyFactorsData != null) PartialSafetyFactorsGammaM1 = (Double)Cast_DesignParameters.NationalAnnexParameters.PartialSafetyFactorsData.gammaM1;
@@ -1618,10 +1618,10 @@ namespace ENConnectionDesign.Connections
 			if (Cast_Joint.BottomColumn != null) Setback = Quantity.FromSample(Cast_Joint.BottomColumn.SetBack, Setback);
 			if (Cast_Joint.TopColumn != null) TopColumnSection = Cast_Joint.TopColumn.Section;
 			if (Cast_Joint.TopColumn != null) TopColumnPlateMaterial = Cast_Joint.TopColumn.Material;
-			if (Cast_Joint.TopColumn != null) TopColumnFlangePosition = (SteelFrameConnectionElements.BuiltUpIFlangePosition)Cast_Joint.TopColumn.FlangePosition;
+			if (Cast_Joint.TopColumn != null) TopColumnFlangePosition = Cast_Joint.TopColumn.FlangePosition;
 			if (Cast_Joint.BottomColumn != null) BotColumnSection = Cast_Joint.BottomColumn.Section;
 			if (Cast_Joint.BottomColumn != null) BotColumnPlateMaterial = Cast_Joint.BottomColumn.Material;
-			if (Cast_Joint.BottomColumn != null) BottomColumnFlangePosition = (SteelFrameConnectionElements.BuiltUpIFlangePosition)Cast_Joint.BottomColumn.FlangePosition;
+			if (Cast_Joint.BottomColumn != null) BottomColumnFlangePosition = Cast_Joint.BottomColumn.FlangePosition;
 		}
 		/// <summary>
 		/// The only reason to refuse a model joint is a splice whose members are not prismatic,
@@ -1632,7 +1632,7 @@ namespace ENConnectionDesign.Connections
 			var Joint = (ModelJoint as ConnectionDesignFramework.Model.IModelJointColumnSplice);
 			var DesignParameters = (ModelJoint.DesignParameters as ConnectionDesignFramework.Model.IModelJointDesignSupportBeam);
 			var Codes = new List<int>();
-			if (!Joint.AreMembersPrismatic) Codes.Add((int)0x00000011);
+			if (!Joint.AreMembersPrismatic) Codes.Add(0x00000011);
 			Errors = Codes.ToArray();
 			return Codes.Count == 0;
 		}

@@ -18,17 +18,17 @@ public class BsplineCurve : Table {
   /// An absent field reads as 0, and the Add methods skip writing 0, so a zero order and an unset
   /// order look the same.
   /// </summary>
-  public int Order() { int o = __offset(4); return o != 0 ? bb.GetInt(o + bb_pos) : (int)0; }
+  public int Order() { int o = __offset(4); return o != 0 ? bb.GetInt(o + bb_pos) : 0; }
   public byte Closed() { int o = __offset(6); return o != 0 ? bb.Get(o + bb_pos) : (byte)0; }
   /// <summary>
   /// j is not bounds-checked and must stay below PolesLength(). Each element is an 8-byte double,
   /// hence j * 8.
   /// </summary>
-  public double Poles(int j) { int o = __offset(8); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : (double)0; }
+  public double Poles(int j) { int o = __offset(8); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : 0; }
   public int PolesLength() { int o = __offset(8); return o != 0 ? __vector_len(o) : 0; }
-  public double Weights(int j) { int o = __offset(10); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : (double)0; }
+  public double Weights(int j) { int o = __offset(10); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : 0; }
   public int WeightsLength() { int o = __offset(10); return o != 0 ? __vector_len(o) : 0; }
-  public double Knots(int j) { int o = __offset(12); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : (double)0; }
+  public double Knots(int j) { int o = __offset(12); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : 0; }
   public int KnotsLength() { int o = __offset(12); return o != 0 ? __vector_len(o) : 0; }
 
   /// <summary>

@@ -14,25 +14,25 @@ public class BsplineSurface : Table {
   /// Poles, Weights, KnotsU and KnotsV are flat double vectors with no bounds check. j must stay
   /// below the matching ...Length().
   /// </summary>
-  public double Poles(int j) { int o = __offset(4); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : (double)0; }
+  public double Poles(int j) { int o = __offset(4); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : 0; }
   public int PolesLength() { int o = __offset(4); return o != 0 ? __vector_len(o) : 0; }
-  public double Weights(int j) { int o = __offset(6); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : (double)0; }
+  public double Weights(int j) { int o = __offset(6); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : 0; }
   public int WeightsLength() { int o = __offset(6); return o != 0 ? __vector_len(o) : 0; }
-  public double KnotsU(int j) { int o = __offset(8); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : (double)0; }
+  public double KnotsU(int j) { int o = __offset(8); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : 0; }
   public int KnotsULength() { int o = __offset(8); return o != 0 ? __vector_len(o) : 0; }
-  public double KnotsV(int j) { int o = __offset(10); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : (double)0; }
+  public double KnotsV(int j) { int o = __offset(10); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : 0; }
   public int KnotsVLength() { int o = __offset(10); return o != 0 ? __vector_len(o) : 0; }
   /// <summary>
   /// Count, order, rule and hole fields read as 0 when absent, and the Add methods omit 0, so zero
   /// and unset look alike.
   /// </summary>
-  public int NumPolesU() { int o = __offset(12); return o != 0 ? bb.GetInt(o + bb_pos) : (int)0; }
-  public int NumPolesV() { int o = __offset(14); return o != 0 ? bb.GetInt(o + bb_pos) : (int)0; }
-  public int OrderU() { int o = __offset(16); return o != 0 ? bb.GetInt(o + bb_pos) : (int)0; }
-  public int OrderV() { int o = __offset(18); return o != 0 ? bb.GetInt(o + bb_pos) : (int)0; }
-  public int NumRulesU() { int o = __offset(20); return o != 0 ? bb.GetInt(o + bb_pos) : (int)0; }
-  public int NumRulesV() { int o = __offset(22); return o != 0 ? bb.GetInt(o + bb_pos) : (int)0; }
-  public int HoleOrigin() { int o = __offset(24); return o != 0 ? bb.GetInt(o + bb_pos) : (int)0; }
+  public int NumPolesU() { int o = __offset(12); return o != 0 ? bb.GetInt(o + bb_pos) : 0; }
+  public int NumPolesV() { int o = __offset(14); return o != 0 ? bb.GetInt(o + bb_pos) : 0; }
+  public int OrderU() { int o = __offset(16); return o != 0 ? bb.GetInt(o + bb_pos) : 0; }
+  public int OrderV() { int o = __offset(18); return o != 0 ? bb.GetInt(o + bb_pos) : 0; }
+  public int NumRulesU() { int o = __offset(20); return o != 0 ? bb.GetInt(o + bb_pos) : 0; }
+  public int NumRulesV() { int o = __offset(22); return o != 0 ? bb.GetInt(o + bb_pos) : 0; }
+  public int HoleOrigin() { int o = __offset(24); return o != 0 ? bb.GetInt(o + bb_pos) : 0; }
   public CurveVector Boundaries() { return Boundaries(new CurveVector()); }
   /// <summary>
   /// Boundaries is a separate table reached through a stored offset, hence __indirect. It returns

@@ -749,7 +749,7 @@ namespace Bentley.GeometryNET.FB
 
             if (g.GetParamIndexCount () > 0)
                 {
-                int numParamIndexs = (int)g.GetParamIndexCount ();
+                int numParamIndexs = g.GetParamIndexCount();
                 int[] cgParamIndexs = new int[numParamIndexs];
                 int k = 0;
                 foreach (int index in g.ParamIndexs ())
@@ -775,7 +775,7 @@ namespace Bentley.GeometryNET.FB
 
             if (g.GetNormalIndexCount () > 0)
                 {
-                int numNormalIndexs = (int)g.GetNormalIndexCount ();
+                int numNormalIndexs = g.GetNormalIndexCount();
                 int[] cgNormalIndexs = new int[numNormalIndexs];
                 int k = 0;
                 foreach (int index in g.NormalIndexs ())
@@ -802,7 +802,7 @@ namespace Bentley.GeometryNET.FB
 
             if (g.GetColorIndexCount () > 0)
                 {
-                int numColorIndexs = (int)g.GetColorIndexCount ();
+                int numColorIndexs = g.GetColorIndexCount();
                 int[] cgColorIndexs = new int[numColorIndexs];
                 int k = 0;
                 foreach (int index in g.ColorIndexs ())

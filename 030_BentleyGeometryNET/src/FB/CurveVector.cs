@@ -11,7 +11,7 @@ public class CurveVector : Table {
   public static CurveVector GetRootAsCurveVector(ByteBuffer _bb) { return (new CurveVector().__init(_bb.GetInt(_bb.position()) + _bb.position(), _bb)); }
   public CurveVector __init(int _i, ByteBuffer _bb) { bb_pos = _i; bb = _bb; return this; }
 
-  public int Type() { int o = __offset(4); return o != 0 ? bb.GetInt(o + bb_pos) : (int)0; }
+  public int Type() { int o = __offset(4); return o != 0 ? bb.GetInt(o + bb_pos) : 0; }
   public VariantGeometry Curves(int j) { return Curves(new VariantGeometry(), j); }
   /// <summary>
   /// Elements are 4-byte offsets, so slot j sits at j * 4 and __indirect follows it to the table.

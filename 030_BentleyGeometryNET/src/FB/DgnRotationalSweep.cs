@@ -18,8 +18,8 @@ public class DgnRotationalSweep : Table {
   /// Returns 0.0 when absent. AddSweepRadians skips 0.0, and AddNumVRules and AddCapped skip 0, so
   /// zero and unset read the same.
   /// </summary>
-  public double SweepRadians() { int o = __offset(8); return o != 0 ? bb.GetDouble(o + bb_pos) : (double)0; }
-  public int NumVRules() { int o = __offset(10); return o != 0 ? bb.GetInt(o + bb_pos) : (int)0; }
+  public double SweepRadians() { int o = __offset(8); return o != 0 ? bb.GetDouble(o + bb_pos) : 0; }
+  public int NumVRules() { int o = __offset(10); return o != 0 ? bb.GetInt(o + bb_pos) : 0; }
   public byte Capped() { int o = __offset(12); return o != 0 ? bb.Get(o + bb_pos) : (byte)0; }
 
   public static void StartDgnRotationalSweep(FlatBufferBuilder builder) { builder.StartObject(5); }

@@ -5,7 +5,7 @@ namespace FlatBuffers
 /// Table holding the points as one flat vector of doubles, x, y, z for each point.
 /// </summary>
 public class LineString : Table {
-  public double Points(int j) { int o = __offset(4); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : (double)0; }
+  public double Points(int j) { int o = __offset(4); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : 0; }
   public int PointsLength() { int o = __offset(4); return o != 0 ? __vector_len(o) : 0; }
 
   public static int CreateLineString(FlatBufferBuilder builder,

@@ -6,27 +6,27 @@ namespace FlatBuffers
 /// and the counts that say how the indices group into faces.
 /// </summary>
 public class Polyface : Table {
-  public double Point(int j) { int o = __offset(4); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : (double)0; }
+  public double Point(int j) { int o = __offset(4); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : 0; }
   public int PointLength() { int o = __offset(4); return o != 0 ? __vector_len(o) : 0; }
-  public double Param(int j) { int o = __offset(6); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : (double)0; }
+  public double Param(int j) { int o = __offset(6); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : 0; }
   public int ParamLength() { int o = __offset(6); return o != 0 ? __vector_len(o) : 0; }
-  public double Normal(int j) { int o = __offset(8); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : (double)0; }
+  public double Normal(int j) { int o = __offset(8); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : 0; }
   public int NormalLength() { int o = __offset(8); return o != 0 ? __vector_len(o) : 0; }
-  public double DoubleColor(int j) { int o = __offset(10); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : (double)0; }
+  public double DoubleColor(int j) { int o = __offset(10); return o != 0 ? bb.GetDouble(__vector(o) + j * 8) : 0; }
   public int DoubleColorLength() { int o = __offset(10); return o != 0 ? __vector_len(o) : 0; }
   public int IntColorLength() { int o = __offset(12); return o != 0 ? __vector_len(o) : 0; }
-  public int PointIndex(int j) { int o = __offset(14); return o != 0 ? bb.GetInt(__vector(o) + j * 4) : (int)0; }
+  public int PointIndex(int j) { int o = __offset(14); return o != 0 ? bb.GetInt(__vector(o) + j * 4) : 0; }
   public int PointIndexLength() { int o = __offset(14); return o != 0 ? __vector_len(o) : 0; }
-  public int ParamIndex(int j) { int o = __offset(16); return o != 0 ? bb.GetInt(__vector(o) + j * 4) : (int)0; }
+  public int ParamIndex(int j) { int o = __offset(16); return o != 0 ? bb.GetInt(__vector(o) + j * 4) : 0; }
   public int ParamIndexLength() { int o = __offset(16); return o != 0 ? __vector_len(o) : 0; }
-  public int NormalIndex(int j) { int o = __offset(18); return o != 0 ? bb.GetInt(__vector(o) + j * 4) : (int)0; }
+  public int NormalIndex(int j) { int o = __offset(18); return o != 0 ? bb.GetInt(__vector(o) + j * 4) : 0; }
   public int NormalIndexLength() { int o = __offset(18); return o != 0 ? __vector_len(o) : 0; }
-  public int ColorIndex(int j) { int o = __offset(20); return o != 0 ? bb.GetInt(__vector(o) + j * 4) : (int)0; }
+  public int ColorIndex(int j) { int o = __offset(20); return o != 0 ? bb.GetInt(__vector(o) + j * 4) : 0; }
   public int ColorIndexLength() { int o = __offset(20); return o != 0 ? __vector_len(o) : 0; }
   public int ColorTableLength() { int o = __offset(22); return o != 0 ? __vector_len(o) : 0; }
-  public int NumPerFace() { int o = __offset(24); return o != 0 ? bb.GetInt(o + bb_pos) : (int)0; }
-  public int NumPerRow() { int o = __offset(26); return o != 0 ? bb.GetInt(o + bb_pos) : (int)0; }
-  public int MeshStyle() { int o = __offset(28); return o != 0 ? bb.GetInt(o + bb_pos) : (int)0; }
+  public int NumPerFace() { int o = __offset(24); return o != 0 ? bb.GetInt(o + bb_pos) : 0; }
+  public int NumPerRow() { int o = __offset(26); return o != 0 ? bb.GetInt(o + bb_pos) : 0; }
+  public int MeshStyle() { int o = __offset(28); return o != 0 ? bb.GetInt(o + bb_pos) : 0; }
   public byte TwoSided() { int o = __offset(30); return o != 0 ? bb.Get(o + bb_pos) : (byte)0; }
 
   public static int CreatePolyface(FlatBufferBuilder builder,

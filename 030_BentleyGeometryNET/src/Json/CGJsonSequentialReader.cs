@@ -248,7 +248,7 @@ namespace Bentley.GeometryNET.Json
                 // Newtonsoft boxes JSON integers as long, so an unboxing step is needed before
                 // widening; casting the boxed value straight to double would throw. Example: 3 is
                 // read as 3L, then becomes 3.0.
-                x.Value = (double)(long)m_reader.Value;
+                x.Value = (long)m_reader.Value;
                 return m_reader.Read ();
                 }
             else

@@ -139,11 +139,11 @@ namespace General.ControlsBuilder.ControlArray
     /// </summary>
     public IEnumerator<BaseItem> GetEnumerator()
     {
-      return (IEnumerator<BaseItem>)m_items.GetEnumerator();
+      return m_items.GetEnumerator();
     }
     System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
     {
-      return (System.Collections.IEnumerator)m_items.GetEnumerator();
+      return m_items.GetEnumerator();
     }
   }
 

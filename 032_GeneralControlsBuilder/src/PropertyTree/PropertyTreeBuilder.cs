@@ -718,7 +718,7 @@ namespace General.ControlsBuilder.PropertyTree
 								key =>
 								{
 									return (getDataTypeMethod == null)
-									 ? (DataType?)null
+									 ? null
 									 : getDataTypeMethod.Invoker.Get<Nullable<DataType>>(m_source, key);
 								},
 								key =>

@@ -25,7 +25,7 @@ namespace General.ControlsBuilder.RibbonToolbar
         /// <summary>
         /// Separator form: empty caption and hint and no action, so ActionLinker is null.
         /// </summary>
-        public RibbonMenuItem() : this(string.Empty, string.Empty, (IMethodLinker?)null)
+        public RibbonMenuItem() : this(string.Empty, string.Empty, null)
         {
             m_isSeparator = true;
         }

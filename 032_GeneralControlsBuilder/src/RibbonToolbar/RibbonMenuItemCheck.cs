@@ -23,7 +23,7 @@ namespace General.ControlsBuilder.RibbonToolbar
         /// Separator form: no caption, no hint, and a null checked linker, so CheckedLinker is not
         /// to be used when IsSeparator is true.
         /// </summary>
-        public RibbonMenuItemCheck() : this(string.Empty, string.Empty, (IPropertyLinker<bool>)null!)
+        public RibbonMenuItemCheck() : this(string.Empty, string.Empty, null!)
         {
             m_isSeparator = true;
         }

@@ -186,12 +186,12 @@ namespace General.ControlsBuilder.Worksheet
                 // specifications, and both win over a plain ColumnAttribute.
                 if (propertyInfo.Reader.HasAttribute<ColumnIdAttribute>())
                 {
-                    m_columns.Add((ColumnData)CreateIdColumnData(propertyInfo));
+                    m_columns.Add(CreateIdColumnData(propertyInfo));
                     return;
                 }
                 if (propertyInfo.Reader.HasAttribute<QuantitySpecificationsAttribute>())
                 {
-                    m_columns.Add((ColumnData)CreateQuantityColumn(propertyInfo));
+                    m_columns.Add(CreateQuantityColumn(propertyInfo));
                     return;
                 }
                 // A single property with none of the three attributes adds no column.
@@ -268,7 +268,7 @@ namespace General.ControlsBuilder.Worksheet
                 if (indexedAttributeItem.HasValuesList())
                 {
                     //it is comboBox item (restricted list)
-                    m_columns.Add((ColumnData)CreateComboColumn(indexedAttributeItem));
+                    m_columns.Add(CreateComboColumn(indexedAttributeItem));
                 }
             }
         }

@@ -26,7 +26,7 @@ namespace General.DesktopControls.GroupedToolbar
 
         #region Protected
 
-        protected override bool GetIsChecked() => (byte)mIsChecked == 1;
+        protected override bool GetIsChecked() => mIsChecked == 1;
 
         protected override void SetIsChecked(bool value) => mIsChecked = value ? (byte)1 : (byte)0;
 

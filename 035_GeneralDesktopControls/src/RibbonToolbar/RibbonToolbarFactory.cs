@@ -157,7 +157,7 @@ namespace General.DesktopControls.RibbonToolbar
 
             // is enabled
             RibbonBaseItemBind enableBind = new RibbonBaseItemBind(button.IsEnabledLinker);
-            ((FrameworkElement)ribbonButton).SetBinding(UIElement.IsEnabledProperty, (BindingBase)new Binding("IsEnabled")
+            ribbonButton.SetBinding(UIElement.IsEnabledProperty, new Binding("IsEnabled")
             {
                 // The enabled state goes through a bind object, not straight to the linker. The
                 // item's NotifyHandler keeps that object referenced and tells it to refresh.
@@ -191,19 +191,19 @@ namespace General.DesktopControls.RibbonToolbar
             RibbonComboboxItemBind comboboxItemBind = new RibbonComboboxItemBind(combo.ItemsLinker, combo.SelectedItemLinker, combo.IsEnabledLinker);
             Binding bindEnabled = new Binding("IsEnabled");
             bindEnabled.Source = comboboxItemBind;
-            comboBox.SetBinding(UIElement.IsEnabledProperty, (BindingBase)bindEnabled);
+            comboBox.SetBinding(UIElement.IsEnabledProperty, bindEnabled);
 
             Binding bindList = new Binding("ItemList");
             bindList.Source = comboboxItemBind;
             bindList.Mode = BindingMode.TwoWay;
-            comboBox.SetBinding(ItemsControl.ItemsSourceProperty, (BindingBase)bindList);
+            comboBox.SetBinding(ItemsControl.ItemsSourceProperty, bindList);
 
             Binding bindItem = new Binding("SelectedItem");
             bindItem.Source = comboboxItemBind;
             bindItem.Mode = BindingMode.TwoWay;
             // SelectedValue, not SelectedItem, is bound here, so the bind object exchanges keys
             // rather than whole items.
-            comboBox.SetBinding(System.Windows.Controls.Primitives.Selector.SelectedValueProperty, (BindingBase)bindItem);
+            comboBox.SetBinding(System.Windows.Controls.Primitives.Selector.SelectedValueProperty, bindItem);
 
             combo.NotifyHandler += comboboxItemBind.NotifyChange;
 
@@ -260,7 +260,7 @@ namespace General.DesktopControls.RibbonToolbar
             RibbonBaseItemBind enableBind = new RibbonBaseItemBind(dropdown.IsEnabledLinker);
             Binding bindToggle = new Binding("IsEnabled");
             bindToggle.Source = enableBind;
-            ((FrameworkElement)radDropDownButton).SetBinding(UIElement.IsEnabledProperty, (BindingBase)bindToggle);
+            radDropDownButton.SetBinding(UIElement.IsEnabledProperty, bindToggle);
             (dropdown).NotifyHandler += enableBind.NotifyChange;
 
             return (radDropDownButton);
@@ -403,16 +403,16 @@ namespace General.DesktopControls.RibbonToolbar
            
             Binding bindError = new Binding("ErrorMessage");
             bindError.Source = itemBind;
-            editBoxPopup.SetBinding(TextboxWithPopup.ErrorMessageProperty, (BindingBase)bindError);
+            editBoxPopup.SetBinding(TextboxWithPopup.ErrorMessageProperty, bindError);
 
             Binding bindEnabled = new Binding("IsEnabled");
             bindEnabled.Source = itemBind;
-            editBoxPopup.SetBinding(TextboxWithPopup.EditorIsEnabledProperty, (BindingBase)bindEnabled);
+            editBoxPopup.SetBinding(TextboxWithPopup.EditorIsEnabledProperty, bindEnabled);
 
             Binding bindText = new Binding("Text");
             bindText.Source = itemBind;
             bindText.Mode = BindingMode.TwoWay;
-            editBoxPopup.SetBinding(TextboxWithPopup.EditorTextProperty, (BindingBase)bindText);
+            editBoxPopup.SetBinding(TextboxWithPopup.EditorTextProperty, bindText);
 
             item.NotifyHandler += itemBind.NotifyChange;
             return editBoxPopup;
@@ -433,16 +433,16 @@ namespace General.DesktopControls.RibbonToolbar
 
             Binding bindError = new Binding("ErrorMessage");
             bindError.Source = itemBind;
-            editBoxPopup.SetBinding(TextboxWithPopup.ErrorMessageProperty, (BindingBase)bindError);
+            editBoxPopup.SetBinding(TextboxWithPopup.ErrorMessageProperty, bindError);
 
             Binding bindEnabled = new Binding("IsEnabled");
             bindEnabled.Source = itemBind;
-            editBoxPopup.SetBinding(TextboxWithPopup.EditorIsEnabledProperty, (BindingBase)bindEnabled);
+            editBoxPopup.SetBinding(TextboxWithPopup.EditorIsEnabledProperty, bindEnabled);
 
             Binding bindText = new Binding("Text");
             bindText.Source = itemBind;
             bindText.Mode = BindingMode.TwoWay;
-            editBoxPopup.SetBinding(TextboxWithPopup.EditorTextProperty, (BindingBase)bindText);
+            editBoxPopup.SetBinding(TextboxWithPopup.EditorTextProperty, bindText);
 
             item.NotifyHandler += itemBind.NotifyChange;
             return editBoxPopup;
@@ -462,16 +462,16 @@ namespace General.DesktopControls.RibbonToolbar
 
             Binding bindError = new Binding("ErrorMessage");
             bindError.Source = itemBind;
-            editBoxPopup.SetBinding(TextboxWithPopup.ErrorMessageProperty, (BindingBase)bindError);
+            editBoxPopup.SetBinding(TextboxWithPopup.ErrorMessageProperty, bindError);
 
             Binding bindEnabled = new Binding("IsEnabled");
             bindEnabled.Source = itemBind;
-            editBoxPopup.SetBinding(TextboxWithPopup.EditorIsEnabledProperty, (BindingBase)bindEnabled);
+            editBoxPopup.SetBinding(TextboxWithPopup.EditorIsEnabledProperty, bindEnabled);
 
             Binding bindText = new Binding("Text");
             bindText.Source = itemBind;
             bindText.Mode = BindingMode.TwoWay;
-            editBoxPopup.SetBinding(TextboxWithPopup.EditorTextProperty, (BindingBase)bindText);
+            editBoxPopup.SetBinding(TextboxWithPopup.EditorTextProperty, bindText);
 
             item.NotifyHandler += itemBind.NotifyChange;
             return editBoxPopup;
@@ -493,16 +493,16 @@ namespace General.DesktopControls.RibbonToolbar
 
             Binding bindError = new Binding("ErrorMessage");
             bindError.Source = itemBind;
-            editBoxPopup.SetBinding(TextboxWithPopup.ErrorMessageProperty, (BindingBase)bindError);
+            editBoxPopup.SetBinding(TextboxWithPopup.ErrorMessageProperty, bindError);
 
             Binding bindEnabled = new Binding("IsEnabled");
             bindEnabled.Source = itemBind;
-            editBoxPopup.SetBinding(TextboxWithPopup.EditorIsEnabledProperty, (BindingBase)bindEnabled);
+            editBoxPopup.SetBinding(TextboxWithPopup.EditorIsEnabledProperty, bindEnabled);
 
             Binding bindText = new Binding("Text");
             bindText.Source = itemBind;
             bindText.Mode = BindingMode.TwoWay;
-            editBoxPopup.SetBinding(TextboxWithPopup.EditorTextProperty, (BindingBase)bindText);
+            editBoxPopup.SetBinding(TextboxWithPopup.EditorTextProperty, bindText);
 
             item.NotifyHandler += itemBind.NotifyChange;
             return editBoxPopup;
@@ -544,13 +544,13 @@ namespace General.DesktopControls.RibbonToolbar
             //Enabled
             Binding enableBind = new Binding("IsEnabled");
             enableBind.Source = toggleBind;
-            ((FrameworkElement)splitButton).SetBinding(UIElement.IsEnabledProperty, (BindingBase)enableBind);
+            splitButton.SetBinding(UIElement.IsEnabledProperty, enableBind);
 
             //Checked
             Binding bindChecked = new Binding("IsChecked");
             bindChecked.Source = toggleBind;
             bindChecked.Mode = BindingMode.TwoWay;
-            ((FrameworkElement)splitButton).SetBinding(RadSplitButton.IsCheckedProperty, (BindingBase)bindChecked);
+            splitButton.SetBinding(RadSplitButton.IsCheckedProperty, bindChecked);
 
             (item).NotifyHandler += toggleBind.NotifyChange;
 
@@ -593,7 +593,7 @@ namespace General.DesktopControls.RibbonToolbar
 
             Binding bindEnabled = new Binding("IsEnabled");
             bindEnabled.Source = splitButtonItemBind;
-            ((FrameworkElement)splitButton).SetBinding(UIElement.IsEnabledProperty, (BindingBase)bindEnabled);
+            splitButton.SetBinding(UIElement.IsEnabledProperty, bindEnabled);
 
             (item).NotifyHandler += splitButtonItemBind.NotifyChange;
 
@@ -625,13 +625,13 @@ namespace General.DesktopControls.RibbonToolbar
             //Enabled
             Binding enableBind = new Binding("IsEnabled");
             enableBind.Source = toggleBind;
-            ((FrameworkElement)toggleButton).SetBinding(UIElement.IsEnabledProperty, (BindingBase)enableBind);
+            toggleButton.SetBinding(UIElement.IsEnabledProperty, enableBind);
 
             //Checked
             Binding bindChecked = new Binding("IsChecked");
             bindChecked.Source = toggleBind;
             bindChecked.Mode = BindingMode.TwoWay;
-            ((FrameworkElement)toggleButton).SetBinding(RadToggleButton.IsCheckedProperty, (BindingBase)bindChecked);
+            toggleButton.SetBinding(RadToggleButton.IsCheckedProperty, bindChecked);
 
             (item).NotifyHandler += toggleBind.NotifyChange;
             return toggleButton;
@@ -656,13 +656,13 @@ namespace General.DesktopControls.RibbonToolbar
             //Enabled
             Binding enableBind = new Binding("IsEnabled");
             enableBind.Source = toggleBind;
-            ((FrameworkElement)checkBox).SetBinding(UIElement.IsEnabledProperty, (BindingBase)enableBind);
+            checkBox.SetBinding(UIElement.IsEnabledProperty, enableBind);
 
             //Checked
             Binding bindChecked = new Binding("IsChecked");
             bindChecked.Source = toggleBind;
             bindChecked.Mode = BindingMode.TwoWay;
-            ((FrameworkElement)checkBox).SetBinding(CheckBox.IsCheckedProperty, (BindingBase)bindChecked);
+            checkBox.SetBinding(CheckBox.IsCheckedProperty, bindChecked);
 
             (item).NotifyHandler += toggleBind.NotifyChange;
             return checkBox;
@@ -860,7 +860,7 @@ namespace General.DesktopControls.RibbonToolbar
                     Binding bindChecked = new Binding("IsSelected");
                     bindChecked.Source = bindSelection;
                     bindChecked.Mode = BindingMode.TwoWay;
-                    ((FrameworkElement)tab).SetBinding(RadRibbonTab.IsSelectedProperty, (BindingBase)bindChecked);
+                    tab.SetBinding(RadRibbonTab.IsSelectedProperty, bindChecked);
                     (radRibbonTab).NotifyHandler += bindSelection.NotifyChange;
                 }
                 // The contextual group name set here must equal a group Name built in
@@ -904,7 +904,7 @@ namespace General.DesktopControls.RibbonToolbar
                 Binding bindChecked = new Binding("IsActive");
                 bindChecked.Source = bindSelection;
                 bindChecked.Mode = BindingMode.TwoWay;
-                ((FrameworkElement)group).SetBinding(RadRibbonContextualGroup.IsActiveProperty, (BindingBase)bindChecked);
+                group.SetBinding(RadRibbonContextualGroup.IsActiveProperty, bindChecked);
                 (radRibbonTab).NotifyHandler += bindSelection.NotifyChange;
                 // Only the first contextual tab with a given name produces a group, so its header
                 // and its active binding stand for every tab sharing that name; later tabs with

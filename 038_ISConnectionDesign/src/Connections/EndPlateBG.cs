@@ -432,7 +432,7 @@ namespace ISConnectionDesign.Connections
             : base(ID, Database)
         {
             // The cast only restates the parameter type and cannot fail.
-            this.mDatabase = (IConnectionDatabase)Database;
+            this.mDatabase = Database;
             AssignDefaultVariablesValue();
             Loads = new LoadsV2AxOpV2("Loads");
         }

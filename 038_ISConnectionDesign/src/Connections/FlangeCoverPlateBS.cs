@@ -109,7 +109,7 @@ namespace ISConnectionDesign.Connections
 
         private static int? PositiveOrError(double value)
         {
-            return value > 0d ? (int?)null : ConnectionErrors.MustBeGreaterThanZero;
+            return value > 0d ? null : ConnectionErrors.MustBeGreaterThanZero;
         }
 
         private static bool DiffersFrom(double first, double second)
@@ -446,7 +446,7 @@ namespace ISConnectionDesign.Connections
             joint.BeamFlangePosition = BeamFlangePosition;
             joint.Rotation = Rotation;
 
-            ((SteelFrameJoint)joint).UpdateData();
+            joint.UpdateData();
         }
 
         public override void AcquireData(Joint Joint, object DesignParameters)

@@ -327,7 +327,7 @@ namespace NZSConnectionDesign.Builders
 				case SectionShapes.HSS_CIRC:
 					// This is null for a hollow or rod branch that is not bolted through its end
 					// connection, so callers must accept null as a valid result.
-					return m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : (double?)null;
+					return m_joint.UpperLeftBranchIsHollowBolted ? m_joint.UpperLeftBranchHollowAttachedConnectionWidth : null;
 				case SectionShapes.SHS:
 				case SectionShapes.L:
 				case SectionShapes.AngleBackToBack:
@@ -338,7 +338,7 @@ namespace NZSConnectionDesign.Builders
 				case SectionShapes.I_Beam:
 					return UpperLeftBranchVerticalData().InPlaneDepth;
 				case SectionShapes.ROUND_BAR:
-					return m_joint.UpperLeftBranchIsTieRodBolted ? m_joint.UpperLeftBranchTieRodAttachedConnectionWidth : (double?)null;
+					return m_joint.UpperLeftBranchIsTieRodBolted ? m_joint.UpperLeftBranchTieRodAttachedConnectionWidth : null;
 				default:
 					throw new ArgumentException("Brace section shape not allowed");
 			}

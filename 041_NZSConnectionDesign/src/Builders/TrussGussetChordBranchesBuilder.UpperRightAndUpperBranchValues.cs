@@ -63,14 +63,14 @@ namespace NZSConnectionDesign.Builders
         /// </summary>
         private HollowSectionEndConnectionType? GetUpperRightBranchHollowEndConnectionType()
         {
-            return m_joint.UpperRightBranchIsHollowBolted ? m_joint.UpperRightBranchDirectlyBoltedEndConnectionType : (HollowSectionEndConnectionType?)null;
+            return m_joint.UpperRightBranchIsHollowBolted ? m_joint.UpperRightBranchDirectlyBoltedEndConnectionType : null;
         }
         /// <summary>
         ///     Gets the tee connector type for the upper right branch.
         /// </summary>
         private EndTeeConnectorType? GetUpperRightBranchBoltedPlateTeeConnectorType()
         {
-            if (!m_joint.UpperRightBranchIsHollowBolted) return (EndTeeConnectorType?)null;
+            if (!m_joint.UpperRightBranchIsHollowBolted) return null;
 
             // All three tee end types report the connector type. Flat-plate and spherified ends
             // give null.
@@ -81,7 +81,7 @@ namespace NZSConnectionDesign.Builders
                 case HollowSectionEndConnectionType.TeeAndInternalDiagonalPlate:
                     return m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType;
                 default:
-                    return (EndTeeConnectorType?)null;
+                    return null;
             }
         }
         /// <summary>
@@ -89,14 +89,14 @@ namespace NZSConnectionDesign.Builders
         /// </summary>
         private double? GetUpperRightBanchEndTeeConnectorSectionDepth()
         {
-            if (!m_joint.UpperRightBranchIsHollowBolted) return (double?)null;
+            if (!m_joint.UpperRightBranchIsHollowBolted) return null;
 
             // Depth, bf and k come from the tee section only for the plain Tee type with a Section
             // connector. Tee2Plates and TeeAndInternalDiagonalPlate give null here, even though
             // the connector type method still reports their connector.
             return m_joint.UpperRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.Tee
                    && m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section
-                ? (double?)m_joint.UpperRightBranchDirectlyBoltedEndTeeSection.d
+                ? m_joint.UpperRightBranchDirectlyBoltedEndTeeSection.d
                 : null;
         }
         /// <summary>
@@ -104,11 +104,11 @@ namespace NZSConnectionDesign.Builders
         /// </summary>
         private double? GetUpperRightBanchEndTeeConnectorSectionBf()
         {
-            if (!m_joint.UpperRightBranchIsHollowBolted) return (double?)null;
+            if (!m_joint.UpperRightBranchIsHollowBolted) return null;
 
             return m_joint.UpperRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.Tee
                    && m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section
-                ? (double?)m_joint.UpperRightBranchDirectlyBoltedEndTeeSection.bf
+                ? m_joint.UpperRightBranchDirectlyBoltedEndTeeSection.bf
                 : null;
         }
         /// <summary>
@@ -116,11 +116,11 @@ namespace NZSConnectionDesign.Builders
         /// </summary>
         private double? GetUpperRightBanchEndTeeConnectorSectionK()
         {
-            if (!m_joint.UpperRightBranchIsHollowBolted) return (double?)null;
+            if (!m_joint.UpperRightBranchIsHollowBolted) return null;
 
             return m_joint.UpperRightBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.Tee
                    && m_joint.UpperRightBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section
-                ? (double?)m_joint.UpperRightBranchDirectlyBoltedEndTeeSection.k
+                ? m_joint.UpperRightBranchDirectlyBoltedEndTeeSection.k
                 : null;
         }
         /// <summary>
@@ -130,14 +130,14 @@ namespace NZSConnectionDesign.Builders
         {
             // The hollow wall thickness and Fy are only reported for hollow-bolted branches; they
             // are null otherwise.
-            return m_joint.UpperRightBranchIsHollowBolted ? (double?)UpperRightBranchVerticalData().ConnectedThickness : null;
+            return m_joint.UpperRightBranchIsHollowBolted ? UpperRightBranchVerticalData().ConnectedThickness : null;
         }
         /// <summary>
         ///     Gets the hollow section material fy for the upper right branch.
         /// </summary>
         private double? GetUpperRightBranchHollowSectionMaterialFy()
         {
-            return m_joint.UpperRightBranchIsHollowBolted ? (double?)m_joint.UpperRightBranchMaterial.Fy : null;
+            return m_joint.UpperRightBranchIsHollowBolted ? m_joint.UpperRightBranchMaterial.Fy : null;
         }
         /// <summary>
         ///     Gets the section area for the upper right branch.
@@ -171,7 +171,7 @@ namespace NZSConnectionDesign.Builders
                 case SectionShapes.SWShsBoxSection:
                     // Null means there is no transverse bolting length, because this shape is only
                     // bolted through the hollow-bolted end.
-                    return m_joint.UpperRightBranchIsHollowBolted ? (double?)m_joint.UpperRightBranchHollowAttachedConnectionWidth : null;
+                    return m_joint.UpperRightBranchIsHollowBolted ? m_joint.UpperRightBranchHollowAttachedConnectionWidth : null;
 
                 case SectionShapes.I:
                 case SectionShapes.RHSRectHorizontal:
@@ -189,7 +189,7 @@ namespace NZSConnectionDesign.Builders
                 case SectionShapes.TieRod:
                     // Tie rods have a bolting length only when bolted; otherwise the result is
                     // null.
-                    return m_joint.UpperRightBranchIsTieRodBolted ? (double?)m_joint.UpperRightBranchTieRodAttachedConnectionWidth : null;
+                    return m_joint.UpperRightBranchIsTieRodBolted ? m_joint.UpperRightBranchTieRodAttachedConnectionWidth : null;
 
                 default:
                     throw new ArgumentException("Brace section shape not allowed");
@@ -407,14 +407,14 @@ namespace NZSConnectionDesign.Builders
         {
             // Bottom flange thickness and k exist only for I sections; every other shape gives
             // null.
-            return m_joint.UpperRightBranchSection.Shape == SectionShapes.I ? (double?)m_joint.UpperRightBranchSection.tfBot : null;
+            return m_joint.UpperRightBranchSection.Shape == SectionShapes.I ? m_joint.UpperRightBranchSection.tfBot : null;
         }
         /// <summary>
         ///     Gets the k bottom value for the upper right branch.
         /// </summary>
         private double? GetUpperRightBranchBottomK()
         {
-            return m_joint.UpperRightBranchSection.Shape == SectionShapes.I ? (double?)m_joint.UpperRightBranchSection.kBot : null;
+            return m_joint.UpperRightBranchSection.Shape == SectionShapes.I ? m_joint.UpperRightBranchSection.kBot : null;
         }
         /// <summary>
         ///     Creates the upper right branch gusset dispersion lengths.
@@ -532,14 +532,14 @@ namespace NZSConnectionDesign.Builders
         /// </summary>
         private HollowSectionEndConnectionType? GetUpperBranchHollowEndConnectionType()
         {
-            return m_joint.UpperBranchIsHollowBolted ? m_joint.UpperBranchDirectlyBoltedEndConnectionType : (HollowSectionEndConnectionType?)null;
+            return m_joint.UpperBranchIsHollowBolted ? m_joint.UpperBranchDirectlyBoltedEndConnectionType : null;
         }
         /// <summary>
         ///     Gets the tee connector type for the upper branch.
         /// </summary>
         private EndTeeConnectorType? GetUpperBranchBoltedPlateTeeConnectorType()
         {
-            if (!m_joint.UpperBranchIsHollowBolted) return (EndTeeConnectorType?)null;
+            if (!m_joint.UpperBranchIsHollowBolted) return null;
 
             switch (m_joint.UpperBranchDirectlyBoltedEndConnectionType)
             {
@@ -548,7 +548,7 @@ namespace NZSConnectionDesign.Builders
                 case HollowSectionEndConnectionType.TeeAndInternalDiagonalPlate:
                     return m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType;
                 default:
-                    return (EndTeeConnectorType?)null;
+                    return null;
             }
         }
         /// <summary>
@@ -556,13 +556,13 @@ namespace NZSConnectionDesign.Builders
         /// </summary>
         private double? GetUpperBanchEndTeeConnectorSectionDepth()
         {
-            if (!m_joint.UpperBranchIsHollowBolted) return (double?)null;
+            if (!m_joint.UpperBranchIsHollowBolted) return null;
 
             // As for the upper right branch, tee section sizes are taken only for the plain Tee
             // type with a Section connector.
             return m_joint.UpperBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.Tee
                    && m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section
-                ? (double?)m_joint.UpperBranchDirectlyBoltedEndTeeSection.d
+                ? m_joint.UpperBranchDirectlyBoltedEndTeeSection.d
                 : null;
         }
         /// <summary>
@@ -570,11 +570,11 @@ namespace NZSConnectionDesign.Builders
         /// </summary>
         private double? GetUpperBanchEndTeeConnectorSectionBf()
         {
-            if (!m_joint.UpperBranchIsHollowBolted) return (double?)null;
+            if (!m_joint.UpperBranchIsHollowBolted) return null;
 
             return m_joint.UpperBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.Tee
                    && m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section
-                ? (double?)m_joint.UpperBranchDirectlyBoltedEndTeeSection.bf
+                ? m_joint.UpperBranchDirectlyBoltedEndTeeSection.bf
                 : null;
         }
         /// <summary>
@@ -582,11 +582,11 @@ namespace NZSConnectionDesign.Builders
         /// </summary>
         private double? GetUpperBanchEndTeeConnectorSectionK()
         {
-            if (!m_joint.UpperBranchIsHollowBolted) return (double?)null;
+            if (!m_joint.UpperBranchIsHollowBolted) return null;
 
             return m_joint.UpperBranchDirectlyBoltedEndConnectionType == HollowSectionEndConnectionType.Tee
                    && m_joint.UpperBranchDirectlyBoltedEndTeeConnectorType == EndTeeConnectorType.Section
-                ? (double?)m_joint.UpperBranchDirectlyBoltedEndTeeSection.k
+                ? m_joint.UpperBranchDirectlyBoltedEndTeeSection.k
                 : null;
         }
         /// <summary>
@@ -594,14 +594,14 @@ namespace NZSConnectionDesign.Builders
         /// </summary>
         private double? GetUpperBranchHollowSectionThickness()
         {
-            return m_joint.UpperBranchIsHollowBolted ? (double?)UpperBranchVerticalData().ConnectedThickness : null;
+            return m_joint.UpperBranchIsHollowBolted ? UpperBranchVerticalData().ConnectedThickness : null;
         }
         /// <summary>
         ///     Gets the hollow section material fy for the upper branch.
         /// </summary>
         private double? GetUpperBranchHollowSectionMaterialFy()
         {
-            return m_joint.UpperBranchIsHollowBolted ? (double?)m_joint.UpperBranchMaterial.Fy : null;
+            return m_joint.UpperBranchIsHollowBolted ? m_joint.UpperBranchMaterial.Fy : null;
         }
         /// <summary>
         ///     Gets the section area for the upper branch.
@@ -631,7 +631,7 @@ namespace NZSConnectionDesign.Builders
 
                 case SectionShapes.HSS_CIRC:
                 case SectionShapes.SWShsBoxSection:
-                    return m_joint.UpperBranchIsHollowBolted ? (double?)m_joint.UpperBranchHollowAttachedConnectionWidth : null;
+                    return m_joint.UpperBranchIsHollowBolted ? m_joint.UpperBranchHollowAttachedConnectionWidth : null;
 
                 case SectionShapes.I:
                 case SectionShapes.RHSRectHorizontal:
@@ -644,7 +644,7 @@ namespace NZSConnectionDesign.Builders
                     return UpperBranchVerticalData().InPlaneDepth;
 
                 case SectionShapes.TieRod:
-                    return m_joint.UpperBranchIsTieRodBolted ? (double?)m_joint.UpperBranchTieRodAttachedConnectionWidth : null;
+                    return m_joint.UpperBranchIsTieRodBolted ? m_joint.UpperBranchTieRodAttachedConnectionWidth : null;
 
                 default:
                     throw new ArgumentException("Brace section shape not allowed");

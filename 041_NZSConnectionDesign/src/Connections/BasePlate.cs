@@ -1535,7 +1535,7 @@ namespace NZSConnectionDesign.Connections
       BasePlateWeld = Data.Read("BasePlateWeld", BasePlateWeld);
       BasePlateWeldSize = Core.QuantityRepositoryTools.Read(Data, "BasePlateWeldSize", BasePlateWeldSize);
       // The casts match the types written in Save. The same fallback rule applies.
-      OverrideConcreteAreaPlateAreaRatio = (bool)Data.Read("OverrideConcreteAreaPlateAreaRatio", OverrideConcreteAreaPlateAreaRatio);
+      OverrideConcreteAreaPlateAreaRatio = Data.Read("OverrideConcreteAreaPlateAreaRatio", OverrideConcreteAreaPlateAreaRatio);
       ConcreteAreaPlateAreaRatio = (double)Data.Read("ConcreteAreaPlateAreaRatio", (double)ConcreteAreaPlateAreaRatio);
 
       ShearKeyType = (ShearKeyType)Data.Read("ShearKeyType", (int)ShearKeyType);

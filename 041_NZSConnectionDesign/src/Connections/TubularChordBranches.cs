@@ -786,7 +786,7 @@ namespace NZSConnectionDesign.Connections
             target.ReinforcingPlateThickness = ReinforcingPlateThickness;
             
             // Loads are copied last, into the target's existing Loads object.
-            CopySpreadsheetsTo((ITubularChordBranches)target);
+            CopySpreadsheetsTo(target);
         }
 
         /// <summary>

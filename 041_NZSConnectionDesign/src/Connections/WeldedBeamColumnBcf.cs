@@ -80,12 +80,12 @@ namespace NZSConnectionDesign.Connections
             this.CcWidth = Quantity.ParsePersistenceString("25 mm");
             this.Ts = Quantity.ParsePersistenceString("10 mm");
             this.StiffenersMaterial = this.mDatabase.Materials.DefaultSteel.Name;
-            this.StiffenersPlateType = (PlateComponentType)0;
+            this.StiffenersPlateType = 0;
             this.StiffenerWeldType = WeldTypeDraw.FilletWeld;
             this.StiffenersWeld = this.mDatabase.Welds.Default.Name;
             this.StiffenersWeldSize = Quantity.ParsePersistenceString("3 mm");
             this.WebPanelZoneStiffenersType = WebStiffenerType.None;
-            this.DoublerLocation = (WebDoublerLocation)0;
+            this.DoublerLocation = 0;
             this.WebStiffenerWidth = Quantity.ParsePersistenceString("75 mm");
             this.WebStiffenerTp = Quantity.ParsePersistenceString("10 mm");
             this.WebStiffenerCcLength = Quantity.ParsePersistenceString("25 mm");
@@ -93,7 +93,7 @@ namespace NZSConnectionDesign.Connections
             this.DoublersFlush = false;
             this.DoublersExtensionLength = Quantity.ParsePersistenceString("75 mm");
             this.WebStiffenerMaterial = this.mDatabase.Materials.DefaultSteel.Name;
-            this.WebStiffenerPlateType = (PlateComponentType)0;
+            this.WebStiffenerPlateType = 0;
             this.WebStiffenerWeldType = WeldTypeDraw.FilletWeld;
             this.WebStiffenerWeld = this.mDatabase.Welds.Default.Name;
             this.WebStiffenerWeldSize = Quantity.ParsePersistenceString("3 mm");

@@ -30,7 +30,7 @@ namespace SteelFrameConnectionElements
         protected override Quantity GetQuantity()
         {
             // The integer is taken as a value in the global force and length units.
-            return Quantity.FromF_L((double)FValue, GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit);
+            return Quantity.FromF_L(FValue, GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit);
         }
         protected override Guid GetGuid()
         {

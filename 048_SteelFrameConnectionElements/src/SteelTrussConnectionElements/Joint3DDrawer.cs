@@ -293,7 +293,7 @@ namespace SteelTrussConnectionElements
             // = 5.
             get { return (int)Math.Ceiling(WeldSize * 16.0 / GlobalUnitSystem.Length.In); }
             // Setting 5 stores 5/16 in as a length in the global unit system.
-            set { WeldSize = ((double)value / 16.0) * GlobalUnitSystem.Length.In; }
+            set { WeldSize = (value / 16.0) * GlobalUnitSystem.Length.In; }
         }
     }
 }

@@ -259,7 +259,7 @@ namespace GBConnectionDesign.Connections
         {
             SinglePlateJoint joint = (SinglePlateJoint)Joint;
             joint.SinglePlateType = SinglePlateTypes.Standard;
-            joint.SupportSection = (Section)mDatabase.Sections[SupportSection];
+            joint.SupportSection = mDatabase.Sections[SupportSection];
             joint.BeamSection = mDatabase.Sections[BeamSection];
             joint.SupportPositionType = JointType.Secondary;
             joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];

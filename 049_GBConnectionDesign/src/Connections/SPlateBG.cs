@@ -266,19 +266,19 @@ namespace GBConnectionDesign.Connections
         public override void AssingData(Joint Joint, object DesignParameters)
         {
             SinglePlateJoint joint = (SinglePlateJoint)Joint;
-            joint.SupportSection = (Section)mDatabase.Sections[SupportSection];
+            joint.SupportSection = mDatabase.Sections[SupportSection];
             joint.IsBeamEndInsideSupport = IsBeamEndInsideSupport;
             joint.SinglePlateType = SinglePlateType;
-            joint.BeamSection = (Section)mDatabase.Sections[BeamSection];
+            joint.BeamSection = mDatabase.Sections[BeamSection];
             joint.SupportPositionType = JointType.MemberBeam;
-            joint.BeamMaterial = (Material)mDatabase.Materials[BeamPlateMaterial];
+            joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             joint.CenteredMembers = centered;
             joint.SkewAngle = SkewAngle;
             joint.SlopeAngle = SlopeAngle;
-            joint.SupportMaterial = (Material)mDatabase.Materials[SupportPlateMaterial];
+            joint.SupportMaterial = mDatabase.Materials[SupportPlateMaterial];
             joint.Setback = Setback.ToDouble();
             joint.SinglePlateTp = plateTp.ToDouble();
-            joint.Material = (Material)mDatabase.Materials[PlateMaterial];
+            joint.Material = mDatabase.Materials[PlateMaterial];
             joint.PosOfConnection = PosC;
             joint.DistTopEdge = DistTopPlateEdge.ToDouble();
             joint.SinglePlateNrow = Nrow;
@@ -289,12 +289,12 @@ namespace GBConnectionDesign.Connections
             joint.SinglePlateLeH = Leh.ToDouble();
             joint.DistanceBoltLineWeldLine = A.ToDouble();
             joint.BoltsEccentricity = DistXCgP.ToDouble();
-            joint.BoltsPlate = (Bolt)mDatabase.Bolts[Bolt];
+            joint.BoltsPlate = mDatabase.Bolts[Bolt];
             joint.SinglePlateHoleType = PlateBoltsHT;
             joint.SinglePlateVertSlot = PlateBoltsVertSlot;
             joint.BeamHoleType = BeamPlateBoltsHT;
             joint.BeamVertSlot = BeamPlateBoltsVertSlot;
-            joint.SinglePlateWeld = (Weld)mDatabase.Welds[Weld];
+            joint.SinglePlateWeld = mDatabase.Welds[Weld];
             joint.UpdateData();
         }
 

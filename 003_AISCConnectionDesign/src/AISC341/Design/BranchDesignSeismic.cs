@@ -486,7 +486,7 @@ namespace AISCConnectionDesign.AISC341.Design
             {
                 return null;
             }
-            return IsReinforcementCompatible() ? null : (int?)25;
+            return IsReinforcementCompatible() ? null : 25;
         }
 
         private int? CheckAmplifiedSeismicLoadComboExists()

@@ -301,7 +301,7 @@ namespace AISCConnectionDesign.AISC341.DesignCode
         /// The cast to the base type picks that type's Description member, so the text shown is the
         /// specification's own.
         /// </summary>
-        public override string Description => ((AISCSpecifications.SpecificationBase)m_seismicSpecifications).Description;
+        public override string Description => m_seismicSpecifications.Description;
         public string SeismicPrequalificationDescription
         {
             get => m_seismicSpecifications.SeismicPrequalificationDescription;
@@ -392,7 +392,7 @@ namespace AISCConnectionDesign.AISC341.DesignCode
             // The cast makes the call go to the general specification's end plate column flange
             // method through the seismic specification object. Only the bolt configuration enum is
             // converted.
-            return ((AISCSpecifications.AISC360.SpecificationAISC)m_seismicSpecifications).GetEEPColumnFlangeThickness(MaterialFy, SupportSectionBf, BeamSectionTf, SpaH, SpaV,
+            return m_seismicSpecifications.GetEEPColumnFlangeThickness(MaterialFy, SupportSectionBf, BeamSectionTf, SpaH, SpaV,
                 Pfo, Pfi, h0, h1, h2, h3, h4, RequiredMoment, Lev, IsColumnEnd, GetConvertedEEPSeismicBoltConfiguration(BoltConfiguration), ColumnStiffenerThickness);
         }
 
@@ -419,7 +419,7 @@ namespace AISCConnectionDesign.AISC341.DesignCode
         {
             // Uses the cast to reach the general specification's method on the seismic
             // specification object, as the end plate overrides above do.
-            return ((AISCSpecifications.AISC360.SpecificationAISC)m_seismicSpecifications).GetEEPColumnFlexuralYielding(Mn);
+            return m_seismicSpecifications.GetEEPColumnFlexuralYielding(Mn);
         }
 
         /// <summary>
@@ -428,7 +428,7 @@ namespace AISCConnectionDesign.AISC341.DesignCode
         /// <returns></returns>
         public override double GetEEPColumnFlexuralYieldingNominal(double MaterialFy, double SupportSectionBf, double SupportSectionTf, double BeamSectionTf, double SpaH, double SpaV, double Pfo, double Pfi, double h0, double h1, double h2, double h3, double h4, double Lev, double ColumnStiffenerThickness, bool IsColumnEnd, EPSeismicBoltConfiguration BoltConfiguration)
         {
-            return ((AISCSpecifications.AISC360.SpecificationAISC)m_seismicSpecifications).GetEEPColumnFlexuralYieldingNominal(MaterialFy, SupportSectionBf, SupportSectionTf, BeamSectionTf, SpaH, SpaV, Pfo, Pfi, h0,
+            return m_seismicSpecifications.GetEEPColumnFlexuralYieldingNominal(MaterialFy, SupportSectionBf, SupportSectionTf, BeamSectionTf, SpaH, SpaV, Pfo, Pfi, h0,
                 h1, h2, h3, h4, Lev, ColumnStiffenerThickness, IsColumnEnd, GetConvertedEEPSeismicBoltConfiguration(BoltConfiguration));
         }
 
@@ -437,7 +437,7 @@ namespace AISCConnectionDesign.AISC341.DesignCode
         /// </summary>
         public override double GetEEPlateFlexuralYielding(double Mn)
         {
-            return ((AISCSpecifications.AISC360.SpecificationAISC)m_seismicSpecifications).GetEEPlateFlexuralYielding(Mn);
+            return m_seismicSpecifications.GetEEPlateFlexuralYielding(Mn);
         }
 
         /// <summary>
@@ -446,7 +446,7 @@ namespace AISCConnectionDesign.AISC341.DesignCode
         /// <returns></returns>
         public override double GetEEPlateFlexuralYieldingNominal(double MaterialFy, double Width, double Thickness, double SpaH, double SpaV, double Pfo, double Pfi, double Lev, double h0, double h1, double h2, double h3, double h4, EPSeismicBoltConfiguration BoltConfiguration, bool Stiffened)
         {
-            return ((AISCSpecifications.AISC360.SpecificationAISC)m_seismicSpecifications).GetEEPlateFlexuralYieldingNominal(MaterialFy, Width, Thickness, SpaH, SpaV, Pfo, Pfi, Lev, h0, h1, h2, h3, h4,
+            return m_seismicSpecifications.GetEEPlateFlexuralYieldingNominal(MaterialFy, Width, Thickness, SpaH, SpaV, Pfo, Pfi, Lev, h0, h1, h2, h3, h4,
                 GetConvertedEEPSeismicBoltConfiguration(BoltConfiguration), Stiffened);
         }
 
@@ -1082,14 +1082,14 @@ namespace AISCConnectionDesign.AISC341.DesignCode
         {
             // The cast calls the base specification's compressive strength method on the seismic
             // specification object.
-            return ((AISCSpecifications.SpecificationBase)m_seismicSpecifications).GetSCBFRequiredCompressiveStrength(MaterialFy, MaterialE, MaterialRy, GrossArea, K, L, r);
+            return m_seismicSpecifications.GetSCBFRequiredCompressiveStrength(MaterialFy, MaterialE, MaterialRy, GrossArea, K, L, r);
         }
 
         public override double GetCVRCompressiveForceAtBrace(ConnectionDesignFramework.Database.Material Material, double GrossArea, double K, double L, double r)
         {
             // The cast calls the base specification's method. Ry is not passed, so the expected
             // yield factor does not enter this force.
-            return ((AISCSpecifications.SpecificationBase)m_seismicSpecifications).GetCVRCompressiveForceAtBrace(Material.Fy, Material.E, GrossArea, K, L, r);
+            return m_seismicSpecifications.GetCVRCompressiveForceAtBrace(Material.Fy, Material.E, GrossArea, K, L, r);
         }
 
         public double BraceTensileRupture(double Rt, double Fu, double Ae)
@@ -1280,7 +1280,7 @@ namespace AISCConnectionDesign.AISC341.DesignCode
         {
             // This override sends the general block shear to the general specification method
             // through the seismic specification object.
-            return ((AISCSpecifications.AISC360.SpecificationAISC)m_seismicSpecifications).BlockShearRupture(Ant, Agv, Anv, ubs, Fu, Fy);
+            return m_seismicSpecifications.BlockShearRupture(Ant, Agv, Anv, ubs, Fu, Fy);
         }
 
         public double SeismicBoltShearForFP(ConnectionDesignFramework.Database.Bolt Bolt, double BeamFu,

@@ -1074,13 +1074,13 @@ namespace AISCConnectionDesign.AISC360.Design
         protected double? GetSplicePlateBraceBottomFlangeThickness(
             TSplicePlateConnector connector)
         {
-            return connector.BeamPlate.Section.Shape == SectionShapes.I ? (double?)connector.BeamPlate.Section.tfBot : null;
+            return connector.BeamPlate.Section.Shape == SectionShapes.I ? connector.BeamPlate.Section.tfBot : null;
         }
 
         protected double? GetSplicePlateBraceBottomK(
             TSplicePlateConnector connector)
         {
-            return connector.BeamPlate.Section.Shape == SectionShapes.I ? (double?)connector.BeamPlate.Section.kBot : null;
+            return connector.BeamPlate.Section.Shape == SectionShapes.I ? connector.BeamPlate.Section.kBot : null;
         }
 
         /// <summary>

@@ -856,7 +856,7 @@ namespace AISCConnectionDesign.AISC360.Design
         protected double? GetTopConnectorBeamTensionYielding() {
             var tensionMaxPuf = GetTensionMaxPufAtPlate();
             // Tension yielding is skipped under the same no-tension rule as rupture.
-            return tensionMaxPuf < MathEx.ZERO ? null : (double?)m_designCode.TensileYielding(m_connector.PRConnectorBeam);
+            return tensionMaxPuf < MathEx.ZERO ? null : m_designCode.TensileYielding(m_connector.PRConnectorBeam);
         }
 
         protected double? GetTopConnectorBeamTensionRupture() {

@@ -627,7 +627,7 @@ namespace AISCConnectionDesign.AISC360.Design
             // Registers both angle legs for the slot-hole adequacy check before the compatibility
             // and slot warnings are collected.
             var wChecker = new SupportBeamWarnings(this, mDesigner, mConnector, mLoads,
-                                                   (DelegateSlotsAdequateHoleType)mDesignCode.GetSlotsAdequateHoleType);
+                                                   mDesignCode.GetSlotsAdequateHoleType);
 
             wChecker.AddPlateForSlotsHoleAdequacy(mConnector.SeatAngleBeam, PositionType.Beam);
             wChecker.AddPlateForSlotsHoleAdequacy(mConnector.SeatAngleSupport, PositionType.Support);

@@ -112,7 +112,7 @@ namespace AISCConnectionDesign.AISC360.Design
             capInfo.AddCapacity(ReportShearPlateBearingCapacity);
             capInfo.AddCapacity(ReportMemberWebBearingCapacity);
 
-            ((SteelConnectionOptimizer)m_optimizer).OptimizeNRowBolts(null, () => { return BoltsColumns; }, value => { BoltsColumns = value; },
+            m_optimizer.OptimizeNRowBolts(null, () => { return BoltsColumns; }, value => { BoltsColumns = value; },
                 () => { return BoltsColumns < 5; }, capInfo);
         }
 
@@ -131,7 +131,7 @@ namespace AISCConnectionDesign.AISC360.Design
             capInfo.AddCapacity(ReportShearPlateBearingCapacity);
             capInfo.AddCapacity(ReportMemberWebBearingCapacity);
 
-            ((SteelConnectionOptimizer)m_optimizer).OptimizeNRowBolts(update, () => { return BoltsRows; }, value => { BoltsRows = value; },
+            m_optimizer.OptimizeNRowBolts(update, () => { return BoltsRows; }, value => { BoltsRows = value; },
                 () => { return (BoltsRows <= GetMaximumNumberOfBoltRows() && BoltsRows > 1); }, capInfo);
         }
       
@@ -156,7 +156,7 @@ namespace AISCConnectionDesign.AISC360.Design
             capInfo.AddCheckInteger(CheckWeldD);
             capInfo.AddCapacity(ReportShearPlateMemberWeldCapacity);
 
-            ((SteelConnectionOptimizer)m_optimizer).OptimizeEnumerator<double>(null, value => { WeldSize = value*GlobalUnitSystem.Length.In; },
+            m_optimizer.OptimizeEnumerator<double>(null, value => { WeldSize = value*GlobalUnitSystem.Length.In; },
                                                    weldsSizes.GetEnumerator(), capInfo);
         }
 
@@ -178,7 +178,7 @@ namespace AISCConnectionDesign.AISC360.Design
             DimensionInfo heightInfo = new DimensionInfo("Lw", GetAvailableBeamWebHeight(), GetMinimumPlateLength(),
                                                                         0.5 * GlobalUnitSystem.Length.In);
 
-            ((SteelConnectionOptimizer)m_optimizer).OptimizeDimension(update, () => { return PlateLength; }, value => { PlateLength = value; }, capInfo, heightInfo);
+            m_optimizer.OptimizeDimension(update, () => { return PlateLength; }, value => { PlateLength = value; }, capInfo, heightInfo);
         }
 
         /// <summary>

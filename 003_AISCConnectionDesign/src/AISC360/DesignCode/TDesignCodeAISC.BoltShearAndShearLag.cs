@@ -960,7 +960,7 @@ namespace AISCConnectionDesign.AISC360.DesignCode
 			double lX = 0;
 			if (braceSectionShape == SectionShapes.L && webConnectionType == ConnectionTypes.regular)
 			{
-				lX = m_specifications.ShearLagFactorCaseVIII((double)webBoltNrow);
+				lX = m_specifications.ShearLagFactorCaseVIII(webBoltNrow);
 			}
 
 			double lbarra = ((braceInPlaneDepth - braceSectionThickness) * braceSectionThickness * braceSectionThickness

@@ -831,7 +831,7 @@ namespace AISCSpecifications.AISC360._2005
         /// </summary>
         public virtual double? WebPlateStrengthSubjectedToOutOfPlaneTransverseLoad(double phiShearYielding, double tw, double Fy, double a, double b, double T, double L,bool plateShearStrengthDueToTransvLoad)
         {
-            return plateShearStrengthDueToTransvLoad ? Equations.EqPlateOutOfPlaneTransverseLoad.Calc(phiShearYielding, tw, Fy, T, a, b, L) : (double?)null;
+            return plateShearStrengthDueToTransvLoad ? Equations.EqPlateOutOfPlaneTransverseLoad.Calc(phiShearYielding, tw, Fy, T, a, b, L) : null;
         }
 
         public virtual double? HSSWallPlateStrengthSubjectedToOutOfPlaneTransverseLoad(double phiShearYielding, double t, double Fy, double a, double b, double T, double L, double Qf)

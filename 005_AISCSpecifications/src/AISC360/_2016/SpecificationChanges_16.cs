@@ -182,7 +182,7 @@ namespace AISCSpecifications.AISC360._2016
         public override double? GetHSSYieldStressToTensileStressLimitingRatio(bool ductilityRatioApplies)
         {
             // Null means no Fy/Fu limit is reported when the ductility ratio does not apply.
-            return ductilityRatioApplies ? EqLimitHSSColumnLimitingRatioFyFu.Calc() : (double?) null;
+            return ductilityRatioApplies ? EqLimitHSSColumnLimitingRatioFyFu.Calc() : null;
         }
 
         public override double HSSWithBranchPlateDiameterToThicknessMaximumRatioAxialLoad(bool isCrossConnection)
@@ -216,7 +216,7 @@ namespace AISCSpecifications.AISC360._2016
 
         public override double? GetMaximumHSSYieldStressForDuctility(bool properApplicabilityLimitsToReport)
         {
-            return properApplicabilityLimitsToReport ? EqLimitHSSColumnFy.Calc() : (double?) null;
+            return properApplicabilityLimitsToReport ? EqLimitHSSColumnFy.Calc() : null;
         }
 
         public override double GetHSSYieldStressToTensileStressRatio(double MaterialFy, double MaterialFu)

@@ -313,7 +313,7 @@ namespace AISCTrussConnectionDesign.Connections
 
         private int? MaterialError(string Name)
         {
-            return NameError(Name, mDatabase.Materials[Name ?? string.Empty] != null) ?? (ValidMaterial(Name) ? (int?)null : ConnectionErrors.MustBeValidMaterial);
+            return NameError(Name, mDatabase.Materials[Name ?? string.Empty] != null) ?? (ValidMaterial(Name) ? null : ConnectionErrors.MustBeValidMaterial);
         }
 
         private int? BranchSectionError(string Name, bool Rotated)

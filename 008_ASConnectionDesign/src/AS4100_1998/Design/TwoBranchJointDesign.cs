@@ -395,7 +395,7 @@ namespace ASConnectionDesign.AS4100_1998.Design
 
             // A false result from the classifier becomes warning number 48, which Report passes on
             // as a note; null means no warning.
-            warningEquilibrium = warningChecked == false ? 48 : (int?)null;
+            warningEquilibrium = warningChecked == false ? 48 : null;
             equilibriumNotes = notes;
             twoBranchCrossConnectionCondition = twoBranchCrossCondition;
         }

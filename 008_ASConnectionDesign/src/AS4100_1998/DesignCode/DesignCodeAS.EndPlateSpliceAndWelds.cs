@@ -79,8 +79,8 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		public double EndPlateCSFourSidesRigidTensionResistance(double Pryingb, int NtotalBolts, double PlateThickness, double Fyp, double PlateWidth, int NcolumnBolts, double BoltDiameter)
 		{
 			double pryingB = GetPryingB1(BoltDiameter, Pryingb);
-			double tensileResistanceTributaryLength = EqEndPlateCSFourSidesTributaryLength.Calc(PlateWidth, (double)NcolumnBolts);
-			return EqEndPlateCSFourSidesRigidTensionResistance.Calc(PlateThickness, tensileResistanceTributaryLength, Fyp, (double)NtotalBolts, pryingB);
+			double tensileResistanceTributaryLength = EqEndPlateCSFourSidesTributaryLength.Calc(PlateWidth, NcolumnBolts);
+			return EqEndPlateCSFourSidesRigidTensionResistance.Calc(PlateThickness, tensileResistanceTributaryLength, Fyp, NtotalBolts, pryingB);
 		}
 		public double EndPlateSpliceCircBoltsCapacityInAxialTension(double d0, double e1, double t, int Nbolts, Bolt bolt)
 		{
@@ -91,16 +91,16 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			double r2 = this.DesignBoltFactorr2(d0, e1);
 			double kp = EqEndPlateSpliceBoltTensionReductionFactorKp.Calc(f3, r1, r2);
 			double boltTensionCapacity = this.SingleBoltTensionCapacity(bolt);
-			return EqEndPlateSpliceBoltCapacityInTension.Calc((double)Nbolts, kp, boltTensionCapacity);
+			return EqEndPlateSpliceBoltCapacityInTension.Calc(Nbolts, kp, boltTensionCapacity);
 		}
 		public double EndPlateSpliceRectBoltsCapacityInAxialTension(Bolt bolt, double Nc, int Nbolts, double Tb)
 		{
 			// The reduction factor is the share of Nc per bolt divided by Tb. Nbolts must be
 			// non-zero and Tb must be non-zero, or the division yields infinity or NaN. Example:
 			// Nc = 400, Nbolts = 8, Tb = 62.5 gives (400/8)/62.5 = 0.8.
-			double reductionFactor = Nc / (double)Nbolts / Tb;
+			double reductionFactor = Nc / Nbolts / Tb;
 			double boltTensionCapacity = this.SingleBoltTensionCapacity(bolt);
-			return EqEndPlateSpliceBoltCapacityInTension.Calc((double)Nbolts, reductionFactor, boltTensionCapacity);
+			return EqEndPlateSpliceBoltCapacityInTension.Calc(Nbolts, reductionFactor, boltTensionCapacity);
 		}
 		public double EndPlateSpliceRectBoltsCapacityTb(double Nc, double Nbolts, double e2, double dh, double p, double e1, double t)
 		{
@@ -137,7 +137,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			// Dividing the design tension by φ recovers the nominal bolt tension, which the
 			// equation expects alongside φ itself.
 			double boltNominalTension = this.SingleBoltTensionCapacity(Bolt) / phiBoltTension;
-			return EqEndPlateSpliceMoment2SideBoltsAxialTension.Calc(phiBoltTension, (double)NTensionBolts, boltNominalTension, aP, Bolt.Diameter, boltYieldStrength, dprima, weq, e1prima, EndPlateThickness, PlateFpl, SectionDepth, SectionWallThickness);
+			return EqEndPlateSpliceMoment2SideBoltsAxialTension.Calc(phiBoltTension, NTensionBolts, boltNominalTension, aP, Bolt.Diameter, boltYieldStrength, dprima, weq, e1prima, EndPlateThickness, PlateFpl, SectionDepth, SectionWallThickness);
 		}
 		public double EndPlateSpliceMomentFpl(double PlateFyp, double PlateFup)
 		{
@@ -153,7 +153,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		}
 		public double EndPlateSpliceMomentWeq(double Myl, double SectionDepth, double SectionWallThickness, double EndPlateThickness, double PlateFpl, int NTensionBolts, double BoltHoleDiameter, double e1prima, double dPrima)
 		{
-			return EqEndPlateSpliceMoment2SideWeq.Calc(Myl, SectionDepth, SectionWallThickness, EndPlateThickness, PlateFpl, (double)NTensionBolts, BoltHoleDiameter, e1prima, dPrima);
+			return EqEndPlateSpliceMoment2SideWeq.Calc(Myl, SectionDepth, SectionWallThickness, EndPlateThickness, PlateFpl, NTensionBolts, BoltHoleDiameter, e1prima, dPrima);
 		}
 		public double EndPlateSpliceMomentMyl(double EndPlateWidth, double EndPlateThickness, double PlateFyp, double dprima, double e1prima, double SectionWidth, double SectionDepth, double SectionWallThickness, double e2, double u, double c, double BoltHoleDiameter)
 		{
@@ -171,7 +171,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			double phiBending = this.PhiBending;
 			double boltYieldStrength = this.BoltMinimumYieldingStrength(Bolt.Grade);
 			double fpl = this.EndPlateSpliceMomentFpl(EndPlateFy, EndPlateFu);
-			return EqEPSpliceM2sBending.Calc(phiBending, (double)NTensionBolts, Bolt.Diameter, boltYieldStrength, dPrima, EndPlateThickness, fpl, Weq, e1Prima, BoltHoleDiameter, SectionDepth, SectionWallThickness);
+			return EqEPSpliceM2sBending.Calc(phiBending, NTensionBolts, Bolt.Diameter, boltYieldStrength, dPrima, EndPlateThickness, fpl, Weq, e1Prima, BoltHoleDiameter, SectionDepth, SectionWallThickness);
 		}
 		public double EndPlateSpliceMoment4SidesPlateBending(double McThickPlate, double McIntermediatePlate, double McThinPlate)
 		{
@@ -311,7 +311,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		{
 			// This overload applies no long-weld reduction (kr = 1) and multiplies by
 			// connectorNumber. The lw overload reduces for length but counts a single weld.
-			return EqWeldCapacityPerUnitLength.Calc((double)connectorNumber, this.PhiWeld(WeldTypeDraw.Fillet), fuw, tw, 1.0);
+			return EqWeldCapacityPerUnitLength.Calc(connectorNumber, this.PhiWeld(WeldTypeDraw.Fillet), fuw, tw, 1.0);
 		}
 		public double FilletWeldCapacityPerUnitLength(double fuw, double tw)
 		{
@@ -341,7 +341,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		public double WeldCapacityForFillets(double fuw, double tw, double lw, int filletsNumber)
 		{
 			double fuwPerUnitLenth = this.FilletWeldCapacityPerUnitLength(fuw, tw, lw);
-			return EqWeldCapacityForFillets.Calc((double)filletsNumber, fuwPerUnitLenth, lw);
+			return EqWeldCapacityForFillets.Calc(filletsNumber, fuwPerUnitLenth, lw);
 		}
 		public double WeldCapacityForFillets(double fuw, double tw, double lw)
 		{
@@ -453,9 +453,9 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			double xw = this.WCPWeldGroupCentroid(aw, dw);
 			// The forces and moment are split equally among the Nwcp weld groups before stresses
 			// are computed, so Nwcp must be at least 1.
-			double fx = EqWCPWeldGroupActingFx.Calc(Nw, (double)Nwcp);
-			double fy = EqWCPWeldGroupActingFy.Calc(Vw, (double)Nwcp);
-			double mz = EqWCPWeldGroupActingMwz.Calc(Mw, (double)Nwcp);
+			double fx = EqWCPWeldGroupActingFx.Calc(Nw, Nwcp);
+			double fy = EqWCPWeldGroupActingFy.Calc(Vw, Nwcp);
+			double mz = EqWCPWeldGroupActingMwz.Calc(Mw, Nwcp);
 			double dx = EqWCPWeldForceInX.Calc(fx, lw, mz, dw, iwp);
 			double dy = EqWCPWeldForceInY.Calc(fy, lw, mz, aw, xw, iwp);
 			// vz is passed as exactly zero, so the in-plane resultant formula is always used here.
@@ -463,21 +463,21 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 		}
 		public double ElasticEccentricLoadedOutOfPlaneParallelFilletWeldsForce(double Fx, double Vy, double Mz, double Lw, int connectorNumber)
 		{
-			double vx = Fx / ((double)connectorNumber * Lw);
-			double vy = Vy / ((double)connectorNumber * Lw);
+			double vx = Fx / (connectorNumber * Lw);
+			double vy = Vy / (connectorNumber * Lw);
 			// Axial stress per unit length is combined with the bending stress from Mz over a weld
 			// line of section modulus Lw³/6, scaled by Lw. The larger magnitude of top and bottom
 			// governs, and a sign flip on either end still governs. connectorNumber and Lw must be
 			// non-zero.
-			double vzTop = Fx / ((double)connectorNumber * Lw) + Mz * Lw / (double)connectorNumber / (Math.Pow(Lw, 3.0) / 6.0);
-			double vzBottom = Fx / ((double)connectorNumber * Lw) - Mz * Lw / (double)connectorNumber / (Math.Pow(Lw, 3.0) / 6.0);
+			double vzTop = Fx / (connectorNumber * Lw) + Mz * Lw / connectorNumber / (Math.Pow(Lw, 3.0) / 6.0);
+			double vzBottom = Fx / (connectorNumber * Lw) - Mz * Lw / connectorNumber / (Math.Pow(Lw, 3.0) / 6.0);
 			double vz = Math.Max(Math.Abs(vzTop), Math.Abs(vzBottom));
 			return this.WeldResultantDesignForcePerUnitLength(vx, vy, vz);
 		}
 		public double DoubleAngleSupportWeldStrength(double fexx, int weldD, double L, double b)
 		{
 			double phiYieldingxAISC = 0.75;
-			return EqAISCDoubleAngleSupportWeldStrength.Calc(phiYieldingxAISC, fexx, (double)weldD, L, b);
+			return EqAISCDoubleAngleSupportWeldStrength.Calc(phiYieldingxAISC, fexx, weldD, L, b);
 		}
 		public double WeldGroupShear(FilletArrangeType filletType, int weldD, Weld weld, double Lw, double Ltop, double Lbot, double ForceAngle, double WeldsEccentricity, int ConnectorNumber)
 		{
@@ -488,7 +488,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
 			double C;
 			double C2;
 			this.WeldGroupCFactors(Weld, FilletType, Lw, Ltop, Lbot, WeldsEccentricity, ForceAngle, out C, out C2);
-			return EqAISCWeldGroupAvailableStrength.Calc((double)ConnectorNumber, (double)WeldD, Lw, C, C2);
+			return EqAISCWeldGroupAvailableStrength.Calc(ConnectorNumber, WeldD, Lw, C, C2);
 		}
 		private void WeldGroupCFactors(Weld Weld, FilletArrangeType FilletType, double Lw, double Ltop, double Lbot, double WeldsEccentricity, double ForceAngle, out double C, out double C1)
 		{

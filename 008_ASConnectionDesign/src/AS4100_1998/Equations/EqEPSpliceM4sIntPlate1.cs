@@ -39,7 +39,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 "~*I~",
                 "~*B~",
                 Nomenclature.DisplayName(745),
-                TimesFactor.ToSmartString((DataType)0),
+                TimesFactor.ToSmartString(0),
                 Nomenclature.DisplayName(733),
                 Nomenclature.DisplayName(717),
                 Nomenclature.DisplayName(719),

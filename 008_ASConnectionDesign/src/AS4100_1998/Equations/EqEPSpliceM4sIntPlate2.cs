@@ -38,7 +38,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 "~*I~",
                 "~*B~",
                 Nomenclature.DisplayName(746),
-                TimesFactor.ToSmartString((DataType)0), // TimesFactor
+                TimesFactor.ToSmartString(0), // TimesFactor
                 Nomenclature.DisplayName(742),
                 Nomenclature.DisplayName(716),
                 Nomenclature.DisplayName(733),
@@ -55,7 +55,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 M_2p.ToSmartString((DataType)9, "{2}[", "]{2}"),
                 M_b.ToSmartString((DataType)9, "{2}[", "]{2}"),
                 e_1prima.ToSmartString((DataType)8, "{2}[", "]{2}"),
-                h.ToSmartString((DataType)0),
+                h.ToSmartString(0),
                 M_4p.ToSmartString((DataType)9, "{2}[", "]{2}"),
                 M_1p.ToSmartString((DataType)9, "{2}[", "]{2}"),
                 d_prima.ToSmartString((DataType)8, "{2}[", "]{2}"),
@@ -102,7 +102,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 M_2p.ToSmartString((DataType)9, "{2}[", "]{2}"),
                 M_b.ToSmartString((DataType)9, "{2}[", "]{2}"),
                 e_1prima.ToSmartString((DataType)8, "{2}[", "]{2}"),
-                h.ToSmartString((DataType)0),
+                h.ToSmartString(0),
                 M_4p.ToSmartString((DataType)9, "{2}[", "]{2}"),
                 M_1p.ToSmartString((DataType)9, "{2}[", "]{2}"),
                 d_prima.ToSmartString((DataType)8, "{2}[", "]{2}"),

@@ -36,7 +36,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       "~*I~",
                       "~*B~",
                       Nomenclature.DisplayName(738),
-                      TimesFactor.ToSmartString((DataType)0), // TimesFactor
+                      TimesFactor.ToSmartString(0), // TimesFactor
                       Nomenclature.DisplayName(748),
                       Nomenclature.DisplayName(719),
                       Nomenclature.DisplayName(723),

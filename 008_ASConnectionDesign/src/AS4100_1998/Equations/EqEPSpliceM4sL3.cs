@@ -34,7 +34,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       "~*I~",
                       "~*B~",
                       Nomenclature.DisplayName(739),
-                      TimesFactor.ToSmartString((DataType)0), // TimesFactor
+                      TimesFactor.ToSmartString(0), // TimesFactor
                       Nomenclature.DisplayName(748),
                       Nomenclature.DisplayName(747),
                       Nomenclature.DisplayName(723),
@@ -44,7 +44,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       g_ep.ToSmartString((DataType)8, "{2}[", "]{2}"),
                       e_2.ToSmartString((DataType)8, "{2}[", "]{2}"),
                       e_1prima.ToSmartString((DataType)8, "{2}[", "]{2}"),
-                      k_ep.ToSmartString((DataType)0),
+                      k_ep.ToSmartString(0),
                       Result.ToSmartString((DataType)8, "{2}[", "]{2}") },
                       "DG24 Sec. 4.11.5",
                       (EQuationPriority)2
@@ -76,7 +76,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       g_ep.ToSmartString((DataType)8, "{2}[", "]{2}"),
                       e_2.ToSmartString((DataType)8, "{2}[", "]{2}"),
                       e_1prima.ToSmartString((DataType)8, "{2}[", "]{2}"),
-                      k_ep.ToSmartString((DataType)0),
+                      k_ep.ToSmartString(0),
                       Result.ToSmartString((DataType)8, "{2}[", "]{2}") },
                       "DG24 Sec. 4.11.5",
                       (EQuationPriority)2

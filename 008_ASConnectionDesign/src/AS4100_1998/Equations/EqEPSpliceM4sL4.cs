@@ -35,7 +35,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       "~*I~",
                       "~*B~",
                       Nomenclature.DisplayName(740),
-                      TimesFactor.ToSmartString((DataType)0), // TimesFactor
+                      TimesFactor.ToSmartString(0), // TimesFactor
                       Nomenclature.DisplayName(717),
                       Nomenclature.DisplayName(719),
                       Nomenclature.DisplayName(723),

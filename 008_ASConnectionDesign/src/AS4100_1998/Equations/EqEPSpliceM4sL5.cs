@@ -34,7 +34,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       "~*I~",
                       "~*B~",
                       Nomenclature.DisplayName(741),
-                      TimesFactor.ToSmartString((DataType)0), // TimesFactor
+                      TimesFactor.ToSmartString(0), // TimesFactor
                       Nomenclature.DisplayName(719),
                       Nomenclature.DisplayName(114),
                       Nomenclature.DisplayName(747),
@@ -44,7 +44,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       e_1prima.ToSmartString((DataType)8, "{2}[", "]{2}"),
                       d.ToSmartString((DataType)8, "{2}[", "]{2}"),
                       g_ep.ToSmartString((DataType)8, "{2}[", "]{2}"),
-                      k_ep.ToSmartString((DataType)0),
+                      k_ep.ToSmartString(0),
                       e_2.ToSmartString((DataType)8, "{2}[", "]{2}"),
                       d_prima.ToSmartString((DataType)8, "{2}[", "]{2}"),
                       Result.ToSmartString((DataType)8, "{2}[", "]{2}") },
@@ -78,7 +78,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                       e_1prima.ToSmartString((DataType)8, "{2}[", "]{2}"),
                       d.ToSmartString((DataType)8, "{2}[", "]{2}"),
                       g_ep.ToSmartString((DataType)8, "{2}[", "]{2}"),
-                      k_ep.ToSmartString((DataType)0),
+                      k_ep.ToSmartString(0),
                       e_2.ToSmartString((DataType)8, "{2}[", "]{2}"),
                       d_prima.ToSmartString((DataType)8, "{2}[", "]{2}"),
                       Result.ToSmartString((DataType)8, "{2}[", "]{2}") },

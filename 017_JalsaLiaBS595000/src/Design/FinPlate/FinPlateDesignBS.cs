@@ -782,7 +782,7 @@ namespace JalsaLia.BS5950_00.Design.FinPlate
 		{
 			// A minimum plate thickness applies only when structural integrity is considered.
 			// Otherwise the check has no lower bound.
-			return m_designParameters.ConsiderStructuralIntegrity ? m_designCode.FinPlateRecommendedMinimumThickness() : ((double?)null);
+			return m_designParameters.ConsiderStructuralIntegrity ? m_designCode.FinPlateRecommendedMinimumThickness() : null;
 		}
 		#endregion Warninigs
 

@@ -362,12 +362,12 @@ namespace JalsaLia.BS5950_00.Design.FlexibleEndPlate
         /// </summary>
         private double BeamSingleCopeLength()
         {
-            return MathEx.Max(new[] { m_beamInfo.TopCopeLength, (double)m_beamInfo.BottomCopeLength });
+            return MathEx.Max(new[] { m_beamInfo.TopCopeLength, m_beamInfo.BottomCopeLength });
         }
 
         private double BeamSingleCopeDepth()
         {
-            return MathEx.Max(new[] { m_beamInfo.TopCopeDepth, (double)m_beamInfo.BottomCopeDepth });
+            return MathEx.Max(new[] { m_beamInfo.TopCopeDepth, m_beamInfo.BottomCopeDepth });
         }
 
         private SmallDimensionCheckConstrains CheckCopeLengthToSpanLength()

@@ -503,8 +503,8 @@ namespace JalsaLia.Builders
                 design.AfterOptimization += () =>
                 {
                     joint.SinglePlateWeldSize = (double)design.WeldSize;
-                    joint.SinglePlateNcol = (int)design.BoltsColumns;
-                    joint.SinglePlateNrow = (int)design.BoltsRows;
+                    joint.SinglePlateNcol = design.BoltsColumns;
+                    joint.SinglePlateNrow = design.BoltsRows;
                     joint.SinglePlateTp = (double)design.PlateThickness;
                 };
                 return design;
@@ -516,8 +516,8 @@ namespace JalsaLia.Builders
                 design.AfterOptimization += () =>
                 {
                     joint.SinglePlateWeldSize = (double)design.WeldSize;
-                    joint.SinglePlateNcol = (int)design.BoltsColumns;
-                    joint.SinglePlateNrow = (int)design.BoltsRows;
+                    joint.SinglePlateNcol = design.BoltsColumns;
+                    joint.SinglePlateNrow = design.BoltsRows;
                     joint.SinglePlateTp = (double)design.PlateThickness;
                 };
                 return design;
@@ -568,8 +568,8 @@ namespace JalsaLia.Builders
             designer.AfterOptimization = () =>
             {
                 joint.Section = designer.AngleSection;
-                joint.AngleBeamNrow = (int)designer.BeamBoltsRows;
-                joint.AngleSupportNrow = (int)designer.SupportBoltsRows;
+                joint.AngleBeamNrow = designer.BeamBoltsRows;
+                joint.AngleSupportNrow = designer.SupportBoltsRows;
             };
 
             return designer;
@@ -604,8 +604,8 @@ namespace JalsaLia.Builders
             designer.AfterOptimization = () =>
                 {
                     joint.Section = designer.AngleSection;
-                    joint.AngleBeamNrow = (int)designer.BeamBoltsRows;
-                    joint.AngleSupportNrow = (int)designer.SupportBoltsRows;
+                    joint.AngleBeamNrow = designer.BeamBoltsRows;
+                    joint.AngleSupportNrow = designer.SupportBoltsRows;
                 };
 
             return designer;
@@ -756,7 +756,7 @@ namespace JalsaLia.Builders
             designer.AfterOptimization = () =>
                 {
                     joint.EndPlateThickness = designer.EndPlateThickness;
-                    joint.EndPlateSupportNrow = (int)designer.SupportBoltRows;
+                    joint.EndPlateSupportNrow = designer.SupportBoltRows;
                     joint.BeamWeldSize = designer.BeamWeldSize;
                 };
             return designer;
@@ -792,7 +792,7 @@ namespace JalsaLia.Builders
             designer.AfterOptimization = () =>
                 {
                     joint.EndPlateThickness = designer.EndPlateThickness;
-                    joint.EndPlateSupportNrow = (int)designer.SupportBoltRows;
+                    joint.EndPlateSupportNrow = designer.SupportBoltRows;
                     joint.BeamWeldSize = designer.BeamWeldSize;
                 };
 
@@ -960,7 +960,7 @@ namespace JalsaLia.Builders
                 {
                     // Writes back the row count, both plate thicknesses and the vertical bolt
                     // spacing that the optimiser chose.
-                    joint.BeamPlateNrow = (int)design.BoltRows;
+                    joint.BeamPlateNrow = design.BoltRows;
                     joint.TopPlateThickness = design.TopFlangePlateThickness;
                     joint.BottomPlateThickness = design.BottomFlangePlateThickness;
                     joint.BeamPlateSpaV = design.BeamPlateSpaV;
@@ -987,8 +987,8 @@ namespace JalsaLia.Builders
             design.AfterOptimization += () =>
                 {
                     joint.PlateThickness = design.PlateThickness;
-                    joint.TopColumnPlateNrow = (int)design.TopBoltsRows;
-                    joint.BottomColumnPlateNrow = (int)design.BottomBoltsRows;
+                    joint.TopColumnPlateNrow = design.TopBoltsRows;
+                    joint.BottomColumnPlateNrow = design.BottomBoltsRows;
                     joint.TopColumnPlateSpaV = design.TopFlangePlateSpaV;
                     joint.BottomColumnPlateSpaV = design.BottomFlangePlateSpaV;
                 };

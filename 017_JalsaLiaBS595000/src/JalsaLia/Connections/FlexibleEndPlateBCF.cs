@@ -41,7 +41,7 @@ namespace JalsaLia.Connections
             // The Loads property is always created as LoadsV2AxMmaxMLT in the constructor, so this
             // cast holds for any instance built there. The target's Loads must already exist to
             // receive the copy.
-            LoadsV2AxMmaxMLT loads = (LoadsV2AxMmaxMLT)Loads;
+            LoadsV2AxMmaxMLT loads = Loads;
             loads.CopyDataTo(Target.Loads);
         }
 
@@ -636,7 +636,7 @@ namespace JalsaLia.Connections
             /* 18*/ joint.EndPlateSupportNcol = 2;
             // Implementing interface: IModelJointDesignSupportBeamBS
             /* 19*/ joint.BeamSection = mDatabase.Sections[BeamSection];
-            /* 20*/ joint.BeamMaterial = (ConnectionDesignFramework.Database.Material )mDatabase.Materials[BeamPlateMaterial];
+            /* 20*/ joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             /* 21*/ joint.TopCopeDepth = Dc1.ToDouble();
             /* 22*/ joint.TopCopeLength = Ct.ToDouble();
             /* 23*/ joint.BottomCopeDepth = Dc2.ToDouble();
@@ -645,20 +645,20 @@ namespace JalsaLia.Connections
             /* 26*/ joint.SlopeAngle = SlopeAngle;
             /* 27*/ joint.HorizontalEccentricity = ConnEccHrz.ToDouble();
             /* 28*/ if (param != null) param.MemberLength1 = MemberLength1.ToDouble(); // : param.DesignSupportBeamBS.MemberLength1
-            /* 29*/ joint.SupportMaterial = (ConnectionDesignFramework.Database.Material)mDatabase.Materials[SupportPlateMaterial];
+            /* 29*/ joint.SupportMaterial = mDatabase.Materials[SupportPlateMaterial];
             /* 30*/ if (param != null) param.HasCLTRestraint = HasCLTRestraint; // : param.DesignSupportBeamBS.HasCLTRestraint
             /* 31*/ joint.EndPlateThickness = tp.ToDouble();
-            /* 32*/ joint.Material = (ConnectionDesignFramework.Database.Material)mDatabase.Materials[EndPlateMaterial];
+            /* 32*/ joint.Material = mDatabase.Materials[EndPlateMaterial];
             /* 33*/ joint.PosOfConnection = PosC;
             /* 34*/ joint.DistTopEdge = DistTopEdge.ToDouble();
-            /* 35*/ joint.WeldBeam = (Weld)mDatabase.Welds[EndPlateWeldsWeld];
+            /* 35*/ joint.WeldBeam = mDatabase.Welds[EndPlateWeldsWeld];
             /* 36*/ joint.BeamWeldSize = EndPlateWeldsWeldSize.ToDouble();
             /* 37*/ joint.EndPlateSupportNrow = Nrow;
             /* 38*/ joint.EndPlateSupportSpaH = SpaH.ToDouble();
             /* 39*/ joint.EndPlateSupportSpaV = SpaV.ToDouble();
             /* 40*/ joint.EndPlateSupportLeV = Lev.ToDouble();
             /* 41*/ joint.EndPlateSupportLeH = Leh.ToDouble();
-            /* 42*/ joint.BoltsSupport = (Bolt)mDatabase.Bolts[Bolt];
+            /* 42*/ joint.BoltsSupport = mDatabase.Bolts[Bolt];
             /* 43*/ joint.SupportHoleType = SupportPlateBoltHT;
             /* 44*/ joint.SupportVertSlot = SupportPlateBoltVertSlot;
             /* 45*/ joint.EndPlateSupportHoleType = EndPlateBoltHT;
@@ -736,7 +736,7 @@ namespace JalsaLia.Connections
             base.Save(Data);
 
             // Save the spreadsheets
-            ((LoadsV2AxMmaxMLT)Loads).SaveToRepository(@"Loads", Data);
+            Loads.SaveToRepository(@"Loads", Data);
 
             Data.Write("IsCorrosionExposed", IsCorrosionExposed);
             Data.Write("ConsiderStructuralIntegrity", ConsiderStructuralIntegrity);
@@ -786,7 +786,7 @@ namespace JalsaLia.Connections
             // keeps the constructor default.
             base.Load(Data);
             // Read the spreadsheets
-            ((LoadsV2AxMmaxMLT)Loads).ReadFromRepository(Data, @"Loads");
+            Loads.ReadFromRepository(Data, @"Loads");
 
             IsCorrosionExposed = Data.Read("IsCorrosionExposed", IsCorrosionExposed);
             ConsiderStructuralIntegrity = Data.Read("ConsiderStructuralIntegrity", ConsiderStructuralIntegrity);

@@ -72,7 +72,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design
         private int? CheckConnectorFitInSupport()
         {
             // The returned value is passed on.
-            return WarningsChecks.ConnectorFitInSupport(m_limits, m_supportPositionType, m_width) ? (int?)null : LanguageStrings.ConnectionWarnings.ConnectorWidthDoesNotFitOnSupport;
+            return WarningsChecks.ConnectorFitInSupport(m_limits, m_supportPositionType, m_width) ? null : LanguageStrings.ConnectionWarnings.ConnectorWidthDoesNotFitOnSupport;
         }
 
         public SupportBeamWarnings(object owner, ConnectionDesigner designer, GetBooleanDelegate compatibilityMethod, GetBooleanDelegate fitInBeamMethod, RGeometricLimits limits, JointType supportPositionType, double supportWidth)

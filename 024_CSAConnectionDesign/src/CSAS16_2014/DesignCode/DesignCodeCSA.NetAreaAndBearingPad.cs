@@ -442,7 +442,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
       double rho = EqRhoPrying.Calc(b1, a1);
       // The tributary length per bolt comes from the plate width and the number of columns. nc is
       // cast so the equation works in doubles.
-      double delta1 = EqEndPlateCSFourSidesTributaryLength.Calc(plateWidth, (double)nc);
+      double delta1 = EqEndPlateCSFourSidesTributaryLength.Calc(plateWidth, nc);
       // For four-sided bolting, delta uses the tributary length in place of the pitch.
       double delta = EqEndPlateCSDeltaFactor.Calc(effectiveHoleDiameter, delta1);
 

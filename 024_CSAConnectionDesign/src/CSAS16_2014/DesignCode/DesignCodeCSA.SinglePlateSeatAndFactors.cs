@@ -39,7 +39,7 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
         {
             // The bolt diameter is accepted but not passed on; only the hole length enters the net
             // section, and the row count is widened to double for the equation.
-            return EqBoltedPlatePlasticSectionMod.Calc(tp, L, spaV, (double)nrow, holeLength);
+            return EqBoltedPlatePlasticSectionMod.Calc(tp, L, spaV, nrow, holeLength);
         }
 
         /// <summary>

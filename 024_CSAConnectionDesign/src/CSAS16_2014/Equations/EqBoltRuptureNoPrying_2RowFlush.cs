@@ -24,7 +24,7 @@ public class EqBoltRuptureNoPrying_2RowFlush : EqEquation
                 "~*I~",
                 "~*B~",
                 NomenclatureBEP.DisplayName(89),
-                TimesFactor.ToSmartString((DataType)0),
+                TimesFactor.ToSmartString(0),
                 NomenclatureBEP.DisplayName(48),
                 NomenclatureBEP.DisplayName(7),
                 P_t.ToSmartString((DataType)3, "{2}[", "]{2}"),

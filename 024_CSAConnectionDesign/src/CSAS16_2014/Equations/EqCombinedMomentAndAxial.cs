@@ -29,7 +29,7 @@ public class EqCombinedMomentAndAxial : EqEquation
                 "~*I~",
                 "~*B~",
                 EquationNomenclatureHSSMitredKnee.DisplayName(17),
-                TimesFactor.ToSmartString((DataType)0),
+                TimesFactor.ToSmartString(0),
                 EquationNomenclatureHSSMitredKnee.DisplayName(35),
                 EquationNomenclatureHSSMitredKnee.DisplayName(37),
                 EquationNomenclatureHSSMitredKnee.DisplayName(25),
@@ -37,12 +37,12 @@ public class EqCombinedMomentAndAxial : EqEquation
                 EquationNomenclatureHSSMitredKnee.DisplayName(34),
                 EquationNomenclatureHSSMitredKnee.DisplayName(51),
                 P_i.ToSmartString((DataType)3, "{2}[", "]{2}"),
-                Phi.ToSmartString((DataType)0),
+                Phi.ToSmartString(0),
                 F_yi.ToSmartString((DataType)34, "{2}[", "]{2}"),
                 A_i.ToSmartString((DataType)33, "{2}[", "]{2}"),
                 M_ip.ToSmartString((DataType)9, "{2}[", "]{2}"),
                 Z_i.ToSmartString((DataType)26, "{2}[", "]{2}"),
-                Result.ToSmartString((DataType)0)
+                Result.ToSmartString(0)
             };
             AddEquationToLog(text, args, 6, EQuationPriority.Low);
         }
@@ -65,12 +65,12 @@ public class EqCombinedMomentAndAxial : EqEquation
                 EquationNomenclatureHSSMitredKnee.DisplayName(34),
                 EquationNomenclatureHSSMitredKnee.DisplayName(51),
                 P_i.ToSmartString((DataType)3, "{2}[", "]{2}"),
-                Phi.ToSmartString((DataType)0),
+                Phi.ToSmartString(0),
                 F_yi.ToSmartString((DataType)34, "{2}[", "]{2}"),
                 A_i.ToSmartString((DataType)33, "{2}[", "]{2}"),
                 M_ip.ToSmartString((DataType)9, "{2}[", "]{2}"),
                 Z_i.ToSmartString((DataType)26, "{2}[", "]{2}"),
-                Result.ToSmartString((DataType)0)
+                Result.ToSmartString(0)
             };
             AddEquationToLog(text, args, 6, EQuationPriority.Low);
         }

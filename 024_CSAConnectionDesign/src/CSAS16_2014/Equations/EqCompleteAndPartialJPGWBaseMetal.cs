@@ -24,11 +24,11 @@ public class EqCompleteAndPartialJPGWBaseMetal : EqEquation
                 "~*I~",
                 "~*B~",
                 NomenclatureWelds.DisplayName(15),
-                TimesFactor.ToSmartString((DataType)0),
+                TimesFactor.ToSmartString(0),
                 NomenclatureWelds.DisplayName(6),
                 NomenclatureWelds.DisplayName(26),
                 NomenclatureWelds.DisplayName(16),
-                phi_w.ToSmartString((DataType)0),
+                phi_w.ToSmartString(0),
                 A_m.ToSmartString((DataType)33, "{2}[", "]{2}"),
                 F_u.ToSmartString((DataType)34, "{2}[", "]{2}"),
                 Result.ToSmartString((DataType)10, "{2}[", "]{2}")
@@ -50,7 +50,7 @@ public class EqCompleteAndPartialJPGWBaseMetal : EqEquation
                 NomenclatureWelds.DisplayName(6),
                 NomenclatureWelds.DisplayName(26),
                 NomenclatureWelds.DisplayName(16),
-                phi_w.ToSmartString((DataType)0),
+                phi_w.ToSmartString(0),
                 A_m.ToSmartString((DataType)33, "{2}[", "]{2}"),
                 F_u.ToSmartString((DataType)34, "{2}[", "]{2}"),
                 Result.ToSmartString((DataType)10, "{2}[", "]{2}")

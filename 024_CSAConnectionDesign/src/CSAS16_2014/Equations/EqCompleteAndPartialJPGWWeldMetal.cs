@@ -25,11 +25,11 @@ public class EqCompleteAndPartialJPGWWeldMetal : EqEquation
                 "~*I~",
                 "~*B~",
                 NomenclatureWelds.DisplayName(15),
-                TimesFactor.ToSmartString((DataType)0),
+                TimesFactor.ToSmartString(0),
                 NomenclatureWelds.DisplayName(6),
                 NomenclatureWelds.DisplayName(7),
                 NomenclatureWelds.DisplayName(8),
-                phi_w.ToSmartString((DataType)0),
+                phi_w.ToSmartString(0),
                 A_w.ToSmartString((DataType)33, "{2}[", "]{2}"),
                 X_u.ToSmartString((DataType)34, "{2}[", "]{2}"),
                 Result.ToSmartString((DataType)10, "{2}[", "]{2}")
@@ -51,7 +51,7 @@ public class EqCompleteAndPartialJPGWWeldMetal : EqEquation
                 NomenclatureWelds.DisplayName(6),
                 NomenclatureWelds.DisplayName(7),
                 NomenclatureWelds.DisplayName(8),
-                phi_w.ToSmartString((DataType)0),
+                phi_w.ToSmartString(0),
                 A_w.ToSmartString((DataType)33, "{2}[", "]{2}"),
                 X_u.ToSmartString((DataType)34, "{2}[", "]{2}"),
                 Result.ToSmartString((DataType)10, "{2}[", "]{2}")

@@ -44,7 +44,7 @@ public class EqConcreteMinimumCover : EqEquation
                 "~*I~",
                 "~*B~",
                 NomenclatureAnchors.DisplayName(79),
-                TimesFactor.ToSmartString((DataType)0),
+                TimesFactor.ToSmartString(0),
                 Result.ToSmartString((DataType)8, "{2}[", "]{2}")
             };
             AddEquationToLog(text, args, "Table 17", EQuationPriority.Low);
@@ -81,7 +81,7 @@ public class EqConcreteMinimumCover : EqEquation
                 "~*I~",
                 "~*B~",
                 NomenclatureAnchors.DisplayName(79),
-                TimesFactor.ToSmartString((DataType)0),
+                TimesFactor.ToSmartString(0),
                 Result.ToSmartString((DataType)8, "{2}[", "]{2}")
             };
             AddEquationToLog(text, args, "Table 17", EQuationPriority.Low);

@@ -24,12 +24,12 @@ public class EqDeltaPrying : EqEquation
                 "~*I~",
                 "~*B~",
                 EquationNomenclatureAISC360.DisplayName(53),
-                TimesFactor.ToSmartString((DataType)0),
+                TimesFactor.ToSmartString(0),
                 EquationNomenclatureAISC360.DisplayName(61),
                 EquationNomenclatureAISC360.DisplayName(58),
                 d1Prying.ToSmartString((DataType)8, "{2}[", "]{2}"),
                 pPrying.ToSmartString((DataType)8, "{2}[", "]{2}"),
-                Result.ToSmartString((DataType)0)
+                Result.ToSmartString(0)
             };
             AddEquationToLog(text, args, "AISC Manual 15th Ed. p. 9-11", EQuationPriority.High);
         }
@@ -49,7 +49,7 @@ public class EqDeltaPrying : EqEquation
                 EquationNomenclatureAISC360.DisplayName(58),
                 d1Prying.ToSmartString((DataType)8, "{2}[", "]{2}"),
                 pPrying.ToSmartString((DataType)8, "{2}[", "]{2}"),
-                Result.ToSmartString((DataType)0)
+                Result.ToSmartString(0)
             };
             AddEquationToLog(text, args, "AISC Manual 15th Ed. p. 9-11", EQuationPriority.High);
         }

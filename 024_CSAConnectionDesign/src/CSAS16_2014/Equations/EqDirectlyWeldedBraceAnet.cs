@@ -23,7 +23,7 @@ public class EqDirectlyWeldedBraceAnet : EqEquation
                 "~*I~",
                 "~*B~",
                 NomenclatureBracing.DisplayName(3),
-                TimesFactor.ToSmartString((DataType)0),
+                TimesFactor.ToSmartString(0),
                 NomenclatureBracing.DisplayName(1),
                 A_g.ToSmartString((DataType)33, "{2}[", "]{2}"),
                 Result.ToSmartString((DataType)33, "{2}[", "]{2}")

@@ -24,7 +24,7 @@ public class EqDistanceBetweenHolesForBearing : EqEquation
                 "~*I~",
                 "~*B~",
                 EquationNomenclatureAISC360.DisplayName(40),
-                TimesFactor.ToSmartString((DataType)0),
+                TimesFactor.ToSmartString(0),
                 EquationNomenclatureAISC360.DisplayName(39),
                 EquationNomenclatureAISC360.DisplayName(5),
                 spa_V.ToSmartString((DataType)8, "{2}[", "]{2}"),

@@ -37,21 +37,21 @@ namespace ENConnectionDesign.EN1993_05.Design
         /// A null delegate means the check does not apply, so no warning is raised; otherwise a
         /// false result yields warning code 5.
         /// </summary>
-        private int? CheckMembersCompatibility() => m_compatibilityMethod != null ? (m_compatibilityMethod() ? (int?)null : 5) : null;
+        private int? CheckMembersCompatibility() => m_compatibilityMethod != null ? (m_compatibilityMethod() ? null : 5) : null;
 
         /// <summary>
         /// Same pattern as the compatibility check: no delegate gives no warning, a false fit
         /// result gives code 6.
         /// </summary>
-        private int? CheckConnectorFitInBeam() => m_fitInBeamMethod != null ? (m_fitInBeamMethod() ? (int?)null : 6) : null;
+        private int? CheckConnectorFitInBeam() => m_fitInBeamMethod != null ? (m_fitInBeamMethod() ? null : 6) : null;
 
-        private int? CheckConnectorFitInSupport() => WarningsChecks.ConnectorFitInSupport(m_limits, m_supportPositionType, m_width) ? (int?)null : 0;
+        private int? CheckConnectorFitInSupport() => WarningsChecks.ConnectorFitInSupport(m_limits, m_supportPositionType, m_width) ? null : 0;
 
         /// <summary>
         /// Moment below the minimum in either sign counts as a simple shear connection; at or above
         /// it, code 7 is returned.
         /// </summary>
-        private int? CheckConnectionSupportsMoment() => Math.Abs(m_loads.InPlaneMoment()) < DesignLimits.MinimumMoment ? (int?)null : 7;
+        private int? CheckConnectionSupportsMoment() => Math.Abs(m_loads.InPlaneMoment()) < DesignLimits.MinimumMoment ? null : 7;
 
         /// <summary>
         /// Returns code 8 only when integrity is not already considered and some axial force

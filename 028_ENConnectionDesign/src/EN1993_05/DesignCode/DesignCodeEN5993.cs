@@ -70,7 +70,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
 
             // The connector count is passed as a double because the equation works on doubles
             // only.
-            double NuRd = Equations.EqAxialTensionShearLagCapacity.Calc((double)connectorNumber, Ktiv, Anetiv, Ktov, Anetov, fu, gammaMu);
+            double NuRd = Equations.EqAxialTensionShearLagCapacity.Calc(connectorNumber, Ktiv, Anetiv, Ktov, Anetov, fu, gammaMu);
             return NuRd;
         }
 
@@ -80,13 +80,13 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
             // steps at t = 3 mm.
             double h2 = RectangularHollowSectionCornerRadius(t);
             //half perimeter
-            double a_s = Equations.EqHSSMemberHalfPerimeterRect.Calc((double)number, h, b, h2, bs);
+            double a_s = Equations.EqHSSMemberHalfPerimeterRect.Calc(number, h, b, h2, bs);
             return a_s;
         }
 
         public double HSSMemberHalfPerimeterRound(double D, double bs, int number)
         {
-            double a_s = Equations.EqHSSMemberHalfPerimeterRound.Calc((double)number, D, bs);
+            double a_s = Equations.EqHSSMemberHalfPerimeterRound.Calc(number, D, bs);
             return a_s;
         }
 
@@ -161,7 +161,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
 
         public double PlateBlockShearAntCaseI(double tp, double e2, double p2, double d0, int n1, int connectorNumber)
         {
-            double nu = Equations.EqPlateNetAreaTensionCaseI.Calc((double)connectorNumber, n1, p2, d0, e2, tp);
+            double nu = Equations.EqPlateNetAreaTensionCaseI.Calc(connectorNumber, n1, p2, d0, e2, tp);
             return nu;
         }
 
@@ -177,7 +177,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
 
         public double PlateBlockShearAntCaseII(double tp, double e2, double p2, double d0, int n1, int connectorNumber)
         {
-            double nu = Equations.EqPlateNetAreaTensionCaseII.Calc((double)connectorNumber, n1, p2, d0, e2, tp);
+            double nu = Equations.EqPlateNetAreaTensionCaseII.Calc(connectorNumber, n1, p2, d0, e2, tp);
             return nu;
         }
 
@@ -192,7 +192,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
 
         public double PlateBlockShearAntCaseIII(double tp, double p2, double d0, int n1, int connectorNumber)
         {
-            double nu = Equations.EqPlateNetAreaTensionCaseIII.Calc((double)connectorNumber, n1, p2, d0, tp);
+            double nu = Equations.EqPlateNetAreaTensionCaseIII.Calc(connectorNumber, n1, p2, d0, tp);
             return nu;
         }
 
@@ -207,7 +207,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
 
         public double PlateBlockShearAnvCaseI(double tp, double e1, double p1, double d0, int n2, int connectorNumber)
         {
-            double nv = Equations.EqPlatShearAreaAnvCaseI.Calc((double)connectorNumber, e1, n2, p1, d0, tp);
+            double nv = Equations.EqPlatShearAreaAnvCaseI.Calc(connectorNumber, e1, n2, p1, d0, tp);
             return nv;
         }
 
@@ -221,7 +221,7 @@ namespace ENConnectionDesign.EN1993_05.DesignCode
 
         public double PlateBlockShearAnvCaseII(double tp, double e1, double p1, double d0, int n2, int connectorNumber)
         {
-            double nv = Equations.EqPlatShearAreaAnvCaseII.Calc((double)connectorNumber, e1, n2, p1, d0, tp);
+            double nv = Equations.EqPlatShearAreaAnvCaseII.Calc(connectorNumber, e1, n2, p1, d0, tp);
             return nv;
         }
 

@@ -58,7 +58,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
         {
             // For n = 4 and F_bRd = 50 the result is 200, or 400 with a factor of 2. n is not
             // checked, so zero bolts give zero resistance.
-            double Result = TimesFactor * (((double)n) * F_bRd);
+            double Result = TimesFactor * (n * F_bRd);
             if (IsLogginActive())
             {
                 WriteToLog(TimesFactor, n, F_bRd, Result);
@@ -68,7 +68,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 
         public static double Calc(int n, double F_bRd)
         {
-            double Result = ((double)n) * F_bRd;
+            double Result = n * F_bRd;
             if (IsLogginActive())
             {
                 // A factor of 1 leaves the result unscaled.

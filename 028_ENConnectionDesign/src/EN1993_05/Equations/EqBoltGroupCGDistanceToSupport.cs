@@ -60,7 +60,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
         {
             // The factor scales the whole distance, z_p included. For z_p = 40, n_2 = 3 and p_2 =
             // 70 the distance is 40 + 2 * 70 / 2 = 110, or 220 with a factor of 2.
-            double Result = TimesFactor * (z_p + ((double)(n_2 - 1) * p_2) / 2);
+            double Result = TimesFactor * (z_p + ((n_2 - 1) * p_2) / 2);
             if (IsLogginActive())
             {
                 WriteToLog(TimesFactor, z_p, n_2, p_2, Result);
@@ -72,7 +72,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
         {
             // A single row (n_2 = 1) gives exactly z_p. n_2 = 0 is not rejected and gives z_p -
             // p_2 / 2. The subtraction n_2 - 1 is done in integer arithmetic before the cast.
-            double Result = z_p + (((double)(n_2 - 1) * p_2) / 2);
+            double Result = z_p + (((n_2 - 1) * p_2) / 2);
             if (IsLogginActive())
             {
                 // Logging is given a factor of 1 because this overload applies no scaling.

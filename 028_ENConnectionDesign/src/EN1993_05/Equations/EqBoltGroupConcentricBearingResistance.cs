@@ -57,7 +57,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
         {
             // For n = 6 and F_bRd = 40 the result is 240, or 480 with a factor of 2. A zero or
             // negative n is passed through unchanged.
-            double Result = TimesFactor * (((double)n) * F_bRd);
+            double Result = TimesFactor * (n * F_bRd);
             if (IsLogginActive())
             {
                 // The result is computed before the logging check, so switching logging off never
@@ -69,7 +69,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 
         public static double Calc(int n, double F_bRd)
         {
-            double Result = ((double)n) * F_bRd;
+            double Result = n * F_bRd;
             if (IsLogginActive())
             {
                 // A factor of 1 matches the unscaled result.

@@ -56,7 +56,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
         {
             // For n = 8 and F_vRd = 30 the result is 240, or 720 with a factor of 3. n is not
             // checked, so zero bolts give zero.
-            double Result = TimesFactor * (((double)n) * F_vRd);
+            double Result = TimesFactor * (n * F_vRd);
             // Logging runs only after the result is fixed, so it cannot change the returned value.
             if (IsLogginActive())
             {
@@ -67,7 +67,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 
         public static double Calc(int n, double F_vRd)
         {
-            double Result = ((double)n) * F_vRd;
+            double Result = n * F_vRd;
             if (IsLogginActive())
             {
                 // This overload applies no scaling, so the log receives a factor of 1.

@@ -51,7 +51,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			// p_1 = 60, d_0 = 22, b = 200 and t_2 = 20 give (2*60 - 1.5*22)/140 = 87/140 = 0.621.
 			// With n_1 = 0 or 1 the numerator is zero or negative for positive sizes. A b at or
 			// below 3*t_2 gives an infinite or negative result.
-			double Result = TimesFactor * ((((double)n_1 - 1.0) * p_1 - ((double)n_1 / 2.0 * d_0)) / (b - 3.0 * t_2));
+			double Result = TimesFactor * (((n_1 - 1.0) * p_1 - (n_1 / 2.0 * d_0)) / (b - 3.0 * t_2));
 
 			// write calculation to log
 			if (IsLogginActive())
@@ -74,7 +74,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 			// fractional. The log receives 1.0 as the factor. The integer n_1 is written to the
 			// report with Convert.ToString rather than through a unit conversion, because it is a
 			// plain count.
-			double Result = (((double)n_1 - 1.0) * p_1 - ((double)n_1 / 2.0 * d_0)) / (b - 3.0 * t_2);
+			double Result = ((n_1 - 1.0) * p_1 - (n_1 / 2.0 * d_0)) / (b - 3.0 * t_2);
 
 			// write calculation to log
 			if (IsLogginActive())

@@ -25,7 +25,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
             // n_1 is converted to double before subtracting 1. Example: l_efft = 70, n_1 = 4, p_1
             // = 60, l_effb = 80 gives 70 + 180 + 80 = 330. With n_1 = 0 a pitch is subtracted, so
             // n_1 is expected to be at least 1.
-            double Result = TimesFactor * (l_efft + ((double)(n_1) - 1.0) * p_1 + l_effb);
+            double Result = TimesFactor * (l_efft + (n_1 - 1.0) * p_1 + l_effb);
 
 			if (IsLogginActive()) WriteToLog(TimesFactor, l_efft, n_1, p_1, l_effb, Result);
 
@@ -35,7 +35,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
         public static double Calc(double l_efft, int n_1, double p_1, double l_effb)
         {
             // Unfactored overload; the result matches the factored overload with a factor of 1.0.
-            double Result = l_efft + ((double)(n_1) - 1.0) * p_1 + l_effb;
+            double Result = l_efft + (n_1 - 1.0) * p_1 + l_effb;
 
 			if (IsLogginActive()) WriteToLog(1.0, l_efft, n_1, p_1, l_effb, Result);
 

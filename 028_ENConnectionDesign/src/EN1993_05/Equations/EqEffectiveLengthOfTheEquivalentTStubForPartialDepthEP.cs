@@ -22,7 +22,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 		{
 			// Example: e_1A = 40, n_1 = 3, p_1A = 70 gives 80 + 140 = 220. With n_1 = 1 the result
 			// is just 2*e_1A.
-			double Result = TimesFactor * (2.0 * e_1A + ((double)(n_1) - 1.0) * p_1A);
+			double Result = TimesFactor * (2.0 * e_1A + (n_1 - 1.0) * p_1A);
 
 			if (IsLogginActive()) WriteToLog(TimesFactor, e_1A, n_1, p_1A, Result);
 
@@ -34,7 +34,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 		/// </summary>
 		public static double Calc(double e_1A, int n_1, double p_1A)
 		{
-			double Result = 2.0 * e_1A + ((double)n_1 - 1.0) * p_1A;
+			double Result = 2.0 * e_1A + (n_1 - 1.0) * p_1A;
 
 			if (IsLogginActive()) WriteToLog(1.0, e_1A, n_1, p_1A, Result);
 

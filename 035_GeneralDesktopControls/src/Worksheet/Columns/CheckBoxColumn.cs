@@ -200,7 +200,7 @@ namespace General.DesktopControls.Worksheet.Columns
 
             var currentValue = (bool?)newproxy.Data;
             // Null stays null; only true and false are inverted.
-            newproxy.Data = (currentValue == null ? (bool?) null : !currentValue);
+            newproxy.Data = (currentValue == null ? null : !currentValue);
         }
     }
 }

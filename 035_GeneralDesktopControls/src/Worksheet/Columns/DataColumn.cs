@@ -199,7 +199,7 @@ namespace General.DesktopControls.Worksheet.Columns
 
         private static object GetOriginalValue(DependencyObject obj)
         {
-            return (object)obj.GetValue(OriginalValueProperty);
+            return obj.GetValue(OriginalValueProperty);
         }
         private static void SetOriginalValue(DependencyObject obj, object value)
         {

@@ -45,14 +45,14 @@ namespace ISConnectionDesign.IS800_07.Design
             return 
                 WarningsChecks.ConnectorFitInSupport(m_limits, m_supportPositionType, m_width) 
                     ? null
-                    : (int?)LanguageStrings.ConnectionWarnings.ConnectorWidthDoesNotFitOnSupport;
+                    : LanguageStrings.ConnectionWarnings.ConnectorWidthDoesNotFitOnSupport;
         }
 
         private int? CheckConnectionSupportsMoment()
         {
             // Any in-plane moment at or above the minimum counts as nonzero, and a shear-only
             // connection is then flagged. The absolute value makes negative moments count too.
-            return System.Math.Abs(m_loads.InPlaneMoment()) < DesignLimits.MinimumMoment ? null : (int?)LanguageStrings.ConnectionWarnings.ConnectionDoesNotSupportMoments;
+            return System.Math.Abs(m_loads.InPlaneMoment()) < DesignLimits.MinimumMoment ? null : LanguageStrings.ConnectionWarnings.ConnectionDoesNotSupportMoments;
         }
 
         /// <summary>

@@ -546,7 +546,7 @@ namespace ISConnectionDesign.IS800_07.DesignCode
 			double iLT = EqDesignFinPlateLTBImperfectionFactor.Calc();
 			double lamda = EqDesignFinPlateLTBSlenderness.Calc(zp, hp, tp);
 			double phiLT = EqFactorPHILTForLateralTorsionalBuckling.Calc(iLT, lamda);
-			double? xi = (MathEx.IsLessThan(Math.Pow(phiLT, 2.0) - Math.Pow(lamda, 2.0), MathEx.ZERO)) ? null : (double?)EqReductionFactorForLateralTorsionalBuckling.Calc(phiLT, lamda);
+			double? xi = (MathEx.IsLessThan(Math.Pow(phiLT, 2.0) - Math.Pow(lamda, 2.0), MathEx.ZERO)) ? null : EqReductionFactorForLateralTorsionalBuckling.Calc(phiLT, lamda);
 
 			if (xi == null)
 				return null;

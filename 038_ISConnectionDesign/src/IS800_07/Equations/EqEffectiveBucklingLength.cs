@@ -22,9 +22,9 @@ namespace ISConnectionDesign.IS800_07.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          Nomenclature.DisplayName((ushort) 188),
+          Nomenclature.DisplayName( 188),
           TimesFactor.ToSmartString((DataType) 0),
-          Nomenclature.DisplayName((ushort) 197),
+          Nomenclature.DisplayName( 197),
           L_s.ToSmartString((DataType) 8, "{2}[", "]{2}"),
           Result.ToSmartString((DataType) 8, "{2}[", "]{2}")
         }, "Cl. 8.7.1.5", EQuationPriority.Medium);
@@ -37,8 +37,8 @@ namespace ISConnectionDesign.IS800_07.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          Nomenclature.DisplayName((ushort) 188),
-          Nomenclature.DisplayName((ushort) 197),
+          Nomenclature.DisplayName( 188),
+          Nomenclature.DisplayName( 197),
           L_s.ToSmartString((DataType) 8, "{2}[", "]{2}"),
           Result.ToSmartString((DataType) 8, "{2}[", "]{2}")
         }, "Cl. 8.7.1.5", EQuationPriority.Medium);

@@ -20,9 +20,9 @@ namespace ISConnectionDesign.IS800_07.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          Nomenclature.DisplayName((ushort) 337),
+          Nomenclature.DisplayName( 337),
           TimesFactor.ToSmartString((DataType) 0),
-          Nomenclature.DisplayName((ushort) 295),
+          Nomenclature.DisplayName( 295),
           t_wc.ToSmartString((DataType) 8, "{2}[", "]{2}"),
           Result.ToSmartString((DataType) 8, "{2}[", "]{2}")
         }, "Cl. 8.7.1.5", EQuationPriority.Medium);
@@ -35,8 +35,8 @@ namespace ISConnectionDesign.IS800_07.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          Nomenclature.DisplayName((ushort) 337),
-          Nomenclature.DisplayName((ushort) 295),
+          Nomenclature.DisplayName( 337),
+          Nomenclature.DisplayName( 295),
           t_wc.ToSmartString((DataType) 8, "{2}[", "]{2}"),
           Result.ToSmartString((DataType) 8, "{2}[", "]{2}")
         }, "Cl. 8.7.1.5", EQuationPriority.Medium);

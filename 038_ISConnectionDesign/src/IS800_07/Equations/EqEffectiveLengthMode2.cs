@@ -19,9 +19,9 @@ namespace ISConnectionDesign.IS800_07.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          NomenclatureMEP.DisplayName((ushort) 52),
+          NomenclatureMEP.DisplayName( 52),
           TimesFactor.ToSmartString((DataType) 0),
-          NomenclatureMEP.DisplayName((ushort) 54),
+          NomenclatureMEP.DisplayName( 54),
           l_effnc.ToSmartString((DataType) 8, "{2}[", "]{2}"),
           Result.ToSmartString((DataType) 8, "{2}[", "]{2}")
         }, "[EC3-8] Tables 6.4, 6.5, 6.6", EQuationPriority.Medium);
@@ -34,8 +34,8 @@ namespace ISConnectionDesign.IS800_07.Equations
           "~symbol~",
           "~*I~",
           "~*B~",
-          NomenclatureMEP.DisplayName((ushort) 52),
-          NomenclatureMEP.DisplayName((ushort) 54),
+          NomenclatureMEP.DisplayName( 52),
+          NomenclatureMEP.DisplayName( 54),
           l_effnc.ToSmartString((DataType) 8, "{2}[", "]{2}"),
           Result.ToSmartString((DataType) 8, "{2}[", "]{2}")
         }, "[EC3-8] Tables 6.4, 6.5, 6.6", EQuationPriority.Medium);

@@ -37,7 +37,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                         Result.ToSmartString((DataType)3, "{2}[", "]{2}")
                     },
                     "[EC2-4] Eq. 7.50",
-                    (EQuationPriority)0);
+                    0);
             }
             else
             {
@@ -63,7 +63,7 @@ namespace ISConnectionDesign.IS800_07.Equations
                         Result.ToSmartString((DataType)3, "{2}[", "]{2}")
                     },
                     "[EC2-4] Eq. 7.50",
-                    (EQuationPriority)0);
+                    0);
             }
         }
 

@@ -54,7 +54,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             {
                 // A false result from the delegate produces warning code 2.
                 return m_compatibilityMethod.Invoke()
-                    ? (int?)null
+                    ? null
                     : 2;
             }
 
@@ -66,7 +66,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             if (m_fitInBeamMethod != null)
             {
                 return m_fitInBeamMethod.Invoke()
-                    ? (int?)null
+                    ? null
                     : 5;
             }
 
@@ -78,7 +78,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
             if (FitInGirderMethod != null)
             {
                 return FitInGirderMethod.Invoke()
-                    ? (int?)null
+                    ? null
                     : 44;
             }
 
@@ -91,7 +91,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design
         private int? CheckConnectorFitInSupport()
         {
             return WarningsChecks.ConnectorFitInSupport(m_limits, m_supportPositionType, m_width)
-                ? (int?)null
+                ? null
                 : 4;
         }
     }

@@ -602,16 +602,16 @@ namespace ConnectionDesignFramework.Joint
         public override void AssignConnectionElementList(TConnectionElementList ConnectionElementList)
         {
             var numberOfBolts = GetBoltCoordinates().Count;
-            ConnectionElementList.AddBoltGroup(((Database.Article)Bolt).Name, Bolt.Grade, numberOfBolts, 1, GetBoltsSeparation(), Bolt.Diameter, LocationDescriptors.Description(LocationDescriptors.Default),
+            ConnectionElementList.AddBoltGroup(Bolt.Name, Bolt.Grade, numberOfBolts, 1, GetBoltsSeparation(), Bolt.Diameter, LocationDescriptors.Description(LocationDescriptors.Default),
                 ElementLocations.BothMembers);
 
             // bolt group plates
             GetPlateDimensions(out var w, out var h);
 
-            ConnectionElementList.AddPlate(((Database.Article)PlateMaterial1).Name, PlateTools.BuildPlateDescription(h, w, PlateThickness1), h, w, PlateThickness1, LocationDescriptors.Description(LocationDescriptors.Default), ElementLocations.BothMembers);
+            ConnectionElementList.AddPlate(PlateMaterial1.Name, PlateTools.BuildPlateDescription(h, w, PlateThickness1), h, w, PlateThickness1, LocationDescriptors.Description(LocationDescriptors.Default), ElementLocations.BothMembers);
             // One second plate is listed per shear plane, all of the same size as the first plate.
             for (int i = 0; i < GetPlanesNro(); i++)
-                ConnectionElementList.AddPlate(((Database.Article)PlateMaterial2).Name, PlateTools.BuildPlateDescription(h, w, PlateThickness2), h, w, PlateThickness2, LocationDescriptors.Description(LocationDescriptors.Default), ElementLocations.BothMembers);
+                ConnectionElementList.AddPlate(PlateMaterial2.Name, PlateTools.BuildPlateDescription(h, w, PlateThickness2), h, w, PlateThickness2, LocationDescriptors.Description(LocationDescriptors.Default), ElementLocations.BothMembers);
         }
 
         #endregion

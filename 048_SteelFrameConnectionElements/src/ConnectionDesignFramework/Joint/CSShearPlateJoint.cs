@@ -391,10 +391,10 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private void AddPlatesElement(TConnectionElementList ConnectionElementList)
         {
-            ConnectionElementList.AddPlate(((Article)m_plateMaterial).Name, Description, TopPlateLength + BottomPlateLength, PlateWidth(), PlateThickness,
+            ConnectionElementList.AddPlate(m_plateMaterial.Name, Description, TopPlateLength + BottomPlateLength, PlateWidth(), PlateThickness,
                                             LanguageStrings.LocationDescriptors.Description(0), LanguageStrings.ElementLocations.BothMembers);
             if (DoublePlate)
-                ConnectionElementList.AddPlate(((Article)m_plateMaterial).Name, Description, TopPlateLength + BottomPlateLength, PlateWidth(), PlateThickness,
+                ConnectionElementList.AddPlate(m_plateMaterial.Name, Description, TopPlateLength + BottomPlateLength, PlateWidth(), PlateThickness,
                             LanguageStrings.LocationDescriptors.Description(0), LanguageStrings.ElementLocations.BothMembers);
         }        
 
@@ -419,9 +419,9 @@ namespace ConnectionDesignFramework.Joint
         private void AddBasicPlatesElement(TConnectionElementList ConnectionElementList)
         {
             // Location descriptor codes 3 and 4 match the top and bottom column location defaults.
-            ConnectionElementList.AddBoltGroup(((Article)m_topColumnBolts).Name, m_topColumnBolts.Grade, m_topColumnPlateNrow, m_topColumnPlateNcol, GetBoltLength(ColumnWebLocation.Top),
+            ConnectionElementList.AddBoltGroup(m_topColumnBolts.Name, m_topColumnBolts.Grade, m_topColumnPlateNrow, m_topColumnPlateNcol, GetBoltLength(ColumnWebLocation.Top),
                                                m_topColumnBolts.Diameter, LanguageStrings.LocationDescriptors.Description(3), LanguageStrings.ElementLocations.SupportSide);
-            ConnectionElementList.AddBoltGroup(((Article)m_bottomColumnBolts).Name, m_bottomColumnBolts.Grade, m_bottomColumnPlateNrow, m_bottomColumnPlateNcol, GetBoltLength(ColumnWebLocation.Bottom),
+            ConnectionElementList.AddBoltGroup(m_bottomColumnBolts.Name, m_bottomColumnBolts.Grade, m_bottomColumnPlateNrow, m_bottomColumnPlateNcol, GetBoltLength(ColumnWebLocation.Bottom),
                                                m_bottomColumnBolts.Diameter, LanguageStrings.LocationDescriptors.Description(4), LanguageStrings.ElementLocations.SupportSide);
 
         }

@@ -92,7 +92,7 @@ namespace ConnectionDesignFramework.Joint
         {
             // Until both sections are assigned there is no depth to sum, so the lengths are left
             // unchanged; a length is set only once the second section arrives.
-            if (((object)m_columnBottom.Section == null) || ((object)m_columnTop.Section == null))
+            if ((m_columnBottom.Section == null) || (m_columnTop.Section == null))
             {
                 return;
             }

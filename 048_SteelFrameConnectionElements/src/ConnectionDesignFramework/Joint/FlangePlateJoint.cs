@@ -764,7 +764,7 @@ namespace ConnectionDesignFramework.Joint
 			// A bolted plate is measured from the bolt rows. E.g. edge 1.5 in. with 3 rows at 3
 			// in. gives 1.5 + 2·3 = 7.5 in. Adding 2 in. to the beam edge and a 0.5 in. setback
 			// gives 10 in.
-			result = TopFlangePlateBeamLeV + (double)(FlangePlateBeamNrow - 1) * FlangePlateBeamSpaV;
+			result = TopFlangePlateBeamLeV + (FlangePlateBeamNrow - 1) * FlangePlateBeamSpaV;
 			result = result + TopFlangePlateDistToBeamEdge + Setback;
 			return result;
 		}
@@ -775,7 +775,7 @@ namespace ConnectionDesignFramework.Joint
 			// Only bolted plates are recomputed here. Any other type keeps the stored length.
 			if (BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted)
 			{
-				result = BottomFlangePlateBeamLeV + (double)(FlangePlateBeamNrow - 1) * FlangePlateBeamSpaV;
+				result = BottomFlangePlateBeamLeV + (FlangePlateBeamNrow - 1) * FlangePlateBeamSpaV;
 				result = result + BottomFlangePlateDistToBeamEdge + Setback;
 			}
 			return result;
@@ -783,12 +783,12 @@ namespace ConnectionDesignFramework.Joint
 
 		private double GetTopFlangeBoltedFromFirstBoltLineToBeamEnd()
 		{
-			return (double)(FlangePlateBeamNrow - 1) * FlangePlateBeamSpaV + TopFlangePlateBeamLeV;
+			return (FlangePlateBeamNrow - 1) * FlangePlateBeamSpaV + TopFlangePlateBeamLeV;
 		}
 
 		private double GetBottomFlangeBoltedFromFirstBoltLineToBeamEnd()
 		{
-			return (double)(FlangePlateBeamNrow - 1) * FlangePlateBeamSpaV + BottomFlangePlateBeamLeV;
+			return (FlangePlateBeamNrow - 1) * FlangePlateBeamSpaV + BottomFlangePlateBeamLeV;
 		}
 
 		private double GetTopFlangePlateDataReportPartialLengthSupportI()
@@ -1287,12 +1287,12 @@ namespace ConnectionDesignFramework.Joint
 			List<RBoltGroupElementReportInfo> list = new List<RBoltGroupElementReportInfo>();
 			if (ElementLocation == LanguageStrings.ElementLocations.BeamSideTop && BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted)
 			{
-				list.Add(new RBoltGroupElementReportInfo(((ConnectionDesignFramework.Database.Article)BoltsBeam).Name, BoltsBeam.Grade, FlangePlateBeamNrow, FlangePlateBeamNcol, GetTopFlangePlateBoltLength(), BoltsBeam.Diameter, ConnectorLocation, ElementLocation));
+				list.Add(new RBoltGroupElementReportInfo(BoltsBeam.Name, BoltsBeam.Grade, FlangePlateBeamNrow, FlangePlateBeamNcol, GetTopFlangePlateBoltLength(), BoltsBeam.Diameter, ConnectorLocation, ElementLocation));
 			}
 			// A girder joint has no bottom plate, so no bottom bolt group is reported.
 			if (SupportPositionType != SteelFrameConnectionElements.JointType.BeamToGirder && ElementLocation == LanguageStrings.ElementLocations.BeamSideBottom && BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Bolted)
 			{
-				list.Add(new RBoltGroupElementReportInfo(((ConnectionDesignFramework.Database.Article)BoltsBeam).Name, BoltsBeam.Grade, FlangePlateBeamNrow, FlangePlateBeamNcol, GetBottomFlangePlateBoltLength(), BoltsBeam.Diameter, ConnectorLocation, ElementLocation));
+				list.Add(new RBoltGroupElementReportInfo(BoltsBeam.Name, BoltsBeam.Grade, FlangePlateBeamNrow, FlangePlateBeamNcol, GetBottomFlangePlateBoltLength(), BoltsBeam.Diameter, ConnectorLocation, ElementLocation));
 			}
 			return list.ToArray();
 		}
@@ -1302,12 +1302,12 @@ namespace ConnectionDesignFramework.Joint
 			List<RWeldGroupElementReportInfo> list = new List<RWeldGroupElementReportInfo>();
 			if (ElementLocation == LanguageStrings.ElementLocations.BeamSideTop && BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded)
 			{
-				list.Add(new RWeldGroupElementReportInfo(((ConnectionDesignFramework.Database.Article)WeldBeam).Name, SteelFrameConnectionElements.WeldTypeDraw.Fillet, WeldBeam.Fexx, GetBeamSideTopFilletWeldLength(), TopFlangePlateBeamWeldSize, ConnectorLocation, ElementLocation));
+				list.Add(new RWeldGroupElementReportInfo(WeldBeam.Name, SteelFrameConnectionElements.WeldTypeDraw.Fillet, WeldBeam.Fexx, GetBeamSideTopFilletWeldLength(), TopFlangePlateBeamWeldSize, ConnectorLocation, ElementLocation));
 			}
 			if (ElementLocation == LanguageStrings.ElementLocations.SupportSideTop && SupportConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded)
 			{
 				// The support weld runs both edges of the plate width.
-				list.Add(new RWeldGroupElementReportInfo(((ConnectionDesignFramework.Database.Article)WeldSupport).Name, SteelFrameConnectionElements.WeldTypeDraw.Fillet, WeldSupport.Fexx, TopFlangePlateWidth * 2.0, FlangePlateSupportWeldSize, ConnectorLocation, ElementLocation));
+				list.Add(new RWeldGroupElementReportInfo(WeldSupport.Name, SteelFrameConnectionElements.WeldTypeDraw.Fillet, WeldSupport.Fexx, TopFlangePlateWidth * 2.0, FlangePlateSupportWeldSize, ConnectorLocation, ElementLocation));
 			}
 			// Bottom welds are only reported when a bottom plate exists, that is, for non-girder
 			// supports.
@@ -1315,11 +1315,11 @@ namespace ConnectionDesignFramework.Joint
 			{
 				if (ElementLocation == LanguageStrings.ElementLocations.BeamSideBottom && BeamConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded)
 				{
-					list.Add(new RWeldGroupElementReportInfo(((ConnectionDesignFramework.Database.Article)WeldBeam).Name, SteelFrameConnectionElements.WeldTypeDraw.Fillet, WeldBeam.Fexx, GetBeamSideBottomFilletWeldLength(), BottomFlangePlateBeamWeldSize, ConnectorLocation, ElementLocation));
+					list.Add(new RWeldGroupElementReportInfo(WeldBeam.Name, SteelFrameConnectionElements.WeldTypeDraw.Fillet, WeldBeam.Fexx, GetBeamSideBottomFilletWeldLength(), BottomFlangePlateBeamWeldSize, ConnectorLocation, ElementLocation));
 				}
 				if (ElementLocation == LanguageStrings.ElementLocations.SupportSideBottom && SupportConnectionType == SteelFrameConnectionElements.ConnectionTypes.Welded)
 				{
-					list.Add(new RWeldGroupElementReportInfo(((ConnectionDesignFramework.Database.Article)WeldSupport).Name, SteelFrameConnectionElements.WeldTypeDraw.Fillet, WeldSupport.Fexx, BottomFlangePlateWidth * 2.0, BottomFlangePlateSupportWeldSize, ConnectorLocation, ElementLocation));
+					list.Add(new RWeldGroupElementReportInfo(WeldSupport.Name, SteelFrameConnectionElements.WeldTypeDraw.Fillet, WeldSupport.Fexx, BottomFlangePlateWidth * 2.0, BottomFlangePlateSupportWeldSize, ConnectorLocation, ElementLocation));
 				}
 			}
 			return list.ToArray();
@@ -1339,11 +1339,11 @@ namespace ConnectionDesignFramework.Joint
 
 		private void AddPlatesElement(SteelFrameConnectionElements.Elements.TConnectionElementList ConnectionElementList)
 		{
-			ConnectionElementList.AddPlate(((ConnectionDesignFramework.Database.Article)FlangePlateMaterial).Name, TopFlangePlateDescription, TopFlangePlateLength, TopFlangePlateWidth, TopFlangePlateThickness, LanguageStrings.LocationDescriptors.Description(Location), LanguageStrings.ElementLocations.BeamSideTop);
+			ConnectionElementList.AddPlate(FlangePlateMaterial.Name, TopFlangePlateDescription, TopFlangePlateLength, TopFlangePlateWidth, TopFlangePlateThickness, LanguageStrings.LocationDescriptors.Description(Location), LanguageStrings.ElementLocations.BeamSideTop);
 			// Girder joints list only the top plate.
 			if (SupportPositionType != SteelFrameConnectionElements.JointType.BeamToGirder)
 			{
-				ConnectionElementList.AddPlate(((ConnectionDesignFramework.Database.Article)FlangePlateMaterial).Name, BottomFlangePlateDescription, BottomFlangePlateLength, BottomFlangePlateWidth, BottomFlangePlateThickness, LanguageStrings.LocationDescriptors.Description(Location), LanguageStrings.ElementLocations.BeamSideBottom);
+				ConnectionElementList.AddPlate(FlangePlateMaterial.Name, BottomFlangePlateDescription, BottomFlangePlateLength, BottomFlangePlateWidth, BottomFlangePlateThickness, LanguageStrings.LocationDescriptors.Description(Location), LanguageStrings.ElementLocations.BeamSideBottom);
 			}
 		}
 
@@ -2355,7 +2355,7 @@ namespace ConnectionDesignFramework.Joint
 					// Bolted beams take their width from the bolt pattern and ignore the value
 					// given. E.g. 2 columns at 4 in. with 1.5 in. edges give (2 - 1)·4 + 2·1.5 = 7
 					// in.
-					m_topFlangePlateWidth = (double)(FlangePlateBeamNcol - 1) * FlangePlateBeamSpaH + 2.0 * TopFlangePlateBeamLeH;
+					m_topFlangePlateWidth = (FlangePlateBeamNcol - 1) * FlangePlateBeamSpaH + 2.0 * TopFlangePlateBeamLeH;
 				}
 			}
 		}
@@ -2416,7 +2416,7 @@ namespace ConnectionDesignFramework.Joint
 				{
 					// Same bolt-pattern rule as the top plate, using the bottom horizontal edge
 					// distance.
-					m_bottomFlangePlateWidth = (double)(FlangePlateBeamNcol - 1) * FlangePlateBeamSpaH + 2.0 * BottomFlangePlateBeamLeH;
+					m_bottomFlangePlateWidth = (FlangePlateBeamNcol - 1) * FlangePlateBeamSpaH + 2.0 * BottomFlangePlateBeamLeH;
 				}
 			}
 		}

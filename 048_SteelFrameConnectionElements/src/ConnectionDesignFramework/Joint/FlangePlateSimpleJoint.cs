@@ -217,8 +217,8 @@ namespace ConnectionDesignFramework.Joint
             // stay aligned with the reduced length from GetDoublerLength.
             if (!(DoublersFlush))
                value -= DoublersExtensionLength;
-            else if ((int)TransverseStiffenersLocation != 0)
-               value += StiffenersTp / 2 + ((int)StiffenerWeldType == (int)WeldTypeDraw.Fillet ? StiffenersWeldSize - WebStiffenerWeldSize : 0.0);
+            else if (TransverseStiffenersLocation != 0)
+               value += StiffenersTp / 2 + (StiffenerWeldType == (int)WeldTypeDraw.Fillet ? StiffenersWeldSize - WebStiffenerWeldSize : 0.0);
          }
 
          return value;
@@ -234,8 +234,8 @@ namespace ConnectionDesignFramework.Joint
          // an extension of 50 gives 620.
          if (!DoublersFlush)
             result += 2 * DoublersExtensionLength;
-         else if ((int)TransverseStiffenersLocation != 0)
-            result -= StiffenersTp + ((int)StiffenerWeldType == (int)WeldTypeDraw.Fillet ? 2 * StiffenersWeldSize + 2 * WebStiffenerWeldSize : 0.0);
+         else if (TransverseStiffenersLocation != 0)
+            result -= StiffenersTp + (StiffenerWeldType == (int)WeldTypeDraw.Fillet ? 2 * StiffenersWeldSize + 2 * WebStiffenerWeldSize : 0.0);
 
          return result;
       }

@@ -219,12 +219,12 @@ namespace ConnectionDesignFramework.Joint
             if (IsSupportTapered())
             {
                 return new RBeamIInfo(new SectionIInfo(m_support.Section, BuiltUpIFlangePosition.None),
-                    m_support.Material, (double)m_support.MemberType, 0.0, 0.0, m_supportTaperedData.InitialDepth);
+                    m_support.Material, m_support.MemberType, 0.0, 0.0, m_supportTaperedData.InitialDepth);
             }
             else
             {
                 return new RBeamIInfo(new SectionIInfo(m_support.Section, BuiltUpIFlangePosition.None),
-                    m_support.Material, (double)m_support.MemberType, 0.0, MemberSectionType.Prismatic);
+                    m_support.Material, m_support.MemberType, 0.0, MemberSectionType.Prismatic);
             }
         }
 

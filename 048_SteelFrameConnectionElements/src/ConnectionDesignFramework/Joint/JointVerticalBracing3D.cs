@@ -515,7 +515,7 @@ namespace ConnectionDesignFramework.Joint
         private SteelFrameConnectionElements.Definitions.Elements.RBeamIInfo CreateSupportIInfo()
         {
             return new SteelFrameConnectionElements.Definitions.Elements.RBeamIInfo(new SteelFrameConnectionElements.Design.SectionIInfo(m_column.Section, SteelFrameConnectionElements.BuiltUpIFlangePosition.None),
-                                                                                         m_column.Material, (double)m_column.MemberType, 0, SteelFrameConnectionElements.MemberSectionType.Prismatic);
+                                                                                         m_column.Material, m_column.MemberType, 0, SteelFrameConnectionElements.MemberSectionType.Prismatic);
         }
 
         /// <summary>

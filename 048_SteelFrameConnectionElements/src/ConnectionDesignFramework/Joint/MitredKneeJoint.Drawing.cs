@@ -99,7 +99,7 @@ namespace ConnectionDesignFramework.Joint
                 {
                     d3d.PopMatrix();
                 }
-            } : (Action<Action>)(draw => { });
+            } : (draw => { });
             switch (BeamType)
             {
                 case MemberSectionType.Prismatic:

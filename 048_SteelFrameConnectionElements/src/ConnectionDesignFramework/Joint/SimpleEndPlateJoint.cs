@@ -1539,11 +1539,11 @@ namespace ConnectionDesignFramework.Joint
             // only when both sides are welded.
             if (this.BeamConnectionType == ConnectionTypes.Bolted || this.SupportConnectionType == ConnectionTypes.Bolted)
             {
-                collector = new TElementsCollector(GetBoltGroupElementReportInfo(connectorLocation, elementLocation, CreateEndPlateBoltDrawingInfo()), (RWeldGroupElementReportInfo[])null);
+                collector = new TElementsCollector(GetBoltGroupElementReportInfo(connectorLocation, elementLocation, CreateEndPlateBoltDrawingInfo()), null);
             }
             else
             {
-                collector = new TElementsCollector((RBoltGroupElementReportInfo[])null, GetWeldGroupElementReportInfo(connectorLocation, elementLocation));
+                collector = new TElementsCollector(null, GetWeldGroupElementReportInfo(connectorLocation, elementLocation));
             }
             collector.Collect(connectionElementList);
         }

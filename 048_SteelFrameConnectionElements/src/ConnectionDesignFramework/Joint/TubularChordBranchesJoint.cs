@@ -1716,7 +1716,7 @@ namespace ConnectionDesignFramework.Joint
             // reach this joint, the welds, the drawings or the limits.
             if (m_topJoint == null)
             {
-                m_topJoint = CreateJoint(HasTopRightBranch ? m_topRightBranchData : (SteelTrussConnectionElements.TrussMemberData?)null, HasTopBranch ? m_topBranchData : (SteelTrussConnectionElements.TrussMemberData?)null, HasTopLeftBranch ? m_topLeftBranchData : (SteelTrussConnectionElements.TrussMemberData?)null, GetTopGap(), GetReinforcingPlateThickness(TopBranchesConfiguration), TopBranchPlacementOrder == SteelFrameConnectionElements.TrussBranchPlacementOrder.OverlappedOrder);
+                m_topJoint = CreateJoint(HasTopRightBranch ? m_topRightBranchData : null, HasTopBranch ? m_topBranchData : null, HasTopLeftBranch ? m_topLeftBranchData : null, GetTopGap(), GetReinforcingPlateThickness(TopBranchesConfiguration), TopBranchPlacementOrder == SteelFrameConnectionElements.TrussBranchPlacementOrder.OverlappedOrder);
             }
 
             return m_topJoint;
@@ -1759,7 +1759,7 @@ namespace ConnectionDesignFramework.Joint
             // reach this joint, the welds, the drawings or the limits.
             if (m_bottomJoint == null)
             {
-                m_bottomJoint = CreateJoint(HasBottomRightBranch ? m_bottomRightBranchData : (SteelTrussConnectionElements.TrussMemberData?)null, HasBottomBranch ? m_bottomBranchData : (SteelTrussConnectionElements.TrussMemberData?)null, HasBottomLeftBranch ? m_bottomLeftBranchData : (SteelTrussConnectionElements.TrussMemberData?)null, GetBottomGap(), GetReinforcingPlateThickness(BottomBranchesConfiguration), BottomBranchPlacementOrder == SteelFrameConnectionElements.TrussBranchPlacementOrder.OverlappedOrder);
+                m_bottomJoint = CreateJoint(HasBottomRightBranch ? m_bottomRightBranchData : null, HasBottomBranch ? m_bottomBranchData : null, HasBottomLeftBranch ? m_bottomLeftBranchData : null, GetBottomGap(), GetReinforcingPlateThickness(BottomBranchesConfiguration), BottomBranchPlacementOrder == SteelFrameConnectionElements.TrussBranchPlacementOrder.OverlappedOrder);
             }
 
             return m_bottomJoint;

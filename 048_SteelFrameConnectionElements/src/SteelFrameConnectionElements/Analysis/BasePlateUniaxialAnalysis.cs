@@ -64,7 +64,7 @@ namespace SteelFrameConnectionElements.Analysis
         private void InitializeOriginToLength(Int32 Step, Int32 MaxSteps)
         {
             mConcrete.Stress = GetMaxBearingStrength();
-            mConcrete.BearingLength = (Double)Step * GetLength() / MaxSteps;
+            mConcrete.BearingLength = Step * GetLength() / MaxSteps;
 
             mTension = GetMaxTension0();
         }
@@ -76,7 +76,7 @@ namespace SteelFrameConnectionElements.Analysis
         private void InitializeLengthToOrigin(Int32 Step, Int32 MaxSteps)
         {
             mConcrete.Stress = GetMaxBearingStrength();
-            mConcrete.BearingLength = GetLength() * ((Double)1 - Step / (MaxSteps + 1.0));
+            mConcrete.BearingLength = GetLength() * (1 - Step / (MaxSteps + 1.0));
             
             mTension = 0;
         }
@@ -215,7 +215,7 @@ namespace SteelFrameConnectionElements.Analysis
         private Boolean IsConcentricallyLoaded()
         {
             // Loads with eccentricity under 3 mm skip the moment solution entirely.
-            return Math.Abs(mLoad.Eccentricity) < (Double)3 * GlobalUnitSystem.Length.mm;
+            return Math.Abs(mLoad.Eccentricity) < 3 * GlobalUnitSystem.Length.mm;
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace SteelFrameConnectionElements.Analysis
         {
             if (Math.Abs(mLoad.Moment) < MathEx.ZERO)
             {
-                return (Double)1;
+                return 1;
             }
 
             return -Math.Sign(mLoad.Moment);

@@ -169,7 +169,7 @@ namespace SteelFrameConnectionElements.BasePlate
                     // Polygons that AxisBuilder cannot resolve, such as degenerate ones, are
                     // skipped.
                     Axis axis = AxisBuilder.Create(polygon, MathEx.ZERO, false);
-                    if ((object)axis == null) continue;
+                    if (axis == null) continue;
                     FBearingPoint = polygon[0];
                     FNormal = axis.ToGlobal(xyz.UNITARY_Z, false);
                 }

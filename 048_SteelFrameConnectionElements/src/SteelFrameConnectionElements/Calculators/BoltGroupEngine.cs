@@ -100,7 +100,7 @@ namespace SteelFrameConnectionElements.Calculators
 
 		private double GetInitial_Pu()
 		{
-			return PhiRn * (double)m_bolts.Count;
+			return PhiRn * m_bolts.Count;
 		}
 
 		private double GetMaxDistance()
@@ -132,7 +132,7 @@ namespace SteelFrameConnectionElements.Calculators
 			}
 			// Later guesses move the IC closer to the center, by a step of 3*rmax/iteration, on
 			// the side opposite to the sign of the moment.
-			return (double)(-this.GetSign()) * 3.0 * this.GetMaxDistance() / (double)iteration;
+			return (double)(-this.GetSign()) * 3.0 * this.GetMaxDistance() / iteration;
 		}
 
 		private double GetInitial_m0(int iteration, double count, double l0)
@@ -140,7 +140,7 @@ namespace SteelFrameConnectionElements.Calculators
 			double alongLoad = l0 * this.GetPu().X / this.GetPu().Magnitude;
 			// Slides the along-load offset from +0.5*alongLoad to -0.3*alongLoad as the iteration goes from 0
 			// to 4 with count 5.
-			return 0.5 * alongLoad - (double)iteration / count * alongLoad;
+			return 0.5 * alongLoad - iteration / count * alongLoad;
 		}
 
 		private double GetDeltaMax()
@@ -266,7 +266,7 @@ namespace SteelFrameConnectionElements.Calculators
 				}
 				if (this.m_bolts.Count > 0)
 				{
-					m_elasticCenter = 1.0 / (double)this.m_bolts.Count * this.m_elasticCenter.Value;
+					m_elasticCenter = 1.0 / this.m_bolts.Count * this.m_elasticCenter.Value;
 				}
 			}
 			return this.m_elasticCenter.Value;
@@ -288,7 +288,7 @@ namespace SteelFrameConnectionElements.Calculators
 					for (int j = 0; j < 30; j++)
 					{
 						// m_pu is reset on every try because the solver changes it.
-						m_pu = this.GetInitial_Pu() * (double)fifths / 5.0;
+						m_pu = this.GetInitial_Pu() * fifths / 5.0;
 						m_l0 = this.GetInitial_l0(j);
 						m_m0 = this.GetInitial_m0(i, 5.0, m_l0);
 						if (new CNewtonRaphson(this).Root(1E-05, 100, false))
@@ -403,11 +403,11 @@ namespace SteelFrameConnectionElements.Calculators
 			}
 			if (Npos > 0)
 			{
-				meanYAbove = sumYAbove / (double)Npos;
+				meanYAbove = sumYAbove / Npos;
 			}
 			if (nBelow > 0)
 			{
-				meanYBelow = sumYBelow / (double)nBelow;
+				meanYBelow = sumYBelow / nBelow;
 			}
 			// dm is the gap between the mean Y above and the mean Y below the axis. A side with no
 			// bolts counts as 0.

@@ -331,7 +331,7 @@ namespace SteelFrameConnectionElements.Connector
 		{
 			xyz infoInsertionPoint = new xyz(boltGroupInfo.InsertionPoint.x + ((m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value.ColumnCount - 1) * m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value.HorizontalSpacing),
 				(-boltGroupInfo.InsertionPoint.y) + (((m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value.ColumnCount % 2 == 0) ? (0) : -1) *
-				Math.Abs(((m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value.ColumnCount % 2 == 0) ? (0) : (int)m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value.RowCount) - 1) * 
+				Math.Abs(((m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value.ColumnCount % 2 == 0) ? (0) : m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value.RowCount) - 1) * 
 				((m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value.RowCount % 2 == 0) ? (m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value.VerticalSpacing) : 0.0)), 0.0);
 
 			m_dxf.PushAttrib();
@@ -349,7 +349,7 @@ namespace SteelFrameConnectionElements.Connector
 		private void DrawDetailingTopLeftStaggeredBoltInfoDimension(BoltGroupInfo boltGroupInfo)
 		{
 			xyz infoInsertionPoint = new xyz((-boltGroupInfo.InsertionPoint.x) - (((m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value).ColumnCount - 1) * (m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value).HorizontalSpacing),
-				(-boltGroupInfo.InsertionPoint.y) + ((((m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value).ColumnCount % 2 == 0) ? (0) : -1) * Math.Abs((((m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value).ColumnCount % 2 == 0) ? (0) : (int)(m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value).RowCount) - 1) *
+				(-boltGroupInfo.InsertionPoint.y) + ((((m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value).ColumnCount % 2 == 0) ? (0) : -1) * Math.Abs((((m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value).ColumnCount % 2 == 0) ? (0) : (m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value).RowCount) - 1) *
 				((((m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value).RowCount % 2 == 0) ? ((m_thirdTopQuadrantStaggeredBoltsDrawingInfo.Value).VerticalSpacing) : 0.0))), 0.0);
 
 			m_dxf.PushAttrib();
@@ -401,7 +401,7 @@ namespace SteelFrameConnectionElements.Connector
 		{
 			xyz infoInsertionPoint = new xyz(boltGroupInfo.InsertionPoint.x + ((m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value.ColumnCount - 1) * m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value.HorizontalSpacing),
 				(-boltGroupInfo.InsertionPoint.y) + (((m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value.ColumnCount % 2 == 0) ? (0) : -1) *
-				 Math.Abs(((m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value.ColumnCount % 2 == 0) ? (0) : (int)m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value.RowCount) - 1) * 
+				 Math.Abs(((m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value.ColumnCount % 2 == 0) ? (0) : m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value.RowCount) - 1) * 
 				 ((m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value.RowCount % 2 == 0) ? (m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value.VerticalSpacing) : 0.0)), 0.0);
 
 			m_dxf.PushAttrib();
@@ -419,7 +419,7 @@ namespace SteelFrameConnectionElements.Connector
 		private void DrawDetailingBottomLeftStaggeredBoltInfoDimension(BoltGroupInfo boltGroupInfo)
 		{
 			xyz infoInsertionPoint = new xyz((-boltGroupInfo.InsertionPoint.x) - (((m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value).ColumnCount - 1) * (m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value).HorizontalSpacing),
-				(-boltGroupInfo.InsertionPoint.y) + ((((m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value).ColumnCount % 2 == 0) ? (0) : -1) * Math.Abs((((m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value).ColumnCount % 2 == 0) ? (0) : (int)(m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value).RowCount) - 1) *
+				(-boltGroupInfo.InsertionPoint.y) + ((((m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value).ColumnCount % 2 == 0) ? (0) : -1) * Math.Abs((((m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value).ColumnCount % 2 == 0) ? (0) : (m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value).RowCount) - 1) *
 				((((m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value).RowCount % 2 == 0) ? ((m_thirdBottomQuadrantStaggeredBoltsDrawingInfo.Value).VerticalSpacing) : 0.0))), 0.0);
 
 			m_dxf.PushAttrib();

@@ -372,14 +372,14 @@ namespace SteelFrameConnectionElements.Connector
         {
             base.AddPlatesElement(ConnectionElementList);
             ConnectionElementList
-                .AddPlate(((Article)Material).Name, FBentPlateSupport.Description,
+                .AddPlate(Material.Name, FBentPlateSupport.Description,
                     BentPlateLength, BentPlateTotalWidth,
                     BentPlateThickness, LocationDescriptors.Description(Location),
                     ElementLocations.BothMembers);
             if (DoublePlate)
             {
                 // A double plate is listed twice, once for each plate.
-                ConnectionElementList.AddPlate(((Article)Material).Name, FBentPlateSupport.Description,
+                ConnectionElementList.AddPlate(Material.Name, FBentPlateSupport.Description,
                     BentPlateLength, BentPlateTotalWidth,
                     BentPlateThickness, LocationDescriptors.Description(Location),
                     ElementLocations.BothMembers);

@@ -550,12 +550,12 @@ namespace SteelFrameConnectionElements.Connector
         private string GetBeamMaterialName()
         {
             // The material must also be an Article, or this cast throws.
-            return ((Article)BeamPlate.Material).Name;
+            return BeamPlate.Material.Name;
         }
 
         private string GetSupportMaterialName()
         {
-            return ((Article)SupportPlate.Material).Name;
+            return SupportPlate.Material.Name;
         }
 
         private void SetSkewAngle(double Value)

@@ -137,7 +137,7 @@ namespace SteelFrameConnectionElements.Connector
         protected override void AddPlatesElement(TConnectionElementList ConnectionElementList)
         {
             ConnectionElementList.AddPlate(
-                    ((Article)Material).Name,
+                    Material.Name,
                     GetTopFlangePlateBeam().Description,
                     TopFlangePlateLength,
                     TopFlangePlateWidth,

@@ -719,7 +719,7 @@ public abstract class TPRConnector : TConnectorDXF
         for (int i = 0; i < PRConnectorBeamNrow; i++)
         {
             d3d.PushMatrix();
-            d3d.Translate(0.0, (double)i * PRConnectorBeamSpaV);
+            d3d.Translate(0.0, i * PRConnectorBeamSpaV);
             d3d.DrawBolt(PRConnectorBeam.Bolt.Diameter, m_pRConnectorBeam.BoltLength);
             d3d.Translate(PRConnectorBeamSpaH, 0.0);
             d3d.DrawBolt(PRConnectorBeam.Bolt.Diameter, m_pRConnectorBeam.BoltLength);
@@ -737,7 +737,7 @@ public abstract class TPRConnector : TConnectorDXF
         for (int i = 0; i < PRConnectorBeamNrow; i++)
         {
             d3d.PushMatrix();
-            d3d.Translate(0.0, (double)i * PRConnectorBeamSpaV);
+            d3d.Translate(0.0, i * PRConnectorBeamSpaV);
             d3d.DrawBolt(PRConnectorBeam.Bolt.Diameter, m_pRConnectorBeam.BoltLength);
             d3d.Translate(PRConnectorBeamSpaH + 2.0 * PRConnectorBeamSpaH2, 0.0);
             d3d.DrawBolt(PRConnectorBeam.Bolt.Diameter, m_pRConnectorBeam.BoltLength);

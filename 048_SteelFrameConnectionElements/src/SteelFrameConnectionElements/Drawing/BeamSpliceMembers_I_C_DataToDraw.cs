@@ -67,7 +67,7 @@ namespace SteelFrameConnectionElements.Drawing
             // width for rolled C shapes. Is used to determine if the members are singly
             // symmetric
             else if (m_leftBeamCShaped)
-                return ((Section)m_leftBeamChannelData.Section).bf;
+                return m_leftBeamChannelData.Section.bf;
             else
                 throw new System.ArgumentException();
 
@@ -84,7 +84,7 @@ namespace SteelFrameConnectionElements.Drawing
             // width for rolled C shapes. Is used to determine if the members are singly
             // symmetric
             else if (m_rightBeamCShaped)
-                return ((Section)m_rightBeamChannelData.Section).bf;
+                return m_rightBeamChannelData.Section.bf;
             else
                 throw new System.ArgumentException();
 

@@ -547,12 +547,12 @@ namespace SteelFrameConnectionElements.Drawing
         /// </summary>
         private double GetSectionDepth()
         {
-            return ((ConnectionDesignFramework.Database.Section)m_section).d;
+            return m_section.d;
         }
 
         private double GetSectionWidth()
         {
-            return ((ConnectionDesignFramework.Database.Section)m_section).bf;
+            return m_section.bf;
         }
         #endregion
 

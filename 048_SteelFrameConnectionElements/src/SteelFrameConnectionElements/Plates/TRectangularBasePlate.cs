@@ -78,9 +78,9 @@ namespace SteelFrameConnectionElements.Plates
         {
             // Requires AssignColumnWeld and AssignAnchoragePattern to have been called first;
             // otherwise the weld or anchor group is null and this throws.
-            ConnectionElementList.AddWeldGroup(((Article)m_weldsGroup.Weld).Name, m_columnWeldData.WeldType.ToWeldType(), m_weldsGroup.Weld.Fexx, m_weldsGroup.Length, m_weldsGroup.Size, ConnectorLocation, ElementLocation);
+            ConnectionElementList.AddWeldGroup(m_weldsGroup.Weld.Name, m_columnWeldData.WeldType.ToWeldType(), m_weldsGroup.Weld.Fexx, m_weldsGroup.Length, m_weldsGroup.Size, ConnectorLocation, ElementLocation);
             // The fourth argument passes 4.5 times the anchor diameter, e.g. 0.75 gives 3.375.
-            ConnectionElementList.AddAnchorGroup(m_anchorsGroup.AnchorName, m_anchorsGroup.Diameter, m_anchorsGroup.Length, m_anchorsGroup.Diameter * 4.5, m_anchorsGroup.AnchorType, m_anchorsGroup.HeadType, m_anchorsGroup.PointCount, m_anchorsGroup.LockNutProvided, ((Article)m_anchorsGroup.Material).Name, ConnectorLocation, ElementLocation);
+            ConnectionElementList.AddAnchorGroup(m_anchorsGroup.AnchorName, m_anchorsGroup.Diameter, m_anchorsGroup.Length, m_anchorsGroup.Diameter * 4.5, m_anchorsGroup.AnchorType, m_anchorsGroup.HeadType, m_anchorsGroup.PointCount, m_anchorsGroup.LockNutProvided, m_anchorsGroup.Material.Name, ConnectorLocation, ElementLocation);
         }
 
         /// <summary>

@@ -88,7 +88,7 @@ namespace SteelFrameConnectionElements.Plates {
         public void AddBasicElements(TConnectionElementList ConnectionElementList, string ConnectorLocation, string ElementLocation) {
             // The listed weld length is twice the path length, one run for each face of the lug.
             // Its type is always written as fillet.
-            ConnectionElementList.AddWeldGroup(((Article)FWeldsGroup.Weld).Name, WeldTypeDrawExtension.ToWeldType(WeldTypeDraw.Fillet), FWeldsGroup.Weld.Fexx, 2 * FWeldsGroup.Length, FWeldsGroup.Size, ConnectorLocation, ElementLocation);
+            ConnectionElementList.AddWeldGroup(FWeldsGroup.Weld.Name, WeldTypeDrawExtension.ToWeldType(WeldTypeDraw.Fillet), FWeldsGroup.Weld.Fexx, 2 * FWeldsGroup.Length, FWeldsGroup.Size, ConnectorLocation, ElementLocation);
         }
 	}
 }

@@ -330,7 +330,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             {
                 ReferencesStorage.AddEquation("", "", PriorityType.Low);
                 ReferencesStorage.AddEquation(
-                    $"{((int)WhichSide == (int)SideOfBeam.LeftSide ? "Left" : "Right")} beam section is {(isComposite ? "composite" : "non-composite")} under negative live load condition.", "",
+                    $"{(WhichSide == (int)SideOfBeam.LeftSide ? "Left" : "Right")} beam section is {(isComposite ? "composite" : "non-composite")} under negative live load condition.", "",
                     PriorityType.Low);
                 ReferencesStorage.AddEquation(
                     $"Top flange stress under negative live load condition.\n",
@@ -525,7 +525,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 Quantity ExceedSum = Quantity.FromF_PER_L2(TotalStress);
                 ReferencesStorage.AddEquation("", "", PriorityType.Low);
                 ReferencesStorage.AddEquation(
-                    $"{((int)WhichSide == (int)SideOfBeam.LeftSide ? "Left" : "Right")} Top flange factored bending stress under negative LL = {Equation} = {"~*B~"}{ExceedSum.ToSmartString()}{"~*B~"}\n",
+                    $"{(WhichSide == (int)SideOfBeam.LeftSide ? "Left" : "Right")} Top flange factored bending stress under negative LL = {Equation} = {"~*B~"}{ExceedSum.ToSmartString()}{"~*B~"}\n",
                     "", PriorityType.Low);
                 ReferencesStorage.AddEquation("", "", PriorityType.Low);
             }

@@ -115,7 +115,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 AllChecksForLRFD8Optimizatio(checks, true);
             }
 
-            ((SteelConnectionOptimizer)this.m_optimizer).OptimizeNRowBolts(
+            this.m_optimizer.OptimizeNRowBolts(
                 update, // update delegate
                 delegate () { return this.TopBoltsCols; },
                 delegate (int value) { this.TopBoltsCols = value; },
@@ -302,7 +302,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
                 AllChecksForLRFD8Optimizatio(checks, false);
             }
 
-            ((SteelConnectionOptimizer)this.m_optimizer).OptimizeNRowBolts(
+            this.m_optimizer.OptimizeNRowBolts(
                 update, // update delegate
                 delegate () { return this.BottomBoltsCols; },
                 delegate (int value) { this.BottomBoltsCols = value; },

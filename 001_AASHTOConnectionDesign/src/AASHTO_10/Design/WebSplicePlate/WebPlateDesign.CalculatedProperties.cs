@@ -310,8 +310,8 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
                 {
                     // Only the labels in the report are switched to the right-hand flanges. The
                     // stresses have already been read into f_cf and f_ncf.
-                    controllingFlange = (FlangeLocation)(controllingFlange == FlangeLocation.LeftTopFlange ? FlangeLocation.RightTopFlange : FlangeLocation.RightBottomFlange);
-                    noControllingFlange = (FlangeLocation)(noControllingFlange == FlangeLocation.LeftTopFlange ? FlangeLocation.RightTopFlange : FlangeLocation.RightBottomFlange);
+                    controllingFlange = controllingFlange == FlangeLocation.LeftTopFlange ? FlangeLocation.RightTopFlange : FlangeLocation.RightBottomFlange;
+                    noControllingFlange = noControllingFlange == FlangeLocation.LeftTopFlange ? FlangeLocation.RightTopFlange : FlangeLocation.RightBottomFlange;
                 }
                 ReferencesStorage.AddEquation(string.Format("Controlling Flange is {0}{1}{0} and non-controlling flange is {0}{2}{0}", EquationStyles.BOLD, DesignCodeAASHTO.FlangeLocationToString(controllingFlange), DesignCodeAASHTO.FlangeLocationToString(noControllingFlange)), "");
                 var f_sUnit = Quantity.FromF_PER_L2(f_cf, ForceUnit.Kip, LengthUnit.Inch);

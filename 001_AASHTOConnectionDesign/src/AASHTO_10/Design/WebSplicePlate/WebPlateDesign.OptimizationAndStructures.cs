@@ -175,7 +175,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
          var procedures = new CapacityInfo();
          procedures.Reset();
          procedures.AddCheckInteger(CheckNumberOfBoltColumns);
-         ((SteelConnectionOptimizer)m_optimizer).OptimizeNRowBolts(
+         m_optimizer.OptimizeNRowBolts(
          OnUpdateData,
          () => BoltsColumns,
          value => BoltsColumns = value,
@@ -355,7 +355,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
             procedures.AddCapacity(ReportFatigueResistanceOfTopSide);
             procedures.AddCapacity(ReportFatigueResistanceOfBottomSide);
          }
-         ((SteelConnectionOptimizer)m_optimizer).OptimizeNRowBolts(update,
+         m_optimizer.OptimizeNRowBolts(update,
          () => BoltsRows,
          value =>
          {

@@ -71,133 +71,133 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 		/// </summary>
 		protected RCapacity ReportTotalBoltBearingResistanceLRFD8()
 		{
-			return m_designer.ReportCapacity(GetTotalBoltBearingResistanceLRFD8, GetRSTRILRFD8, (int)LanguageStrings.CapacityDescriptors.TotalBoltBearingResistanceLRFD8, m_location);
+			return m_designer.ReportCapacity(GetTotalBoltBearingResistanceLRFD8, GetRSTRILRFD8, LanguageStrings.CapacityDescriptors.TotalBoltBearingResistanceLRFD8, m_location);
 		}
 
 		protected RCapacity ReportBoltBearingOnWebResultantPositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnWebPlateCapacityResultant,
-				GetBoltMaximumResultantBeringForceOnWebPlatePositiveFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateRestPosFlex, m_location);
+				GetBoltMaximumResultantBeringForceOnWebPlatePositiveFlexure, LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateRestPosFlex, m_location);
 
 		}
 		protected RCapacity ReportBoltBearingOnWebResultantNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnWebPlateCapacityResultant, 
-				GetBoltMaximumResultantBeringForceOnWebPlateNegativeFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateRestNegFlex, m_location);
+				GetBoltMaximumResultantBeringForceOnWebPlateNegativeFlexure, LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateRestNegFlex, m_location);
 
 		}
 		protected RCapacity ReportBoltBearingOnWebHorizontalPositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnWebPlateCapacityHorizontal,
-				GetBoltHorizontalForcePositiveFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateHorzPosFlex, m_location);
+				GetBoltHorizontalForcePositiveFlexure, LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateHorzPosFlex, m_location);
 
 		}
 		protected RCapacity ReportBoltBearingOnWebHorizontalNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnWebPlateCapacityHorizontal,
-				GetBoltHorizontalForceNegativeFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateHorzNegFlex, m_location);
+				GetBoltHorizontalForceNegativeFlexure, LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateHorzNegFlex, m_location);
 
 		}
 		protected RCapacity ReportBoltBearingOnWebVerticalPositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnWebPlateCapacityVertical,
-				GetBoltVerticalForcePositiveFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateVertPosFlex, m_location);
+				GetBoltVerticalForcePositiveFlexure, LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateVertPosFlex, m_location);
 
 		}
 		protected RCapacity ReportBoltBearingOnWebVerticalNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnWebPlateCapacityVertical,
-				GetBoltVerticalForceNegativeFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateVertNegFlex, m_location);
+				GetBoltVerticalForceNegativeFlexure, LanguageStrings.CapacityDescriptors.BoltBearingOnWebPlateVertNegFlex, m_location);
 
 		}
 		protected RCapacity ReportBoltBearingOnSplicePlatePositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnSplicePlateCapacity,
-				GetBoltMaximumResultantShearOnSplicePositiveFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnSplicePlatePosFlex, m_location);
+				GetBoltMaximumResultantShearOnSplicePositiveFlexure, LanguageStrings.CapacityDescriptors.BoltBearingOnSplicePlatePosFlex, m_location);
 		}
 
 		protected RCapacity ReportBoltBearingOnSplicePlateNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltBearingOnSplicePlateCapacity,
-				GetBoltMaximumResultantShearOnSpliceNegativeFlexure, (int)LanguageStrings.CapacityDescriptors.BoltBearingOnSplicePlateNegFlex, m_location);
+				GetBoltMaximumResultantShearOnSpliceNegativeFlexure, LanguageStrings.CapacityDescriptors.BoltBearingOnSplicePlateNegFlex, m_location);
 
 		}
 		protected RCapacity ReportBlockShearLimitStateOfSplicePlatePositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetBlockShearCapacityOfWebSpliceCapacity, GetMaxDesignShearPositiveFlexure,
-				(int)LanguageStrings.CapacityDescriptors.BlockShearLimitStateOfSplicePlatePosFlex, m_location);
+				LanguageStrings.CapacityDescriptors.BlockShearLimitStateOfSplicePlatePosFlex, m_location);
 		}
 		protected RCapacity ReportBlockShearLimitStateOfSplicePlateNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetBlockShearCapacityOfWebSpliceCapacity, GetMaxDesignShearNegativeFlexure,
-				(int)LanguageStrings.CapacityDescriptors.BlockShearLimitStateOfSplicePlateNegFlex, m_location);
+				LanguageStrings.CapacityDescriptors.BlockShearLimitStateOfSplicePlateNegFlex, m_location);
 
 		}
 
 		protected RCapacity ReportBlockShearLimitStateOfSplicePlateLRFD8()
 		{
 			return m_designer.ReportCapacity(GetBlockShearCapacityOfWebSpliceCapacity, GetVrLRFD8,
-				(int)LanguageStrings.CapacityDescriptors.BlockShearLimitStateOfWebSplicePlateLRFD8, m_location);
+				LanguageStrings.CapacityDescriptors.BlockShearLimitStateOfWebSplicePlateLRFD8, m_location);
 		}
 		protected RCapacity ReportFlexuralYieldingofSplicePlatePositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetFlexuralYieldingofSplicePlateCapacity, GetFlexuralYieldingOnGrossSectionOfSplicePlatePositiveFlexure,
-				(int)LanguageStrings.CapacityDescriptors.FlexuralYieldingofSplicePlatePosFlex, m_location);
+				LanguageStrings.CapacityDescriptors.FlexuralYieldingofSplicePlatePosFlex, m_location);
 		}
 		protected RCapacity ReportFlexuralYieldingofSplicePlateNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetFlexuralYieldingofSplicePlateCapacity, GetFlexuralYieldingOnGrossSectionOfSplicePlateNegativeFlexure,
-				(int)LanguageStrings.CapacityDescriptors.FlexuralYieldingofSplicePlateNegFlex, m_location);
+				LanguageStrings.CapacityDescriptors.FlexuralYieldingofSplicePlateNegFlex, m_location);
 		}
 		protected RCapacity ReportFlexuralYieldingofSplicePlateLRFD8()
 		{
 			return m_designer.ReportCapacity(GetFlexuralYieldingofSplicePlateCapacity, GetVrLRFD8,
-				(int)LanguageStrings.CapacityDescriptors.FlexuralYieldingofWebSplicePlateLRFD8, m_location);
+				LanguageStrings.CapacityDescriptors.FlexuralYieldingofWebSplicePlateLRFD8, m_location);
 		}
 
 		protected RCapacity ReportFactoredShearYieldingOnGrossAreaOfSplicePlatePositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetFactoredShearYieldingCapacity, GetMaxDesignShearPositiveFlexure,
-				(int)LanguageStrings.CapacityDescriptors.ShearYieldingOfSplicePlatePosFlex, m_location);
+				LanguageStrings.CapacityDescriptors.ShearYieldingOfSplicePlatePosFlex, m_location);
 		}
 		protected RCapacity ReportFactoredShearYieldingOnGrossAreaOfSplicePlateNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetFactoredShearYieldingCapacity, GetMaxDesignShearNegativeFlexure,
-				(int)LanguageStrings.CapacityDescriptors.ShearYieldingOfSplicePlateNegFlex, m_location);
+				LanguageStrings.CapacityDescriptors.ShearYieldingOfSplicePlateNegFlex, m_location);
 		}
 
 		protected RCapacity ReportFactoredShearYieldingOnGrossAreaOfSplicePlateLRFD8()
 		{
 			return m_designer.ReportCapacity(GetFactoredShearYieldingCapacity, GetVrLRFD8,
-				(int)LanguageStrings.CapacityDescriptors.ShearYieldingWebSplicePlateLRFD8, m_location);
+				LanguageStrings.CapacityDescriptors.ShearYieldingWebSplicePlateLRFD8, m_location);
 		}
 		protected RCapacity ReportFactoredShearRuptureOnNetAreaOfSplicePlatePositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetFactoredShearRuptureCapacity, GetMaxDesignShearPositiveFlexure,
-				(int)LanguageStrings.CapacityDescriptors.ShearRuptureOfSplicePlatePosFlex, m_location);
+				LanguageStrings.CapacityDescriptors.ShearRuptureOfSplicePlatePosFlex, m_location);
 		}
 		protected RCapacity ReportFactoredShearRuptureOnNetAreaOfSplicePlateNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetFactoredShearRuptureCapacity, GetMaxDesignShearNegativeFlexure,
-				(int)LanguageStrings.CapacityDescriptors.ShearRuptureOfSplicePlateNegFlex, m_location);
+				LanguageStrings.CapacityDescriptors.ShearRuptureOfSplicePlateNegFlex, m_location);
 		}
 
 		protected RCapacity ReportFactoredShearRuptureOnNetAreaOfSplicePlateLRFD8()
 		{
 			return m_designer.ReportCapacity(GetFactoredShearRuptureCapacity, GetVrLRFD8,
-				(int)LanguageStrings.CapacityDescriptors.ShearRuptureOfSplicePlateLRFD8, m_location);
+				LanguageStrings.CapacityDescriptors.ShearRuptureOfSplicePlateLRFD8, m_location);
 		}
 		protected RCapacity ReportSlipResistanceOfBoltPositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltSlipCapacity,
 				GetBoltMaximumResultantShearServicePositiveFlexure,
-				(int)LanguageStrings.CapacityDescriptors.SlipResistanceOfBoltPosFlex, m_location);
+				LanguageStrings.CapacityDescriptors.SlipResistanceOfBoltPosFlex, m_location);
 		}
 		protected RCapacity ReportSlipResistanceOfBoltNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetBoltSlipCapacity,
 				GetBoltMaximumResultantShearServiceNegativeFlexure,
-				(int)LanguageStrings.CapacityDescriptors.SlipResistanceOfBoltNegFlex, m_location);
+				LanguageStrings.CapacityDescriptors.SlipResistanceOfBoltNegFlex, m_location);
 		}
 		/// <summary>
 		/// This LRFD8 check compares the total slip resistance of the bolt group with the SER-II
@@ -208,34 +208,34 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 		{
 			return m_designer.ReportCapacity(GetTotalBoltsSlipCapacity,
 			GetRSerIILRFD8,
-			(int)LanguageStrings.CapacityDescriptors.SlipResistanceOfBoltsLRFD8, m_location);
+			LanguageStrings.CapacityDescriptors.SlipResistanceOfBoltsLRFD8, m_location);
 		}
 		protected RCapacity ReportShearResistanceOfBoltLRFD8()
 		{
 			return m_designer.ReportCapacity(GetShearCapacityOfBolt,
 			GetRSTRILRFD8,
-			(int)LanguageStrings.CapacityDescriptors.TotalShearResistanceOfBoltsLRFD8, m_location);
+			LanguageStrings.CapacityDescriptors.TotalShearResistanceOfBoltsLRFD8, m_location);
 		}
 
 		protected RCapacity ReportPermanentDeflectionOfSplicePlatePositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetLocalYieldingLimitOfPlateCapacity, GetShearServicePositiveFlexure,
-				(int)LanguageStrings.CapacityDescriptors.PermanentDeflectionOfSplicePlatePosFlex, m_location);
+				LanguageStrings.CapacityDescriptors.PermanentDeflectionOfSplicePlatePosFlex, m_location);
 		}
 		protected RCapacity ReportPermanentDeflectionOfSplicePlateNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetLocalYieldingLimitOfPlateCapacity, GetShearServiceNegativeFlexure,
-				(int)LanguageStrings.CapacityDescriptors.PermanentDeflectionOfSplicePlateNegFlex, m_location);
+				LanguageStrings.CapacityDescriptors.PermanentDeflectionOfSplicePlateNegFlex, m_location);
 		}
 		protected RCapacity ReportShearResistanceOfBoltsPositiveFlexure()
 		{
 			return m_designer.ReportCapacity(GetShearCapacityOfBolt, GetBoltMaximumResultantShearOnWebPositiveFlexure,
-				(int)LanguageStrings.CapacityDescriptors.BoltShearCapacityPosFlex, m_location);
+				LanguageStrings.CapacityDescriptors.BoltShearCapacityPosFlex, m_location);
 		}
 		protected RCapacity ReportShearResistanceOfBoltsNegativeFlexure()
 		{
 			return m_designer.ReportCapacity(GetShearCapacityOfBolt, GetBoltMaximumResultantShearOnWebNegativeFlexure,
-				(int)LanguageStrings.CapacityDescriptors.BoltShearCapacityNegFlex, m_location);
+				LanguageStrings.CapacityDescriptors.BoltShearCapacityNegFlex, m_location);
 		}
 
 		/// <summary>
@@ -245,13 +245,13 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
 		protected RCapacity ReportFatigueResistanceOfTopSide()
 		{
 			return m_designer.ReportCapacity(GetMaxAllowedFatigueStressRange, GetFatigueStressRangeAtTopSide,
-				(int)LanguageStrings.CapacityDescriptors.TopSideWebPlateFatigueResistance, m_location);
+				LanguageStrings.CapacityDescriptors.TopSideWebPlateFatigueResistance, m_location);
 		}
 
 		protected RCapacity ReportFatigueResistanceOfBottomSide()
 		{
 			return m_designer.ReportCapacity(GetMaxAllowedFatigueStressRange, GetFatigueStressRangeAtBottomSide,
-				(int)LanguageStrings.CapacityDescriptors.BottomSideWebPlateFatigueResistance, m_location);
+				LanguageStrings.CapacityDescriptors.BottomSideWebPlateFatigueResistance, m_location);
 		}
 
 		/// <summary>

@@ -106,7 +106,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
       get
       {
         // The Material must also be an Article; otherwise the cast throws InvalidCastException.
-        return ((Article)m_material).Name;
+        return m_material.Name;
       }
     }
     public double E

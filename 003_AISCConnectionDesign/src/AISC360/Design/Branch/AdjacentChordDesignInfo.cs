@@ -38,7 +38,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
         /// <summary>
         /// A missing beam material returns zero, not null.
         /// </summary>
-        public double? BeamMaterialFy => m_beamMaterial != null ? (double?)m_beamMaterial.Fy : 0;
+        public double? BeamMaterialFy => m_beamMaterial != null ? m_beamMaterial.Fy : 0;
         public double SupportThickness => m_supportThickness;
 
         /// <summary>

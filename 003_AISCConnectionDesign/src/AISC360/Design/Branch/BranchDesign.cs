@@ -91,7 +91,7 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
         /// </summary>
         private double? GetBeamFy()
         {
-            return m_membersInfo.BeamMaterialFy.HasValue ? m_membersInfo.BeamMaterialFy.Value : (double?)null;
+            return m_membersInfo.BeamMaterialFy.HasValue ? m_membersInfo.BeamMaterialFy.Value : null;
         }
 
         private double GetIndividualShapeWidth()
@@ -384,12 +384,12 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
         /// </summary>
         private double? GetFlangeConnectionLength()
         {
-            return (m_clawedMemberFlangeInfo.Ncol > 0) ? GetFastenedLength(m_clawedMemberFlangeInfo.Ncol, m_clawedMemberFlangeInfo.LongitudinalSpacing) : (double?)null;
+            return (m_clawedMemberFlangeInfo.Ncol > 0) ? GetFastenedLength(m_clawedMemberFlangeInfo.Ncol, m_clawedMemberFlangeInfo.LongitudinalSpacing) : null;
         }
 
         private double? GetWebConnectionLength()
         {
-            return (m_clawedMemberWebInfo.Ncol > 0) ? GetFastenedLength(m_clawedMemberWebInfo.Ncol, m_clawedMemberWebInfo.LongitudinalSpacing) : (double?)null;
+            return (m_clawedMemberWebInfo.Ncol > 0) ? GetFastenedLength(m_clawedMemberWebInfo.Ncol, m_clawedMemberWebInfo.LongitudinalSpacing) : null;
         }
 
         /// <summary>
@@ -1233,9 +1233,9 @@ namespace AISCConnectionDesign.AISC360.Design.Branch
 
         public virtual void CollectWarnings()
         {
-            m_designer.AddWarning(this, (int?)CheckGussetGeometryCoordinates(), WarningTypes.Geometry);
-            m_designer.AddWarning(this, (int?)CheckBranchCollidesWithChord(), WarningTypes.Geometry);
-            m_designer.AddWarning(this, (int?)CheckBoltedConnectionLengthToHollowBrace(), WarningTypes.Design);
+            m_designer.AddWarning(this, CheckGussetGeometryCoordinates(), WarningTypes.Geometry);
+            m_designer.AddWarning(this, CheckBranchCollidesWithChord(), WarningTypes.Geometry);
+            m_designer.AddWarning(this, CheckBoltedConnectionLengthToHollowBrace(), WarningTypes.Design);
         }
 
         public void CollectNotes()

@@ -1184,7 +1184,7 @@ namespace AISCConnectionDesign.AISC360.Design.ClipAngle
 
         private int? CheckConnectionMoment()
         {
-            return m_loads.HasMoment ? 51 : (int?)null;
+            return m_loads.HasMoment ? 51 : null;
         }
 
         private int? CheckSupportConnectionType()

@@ -33,9 +33,9 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyBolted
         /// A missing material gives zero, not null, even though the return type is nullable, so
         /// callers cannot tell a missing material from a null result.
         /// </summary>
-        public double? SupportMaterialFy => m_supportMaterial != null ? (double?)m_supportMaterial.Fy : 0;
+        public double? SupportMaterialFy => m_supportMaterial != null ? m_supportMaterial.Fy : 0;
 
-        public double? BeamMaterialFy => m_beamMaterial != null ? (double?)m_beamMaterial.Fy : 0;
+        public double? BeamMaterialFy => m_beamMaterial != null ? m_beamMaterial.Fy : 0;
         public double SupportThickness => m_supportThickness;
 
         /// <summary>

@@ -359,7 +359,7 @@ namespace AISCConnectionDesign.AISC360.Design
         {
             return RevisedBoltShearStrengthApply()
                 ? m_designCode.GetRevisedBoltShearStrengthDueToEdgeBoltBearing(GetMinimumAvailableEdgeBoltBearingStrength(), GetConnectorNumber() * GetAvailableShearPerBolt(), GetTotalBoltNumber())
-                : (double?)null;
+                : null;
         }
 
         protected bool IsBlockShearCalculationApplicableForBrace()

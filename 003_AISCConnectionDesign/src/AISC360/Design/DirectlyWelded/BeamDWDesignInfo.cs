@@ -46,7 +46,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
                 skewAngle,
                 flangePosition,
                 false, 
-                0, 0, (Material)null);
+                0, 0, null);
         }
         public SectionIInfo SectionInfo { get { return m_beamI.SectionInfo; } }
         public WeldTypeDraw FlangeWeldType { get { return m_flangeWeldType; } }

@@ -285,7 +285,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 			var maxBeamFlangeWidth = MathEx.Max(m_beamDesignInfo.bfTop, m_beamDesignInfo.bfBot) / GetCosSkew() + Math.Abs(m_beamDesignInfo.HorizontalEccentricity);
 			// Returns null when the flange fits within the support width plus tolerance, otherwise
 			// the warning id.
-			return maxBeamFlangeWidth < GetSupportWidth() + DesignTolerances.Length ? null : (int?)ReportsInfo.BeamFlangeInSupportId;
+			return maxBeamFlangeWidth < GetSupportWidth() + DesignTolerances.Length ? null : ReportsInfo.BeamFlangeInSupportId;
 		}
 
 

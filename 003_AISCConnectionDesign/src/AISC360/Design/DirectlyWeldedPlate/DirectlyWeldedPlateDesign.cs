@@ -237,7 +237,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWeldedPlate
         public void Optimize()
         {
             OptimizeWeld();
-            ((ConnectionOptimizer)m_optimizer).Run();
+            m_optimizer.Run();
             AfterOptimization.Invoke();
         }
         public void Report()

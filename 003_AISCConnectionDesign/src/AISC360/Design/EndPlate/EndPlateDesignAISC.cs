@@ -731,7 +731,7 @@ namespace AISCConnectionDesign.AISC360.Design.EndPlate
                        ? null
                        : m_supportBolts.TransverseSpacing < GetSupportConnectedWitdh()
                              ? null
-                             : (int?)LanguageReport.BoltSpacingWarning;
+                             : LanguageReport.BoltSpacingWarning;
         }
 
         private double GetSupportConnectedWitdh()

@@ -353,7 +353,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         {
             // The check methods return null when the condition holds and a message code when it
             // fails. AddWarning receives either.
-            return m_boltInfo.TransverseSpacing < m_beamInfo.bfTop ? (int?)null : (int)Messages.TransverseBoltSpacingInBeamFlangeAdequate;
+            return m_boltInfo.TransverseSpacing < m_beamInfo.bfTop ? null : (int)Messages.TransverseBoltSpacingInBeamFlangeAdequate;
         }
 
         private int? CheckBoltMinSpaHOnBeam()
@@ -362,12 +362,12 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
                 m_beamInfo.SlotDirection);
             // The clear flange left on each side of the hole, beyond the bolt gauge, must exceed
             // K1.
-            return (m_boltInfo.TransverseSpacing - nominalHoleW) / 2 > m_beamInfo.K1 ? (int?)null : (int)Messages.MinimumTransverseBoltSpacingInBeamFlangeAdequate;
+            return (m_boltInfo.TransverseSpacing - nominalHoleW) / 2 > m_beamInfo.K1 ? null : (int)Messages.MinimumTransverseBoltSpacingInBeamFlangeAdequate;
         }
 
         private int? CheckBottomPlateWidthOnBeam()
         {
-            return m_plateInfo.BottomPlateWidth > m_beamInfo.bfBot ? (int?)null : (int)Messages.BottomPlateWidthInBeamAnsweredToOptimization;
+            return m_plateInfo.BottomPlateWidth > m_beamInfo.bfBot ? null : (int)Messages.BottomPlateWidthInBeamAnsweredToOptimization;
         }
 
         private int? CheckBottomPlateWidthOnSupport()
@@ -375,24 +375,24 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             // A skewed plate projects wider on the support, as width / cos(skew), and the
             // eccentricity adds on one side. Example: width 8 at 60° projects 16.
             return m_plateInfo.BottomPlateWidth / MathEx.CosDeg(m_beamInfo.SkewAngle)
-                + Math.Abs(m_beamInfo.HorizontalEccentricity) < GetSupportWidth() ? (int?)null : (int)Messages.BottomPlateWidthInSupportAnsweredToOptimization;
+                + Math.Abs(m_beamInfo.HorizontalEccentricity) < GetSupportWidth() ? null : (int)Messages.BottomPlateWidthInSupportAnsweredToOptimization;
         }
 
         private int? CheckTopPlateWidthOnBeam()
         {
-            return m_plateInfo.TopPlateWidth < m_beamInfo.bfTop ? (int?)null : (int)Messages.TopPlateWidthInBeamAnsweredToOptimization;
+            return m_plateInfo.TopPlateWidth < m_beamInfo.bfTop ? null : (int)Messages.TopPlateWidthInBeamAnsweredToOptimization;
         }
 
         private int? CheckTopPlateWidthOnSupport()
         {
             return m_plateInfo.TopPlateWidth / MathEx.CosDeg(m_beamInfo.SkewAngle) 
-                + Math.Abs(m_beamInfo.HorizontalEccentricity) < GetSupportWidth() ? (int?)null : (int)Messages.TopPlateWidthInSupportAnsweredToOptimization;
+                + Math.Abs(m_beamInfo.HorizontalEccentricity) < GetSupportWidth() ? null : (int)Messages.TopPlateWidthInSupportAnsweredToOptimization;
         }
 
         private int? CheckBeamSetback()
         {
             return m_beamInfo.SetBack < MathEx.Min(m_plateInfo.TopPlateLength, m_plateInfo.BottomPlateLength) ? 
-                (int?)null : (int)Messages.BeamSetbackBiggerThanPlate;
+                null : (int)Messages.BeamSetbackBiggerThanPlate;
         }
 
         private ConnectionDesignFramework.Design.SmallDimensionCheckConstrains CheckSupportThickness()

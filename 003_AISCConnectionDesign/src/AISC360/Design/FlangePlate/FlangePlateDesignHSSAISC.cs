@@ -34,45 +34,45 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         // Ru/(Rn/Omega) for weld group to supporting member
         protected RCapacity ReportSupportShearCapacityWH()
         {
-            return m_designer.ReportCapacity((CapacityValueDelegate)GetSupportShearCapacityWH, GetMaxPufAtFlangePlates,
+            return m_designer.ReportCapacity(GetSupportShearCapacityWH, GetMaxPufAtFlangePlates,
                 258, m_location);
         }
 
         // Ru/(Rn/Omega) for top plate at supporting member: HSS
         protected RCapacity ReportTopFlangePlateMaxShearCapacityHSS()
         {
-            return m_designer.ReportCapacity((CapacityValueDelegate)GetTopFlangePlateMaxShearCapacityHSS, GetPufAtTopFlangePlate,
+            return m_designer.ReportCapacity(GetTopFlangePlateMaxShearCapacityHSS, GetPufAtTopFlangePlate,
                 280, m_location);
         }
 
         // Ru/(Rn/Omega) for bottom plate at supporting member: HSS
         protected RCapacity ReportBottomFlangePlateMaxShearCapacityHSS()
         {
-            return m_designer.ReportCapacity((CapacityValueDelegate)GetBottomFlangePlateMaxShearCapacityHSS, GetPufAtBottomFlangePlate,
+            return m_designer.ReportCapacity(GetBottomFlangePlateMaxShearCapacityHSS, GetPufAtBottomFlangePlate,
                 75, m_location);
         }
 
         protected RCapacity ReportTopFlangePlateCompressionStrengthWS()
         {
-            return m_designer.ReportCapacity((CapacityValueDelegate)GetTopFlangePlateCompressionStrengthWS,
+            return m_designer.ReportCapacity(GetTopFlangePlateCompressionStrengthWS,
                 GetPufAtTopFlangePlateCompression, 276, m_location);
         }
 
         protected RCapacity ReportBottomFlangePlateCompressionStrengthWS()
         {
-            return m_designer.ReportCapacity((CapacityValueDelegate)GetBottomFlangePlateCompressionStrengthWS,
+            return m_designer.ReportCapacity(GetBottomFlangePlateCompressionStrengthWS,
                 GetPufAtBottomFlangePlateCompression, 70, m_location);
         }
 
         protected RCapacity ReportTopFlangePlateTensionStrengthWS()
         {
-            return m_designer.ReportCapacity((CapacityValueDelegate)GetTopFlangePlateTensionStrengthWS,
+            return m_designer.ReportCapacity(GetTopFlangePlateTensionStrengthWS,
                 GetPufAtTopFlangePlateTension, 278, m_location);
         }
 
         protected RCapacity ReportBottomFlangePlateTensionStrengthWS()
         {
-            return m_designer.ReportCapacity((CapacityValueDelegate)GetBottomFlangePlateTensionStrengthWS,
+            return m_designer.ReportCapacity(GetBottomFlangePlateTensionStrengthWS,
                 GetPufAtBottomFlangePlateTension, 72, m_location);
         }
 

@@ -146,7 +146,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 
 		double GetBoltReducedArea(TGenericPlate Plate, bool LF)
 		{
-			return ((DesignCodeBase)m_designCode).GetAreaReduction(Plate.Bolt, Plate.HoleType, LF, Plate.VertSlot);
+			return m_designCode.GetAreaReduction(Plate.Bolt, Plate.HoleType, LF, Plate.VertSlot);
 		}
 
 		/// <summary>
@@ -371,9 +371,9 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 			double DesignShearBlockCapacity2;
 			double EdgeDistance = m_plateInfo.EdgeDistance;
 			TensionGrossArea2 = m_designCode.TensionGrossAreaBeamFlangeBlockShear(m_supportInfo.bfTop, m_boltInfo.TransverseSpacing, m_supportInfo.tfTop);
-			TensionNetArea2 = m_designCode.TensionNetArea(TensionGrossArea2, ((DesignCodeBase)m_designCode).GetAreaReduction(m_boltInfo.Bolt, m_supportInfo.HoleType, false, m_supportInfo.SlotDirection), m_supportInfo.tfTop);
+			TensionNetArea2 = m_designCode.TensionNetArea(TensionGrossArea2, m_designCode.GetAreaReduction(m_boltInfo.Bolt, m_supportInfo.HoleType, false, m_supportInfo.SlotDirection), m_supportInfo.tfTop);
 			ShearGrossArea2 = m_designCode.ShearGrossArea(EdgeDistance, m_boltInfo.LongitudinalSpacing, m_supportInfo.tfTop, m_boltRows, m_boltColumns);
-			ShearNetArea2 = m_designCode.ShearNetArea(ShearGrossArea2, ((DesignCodeBase)m_designCode).GetAreaReduction(m_boltInfo.Bolt, m_supportInfo.HoleType, true, m_supportInfo.SlotDirection), m_supportInfo.tfTop, m_boltRows, m_boltColumns);
+			ShearNetArea2 = m_designCode.ShearNetArea(ShearGrossArea2, m_designCode.GetAreaReduction(m_boltInfo.Bolt, m_supportInfo.HoleType, true, m_supportInfo.SlotDirection), m_supportInfo.tfTop, m_boltRows, m_boltColumns);
 			DesignShearBlockCapacity2 = 1.0;
 			return m_designCode.BlockShearRupture(TensionNetArea2, ShearGrossArea2, ShearNetArea2, DesignShearBlockCapacity2, m_supportInfo.Fu, m_supportInfo.Fy);
 		}
@@ -395,9 +395,9 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 		double FlangePlateBlockShearCase3()
 		{
 			double GrossTensionAreaC3 = m_designCode.FlangePlateBlockShearGrossTensionAreaC3(m_boltInfo.TransverseSpacing, m_plateInfo.PlateLeh, m_plateTp, m_boltColumns);
-			double NetTensionAreaC3 = m_designCode.FlangePlateBlockShearNetTensionAreaC3(GrossTensionAreaC3, ((DesignCodeBase)m_designCode).GetAreaReduction(m_boltInfo.Bolt, m_plateInfo.HoleType, false, m_plateInfo.SlotDirection), m_plateTp, m_boltColumns);
+			double NetTensionAreaC3 = m_designCode.FlangePlateBlockShearNetTensionAreaC3(GrossTensionAreaC3, m_designCode.GetAreaReduction(m_boltInfo.Bolt, m_plateInfo.HoleType, false, m_plateInfo.SlotDirection), m_plateTp, m_boltColumns);
 			double GrossShearAreaC3 = m_designCode.FlangePlateBlockShearGrossShearAreaC3(m_plateInfo.PlateLev, m_boltInfo.LongitudinalSpacing, m_plateTp, m_boltRows);
-			double NetShearAreaC3 = m_designCode.FlangePlateBlockShearNetShearAreaC3(GrossShearAreaC3, ((DesignCodeBase)m_designCode).GetAreaReduction(m_boltInfo.Bolt, m_plateInfo.HoleType, true, m_plateInfo.SlotDirection), m_plateTp, m_boltRows);
+			double NetShearAreaC3 = m_designCode.FlangePlateBlockShearNetShearAreaC3(GrossShearAreaC3, m_designCode.GetAreaReduction(m_boltInfo.Bolt, m_plateInfo.HoleType, true, m_plateInfo.SlotDirection), m_plateTp, m_boltRows);
 			return m_designCode.BlockShearRupture(NetTensionAreaC3, GrossShearAreaC3, NetShearAreaC3, 1.0, m_plateInfo.Fu, m_plateInfo.Fy);
 		}
 
@@ -409,9 +409,9 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 		{
 			//The block shear rupture capacity of the bolt group is the smallest of the following:
 			double GrossTensionArea = m_designCode.FlangePlateBlockShearGrossTensionArea(m_boltInfo.TransverseSpacing, m_plateInfo.PlateWidth, m_plateTp, m_boltColumns);
-			double NetTensionArea = m_designCode.FlangePlateBlockShearColumnNetTensionArea(GrossTensionArea, ((DesignCodeBase)m_designCode).GetAreaReduction(m_boltInfo.Bolt, m_plateInfo.HoleType, false, m_plateInfo.SlotDirection), m_plateTp, m_boltColumns);
+			double NetTensionArea = m_designCode.FlangePlateBlockShearColumnNetTensionArea(GrossTensionArea, m_designCode.GetAreaReduction(m_boltInfo.Bolt, m_plateInfo.HoleType, false, m_plateInfo.SlotDirection), m_plateTp, m_boltColumns);
 			double GrossShearArea = m_designCode.FlangePlateBlockShearGrossShearArea(m_plateInfo.PlateLev, m_boltInfo.LongitudinalSpacing, m_plateTp, m_boltRows);
-			double NetShearArea = m_designCode.FlangePlateBlockShearNetShearArea(GrossShearArea, ((DesignCodeBase)m_designCode).GetAreaReduction(m_boltInfo.Bolt, m_plateInfo.HoleType, true, m_plateInfo.SlotDirection), m_plateTp, m_boltRows);
+			double NetShearArea = m_designCode.FlangePlateBlockShearNetShearArea(GrossShearArea, m_designCode.GetAreaReduction(m_boltInfo.Bolt, m_plateInfo.HoleType, true, m_plateInfo.SlotDirection), m_plateTp, m_boltRows);
 			double BlockShearCapacity = m_designCode.BlockShearRupture(NetTensionArea, GrossShearArea, NetShearArea, 1.0, m_plateInfo.Fu, m_plateInfo.Fy);
 			double BlockShearCapacityCase3 = FlangePlateBlockShearCase3();
 
@@ -423,9 +423,9 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 				// outer plate uses the transverse spacing, together with the inner plate width
 				// taken from k1.
 				GrossTensionArea = m_designCode.FlangePlateBlockShearGrossTensionArea(m_plateInfo.PlateLeh, InnerPlateWidth, m_plateTp, m_boltColumns);
-				NetTensionArea = m_designCode.FlangePlateBlockShearColumnNetTensionArea(GrossTensionArea, ((DesignCodeBase)m_designCode).GetAreaReduction(m_boltInfo.Bolt, m_plateInfo.HoleType, false, m_plateInfo.SlotDirection), m_plateTp, m_boltColumns);
+				NetTensionArea = m_designCode.FlangePlateBlockShearColumnNetTensionArea(GrossTensionArea, m_designCode.GetAreaReduction(m_boltInfo.Bolt, m_plateInfo.HoleType, false, m_plateInfo.SlotDirection), m_plateTp, m_boltColumns);
 				GrossShearArea = m_designCode.ShearGrossArea(m_plateInfo.PlateLev, m_boltInfo.LongitudinalSpacing, m_plateTp, m_boltRows, m_boltColumns);
-				NetShearArea = m_designCode.ShearNetArea(GrossShearArea, ((DesignCodeBase)m_designCode).GetAreaReduction(m_boltInfo.Bolt, m_plateInfo.HoleType, true, m_plateInfo.SlotDirection), m_plateTp, m_boltRows, m_boltColumns);
+				NetShearArea = m_designCode.ShearNetArea(GrossShearArea, m_designCode.GetAreaReduction(m_boltInfo.Bolt, m_plateInfo.HoleType, true, m_plateInfo.SlotDirection), m_plateTp, m_boltRows, m_boltColumns);
 				double BlockShearCapacityInnerPlate = m_designCode.BlockShearRupture(NetTensionArea, GrossShearArea, NetShearArea, 1.0, m_plateInfo.Fu, m_plateInfo.Fy);
 				return m_designCode.GetAdditionOfPlatesDesignStrength(BlockShearCapacity, BlockShearCapacityInnerPlate);
 			}
@@ -815,7 +815,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlateCS
 		#region IDesign implementation
 		public void Report()
 		{
-			this.m_designer.ReportText(string.Format("\t{0}: {1}", (object)LanguageReport.DesignCode, (object)this.m_designCode.Description));
+			this.m_designer.ReportText(string.Format("\t{0}: {1}", LanguageReport.DesignCode, this.m_designCode.Description));
 			this.m_designer.ReportText(string.Empty);
 			// With no loads the report stops after the design code line.
 			if(this.m_loads != null)

@@ -684,7 +684,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
             // Rows that fit in the available web height between the two vertical edge distances,
             // plus one for the first bolt. Example: 15 in of height, 1.25 in LeV and 3 in pitch
             // give trunc((15 - 2.5) / 3) + 1 = 5.
-            int available = (int)MathEx.Trunc((GetAvailableBeamWebHeight() - 2 * m_plateInfo.LeV) / m_boltInfo.LongitudinalSpacing) + 1;
+            int available = MathEx.Trunc((GetAvailableBeamWebHeight() - 2 * m_plateInfo.LeV) / m_boltInfo.LongitudinalSpacing) + 1;
             // check shear connector length
             if (MathEx.IsGreaterThan(GetCalculatedBoltedPlateLength(available), CheckShearPlateLength().MaxValue.Value))
                 available--;
@@ -704,7 +704,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
         {
             // This uses the beam depth left after the copes instead of the web height, for
             // interfaces attached to a gusset.
-            int available = (int)MathEx.Trunc((GetBeamDepthAtConnection() - 2 * m_plateInfo.LeV) / m_boltInfo.LongitudinalSpacing) + 1;
+            int available = MathEx.Trunc((GetBeamDepthAtConnection() - 2 * m_plateInfo.LeV) / m_boltInfo.LongitudinalSpacing) + 1;
 
             // check shear connector length
             if (MathEx.IsGreaterThan(2 * m_plateInfo.LeV + (available - 1) * m_boltInfo.LongitudinalSpacing, CheckShearPlateLength().MaxValue.Value))

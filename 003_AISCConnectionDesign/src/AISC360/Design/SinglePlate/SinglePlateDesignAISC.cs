@@ -645,7 +645,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
 
 		private int? CheckConnectionMoment()
 		{
-			return !m_loads.HasMoment ? (int?)null : 51;
+			return !m_loads.HasMoment ? null : 51;
 		}
 
 		/// <summary>
@@ -1005,7 +1005,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                 optimizationCapacity.AddCheckInteger(CheckBoltRowsAtInterfaceToGusset);
 
 
-            ((SteelConnectionOptimizer)m_optimizer).OptimizeNRowBolts(null, () => BoltRows, value => BoltRows = value, ValidStepForBoltRowOptimization, optimizationCapacity);
+            m_optimizer.OptimizeNRowBolts(null, () => BoltRows, value => BoltRows = value, ValidStepForBoltRowOptimization, optimizationCapacity);
         }
 
         protected override void OptimizeShearPlateBeamNcol()
@@ -1028,7 +1028,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
             optimizationCapacity.AddCapacity(ReportShearPlateTensileRupture);
             optimizationCapacity.AddCheckInteger(CheckBeamBoltColumns);
 
-            ((SteelConnectionOptimizer)m_optimizer).OptimizeNRowBolts(OptimizationUpdate, () => BoltColumns, value => BoltColumns = value, () => BoltColumns >= CheckBeamBoltColumns().MinValue && BoltColumns <= CheckBeamBoltColumns().MaxValue, optimizationCapacity);
+            m_optimizer.OptimizeNRowBolts(OptimizationUpdate, () => BoltColumns, value => BoltColumns = value, () => BoltColumns >= CheckBeamBoltColumns().MinValue && BoltColumns <= CheckBeamBoltColumns().MaxValue, optimizationCapacity);
 		}
 
 		protected override void OptimizeShearPlateBeamWeld()
@@ -1068,7 +1068,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
             optimizationCapacity.AddCapacity(ReportShearPlateShearYielding);
             optimizationCapacity.AddCapacity(ReportShearPlateShearRupture);
             optimizationCapacity.AddCapacity(ReportShearPlateBlockShearRupture);
-            ((SteelConnectionOptimizer)m_optimizer).OptimizePlateThickness(null, () => PlateThickness, value => PlateThickness = value, optimizationCapacity);
+            m_optimizer.OptimizePlateThickness(null, () => PlateThickness, value => PlateThickness = value, optimizationCapacity);
 		}
 		
 		#endregion

@@ -79,7 +79,7 @@ namespace AISCConnectionDesign.AISC360.Design.SinglePlate
                 return;
             }
             // The template receives this object as the report source, plus the loads' data table.
-            SimpleDesignTemplate reportTemplate = new SimpleDesignTemplate(m_designer, (IDesignReport)this, m_loads.DataTable);
+            SimpleDesignTemplate reportTemplate = new SimpleDesignTemplate(m_designer, this, m_loads.DataTable);
             reportTemplate.Report();
         }
         #endregion Public Methods

@@ -425,7 +425,7 @@ namespace AISCConnectionDesign.AISC360.Design.SplicePlates
         private double? GetRevisedBoltShearStrength()
         {
             // Null when the edge-bolt bearing does not govern, so the report leaves this line out.
-            return RevisedBoltShearStrengthApply() ? m_designCode.GetRevisedBoltShearStrengthDueToEdgeBoltBearing(GetMinimumAvailableEdgeBoltBearingStrength(), GetConnectorNumber() * GetAvailableShearPerBolt(), GetTotalBoltNumber()) : (double?)null;
+            return RevisedBoltShearStrengthApply() ? m_designCode.GetRevisedBoltShearStrengthDueToEdgeBoltBearing(GetMinimumAvailableEdgeBoltBearingStrength(), GetConnectorNumber() * GetAvailableShearPerBolt(), GetTotalBoltNumber()) : null;
         }
 
         private void ReportSplicePlatesCapacities()

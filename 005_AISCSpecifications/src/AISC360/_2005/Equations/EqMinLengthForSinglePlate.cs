@@ -26,7 +26,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					"~*I~",
 					"~*B~",
 					EquationNomenclatureAISC360.DisplayName(387),
-					DoubleExtension.ToSmartString(TimesFactor, (DataType)0),
+					DoubleExtension.ToSmartString(TimesFactor, 0),
 					EquationNomenclatureAISC360.DisplayName(698),
 					DoubleExtension.ToSmartString(T, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")

@@ -26,12 +26,12 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					"~*I~",
 					"~*B~",
 					EquationNomenclatureHSSMitredKnee.DisplayName(39),
-					DoubleExtension.ToSmartString(TimesFactor, (DataType)0),
+					DoubleExtension.ToSmartString(TimesFactor, 0),
 					EquationNomenclatureHSSMitredKnee.DisplayName(40),
 					EquationNomenclatureHSSMitredKnee.DisplayName(41),
 					DoubleExtension.ToSmartString(r_max, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(r_min, (DataType)8, "{2}[", "]{2}"),
-					DoubleExtension.ToSmartString(Result, (DataType)0)
+					DoubleExtension.ToSmartString(Result, 0)
 				}, "ASI DG25 Sec. 3.11.5", EQuationPriority.Low);
 				return;
 			}
@@ -48,7 +48,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				EquationNomenclatureHSSMitredKnee.DisplayName(41),
 				DoubleExtension.ToSmartString(r_max, (DataType)8, "{2}[", "]{2}"),
 				DoubleExtension.ToSmartString(r_min, (DataType)8, "{2}[", "]{2}"),
-				DoubleExtension.ToSmartString(Result, (DataType)0)
+				DoubleExtension.ToSmartString(Result, 0)
 			}, "ASI DG25 Sec. 3.11.5", EQuationPriority.Low);
 		}
 

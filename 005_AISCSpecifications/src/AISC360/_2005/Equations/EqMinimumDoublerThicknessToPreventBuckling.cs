@@ -27,7 +27,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					"~*I~",
 					"~*B~",
 					EquationNomenclatureAISC360.DisplayName(720),
-					DoubleExtension.ToSmartString(TimesFactor, (DataType)0),
+					DoubleExtension.ToSmartString(TimesFactor, 0),
 					EquationNomenclatureAISC360.DisplayName(278),
 					EquationNomenclatureAISC360.DisplayName(189),
 					EquationNomenclatureAISC360.DisplayName(258),

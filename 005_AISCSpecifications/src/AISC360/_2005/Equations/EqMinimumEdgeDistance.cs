@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					"~*I~",
 					"~*B~",
 					EquationNomenclatureAISC360.DisplayName(380),
-					DoubleExtension.ToSmartString(TimesFactor, (DataType)0),
+					DoubleExtension.ToSmartString(TimesFactor, 0),
 					EquationNomenclatureAISC360.DisplayName(482),
 					EquationNomenclatureAISC360.DisplayName(104),
 					DoubleExtension.ToSmartString(MinimumEdgeDistance, (DataType)8, "{2}[", "]{2}"),

@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					"~*I~",
 					"~*B~",
 					EquationNomenclatureAISC360.DisplayName(729),
-					DoubleExtension.ToSmartString(TimesFactor, (DataType)0),
+					DoubleExtension.ToSmartString(TimesFactor, 0),
 					EquationNomenclatureAISC360.DisplayName(710),
 					DoubleExtension.ToSmartString(t_f, (DataType)8, "{2}[", "]{2}"),
 					DoubleExtension.ToSmartString(Result, (DataType)8, "{2}[", "]{2}")

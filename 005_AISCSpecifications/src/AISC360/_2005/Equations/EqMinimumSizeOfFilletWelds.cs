@@ -26,10 +26,10 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					"~*I~",
 					"~*B~",
 					EquationNomenclatureAISC360.DisplayName(782),
-					DoubleExtension.ToSmartString(TimesFactor, (DataType)0),
+					DoubleExtension.ToSmartString(TimesFactor, 0),
 					EquationNomenclatureAISC360.DisplayName(782),
-					DoubleExtension.ToSmartString(w_minsize, (DataType)0),
-					DoubleExtension.ToSmartString(Result, (DataType)0)
+					DoubleExtension.ToSmartString(w_minsize, 0),
+					DoubleExtension.ToSmartString(Result, 0)
 				}, "table J2.4", EQuationPriority.Low);
 				return;
 			}
@@ -43,8 +43,8 @@ namespace AISCSpecifications.AISC360._2005.Equations
 				"~*B~",
 				EquationNomenclatureAISC360.DisplayName(782),
 				EquationNomenclatureAISC360.DisplayName(782),
-				DoubleExtension.ToSmartString(w_minsize, (DataType)0),
-				DoubleExtension.ToSmartString(Result, (DataType)0)
+				DoubleExtension.ToSmartString(w_minsize, 0),
+				DoubleExtension.ToSmartString(Result, 0)
 			}, "table J2.4", EQuationPriority.Low);
 		}
 

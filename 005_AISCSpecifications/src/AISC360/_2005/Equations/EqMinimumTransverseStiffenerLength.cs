@@ -26,7 +26,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					"~*I~",
 					"~*B~",
 					EquationNomenclatureAISC360.DisplayName(397),
-					DoubleExtension.ToSmartString(TimesFactor, (DataType)0),
+					DoubleExtension.ToSmartString(TimesFactor, 0),
 					EquationNomenclatureAISC360.DisplayName(182),
 					EquationNomenclatureAISC360.DisplayName(706),
 					DoubleExtension.ToSmartString(depth_c, (DataType)8, "{2}[", "]{2}"),

@@ -26,7 +26,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
 					"~*I~",
 					"~*B~",
 					EquationNomenclatureAISC360.DisplayName(87),
-					DoubleExtension.ToSmartString(TimesFactor, (DataType)0),
+					DoubleExtension.ToSmartString(TimesFactor, 0),
 					EquationNomenclatureAISC360.DisplayName(57),
 					EquationNomenclatureAISC360.DisplayName(741),
 					DoubleExtension.ToSmartString(b, (DataType)8, "{2}[", "]{2}"),

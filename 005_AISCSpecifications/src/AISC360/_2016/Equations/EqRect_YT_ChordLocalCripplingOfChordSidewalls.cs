@@ -17,7 +17,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			if (EqEquation.MustApplyTimesFactor(TimesFactor))
 			{
 				var resultName = EquationNomenclatureAISC360Truss.DisplayName(116);
-				var timesFactorText = General.Core.DoubleExtension.ToSmartString(TimesFactor, (General.Core.DataType)0);
+				var timesFactorText = General.Core.DoubleExtension.ToSmartString(TimesFactor, 0);
 				var tName = EquationNomenclatureAISC360Truss.DisplayName(160);
 				var l_bName = EquationNomenclatureAISC360Truss.DisplayName(86);
 				var HName = EquationNomenclatureAISC360Truss.DisplayName(69);
@@ -30,12 +30,12 @@ namespace AISCSpecifications.AISC360._2016.Equations
 				var HText = General.Core.DoubleExtension.ToSmartString(H, (General.Core.DataType)8, "{2}[", "]{2}");
 				var EText = General.Core.DoubleExtension.ToSmartString(E, (General.Core.DataType)34, "{2}[", "]{2}");
 				var F_yText = General.Core.DoubleExtension.ToSmartString(F_y, (General.Core.DataType)34, "{2}[", "]{2}");
-				var Q_fText = General.Core.DoubleExtension.ToSmartString(Q_f, (General.Core.DataType)0);
-				var thetaText = General.Core.DoubleExtension.ToSmartString(theta, (General.Core.DataType)0);
+				var Q_fText = General.Core.DoubleExtension.ToSmartString(Q_f, 0);
+				var thetaText = General.Core.DoubleExtension.ToSmartString(theta, 0);
 				var resultText = General.Core.DoubleExtension.ToSmartString(Result, (General.Core.DataType)3, "{2}[", "]{2}");
 				// The first six array entries fill placeholders {0} to {5} and must stay in this
 				// order, since the template indexes into them by position.
-				EqEquation.AddEquationToLog("{6} = {7} * (1.6*{8}{1}2{1}*(1 + (3*{9})/({10} - 3*{8}))*({11}*{12}){1}0.5{1}*{13}/SinDeg({14})) = {7} * (1.6*{15}{1}2{1}*(1 + (3*{16})/({17} - 3*{15}))*({18}*{19}){1}0.5{1}*{20}/SinDeg({21})) = {5}{22}{5}", new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", resultName, timesFactorText, tName, l_bName, HName, EName, F_yName, Q_fName, thetaName, tText, l_bText, HText, EText, F_yText, Q_fText, thetaText, resultText}, "Eq. K2-10  (2010)", (EQuationPriority)0);
+				EqEquation.AddEquationToLog("{6} = {7} * (1.6*{8}{1}2{1}*(1 + (3*{9})/({10} - 3*{8}))*({11}*{12}){1}0.5{1}*{13}/SinDeg({14})) = {7} * (1.6*{15}{1}2{1}*(1 + (3*{16})/({17} - 3*{15}))*({18}*{19}){1}0.5{1}*{20}/SinDeg({21})) = {5}{22}{5}", new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", resultName, timesFactorText, tName, l_bName, HName, EName, F_yName, Q_fName, thetaName, tText, l_bText, HText, EText, F_yText, Q_fText, thetaText, resultText}, "Eq. K2-10  (2010)", 0);
 			}
 			else
 			{
@@ -52,10 +52,10 @@ namespace AISCSpecifications.AISC360._2016.Equations
 				var HText = General.Core.DoubleExtension.ToSmartString(H, (General.Core.DataType)8, "{2}[", "]{2}");
 				var EText = General.Core.DoubleExtension.ToSmartString(E, (General.Core.DataType)34, "{2}[", "]{2}");
 				var F_yText = General.Core.DoubleExtension.ToSmartString(F_y, (General.Core.DataType)34, "{2}[", "]{2}");
-				var Q_fText = General.Core.DoubleExtension.ToSmartString(Q_f, (General.Core.DataType)0);
-				var thetaText = General.Core.DoubleExtension.ToSmartString(theta, (General.Core.DataType)0);
+				var Q_fText = General.Core.DoubleExtension.ToSmartString(Q_f, 0);
+				var thetaText = General.Core.DoubleExtension.ToSmartString(theta, 0);
 				var resultText = General.Core.DoubleExtension.ToSmartString(Result, (General.Core.DataType)3, "{2}[", "]{2}");
-				EqEquation.AddEquationToLog("{6} = 1.6*{7}{1}2{1}*(1 + (3*{8})/({9} - 3*{7}))*({10}*{11}){1}0.5{1}*{12}/SinDeg({13}) = 1.6*{14}{1}2{1}*(1 + (3*{15})/({16} - 3*{14}))*({17}*{18}){1}0.5{1}*{19}/SinDeg({20}) = {5}{21}{5}", new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", resultName, tName, l_bName, HName, EName, F_yName, Q_fName, thetaName, tText, l_bText, HText, EText, F_yText, Q_fText, thetaText, resultText}, "Eq. K2-10  (2010)", (EQuationPriority)0);
+				EqEquation.AddEquationToLog("{6} = 1.6*{7}{1}2{1}*(1 + (3*{8})/({9} - 3*{7}))*({10}*{11}){1}0.5{1}*{12}/SinDeg({13}) = 1.6*{14}{1}2{1}*(1 + (3*{15})/({16} - 3*{14}))*({17}*{18}){1}0.5{1}*{19}/SinDeg({20}) = {5}{21}{5}", new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", resultName, tName, l_bName, HName, EName, F_yName, Q_fName, thetaName, tText, l_bText, HText, EText, F_yText, Q_fText, thetaText, resultText}, "Eq. K2-10  (2010)", 0);
 			}
 		}
 		public static double Calc(double TimesFactor, double t, double l_b, double H, double E, double F_y, double Q_f, double theta)

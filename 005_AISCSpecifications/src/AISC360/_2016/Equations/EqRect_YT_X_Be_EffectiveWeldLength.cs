@@ -12,8 +12,8 @@ namespace AISCSpecifications.AISC360._2016.Equations
 		{
 			var betaName = EquationNomenclatureAISC360Truss.DisplayName(23);
 			var thetaName = EquationNomenclatureAISC360Truss.DisplayName(174);
-			var betaText = General.Core.DoubleExtension.ToSmartString(beta, (General.Core.DataType)0);
-			var thetaText = General.Core.DoubleExtension.ToSmartString(theta, (General.Core.DataType)0);
+			var betaText = General.Core.DoubleExtension.ToSmartString(beta, 0);
+			var thetaText = General.Core.DoubleExtension.ToSmartString(theta, 0);
 			var resultText = System.Convert.ToString(Result);
 			// Priority 1 here and in the branch logs differs from the crippling equation's
 			// priority 0.
@@ -24,7 +24,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			if (EqEquation.MustApplyTimesFactor(TimesFactor))
 			{
 				var resultName = EquationNomenclatureAISC360Truss.DisplayName(16);
-				var timesFactorText = General.Core.DoubleExtension.ToSmartString(TimesFactor, (General.Core.DataType)0);
+				var timesFactorText = General.Core.DoubleExtension.ToSmartString(TimesFactor, 0);
 				var B_bName = EquationNomenclatureAISC360Truss.DisplayName(5);
 				var B_eName = EquationNomenclatureAISC360Truss.DisplayName(12);
 				var B_bText = General.Core.DoubleExtension.ToSmartString(B_b, (General.Core.DataType)8, "{2}[", "]{2}");
@@ -48,7 +48,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
 			if (EqEquation.MustApplyTimesFactor(TimesFactor))
 			{
 				var resultName = EquationNomenclatureAISC360Truss.DisplayName(16);
-				var timesFactorText = General.Core.DoubleExtension.ToSmartString(TimesFactor, (General.Core.DataType)0);
+				var timesFactorText = General.Core.DoubleExtension.ToSmartString(TimesFactor, 0);
 				var B_eName = EquationNomenclatureAISC360Truss.DisplayName(12);
 				var B_eText = General.Core.DoubleExtension.ToSmartString(B_e, (General.Core.DataType)8, "{2}[", "]{2}");
 				var resultText = General.Core.DoubleExtension.ToSmartString(Result, (General.Core.DataType)8, "{2}[", "]{2}");

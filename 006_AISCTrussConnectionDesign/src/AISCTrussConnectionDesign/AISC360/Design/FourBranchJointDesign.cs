@@ -473,7 +473,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             // not checked successfully. Otherwise it is null, and Report writes no equilibrium
             // section.
             warningEquilibrium = !warningChecked ? 
-                (int?)1 : 
+                1 : 
                 null;
             equilibriumNotes = notes;
         }

@@ -184,8 +184,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                     // When a branch's load components are inverted for calculation, the classifier
                     // is given the other branch's slope angle, so angle and load component always
                     // come from the same branch.
-                    double? angle1 = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? (double?)m_branch2.SlopeAngle : m_branch1.SlopeAngle;
-                    double? angle2 = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch2Orientation) ? (double?)m_branch1.SlopeAngle : m_branch2.SlopeAngle;
+                    double? angle1 = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? m_branch2.SlopeAngle : m_branch1.SlopeAngle;
+                    double? angle2 = LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch2Orientation) ? m_branch1.SlopeAngle : m_branch2.SlopeAngle;
                     bool caseChecked;
                     List<string> caseNotes;
 

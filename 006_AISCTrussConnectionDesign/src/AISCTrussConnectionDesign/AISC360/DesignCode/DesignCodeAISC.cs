@@ -1476,7 +1476,7 @@ namespace AISCTrussConnectionDesign.AISC360.DesignCode
         /// <summary>
         /// The cast throws if the specification does not derive from SpecificationBase.
         /// </summary>
-        public string Description => ((SpecificationBase)m_specifications).Description;
+        public string Description => m_specifications.Description;
 
         #region Tolerances
         public static double ToleranceForLengths()

@@ -72,7 +72,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
             void AssignLoadProperties()
             {
                 int iD = this.m_designer.LoadsCursor.Current;
-                ((TLocationLoads)filler).AssignProperties(iD, this.m_loads.ID, this.m_loads.Description, DesignLoadType.Undefined);
+                filler.AssignProperties(iD, this.m_loads.ID, this.m_loads.Description, DesignLoadType.Undefined);
                 filler.AssignLoad(iD, this.m_loads.ColV2, this.m_loads.ColV3, this.m_loads.ColM22, this.m_loads.ColM33, this.m_loads.ColAxial);
             }
             // The filler is returned even if the wrapped call never assigns properties or loads,

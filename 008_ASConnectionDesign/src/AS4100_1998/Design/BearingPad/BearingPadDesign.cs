@@ -612,7 +612,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
             // Candidate thicknesses are in millimetres and are converted through the global unit
             // system in the setter. The order ascends so the smallest passing size is found first.
             double[] values = { 12, 16, 20, 25, 28, 32, 36, 40, 45, 50 };
-            m_optimizer.OptimizeEnumerator<double>((UpdateDataDelegate)null, thickness => m_endPlateThickness = thickness * GlobalUnitSystem.Length.mm, 
+            m_optimizer.OptimizeEnumerator<double>(null, thickness => m_endPlateThickness = thickness * GlobalUnitSystem.Length.mm, 
                     values.GetEnumerator(), optInfo);
         }
 
@@ -628,7 +628,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
             // The interface bearing capacity also depends on the end plate, so it constrains this
             // thickness as well as the end plate's.
             double[] values = { 12, 16, 20, 25, 28, 32, 36, 40, 45, 50 };
-            m_optimizer.OptimizeEnumerator<double>((UpdateDataDelegate) null, thickness => m_bearingPadThickness = thickness * GlobalUnitSystem.Length.mm,
+            m_optimizer.OptimizeEnumerator<double>(null, thickness => m_bearingPadThickness = thickness * GlobalUnitSystem.Length.mm,
                 values.GetEnumerator(), optInfo);
         }
 
@@ -641,7 +641,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
             var optInfo = new CapacityInfo();
             optInfo.Reset();
             optInfo.AddCapacity(ReportEndPlateWeldCapacity);
-            m_optimizer.OptimizeEnumerator<double>((UpdateDataDelegate) null, weldSize => m_endPlateWeldSize = weldSize * GlobalUnitSystem.Length.mm , 
+            m_optimizer.OptimizeEnumerator<double>(null, weldSize => m_endPlateWeldSize = weldSize * GlobalUnitSystem.Length.mm , 
                         values.GetEnumerator(), optInfo);
         }
 
@@ -654,7 +654,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BearingPad
             var optInfo = new CapacityInfo();
             optInfo.Reset();
             optInfo.AddCapacity(ReportBearingPadWeldCapacity);
-            m_optimizer.OptimizeEnumerator<double>((UpdateDataDelegate) null, weldSize => m_bearingPadWeldSize = weldSize * GlobalUnitSystem.Length.mm , 
+            m_optimizer.OptimizeEnumerator<double>(null, weldSize => m_bearingPadWeldSize = weldSize * GlobalUnitSystem.Length.mm , 
                 values.GetEnumerator(), optInfo);
         }
 

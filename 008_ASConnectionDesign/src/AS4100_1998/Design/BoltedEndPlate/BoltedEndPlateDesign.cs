@@ -144,8 +144,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
         /// This returns null when the top case applies, so the report shows no bottom check for
         /// that row.
         /// </summary>
-        double? GetBottomBoltsMomentCapacity() { return IsTopValidDueToMoment() ? (double?)null : m_designCode.BoltsTensionCapacity(m_geometry.Bolt, m_geometry.GetBottomFlangeSumOfBoltsLeverArms()); }
-        double? GetTopBoltsMomentCapacity()    { return IsTopValidDueToMoment() ? m_designCode.BoltsTensionCapacity(m_geometry.Bolt, m_geometry.GetTopFlangeSumOfBoltsLeverArms()) : (double?)null; }
+        double? GetBottomBoltsMomentCapacity() { return IsTopValidDueToMoment() ? null : m_designCode.BoltsTensionCapacity(m_geometry.Bolt, m_geometry.GetBottomFlangeSumOfBoltsLeverArms()); }
+        double? GetTopBoltsMomentCapacity()    { return IsTopValidDueToMoment() ? m_designCode.BoltsTensionCapacity(m_geometry.Bolt, m_geometry.GetTopFlangeSumOfBoltsLeverArms()) : null; }
 
         double? GetBoltsShearCapacity()
         {
@@ -250,7 +250,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
             //As pa clause 13.3.1.4
             var d = GetMinStiffenerDepth();
             // Example: a depth of 95 gives a width of 1.73 * 95 = 164.35.
-            return d.HasValue ? 1.73 * d.Value : (double?)null;
+            return d.HasValue ? 1.73 * d.Value : null;
         }
 
         double GetColumnMinimum_a_ey()
@@ -369,7 +369,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
             double? min_ep_w = m_designCode.GetMinEndPlateWidth(Math.Max(m_geometry.BeamSection.bfTop, m_geometry.BeamSection.bfBot), m_geometry.TopFlange.ExtendedEndPlateForm, m_geometry.BottomFlange.ExtendedEndPlateForm);
             // Without panel zone design, no column width bound is passed for the maximum plate
             // width.
-            double? bc_w = m_panelZone == null ? null : (double?)m_geometry.ColumnSection.bfBot; //is null if there is no columnPanel design
+            double? bc_w = m_panelZone == null ? null : m_geometry.ColumnSection.bfBot; //is null if there is no columnPanel design
             double? max_ep_w = m_designCode.GetMaxEndPlateWidth(bc_w, m_geometry.TopFlange.ExtendedEndPlateForm, m_geometry.BottomFlange.ExtendedEndPlateForm);   //13.5.3
             return ConnectionDesignFramework.Design.SmallDimensionCheckConstrains.Create(ep_w, min_ep_w, max_ep_w);
         }
@@ -418,7 +418,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BoltedEndPlate
             double bg = m_geometry.BoltGauge;
             double? min_bg = m_designCode.GetMinBoltGauge(m_geometry.Bolt, m_geometry.TopFlange.ExtendedEndPlateForm, m_geometry.BottomFlange.ExtendedEndPlateForm);
             double bfb = Math.Max(m_geometry.BeamSection.bfTop, m_geometry.BeamSection.bfBot);
-            double? bc_w = m_panelZone == null ? null : (double?)m_geometry.ColumnSection.bfBot; //is null if there is no columnPanel design
+            double? bc_w = m_panelZone == null ? null : m_geometry.ColumnSection.bfBot; //is null if there is no columnPanel design
             double? max_bg = m_designCode.GetMaxBoltGauge(bfb, bc_w, m_geometry.Bolt.Diameter, m_geometry.TopFlange.ExtendedEndPlateForm, m_geometry.BottomFlange.ExtendedEndPlateForm); //13.5.3
             return ConnectionDesignFramework.Design.SmallDimensionCheckConstrains.Create(bg, min_bg, max_bg);
         }

@@ -135,7 +135,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections
             m_designer.ReportTitle("Column flange/web zone", ETitleType.New);
 
             // SimpleDesignTemplate reads back through IDesignReport on this instance.
-            new SimpleDesignTemplate(m_designer, this, (IDataTable)null).Report();
+            new SimpleDesignTemplate(m_designer, this, null).Report();
         }
 
         public void Optimize()

@@ -56,7 +56,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections {
         private void CreateLoads_CreateBraceLoad(BracePosition index) {
             // Positions with no brace get no load objects, so the getters return the dictionary
             // default for them.
-            if ((object)GetBrace(index) != null) {
+            if (GetBrace(index) != null) {
                 // All three load sets are built on the designer's loads cursor before any value is
                 // assigned to them.
                 m_bracesLoads[index] = new AxialDesignLoadsAS(m_designer.LoadsCursor);

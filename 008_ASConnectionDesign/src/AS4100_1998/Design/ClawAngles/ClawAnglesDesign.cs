@@ -374,7 +374,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
         /// </summary>
         private double GetKrFactorLapSplice()
         {
-            double deltaT = (double)(BoltsRowsLongitudinally - 1) * m_bolts.LongitudinalSpacing;
+            double deltaT = (BoltsRowsLongitudinally - 1) * m_bolts.LongitudinalSpacing;
             return m_designCode.SingleBoltKrFactorLapSplice(deltaT);
         }
 
@@ -388,7 +388,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
             int numberOfBolts = GetTotalBoltNumber();
             int num = GetConnectorNumber();
             double krFactorLapSplice = GetKrFactorLapSplice();
-            return m_designCode.BoltGroupShearCapacity(m_bolts.Grade, m_bolts.Diameter, m_bolts.Pitch, (double)numberOfBolts, num, krFactorLapSplice);
+            return m_designCode.BoltGroupShearCapacity(m_bolts.Grade, m_bolts.Diameter, m_bolts.Pitch, numberOfBolts, num, krFactorLapSplice);
         }
 
         /// <summary>
@@ -807,9 +807,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
             // applies changes when Run is called.
             m_optimizer.OptimizePlateSection(
                 null,
-                (TGetSectionMethod)(() => { return m_angleSection; }),
-                (TSetSectionMethod)((Section value) =>
-                    { m_angleSection = value; }),
+                () => { return m_angleSection; },
+                (Section value) =>
+                    { m_angleSection = value; },
                 capacityInfo);
         }
 

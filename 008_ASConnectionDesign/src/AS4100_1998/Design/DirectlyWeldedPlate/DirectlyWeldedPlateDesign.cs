@@ -325,7 +325,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.DirectlyWeldedPlate
         {
             // The limit is an interaction ratio of 1.0, applied only to hollow members. For rolled
             // members, null leaves the chord face check out of the report.
-            return IsMemberHollowSection() ? 1.0 : (double?)null;
+            return IsMemberHollowSection() ? 1.0 : null;
         }
 
         private double? GetColumnWebLocalShearCapacity()

@@ -397,7 +397,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlate
         {
             // Distance from the bottom bolt row to the bottom of the support, found from the
             // support depth, the top-row distance and the bolt group height.
-            double distBotRowToBotFlange = m_support.Depth - GetTopRowToSupportTopEdgeDistance() - ((double)(SupportBoltsRows - 1) * m_supportBolts.LongitudinalSpacing);
+            double distBotRowToBotFlange = m_support.Depth - GetTopRowToSupportTopEdgeDistance() - ((SupportBoltsRows - 1) * m_supportBolts.LongitudinalSpacing);
             switch (m_jointType)
             {
                 case JointType.BeamToGirder:
@@ -527,14 +527,14 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlate
         {
             // Warning 35 is raised when the resultant weld shear cannot be evaluated. It is null
             // when the evaluation succeeds.
-            return ResultantWeldShearCanBeCalculated() ? null : (int?)35;
+            return ResultantWeldShearCanBeCalculated() ? null : 35;
         }
 
         private int? CheckWebShearTensionAtTopOfCleatCanBeCalculated()
         {
             // Warning 36 is raised when the web shear-tension at the top of the plate cannot be
             // evaluated.
-            return WebShearTensionAtTopOfCleatCanBeCalculated() ? null : (int?)36;
+            return WebShearTensionAtTopOfCleatCanBeCalculated() ? null : 36;
         }
 
         private double GetPullOutOverStrengthTension()
@@ -654,7 +654,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.EndPlate
         {
             // Uncoped shear applies only to uncoped beams. Returning null skips this capacity in
             // the report.
-            return IsBeamCoped() ? null : (double?)m_designCode.UncopedBeamShearCapacity(GetBeamFy(), GetWebArea());
+            return IsBeamCoped() ? null : m_designCode.UncopedBeamShearCapacity(GetBeamFy(), GetWebArea());
         }
 
         private double? GetBeamWebShearCapacityAtPlateWeld()

@@ -113,7 +113,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlateBeamSplice
         {
             return m_designCode.BoltGroupShearCapacity(m_bolts.Grade,
                 m_bolts.Diameter, m_bolts.Pitch,
-                (double)TotalBoltNumber(), ConnectorNumber(),
+                TotalBoltNumber(), ConnectorNumber(),
                 BoltShearKrFactor());
         }
 
@@ -121,7 +121,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.FlangePlateBeamSplice
         {
             // The group length is the distance from the first to the last row. For example, 3 rows
             // at 70 give 140, and a single row gives 0.
-            double boltGroupLength = ((double)m_boltRows - 1.0) * m_bolts.LongitudinalSpacing;
+            double boltGroupLength = (m_boltRows - 1.0) * m_bolts.LongitudinalSpacing;
             return m_designCode.SingleBoltKrFactorLapSplice(boltGroupLength);
         }
 

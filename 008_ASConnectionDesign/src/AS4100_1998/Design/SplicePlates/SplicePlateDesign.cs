@@ -151,7 +151,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SplicePlates
 			// The joint length spans the first to the last bolt along the load. With 3
 			// longitudinal rows at a spacing of 70 it is 2 × 70 = 140. A single row gives 0, and
 			// the lap-splice reduction factor comes from this length.
-			double lj = (double)(BoltsRowsLongitudinally - 1) * m_bolts.LongitudinalSpacing;
+			double lj = (BoltsRowsLongitudinally - 1) * m_bolts.LongitudinalSpacing;
 			return m_designCode.SingleBoltKrFactorLapSplice(lj);
 		}
 
@@ -205,7 +205,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SplicePlates
 			// The plate width covers the transverse bolt rows plus one edge distance on each side.
 			// For example, 3 rows at a spacing of 60 with an edge distance of 35 give 2 × 60 + 2 ×
 			// 35 = 190.
-			return (double)(m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing + 2.0 * m_plate.TransversalEdgeDistance;
+			return (m_boltsRowsTransversely - 1) * m_bolts.TransverseSpacing + 2.0 * m_plate.TransversalEdgeDistance;
 		}
 
 		private double GetMaximimumAllowedForceForBlockShearStrength()
@@ -607,7 +607,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.SplicePlates
 
 		private double GetCalculatedPlateLength(int Rows, double levTop, double levBottom, double spacing)
 		{
-			return levTop + levBottom + (double)(Rows - 1) * spacing;
+			return levTop + levBottom + (Rows - 1) * spacing;
 		}
 
 		private int GetMaximumNumberOfBoltRowsTransversely()

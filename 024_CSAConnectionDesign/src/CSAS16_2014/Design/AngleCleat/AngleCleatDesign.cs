@@ -827,7 +827,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat
         /// </summary>
         int? CheckConnectionMoment()
         {
-            return m_loads.HasMoment ? (int?)3 : null;
+            return m_loads.HasMoment ? 3 : null;
         }
 
         /// <summary>
@@ -1179,7 +1179,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.AngleCleat
         /// </summary>
         SmallDimensionCheckConstrains CheckAngleThickness()
         {
-            double minTwo = (double)6 * GlobalUnitSystem.Length.mm;
+            double minTwo = 6 * GlobalUnitSystem.Length.mm;
             return new SmallDimensionCheckConstrains(AngleThickness(), minTwo, null);
         }
         #endregion Connector

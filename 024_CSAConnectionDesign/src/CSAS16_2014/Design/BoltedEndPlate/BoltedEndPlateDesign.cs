@@ -658,7 +658,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BoltedEndPlate
             double bf = GetBeamTensionFlange_bf();
             // The stiffener length w enters the plastic hinge distance only when the tension
             // flange is stiffened; otherwise null is passed.
-            double? w = tensionFlange.IsStiffened ? tensionFlange.GetOutLength(m_geometry.EdgeDistance_dev) : (double?)null;
+            double? w = tensionFlange.IsStiffened ? tensionFlange.GetOutLength(m_geometry.EdgeDistance_dev) : null;
 
             double x = m_designCode.DistFromColumnFaceToPlasicHinge_x(d, bf, w, m_geometry.EndPlateThickness);
 

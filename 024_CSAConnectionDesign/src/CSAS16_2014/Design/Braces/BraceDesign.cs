@@ -392,14 +392,14 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
 
       // No warning is raised when no delegate is set. Warning code 52 comes back only when the
       // delegate returns false.
-      return CheckGussetCoordinatesGeometry != null ? (CheckGussetCoordinatesGeometry() == true ? (int?)null : m_messageDescriptionCodeFromResource) : (int?)null;
+      return CheckGussetCoordinatesGeometry != null ? (CheckGussetCoordinatesGeometry() == true ? null : m_messageDescriptionCodeFromResource) : null;
     }
 
     private int? CheckBranchCollidesWithChord()
     {
 
         // Code 53 follows the same rule: null when no delegate is set or the check passes.
-        return CheckBranchCollisionWithChord != null ? (CheckBranchCollisionWithChord() == true ? (int?)null : m_branchCollisionMessageCode) : (int?)null;
+        return CheckBranchCollisionWithChord != null ? (CheckBranchCollisionWithChord() == true ? null : m_branchCollisionMessageCode) : null;
     }
     #endregion
 
@@ -417,7 +417,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.Braces
         // Returns null when the tension is at or below the force tolerance, so the yielding
         // capacity is left out of the report instead of being reported against a load that is in
         // effect zero.
-        return !IsGreaterThan(GetAxialTension(), DesignTolerances.Force) ? (double?)null : m_designCode.TensileYieldingResistance(m_brace.Area, m_brace.MaterialFy);
+        return !IsGreaterThan(GetAxialTension(), DesignTolerances.Force) ? null : m_designCode.TensileYieldingResistance(m_brace.Area, m_brace.MaterialFy);
     }
 
     private double? GetBraceTensionRupture()

@@ -160,7 +160,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections
             IDesignReport report = this;
             // A null data table is passed on purpose; the template calls back into this object for
             // the capacity sections.
-            new SimpleDesignTemplate(m_designer, report, (IDataTable)null).Report();
+            new SimpleDesignTemplate(m_designer, report, null).Report();
         }
 
         /// <summary>

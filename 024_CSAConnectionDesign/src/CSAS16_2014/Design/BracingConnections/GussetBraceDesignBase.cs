@@ -136,7 +136,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.BracingConnections {
             if (m_designer != null) {
                 // Only writes the title when a designer was supplied; the brace for this position
                 // is assumed present here, since its Location is read without a null check.
-                m_designer.ReportTitle(LanguageReport.InterfaceBetween(((TMember)GetBrace(Index)).Location), ETitleType.Title);
+                m_designer.ReportTitle(LanguageReport.InterfaceBetween(GetBrace(Index).Location), ETitleType.Title);
             }
         }
 

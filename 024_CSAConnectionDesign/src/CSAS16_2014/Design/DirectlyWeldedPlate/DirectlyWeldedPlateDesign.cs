@@ -463,7 +463,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.DirectlyWeldedPlate
             // optimizer keeps the first size that passes the weld capacity and minimum-size
             // checks.
             var weldSizes = new double[] { 3, 4, 5, 6, 8, 10, 12, 16, 20, 25 };
-            m_optimizer.OptimizeEnumerator<double>((UpdateDataDelegate)null, delegate (double weldSize)
+            m_optimizer.OptimizeEnumerator<double>(null, delegate (double weldSize)
             {
                 // Converts millimetres to the global length unit before storing the size.
                 m_weldSize = weldSize * GlobalUnitSystem.Length.mm;

@@ -1413,7 +1413,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangeCoverPlate
         private int? CheckBoltGradeForSplicesSlipResistance()
         {
             // Null when slip is not checked, so no grade warning is raised.
-            return m_designCode.CheckBoltSlipResistance ? m_designCode.CheckBoltGradeForSplicesSlipResistance(m_bolts.Grade) : (int?)null;
+            return m_designCode.CheckBoltSlipResistance ? m_designCode.CheckBoltGradeForSplicesSlipResistance(m_bolts.Grade) : null;
         }
 
         private string GetDesignCodeDescription()

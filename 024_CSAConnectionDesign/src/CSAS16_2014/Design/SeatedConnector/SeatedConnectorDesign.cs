@@ -575,7 +575,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SeatedConnector
 		{
 			// The warning is raised when the support face is narrower than the horizontal bolt
 			// spacing.
-			return m_supportInfo.ConnectedWidth >= m_bolts.HorizontalSpacing ? null : (int?)46;
+			return m_supportInfo.ConnectedWidth >= m_bolts.HorizontalSpacing ? null : 46;
 		}
 
 		public void Optimize()

@@ -621,7 +621,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SinglePlate
 
         private double? GetInteractionLimit()
         {
-            return IsExtendedConfiguration() ? 1.0 : (double?)null;
+            return IsExtendedConfiguration() ? 1.0 : null;
         }
 
         private void ReportConnectorSupportSideCapacities()

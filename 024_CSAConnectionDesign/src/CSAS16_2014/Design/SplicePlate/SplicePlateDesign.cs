@@ -467,7 +467,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.SplicePlate
 
         private int GetMaximumNumberOfBoltRowsTransversely()
         {
-            int result = (int)Trunc((GetAvailableBraceWebDepth() - 2 * m_plate.TransversalEdgeDistance) / m_bolts.TransverseSpacing) + 1;
+            int result = Trunc((GetAvailableBraceWebDepth() - 2 * m_plate.TransversalEdgeDistance) / m_bolts.TransverseSpacing) + 1;
             // The truncated count can still overshoot by floating-point error, so the rebuilt
             // width is tested against the web depth and one row dropped if it exceeds it. Example:
             // web depth 300, edge 40, spacing 75 gives (300 - 80) / 75 = 2.93, truncated to 2,

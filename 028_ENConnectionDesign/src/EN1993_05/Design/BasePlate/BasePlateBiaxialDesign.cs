@@ -1151,7 +1151,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
                 Critical = FEffectiveBendLinesForWelding.CriticalEffectiveBendLine;
             if (Critical == null)
                 return 0;
-            return m_designCode.BasePlateTensionPlainBendingTriangularAnalysis(Critical.TotalMoment, ((BendLine)Critical).Length);
+            return m_designCode.BasePlateTensionPlainBendingTriangularAnalysis(Critical.TotalMoment, Critical.Length);
         }
 
         private double GetColumnWeldLoad()

@@ -1431,7 +1431,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
       // when the advantage of which ever is higher). 
       // Table 3.4, DetailC
       double singleBoltVerticalBearingResistanceSupport = m_designCode.SingleBoltVerticalBearingResistance(
-        m_designCode.IsColumnEnd ? m_geometry.EndDistance : (Nullable<double>)null,
+        m_designCode.IsColumnEnd ? m_geometry.EndDistance : null,
         (m_column.bfBottom - m_geometry.Gauge) / 2.0,
         GetMinimumBoltSpacing(),
         m_geometry.Gauge,

@@ -95,7 +95,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BoltedEndPlate
         {
             double d = m_geometry.Bolt.Diameter;
             double d0 = m_designCode.BoltHoleDimension(d, plate.HoleType, true, plate.VertSlot);
-            double? p2 = m_geometry.Ncol > 1 ? m_geometry.SpaH : (double?)null;
+            double? p2 = m_geometry.Ncol > 1 ? m_geometry.SpaH : null;
             return plate.Count * m_designCode.SingleBoltVerticalBearingResistance(m_geometry.LeV, m_geometry.LeH, m_geometry.SpaV, p2,
                 BoltFub, plate.Material.Fu, d, d0, plate.Thickness, plate.HoleType, false);
         }

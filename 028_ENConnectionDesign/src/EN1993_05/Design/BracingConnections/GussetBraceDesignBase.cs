@@ -54,7 +54,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
         private void CreateLoads_CreateBraceLoad(BracePosition Index)
         {
             // Positions with no brace get no loads.
-            if ((object)GetBrace(Index) == null)
+            if (GetBrace(Index) == null)
                 return;
             m_bracesLoads[Index] = new AxialDesignLoadsEN(m_designer.LoadsCursor);
             m_flangeLoads[Index] = new AxialDesignLoadsEN(m_designer.LoadsCursor);
@@ -95,7 +95,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections
         {
             if (m_designer != null)
             {
-                m_designer.ReportTitle(LanguageReport.InterfaceBetween(((TMember)GetBrace(Index)).Location), ETitleType.ConnectionElement);
+                m_designer.ReportTitle(LanguageReport.InterfaceBetween(GetBrace(Index).Location), ETitleType.ConnectionElement);
             }
         }
 

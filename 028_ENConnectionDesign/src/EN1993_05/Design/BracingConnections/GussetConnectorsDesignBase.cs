@@ -64,11 +64,11 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections {
             switch ( index ) {
                 case ConnectorPosition.TopMiddle: {
                         return ( GetBrace( BracePosition.TopLeft ) != null
-                            ? m_loads.Shear( ConnectorPosition.LeftTop, load ) : (double)0 );
+                            ? m_loads.Shear( ConnectorPosition.LeftTop, load ) : 0);
                     }
                 case ConnectorPosition.BottomMiddle: {
                         return ( GetBrace( BracePosition.TopRight ) != null
-                            ? m_loads.Shear( ConnectorPosition.RightTop, load ) : (double)0 );
+                            ? m_loads.Shear( ConnectorPosition.RightTop, load ) : 0);
                     }
             }
             throw new ArgumentException( "Invalid brace position" );
@@ -81,11 +81,11 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections {
             switch ( index ) {
                 case ConnectorPosition.TopMiddle: {
                         return ( GetBrace( BracePosition.TopLeft ) != null
-                             ? m_loads.Axial( ConnectorPosition.LeftTop, load ) : (double)0 );
+                             ? m_loads.Axial( ConnectorPosition.LeftTop, load ) : 0);
                     }
                 case ConnectorPosition.BottomMiddle: {
                         return ( GetBrace( BracePosition.TopRight ) != null
-                             ? m_loads.Axial( ConnectorPosition.RightTop, load ) : (double)0 );
+                             ? m_loads.Axial( ConnectorPosition.RightTop, load ) : 0);
                     }
             }
             throw new ArgumentException( "Invalid brace position" );
@@ -99,11 +99,11 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections {
             switch ( index ) {
                 case ConnectorPosition.TopMiddle: {
                         return ( GetBrace( BracePosition.BottomLeft ) != null
-                             ? m_loads.Shear( ConnectorPosition.LeftBottom, load ) : (double)0 );
+                             ? m_loads.Shear( ConnectorPosition.LeftBottom, load ) : 0);
                     }
                 case ConnectorPosition.BottomMiddle: {
                         return ( GetBrace( BracePosition.BottomRight ) != null
-                             ? m_loads.Shear( ConnectorPosition.RightBottom, load ) : (double)0 );
+                             ? m_loads.Shear( ConnectorPosition.RightBottom, load ) : 0);
                     }
             }
             throw new ArgumentException( "Invalid brace position" );
@@ -116,11 +116,11 @@ namespace ENConnectionDesign.EN1993_05.Design.BracingConnections {
             switch ( index ) {
                 case ConnectorPosition.TopMiddle: {
                         return ( GetBrace( BracePosition.BottomLeft ) != null
-                             ? m_loads.Axial( ConnectorPosition.LeftBottom, load ) : (double)0 );
+                             ? m_loads.Axial( ConnectorPosition.LeftBottom, load ) : 0);
                     }
                 case ConnectorPosition.BottomMiddle: {
                         return ( GetBrace( BracePosition.BottomRight ) != null
-                             ? m_loads.Axial( ConnectorPosition.RightBottom, load ) : (double)0 );
+                             ? m_loads.Axial( ConnectorPosition.RightBottom, load ) : 0);
                     }
             }
             throw new ArgumentException( "Invalid brace position" );

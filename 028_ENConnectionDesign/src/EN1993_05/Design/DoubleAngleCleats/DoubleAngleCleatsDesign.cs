@@ -352,7 +352,7 @@ namespace ENConnectionDesign.EN1993_05.Design.DoubleAngleCleats
 
         private double? GetHorizontalEdgeDistance()
         {
-            return this.HasBeamDoubleLineOfBolts() ? this.GetBeamHorizontalEdgeDistance() : (double?)null;
+            return this.HasBeamDoubleLineOfBolts() ? this.GetBeamHorizontalEdgeDistance() : null;
         }
 
         private bool IsInteractionAtSecondLineOfBoltsApplicable()

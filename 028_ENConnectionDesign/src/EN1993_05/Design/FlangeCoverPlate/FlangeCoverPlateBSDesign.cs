@@ -147,7 +147,7 @@ namespace ENConnectionDesign.EN1993_05.Design.FlangeCoverPlate
             m_symmetricDesign.OptimizeTopPlateThickness();
             m_symmetricDesign.OptimizeBottomPlateThickness();
 
-            ((ConnectionOptimizer)m_optimizer).Run();
+            m_optimizer.Run();
         }
         #endregion
 

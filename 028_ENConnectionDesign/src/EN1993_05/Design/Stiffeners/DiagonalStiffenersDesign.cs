@@ -227,7 +227,7 @@ namespace ENConnectionDesign.EN1993_05.Design.Stiffeners
             // delegate has been set.
             return AppliesFlexuralBuckling() && m_bottomCompressionForce != null ? 
                 m_designCode.CompressionStiffenerFlexuralBucklingResistance(GetChiBucklingReductionFactor(), GetEffectivaAreaForBuckling(), GetStiffenerFy()) : 
-                (double?)null;
+                null;
         }
         
         #endregion

@@ -281,7 +281,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
         /// </summary>
         int GetMaximumNumberOfBoltRows()
         {
-            int nForPlateLength = (int)MathEx.Trunc((GetAvailableBeamWebHeight() - m_webPlate.VerticalTopEdgeDistance
+            int nForPlateLength = MathEx.Trunc((GetAvailableBeamWebHeight() - m_webPlate.VerticalTopEdgeDistance
                 - m_webPlate.VerticalBottomEdgeDistance) / m_bolts.LongitudinalSpacing) + 1;
             // Guards the truncated estimate against rounding: if the plate for that row count is
             // still longer than the maximum plate length, one row is dropped.
@@ -298,7 +298,7 @@ namespace ENConnectionDesign.EN1993_05.Design.WebCoverPlate
         /// </summary>
         int GetMinimumNumberOfBoltRows()
         {
-            int nForPlateLength = (int)MathEx.Trunc((this.CheckPlateLength().MinValue.Value - m_webPlate.VerticalTopEdgeDistance - m_webPlate.VerticalBottomEdgeDistance) / m_bolts.LongitudinalSpacing) + 1;
+            int nForPlateLength = MathEx.Trunc((this.CheckPlateLength().MinValue.Value - m_webPlate.VerticalTopEdgeDistance - m_webPlate.VerticalBottomEdgeDistance) / m_bolts.LongitudinalSpacing) + 1;
             if (MathEx.IsLessThan(GetCalculatedPlateLength(nForPlateLength), this.CheckPlateLength().MinValue.Value))
                 nForPlateLength++;
             return Math.Max(2, nForPlateLength);

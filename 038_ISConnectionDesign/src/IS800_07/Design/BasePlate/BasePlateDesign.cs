@@ -1327,7 +1327,7 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
                 return 0;
             }
 
-            return m_designCode.BasePlateTensionPlainBendingTriangularAnalysis(Critical.TotalMoment, ((BendLine)Critical).Length);
+            return m_designCode.BasePlateTensionPlainBendingTriangularAnalysis(Critical.TotalMoment, Critical.Length);
         }
         #endregion
 

@@ -1114,7 +1114,7 @@ namespace ISConnectionDesign.IS800_07.Design.DoubleAngleCleats
       var maximumSpacingValue = GetAngleWidthOnSupport() - m_cleatAngles.SupportSideLeH - m_supportBolts.TransverseSpacing * ( m_supportBolts.Columns - 1 ) - m_angleSection.k;
       var minEdgeDistance = m_supportBolts.WidthAcrossCorners / 2.0;
 
-      return maximumSpacingValue.IsGreaterThan( minEdgeDistance ) ? (int?)null : 4;
+      return maximumSpacingValue.IsGreaterThan( minEdgeDistance ) ? null : 4;
     }
     #endregion
 

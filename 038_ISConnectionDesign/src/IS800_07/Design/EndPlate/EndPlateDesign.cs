@@ -861,7 +861,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 			// Peor caso de solicitaciones
 			XYZ.xyz centre = new XYZ.xyz(0, GetEndPlateLength() - m_designCode.CentreOfPressure - m_endPlate.VerticalEdgeDistance, 0);
 			double inertia = m_designCode.RectangularUniformBoltGroupInertia(centre,
-				m_supportBolts.Columns, (int)m_supportBoltRows, m_supportBolts.LongitudinalSpacing, m_supportBolts.TransverseSpacing);
+				m_supportBolts.Columns, m_supportBoltRows, m_supportBolts.LongitudinalSpacing, m_supportBolts.TransverseSpacing);
 			double shearLoad = GetDesignShear();
 			return GetMaximumBoltShearLoad(centre, inertia, m_supportBolts.Columns, m_supportBoltRows, m_supportBolts.LongitudinalSpacing, m_supportBolts.TransverseSpacing, shearLoad, 0, GetBoltGroupEccentricityAtSupport());
 		}
@@ -881,7 +881,7 @@ namespace ISConnectionDesign.IS800_07.Design.EndPlate
 				// Peor caso de solicitaciones
 				XYZ.xyz centre = new XYZ.xyz(0, GetEndPlateLength() - m_designCode.CentreOfPressure - m_endPlate.VerticalEdgeDistance, 0);
 				double inertia = m_designCode.RectangularUniformBoltGroupInertia(centre,
-					m_supportBolts.Columns, (int)m_supportBoltRows, m_supportBolts.LongitudinalSpacing, m_supportBolts.TransverseSpacing);
+					m_supportBolts.Columns, m_supportBoltRows, m_supportBolts.LongitudinalSpacing, m_supportBolts.TransverseSpacing);
 				double shearLoad = m_loads.Rup() + m_loads.RupLeft();
 				return GetMaximumBoltShearLoad(centre, inertia, m_supportBolts.Columns, m_supportBoltRows, m_supportBolts.LongitudinalSpacing, m_supportBolts.TransverseSpacing, shearLoad, 0, GetBoltGroupEccentricityAtSupport());
 			}

@@ -60,7 +60,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBoltsShearCapacity, 
                                              GetMaximumBoltShearLoad,
-                                             (int)CapacityDescriptors.BoltGroupShear,
+                                             CapacityDescriptors.BoltGroupShear,
                                              m_location);
         }
 
@@ -72,7 +72,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBoltsSlipResistance,
                                              GetMaximumBoltShearLoad,
-                                             (int)CapacityDescriptors.BoltSlipResistance,
+                                             CapacityDescriptors.BoltSlipResistance,
                                              m_location);
         }
 
@@ -84,7 +84,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBoltsPlateBearingCapacity,
                                              GetMaximumBoltShearLoad,
-                                             (int)CapacityDescriptors.BoltBearing,
+                                             CapacityDescriptors.BoltBearing,
                                              m_location);
         }
 
@@ -96,7 +96,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBoltBeamWebBearingCapacity,
                                              GetMaximumBoltShearLoad,
-                                             (int)CapacityDescriptors.BeamWebBoltBearing,
+                                             CapacityDescriptors.BeamWebBoltBearing,
                                              m_location);
         }
 
@@ -108,7 +108,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateShearAtGrossSection,
                                              GetDesignShear, 
-                                             (int)CapacityDescriptors.ConnectorGrossShear,
+                                             CapacityDescriptors.ConnectorGrossShear,
                                              m_location);
         }
 
@@ -120,7 +120,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateShearAtNetSection,
                                              GetDesignShear, 
-                                             (int)CapacityDescriptors.ConnectorNetShear,
+                                             CapacityDescriptors.ConnectorNetShear,
                                              m_location);
         }
 
@@ -132,7 +132,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateBlockShearCapacity,
                                              GetDesignShear, 
-                                             (int)CapacityDescriptors.ConnectorBlockTearing,
+                                             CapacityDescriptors.ConnectorBlockTearing,
                                              m_location);
         }
 
@@ -144,7 +144,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateBendingCapacityDueShear,
                                              GetRequiredMoment,
-                                             (int)CapacityDescriptors.ConnectorShearDueBending,
+                                             CapacityDescriptors.ConnectorShearDueBending,
                                              m_location);
         }
 
@@ -156,7 +156,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateLateralTorsionalBucklingCapacity,
                                              GetRequiredMoment,
-                                             (int)CapacityDescriptors.ConnectorLateralTorsionalBuckling,
+                                             CapacityDescriptors.ConnectorLateralTorsionalBuckling,
                                              m_location);
         }
 
@@ -168,7 +168,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamWebShearGrossSectionCapacity,
                                              GetDesignShear,
-                                             (int)CapacityDescriptors.BeamWebGrossShear, 
+                                             CapacityDescriptors.BeamWebGrossShear, 
                                              m_location);
         }
 
@@ -180,7 +180,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamWebShearNetSectionCapacity,
                                              GetDesignShear,
-                                             (int)CapacityDescriptors.BeamWebNetShear, 
+                                             CapacityDescriptors.BeamWebNetShear, 
                                              m_location);
         }
 
@@ -192,7 +192,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamWebBlockShearCapacity,
                                              GetDesignShear,
-                                             (int)CapacityDescriptors.BeamWebBlockShear, 
+                                             CapacityDescriptors.BeamWebBlockShear, 
                                              m_location);
         }
 
@@ -204,7 +204,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamShearAndBendingInteractionAtSecondLineOfBolts,
                                              GetMomentAtSecondColumnOfBoltsShearActingAtSupportFace,
-                                             (int)CapacityDescriptors.BeamShearBendingInteractionAt_2nd_LineBolts,
+                                             CapacityDescriptors.BeamShearBendingInteractionAt_2nd_LineBolts,
                                              m_location);
         }
 
@@ -216,7 +216,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamShearAndBendingInteractionAtNotch,
                                              GetMomentAtNotchShearActingAtSupportFace,
-                                             (int)CapacityDescriptors.BeamShearBendingInteractionAtNotch,
+                                             CapacityDescriptors.BeamShearBendingInteractionAtNotch,
                                              m_location);
         }
 
@@ -228,7 +228,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetFilletWeldStressResistance,
                                              GetFilletWeldStressDemand,
-                                             (int)CapacityDescriptors.ConnectorFilletWeldCapacity, 
+                                             CapacityDescriptors.ConnectorFilletWeldCapacity, 
                                              m_location);
         }
 
@@ -240,7 +240,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetSupportWebLocalShearCapacityOneSide,
                                              GetDesignShear, 
-                                             (int)CapacityDescriptors.SupportLocalShearOneSide,
+                                             CapacityDescriptors.SupportLocalShearOneSide,
                                              m_location);
         }
 
@@ -252,7 +252,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetSupportWebPunchingShearCapacity,
                                              GetDesignShear, 
-                                             (int)CapacityDescriptors.SupportWebPunchingShear,
+                                             CapacityDescriptors.SupportWebPunchingShear,
                                              m_location);
         }
 
@@ -264,7 +264,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetSupportWebLocalShearCapacityBothSides,
                                              GetTotalSupportShearForce,
-                                             (int)CapacityDescriptors.SupportLocalShearBothSides, 
+                                             CapacityDescriptors.SupportLocalShearBothSides, 
                                              m_location);
         }
 
@@ -276,7 +276,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateNetAreaTensionCapacity,
                                              GetDesignAxialForce,
-                                             (int)CapacityDescriptors.ConnectorNetAreaTension, 
+                                             CapacityDescriptors.ConnectorNetAreaTension, 
                                              m_location);
         }
 
@@ -287,7 +287,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetPlateBlockTearingTensionCapacity,
                                              GetDesignAxialForce,
-                                             (int)CapacityDescriptors.ConnectorBlockTearingTension, 
+                                             CapacityDescriptors.ConnectorBlockTearingTension, 
                                              m_location);
         }
 
@@ -299,7 +299,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamWebNetAreaTensionCapacity,
                                              GetDesignAxialForce,
-                                             (int)CapacityDescriptors.BeamWebNetAreaTension, 
+                                             CapacityDescriptors.BeamWebNetAreaTension, 
                                              m_location);
         }
 
@@ -311,7 +311,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetBeamWebBlockTearingTensionCapacity,
                                              GetDesignAxialForce,
-                                             (int)CapacityDescriptors.BeamWebBlockTearingTension, 
+                                             CapacityDescriptors.BeamWebBlockTearingTension, 
                                              m_location);
         }
 
@@ -323,7 +323,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetRolledColumnWebTyingCapacity,
                                              GetDesignAxialForce,
-                                             (int)CapacityDescriptors.SupportWebTying,
+                                             CapacityDescriptors.SupportWebTying,
                                              m_location);
         }
 
@@ -335,7 +335,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetRHSColumnWallTyingCapacity,
                                              GetDesignAxialForce,
-                                             (int)CapacityDescriptors.SupportRectangularWallTying,
+                                             CapacityDescriptors.SupportRectangularWallTying,
                                              m_location);
         }
 
@@ -347,7 +347,7 @@ namespace ISConnectionDesign.IS800_07.Design.WebSidePlate
         {
             return m_designer.ReportCapacity(GetCHSColumnWallTyingCapacity,
                                              GetDesignAxialForce,
-                                             (int)CapacityDescriptors.SupportCircularWallTying,
+                                             CapacityDescriptors.SupportCircularWallTying,
                                              m_location);
         }
         #endregion

@@ -390,17 +390,17 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         {
             // Raises warning 37 for concrete of 70 MPa or more, with the threshold converted to
             // model stress units.
-            return GetConcreteFc() >= 70 * GlobalUnitSystem.Stress.MPa ? 37 : (int?)null;
+            return GetConcreteFc() >= 70 * GlobalUnitSystem.Stress.MPa ? 37 : null;
         }
 
         private int? CheckDuctileAnchorSteelStrengthControlsSeismicDesign()
         {
-            return GetIsDesignedForDuctility() && !GetIsDesignDuctile() ? 42 : (int?)null;
+            return GetIsDesignedForDuctility() && !GetIsDesignDuctile() ? 42 : null;
         }
 
         private int? CheckAnchorDesignValid()
         {
-            return GetAreAnchorsInsideConcreteSupport() ? null : (int?)39;
+            return GetAreAnchorsInsideConcreteSupport() ? null : 39;
         }
 
         #endregion
@@ -1920,7 +1920,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
         {
             // The interaction limit applies only when both tension and shear checks apply;
             // otherwise it returns null and is dropped from critical selection.
-            return !GetAnchorsTensileCapacitiesApply() || !GetAnchorsShearCapacitiesApply() ? (double?)null : (1.2);
+            return !GetAnchorsTensileCapacitiesApply() || !GetAnchorsShearCapacitiesApply() ? null : (1.2);
         }
 
         // Return capacity tension in steel

@@ -1206,7 +1206,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
                 return 0;
             }
 
-            return m_designCode.GetTensionPlainBendingTriangularAnalysis(Line.TotalMoment, ((BendLine)Line).Length);
+            return m_designCode.GetTensionPlainBendingTriangularAnalysis(Line.TotalMoment, Line.Length);
         }
 
         private double GetWeldsGroupLoad(SteelFrameConnectionElements.BasePlate.WeldGroupPosition GroupIndex)

@@ -187,10 +187,10 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             // ExecuteMethod runs the delegate through the designer. The current load case is read
             // from the loads cursor inside the delegate, so one entry per case is filled at the
             // cursor index.
-            m_designer.ExecuteMethod((SimpleMethodDelegate)delegate
+            m_designer.ExecuteMethod(delegate
             {
                 int CurrentIndex = m_designer.LoadsCursor.Current;
-                ((TLocationLoads)filler).AssignProperties(CurrentIndex, m_loads.ID, m_loads.Description, DesignLoadType.Design);
+                filler.AssignProperties(CurrentIndex, m_loads.ID, m_loads.Description, DesignLoadType.Design);
                 filler.AssignLoad(CurrentIndex, m_loads.ColV2, m_loads.ColV3, m_loads.ColM22, m_loads.ColM33, m_loads.ColAxial);
             });
 
@@ -1238,7 +1238,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BasePlate
             // Runs through the designer for the current load case. A case whose analysis was not
             // solved forces a fail status and writes a report line, and the method returns true
             // only in that case.
-            m_designer.ExecuteMethod((SimpleMethodDelegate)delegate
+            m_designer.ExecuteMethod(delegate
             {
                 if (Loads.AnalysisSolved) return;
 

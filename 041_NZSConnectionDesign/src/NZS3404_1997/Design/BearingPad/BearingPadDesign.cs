@@ -742,7 +742,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
             // thickness too.
             var limits = new Double[] { 12,16,20,25,28,32,36,40,45, 50 };
 
-            m_optimizer.OptimizeEnumerator<double>((UpdateDataDelegate)null,
+            m_optimizer.OptimizeEnumerator<double>(null,
                 thickness => m_endPlateThickness = thickness * GlobalUnitSystem.Length.mm,
                 limits.GetEnumerator(), info);
         }
@@ -762,7 +762,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
             // The same list as for the end plate. The pad's minimum and maximum thickness both
             // depend on the current end plate thickness.
             var limits = new Double[] { 12,16,20,25,28,32,36,40,45, 50};
-            m_optimizer.OptimizeEnumerator<double>((UpdateDataDelegate)null,
+            m_optimizer.OptimizeEnumerator<double>(null,
                 thickness => m_bearingPadThickness = thickness * GlobalUnitSystem.Length.mm,
                 limits.GetEnumerator(), info);
         }
@@ -774,7 +774,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
             CapacityInfo info = new CapacityInfo();
             info.Reset();
             info.AddCapacity(ReportEndPlateWeldCapacity);
-            m_optimizer.OptimizeEnumerator<double>((UpdateDataDelegate)null,
+            m_optimizer.OptimizeEnumerator<double>(null,
                 weldSize => m_endPlateWeldSize = weldSize * GlobalUnitSystem.Length.mm,
                 limits.GetEnumerator(), info);
         }
@@ -786,7 +786,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BearingPad
             info.Reset();
 
             info.AddCapacity(ReportBearingPadWeldCapacity);
-            m_optimizer.OptimizeEnumerator<double>((UpdateDataDelegate)null,
+            m_optimizer.OptimizeEnumerator<double>(null,
                 weldSize => m_bearingPadWeldSize = weldSize * GlobalUnitSystem.Length.mm,
                 limits.GetEnumerator(), info);
         }

@@ -300,7 +300,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
             // With no delegate assigned the check is skipped and no warning is raised. A false
             // result maps to warning code 53.
             if (CheckGussetCoordinatesGeometry != null)
-                return CheckGussetCoordinatesGeometry() ? (int?)null : 53;
+                return CheckGussetCoordinatesGeometry() ? null : 53;
 
             return null;
         }
@@ -310,7 +310,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Braces
             // Same pattern as above: a collision result of false maps to warning code 54, and a
             // null delegate raises nothing.
             if (CheckBranchCollisionWithChord != null)
-                return CheckBranchCollisionWithChord() ? (int?)null : 54;
+                return CheckBranchCollisionWithChord() ? null : 54;
 
             return null;
         }

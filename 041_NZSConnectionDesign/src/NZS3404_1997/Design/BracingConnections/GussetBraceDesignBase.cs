@@ -56,7 +56,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.BracingConnections {
         private void CreateLoads_CreateBraceLoad(BracePosition index) {
             // Positions with no brace get no load objects, so the getters return the dictionary
             // default for them.
-            if ((object)GetBrace(index) != null) {
+            if (GetBrace(index) != null) {
                 // All three load sets are built on the designer's loads cursor before any value is
                 // assigned to them.
                 m_bracesLoads[index] = new AxialDesignLoadsNZS(m_designer.LoadsCursor);

@@ -1074,7 +1074,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.CapPlate
             finally { m_designer.ReportEnd(); }
             // Warning 40 is raised only when some bolt row capacity call set the flag to false; a
             // null flag (no row evaluated) or true raises no warning.
-            m_designer.AddWarning(this, m_rigidity == false ? (int?)40 : null, WarningTypes.Design);
+            m_designer.AddWarning(this, m_rigidity == false ? 40 : null, WarningTypes.Design);
         }
 
         private void ReportISectionSupportSideCapacities()

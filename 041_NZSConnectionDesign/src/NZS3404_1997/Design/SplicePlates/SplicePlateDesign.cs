@@ -50,42 +50,42 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SplicePlates
             // Each report compares the capacity delegate against the raw axial load. The equation
             // index and location select the report text. Tension checks pass the clamped tension
             // demand and buckling passes the compression demand instead.
-            return m_designer.ReportCapacity(GetBoltsShearCapacity, m_loads.Axial, (int)EquationsIndex.NewBoltGroupShearCapacity, (int)m_location);
+            return m_designer.ReportCapacity(GetBoltsShearCapacity, m_loads.Axial, (int)EquationsIndex.NewBoltGroupShearCapacity, m_location);
         }
 
         RCapacity ReportBoltsSlipCapacity()
         {
-            return m_designer.ReportCapacity(GetBoltsSlipCapacity, m_loads.Axial, (int)EquationsIndex.NewConnectionSlipResistanceCapacity, (int)m_location);
+            return m_designer.ReportCapacity(GetBoltsSlipCapacity, m_loads.Axial, (int)EquationsIndex.NewConnectionSlipResistanceCapacity, m_location);
         }
 
         RCapacity ReportBoltBearingAtSplicePlate()
         {
-            return m_designer.ReportCapacity(GetBoltBearingAtSplicePlate, m_loads.Axial, (int)EquationsIndex.NewBearingCapacityBracePlate, (int)m_location);
+            return m_designer.ReportCapacity(GetBoltBearingAtSplicePlate, m_loads.Axial, (int)EquationsIndex.NewBearingCapacityBracePlate, m_location);
         }
 
         RCapacity ReportBoltBearingAtBrace()
         {
-            return m_designer.ReportCapacity(GetBoltBearingAtBrace, m_loads.Axial, (int)EquationsIndex.NewBearingCapacityBrace, (int)m_location);
+            return m_designer.ReportCapacity(GetBoltBearingAtBrace, m_loads.Axial, (int)EquationsIndex.NewBearingCapacityBrace, m_location);
         }
 
         RCapacity ReportBoltBearingAtGusset()
         {
-            return m_designer.ReportCapacity(GetBoltBearingAtGusset, m_loads.Axial, (int)EquationsIndex.NewBearingCapacityGussetPlate, (int)m_location);
+            return m_designer.ReportCapacity(GetBoltBearingAtGusset, m_loads.Axial, (int)EquationsIndex.NewBearingCapacityGussetPlate, m_location);
         }
 
         RCapacity ReportBoltTearingAtSplicePlate()
         {
-            return m_designer.ReportCapacity(GetBoltTearingAtSplicePlate, m_loads.Axial, (int)EquationsIndex.NewBoltTearingCapacityBracePlate, (int)m_location);
+            return m_designer.ReportCapacity(GetBoltTearingAtSplicePlate, m_loads.Axial, (int)EquationsIndex.NewBoltTearingCapacityBracePlate, m_location);
         }
 
         RCapacity ReportBoltTearingAtBrace()
         {
-            return m_designer.ReportCapacity(GetBoltTearingAtBrace, m_loads.Axial, (int)EquationsIndex.NewBoltTearingCapacityBrace, (int)m_location);
+            return m_designer.ReportCapacity(GetBoltTearingAtBrace, m_loads.Axial, (int)EquationsIndex.NewBoltTearingCapacityBrace, m_location);
         }
 
         RCapacity ReportBoltTearingAtGusset()
         {
-            return m_designer.ReportCapacity(GetBoltTearingAtGusset, m_loads.Axial, (int)EquationsIndex.NewBoltTearingCapacityGussetPlate, (int)m_location);
+            return m_designer.ReportCapacity(GetBoltTearingAtGusset, m_loads.Axial, (int)EquationsIndex.NewBoltTearingCapacityGussetPlate, m_location);
         }
 
         RCapacity ReportSplicePlateTensionYielding()
@@ -253,7 +253,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SplicePlates
             return m_designCode.BoltGroupShearCapacity(m_bolts.Grade,
                                                         m_bolts.Diameter,
                                                         m_bolts.Pitch,
-                                                        (double)GetTotalBoltNumber(),
+                                                        GetTotalBoltNumber(),
                                                         GetConnectorNumber(),
                                                         GetKrFactorLapSplice());
         }
@@ -391,7 +391,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.SplicePlates
             double thickness = m_plateThickness;
             // Net area deducts one transverse hole per transverse bolt row from the plate width,
             // multiplied by the plate count. The shear lag factor is taken as 1.
-            double Ant = m_designCode.NetAreaTension(width, (double)m_boltsRowsTransversely, transversalHole, thickness, GetConnectorNumber());
+            double Ant = m_designCode.NetAreaTension(width, m_boltsRowsTransversely, transversalHole, thickness, GetConnectorNumber());
 
             return m_designCode.TensionRuptureNetSection(shear_lag_factor, Ant, GetPlateFu());
         }

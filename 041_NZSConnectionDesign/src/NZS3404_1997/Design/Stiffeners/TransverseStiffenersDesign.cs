@@ -166,7 +166,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.Stiffeners
         private SmallDimensionCheckConstrains CheckLength()
         {
             double clearDepth = m_panelZoneInfo.dc - m_panelZoneInfo.tfcTop - m_panelZoneInfo.tfcBottom;
-            double? minimum = m_stiffener.IsFullDepth ? (double?)null : m_designCode.MinimumTransverseStiffenerLengthColumnSide(m_panelZoneInfo.dc);
+            double? minimum = m_stiffener.IsFullDepth ? null : m_designCode.MinimumTransverseStiffenerLengthColumnSide(m_panelZoneInfo.dc);
             return new SmallDimensionCheckConstrains(m_stiffener.Length, minimum, clearDepth);
         }
     }

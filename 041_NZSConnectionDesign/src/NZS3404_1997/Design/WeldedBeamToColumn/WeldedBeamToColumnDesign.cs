@@ -513,7 +513,7 @@ namespace NZSConnectionDesign.NZS3404_1997.Design.WeldedBeamToColumn
 			bool topFlangeInPanelZone = m_beam.bfTop / MathEx.CosDeg(m_beam.SkewAngle) + Math.Abs(m_beam.HorizontalEccentricity) < m_support.bfBot;
 			bool bottomFlangeInPanelZone = m_beam.bfBot / MathEx.CosDeg(m_beam.SkewAngle) + Math.Abs(m_beam.HorizontalEccentricity) < m_support.bfBot;
 
-			return (topFlangeInPanelZone && bottomFlangeInPanelZone) ? (int?)null : (int?)28;
+			return (topFlangeInPanelZone && bottomFlangeInPanelZone) ? null : 28;
 		}
 
 		#endregion

@@ -575,7 +575,7 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
 
         private string GetMaterialName()
         {
-            return ((Article)m_plateInfo.Material).Name;
+            return m_plateInfo.Material.Name;
         }
 
         private void SetThickness(double Value)
@@ -899,7 +899,7 @@ namespace SteelFrameConnectionElements.Definitions.Connectors
         /// </summary>
         public string MaterialName
         {
-            get { return ((Article)m_plateInfo.Material).Name; }
+            get { return m_plateInfo.Material.Name; }
         }
 
         /// <summary>
