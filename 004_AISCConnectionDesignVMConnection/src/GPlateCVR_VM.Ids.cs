@@ -3,8 +3,8 @@ namespace AISCConnectionDesignVM.Connections
     public partial class GPlateCVR_VM
     {
         /// <summary>
-        /// Variable IDs zone 8 (GPlateCVR_VM_3_Zone_8.cs) names under PropertyIds: each is its property's OrderIndex + 135,
-        /// the zone's offset (GPlateCVR_VM.6.cs: 171 at OrderIndex 36).
+        /// Variable IDs zone 8 (GPlateCVR_VM.Zone8Connector.cs) names under PropertyIds: each is its property's OrderIndex + 135,
+        /// the zone's offset (GPlateCVR_VM.Zone8EndAssemblyAndClaw.cs: 171 at OrderIndex 36).
         /// </summary>
         private static class PropertyIds
         {
@@ -40,8 +40,8 @@ namespace AISCConnectionDesignVM.Connections
 
         /// <summary>
         /// Variable IDs zone 9 (GPlateCVR_VM.Zone9.cs) names under GPlateCVR_Groups: each is its property's OrderIndex + 213,
-        /// the zone's offset (GPlateCVR_VM.8.cs: 213 at OrderIndex 0); the end connection type's list is that of
-        /// its property (GPlateCVR_VM.9.cs: 248).
+        /// the zone's offset (GPlateCVR_VM.Zone9Setup.cs: 213 at OrderIndex 0); the end connection type's list is that of
+        /// its property (GPlateCVR_VM.Zone9Connector.cs: 248).
         /// </summary>
         private static class GPlateCVR_Groups
         {
@@ -76,9 +76,9 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         /// <summary>
-        /// Variable IDs zone 12 (GPlateCVR_VM.16.cs) names under PropertiesInConnectionDialog: each is its property's OrderIndex
-        /// + 420, the zone's offset (GPlateCVR_VM_Zone12.cs: 420 at OrderIndex 0); the end connection type's list is
-        /// that of its property (GPlateCVR_VM.15.cs: 455).
+        /// Variable IDs zone 12 (GPlateCVR_VM.Zone12EndAssemblyAndClaw.cs) names under PropertiesInConnectionDialog: each is its property's OrderIndex
+        /// + 420, the zone's offset (GPlateCVR_VM.Zone12Setup.cs: 420 at OrderIndex 0); the end connection type's list is
+        /// that of its property (GPlateCVR_VM.Zone12Connector.cs: 455).
         /// </summary>
         private static class PropertiesInConnectionDialog
         {
@@ -113,7 +113,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         /// <summary>
-        /// Variable IDs zone 12 (GPlateCVR_VM.17.cs) names under UIHook: each is its property's OrderIndex + 420, the
+        /// Variable IDs zone 12 (GPlateCVR_VM.Zone12Splice.cs) names under UIHook: each is its property's OrderIndex + 420, the
         /// zone's offset.
         /// </summary>
         private static class UIHook

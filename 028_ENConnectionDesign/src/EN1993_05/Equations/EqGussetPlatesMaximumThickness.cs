@@ -6,7 +6,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 {
     ///<summary>Largest gusset and tab plate thickness for which the lapped gusset buckling check
     /// (SCI P358, the cases of LappedGussetBucklingBehavior) is applied: 20 mm. No file gives the
-    /// figure; it is the bound chosen for the method's range of plates (see DesignCodeEN.5).</summary>
+    /// figure; it is the bound chosen for the method's range of plates (see DesignCodeEN.SplicesAndJoints.cs).</summary>
     public class EqGussetPlatesMaximumThickness : EqEquation
     {
         public static double Calc()
