@@ -43,7 +43,7 @@ namespace ASConnectionDesign.Tests
         /// Each L4X4X3/8 branch in tension yields on the angle's area (2b - t) t = (2 x 101.6 -
         /// 9.525) x 9.525 = 1844.754 mm2 (not the catalogue's 1845.2): phi Ag fy = 0.9 x 1844.754 x
         /// 350 = 581097.628 N (capacity 407; fy 350 MPa, the C350 grade the part takes for S355),
-        /// whichever builder piece makes the branch: upper left (.3), lower (.4), upper right (.2).
+        /// whichever builder piece makes the branch: upper left, lower or upper right.
         /// </summary>
         [Fact]
         public void AngleBranchesYieldOnTheAngleArea()
