@@ -480,18 +480,18 @@ namespace ConnectionDesignFramework.Joint
         private double GetHaunchBottomFlangeAngle(double Depth, double Length, double tf)
         {
             // Horizontal projection of the haunch length on the sloped beam.
-            double num1 = Length * MathExtensions.MathEx.CosDeg(SlopeAngle);
+            double horizontalProjection = Length * MathExtensions.MathEx.CosDeg(SlopeAngle);
             // Vertical drop from the beam to the haunch tip, made negative so the root taken below
             // is the one for a downward flange.
-            double num2 = -(Depth + Length * MathExtensions.MathEx.SinDeg(SlopeAngle));
-            double num3 = tf;
-            double num4 = Math.Pow(num1, 2.0) + Math.Pow(num2, 2.0);
-            double num5 = 2.0 * num2 * num3;
-            double num6 = Math.Pow(num3, 2.0) - Math.Pow(num1, 2.0);
-            double num7 = Math.Pow(num5, 2.0) - 4.0 * num4 * num6;
+            double verticalDrop = -(Depth + Length * MathExtensions.MathEx.SinDeg(SlopeAngle));
+            double flangeThickness = tf;
+            double leadingCoefficient = Math.Pow(horizontalProjection, 2.0) + Math.Pow(verticalDrop, 2.0);
+            double linearCoefficient = 2.0 * verticalDrop * flangeThickness;
+            double constantTerm = Math.Pow(flangeThickness, 2.0) - Math.Pow(horizontalProjection, 2.0);
+            double discriminant = Math.Pow(linearCoefficient, 2.0) - 4.0 * leadingCoefficient * constantTerm;
             // Example: SlopeAngle 0, Length 1000, Depth 300, tf 20 gives a = 1000, b = −300, a
             // root of about 0.952 and an angle of about 17.8°.
-            return MathExtensions.MathEx.RadToDeg(Math.Acos((-num5 + Math.Sqrt(num7)) / (2.0 * num4)));
+            return MathExtensions.MathEx.RadToDeg(Math.Acos((-linearCoefficient + Math.Sqrt(discriminant)) / (2.0 * leadingCoefficient)));
         }
 
         /// <summary>
@@ -542,45 +542,45 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double PlateHeight()
         {
-            double value1;
+            double rightDepth;
             switch (BeamType)
             {
                 case MemberSectionType.Prismatic:
-                    value1 = BeamSection.d;
+                    rightDepth = BeamSection.d;
                     break;
                 case MemberSectionType.Tapered:
-                    value1 = BeamInitialDepth;
+                    rightDepth = BeamInitialDepth;
                     break;
                 case MemberSectionType.Haunched:
-                    value1 = BeamSection.d + HaunchInitialDepth;
+                    rightDepth = BeamSection.d + HaunchInitialDepth;
                     break;
                 default:
-                    value1 = BeamSection.d;
+                    rightDepth = BeamSection.d;
                     break;
             }
             if (!HasSymmetricalMembers())
             {
-                double value2;
+                double leftDepth;
                 switch (LeftBeamType)
                 {
                     case MemberSectionType.Prismatic:
-                        value2 = LeftBeamSection.d;
+                        leftDepth = LeftBeamSection.d;
                         break;
                     case MemberSectionType.Tapered:
-                        value2 = LeftBeamInitialDepth;
+                        leftDepth = LeftBeamInitialDepth;
                         break;
                     case MemberSectionType.Haunched:
-                        value2 = LeftBeamSection.d + LeftHaunchInitialDepth;
+                        leftDepth = LeftBeamSection.d + LeftHaunchInitialDepth;
                         break;
                     default:
-                        value2 = LeftBeamSection.d;
+                        leftDepth = LeftBeamSection.d;
                         break;
                 }
                 // Example: a right beam of d 400 and a left beam of d 450 with a largest flange
                 // weld of 8 give 450 + 32 = 482.
-                return MathExtensions.MathEx.Max(value1, value2) + (PlateWeldOffset());
+                return MathExtensions.MathEx.Max(rightDepth, leftDepth) + (PlateWeldOffset());
             }
-            return value1 + (PlateWeldOffset());
+            return rightDepth + (PlateWeldOffset());
         }
 
         /// <summary>
@@ -589,47 +589,47 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double PlateWidth()
         {
-            double num;
+            double rightWidth;
             switch (BeamType)
             {
                 case MemberSectionType.Prismatic:
-                    num = Math.Max(BeamSection.bfTop, BeamSection.bfBot);
+                    rightWidth = Math.Max(BeamSection.bfTop, BeamSection.bfBot);
                     break;
                 case MemberSectionType.Tapered:
-                    num = Math.Max(BeamSectionTapered.bfTop, BeamSectionTapered.bfBot);
+                    rightWidth = Math.Max(BeamSectionTapered.bfTop, BeamSectionTapered.bfBot);
                     break;
                 case MemberSectionType.Haunched:
-                    num = Math.Max(BeamSection.bfTop, BeamSection.bfBot);
-                    num = Math.Max(num, GetRightHaunchSectionDimensions().bfbot);
+                    rightWidth = Math.Max(BeamSection.bfTop, BeamSection.bfBot);
+                    rightWidth = Math.Max(rightWidth, GetRightHaunchSectionDimensions().bfbot);
                     break;
                 default:
-                    num = BeamSection.d;
+                    rightWidth = BeamSection.d;
                     break;
             }
-            double num2;
+            double leftWidth;
             if (!HasSymmetricalMembers())
             {
                 switch (LeftBeamType)
                 {
                     case MemberSectionType.Prismatic:
-                        num2 = Math.Max(LeftBeamSection.bfTop, LeftBeamSection.bfBot);
+                        leftWidth = Math.Max(LeftBeamSection.bfTop, LeftBeamSection.bfBot);
                         break;
                     case MemberSectionType.Tapered:
-                        num2 = Math.Max(LeftBeamSectionTapered.bfTop, LeftBeamSectionTapered.bfBot);
+                        leftWidth = Math.Max(LeftBeamSectionTapered.bfTop, LeftBeamSectionTapered.bfBot);
                         break;
                     case MemberSectionType.Haunched:
                         // For a haunched left beam the wider of the beam flanges and the haunch
                         // flange counts.
-                        num2 = Math.Max(LeftBeamSection.bfTop, LeftBeamSection.bfBot);
-                        num2 = Math.Max(num2, GetLeftHaunchSectionDimensions().bfbot);
+                        leftWidth = Math.Max(LeftBeamSection.bfTop, LeftBeamSection.bfBot);
+                        leftWidth = Math.Max(leftWidth, GetLeftHaunchSectionDimensions().bfbot);
                         break;
                     default:
-                        num2 = LeftBeamSection.d;
+                        leftWidth = LeftBeamSection.d;
                         break;
                 }
-                return MathExtensions.MathEx.Max(num, num2) + PlateWeldOffset();
+                return MathExtensions.MathEx.Max(rightWidth, leftWidth) + PlateWeldOffset();
             }
-            return num + PlateWeldOffset();
+            return rightWidth + PlateWeldOffset();
         }
 
         /// <summary>
@@ -638,11 +638,11 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double PlateWeldOffset()
         {
-            var num = MathExtensions.MathEx.Max(m_topFlangeWeldData.WeldSize, m_bottomFlangeWeldData.WeldSize);
+            var largestWeldSize = MathExtensions.MathEx.Max(m_topFlangeWeldData.WeldSize, m_bottomFlangeWeldData.WeldSize);
             if (m_rightBeamData.IsHaunched())
-                num = MathExtensions.MathEx.Max(num, m_haunchFlangeWeldData.WeldSize);
+                largestWeldSize = MathExtensions.MathEx.Max(largestWeldSize, m_haunchFlangeWeldData.WeldSize);
 
-            return 4 * num;
+            return 4 * largestWeldSize;
         }
 
         private RDrawingHaunchData HaunchDrawingData()
@@ -680,24 +680,24 @@ namespace ConnectionDesignFramework.Joint
         {
             // Example: PlateHeight 700 with a margin of 32 gives −350 + 16; with a beam d of 400
             // the result is −334 + 200 = −134.
-            var num = -PlateHeight() / 2 + PlateWeldOffset() / 2;
-            double num1;
+            var plateCentreBelowTop = -PlateHeight() / 2 + PlateWeldOffset() / 2;
+            double beamHalfDepth;
             switch (BeamType)
             {
                 case MemberSectionType.Prismatic:
                 // Haunched beams use the bare beam depth here because the haunch lies below it and
                 // is already part of PlateHeight.
                 case MemberSectionType.Haunched:
-                    num1 = BeamSection.d / 2;
+                    beamHalfDepth = BeamSection.d / 2;
                     break;
                 case MemberSectionType.Tapered:
-                    num1 = BeamInitialDepth / 2;
+                    beamHalfDepth = BeamInitialDepth / 2;
                     break;
                 default:
-                    num1 = BeamSection.d / 2;
+                    beamHalfDepth = BeamSection.d / 2;
                     break;
             }
-            return num + num1;
+            return plateCentreBelowTop + beamHalfDepth;
         }
 
         private RSectionIDimensions GetRightTaperedBeamSectionDimensions()
