@@ -2038,25 +2038,25 @@ namespace ConnectionDesignFramework.Joint
             // Fixed 25 mm straight edge at the plate, used for the stiffener heel and for its flat
             // tip.
             var sideThickness = 25.0 * GlobalUnitSystem.Length.mm;
-            var num1 = depth - sideThickness;
+            var slopeRise = depth - sideThickness;
             // 1.73 is about 1/tan(30°), so the sloped edge runs at 30 degrees. For example, depth
-            // 100 mm gives num1 = 75 and num2 ≈ 129.8 mm, so the stiffener runs about 154.8 mm
+            // 100 mm gives slopeRise = 75 and slopeRun ≈ 129.8 mm, so the stiffener runs about 154.8 mm
             // along the flange.
-            var num2 = 1.73 * num1;
-            var num3 = mirror ? -1.0 : 1.0;
-            var num4 = MathEx.CosDeg(angle);
-            var num5 = MathEx.SinDeg(angle);
-            var num6 = num2 + sideThickness;
-            var num7 = depth;
+            var slopeRun = 1.73 * slopeRise;
+            var sign = mirror ? -1.0 : 1.0;
+            var cosAngle = MathEx.CosDeg(angle);
+            var sinAngle = MathEx.SinDeg(angle);
+            var flangeEdgeLength = slopeRun + sideThickness;
+            var plateEdgeLength = depth;
             // Point order matters. Drawing code takes points [1], [0] and [4] as the flange edge,
             // the plate corner and the plate edge when laying the welds.
             return new xyz[5]
             {
         new xyz(tp, delta, 0.0),
-        new xyz((tp + num4 * num6), (delta + num5 * num6), 0.0),
-        new xyz((tp + num4 * num6 - num3 * num5 * sideThickness), (delta + num5 * num6 + num3 * num4 * sideThickness), 0.0),
-        new xyz((tp + sideThickness), (delta + num3 * num7), 0.0),
-        new xyz(tp, (delta + num3 * num7), 0.0)
+        new xyz((tp + cosAngle * flangeEdgeLength), (delta + sinAngle * flangeEdgeLength), 0.0),
+        new xyz((tp + cosAngle * flangeEdgeLength - sign * sinAngle * sideThickness), (delta + sinAngle * flangeEdgeLength + sign * cosAngle * sideThickness), 0.0),
+        new xyz((tp + sideThickness), (delta + sign * plateEdgeLength), 0.0),
+        new xyz(tp, (delta + sign * plateEdgeLength), 0.0)
             };
         }
 
@@ -2140,7 +2140,7 @@ namespace ConnectionDesignFramework.Joint
 
         private xyz[] GetBottomStiffenerPoints()
         {
-            var num1 = -this.m_beamData.CreateBeamInfo(this.m_beamFlangePosition).ProjectedDepth / 2.0;
+            var flangeLevel = -this.m_beamData.CreateBeamInfo(this.m_beamFlangePosition).ProjectedDepth / 2.0;
             var slopeAngle = this.SlopeAngle;
             var beamFlangeLeV = this.GetPlateLengthBelowBeamFlange();
             // For a haunched beam the bottom stiffener sits on the haunch flange rather than the
@@ -2149,11 +2149,11 @@ namespace ConnectionDesignFramework.Joint
             if (this.BeamType == MemberSectionType.Haunched)
             {
                 var rdrawingHaunchData = this.m_beamData.CreateHaunchDrawingData();
-                num1 -= rdrawingHaunchData.TaperInitialDepth;
+                flangeLevel -= rdrawingHaunchData.TaperInitialDepth;
                 slopeAngle = this.GetBottomFlangeHaunchAngle();
                 beamFlangeLeV -= rdrawingHaunchData.TaperInitialDepth;
             }
-            return BoltedEndPlateJoint.GetStiffenerPoints(this.HasBottomBeamStiffener(), beamFlangeLeV, num1, slopeAngle, this.PlateThickness, true);
+            return BoltedEndPlateJoint.GetStiffenerPoints(this.HasBottomBeamStiffener(), beamFlangeLeV, flangeLevel, slopeAngle, this.PlateThickness, true);
         }
 
         private bool HasBottomBeamStiffener()
@@ -2174,10 +2174,10 @@ namespace ConnectionDesignFramework.Joint
         private void DrawBeamFlangeStiffenersFromForm(Id3d d3d)
         {
             var topStiffenerPoints = this.GetTopStiffenerPoints();
-            var num2 = this.BeamStiffenerWeldType == WeldTypeDraw.FullPenetration ? this.ThicknessOfStiffener : this.BeamStiffenerWeldSize;
+            var weldSize = this.BeamStiffenerWeldType == WeldTypeDraw.FullPenetration ? this.ThicknessOfStiffener : this.BeamStiffenerWeldSize;
             // A full-penetration weld flips the sign, so the weld on the second face is drawn
             // inward over the plate thickness instead of outward as a fillet.
-            var num3 = this.BeamStiffenerWeldType != WeldTypeDraw.FullPenetration ? 1.0 : -1.0;
+            var weldSign = this.BeamStiffenerWeldType != WeldTypeDraw.FullPenetration ? 1.0 : -1.0;
             if (topStiffenerPoints != null)
             {
                 d3d.DrawPlate(this.ThicknessOfStiffener, topStiffenerPoints, PlateTypes.Standard);
@@ -2190,9 +2190,9 @@ namespace ConnectionDesignFramework.Joint
                     // A full-penetration weld is drawn only once, from the second face. Only
                     // fillet-type welds also get the weld on the first face.
                     if (this.BeamStiffenerWeldType != WeldTypeDraw.FullPenetration)
-                        d3d.DrawWelds(new xyz[3] { topStiffenerPoints[1], topStiffenerPoints[0], topStiffenerPoints[4] }, -num2, this.BeamStiffenerWeldType);
+                        d3d.DrawWelds(new xyz[3] { topStiffenerPoints[1], topStiffenerPoints[0], topStiffenerPoints[4] }, -weldSize, this.BeamStiffenerWeldType);
                     d3d.Translate(0.0, 0.0, this.ThicknessOfStiffener);
-                    d3d.DrawWelds(new xyz[3] { topStiffenerPoints[1], topStiffenerPoints[0], topStiffenerPoints[4] }, num3 * num2, num3 * num2, this.BeamStiffenerWeldType);
+                    d3d.DrawWelds(new xyz[3] { topStiffenerPoints[1], topStiffenerPoints[0], topStiffenerPoints[4] }, weldSign * weldSize, weldSign * weldSize, this.BeamStiffenerWeldType);
                 }
                 finally
                 {
@@ -2207,13 +2207,13 @@ namespace ConnectionDesignFramework.Joint
             try
             {
                 d3d.Translate(0.0, 0.0, this.ThicknessOfStiffener / 2.0);
-                d3d.DrawWelds(new xyz[3] { bottomStiffenerPoints[4], bottomStiffenerPoints[0], bottomStiffenerPoints[1] }, num3 * num2, num3 * num2, this.BeamStiffenerWeldType);
+                d3d.DrawWelds(new xyz[3] { bottomStiffenerPoints[4], bottomStiffenerPoints[0], bottomStiffenerPoints[1] }, weldSign * weldSize, weldSign * weldSize, this.BeamStiffenerWeldType);
                 d3d.Translate(0.0, 0.0, -this.ThicknessOfStiffener);
                 // Returning inside the try still runs the finally block, so the matrix is popped
                 // even when the second bottom weld is skipped.
                 if (this.BeamStiffenerWeldType == WeldTypeDraw.FullPenetration)
                     return;
-                d3d.DrawWelds(new xyz[3] { bottomStiffenerPoints[4], bottomStiffenerPoints[0], bottomStiffenerPoints[1] }, -num2, this.BeamStiffenerWeldType);
+                d3d.DrawWelds(new xyz[3] { bottomStiffenerPoints[4], bottomStiffenerPoints[0], bottomStiffenerPoints[1] }, -weldSize, this.BeamStiffenerWeldType);
             }
             finally
             {
@@ -2437,10 +2437,10 @@ namespace ConnectionDesignFramework.Joint
         {
             var sectionTw = this.CreateSupportInfo().SectionTw;
             var connectedThickness = this.CreateSupportInfo().ConnectedThickness;
-            var num = -this.m_beamData.CreateBeamInfo(this.m_beamFlangePosition).d / 2.0;
+            var beamBottomLevel = -this.m_beamData.CreateBeamInfo(this.m_beamFlangePosition).d / 2.0;
             var morrisDepth = this.GetMorrisDepth();
             var webStiffenerTp = this.WebStiffenerTp;
-            new TMorrisStiffenerDXF(dxf, this.CreateMorrisStiffenerDrawingInfo(), sectionTw, connectedThickness, num + morrisDepth + (this.m_beamData.CreateBeamInfo(this.m_beamFlangePosition).tfbot + webStiffenerTp) / 2.0, viewPositions, OnDxfVariable).DrawDxf();
+            new TMorrisStiffenerDXF(dxf, this.CreateMorrisStiffenerDrawingInfo(), sectionTw, connectedThickness, beamBottomLevel + morrisDepth + (this.m_beamData.CreateBeamInfo(this.m_beamFlangePosition).tfbot + webStiffenerTp) / 2.0, viewPositions, OnDxfVariable).DrawDxf();
         }
 
         private void DrawDXFColumnStiffeners(IDxf dxf, RViewPositionsDXF viewPositionsDXF)
