@@ -115,21 +115,21 @@ namespace ConnectionDesignFramework.Joint {
 
         private void AddTopAngleConnectorElements(TConnectionElementList list) {
             if (SupportConnectionType == ConnectionTypes.Bolted) {
-               CBoltGroup list1 = CreateBoltGroupElementListFromDrawingData(AngleSupportBoltsDrawingInfo(), SupportBolts, SeatAngleSection.T, LanguageStrings.ElementLocations.SupportSideTop);
-               list.AddBoltGroup(list1);
+               CBoltGroup supportBoltGroup = CreateBoltGroupElementListFromDrawingData(AngleSupportBoltsDrawingInfo(), SupportBolts, SeatAngleSection.T, LanguageStrings.ElementLocations.SupportSideTop);
+               list.AddBoltGroup(supportBoltGroup);
             }
             if (BeamConnectionType == ConnectionTypes.Bolted) {
                // The top angle in the symmetric setup bolts through the top flange and the bottom
                // seat through the bottom flange. Both use the seat angle thickness.
-               CBoltGroup list2 = CreateBoltGroupElementListFromDrawingData(AngleBeamBoltsDrawingInfo(CreateBeamSectionInfo().tfTop), BeamBolts, SeatAngleSection.T, LanguageStrings.ElementLocations.BeamSideTop);
-               list.AddBoltGroup(list2);
+               CBoltGroup beamBoltGroup = CreateBoltGroupElementListFromDrawingData(AngleBeamBoltsDrawingInfo(CreateBeamSectionInfo().tfTop), BeamBolts, SeatAngleSection.T, LanguageStrings.ElementLocations.BeamSideTop);
+               list.AddBoltGroup(beamBoltGroup);
             }
         }
 
         private void AddAuxiliarAngleConnectorElements(TConnectionElementList list) {
             if (TopAngleSupportConnectionType == ConnectionTypes.Bolted) {
-               CBoltGroup list1 = CreateBoltGroupElementListFromDrawingData(TopAngleSupportBoltsDrawingInfo(), TopAngleSupportBolts, TopAngleSection.T, LanguageStrings.ElementLocations.SupportSideTop);
-               list.AddBoltGroup(list1);
+               CBoltGroup supportBoltGroup = CreateBoltGroupElementListFromDrawingData(TopAngleSupportBoltsDrawingInfo(), TopAngleSupportBolts, TopAngleSection.T, LanguageStrings.ElementLocations.SupportSideTop);
+               list.AddBoltGroup(supportBoltGroup);
             }
             else {
 
@@ -139,8 +139,8 @@ namespace ConnectionDesignFramework.Joint {
                list.AddWeldGroup(weldGroup1);
             }
             if (TopAngleBeamConnectionType == ConnectionTypes.Bolted) {
-               CBoltGroup list2 = CreateBoltGroupElementListFromDrawingData(CreateTopAngleBeamBoltsDrawingInfo(), TopAngleBeamBolts, TopAngleSection.T, LanguageStrings.ElementLocations.BeamSideTop);
-               list.AddBoltGroup(list2);
+               CBoltGroup beamBoltGroup = CreateBoltGroupElementListFromDrawingData(CreateTopAngleBeamBoltsDrawingInfo(), TopAngleBeamBolts, TopAngleSection.T, LanguageStrings.ElementLocations.BeamSideTop);
+               list.AddBoltGroup(beamBoltGroup);
             }
             else {
                CWeldGroup weldGroup2 = new CWeldGroup(TopAngleBeamWeld.Name, WeldTypeDraw.Fillet.ToWeldType(), TopAngleBeamWeld.Fexx, 
@@ -152,8 +152,8 @@ namespace ConnectionDesignFramework.Joint {
 
         private void AddAngleConnectorElements(TConnectionElementList list) {
             if (SupportConnectionType == ConnectionTypes.Bolted) {
-               CBoltGroup list1 = CreateBoltGroupElementListFromDrawingData(AngleSupportBoltsDrawingInfo(), SupportBolts, SeatAngleSection.T, LanguageStrings.ElementLocations.SupportSideBottom);
-               list.AddBoltGroup(list1);
+               CBoltGroup supportBoltGroup = CreateBoltGroupElementListFromDrawingData(AngleSupportBoltsDrawingInfo(), SupportBolts, SeatAngleSection.T, LanguageStrings.ElementLocations.SupportSideBottom);
+               list.AddBoltGroup(supportBoltGroup);
             }
             else {
                // The fillet runs down both vertical edges of the support leg, hence twice the leg.
@@ -163,8 +163,8 @@ namespace ConnectionDesignFramework.Joint {
                list.AddWeldGroup(weldGroup1);
             }
             if (BeamConnectionType == ConnectionTypes.Bolted) {
-               CBoltGroup list2 = CreateBoltGroupElementListFromDrawingData(AngleBeamBoltsDrawingInfo(CreateBeamSectionInfo().tfBot), BeamBolts, SeatAngleSection.T, LanguageStrings.ElementLocations.BeamSideBottom);
-               list.AddBoltGroup(list2);
+               CBoltGroup beamBoltGroup = CreateBoltGroupElementListFromDrawingData(AngleBeamBoltsDrawingInfo(CreateBeamSectionInfo().tfBot), BeamBolts, SeatAngleSection.T, LanguageStrings.ElementLocations.BeamSideBottom);
+               list.AddBoltGroup(beamBoltGroup);
             }
             else {
                CWeldGroup weldGroup2 = new CWeldGroup(BeamWeld.Name, WeldTypeDraw.Fillet.ToWeldType(), BeamWeld.Fexx, 
