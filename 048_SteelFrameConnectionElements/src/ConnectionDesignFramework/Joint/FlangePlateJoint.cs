@@ -390,22 +390,22 @@ namespace ConnectionDesignFramework.Joint
 			{
 				return;
 			}
-			double num;
-			double num2;
-			double num3;
-			double num4;
-			GetMinimumCoped(out num, out num2, out num3, out num4);
-			if (num > MathEx.ZERO)
+			double minTopCopeDepth;
+			double minTopCopeLength;
+			double minBottomCopeDepth;
+			double minBottomCopeLength;
+			GetMinimumCoped(out minTopCopeDepth, out minTopCopeLength, out minBottomCopeDepth, out minBottomCopeLength);
+			if (minTopCopeDepth > MathEx.ZERO)
 			{
-				TopCopeDepth = num;
+				TopCopeDepth = minTopCopeDepth;
 				// Half an inch of clearance is added to the minimum cope length. The cope is only
 				// ever enlarged when the required depth is positive.
-				TopCopeLength = num2 + 0.5 * GlobalUnitSystem.Length.In;
+				TopCopeLength = minTopCopeLength + 0.5 * GlobalUnitSystem.Length.In;
 			}
-			if (num3 > MathEx.ZERO)
+			if (minBottomCopeDepth > MathEx.ZERO)
 			{
-				BottomCopeDepth = num3;
-				BottomCopeLength = num4 + 0.5 * GlobalUnitSystem.Length.In;
+				BottomCopeDepth = minBottomCopeDepth;
+				BottomCopeLength = minBottomCopeLength + 0.5 * GlobalUnitSystem.Length.In;
 			}
 		}
 
@@ -526,7 +526,7 @@ namespace ConnectionDesignFramework.Joint
 
 		private double GetDoublerLength()
 		{
-			double num = Math.Max(RightArm, LeftArm);
+			double doublerLength = Math.Max(RightArm, LeftArm);
 			if (DoublersFlush)
 			{
 				if (TransverseStiffenersLocation != 0)
@@ -534,16 +534,16 @@ namespace ConnectionDesignFramework.Joint
 					// Flush doublers on a column with transverse stiffeners lose one stiffener
 					// thickness. With full-penetration stiffener welds they also lose two of each
 					// weld size.
-					num = num - StiffenersTp + ((StiffenerWeldType == SteelFrameConnectionElements.WeldTypeDraw.FullPenetration) ? (-2.0 * StiffenersWeldSize - 2.0 * WebStiffenerWeldSize) : 0.0);
+					doublerLength = doublerLength - StiffenersTp + ((StiffenerWeldType == SteelFrameConnectionElements.WeldTypeDraw.FullPenetration) ? (-2.0 * StiffenersWeldSize - 2.0 * WebStiffenerWeldSize) : 0.0);
 				}
 			}
 			else
 			{
 				// Non-flush doublers extend 2.5·k past each support flange, plus half of each beam
 				// flange.
-				num = num + 2.5 * SupportSection.kTop + 2.5 * SupportSection.kBot + BeamSection.tfTop / 2.0 + BeamSection.tfBot / 2.0;
+				doublerLength = doublerLength + 2.5 * SupportSection.kTop + 2.5 * SupportSection.kBot + BeamSection.tfTop / 2.0 + BeamSection.tfBot / 2.0;
 			}
-			return num;
+			return doublerLength;
 		}
 
 		private double GetStiffenersGeometryLeftTopConnectorThickness()
@@ -1215,22 +1215,22 @@ namespace ConnectionDesignFramework.Joint
 
 		private double GetBeamSideTopFilletWeldLength()
 		{
-			double num = 0.0;
-			double num2 = 0.0;
+			double sideWeldsOnColumnFlange = 0.0;
+			double sideWeldOnColumnWeb = 0.0;
 			if (SupportPositionType == SteelFrameConnectionElements.JointType.BeamToColumnFlange)
 			{
 				if (WeldsBeamArrangeF != SteelFrameConnectionElements.FilletArrangeType.Lateral)
 				{
 					// Two side fillets on a column flange run the plate length less the weld
 					// setback along the slope.
-					num = (TopFlangePlateLength - TopFlangePlateBeamWeldSetback / GetCosSlope()) * 2.0;
+					sideWeldsOnColumnFlange = (TopFlangePlateLength - TopFlangePlateBeamWeldSetback / GetCosSlope()) * 2.0;
 				}
 			}
 			if (SupportPositionType == SteelFrameConnectionElements.JointType.BeamToColumnWeb)
 			{
 				if (WeldsBeamArrangeF != SteelFrameConnectionElements.FilletArrangeType.Lateral)
 				{
-					num2 = TopFlangePlateLength - TopFlangePlateBeamWeldSetback;
+					sideWeldOnColumnWeb = TopFlangePlateLength - TopFlangePlateBeamWeldSetback;
 				}
 			}
 			switch (SupportPositionType)
@@ -1242,13 +1242,13 @@ namespace ConnectionDesignFramework.Joint
 						return TopFlangePlateWidth;
 					}
 					// A sloped plate adds half its thickness·tan(slope) to the fillet length.
-					return TopFlangePlateWidth - SeismicWeldReduction(ConsiderWeldReduction) + (num + TopFlangePlateThickness / 2.0 * GetSinSlope() / GetCosSlope());
+					return TopFlangePlateWidth - SeismicWeldReduction(ConsiderWeldReduction) + (sideWeldsOnColumnFlange + TopFlangePlateThickness / 2.0 * GetSinSlope() / GetCosSlope());
 				case SteelFrameConnectionElements.JointType.BeamToColumnWeb:
 					if (SupportSection.Shape == ConnectionDesignFramework.Database.SectionShapes.HSS_RECT)
 					{
 						return TopFlangePlateWidth;
 					}
-					return TopFlangePlateWidth + num2;
+					return TopFlangePlateWidth + sideWeldOnColumnWeb;
 				case SteelFrameConnectionElements.JointType.BeamToGirder:
 					// A girder adds one side run to the plate width.
 					return TopFlangePlateWidth + (TopFlangePlateLength - TopFlangePlateBeamWeldSetback);
