@@ -717,15 +717,15 @@ namespace ConnectionDesignFramework.Joint
 					m_plateWidthCS = value;
 					return;
 				}
-				double value2;
+				double boltPatternWidth;
 				// Width needed by a bolt pattern is two edge distances plus the column spacings;
 				// for example LeH 1.5, 4 columns at 3 gives 2*1.5 + 3*3 = 12. Both sides are zero
 				// when set while welded, so set connection types and bolt data before the width.
-				value2 = Math.Max(2 * TopPlateLeH + (TopColumnPlateNCol - 1) * TopColumnPlateSpaH,
+				boltPatternWidth = Math.Max(2 * TopPlateLeH + (TopColumnPlateNCol - 1) * TopColumnPlateSpaH,
 								2 * BottomPlateLeH + (BottomColumnPlateNCol - 1) * BottomColumnPlateSpaH);
-				m_plateWidth = value2;
-				UserPlatesWidth = value2;
-				m_plateWidthCS = value2;
+				m_plateWidth = boltPatternWidth;
+				UserPlatesWidth = boltPatternWidth;
+				m_plateWidthCS = boltPatternWidth;
 			}
 		}
 		public double PlateThickness
