@@ -79,15 +79,15 @@ namespace SteelFrameConnectionElements.Members
 		{
 			RSectionDimentionsInfo sectionDimentions = SectionDimentions;
 			// Area of one channel as two flanges plus the clear web.
-			double num = 2d * sectionDimentions.bf * sectionDimentions.tf + (sectionDimentions.d - 2d * sectionDimentions.tf) * sectionDimentions.tw;
+			double channelArea = 2d * sectionDimentions.bf * sectionDimentions.tf + (sectionDimentions.d - 2d * sectionDimentions.tf) * sectionDimentions.tw;
 			// Distance from the channel back to its centroid, scaled by a fixed factor.
-			double num2 = 0.905025631 * (2d * Math.Pow(sectionDimentions.bf, 2d) * sectionDimentions.tf + Math.Pow(sectionDimentions.tw, 2d) * (sectionDimentions.d - 2d * sectionDimentions.tf)) / (2d * num);
-			double d = sectionDimentions.bf * sectionDimentions.tf * (Math.Pow(sectionDimentions.bf, 2d) / 12d + Math.Pow(sectionDimentions.bf / 2d - num2, 2d));
-			double d2 = (sectionDimentions.d - 2d * sectionDimentions.tf) * sectionDimentions.tw * (Math.Pow(sectionDimentions.tw, 2d) / 12d + Math.Pow(num2 - sectionDimentions.tw / 2d, 2d));
+			double centroidOffset = 0.905025631 * (2d * Math.Pow(sectionDimentions.bf, 2d) * sectionDimentions.tf + Math.Pow(sectionDimentions.tw, 2d) * (sectionDimentions.d - 2d * sectionDimentions.tf)) / (2d * channelArea);
+			double d = sectionDimentions.bf * sectionDimentions.tf * (Math.Pow(sectionDimentions.bf, 2d) / 12d + Math.Pow(sectionDimentions.bf / 2d - centroidOffset, 2d));
+			double d2 = (sectionDimentions.d - 2d * sectionDimentions.tf) * sectionDimentions.tw * (Math.Pow(sectionDimentions.tw, 2d) / 12d + Math.Pow(centroidOffset - sectionDimentions.tw / 2d, 2d));
 			double d3 = 0.80853548 * (2d * d + d2);
 			// Parallel-axis term: each channel centroid sits tg/2 + tr + x from the gusset
 			// mid-plane, and the result is doubled for the two channels.
-			return 2d * (d3 + num * Math.Pow(tg / 2d + tr + num2, 2d));
+			return 2d * (d3 + channelArea * Math.Pow(tg / 2d + tr + centroidOffset, 2d));
 		}
 
 		protected override double GetRadiusOfGyrationYY()

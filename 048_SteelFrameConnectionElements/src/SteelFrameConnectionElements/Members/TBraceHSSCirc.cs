@@ -23,39 +23,39 @@ namespace SteelFrameConnectionElements.Members
 			d3d.PushMatrix();
 			if (DirectlyConnector is BoltedRoundPlateConnector boltedRoundPlateConnector)
 			{
-				double num = 0d;
-				double num2 = 0d;
+				double lateralOffset = 0d;
+				double longitudinalOffset = 0d;
 				// Any connection type not listed here throws, so a new enum value needs a case
 				// here and in GetDrawingLength.
 				switch (boltedRoundPlateConnector.ConnectionType)
 				{
 				case HollowSectionEndConnectionType.Tee:
 				case HollowSectionEndConnectionType.Slotted:
-					num = GetGussetPlate().tp / 2d;
-					num2 = GetDrawingLength() / 2d + boltedRoundPlateConnector.LongitudinalDrawingEccentricity;
+					lateralOffset = GetGussetPlate().tp / 2d;
+					longitudinalOffset = GetDrawingLength() / 2d + boltedRoundPlateConnector.LongitudinalDrawingEccentricity;
 					break;
 				case HollowSectionEndConnectionType.Flattened:
 					// A flattened end lies on the gusset face, so the offset adds the flattened
 					// wall thickness.
-					num = GetGussetPlate().tp / 2d + GetBraceFaceThickness();
+					lateralOffset = GetGussetPlate().tp / 2d + GetBraceFaceThickness();
 					// A flattened end starts at the gusset overlap, not at the middle of the drawn
 					// length.
-					num2 = -DirectlyConnector.GetLengthOnGusset();
+					longitudinalOffset = -DirectlyConnector.GetLengthOnGusset();
 					break;
 				case HollowSectionEndConnectionType.TeeWithForkPlates:
 				case HollowSectionEndConnectionType.SlottedWithForkPlates:
 				case HollowSectionEndConnectionType.TeeWithCoverPlates:
 				case HollowSectionEndConnectionType.SlottedWithCoverPlates:
 					// Fork and cover plates carry the tube centred on the gusset mid-plane.
-					num = 0d;
-					num2 = GetDrawingLength() / 2d + boltedRoundPlateConnector.LongitudinalDrawingEccentricity;
+					lateralOffset = 0d;
+					longitudinalOffset = GetDrawingLength() / 2d + boltedRoundPlateConnector.LongitudinalDrawingEccentricity;
 					break;
 				default:
 					throw new ArgumentException();
 				}
 				// The horizontal drawing eccentricity is added on top of each case's own offset.
-				double num3 = num + (DirectlyConnector as BoltedRoundPlateConnector).HorizontalDrawingEccentricity;
-				d3d.Translate(num2, 0d, 0d - num3);
+				double totalLateralOffset = lateralOffset + (DirectlyConnector as BoltedRoundPlateConnector).HorizontalDrawingEccentricity;
+				d3d.Translate(longitudinalOffset, 0d, 0d - totalLateralOffset);
 			}
 			else
 			{
@@ -171,13 +171,13 @@ namespace SteelFrameConnectionElements.Members
 
 		protected override XYZ.xyz GetBoltedBraceConnectorFinalPoint()
 		{
-			double num = 1d;
+			double lengthFactor = 1d;
 			XYZ.xyz left = GetConnectorInitialPoint() + new XYZ.xyz(DirectlyConnector.BraceLength, 3d * DirectlyConnector.GetWidth() / 4d);
 			if (DirectlyConnector is BoltedRoundPlateConnector boltedRoundPlateConnector)
 			{
 				// Slotted and tee types place the final point at twice the brace length; the
 				// flattened end stays at one.
-				num = boltedRoundPlateConnector.ConnectionType switch
+				lengthFactor = boltedRoundPlateConnector.ConnectionType switch
 				{
 					HollowSectionEndConnectionType.Tee => 2.0,
 					HollowSectionEndConnectionType.TeeWithForkPlates => 2.0,
@@ -187,7 +187,7 @@ namespace SteelFrameConnectionElements.Members
 					HollowSectionEndConnectionType.SlottedWithCoverPlates => 2.0,
 					_ => 1.0,
 				};
-				return GetConnectorInitialPoint() + new XYZ.xyz(num * DirectlyConnector.BraceLength, 3d * DirectlyConnector.GetWidth() / 4d);
+				return GetConnectorInitialPoint() + new XYZ.xyz(lengthFactor * DirectlyConnector.BraceLength, 3d * DirectlyConnector.GetWidth() / 4d);
 			}
 			return left;
 		}

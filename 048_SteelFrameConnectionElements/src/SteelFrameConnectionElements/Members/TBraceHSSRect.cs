@@ -25,7 +25,7 @@ namespace SteelFrameConnectionElements.Members
 			d3d.PushMatrix();
 			if (DirectlyConnector is BoltedRoundPlateConnector boltedRoundPlateConnector)
 			{
-				double num = 0d;
+				double lateralOffset = 0d;
 				switch (boltedRoundPlateConnector.ConnectionType)
 				{
 				case HollowSectionEndConnectionType.Tee:
@@ -33,23 +33,23 @@ namespace SteelFrameConnectionElements.Members
 				case HollowSectionEndConnectionType.Flattened:
 					// Tee, slotted and flattened ends move off the gusset mid-plane by half the
 					// plate thickness; fork and cover plates keep the tube centred.
-					num = GetGussetPlate().tp / 2d;
+					lateralOffset = GetGussetPlate().tp / 2d;
 					break;
 				case HollowSectionEndConnectionType.TeeWithForkPlates:
 				case HollowSectionEndConnectionType.TeeWithCoverPlates:
-					num = 0d;
+					lateralOffset = 0d;
 					break;
 				case HollowSectionEndConnectionType.SlottedWithForkPlates:
 				case HollowSectionEndConnectionType.SlottedWithCoverPlates:
-					num = 0d;
+					lateralOffset = 0d;
 					break;
 				default:
 					throw new ArgumentException();
 				}
-				double num2 = num + (DirectlyConnector as BoltedRoundPlateConnector).HorizontalDrawingEccentricity;
-				double num3 = GetDrawingLength() / 2d + (DirectlyConnector as BoltedRoundPlateConnector).LongitudinalDrawingEccentricity;
+				double totalLateralOffset = lateralOffset + (DirectlyConnector as BoltedRoundPlateConnector).HorizontalDrawingEccentricity;
+				double longitudinalOffset = GetDrawingLength() / 2d + (DirectlyConnector as BoltedRoundPlateConnector).LongitudinalDrawingEccentricity;
 				// The side of the offset flips with the section orientation.
-				d3d.Translate(num3, 0d, FLongSideOverGusset ? (0d - num2) : num2);
+				d3d.Translate(longitudinalOffset, 0d, FLongSideOverGusset ? (0d - totalLateralOffset) : totalLateralOffset);
 			}
 			else
 			{
@@ -104,11 +104,11 @@ namespace SteelFrameConnectionElements.Members
 
 		protected override XYZ.xyz GetBoltedBraceConnectorFinalPoint()
 		{
-			double num = 1d;
+			double lengthFactor = 1d;
 			XYZ.xyz left = GetConnectorInitialPoint() + new XYZ.xyz(DirectlyConnector.BraceLength, 3d * DirectlyConnector.GetWidth() / 4d);
 			if (DirectlyConnector is BoltedRoundPlateConnector boltedRoundPlateConnector)
 			{
-				num = boltedRoundPlateConnector.ConnectionType switch
+				lengthFactor = boltedRoundPlateConnector.ConnectionType switch
 				{
 					HollowSectionEndConnectionType.Tee => 2.0,
 					HollowSectionEndConnectionType.TeeWithForkPlates => 2.0,
@@ -118,7 +118,7 @@ namespace SteelFrameConnectionElements.Members
 					HollowSectionEndConnectionType.SlottedWithCoverPlates => 2.0,
 					_ => 1.0,
 				};
-				return GetConnectorInitialPoint() + new XYZ.xyz(num * DirectlyConnector.BraceLength, 3d * DirectlyConnector.GetWidth() / 4d);
+				return GetConnectorInitialPoint() + new XYZ.xyz(lengthFactor * DirectlyConnector.BraceLength, 3d * DirectlyConnector.GetWidth() / 4d);
 			}
 			return left;
 		}

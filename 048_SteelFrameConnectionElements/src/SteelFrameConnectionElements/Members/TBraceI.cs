@@ -57,22 +57,22 @@ namespace SteelFrameConnectionElements.Members
 		/// </summary>
 		protected override double GetDistanceToWP()
 		{
-			double num = GetClawAngleLength() + GussetPlate.Le;
-			double num2 = GetSplicePlateLength() + GussetPlate.Le;
-			double num3 = GetSectionDepth() / 2d + GetClawLengthOverGusset();
-			double num4 = GetSpliceWidth() / 2d;
-			double num5 = GetVerticalLimit() - GetWPx();
-			double num6 = GetHorizontalLimit() - GetWPy();
-			double val = num5 / CosAngle + Math.Max(num + num3 * Math.Abs(TanAngle), num2 + num4 * Math.Abs(TanAngle));
-			val = Math.Max(val, num5 / CosAngle + GetLengthUp() * TanAngle);
-			val = Math.Max(val, num5 / CosAngle - GetLengthDown() * TanAngle);
+			double clawReach = GetClawAngleLength() + GussetPlate.Le;
+			double spliceReach = GetSplicePlateLength() + GussetPlate.Le;
+			double clawHalfWidth = GetSectionDepth() / 2d + GetClawLengthOverGusset();
+			double spliceHalfWidth = GetSpliceWidth() / 2d;
+			double verticalGap = GetVerticalLimit() - GetWPx();
+			double horizontalGap = GetHorizontalLimit() - GetWPy();
+			double val = verticalGap / CosAngle + Math.Max(clawReach + clawHalfWidth * Math.Abs(TanAngle), spliceReach + spliceHalfWidth * Math.Abs(TanAngle));
+			val = Math.Max(val, verticalGap / CosAngle + GetLengthUp() * TanAngle);
+			val = Math.Max(val, verticalGap / CosAngle - GetLengthDown() * TanAngle);
 			// The horizontal checks divide by SinAngle and TanAngle, so they run only when a
 			// horizontal limit is set.
 			if (Math.Abs(GetHorizontalLimit()) > MathEx.ZERO)
 			{
-				val = Math.Max(val, num6 / SinAngle + Math.Max(num + num3 / Math.Abs(TanAngle), num2 + num4 / Math.Abs(TanAngle)));
-				val = Math.Max(val, num6 / SinAngle - GetLengthUp() / TanAngle);
-				val = Math.Max(val, num6 / SinAngle + GetLengthDown() / TanAngle);
+				val = Math.Max(val, horizontalGap / SinAngle + Math.Max(clawReach + clawHalfWidth / Math.Abs(TanAngle), spliceReach + spliceHalfWidth / Math.Abs(TanAngle)));
+				val = Math.Max(val, horizontalGap / SinAngle - GetLengthUp() / TanAngle);
+				val = Math.Max(val, horizontalGap / SinAngle + GetLengthDown() / TanAngle);
 			}
 			return val;
 		}
