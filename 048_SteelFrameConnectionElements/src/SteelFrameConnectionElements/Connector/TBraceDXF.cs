@@ -39,15 +39,15 @@ namespace SteelFrameConnectionElements.Connector
 		{
 			// Only the signs of the brace angle's cosine and sine are kept, so the limit lines
 			// land in the brace's quadrant; e.g. 135 degrees gives -1 and +1.
-			double num = Math.Sign(MathEx.CosDeg(GetBraceGlobalAngle()));
-			double num2 = Math.Sign(MathEx.SinDeg(GetBraceGlobalAngle()));
+			double xSign = Math.Sign(MathEx.CosDeg(GetBraceGlobalAngle()));
+			double ySign = Math.Sign(MathEx.SinDeg(GetBraceGlobalAngle()));
 			Dxf.PushAttrib();
 			Dxf.Color(RGBAColor.Gray);
 			Dxf.Begin(EElement.Lines);
-			Dxf.Vertex(num * GetVerticalLimit(), 0.0);
-			Dxf.Vertex(num * GetVerticalLimit(), num2 * GetDistanceToWP());
-			Dxf.Vertex(0.0, num2 * GetHorizontalLimit());
-			Dxf.Vertex(num * GetDistanceToWP(), num2 * GetHorizontalLimit());
+			Dxf.Vertex(xSign * GetVerticalLimit(), 0.0);
+			Dxf.Vertex(xSign * GetVerticalLimit(), ySign * GetDistanceToWP());
+			Dxf.Vertex(0.0, ySign * GetHorizontalLimit());
+			Dxf.Vertex(xSign * GetDistanceToWP(), ySign * GetHorizontalLimit());
 			Dxf.End();
 			Dxf.PopAttrib();
 		}
@@ -102,21 +102,21 @@ namespace SteelFrameConnectionElements.Connector
 
 		private void DrawWorkingPoint(IDxf Dxf)
 		{
-			double num = 2.0;
-			double num2 = 0.15;
+			double textHeightInches = 2.0;
+			double markerRadiusInches = 0.15;
 			Dxf.PushAll();
 			Dxf.GroupLayer(LanguageDXF.DxfLayerReferenceLines);
 			Dxf.Layer(LanguageDXF.DxfLayerAxes);
-			Dxf.FontSize(num * GlobalUnitSystem.Length.In);
+			Dxf.FontSize(textHeightInches * GlobalUnitSystem.Length.In);
 			Dxf.Color(dxfConnectionConstants.DXF_COLOR_DIMS);
 			Dxf.LineStyle(LineStyles.Continuous);
 			Dxf.Translate(WPx, WPy);
-			Dxf.cdxfSolidCircle(num2 * GlobalUnitSystem.Length.In);
+			Dxf.cdxfSolidCircle(markerRadiusInches * GlobalUnitSystem.Length.In);
 			Dxf.Begin(EElement.Text);
 			Dxf.TextJustify(HorizontalTextAlignment.Center, VerticalTextAlignment.Bottom);
 			Dxf.TextColor(dxfConnectionConstants.DXF_COLOR_TEXT);
 			Dxf.Text("w.p.");
-			Dxf.Vertex(0.0, num2 * 1.2 * GlobalUnitSystem.Length.In);
+			Dxf.Vertex(0.0, markerRadiusInches * 1.2 * GlobalUnitSystem.Length.In);
 			Dxf.End();
 			Dxf.PopAll();
 		}
