@@ -749,7 +749,7 @@ public abstract class TPRConnector : TConnectorDXF
     {
         // Starts the bolt row from the leg tip (angle) or the stem tip (tee), inset by the
         // vertical edge distance.
-        double num =
+        double boltRowStart =
             PRConnectorTypeExtension.IsAngleConnector(PRConnectorType)
                 ? (0.0 - m_pRConnectorBeam.b) + PRConnectorBeamLeV
                 : (0.0 - m_pRConnectorBeam.Section.d) + PRConnectorBeamLeV;
@@ -757,7 +757,7 @@ public abstract class TPRConnector : TConnectorDXF
         d3d.PushMatrix();
         d3d.RotateAboutX(-90.0);
         d3d.RotateAboutZ(90.0);
-        d3d.Translate(-PRConnectorBeamSpaH / 2.0, num,
+        d3d.Translate(-PRConnectorBeamSpaH / 2.0, boltRowStart,
             BeamPlate.Section.d / 2.0 + PRConnectorBeam.tp);
         DrawBeamSideDrawBoltedDraw2ColBolts(d3d);
         
@@ -772,7 +772,7 @@ public abstract class TPRConnector : TConnectorDXF
         d3d.RotateAboutZ(90.0);
         // The extra 180-degree turn mirrors the same bolt layout onto the opposite flange.
         d3d.RotateAboutY(180.0);
-        d3d.Translate(-PRConnectorBeamSpaH / 2.0, num,
+        d3d.Translate(-PRConnectorBeamSpaH / 2.0, boltRowStart,
             BeamPlate.Section.d / 2.0 + PRConnectorBeam.tp);
         DrawBeamSideDrawBoltedDraw2ColBolts(d3d);
         
@@ -786,34 +786,34 @@ public abstract class TPRConnector : TConnectorDXF
 
     private void DrawBeamSideDrawWelded(Id3d d3d)
     {
-        double num;
-        double num2;
+        double sideWeldLength;
+        double legOrStemLength;
         // The end fillet length stays zero for tees; only angles get end welds when the
         // arrangement is not lateral.
-        double num3 = 0.0;
+        double endWeldLength = 0.0;
         if (!PRConnectorTypeExtension.IsAngleConnector(PRConnectorType))
         {
-            num = PRConnectorWidthBeamSide;
-            num2 = PRConnectorBeam.Section.d;
+            sideWeldLength = PRConnectorWidthBeamSide;
+            legOrStemLength = PRConnectorBeam.Section.d;
         }
         else
         {
-            num = PRConnectorLength;
-            num2 = PRConnectorBeam.b;
+            sideWeldLength = PRConnectorLength;
+            legOrStemLength = PRConnectorBeam.b;
             // End fillet length is the leg length minus the beam setback and the weld setback.
-            num3 = PRConnectorBeam.b - BeamPlate.Setback - WeldSetback;
+            endWeldLength = PRConnectorBeam.b - BeamPlate.Setback - WeldSetback;
         }
 
         d3d.PushMatrix();
-        d3d.Translate(num2, BeamPlate.Section.d / 2.0, num / 2.0);
+        d3d.Translate(legOrStemLength, BeamPlate.Section.d / 2.0, sideWeldLength / 2.0);
         d3d.RotateAboutY(90.0);
-        d3d.DrawWeldFillet(PRConnectorBeamWeldSize, num, 0.0, false);
+        d3d.DrawWeldFillet(PRConnectorBeamWeldSize, sideWeldLength, 0.0, false);
         
         if (WeldsBeamArrange != FilletArrangeType.Lateral && PRConnectorTypeExtension.IsAngleConnector(PRConnectorType))
         {
             d3d.Translate(PRConnectorLength, 0.0);
             d3d.RotateAboutY(90.0);
-            d3d.DrawWeldFillet(PRConnectorBeamWeldSize, num3, PRConnectorLength, true);
+            d3d.DrawWeldFillet(PRConnectorBeamWeldSize, endWeldLength, PRConnectorLength, true);
         }
 
         d3d.PopMatrix();
@@ -932,13 +932,13 @@ public abstract class TPRConnector : TConnectorDXF
     {
         // Bolt pattern width on the beam side: two edge distances, the inner gauge, and two outer
         // gauges only when there are more than two columns.
-        double num = 2.0 * PRConnectorBeamLeH + PRConnectorBeamSpaH + 2.0 *
+        double boltPatternWidth = 2.0 * PRConnectorBeamLeH + PRConnectorBeamSpaH + 2.0 *
             (PRConnectorBeamNcol == 2 ? 0.0 : PRConnectorBeamSpaH2);
         // Exact equality on doubles, so any rounding difference takes the scaled branch; with a
         // zero difference that branch still returns LeH.
-        if (PRConnectorLength != num)
+        if (PRConnectorLength != boltPatternWidth)
         {
-            return (PRConnectorLength - num) *
+            return (PRConnectorLength - boltPatternWidth) *
                 (PRConnectorBeam.LeV + PRConnectorBeam.SpaV * (PRConnectorBeam.nrow - 1)) /
                 (2.0 * (PRConnectorBeam.b - PRConnectorSupport.tp)) + PRConnectorBeam.LeH;
         }
