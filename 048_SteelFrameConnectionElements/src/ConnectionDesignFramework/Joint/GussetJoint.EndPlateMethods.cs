@@ -595,9 +595,9 @@ namespace ConnectionDesignFramework.Joint
 			// Sign factors place the default limits in the quadrant of the brace: right braces get
 			// +1 in x, left braces -1; upper braces get +1 in y, lower braces -1. For a LowerLeft
 			// brace with column limit 10 and beam limit 8 the default vertex is (-10, -8).
-			double num = (right.Contains(Index) ? 1 : -1);
-			double num1 = (upper.Contains(Index) ? 1 : -1);
-			MaxVertexe = new xyz(num * GetColumnLimit(), num1 * GetBeamLimit(Index));
+			double xSign = (right.Contains(Index) ? 1 : -1);
+			double ySign = (upper.Contains(Index) ? 1 : -1);
+			MaxVertexe = new xyz(xSign * GetColumnLimit(), ySign * GetBeamLimit(Index));
 			// Without a brace both outputs are the same signed limit point, so callers see a
 			// zero-size box at the limits rather than a missing value.
 			MinVertexe = MaxVertexe;
