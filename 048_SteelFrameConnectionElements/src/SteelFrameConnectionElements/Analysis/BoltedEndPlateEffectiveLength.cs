@@ -388,21 +388,21 @@ namespace SteelFrameConnectionElements.Analysis
 
         /// <summary>
         /// Keeps the smaller of the two values, treating null as "not yet set". Returns true when
-        /// value1 changed.
+        /// minimum changed.
         /// </summary>
-        private bool MinimumBetween(ref double? value1, double value2)
+        private bool MinimumBetween(ref double? minimum, double candidate)
         {
-            if (value1.HasValue)
+            if (minimum.HasValue)
             {
-                if (value1.Value > value2)
+                if (minimum.Value > candidate)
                 {
-                    value1 = value2;
+                    minimum = candidate;
                     return true;
                 }
             }
             else
             {
-                value1 = value2;
+                minimum = candidate;
                 return true;
             }
             return false;
