@@ -81,27 +81,27 @@ namespace SteelFrameConnectionElements.Calculators
 			dxf.PushAttribute();
 			// The largest segment force is drawn at the full force factor and the others in
 			// proportion. If all forces are zero this divides by zero.
-			double num = m_segmentForces.Select((DVector2d x) => x.Magnitude).Max();
-			double num2 = GetForceFactor();
+			double largestForce = m_segmentForces.Select((DVector2d x) => x.Magnitude).Max();
+			double forceFactor = GetForceFactor();
 			for (int i = 0; i < this.m_segmentPoints.Count; i++)
 			{
 				DPoint2d dPoint2d = this.m_segmentPoints[i];
-				DVector2d dVector2d = num2 / num * this.m_segmentForces[i];
+				DVector2d dVector2d = forceFactor / largestForce * this.m_segmentForces[i];
 				dxf.Color(RGBAColor.Blue);
-				this.DrawArrow(dxf, dPoint2d, dPoint2d + dVector2d, 0.2 * num2);
+				this.DrawArrow(dxf, dPoint2d, dPoint2d + dVector2d, 0.2 * forceFactor);
 			}
 			dxf.PopAttribute();
 		}
 
 		private void DrawPoint(IDxfGraphicsDrawer dxf, DPoint2d point, string text)
 		{
-			double num = 0.1 * this.GetDrawSize();
+			double markerSize = 0.1 * this.GetDrawSize();
 			dxf.PushAll();
 			dxf.Color(RGBAColor.Navy);
-			dxf.TextFontSize(0.5 * num);
+			dxf.TextFontSize(0.5 * markerSize);
 			dxf.Translate(point.X, point.Y);
-			dxf.Line(new xyz(-0.5 * num, 0.0), new xyz(0.5 * num, 0.0));
-			dxf.Line(new xyz(0.0, -0.5 * num), new xyz(0.0, 0.5 * num));
+			dxf.Line(new xyz(-0.5 * markerSize, 0.0), new xyz(0.5 * markerSize, 0.0));
+			dxf.Line(new xyz(0.0, -0.5 * markerSize), new xyz(0.0, 0.5 * markerSize));
 			dxf.Text(" " + text);
 			dxf.PopAll();
 		}
@@ -149,37 +149,37 @@ namespace SteelFrameConnectionElements.Calculators
 		{
 			dxf.PushAttribute();
 			dxf.Color(RGBAColor.Purple);
-			double num = 2.5 * this.GetForceFactor();
+			double arrowLength = 2.5 * this.GetForceFactor();
 			DVector2d dVector2d = m_force;
 			dVector2d.NormalizeInPlace();
 			// The load arrow ends at its point of application and is 2.5 force factors long,
 			// whatever its magnitude.
-			this.DrawArrow(dxf, this.m_forceLocation - num * dVector2d, this.m_forceLocation, 0.1 * num);
+			this.DrawArrow(dxf, this.m_forceLocation - arrowLength * dVector2d, this.m_forceLocation, 0.1 * arrowLength);
 			dxf.PopAttribute();
 		}
 
 		private void DrawPlate(IDxfGraphicsDrawer dxf)
 		{
-			DRange2d item = DRange2d.NullRange;
-			item.Extend(this.m_segmentPoints);
-			double num = 0.1 * Math.Abs(item.High.Y - item.Low.Y);
-			double num2 = 0.1 * Math.Abs(item.High.X - item.Low.X);
+			DRange2d segmentRange = DRange2d.NullRange;
+			segmentRange.Extend(this.m_segmentPoints);
+			double xMargin = 0.1 * Math.Abs(segmentRange.High.Y - segmentRange.Low.Y);
+			double yMargin = 0.1 * Math.Abs(segmentRange.High.X - segmentRange.Low.X);
 			// The X and Y margins are crossed: the X margin comes from the Y span and the other
 			// way round.
-			DVector2d dVector2d = DVector2d.FromXY(num, num2);
-			DPoint2d dPoint2d = item.Low - dVector2d;
-			DPoint2d dPoint2d2 = item.High + dVector2d;
-			DPoint2d[] array = new DPoint2d[4]
+			DVector2d dVector2d = DVector2d.FromXY(xMargin, yMargin);
+			DPoint2d dPoint2d = segmentRange.Low - dVector2d;
+			DPoint2d dPoint2d2 = segmentRange.High + dVector2d;
+			DPoint2d[] corners = new DPoint2d[4]
 			{
 			DPoint2d.FromXY(dPoint2d.X, dPoint2d.Y),
 			DPoint2d.FromXY(dPoint2d.X, dPoint2d2.Y),
 			DPoint2d.FromXY(dPoint2d2.X, dPoint2d2.Y),
 			DPoint2d.FromXY(dPoint2d2.X, dPoint2d.Y)
 			};
-			m_limits.Extend(array);
+			m_limits.Extend(corners);
 			dxf.PushAttribute();
 			dxf.Color(RGBAColor.Black);
-			dxf.LineLoop(Utilities.ToXYZ(array));
+			dxf.LineLoop(Utilities.ToXYZ(corners));
 			dxf.PopAttribute();
 		}
 
