@@ -31,7 +31,7 @@ namespace SteelFrameConnectionElements.Design.BoltedEndPlate
         /// Null means no effective resistance applies, and callers must check for it before using
         /// the value.
         /// </summary>
-        double? EffectiveDesignTensionResistance(double ftrRd, double value1, double hr, double value2);
+        double? EffectiveDesignTensionResistance(double ftrRd, double ftxRd, double hr, double hx);
 
         bool PryingForceMayDevelp(double lb, double lbs);
 
