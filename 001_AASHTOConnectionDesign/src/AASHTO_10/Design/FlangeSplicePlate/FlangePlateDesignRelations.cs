@@ -601,17 +601,17 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 			// sum with Pmy.
 			Pmx = Math.Abs(M * TransverseDistToExtreemBoltColumn(flangeSpliceLoc) / Ip);
 			Pmy = Math.Abs(M * LongitudinalDistToExtreemBoltRow(flangeSpliceLoc) / Ip);
-			var num1 = flangeSpliceLoc == FlangeLocation.LeftTopFlange ||
+			var boltCols = flangeSpliceLoc == FlangeLocation.LeftTopFlange ||
 			           flangeSpliceLoc == FlangeLocation.RightTopFlange
 				? TopBoltsCols
 				: BottomBoltsCols;
-			var num2 = flangeSpliceLoc == FlangeLocation.LeftTopFlange ||
+			var boltRows = flangeSpliceLoc == FlangeLocation.LeftTopFlange ||
 			           flangeSpliceLoc == FlangeLocation.RightTopFlange
 				? TopBoltsRows
 				: BottomBoltsRows;
 			// The bolt count comes from the top or bottom layout to match the flange, and it must
 			// be nonzero.
-			Pv = Math.Abs(P / (num1 * num2));
+			Pv = Math.Abs(P / (boltCols * boltRows));
 
 			// The result is always non-negative because every component is taken as a magnitude
 			// first.
@@ -629,7 +629,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 				var Pmx1 = Pmx.FromDataType(DataType.Axial);
 				var Pmy1 = Pmy.FromDataType(DataType.Axial);
 				var Pv1 = Pv.FromDataType(DataType.Axial);
-				var num = num1 * num2;
+				var boltCount = boltCols * boltRows;
 				var Pr1 = Pr.FromDataType(DataType.Axial);
 				// The "~*B~" markers surround the computed result in the report text and must stay
 				// paired.
@@ -638,7 +638,7 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
 				ReferencesStorage.AddEquation(
 					$"Transverse component, Pmy, in extreem bolt = {M1.ToSmartString()}*{dist2.ToSmartString()}/{I1.ToSmartString()} = {"~*B~"}{Pmy1.ToSmartString()}{"~*B~"}");
 				ReferencesStorage.AddEquation(
-					$"bolt shear due to axial force, Pv = {P1.ToSmartString()}/{num} = {"~*B~"}{Pv1.ToSmartString()}{"~*B~"}");
+					$"bolt shear due to axial force, Pv = {P1.ToSmartString()}/{boltCount} = {"~*B~"}{Pv1.ToSmartString()}{"~*B~"}");
 				ReferencesStorage.AddEquation(
 					$"Maximum resultant bolt shear, Pr = {"~*B~"}{Pr1.ToSmartString()}{"~*B~"}\n");
 			}
