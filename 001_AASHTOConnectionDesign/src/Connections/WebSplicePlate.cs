@@ -754,263 +754,263 @@ namespace AASHTOConnectionDesign.Connections
             if (!(Other is WebSplicePlate))
                 return false;
 
-            var obj = Other as WebSplicePlate;
+            var other = Other as WebSplicePlate;
 
             // Each field is compared only when it is active, so two connections that differ only
             // in hidden fields compare as equal. Changing IsActive therefore also changes what
             // counts as equal.
-            if (IsActive(1) && obj.DesignCode != DesignCode)
+            if (IsActive(1) && other.DesignCode != DesignCode)
                 return false;
-            if (IsActive(3) && obj.IsCorrosionExposed != IsCorrosionExposed)
+            if (IsActive(3) && other.IsCorrosionExposed != IsCorrosionExposed)
                 return false;
-            if (IsActive(4) && obj.ConsiderSlipResistance != ConsiderSlipResistance)
+            if (IsActive(4) && other.ConsiderSlipResistance != ConsiderSlipResistance)
                 return false;
-            if (IsActive(5) && obj.SlipLimitState != SlipLimitState)
+            if (IsActive(5) && other.SlipLimitState != SlipLimitState)
                 return false;
             // Plain doubles are compared with the MathEx.ZERO tolerance and not with exact
             // equality. Quantities use their own != operator.
-            if (IsActive(6) && Math.Abs(obj.MinimumDesginStrength - MinimumDesginStrength) > MathEx.ZERO)
+            if (IsActive(6) && Math.Abs(other.MinimumDesginStrength - MinimumDesginStrength) > MathEx.ZERO)
                 return false;
-            if (IsActive(7) && obj.MaxFatigueStressRange != MaxFatigueStressRange)
+            if (IsActive(7) && other.MaxFatigueStressRange != MaxFatigueStressRange)
                 return false;
-            if (IsActive(8) && obj.SpliceMemberType != SpliceMemberType)
+            if (IsActive(8) && other.SpliceMemberType != SpliceMemberType)
                 return false;
-            if (IsActive(9) && obj.CenteredMembers != CenteredMembers)
+            if (IsActive(9) && other.CenteredMembers != CenteredMembers)
                 return false;
-            if (IsActive(10) && obj.Setback != Setback)
+            if (IsActive(10) && other.Setback != Setback)
                 return false;
             // Names are compared ordinal and ignoring case, so the same section or material
             // spelled in another case counts as equal. This call throws if the other connection
             // holds a null name.
-            if (IsActive(11) && !obj.LMemberSection.Equals(LMemberSection, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(11) && !other.LMemberSection.Equals(LMemberSection, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(12) && !obj.LeftBeamMaterial.Equals(LeftBeamMaterial, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(12) && !other.LeftBeamMaterial.Equals(LeftBeamMaterial, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(13) && !obj.LeftBeamTopFlangeMaterial.Equals(LeftBeamTopFlangeMaterial, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(13) && !other.LeftBeamTopFlangeMaterial.Equals(LeftBeamTopFlangeMaterial, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(14) && !obj.LeftBeamBottomFlangeMaterial.Equals(LeftBeamBottomFlangeMaterial, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(14) && !other.LeftBeamBottomFlangeMaterial.Equals(LeftBeamBottomFlangeMaterial, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(15) && !obj.LeftBeamWebMaterial.Equals(LeftBeamWebMaterial, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(15) && !other.LeftBeamWebMaterial.Equals(LeftBeamWebMaterial, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(16) && !obj.RMemberSection.Equals(RMemberSection, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(16) && !other.RMemberSection.Equals(RMemberSection, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(17) && !obj.RightBeamMaterial.Equals(RightBeamMaterial, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(17) && !other.RightBeamMaterial.Equals(RightBeamMaterial, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(18) && !obj.RightBeamTopFlangeMaterial.Equals(RightBeamTopFlangeMaterial, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(18) && !other.RightBeamTopFlangeMaterial.Equals(RightBeamTopFlangeMaterial, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(19) && !obj.RightBeamBottomFlangeMaterial.Equals(RightBeamBottomFlangeMaterial, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(19) && !other.RightBeamBottomFlangeMaterial.Equals(RightBeamBottomFlangeMaterial, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(20) && !obj.RightBeamWebMaterial.Equals(RightBeamWebMaterial, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(20) && !other.RightBeamWebMaterial.Equals(RightBeamWebMaterial, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(21) && obj.PlateTp != PlateTp)
+            if (IsActive(21) && other.PlateTp != PlateTp)
                 return false;
-            if (IsActive(22) && !obj.LPlateMaterial.Equals(LPlateMaterial, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(22) && !other.LPlateMaterial.Equals(LPlateMaterial, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(23) && obj.SymmetricalConnection != SymmetricalConnection)
+            if (IsActive(23) && other.SymmetricalConnection != SymmetricalConnection)
                 return false;
-            if (IsActive(24) && obj.PlateNp != PlateNp)
+            if (IsActive(24) && other.PlateNp != PlateNp)
                 return false;
-            if (IsActive(25) && obj.PosC != PosC)
+            if (IsActive(25) && other.PosC != PosC)
                 return false;
-            if (IsActive(26) && obj.DistTopEdge != DistTopEdge)
+            if (IsActive(26) && other.DistTopEdge != DistTopEdge)
                 return false;
-            if (IsActive(27) && obj.MinTopClearance != MinTopClearance)
+            if (IsActive(27) && other.MinTopClearance != MinTopClearance)
                 return false;
-            if (IsActive(28) && obj.MinBottomClearance != MinBottomClearance)
+            if (IsActive(28) && other.MinBottomClearance != MinBottomClearance)
                 return false;
-            if (IsActive(29) && Math.Abs(obj.HoleReductionFactor - HoleReductionFactor) > MathEx.ZERO)
+            if (IsActive(29) && Math.Abs(other.HoleReductionFactor - HoleReductionFactor) > MathEx.ZERO)
                 return false;
-            if (IsActive(30) && obj.IncludeThreads != IncludeThreads)
+            if (IsActive(30) && other.IncludeThreads != IncludeThreads)
                 return false;
-            if (IsActive(31) && obj.SurfaceCondition != SurfaceCondition)
+            if (IsActive(31) && other.SurfaceCondition != SurfaceCondition)
                 return false;
-            if (IsActive(32) && obj.IsCompositeSection != IsCompositeSection)
+            if (IsActive(32) && other.IsCompositeSection != IsCompositeSection)
                 return false;
-            if (IsActive(33) && obj.DeckConcreteWidth != DeckConcreteWidth)
+            if (IsActive(33) && other.DeckConcreteWidth != DeckConcreteWidth)
                 return false;
-            if (IsActive(34) && obj.DeckConcreteThickness != DeckConcreteThickness)
+            if (IsActive(34) && other.DeckConcreteThickness != DeckConcreteThickness)
                 return false;
-            if (IsActive(35) && obj.HaunchThickness != HaunchThickness)
+            if (IsActive(35) && other.HaunchThickness != HaunchThickness)
                 return false;
-            if (IsActive(36) && !obj.DeckConcreteMaterial.Equals(DeckConcreteMaterial, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(36) && !other.DeckConcreteMaterial.Equals(DeckConcreteMaterial, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(37) && obj.DeckRebarPosition != DeckRebarPosition)
+            if (IsActive(37) && other.DeckRebarPosition != DeckRebarPosition)
                 return false;
-            if (IsActive(38) && obj.DeckRebarArea != DeckRebarArea)
+            if (IsActive(38) && other.DeckRebarArea != DeckRebarArea)
                 return false;
-            if (IsActive(39) && !obj.DeckRebarMaterial.Equals(DeckRebarMaterial, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(39) && !other.DeckRebarMaterial.Equals(DeckRebarMaterial, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(40) && !obj.TopFlangeUniformBolts.Equals(TopFlangeUniformBolts, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(40) && !other.TopFlangeUniformBolts.Equals(TopFlangeUniformBolts, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(41) && obj.TopFlangeUniformBoltNrows != TopFlangeUniformBoltNrows)
+            if (IsActive(41) && other.TopFlangeUniformBoltNrows != TopFlangeUniformBoltNrows)
                 return false;
-            if (IsActive(42) && obj.TopFlangeUniformBoltNcolumns != TopFlangeUniformBoltNcolumns)
+            if (IsActive(42) && other.TopFlangeUniformBoltNcolumns != TopFlangeUniformBoltNcolumns)
                 return false;
-            if (IsActive(43) && obj.TopFlangePlateConsiderInterior != TopFlangePlateConsiderInterior)
+            if (IsActive(43) && other.TopFlangePlateConsiderInterior != TopFlangePlateConsiderInterior)
                 return false;
-            if (IsActive(44) && !obj.BottomFlangeUniformBolts.Equals(BottomFlangeUniformBolts, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(44) && !other.BottomFlangeUniformBolts.Equals(BottomFlangeUniformBolts, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(45) && obj.BottomFlangeUniformBoltNrows != BottomFlangeUniformBoltNrows)
+            if (IsActive(45) && other.BottomFlangeUniformBoltNrows != BottomFlangeUniformBoltNrows)
                 return false;
-            if (IsActive(46) && obj.BottomFlangeUniformBoltNcolumns != BottomFlangeUniformBoltNcolumns)
+            if (IsActive(46) && other.BottomFlangeUniformBoltNcolumns != BottomFlangeUniformBoltNcolumns)
                 return false;
-            if (IsActive(47) && obj.BottomFlangePlateConsiderInterior != BottomFlangePlateConsiderInterior)
+            if (IsActive(47) && other.BottomFlangePlateConsiderInterior != BottomFlangePlateConsiderInterior)
                 return false;
-            if (IsActive(48) && !obj.LMemberPlateBoltsBolt.Equals(LMemberPlateBoltsBolt, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(48) && !other.LMemberPlateBoltsBolt.Equals(LMemberPlateBoltsBolt, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(49) && obj.LMemberPlateBoltsNcol != LMemberPlateBoltsNcol)
+            if (IsActive(49) && other.LMemberPlateBoltsNcol != LMemberPlateBoltsNcol)
                 return false;
-            if (IsActive(50) && obj.LMemberPlateBoltsNrow != LMemberPlateBoltsNrow)
+            if (IsActive(50) && other.LMemberPlateBoltsNrow != LMemberPlateBoltsNrow)
                 return false;
-            if (IsActive(51) && obj.LMemberPlateBoltsSpaH != LMemberPlateBoltsSpaH)
+            if (IsActive(51) && other.LMemberPlateBoltsSpaH != LMemberPlateBoltsSpaH)
                 return false;
-            if (IsActive(52) && obj.LMemberPlateBoltsSpaV != LMemberPlateBoltsSpaV)
+            if (IsActive(52) && other.LMemberPlateBoltsSpaV != LMemberPlateBoltsSpaV)
                 return false;
-            if (IsActive(53) && obj.LMemberPlateBoltsSpaVMax != LMemberPlateBoltsSpaVMax)
+            if (IsActive(53) && other.LMemberPlateBoltsSpaVMax != LMemberPlateBoltsSpaVMax)
                 return false;
-            if (IsActive(54) && obj.LPlateLev != LPlateLev)
+            if (IsActive(54) && other.LPlateLev != LPlateLev)
                 return false;
-            if (IsActive(55) && obj.LPlateLeh != LPlateLeh)
+            if (IsActive(55) && other.LPlateLeh != LPlateLeh)
                 return false;
-            if (IsActive(56) && obj.LMemberPlateBoltsBoltHT != LMemberPlateBoltsBoltHT)
+            if (IsActive(56) && other.LMemberPlateBoltsBoltHT != LMemberPlateBoltsBoltHT)
                 return false;
-            if (IsActive(57) && obj.LMemberPlateBoltsBoltVertSlot != LMemberPlateBoltsBoltVertSlot)
+            if (IsActive(57) && other.LMemberPlateBoltsBoltVertSlot != LMemberPlateBoltsBoltVertSlot)
                 return false;
-            if (IsActive(58) && obj.LPlateBoltsBoltHT != LPlateBoltsBoltHT)
+            if (IsActive(58) && other.LPlateBoltsBoltHT != LPlateBoltsBoltHT)
                 return false;
-            if (IsActive(59) && obj.LPlateBoltsBoltVertSlot != LPlateBoltsBoltVertSlot)
+            if (IsActive(59) && other.LPlateBoltsBoltVertSlot != LPlateBoltsBoltVertSlot)
                 return false;
-            if (IsActive(60) && obj.efL != efL)
+            if (IsActive(60) && other.efL != efL)
                 return false;
-            if (IsActive(61) && obj.LPlateB != LPlateB)
+            if (IsActive(61) && other.LPlateB != LPlateB)
                 return false;
-            if (IsActive(62) && Math.Abs(obj.LHybridFactorTopFlange - LHybridFactorTopFlange) > MathEx.ZERO)
+            if (IsActive(62) && Math.Abs(other.LHybridFactorTopFlange - LHybridFactorTopFlange) > MathEx.ZERO)
                 return false;
-            if (IsActive(63) && Math.Abs(obj.LHybridFactorBottomFlange - LHybridFactorBottomFlange) > MathEx.ZERO)
+            if (IsActive(63) && Math.Abs(other.LHybridFactorBottomFlange - LHybridFactorBottomFlange) > MathEx.ZERO)
                 return false;
-            if (IsActive(64) && obj.LNominalShearResistance != LNominalShearResistance)
+            if (IsActive(64) && other.LNominalShearResistance != LNominalShearResistance)
                 return false;
-            if (IsActive(65) && !obj.RMemberPlateBoltsBolt.Equals(RMemberPlateBoltsBolt, StringComparison.OrdinalIgnoreCase))
+            if (IsActive(65) && !other.RMemberPlateBoltsBolt.Equals(RMemberPlateBoltsBolt, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (IsActive(66) && obj.RMemberPlateBoltsNcol != RMemberPlateBoltsNcol)
+            if (IsActive(66) && other.RMemberPlateBoltsNcol != RMemberPlateBoltsNcol)
                 return false;
-            if (IsActive(67) && obj.RMemberPlateBoltsNrow != RMemberPlateBoltsNrow)
+            if (IsActive(67) && other.RMemberPlateBoltsNrow != RMemberPlateBoltsNrow)
                 return false;
-            if (IsActive(68) && obj.RMemberPlateBoltsSpaH != RMemberPlateBoltsSpaH)
+            if (IsActive(68) && other.RMemberPlateBoltsSpaH != RMemberPlateBoltsSpaH)
                 return false;
-            if (IsActive(69) && obj.RMemberPlateBoltsSpaV != RMemberPlateBoltsSpaV)
+            if (IsActive(69) && other.RMemberPlateBoltsSpaV != RMemberPlateBoltsSpaV)
                 return false;
-            if (IsActive(70) && obj.RPlateLev != RPlateLev)
+            if (IsActive(70) && other.RPlateLev != RPlateLev)
                 return false;
-            if (IsActive(71) && obj.RPlateLeh != RPlateLeh)
+            if (IsActive(71) && other.RPlateLeh != RPlateLeh)
                 return false;
-            if (IsActive(72) && obj.RMemberPlateBoltsBoltHT != RMemberPlateBoltsBoltHT)
+            if (IsActive(72) && other.RMemberPlateBoltsBoltHT != RMemberPlateBoltsBoltHT)
                 return false;
-            if (IsActive(73) && obj.RMemberPlateBoltsBoltVertSlot != RMemberPlateBoltsBoltVertSlot)
+            if (IsActive(73) && other.RMemberPlateBoltsBoltVertSlot != RMemberPlateBoltsBoltVertSlot)
                 return false;
-            if (IsActive(74) && obj.RPlateBoltsBoltHT != RPlateBoltsBoltHT)
+            if (IsActive(74) && other.RPlateBoltsBoltHT != RPlateBoltsBoltHT)
                 return false;
-            if (IsActive(75) && obj.RPlateBoltsBoltVertSlot != RPlateBoltsBoltVertSlot)
+            if (IsActive(75) && other.RPlateBoltsBoltVertSlot != RPlateBoltsBoltVertSlot)
                 return false;
-            if (IsActive(76) && obj.efR != efR)
+            if (IsActive(76) && other.efR != efR)
                 return false;
-            if (IsActive(77) && obj.RPlateB != RPlateB)
+            if (IsActive(77) && other.RPlateB != RPlateB)
                 return false;
-            if (IsActive(78) && Math.Abs(obj.RHybridFactorTopFlange - RHybridFactorTopFlange) > MathEx.ZERO)
+            if (IsActive(78) && Math.Abs(other.RHybridFactorTopFlange - RHybridFactorTopFlange) > MathEx.ZERO)
                 return false;
-            if (IsActive(79) && Math.Abs(obj.RHybridFactorBottomFlange - RHybridFactorBottomFlange) > MathEx.ZERO)
+            if (IsActive(79) && Math.Abs(other.RHybridFactorBottomFlange - RHybridFactorBottomFlange) > MathEx.ZERO)
                 return false;
-            if (IsActive(80) && obj.RNominalShearResistance != RNominalShearResistance)
+            if (IsActive(80) && other.RNominalShearResistance != RNominalShearResistance)
                 return false;
-            if (IsActive(81) && obj.IsTubGirder != IsTubGirder)
+            if (IsActive(81) && other.IsTubGirder != IsTubGirder)
                 return false;
-            if (IsActive(82) && obj.LeftBeamTubTopFy != LeftBeamTubTopFy)
+            if (IsActive(82) && other.LeftBeamTubTopFy != LeftBeamTubTopFy)
                 return false;
-            if (IsActive(83) && obj.LeftBeamTubBottomFy != LeftBeamTubBottomFy)
+            if (IsActive(83) && other.LeftBeamTubBottomFy != LeftBeamTubBottomFy)
                 return false;
-            if (IsActive(84) && obj.LeftBeamTubWebFy != LeftBeamTubWebFy)
+            if (IsActive(84) && other.LeftBeamTubWebFy != LeftBeamTubWebFy)
                 return false;
-            if (IsActive(85) && obj.RightBeamTubTopFy != RightBeamTubTopFy)
+            if (IsActive(85) && other.RightBeamTubTopFy != RightBeamTubTopFy)
                 return false;
-            if (IsActive(86) && obj.RightBeamTubBottomFy != RightBeamTubBottomFy)
+            if (IsActive(86) && other.RightBeamTubBottomFy != RightBeamTubBottomFy)
                 return false;
-            if (IsActive(87) && obj.RightBeamTubWebFy != RightBeamTubWebFy)
+            if (IsActive(87) && other.RightBeamTubWebFy != RightBeamTubWebFy)
                 return false;
-            if (IsActive(88) && obj.LeftBeamTubTopFu != LeftBeamTubTopFu)
+            if (IsActive(88) && other.LeftBeamTubTopFu != LeftBeamTubTopFu)
                 return false;
-            if (IsActive(89) && obj.LeftBeamTubBottomFu != LeftBeamTubBottomFu)
+            if (IsActive(89) && other.LeftBeamTubBottomFu != LeftBeamTubBottomFu)
                 return false;
-            if (IsActive(90) && obj.LeftBeamTubWebFu != LeftBeamTubWebFu)
+            if (IsActive(90) && other.LeftBeamTubWebFu != LeftBeamTubWebFu)
                 return false;
-            if (IsActive(91) && obj.RightBeamTubTopFu != RightBeamTubTopFu)
+            if (IsActive(91) && other.RightBeamTubTopFu != RightBeamTubTopFu)
                 return false;
-            if (IsActive(92) && obj.RightBeamTubBottomFu != RightBeamTubBottomFu)
+            if (IsActive(92) && other.RightBeamTubBottomFu != RightBeamTubBottomFu)
                 return false;
-            if (IsActive(93) && obj.RightBeamTubWebFu != RightBeamTubWebFu)
+            if (IsActive(93) && other.RightBeamTubWebFu != RightBeamTubWebFu)
                 return false;
-            if (IsActive(94) && obj.LeftBeamTubTopE != LeftBeamTubTopE)
+            if (IsActive(94) && other.LeftBeamTubTopE != LeftBeamTubTopE)
                 return false;
-            if (IsActive(95) && obj.LeftBeamTubBottomE != LeftBeamTubBottomE)
+            if (IsActive(95) && other.LeftBeamTubBottomE != LeftBeamTubBottomE)
                 return false;
-            if (IsActive(96) && obj.LeftBeamTubWebE != LeftBeamTubWebE)
+            if (IsActive(96) && other.LeftBeamTubWebE != LeftBeamTubWebE)
                 return false;
-            if (IsActive(97) && obj.RightBeamTubTopE != RightBeamTubTopE)
+            if (IsActive(97) && other.RightBeamTubTopE != RightBeamTubTopE)
                 return false;
-            if (IsActive(98) && obj.RightBeamTubBottomE != RightBeamTubBottomE)
+            if (IsActive(98) && other.RightBeamTubBottomE != RightBeamTubBottomE)
                 return false;
-            if (IsActive(99) && obj.RightBeamTubWebE != RightBeamTubWebE)
+            if (IsActive(99) && other.RightBeamTubWebE != RightBeamTubWebE)
                 return false;
-            if (IsActive(100) && obj.LeftBeamTubBottomFlangeWidth != LeftBeamTubBottomFlangeWidth)
+            if (IsActive(100) && other.LeftBeamTubBottomFlangeWidth != LeftBeamTubBottomFlangeWidth)
                 return false;
-            if (IsActive(101) && obj.RightBeamTubBottomFlangeWidth != RightBeamTubBottomFlangeWidth)
+            if (IsActive(101) && other.RightBeamTubBottomFlangeWidth != RightBeamTubBottomFlangeWidth)
                 return false;
-            if (IsActive(102) && obj.LeftBeamTubBottomFlangeThickness != LeftBeamTubBottomFlangeThickness)
+            if (IsActive(102) && other.LeftBeamTubBottomFlangeThickness != LeftBeamTubBottomFlangeThickness)
                 return false;
-            if (IsActive(103) && obj.RightBeamTubBottomFlangeThickness != RightBeamTubBottomFlangeThickness)
+            if (IsActive(103) && other.RightBeamTubBottomFlangeThickness != RightBeamTubBottomFlangeThickness)
                 return false;
-            if (IsActive(104) && obj.LeftBeamTubWebHeight != LeftBeamTubWebHeight)
+            if (IsActive(104) && other.LeftBeamTubWebHeight != LeftBeamTubWebHeight)
                 return false;
-            if (IsActive(105) && obj.RightBeamTubWebHeight != RightBeamTubWebHeight)
+            if (IsActive(105) && other.RightBeamTubWebHeight != RightBeamTubWebHeight)
                 return false;
-            if (IsActive(106) && obj.LeftBeamTubWebThickness != LeftBeamTubWebThickness)
+            if (IsActive(106) && other.LeftBeamTubWebThickness != LeftBeamTubWebThickness)
                 return false;
-            if (IsActive(107) && obj.RightBeamTubWebThickness != RightBeamTubWebThickness)
+            if (IsActive(107) && other.RightBeamTubWebThickness != RightBeamTubWebThickness)
                 return false;
-            if (IsActive(108) && obj.LeftBeamTubWebTopOffset != LeftBeamTubWebTopOffset)
+            if (IsActive(108) && other.LeftBeamTubWebTopOffset != LeftBeamTubWebTopOffset)
                 return false;
-            if (IsActive(109) && obj.RightBeamTubWebTopOffset != RightBeamTubWebTopOffset)
+            if (IsActive(109) && other.RightBeamTubWebTopOffset != RightBeamTubWebTopOffset)
                 return false;
-            if (IsActive(110) && obj.LeftBeamTubWebBottomOffset != LeftBeamTubWebBottomOffset)
+            if (IsActive(110) && other.LeftBeamTubWebBottomOffset != LeftBeamTubWebBottomOffset)
                 return false;
-            if (IsActive(111) && obj.RightBeamTubWebBottomOffset != RightBeamTubWebBottomOffset)
+            if (IsActive(111) && other.RightBeamTubWebBottomOffset != RightBeamTubWebBottomOffset)
                 return false;
-            if (IsActive(112) && obj.LeftBeamTubTopFlangeWidth != LeftBeamTubTopFlangeWidth)
+            if (IsActive(112) && other.LeftBeamTubTopFlangeWidth != LeftBeamTubTopFlangeWidth)
                 return false;
-            if (IsActive(113) && obj.RightBeamTubTopFlangeWidth != RightBeamTubTopFlangeWidth)
+            if (IsActive(113) && other.RightBeamTubTopFlangeWidth != RightBeamTubTopFlangeWidth)
                 return false;
-            if (IsActive(114) && obj.LeftBeamTubTopFlangeThickness != LeftBeamTubTopFlangeThickness)
+            if (IsActive(114) && other.LeftBeamTubTopFlangeThickness != LeftBeamTubTopFlangeThickness)
                 return false;
-            if (IsActive(115) && obj.RightBeamTubTopFlangeThickness != RightBeamTubTopFlangeThickness)
+            if (IsActive(115) && other.RightBeamTubTopFlangeThickness != RightBeamTubTopFlangeThickness)
                 return false;
-            if (IsActive(116) && obj.LeftBeamTubTopFlangeWebOffset != LeftBeamTubTopFlangeWebOffset)
+            if (IsActive(116) && other.LeftBeamTubTopFlangeWebOffset != LeftBeamTubTopFlangeWebOffset)
                 return false;
-            if (IsActive(117) && obj.RightBeamTubTopFlangeWebOffset != RightBeamTubTopFlangeWebOffset)
+            if (IsActive(117) && other.RightBeamTubTopFlangeWebOffset != RightBeamTubTopFlangeWebOffset)
                 return false;
-            if (IsActive(118) && obj.LeftBeamTubTopLateralBracingSpacing != LeftBeamTubTopLateralBracingSpacing)
+            if (IsActive(118) && other.LeftBeamTubTopLateralBracingSpacing != LeftBeamTubTopLateralBracingSpacing)
                 return false;
-            if (IsActive(119) && obj.RightBeamTubTopLateralBracingSpacing != RightBeamTubTopLateralBracingSpacing)
+            if (IsActive(119) && other.RightBeamTubTopLateralBracingSpacing != RightBeamTubTopLateralBracingSpacing)
                 return false;
-            if (IsActive(120) && obj.LeftBeamTubTopDistanceBetweenWebs != LeftBeamTubTopDistanceBetweenWebs)
+            if (IsActive(120) && other.LeftBeamTubTopDistanceBetweenWebs != LeftBeamTubTopDistanceBetweenWebs)
                 return false;
-            if (IsActive(121) && obj.RightBeamTubTopDistanceBetweenWebs != RightBeamTubTopDistanceBetweenWebs)
+            if (IsActive(121) && other.RightBeamTubTopDistanceBetweenWebs != RightBeamTubTopDistanceBetweenWebs)
                 return false;
-            if (IsActive(122) && obj.LeftBeamTubAreaTopLateralBracing != LeftBeamTubAreaTopLateralBracing)
+            if (IsActive(122) && other.LeftBeamTubAreaTopLateralBracing != LeftBeamTubAreaTopLateralBracing)
                 return false;
-            if (IsActive(123) && obj.RightBeamTubAreaTopLateralBracing != RightBeamTubAreaTopLateralBracing)
+            if (IsActive(123) && other.RightBeamTubAreaTopLateralBracing != RightBeamTubAreaTopLateralBracing)
                 return false;
-            if (IsActive(124) && Math.Abs(obj.LeftBeamTetaVertAngleWebTub - LeftBeamTetaVertAngleWebTub) > MathEx.ZERO)
+            if (IsActive(124) && Math.Abs(other.LeftBeamTetaVertAngleWebTub - LeftBeamTetaVertAngleWebTub) > MathEx.ZERO)
                 return false;
-            if (IsActive(125) && Math.Abs(obj.RightBeamTetaVertAngleWebTub - RightBeamTetaVertAngleWebTub) > MathEx.ZERO)
+            if (IsActive(125) && Math.Abs(other.RightBeamTetaVertAngleWebTub - RightBeamTetaVertAngleWebTub) > MathEx.ZERO)
                 return false;
             // Reached only when every active field matches.
             return true;
