@@ -530,12 +530,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
             // The smaller of the input and the derived transverse edge distance is used for the
             // tension area, so block shear is never overstated when the two disagree.
             double atv = Math.Min(m_angle.TransversalEdgeDistance, GetCalculatedAngleTransversalEdgeDistance());
-            double num = m_designCode.BlockShearAgvTensionCaseB(m_bolts.LongitudinalSpacing, m_angleSection.T, m_angle.LongitudinalEdgeDistance, m_boltsRowsLongitudinally);
-            double num2 = m_designCode.BlockShearAnvTensionCaseB(m_bolts.LongitudinalSpacing, m_angleSection.T, GetBoltAngleLongitudinalHoleSize(), m_angle.LongitudinalEdgeDistance, m_boltsRowsLongitudinally);
-            double num3 = m_designCode.BlockShearAntTensionCaseB(m_bolts.TransverseSpacing, m_angleSection.T, GetBoltAngleTransversalHoleSize(), atv, GetBoltsRowsTransversely());
+            double agv = m_designCode.BlockShearAgvTensionCaseB(m_bolts.LongitudinalSpacing, m_angleSection.T, m_angle.LongitudinalEdgeDistance, m_boltsRowsLongitudinally);
+            double anv = m_designCode.BlockShearAnvTensionCaseB(m_bolts.LongitudinalSpacing, m_angleSection.T, GetBoltAngleLongitudinalHoleSize(), m_angle.LongitudinalEdgeDistance, m_boltsRowsLongitudinally);
+            double ant = m_designCode.BlockShearAntTensionCaseB(m_bolts.TransverseSpacing, m_angleSection.T, GetBoltAngleTransversalHoleSize(), atv, GetBoltsRowsTransversely());
             double krFactor = 1.0;
             int nConnectors = GetConnectorNumber();
-            return m_designCode.GeneralBlockShear(GetAngleFu(), GetAngleFy(), num, num2, num3, krFactor, nConnectors);
+            return m_designCode.GeneralBlockShear(GetAngleFu(), GetAngleFy(), agv, anv, ant, krFactor, nConnectors);
         }
 
         private double? GetBlockShearRuptureAtBrace()
@@ -544,12 +544,12 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
             {
                 return null;
             }
-            double num = m_designCode.BlockShearAgvTensionCaseC(m_bolts.LongitudinalSpacing, m_brace.FlangeThickness, m_brace.LongitudinalEdgeDistance, m_boltsRowsLongitudinally, GetConnectorNumber());
-            double num2 = m_designCode.BlockShearAnvTensionCaseC(m_bolts.LongitudinalSpacing, m_brace.FlangeThickness, GetBoltBraceLongitudinalHoleSize(), m_brace.LongitudinalEdgeDistance, m_boltsRowsLongitudinally, GetConnectorNumber());
+            double agv = m_designCode.BlockShearAgvTensionCaseC(m_bolts.LongitudinalSpacing, m_brace.FlangeThickness, m_brace.LongitudinalEdgeDistance, m_boltsRowsLongitudinally, GetConnectorNumber());
+            double anv = m_designCode.BlockShearAnvTensionCaseC(m_bolts.LongitudinalSpacing, m_brace.FlangeThickness, GetBoltBraceLongitudinalHoleSize(), m_brace.LongitudinalEdgeDistance, m_boltsRowsLongitudinally, GetConnectorNumber());
             double antv = m_designCode.BlockShearAntTensionCaseC(m_brace.FlangeThickness, GetBoltBraceTransversalHoleSize(), GetCalculatedBraceTransversalEdgeDistance(), GetConnectorNumber());
             // The brace check already multiplies its areas by the connector count inside the Case
             // C area calls, so the final call passes 1 connector to avoid counting angles twice.
-            return m_designCode.GeneralBlockShear(GetBraceFu(), GetBraceFy(), num, num2, antv, 1.0, 1);
+            return m_designCode.GeneralBlockShear(GetBraceFu(), GetBraceFy(), agv, anv, antv, 1.0, 1);
         }
 
         private double? GetTotalBlockShearRuptureAtGusset()
@@ -569,13 +569,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
             {
                 nAngles = 2;
             }
-            double num = m_designCode.GussetClawAngleTotalBlockShearAgv(m_gusset.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, m_gusset.Thickness, m_boltsRowsLongitudinally, nAngles);
-            double num2 = m_designCode.GussetClawAngleTotalBlockShearAnv(m_gusset.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, m_gusset.Thickness, GetBoltGussetLongitudinalHoleSize(), m_boltsRowsLongitudinally, nAngles);
-            double num3 = m_designCode.GussetClawAngleTotalBlockShearAnt(m_brace.Depth, GetAngleInPlaneDepth(), m_angle.TransversalEdgeDistance, GetBoltGussetTransversalHoleSize(), m_gusset.Thickness, nAngles);
+            double agv = m_designCode.GussetClawAngleTotalBlockShearAgv(m_gusset.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, m_gusset.Thickness, m_boltsRowsLongitudinally, nAngles);
+            double anv = m_designCode.GussetClawAngleTotalBlockShearAnv(m_gusset.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, m_gusset.Thickness, GetBoltGussetLongitudinalHoleSize(), m_boltsRowsLongitudinally, nAngles);
+            double ant = m_designCode.GussetClawAngleTotalBlockShearAnt(m_brace.Depth, GetAngleInPlaneDepth(), m_angle.TransversalEdgeDistance, GetBoltGussetTransversalHoleSize(), m_gusset.Thickness, nAngles);
             double krFactor = 1.0;
             // The demand for this check comes from GetTotalAxialTension, which may be scaled up
             // from the flange share, not from the plain axial force.
-            return m_designCode.GeneralBlockShear(GetGussetPlateFu(), GetGussetPlateFy(), num, num2, num3, krFactor, 1);
+            return m_designCode.GeneralBlockShear(GetGussetPlateFu(), GetGussetPlateFy(), agv, anv, ant, krFactor, 1);
         }
 
         private double? GetClawAngleBuckling()
