@@ -434,15 +434,15 @@ namespace CSAConnectionDesign.Builders
 				);
 
 			//bolt info for formula
-			double stru = joint.FlangePlateDistToBeamEdge;
+			double longitudinalEdgeDistance = joint.FlangePlateDistToBeamEdge;
 			// The edge distance of the flange-plate bolts is measured on the narrower beam flange,
 			// so unequal flanges cannot overstate it. For example, flanges of 200 and 190 with a
 			// bolt gauge of 100 give (190 - 100) / 2 = 45.
-			double str12 = (Math.Min(joint.BeamSection.bfTop, joint.BeamSection.bfBot) - joint.FlangePlateBeamSpaH) / 2.0;
+			double transversalEdgeDistance = (Math.Min(joint.BeamSection.bfTop, joint.BeamSection.bfBot) - joint.FlangePlateBeamSpaH) / 2.0;
 			// The bolt and hole data are used only by the seismic conversion below. The
 			// non-seismic path never reads them.
 			var boltInfo = new BoltInfo(joint.BoltsBeam, joint.BoltsBeam.PitchOfThread, joint.FlangePlateBeamSpaV, joint.FlangePlateBeamSpaH);
-			var holeInfo = new HoleInfo(str12, stru, joint.BeamVertSlot, joint.BeamHoleType);
+			var holeInfo = new HoleInfo(transversalEdgeDistance, longitudinalEdgeDistance, joint.BeamVertSlot, joint.BeamHoleType);
 
 			// Convert the loads to those required by Top flange plate design.
 			SupportBeamDesignLoadsMomentConnectionsCSA loadsDesignerDoneTop;
