@@ -149,16 +149,16 @@ namespace ENConnectionDesignVM.Connections
 			{
 				get
 				{
-					DisplayedKeyValuePair<int> item = new DisplayedKeyValuePair<int>(0, ENStrings.DROPDOWN_JOA_00000001);
-					DisplayedKeyValuePair<int> item2 = new DisplayedKeyValuePair<int>(1, ENStrings.DROPDOWN_SER_00000001);
-					DisplayedKeyValuePair<int> item3 = new DisplayedKeyValuePair<int>(2, ENStrings.DROPDOWN_SER_00000002);
-					DisplayedKeyValuePair<int> item4 = new DisplayedKeyValuePair<int>(3, ENStrings.DROPDOWN_SER_00000003);
+					DisplayedKeyValuePair<int> invalidItem = new DisplayedKeyValuePair<int>(0, ENStrings.DROPDOWN_JOA_00000001);
+					DisplayedKeyValuePair<int> angle0Item = new DisplayedKeyValuePair<int>(1, ENStrings.DROPDOWN_SER_00000001);
+					DisplayedKeyValuePair<int> angle90Item = new DisplayedKeyValuePair<int>(2, ENStrings.DROPDOWN_SER_00000002);
+					DisplayedKeyValuePair<int> angle180Item = new DisplayedKeyValuePair<int>(3, ENStrings.DROPDOWN_SER_00000003);
 					return new DisplayedKeyValuePair<int>[5]
 					{
-						item,
-						item2,
-						item3,
-						item4,
+						invalidItem,
+						angle0Item,
+						angle90Item,
+						angle180Item,
 						new DisplayedKeyValuePair<int>(4, ENStrings.DROPDOWN_SER_00000004)
 					};
 				}
