@@ -90,9 +90,9 @@ namespace General.ControlsBuilder.MatrixToolbar
                     break;
                 case MatrixItemButtonType.Group:
                     var group = item as MatrixGroupItem;
-                    foreach (var item2 in group.Items)
+                    foreach (var child in group.Items)
                     {
-                        UncheckItem(item2);
+                        UncheckItem(child);
                     }
 
                     break;
