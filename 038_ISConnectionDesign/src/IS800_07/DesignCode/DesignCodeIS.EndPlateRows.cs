@@ -31,9 +31,9 @@ namespace ISConnectionDesign.IS800_07.DesignCode
             return BoltUltimateTensileStrength(grade);
         }
 
-        double? IDesignCode.EffectiveDesignTensionResistance(double ftrRd, double value1, double hr, double value2)
+        double? IDesignCode.EffectiveDesignTensionResistance(double ftrRd, double ftxRd, double hr, double hx)
         {
-            return EffectiveDesignTensionResistance(ftrRd, value1, hr, value2);
+            return EffectiveDesignTensionResistance(ftrRd, ftxRd, hr, hx);
         }
 
         double IDesignCode.DesignResistanceOfTstubFlangePryingMode1(double m, double n, double ew, object p1, object p2)
