@@ -524,16 +524,16 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     {
       if (MathEx.IsLessThan(c, 1.5 * hef))
         return false;
-      double val1 = m_loads.Moment;
-      if (MathEx.IsZero(val1) || MathEx.IsLessOrEqualThan(m_loads.Axial, MathEx.ZERO))
+      double moment = m_loads.Moment;
+      if (MathEx.IsZero(moment) || MathEx.IsLessOrEqualThan(m_loads.Axial, MathEx.ZERO))
         return false;
       // The tension Ned must be non-zero here, otherwise the division gives infinity or NaN.
       // Example: Ced 90 and Ned 100 give 0.9, which passes the 0.8 test.
-      double val2 = Ced / Ned;
-      if (MathEx.IsLessThan(val2, 0.8))
+      double compressionToTension = Ced / Ned;
+      if (MathEx.IsLessThan(compressionToTension, 0.8))
         return false;
-      double val3 = z / hef;
-      return !MathEx.IsGreaterOrEqualThan(val3, 0.8);
+      double leverArmToDepth = z / hef;
+      return !MathEx.IsGreaterOrEqualThan(leverArmToDepth, 0.8);
     }
 
     private double GetFastenerGroupConcreteConeCharacteristicResistanceForSplittingFailure(int groupIndex)
@@ -675,23 +675,23 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     /// </summary>
     private double? GetFastenerSingleBlowOutCharacteristicFailureResistance(int fastenerIndex)
     {
-      double val2 = Math.Min(GetTopEdgeDistance(fastenerIndex), GetBottomEdgeDistance(fastenerIndex));
-      if (!GetBlowOutFailureApply(val2))
+      double minEdgeDistance = Math.Min(GetTopEdgeDistance(fastenerIndex), GetBottomEdgeDistance(fastenerIndex));
+      if (!GetBlowOutFailureApply(minEdgeDistance))
         return new double?();
-      double referenceProjectedArea = m_designCode.FastenerBlowOutReferenceProjectedArea(val2);
+      double referenceProjectedArea = m_designCode.FastenerBlowOutReferenceProjectedArea(minEdgeDistance);
       double c1Top;
       double c1Bot;
       double c2Left;
       double c2Right;
-      CalculateEdgeDistancesSingleFastenerForBlowOutFailure(fastenerIndex, val2, m_concreteBase.Thickness, m_fasteners.EffectiveDepth, out c1Top, out c1Bot, out c2Left, out c2Right);
+      CalculateEdgeDistancesSingleFastenerForBlowOutFailure(fastenerIndex, minEdgeDistance, m_concreteBase.Thickness, m_fasteners.EffectiveDepth, out c1Top, out c1Bot, out c2Left, out c2Right);
       double projectedArea = m_designCode.FastenerBlowOutActualArea(c1Top, c1Bot, c2Left, c2Right);
       double blowOutDistance = Math.Min(c2Left, c2Right);
-      double distributionFactor = m_designCode.FastenerBlowOutStressDistributionFactor(blowOutDistance, val2);
+      double distributionFactor = m_designCode.FastenerBlowOutStressDistributionFactor(blowOutDistance, minEdgeDistance);
       // For a single fastener the group factor and the eccentricity factor are both 1.0.
       double longitudinalFactor = 1.0;
       double shellSpailingFactor = 1.0;
       double factor = m_designCode.FastenerBlowOutFailureFactor();
-      double minimumSpacing = m_designCode.FastenerSingleBlowOutCharacteristicResistance(factor, val2, GetFastenerAh(), m_concreteBase.fck);
+      double minimumSpacing = m_designCode.FastenerSingleBlowOutCharacteristicResistance(factor, minEdgeDistance, GetFastenerAh(), m_concreteBase.fck);
       return m_designCode.FastenerBlowOutCharacteristicResistance(minimumSpacing, projectedArea, referenceProjectedArea, distributionFactor, longitudinalFactor, shellSpailingFactor);
     }
 
@@ -793,9 +793,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     private double? GetFastenerSinglePryOutCharacteristicFailureResistance(int fastenerIndex)
     {
       double coneCharacteristicResistanceFactor = m_designCode.FastenerPryOutCharacteristicResistanceFactor(m_reinforcement.HasShearReinforcement);
-      double? nullable = GetFastenerSingleConcreteConeCharacteristicFailureResistance(fastenerIndex);
-      double dnresult = m_designCode.FastenerPryOutCharacteristicResistance(coneCharacteristicResistanceFactor, nullable.Value);
-      return new double?(dnresult);
+      double? coneResistance = GetFastenerSingleConcreteConeCharacteristicFailureResistance(fastenerIndex);
+      double pryOutResistance = m_designCode.FastenerPryOutCharacteristicResistance(coneCharacteristicResistanceFactor, coneResistance.Value);
+      return new double?(pryOutResistance);
     }
 
     private int GetCriticalFastenerIndexForPryOutFailure()
@@ -806,9 +806,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     private double? GetFastenerGroupPryOutCharacteristicFailureResistance(int groupIndex)
     {
       double cCharacteristicResistanceFactor = m_designCode.FastenerPryOutCharacteristicResistanceFactor(m_reinforcement.HasShearReinforcement);
-      double? nullable = GetFastenerGroupConcreteConeCharacteristicFailureResistance(groupIndex);
-      double dnresult = m_designCode.FastenerPryOutCharacteristicResistance(cCharacteristicResistanceFactor, nullable.Value);
-      return new double?(dnresult);
+      double? coneResistance = GetFastenerGroupConcreteConeCharacteristicFailureResistance(groupIndex);
+      double pryOutResistance = m_designCode.FastenerPryOutCharacteristicResistance(cCharacteristicResistanceFactor, coneResistance.Value);
+      return new double?(pryOutResistance);
     }
 
     private int GetCriticalGroupIndexForPryOutFailure()
@@ -1121,21 +1121,21 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
 
     /// <summary>
     /// Picks the entry with the highest ratio among those that have a capacity. At least one entry
-    /// must have a capacity, otherwise reading nullable.Value throws InvalidOperationException.
+    /// must have a capacity, otherwise reading critical.Value throws InvalidOperationException.
     /// </summary>
     private int GetCriticalCapacityIndex(Dictionary<int, CapacityDemand> Capacities, out double CriticalCapacityValue, out double CriticalDemandValue)
     {
-      KeyValuePair<int, CapacityDemand>? nullable = new KeyValuePair<int, CapacityDemand>?();
+      KeyValuePair<int, CapacityDemand>? critical = new KeyValuePair<int, CapacityDemand>?();
       foreach (KeyValuePair<int, CapacityDemand> capacity in Capacities)
       {
         // Entries without a capacity are skipped entirely, so a not-applicable check never becomes
         // the critical tension or shear value for the interaction formulas.
-        if (capacity.Value.Capacity.HasValue && (!nullable.HasValue || capacity.Value.Ratio > nullable.Value.Value.Ratio))
-          nullable = new KeyValuePair<int, CapacityDemand>?(capacity);
+        if (capacity.Value.Capacity.HasValue && (!critical.HasValue || capacity.Value.Ratio > critical.Value.Value.Ratio))
+          critical = new KeyValuePair<int, CapacityDemand>?(capacity);
       }
-      CriticalCapacityValue = nullable.Value.Value.Capacity.Value;
-      CriticalDemandValue = nullable.Value.Value.Solicitation;
-      return nullable.Value.Key;
+      CriticalCapacityValue = critical.Value.Value.Capacity.Value;
+      CriticalDemandValue = critical.Value.Value.Solicitation;
+      return critical.Value.Key;
     }
 
     private void GetTensileCriticalCapacityValuesAtCurrent(Dictionary<int, CapacityDemand> TensileValues, out double CapacityValue, out double DemandValue)
@@ -1334,9 +1334,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     {
       if (GetFastenerSingleConcrecteConeApply())
       {
-        double? nullable = GetFastenerSingleConcreteConeCharacteristicFailureResistance(GetCriticalFastenerIndexForConcreteConeFailure());
-        double dnresult = m_designCode.FastenerConcreteConeDesignResistance(nullable.Value);
-        return new double?(dnresult);
+        double? characteristicResistance = GetFastenerSingleConcreteConeCharacteristicFailureResistance(GetCriticalFastenerIndexForConcreteConeFailure());
+        double designResistance = m_designCode.FastenerConcreteConeDesignResistance(characteristicResistance.Value);
+        return new double?(designResistance);
       }
       return new double?();
     }
@@ -1353,9 +1353,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     {
       if (GetFastenerGroupConcreteConeApply())
       {
-        double? nullable = GetFastenerGroupConcreteConeCharacteristicFailureResistance(GetCriticalGroupIndexForConcreteConeFailure());
-        double dnresult = m_designCode.FastenerConcreteConeDesignResistance(nullable.Value);
-        return new double?(dnresult);
+        double? characteristicResistance = GetFastenerGroupConcreteConeCharacteristicFailureResistance(GetCriticalGroupIndexForConcreteConeFailure());
+        double designResistance = m_designCode.FastenerConcreteConeDesignResistance(characteristicResistance.Value);
+        return new double?(designResistance);
       }
       return new double?();
     }
@@ -1372,8 +1372,8 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
       double? fastenerSingleSplittingFailureResistance = GetFastenerSingleSplittingCharacteristicFailureResistance(GetCriticalFastenerIndexForSplittingFailure());
       if (!fastenerSingleSplittingFailureResistance.HasValue)
         return new double?();
-      double dnresult = m_designCode.FastenerSplittingDesignResistance(fastenerSingleSplittingFailureResistance.Value);
-      return new double?(dnresult);
+      double designResistance = m_designCode.FastenerSplittingDesignResistance(fastenerSingleSplittingFailureResistance.Value);
+      return new double?(designResistance);
     }
 
     private double? GetFastenerGroupSplittingFailureResistance()
@@ -1383,8 +1383,8 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
       double? failureResistance = GetFastenerGroupSplittingCharacteristicFailureResistance(GetCriticalGroupIndexForSplittingFailure());
       if (!failureResistance.HasValue)
         return new double?();
-      double dnresult = m_designCode.FastenerSplittingDesignResistance(failureResistance.Value);
-      return new double?(dnresult);
+      double designResistance = m_designCode.FastenerSplittingDesignResistance(failureResistance.Value);
+      return new double?(designResistance);
     }
 
     /// <summary>
@@ -1398,8 +1398,8 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
       double? outCharacteristicResistance = GetFastenerSingleBlowOutCharacteristicFailureResistance(GetCriticalFastenerIndexForBlowOutFailure());
       if (!outCharacteristicResistance.HasValue)
         return new double?();
-      double dnresult = m_designCode.FastenerBlowOutDesignResistance(outCharacteristicResistance.Value);
-      return new double?(dnresult);
+      double designResistance = m_designCode.FastenerBlowOutDesignResistance(outCharacteristicResistance.Value);
+      return new double?(designResistance);
     }
 
     private double? GetFastenerGroupBlowOutFailureResistance()
@@ -1409,8 +1409,8 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
       double? outCharacteristicResistance = GetFastenerGroupBlowOutCharacteristicFailureResistance(GetCriticalGroupIndexForBlowOutFailure());
       if (!outCharacteristicResistance.HasValue)
         return new double?();
-      double dnresult = m_designCode.FastenerBlowOutDesignResistance(outCharacteristicResistance.Value);
-      return new double?(dnresult);
+      double designResistance = m_designCode.FastenerBlowOutDesignResistance(outCharacteristicResistance.Value);
+      return new double?(designResistance);
     }
 
     private double? GetSupplementaryTensionReinforcementSingleSteelFailure()
@@ -1431,9 +1431,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     {
       if (!GetFastenerShearCapacitiesApply())
         return new double?();
-      double? nullable = GetFastenerSinglePryOutCharacteristicFailureResistance(GetCriticalFastenerIndexForPryOutFailure());
-      double dnresult = m_designCode.FastenerConcreteConeDesignResistance(nullable.Value);
-      return new double?(dnresult);
+      double? characteristicResistance = GetFastenerSinglePryOutCharacteristicFailureResistance(GetCriticalFastenerIndexForPryOutFailure());
+      double designResistance = m_designCode.FastenerConcreteConeDesignResistance(characteristicResistance.Value);
+      return new double?(designResistance);
     }
 
     private double? GetFastenerGroupPryOutFailureResistance()
@@ -1442,9 +1442,9 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
       // reinforcement exists or no tension acts.
       if (!GetFastenerShearCapacitiesApply() || !GetFastenerGroupConcreteConeApply())
         return new double?();
-      double? nullable = GetFastenerGroupPryOutCharacteristicFailureResistance(GetCriticalGroupIndexForPryOutFailure());
-      double dnresult = m_designCode.FastenerConcreteConeDesignResistance(nullable.Value);
-      return new double?(dnresult);
+      double? characteristicResistance = GetFastenerGroupPryOutCharacteristicFailureResistance(GetCriticalGroupIndexForPryOutFailure());
+      double designResistance = m_designCode.FastenerConcreteConeDesignResistance(characteristicResistance.Value);
+      return new double?(designResistance);
     }
 
     private double? GetFastenerSingleConcreteEdgeFailureResistance()
@@ -1453,18 +1453,18 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
       // check.
       if (!GetFastenerShearCapacitiesApply() || m_reinforcement.HasShearReinforcement)
         return new double?();
-      double? nullable = GetFastenerSingleConcreteEdgeCharacteristicFailureResistance(GetCriticalFastenerIndexForConcreteEdgeFailure());
-      double dnresult = m_designCode.FastenerConcreteEdgeDesignResistance(nullable.Value);
-      return new double?(dnresult);
+      double? characteristicResistance = GetFastenerSingleConcreteEdgeCharacteristicFailureResistance(GetCriticalFastenerIndexForConcreteEdgeFailure());
+      double designResistance = m_designCode.FastenerConcreteEdgeDesignResistance(characteristicResistance.Value);
+      return new double?(designResistance);
     }
 
     private double? GetFastenerGroupConcreteEdgeFailureResistance()
     {
       if (GetFastenerShearCapacitiesApply() && GetFastenerGroupsForConcreteEdgeFailure().Count != 0 && !m_reinforcement.HasShearReinforcement)
       {
-        double? nullable = GetFastenerGroupConcreteEdgeCharacteristicFailureResistance(GetCriticalGroupIndexForConcreteEdgeFailure());
-        double dnresult = m_designCode.FastenerConcreteEdgeDesignResistance(nullable.Value);
-        return new double?(dnresult);
+        double? characteristicResistance = GetFastenerGroupConcreteEdgeCharacteristicFailureResistance(GetCriticalGroupIndexForConcreteEdgeFailure());
+        double designResistance = m_designCode.FastenerConcreteEdgeDesignResistance(characteristicResistance.Value);
+        return new double?(designResistance);
       }
       return new double?();
     }
@@ -1474,8 +1474,8 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
       if (m_reinforcement.HasShearReinforcement)
       {
         double? singleSteelCharacteristicResistance = GetSupplementaryShearReinforcementSingleSteelCharacteristicResistance(GetCriticalFastenerIndexForShearReinforcementSteelFailure());
-        double dnresult = m_designCode.SupplementaryReinforcementTensionSteelDesignResistance(singleSteelCharacteristicResistance.Value);
-        return new double?(dnresult);
+        double designResistance = m_designCode.SupplementaryReinforcementTensionSteelDesignResistance(singleSteelCharacteristicResistance.Value);
+        return new double?(designResistance);
       }
       return new double?();
     }
@@ -1815,10 +1815,10 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
     /// </summary>
     private string GetAnchorListToString(TAnchorGroups AnchorGroups, int GroupIndex)
     {
-      string str = (AnchorGroups.Anchor(GroupIndex, 0) + 1).ToString();
+      string anchorList = (AnchorGroups.Anchor(GroupIndex, 0) + 1).ToString();
       for (int index = 1; index < AnchorGroups.AnchorCount(GroupIndex); ++index)
-        str = str + ", " + (AnchorGroups.Anchor(GroupIndex, index) + 1).ToString();
-      return str;
+        anchorList = anchorList + ", " + (AnchorGroups.Anchor(GroupIndex, index) + 1).ToString();
+      return anchorList;
     }
 
     private IDataTable GetAnchorGroupsForTensileBreakoutDatatable()
