@@ -55,11 +55,11 @@ namespace Ram.Feeds
 		/// </summary>
 		private string GetIndent(int nIndent)
 		{
-			String str = "";
+			String indent = "";
 			while (nIndent-- > 0)
-				str += "  ";
+				indent += "  ";
 
-			return str;
+			return indent;
 		}
 
 		/// <summary>
