@@ -386,9 +386,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
         private double? GetBoltsShearCapacity()
         {
             int numberOfBolts = GetTotalBoltNumber();
-            int num = GetConnectorNumber();
+            int nConnectors = GetConnectorNumber();
             double krFactorLapSplice = GetKrFactorLapSplice();
-            return m_designCode.BoltGroupShearCapacity(m_bolts.Grade, m_bolts.Diameter, m_bolts.Pitch, numberOfBolts, num, krFactorLapSplice);
+            return m_designCode.BoltGroupShearCapacity(m_bolts.Grade, m_bolts.Diameter, m_bolts.Pitch, numberOfBolts, nConnectors, krFactorLapSplice);
         }
 
         /// <summary>
@@ -403,47 +403,47 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
             }
             m_designCode.ShearSlipFrictionKh(m_angle.HoleType, m_angle.SlotDirection == SlotDirection.Longitudinal);
             bool braceSlotLongitudinal = m_brace.SlotDirection == SlotDirection.Longitudinal;
-            double b = m_designCode.ShearSlipFrictionKh(m_brace.HoleType, braceSlotLongitudinal);
+            double braceKh = m_designCode.ShearSlipFrictionKh(m_brace.HoleType, braceSlotLongitudinal);
             bool gussetSlotLongitudinal = m_gusset.SlotDirection == SlotDirection.Longitudinal;
-            double b2 = m_designCode.ShearSlipFrictionKh(m_gusset.HoleType, gussetSlotLongitudinal);
+            double gussetKh = m_designCode.ShearSlipFrictionKh(m_gusset.HoleType, gussetSlotLongitudinal);
             double pretension = m_bolts.MinimumPretension;
             // Only the brace and gusset hole factors govern. The smaller one is used, so the hole
             // type with the lowest factor controls.
-            double kh = Math.Min(b, b2);
-            int num = GetConnectorNumber();
+            double kh = Math.Min(braceKh, gussetKh);
+            int nConnectors = GetConnectorNumber();
             int numberOfBolts = GetTotalBoltNumber();
             // Friction capacity counts every bolt on every angle. Example: 4 rows and 2 angles
             // give 8 bolts.
-            return m_designCode.BoltGroupFrictionShearCapacity(1, pretension, kh, m_bolts.Diameter, m_bolts.Pitch, num * numberOfBolts, m_bolts.Grade);
+            return m_designCode.BoltGroupFrictionShearCapacity(1, pretension, kh, m_bolts.Diameter, m_bolts.Pitch, nConnectors * numberOfBolts, m_bolts.Grade);
         }
 
         private double? GetBoltBearingAtClawAngle()
         {
-            double num = m_designCode.BoltSimpleBearingCapacity(m_bolts.Diameter, m_angleSection.T, GetAngleFu(), 1);
+            double phiVb = m_designCode.BoltSimpleBearingCapacity(m_bolts.Diameter, m_angleSection.T, GetAngleFu(), 1);
             double krFactorLapSplice = GetKrFactorLapSplice();
             int numberOfBolts = GetTotalBoltNumber();
             int nConnectors = GetConnectorNumber();
-            return m_designCode.BracingBoltBearingStrength(num, krFactorLapSplice, numberOfBolts, nConnectors);
+            return m_designCode.BracingBoltBearingStrength(phiVb, krFactorLapSplice, numberOfBolts, nConnectors);
         }
 
         private double? GetBoltBearingAtBrace()
         {
-            double num = m_designCode.BoltSimpleBearingCapacity(m_bolts.Diameter, m_brace.FlangeThickness, GetBraceFu(), 1);
+            double phiVb = m_designCode.BoltSimpleBearingCapacity(m_bolts.Diameter, m_brace.FlangeThickness, GetBraceFu(), 1);
             double krFactorLapSplice = GetKrFactorLapSplice();
             int numberOfBolts = GetTotalBoltNumber();
             int nConnectors = GetConnectorNumber();
-            return m_designCode.BracingBoltBearingStrength(num, krFactorLapSplice, numberOfBolts, nConnectors);
+            return m_designCode.BracingBoltBearingStrength(phiVb, krFactorLapSplice, numberOfBolts, nConnectors);
         }
 
         private double? GetBoltBearingAtGusset()
         {
-            double num = m_designCode.BoltSimpleBearingCapacity(m_bolts.Diameter, m_gusset.Thickness, GetGussetPlateFu(), 1);
+            double phiVb = m_designCode.BoltSimpleBearingCapacity(m_bolts.Diameter, m_gusset.Thickness, GetGussetPlateFu(), 1);
             double krFactorLapSplice = GetKrFactorLapSplice();
             int numberOfBolts = GetTotalBoltNumber();
             // The gusset is a single plate between the angles, so it is counted once whatever the
             // connector count.
             int nConnectors = 1;
-            return m_designCode.BracingBoltBearingStrength(num, krFactorLapSplice, numberOfBolts, nConnectors);
+            return m_designCode.BracingBoltBearingStrength(phiVb, krFactorLapSplice, numberOfBolts, nConnectors);
         }
 
         private double? GetBoltTearingAtClawAngle()
@@ -456,11 +456,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
                 return null;
             }
             double edgeDistanceTearOut = m_designCode.BraceEdgeDistanceTearout(m_angle.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltAngleLongitudinalHoleSize());
-            double num = m_designCode.BoltTearOutCapacity(edgeDistanceTearOut, m_angleSection.T, GetAngleFu(), 1);
+            double phiVbt = m_designCode.BoltTearOutCapacity(edgeDistanceTearOut, m_angleSection.T, GetAngleFu(), 1);
             double krFactorLapSplice = GetKrFactorLapSplice();
             int numberOfBolts = GetTotalBoltNumber();
             int nConnectors = GetConnectorNumber();
-            return m_designCode.BracingBoltTearOutStrength(num, krFactorLapSplice, numberOfBolts, nConnectors);
+            return m_designCode.BracingBoltTearOutStrength(phiVbt, krFactorLapSplice, numberOfBolts, nConnectors);
         }
 
         private double? GetBoltTearingAtBrace()
@@ -470,11 +470,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
                 return null;
             }
             double edgeDistanceTearOut = m_designCode.BraceEdgeDistanceTearout(m_brace.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltBraceLongitudinalHoleSize());
-            double num = m_designCode.BoltTearOutCapacity(edgeDistanceTearOut, m_brace.FlangeThickness, GetBraceFu(), 1);
+            double phiVbt = m_designCode.BoltTearOutCapacity(edgeDistanceTearOut, m_brace.FlangeThickness, GetBraceFu(), 1);
             double krFactorLapSplice = GetKrFactorLapSplice();
             int numberOfBolts = GetTotalBoltNumber();
             int nConnectors = GetConnectorNumber();
-            return m_designCode.BracingBoltTearOutStrength(num, krFactorLapSplice, numberOfBolts, nConnectors);
+            return m_designCode.BracingBoltTearOutStrength(phiVbt, krFactorLapSplice, numberOfBolts, nConnectors);
         }
 
         private double? GetBoltTearingAtGusset()
@@ -484,11 +484,11 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
                 return null;
             }
             double edgeDistanceTearOut = m_designCode.BraceEdgeDistanceTearout(m_gusset.LongitudinalEdgeDistance, m_bolts.LongitudinalSpacing, GetBoltGussetLongitudinalHoleSize());
-            double num = m_designCode.BoltTearOutCapacity(edgeDistanceTearOut, m_gusset.Thickness, GetGussetPlateFu());
+            double phiVbt = m_designCode.BoltTearOutCapacity(edgeDistanceTearOut, m_gusset.Thickness, GetGussetPlateFu());
             double krFactorLapSplice = GetKrFactorLapSplice();
             int numberOfBolts = GetTotalBoltNumber();
             int nConnectors = 1;
-            return m_designCode.BracingBoltTearOutStrength(num, krFactorLapSplice, numberOfBolts, nConnectors);
+            return m_designCode.BracingBoltTearOutStrength(phiVbt, krFactorLapSplice, numberOfBolts, nConnectors);
         }
 
         private double? GetClawAngleTensionYielding()
@@ -506,19 +506,19 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
             {
                 return null;
             }
-            double num;
+            double kt;
             // The net-section factor is lower, 0.75 rather than 0.85, only when the legs differ
             // and the short leg is the one lying over the gusset.
             if (IsUnequalLegClawAngle() && !m_angle.LongLegOverGusset)
             {
-                num = 0.75;
+                kt = 0.75;
             }
             else
             {
-                num = 0.85;
+                kt = 0.85;
             }
             double nt = m_designCode.NetAreaTensionMember(m_angleSection.Area, GetBoltsRowsTransversely(), GetBoltAngleTransversalHoleSize(), m_angleSection.T, GetConnectorNumber() * GetBoltsRowsTransversely());
-            return m_designCode.TensionRuptureNetSection(num, nt, GetAngleFu());
+            return m_designCode.TensionRuptureNetSection(kt, nt, GetAngleFu());
         }
 
         private double? GetBlockShearRuptureAtClawAngle()
@@ -585,9 +585,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.ClawAngles
             // 35, setback 15 and spacing 70 give max(85, 70) = 85.
             double a = 0.65; 
             double l = Math.Max(2 * m_angle.LongitudinalEdgeDistance + m_brace.Setback, m_bolts.LongitudinalSpacing);
-            double num = 1.0;
+            double kf = 1.0;
             int nConnectors = GetConnectorNumber();
-            return m_designCode.DesignAngleCompressiveStrength(m_angleSection.Area, m_angleSection.rz, GetAngleFy(), l, a, num, nConnectors);
+            return m_designCode.DesignAngleCompressiveStrength(m_angleSection.Area, m_angleSection.rz, GetAngleFy(), l, a, kf, nConnectors);
         }
 
         private SmallDimensionCheckConstrains CheckEdgeDistance(HoleTypes holeType, bool hasVerticalStress, SlotDirection slotDirection, double diameter, double centerEdgeDistance)
