@@ -390,20 +390,20 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
         ReferencesStorage.Enabled = false;
         CapacityDemand capacityDemand1 = new CapacityDemand(CapacityFunction(0), Demand(0));
         double ratio = capacityDemand1.Ratio;
-        int num = 0;
+        int criticalIndex = 0;
         for (int Index = 1; Index < Count; ++Index)
         {
           capacityDemand1 = new CapacityDemand(CapacityFunction(Index), Demand(Index));
-          double index = capacityDemand1.Ratio;
+          double candidateRatio = capacityDemand1.Ratio;
           // Strictly greater wins, so on equal ratios the lower index is kept. A NaN ratio also
           // passes this test and replaces the current pick.
-          if (!(index <= ratio))
+          if (!(candidateRatio <= ratio))
           {
-            ratio = index;
-            num = Index;
+            ratio = candidateRatio;
+            criticalIndex = Index;
           }
         }
-        return num;
+        return criticalIndex;
       }
       finally
       {
@@ -464,8 +464,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 
     private double GetConcreteBaseEffectiveDepth(double hef, double c1)
     {
-      double num = m_reinforcement.HasShearReinforcement ? m_designCode.FastenerConcreteBaseEffectiveDepth(m_concreteBase.Thickness, GetShearReinforcementDiameter()) : m_designCode.FastenerConcreteBaseEffectiveDepth(m_concreteBase.Thickness, 0.0);
-      return m_designCode.FastenerConcreteBaseMaximumEffectiveDepth(num, hef, c1);
+      double effectiveDepth = m_reinforcement.HasShearReinforcement ? m_designCode.FastenerConcreteBaseEffectiveDepth(m_concreteBase.Thickness, GetShearReinforcementDiameter()) : m_designCode.FastenerConcreteBaseEffectiveDepth(m_concreteBase.Thickness, 0.0);
+      return m_designCode.FastenerConcreteBaseMaximumEffectiveDepth(effectiveDepth, hef, c1);
     }
 
     private double GetShearReinforcementDiameter()
@@ -564,13 +564,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     private void CalculateFastenerGroupEccentricitiesForConcreteConeResistance(int groupIndex, out double ex, out double ey)
     {
       xyz[] coordinates = new xyz[GetFastenerGroupsForConcreteConeFailure().AnchorCount(groupIndex)];
-      double[] numArray = new double[GetFastenerGroupsForConcreteConeFailure().AnchorCount(groupIndex)];
+      double[] tensions = new double[GetFastenerGroupsForConcreteConeFailure().AnchorCount(groupIndex)];
       for (int index = 0; index < GetFastenerGroupsForConcreteConeFailure().AnchorCount(groupIndex); ++index)
       {
         coordinates[index] = m_fasteners.Coordinates[GetFastenerGroupsForConcreteConeFailure().Anchor(groupIndex, index)];
-        numArray[index] = GetFastenerTension(GetFastenerGroupsForConcreteConeFailure().Anchor(groupIndex, index));
+        tensions[index] = GetFastenerTension(GetFastenerGroupsForConcreteConeFailure().Anchor(groupIndex, index));
       }
-      AnchorGroupsEccentricityCalculator eccentricityCalculator = new AnchorGroupsEccentricityCalculator(coordinates, numArray);
+      AnchorGroupsEccentricityCalculator eccentricityCalculator = new AnchorGroupsEccentricityCalculator(coordinates, tensions);
       ex = Math.Abs(eccentricityCalculator.EccentricityInX);
       ey = Math.Abs(eccentricityCalculator.EccentricityInY);
     }
@@ -590,15 +590,15 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 
     private void CalculateFastenerGroupEccentricitiesForBlowOutResistance(int groupIndex, out double ex, out double ey)
     {
-      int num = GetFastenerGroupsForBlowOutFailure().AnchorCount(groupIndex);
-      xyz[] coordinates = new xyz[num];
-      double[] numArray = new double[num];
-      for (int index = 0; index < num; ++index)
+      int anchorCount = GetFastenerGroupsForBlowOutFailure().AnchorCount(groupIndex);
+      xyz[] coordinates = new xyz[anchorCount];
+      double[] tensions = new double[anchorCount];
+      for (int index = 0; index < anchorCount; ++index)
       {
         coordinates[index] = m_fasteners.Coordinates[GetFastenerGroupsForBlowOutFailure().Anchor(groupIndex, index)];
-        numArray[index] = GetFastenerTension(GetFastenerGroupsForBlowOutFailure().Anchor(groupIndex, index));
+        tensions[index] = GetFastenerTension(GetFastenerGroupsForBlowOutFailure().Anchor(groupIndex, index));
       }
-      AnchorGroupsEccentricityCalculator eccentricityCalculator = new AnchorGroupsEccentricityCalculator(coordinates, numArray);
+      AnchorGroupsEccentricityCalculator eccentricityCalculator = new AnchorGroupsEccentricityCalculator(coordinates, tensions);
       ex = eccentricityCalculator.EccentricityInX;
       ey = eccentricityCalculator.EccentricityInY;
     }
@@ -807,9 +807,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     private double? GetFastenerSinglePryOutCharacteristicFailureResistance(int fastenerIndex)
     {
       double coneCharacteristicResistanceFactor = m_designCode.FastenerPryOutCharacteristicResistanceFactor(m_reinforcement.HasShearReinforcement);
-      double? nullable = GetFastenerSingleConcreteConeCharacteristicFailureResistance(fastenerIndex);
-      double dnresult = m_designCode.FastenerPryOutCharacteristicResistance(coneCharacteristicResistanceFactor, nullable.Value);
-      return new double?(dnresult);
+      double? coneResistance = GetFastenerSingleConcreteConeCharacteristicFailureResistance(fastenerIndex);
+      double pryOutResistance = m_designCode.FastenerPryOutCharacteristicResistance(coneCharacteristicResistanceFactor, coneResistance.Value);
+      return new double?(pryOutResistance);
     }
 
     private int GetCriticalFastenerIndexForPryOutFailure()
@@ -820,9 +820,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     private double? GetFastenerGroupPryOutCharacteristicFailureResistance(int groupIndex)
     {
       double cCharacteristicResistanceFactor = m_designCode.FastenerPryOutCharacteristicResistanceFactor(m_reinforcement.HasShearReinforcement);
-      double? nullable = GetFastenerGroupConcreteConeCharacteristicFailureResistance(groupIndex);
-      double dnresult = m_designCode.FastenerPryOutCharacteristicResistance(cCharacteristicResistanceFactor, nullable.Value);
-      return new double?(dnresult);
+      double? coneResistance = GetFastenerGroupConcreteConeCharacteristicFailureResistance(groupIndex);
+      double pryOutResistance = m_designCode.FastenerPryOutCharacteristicResistance(cCharacteristicResistanceFactor, coneResistance.Value);
+      return new double?(pryOutResistance);
     }
 
     private int GetCriticalGroupIndexForPryOutFailure()
@@ -904,8 +904,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     /// </summary>
     private double GetShearAngleAlphaV()
     {
-      double num = Math.Abs(Math.Atan(m_loads.Shear / m_loads.TransversalShear));
-      return Math.PI / 2.0 - num;
+      double shearAngle = Math.Abs(Math.Atan(m_loads.Shear / m_loads.TransversalShear));
+      return Math.PI / 2.0 - shearAngle;
     }
 
     private int GetCriticalGroupIndexForConcreteEdgeFailure()
@@ -955,18 +955,18 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 
     private double GetFastenerGroupTension(TAnchorGroups fastenerGroups, int groupIndex)
     {
-      double num = 0.0;
+      double groupTension = 0.0;
       for (int FastenerIndex = 0; FastenerIndex < fastenerGroups.AnchorCount(groupIndex); ++FastenerIndex)
-        num += GetFastenerTension(fastenerGroups.Anchor(groupIndex, FastenerIndex));
-      return num;
+        groupTension += GetFastenerTension(fastenerGroups.Anchor(groupIndex, FastenerIndex));
+      return groupTension;
     }
 
     private double GetFastenerGroupShear(TAnchorGroups fastenerGroups, int groupIndex)
     {
-      double num = 0.0;
+      double groupShear = 0.0;
       for (int AnchorIndex = 0; AnchorIndex < fastenerGroups.AnchorCount(groupIndex); ++AnchorIndex)
-        num += GetFastenerShear(fastenerGroups.Anchor(groupIndex, AnchorIndex));
-      return num;
+        groupShear += GetFastenerShear(fastenerGroups.Anchor(groupIndex, AnchorIndex));
+      return groupShear;
     }
 
     private double GetFastenerGroupTensionForConcreteConeFailure(int groupIndex)
@@ -1135,21 +1135,21 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 
     /// <summary>
     /// Picks the entry with the highest ratio among those that have a capacity. At least one entry
-    /// must have a capacity, otherwise reading nullable.Value throws InvalidOperationException.
+    /// must have a capacity, otherwise reading critical.Value throws InvalidOperationException.
     /// </summary>
     private int GetCriticalCapacityIndex(Dictionary<int, CapacityDemand> Capacities, out double CriticalCapacityValue, out double CriticalDemandValue)
     {
-      KeyValuePair<int, CapacityDemand>? nullable = new KeyValuePair<int, CapacityDemand>?();
+      KeyValuePair<int, CapacityDemand>? critical = new KeyValuePair<int, CapacityDemand>?();
       foreach (KeyValuePair<int, CapacityDemand> capacity in Capacities)
       {
         // Entries without a capacity are skipped entirely, so a not-applicable check never becomes
         // the critical tension or shear value for the interaction formulas.
-        if (capacity.Value.Capacity.HasValue && (!nullable.HasValue || capacity.Value.Ratio > nullable.Value.Value.Ratio))
-          nullable = new KeyValuePair<int, CapacityDemand>?(capacity);
+        if (capacity.Value.Capacity.HasValue && (!critical.HasValue || capacity.Value.Ratio > critical.Value.Value.Ratio))
+          critical = new KeyValuePair<int, CapacityDemand>?(capacity);
       }
-      CriticalCapacityValue = nullable.Value.Value.Capacity.Value;
-      CriticalDemandValue = nullable.Value.Value.Solicitation;
-      return nullable.Value.Key;
+      CriticalCapacityValue = critical.Value.Value.Capacity.Value;
+      CriticalDemandValue = critical.Value.Value.Solicitation;
+      return critical.Value.Key;
     }
 
     private void GetTensileCriticalCapacityValuesAtCurrent(Dictionary<int, CapacityDemand> TensileValues, out double CapacityValue, out double DemandValue)
@@ -1280,10 +1280,10 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
 
     private double GetMaximumFastenerShear()
     {
-      double num = 0.0;
+      double maximumShear = 0.0;
       if (GetFastenerShearCapacitiesApply())
-        num = m_designCode.BasePlateDesignAxis != BasePlateDesignAxisOption.ResultantAxis ? GetFastenerShear(0) : GetFastenerShearResultant();
-      return num;
+        maximumShear = m_designCode.BasePlateDesignAxis != BasePlateDesignAxisOption.ResultantAxis ? GetFastenerShear(0) : GetFastenerShearResultant();
+      return maximumShear;
     }
 
     private double GetFastenerSinglePryOutFailureCriticalShear()
@@ -1353,9 +1353,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     {
       if (GetFastenerSingleConcrecteConeApply())
       {
-        double? nullable = GetFastenerSingleConcreteConeCharacteristicFailureResistance(GetCriticalFastenerIndexForConcreteConeFailure());
-        double dnresult = m_designCode.FastenerConcreteConeDesignResistance(nullable.Value);
-        return new double?(dnresult);
+        double? characteristicResistance = GetFastenerSingleConcreteConeCharacteristicFailureResistance(GetCriticalFastenerIndexForConcreteConeFailure());
+        double designResistance = m_designCode.FastenerConcreteConeDesignResistance(characteristicResistance.Value);
+        return new double?(designResistance);
       }
       return new double?();
     }
@@ -1372,9 +1372,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     {
       if (GetFastenerGroupConcreteConeApply())
       {
-        double? nullable = GetFastenerGroupConcreteConeCharacteristicFailureResistance(GetCriticalGroupIndexForConcreteConeFailure());
-        double dnresult = m_designCode.FastenerConcreteConeDesignResistance(nullable.Value);
-        return new double?(dnresult);
+        double? characteristicResistance = GetFastenerGroupConcreteConeCharacteristicFailureResistance(GetCriticalGroupIndexForConcreteConeFailure());
+        double designResistance = m_designCode.FastenerConcreteConeDesignResistance(characteristicResistance.Value);
+        return new double?(designResistance);
       }
       return new double?();
     }
@@ -1391,8 +1391,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
       double? fastenerSingleSplittingFailureResistance = GetFastenerSingleSplittingCharacteristicFailureResistance(GetCriticalFastenerIndexForSplittingFailure());
       if (!fastenerSingleSplittingFailureResistance.HasValue)
         return new double?();
-      double dnresult = m_designCode.FastenerSplittingDesignResistance(fastenerSingleSplittingFailureResistance.Value);
-      return new double?(dnresult);
+      double designResistance = m_designCode.FastenerSplittingDesignResistance(fastenerSingleSplittingFailureResistance.Value);
+      return new double?(designResistance);
     }
 
     private double? GetFastenerGroupSplittingFailureResistance()
@@ -1402,8 +1402,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
       double? failureResistance = GetFastenerGroupSplittingCharacteristicFailureResistance(GetCriticalGroupIndexForSplittingFailure());
       if (!failureResistance.HasValue)
         return new double?();
-      double dnresult = m_designCode.FastenerSplittingDesignResistance(failureResistance.Value);
-      return new double?(dnresult);
+      double designResistance = m_designCode.FastenerSplittingDesignResistance(failureResistance.Value);
+      return new double?(designResistance);
     }
 
     /// <summary>
@@ -1415,8 +1415,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
       double? outCharacteristicResistance = GetFastenerSingleBlowOutCharacteristicFailureResistance(GetCriticalFastenerIndexForBlowOutFailure());
       if (!outCharacteristicResistance.HasValue)
         return new double?();
-      double dnresult = m_designCode.FastenerBlowOutDesignResistance(outCharacteristicResistance.Value);
-      return new double?(dnresult);
+      double designResistance = m_designCode.FastenerBlowOutDesignResistance(outCharacteristicResistance.Value);
+      return new double?(designResistance);
     }
 
     private double? GetFastenerGroupBlowOutFailureResistance()
@@ -1426,8 +1426,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
       double? outCharacteristicResistance = GetFastenerGroupBlowOutCharacteristicFailureResistance(GetCriticalGroupIndexForBlowOutFailure());
       if (!outCharacteristicResistance.HasValue)
         return new double?();
-      double dnresult = m_designCode.FastenerBlowOutDesignResistance(outCharacteristicResistance.Value);
-      return new double?(dnresult);
+      double designResistance = m_designCode.FastenerBlowOutDesignResistance(outCharacteristicResistance.Value);
+      return new double?(designResistance);
     }
 
     private double? GetSupplementaryTensionReinforcementSingleSteelFailure()
@@ -1460,9 +1460,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     {
       if (!GetFastenerShearCapacitiesApply())
         return new double?();
-      double? nullable = GetFastenerSinglePryOutCharacteristicFailureResistance(GetCriticalFastenerIndexForPryOutFailure());
-      double dnresult = m_designCode.FastenerConcreteConeDesignResistance(nullable.Value);
-      return new double?(dnresult);
+      double? characteristicResistance = GetFastenerSinglePryOutCharacteristicFailureResistance(GetCriticalFastenerIndexForPryOutFailure());
+      double designResistance = m_designCode.FastenerConcreteConeDesignResistance(characteristicResistance.Value);
+      return new double?(designResistance);
     }
 
     private double? GetFastenerGroupPryOutFailureResistance()
@@ -1471,9 +1471,9 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
       // reinforcement exists or no tension acts.
       if (!GetFastenerShearCapacitiesApply() || !GetFastenerGroupConcreteConeApply())
         return new double?();
-      double? nullable = GetFastenerGroupPryOutCharacteristicFailureResistance(GetCriticalGroupIndexForPryOutFailure());
-      double dnresult = m_designCode.FastenerConcreteConeDesignResistance(nullable.Value);
-      return new double?(dnresult);
+      double? characteristicResistance = GetFastenerGroupPryOutCharacteristicFailureResistance(GetCriticalGroupIndexForPryOutFailure());
+      double designResistance = m_designCode.FastenerConcreteConeDesignResistance(characteristicResistance.Value);
+      return new double?(designResistance);
     }
 
     private double? GetFastenerSingleConcreteEdgeFailureResistance()
@@ -1482,18 +1482,18 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
       // check.
       if (!GetFastenerShearCapacitiesApply() || m_reinforcement.HasShearReinforcement)
         return new double?();
-      double? nullable = GetFastenerSingleConcreteEdgeCharacteristicFailureResistance(GetCriticalFastenerIndexForConcreteEdgeFailure());
-      double dnresult = m_designCode.FastenerConcreteEdgeDesignResistance(nullable.Value);
-      return new double?(dnresult);
+      double? characteristicResistance = GetFastenerSingleConcreteEdgeCharacteristicFailureResistance(GetCriticalFastenerIndexForConcreteEdgeFailure());
+      double designResistance = m_designCode.FastenerConcreteEdgeDesignResistance(characteristicResistance.Value);
+      return new double?(designResistance);
     }
 
     private double? GetFastenerGroupConcreteEdgeFailureResistance()
     {
       if (GetFastenerShearCapacitiesApply() && GetFastenerGroupsForConcreteEdgeFailure().Count != 0 && !m_reinforcement.HasShearReinforcement)
       {
-        double? nullable = GetFastenerGroupConcreteEdgeCharacteristicFailureResistance(GetCriticalGroupIndexForConcreteEdgeFailure());
-        double dnresult = m_designCode.FastenerConcreteEdgeDesignResistance(nullable.Value);
-        return new double?(dnresult);
+        double? characteristicResistance = GetFastenerGroupConcreteEdgeCharacteristicFailureResistance(GetCriticalGroupIndexForConcreteEdgeFailure());
+        double designResistance = m_designCode.FastenerConcreteEdgeDesignResistance(characteristicResistance.Value);
+        return new double?(designResistance);
       }
       return new double?();
     }
@@ -1503,8 +1503,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
       if (m_reinforcement.HasShearReinforcement)
       {
         double? singleSteelCharacteristicResistance = GetSupplementaryShearReinforcementSingleSteelCharacteristicResistance(GetCriticalFastenerIndexForShearReinforcementSteelFailure());
-        double dnresult = m_designCode.SupplementaryReinforcementTensionSteelDesignResistance(singleSteelCharacteristicResistance.Value);
-        return new double?(dnresult);
+        double designResistance = m_designCode.SupplementaryReinforcementTensionSteelDesignResistance(singleSteelCharacteristicResistance.Value);
+        return new double?(designResistance);
       }
       return new double?();
     }
@@ -1686,16 +1686,16 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     /// </summary>
     private double GetAnchorMinimumSpacing()
     {
-      double num = m_concreteBase.LongitudinalDim;
+      double minimumSpacing = m_concreteBase.LongitudinalDim;
       for (int index1 = 0; index1 <= m_fasteners.Count - 2; ++index1)
       {
         for (int index2 = index1 + 1; index2 < m_fasteners.Count; ++index2)
         {
-          if (num > GetAnchorSpacing(index1, index2))
-            num = GetAnchorSpacing(index1, index2);
+          if (minimumSpacing > GetAnchorSpacing(index1, index2))
+            minimumSpacing = GetAnchorSpacing(index1, index2);
         }
       }
-      return num;
+      return minimumSpacing;
     }
 
     private double GetAnchorSpacing(int AnchorIndex1, int AnchorIndex2)
