@@ -44,13 +44,13 @@ namespace ASConnectionDesign.AS4100_1998.Design.BracingConnections {
         /// from the current gusset load.
         /// </summary>
         private void CreateLoads_CreateBraceLoad_AddLoad(BracePosition index) {
-            double num = m_loads.BraceAxial(index);
-            m_bracesLoads[index].Assign(m_loads.Description, num, m_loads.LoadType);
+            double braceAxial = m_loads.BraceAxial(index);
+            m_bracesLoads[index].Assign(m_loads.Description, braceAxial, m_loads.LoadType);
             TBrace brace = GetBrace(index);
             // Web and flange shares split the axial load in proportion to area, e.g. 300 kN on a
             // section of 4000 mm² with 1200 mm² of web gives 90 kN to the web.
-            m_webLoads[index].Assign(m_loads.Description, num * brace.WebArea / brace.SectionArea, m_loads.LoadType);
-            m_flangeLoads[index].Assign(m_loads.Description, num * brace.FlangeArea / brace.SectionArea, m_loads.LoadType);
+            m_webLoads[index].Assign(m_loads.Description, braceAxial * brace.WebArea / brace.SectionArea, m_loads.LoadType);
+            m_flangeLoads[index].Assign(m_loads.Description, braceAxial * brace.FlangeArea / brace.SectionArea, m_loads.LoadType);
         }
 
         private void CreateLoads_CreateBraceLoad(BracePosition index) {
