@@ -230,8 +230,7 @@ namespace AISCConnectionDesign
             if (m_designer == null)
                 return;
 
-            // The cast to TMember fails when the brace at this position is not a TMember, and a
-            // missing brace gives null here.
+            // A missing brace at this position gives null here.
             m_designer.ReportTitle(LanguageReport.InterfaceBetween(GetBrace(Index).Location));
         }
 

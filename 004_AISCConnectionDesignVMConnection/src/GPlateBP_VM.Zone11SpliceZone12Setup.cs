@@ -572,8 +572,6 @@ namespace AISCConnectionDesignVM.Connections
                 403,
                 404
             };
-                // The cast is needed because IsActive is reached through IConnection, not through
-                // IGPlateBP.
                 return ids.Any(i => mConnection.IsActive(i));
             }
 

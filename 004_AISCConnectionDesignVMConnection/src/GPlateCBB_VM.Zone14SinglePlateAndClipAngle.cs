@@ -41,9 +41,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    // The cast is needed because IConnection in this file is an alias for
-                    // IGPlateCBB, while IsActive is defined on the framework's IConnection. The id
-                    // passed here must equal the id in the PropertyAttribute above. If they
+                    // The id passed here must equal the id in the PropertyAttribute above. If they
                     // differ, the field is shown or hidden according to some other setting.
                     return mConnection.IsActive(396);
                 }

@@ -27,10 +27,10 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return (new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(0), AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(1), AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(2), AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(3), AISCStrings.DROPDOWN_JOA_0000009F),
+                        new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>(2, AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>(3, AISCStrings.DROPDOWN_JOA_0000009F),
                     });
                 }
             }
@@ -216,8 +216,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return (new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(0), AISCStrings.DROPDOWN_JOA_00000083),
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(1), AISCStrings.DROPDOWN_JOA_00000082),
+                        new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_00000083),
+                        new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_00000082),
                     });
                 }
             }

@@ -41,9 +41,8 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(868)]
             public bool IsVisibleLRBrace_Splice_Bolts_bolt_HT
             {
-                // The cast to IConnection is how IsActive is reached, since mConnection is typed
-                // as IGPlateCBB. The field is shown only while id 868 is active, so this must use
-                // the same id as the PropertyValues attribute above.
+                // The field is shown only while id 868 is active, so this must use the same id as
+                // the PropertyValues attribute above.
                 get { return mConnection.IsActive(868); }
             }
             #endregion

@@ -700,14 +700,9 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             // This joint-derived edge distance sits between the connection's edge distances and
-            // the welds. It is the only value in this folder read through a cast.
+            // the welds.
             if (mConnection.UpperConnectorBeamClipAnglesSupportLeH_Visible())
             {
-                // The joint field is declared as ChevronGussetJointDXF, but this member is read
-                // through an explicit cast to ChevronGussetJoint. If the object held is not a
-                // ChevronGussetJoint, the cast throws InvalidCastException here and the rest of
-                // the report is never written. The other joint members in this method are read
-                // without a cast.
                 Reporter.Value(AISCStrings.LABEL_SCR_00000182, Quantity.FromSample(mJoint.UpperConnectorBeamClipAnglesSupportLeH, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
             }
 
@@ -1674,9 +1669,6 @@ namespace AISCConnectionDesignVM.Connections
 
             if (mConnection.LowerConnectorBeamClipAnglesSupportLeH_Visible())
             {
-                // This uses the same explicit cast as the upper clip-angle block. It throws
-                // InvalidCastException when the stored joint is not a ChevronGussetJoint, and Run
-                // then stops partway with several titles still open.
                 Reporter.Value(AISCStrings.LABEL_SCR_00000182, Quantity.FromSample(mJoint.LowerConnectorBeamClipAnglesSupportLeH, Quantity.ParsePersistenceString("0 in")).ToUnitSystem().ToSmartString());
             }
 

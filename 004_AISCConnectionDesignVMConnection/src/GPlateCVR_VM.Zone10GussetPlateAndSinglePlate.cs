@@ -191,8 +191,6 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    // The cast to IConnection is needed because IsActive is reached through that
-                    // interface.
                     return this.mConnection.IsActive(291);
                 }
             }

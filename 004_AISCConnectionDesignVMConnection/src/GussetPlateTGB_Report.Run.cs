@@ -182,9 +182,8 @@ namespace AISCConnectionDesignVM.Connections
             // item is active, so a branch that does not apply leaves no line here.
             Reporter.TitleBegin(AISCStrings.LABEL_MAR_00000055); //Has Branch
             // A field is written only when IsActive reports its Item as active for this
-            // connection. An inactive field leaves no line at all, not a blank or a default. The
-            // explicit cast to CDFConnection throws InvalidCastException if mConnection is not
-            // one. IsActive receives the Item member's numeric value.
+            // connection. An inactive field leaves no line at all, not a blank or a default.
+            // IsActive receives the Item member's numeric value.
             if (mConnection.IsActive((int)GussetPlateTGBVM.Item.HasURBranch))
                Reporter.Value(AISCStrings.LABEL_SER_00000056, mConnection.HasURBranch.ToYesNoString()); //Has Upper Right Branch
             if (mConnection.IsActive((int)GussetPlateTGBVM.Item.HasUBranch))

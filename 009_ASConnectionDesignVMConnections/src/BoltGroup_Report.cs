@@ -100,8 +100,7 @@ namespace ASConnectionDesignVM.Connections
             }
             if (mConnection.IsActive(12))
             {
-                // The bolt coordinates are passed on as a table, so this cast requires the
-                // coordinates object to implement IDataTable or the report throws.
+                // The bolt coordinates are passed on as a table.
                 Reporter.DataTable(ASStrings.LABEL_GON_00000004, mConnection.BoltsCoordinates);
             }
             if (mConnection.IsActive(13))

@@ -35,8 +35,6 @@ namespace ASConnectionDesignVM.Connections
         /// </summary>
         private bool IsActive(int id)
         {
-            // The cast sends the check to the IsActive defined on CDFConnection, whatever members
-            // the concrete connection type declares itself.
             return mConnection.IsActive(id);
         }
 

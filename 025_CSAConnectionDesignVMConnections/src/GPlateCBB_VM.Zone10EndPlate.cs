@@ -52,9 +52,6 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    // The cast reaches IsActive through the IConnection interface. If mConnection
-                    // did not implement IConnection, "as" would give null and this call would
-                    // throw a NullReferenceException rather than hide the input.
                     return mConnection.IsActive(208);
                 }
             }

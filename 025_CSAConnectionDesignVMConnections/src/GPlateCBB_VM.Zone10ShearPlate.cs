@@ -92,8 +92,7 @@ namespace CSAConnectionDesignVM.Connections
 				get { return mConnection.LColCnx_CA_BP_bolts_nrow; }
 				set
 				{
-					// The cast to int has no effect here because nrow is read as an int. The early
-					// return keeps notifications for real changes only.
+					// The early return keeps notifications for real changes only.
 					if (mConnection.LColCnx_CA_BP_bolts_nrow == value) return;
 					mConnection.LColCnx_CA_BP_bolts_nrow = value;
 					NotifyPropertiesChanged();

@@ -86,9 +86,8 @@
                        [Property(395, "LABEL_SER_00000025", typeof(CSAStrings), OrderIndex = 28, Html = "BoltsGroupAS", IsLeading = false)]
                        public int URBeamCnx_CA_SP_bolts_nrow
                        {
-                          // The bolt row count is read through an int cast; the setter stores the
-                          // int straight back with no range check, so zero or negative counts
-                          // reach the connection as given.
+                          // The bolt row count is read as an int; the setter stores the int straight back
+                          // with no range check, so zero or negative counts reach the connection as given.
                           get => mConnection.URBeamCnx_CA_SP_bolts_nrow;
                           set
                           {

@@ -39,8 +39,6 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_ncol)]
             public bool IsVisibleLRBrace_Splice_Bolts_ncol
             {
-                // The cast to IConnection is needed because IsActive is reached through that
-                // interface, not through the connection's own type.
                 get { return mConnection.IsActive((int)EGPlateCBBIndex.cnLRBrace_Splice_Bolts_ncol); }
             }
 

@@ -27,7 +27,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return Convert.ToInt32((int)mConnection.URBranch_Claw_Bolts_bolt_HT);
+                    return (int)mConnection.URBranch_Claw_Bolts_bolt_HT;
                 }
                 set
                 {
@@ -79,7 +79,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return Convert.ToInt32((int)mConnection.URBranch_Claw_Bolts_bolt_VertSlot);
+                    return (int)mConnection.URBranch_Claw_Bolts_bolt_VertSlot;
                 }
                 set
                 {
@@ -351,7 +351,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return Convert.ToInt32((int)mConnection.URBranch_Splice_Bolts_bolt_HT);
+                    return (int)mConnection.URBranch_Splice_Bolts_bolt_HT;
                 }
                 set
                 {
@@ -387,7 +387,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return Convert.ToInt32((int)mConnection.URBranch_Splice_Bolts_bolt_VertSlot);
+                    return (int)mConnection.URBranch_Splice_Bolts_bolt_VertSlot;
                 }
                 set
                 {

@@ -133,9 +133,7 @@ namespace ENConnectionDesignVM.Connections
             // value.
             Reporter.TitleBegin(ENStrings.LABEL_SCR_00000072);
             if (mConnection.IsActive(0x5D)) { Reporter.Value(ENStrings.LABEL_SCR_00000068, mConnection.AnchorGeometry.Description()); }
-            // The explicit cast throws InvalidCastException if AnchorCoordinates does not
-            // implement IDataTable. The anchor coordinates are emitted as a table rather than a
-            // single value.
+            // The anchor coordinates are emitted as a table rather than a single value.
             if (mConnection.IsActive(0x5E)) { Reporter.DataTable(ENStrings.LABEL_SCR_00000069, mConnection.AnchorCoordinates); }
             // Counts are integers and use plain ToString, with no unit conversion.
             if (mConnection.IsActive(0x5F)) { Reporter.Value(ENStrings.LABEL_SCR_0000006A, mConnection.AnchorsNrRows.ToString()); }

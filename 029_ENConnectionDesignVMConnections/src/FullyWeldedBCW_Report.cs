@@ -56,9 +56,8 @@ namespace ENConnectionDesignVM.Connections
 			Reporter.TitleBegin(ENStrings.LABEL_SCR_00000096);
 			Reporter.TitleBegin(ENStrings.LABEL_SCR_00000015);
 			Reporter.TitleBegin(ENStrings.LABEL_SCR_00000087);
-			// The cast is needed to reach IsActive on CDFConnection. The field IDs run in order
-			// from 34 to 55 across the whole report, so an added or reordered value needs its own
-			// matching id.
+			// The field IDs run in order from 34 to 55 across the whole report, so an added or
+			// reordered value needs its own matching id.
 			if (mConnection.IsActive(34))
 			{
 				Reporter.Value(ENStrings.LABEL_SCR_000000A3, mConnection.BeamSection);

@@ -54,8 +54,6 @@ namespace ENConnectionDesignVM.Connections
             [PropertyVisible(344)]
             public bool IsVisibleLLBrace_DC_EndTeeSection
             {
-                // The cast to IConnection is needed to reach IsActive through that interface.
-                // Every visibility getter here uses the same pattern.
                 get { return mConnection.IsActive(344); }
             }
 

@@ -31,7 +31,7 @@ namespace ENConnectionDesignVM.Connections
                 "LABEL_SCR_0000009B", typeof(ENStrings), OrderIndex = 0, Html = "BoltedWeldedEN", IsLeading = false)]
             public int URBranch_DC_Welded
             {
-                get { return Convert.ToInt32((int)mConnection.URBranch_DC_Welded); }
+                get { return (int)mConnection.URBranch_DC_Welded; }
                 set
                 {
                     // Returning early on an unchanged value means that writing the same value back
@@ -70,7 +70,7 @@ namespace ENConnectionDesignVM.Connections
             "LABEL_SCR_000001B3", typeof(ENStrings), OrderIndex = 1, Html = "EndConnectionType", IsLeading = false)]
             public int URBranch_DC_EndConnectionType
             {
-                get { return Convert.ToInt32((int)mConnection.URBranch_DC_EndConnectionType); }
+                get { return (int)mConnection.URBranch_DC_EndConnectionType; }
                 set
                 {
                     if (mConnection.URBranch_DC_EndConnectionType == (HollowSectionEndConnectionType)value) return;
@@ -163,7 +163,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_EndTeeConnectorType, "LABEL_SCR_000001B4", typeof(ENStrings), OrderIndex = 5, Html = "EndConnectionType", IsLeading = false)]
             public int URBranch_DC_EndTeeConnectorType
             {
-                get { return Convert.ToInt32((int)mConnection.URBranch_DC_EndTeeConnectorType); }
+                get { return (int)mConnection.URBranch_DC_EndTeeConnectorType; }
                 set
                 {
                     if (mConnection.URBranch_DC_EndTeeConnectorType == (EndTeeConnectorType)value) return;
@@ -411,7 +411,7 @@ namespace ENConnectionDesignVM.Connections
             [PropertyAttribute((int)GussetPlateTGBPropertiesCodes.Branch_Fin_WeldTypeDraw, "LABEL_SER_0000000F", typeof(ENStrings), OrderIndex = 17, IsLeading = false)]
             public int URBranch_DC_EndWeldType
             {
-                get { return Convert.ToInt32((int)mConnection.URBranch_DC_EndWeldType); }
+                get { return (int)mConnection.URBranch_DC_EndWeldType; }
                 set
                 {
                     if (mConnection.URBranch_DC_EndWeldType == (WeldTypeDraw)value) return;

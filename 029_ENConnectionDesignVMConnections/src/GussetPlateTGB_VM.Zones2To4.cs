@@ -162,8 +162,8 @@ namespace ENConnectionDesignVM.Connections
                     // matching enum value would still be stored through the cast above.
                     return new DisplayedKeyValuePair<int>[]
                   { 
-                       new DisplayedKeyValuePair<int>(Convert.ToInt32(1), C.DROPDOWN_SCR_0000004F), 
-                       new DisplayedKeyValuePair<int>(Convert.ToInt32(2), C.DROPDOWN_SCR_00000050)
+                       new DisplayedKeyValuePair<int>(1, C.DROPDOWN_SCR_0000004F), 
+                       new DisplayedKeyValuePair<int>(2, C.DROPDOWN_SCR_00000050)
                    };
                 }
             }
@@ -311,11 +311,11 @@ namespace ENConnectionDesignVM.Connections
                     // the enum changes what each entry sets.
                     return new DisplayedKeyValuePair<int>[]
                   { 
-                       new DisplayedKeyValuePair<int>(Convert.ToInt32(0), C.DROPDOWN_JOA_00000001), 
-                       new DisplayedKeyValuePair<int>(Convert.ToInt32(1), C.DROPDOWN_SER_00000001), 
-                       new DisplayedKeyValuePair<int>(Convert.ToInt32(2), C.DROPDOWN_SER_00000002), 
-                       new DisplayedKeyValuePair<int>(Convert.ToInt32(3), C.DROPDOWN_SER_00000003), 
-                       new DisplayedKeyValuePair<int>(Convert.ToInt32(4), C.DROPDOWN_SER_00000004)
+                       new DisplayedKeyValuePair<int>(0, C.DROPDOWN_JOA_00000001), 
+                       new DisplayedKeyValuePair<int>(1, C.DROPDOWN_SER_00000001), 
+                       new DisplayedKeyValuePair<int>(2, C.DROPDOWN_SER_00000002), 
+                       new DisplayedKeyValuePair<int>(3, C.DROPDOWN_SER_00000003), 
+                       new DisplayedKeyValuePair<int>(4, C.DROPDOWN_SER_00000004)
                    };
                 }
             }

@@ -78,8 +78,8 @@ namespace GBConnectionDesignVM.Connections
             //13-2-1 Beam
             Reporter.TitleBegin(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_00000008);
             Reporter.TitleBegin(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_0000006C);
-            // IsActive is reached through the CDFConnection cast. The number passed picks which
-            // input item is tested, so the numbers must stay tied to the field shown under them.
+            // The number passed to IsActive picks which input item is tested, so the numbers must
+            // stay tied to the field shown under them.
             if (mConnection.IsActive(3)) // Beam Section
             {
                 Reporter.Value(GBConnectionDesign.LanguageStrings.GBStrings.LABEL_RCL_0000004E,

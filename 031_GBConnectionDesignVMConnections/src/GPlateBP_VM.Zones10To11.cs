@@ -315,8 +315,6 @@ namespace GBConnectionDesignVM.Connections
                 #region Cached article collections initialization
 
                 // Bolt and weld lists have no filter, so every catalog bolt or weld is offered.
-                // The cast to TArticleList assumes the database exposes that concrete list type.
-                // If it does not, the cast throws here and the zone view model is not built.
                 mArticleFactoryULBrace_DC_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
                 mArticleFactoryULBrace_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
                 // The four material lists (end tee connector, end plate, claw, splice) each keep

@@ -53,8 +53,6 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible(637)]
             public bool IsVisibleLLBeamCnx_SP_a
             {
-                // IsActive is called through IConnection, so the cast is needed for the call to
-                // reach it.
                 get { return mConnection.IsActive(637); }
             }
 

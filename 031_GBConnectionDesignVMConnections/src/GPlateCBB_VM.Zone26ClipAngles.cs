@@ -67,7 +67,7 @@ namespace GBConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute(799)]
+            [PropertyVisibleAttribute(LRBeamCnx_SP_SP_welds_WeldIndex)]
             public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld
             {
                 get { return mConnection.IsActive(LRBeamCnx_SP_SP_welds_WeldIndex); }
@@ -137,7 +137,7 @@ namespace GBConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute(802)]
+            [PropertyVisibleAttribute(LRBeamCnx_DW_BP_welds_WeldIndex)]
             public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld
             {
                 get { return mConnection.IsActive(LRBeamCnx_DW_BP_welds_WeldIndex); }
@@ -177,7 +177,7 @@ namespace GBConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute(804)]
+            [PropertyVisibleAttribute(LRBeamCnx_CA_AngleIndex)]
             public bool IsVisibleLRBeamCnx_CA_Angle
             {
                 get { return mConnection.IsActive(LRBeamCnx_CA_AngleIndex); }
@@ -197,7 +197,7 @@ namespace GBConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute(805)]
+            [PropertyVisibleAttribute(LRBeamCnx_CA_MaterialIndex)]
             public bool IsVisibleLRBeamCnx_CA_Material
             {
                 get { return mConnection.IsActive(LRBeamCnx_CA_MaterialIndex); }
@@ -331,7 +331,7 @@ namespace GBConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute(810)]
+            [PropertyVisibleAttribute(LRBeamCnx_CA_SP_bolts_boltIndex)]
             public bool IsVisibleLRBeamCnx_CA_SP_bolts_bolt
             {
                 get { return mConnection.IsActive(LRBeamCnx_CA_SP_bolts_boltIndex); }
@@ -575,7 +575,7 @@ namespace GBConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute(819)]
+            [PropertyVisibleAttribute(LRBeamCnx_CA_SP_welds_WeldIndex)]
             public bool IsVisibleLRBeamCnx_CA_SP_welds_Weld
             {
                 get { return mConnection.IsActive(LRBeamCnx_CA_SP_welds_WeldIndex); }
@@ -657,7 +657,7 @@ namespace GBConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisibleAttribute(822)]
+            [PropertyVisibleAttribute(LRBeamCnx_CA_BP_bolts_boltIndex)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_bolt
             {
                 get { return mConnection.IsActive(LRBeamCnx_CA_BP_bolts_boltIndex); }

@@ -25,8 +25,7 @@ namespace GBConnectionDesignVM.Connections
             [PropertyVisible((int)EItemId.RColCnx_SP_a)]
             public bool IsVisibleRColCnx_SP_a
             {
-                // mConnection is cast to IConnection to reach IsActive. The result depends
-                // entirely on the connection's state for the given id.
+                // The result depends entirely on the connection's state for the given id.
                 get { return mConnection.IsActive((int)EItemId.RColCnx_SP_a); }
             }
 

@@ -228,7 +228,7 @@ namespace GBConnectionDesignVM.Connections
                     // The list below offers keys 0 and 1, and the setter casts the chosen key
                     // directly to SlotDirection. The dropdown keys must therefore equal the enum's
                     // underlying values.
-                    return Convert.ToInt32((int)mConnection.LRBrace_Splice_Bolts_bolt_VertSlot);
+                    return (int)mConnection.LRBrace_Splice_Bolts_bolt_VertSlot;
                 }
                 set
                 {
@@ -505,7 +505,7 @@ namespace GBConnectionDesignVM.Connections
             {
                 get
                 {
-                    return Convert.ToInt32((int)mConnection.LRColCnx_ClipType);
+                    return (int)mConnection.LRColCnx_ClipType;
                 }
                 set
                 {

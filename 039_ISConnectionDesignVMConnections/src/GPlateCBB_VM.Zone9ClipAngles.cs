@@ -44,8 +44,6 @@ namespace ISConnectionDesignVM.Connections {
       /// </summary>
       [PropertyVisible(93)]
       public bool IsVisibleRColCnx_SP_BP_bolts_ncol {
-        // The explicit cast to IConnection is needed to reach IsActive; if the connection did not
-        // implement it, the as-cast would yield null and this getter would throw.
         get { return mConnection.IsActive(93); }
       }
 

@@ -120,8 +120,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnSpaH;
                 set
                 {
-                    // The cast is a no-op because value is already a Quantity, so the check relies
-                    // only on Quantity equality; an equal value skips the write and the
+                    // Quantity equality decides; an equal value skips the write and the
                     // notification.
                     if (mConnection.RightColumnSpaH == value) return;
                     // Writing to the connection before NotifyPropertiesChanged means the refresh
@@ -180,8 +179,7 @@ namespace ISConnectionDesignVM.Connections
                 get => mConnection.RightColumnOuterTopBoltRow;
                 set
                 {
-                    // The (int) cast does not change anything because value is already an int, so
-                    // this is a plain equality check that stops redundant notifications.
+                    // A plain equality check stops redundant notifications.
                     if (mConnection.RightColumnOuterTopBoltRow == value) return;
                     mConnection.RightColumnOuterTopBoltRow = value;
                     NotifyPropertiesChanged();

@@ -36,8 +36,7 @@ namespace ISConnectionDesignVM.Connections
           // Returning early on an equal value avoids a change notification and a redisplay when
           // the editor writes back the value it read.
           if (mConnection.LRColCnx_CA_SP_Lev == value) { return; }
-          // The cast keeps the setter in the same form as the other Quantity setters; the value is
-          // stored straight on the connection.
+          // The value is stored straight on the connection.
           mConnection.LRColCnx_CA_SP_Lev = value;
           // Notifies all properties because a change here can switch other properties on or off
           // through IsActive.

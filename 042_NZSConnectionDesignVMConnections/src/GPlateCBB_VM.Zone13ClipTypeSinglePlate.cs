@@ -131,9 +131,6 @@ namespace NZSConnectionDesignVM.Connections
 				// is active, so the list must grow with any id added to the zone.
 				foreach (int key in new[]{326,327,328,329,330,331,332,333,334,335,336,337,338,339,340,341,342,343,344,345,346,347,348,349,350,351,352,353,354,355,356,357,358,359,360,361,362,363,364,365,366,367,368,369,370,371,372,373,374,375})
 				{
-					// The cast goes through IConnection because IsActive is reached through that
-					// interface. If mConnection does not implement it, the cast yields null and
-					// this line throws a NullReferenceException instead of returning false.
 					if (mConnection.IsActive(key))
 						return true;
 				}

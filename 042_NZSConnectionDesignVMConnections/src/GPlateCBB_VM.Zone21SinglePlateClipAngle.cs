@@ -32,9 +32,8 @@ namespace NZSConnectionDesignVM.Connections
             {
                 get
                 {
-                    // The cast to IConnection is needed because IsActive is reached through that
-                    // interface; the model decides which settings apply, and this getter only
-                    // reports that answer each time it is read.
+                    // The model decides which settings apply; this getter only reports that answer each
+                    // time it is read.
                     return mConnection.IsActive(700);
                 }
             }

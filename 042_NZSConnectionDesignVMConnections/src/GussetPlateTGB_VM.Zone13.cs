@@ -259,9 +259,7 @@ namespace NZSConnectionDesignVM.Connections
 			[PropertyVisible(249)]
 			public bool IsVisibleULBranch_DC_Welded
 			{
-				// Visibility is decided by the connection model for id 249, not by this view
-				// model. mConnection must implement IConnection; otherwise the as-cast yields null
-				// and IsActive throws.
+				// Visibility is decided by the connection model for id 249, not by this view model.
 				get{return mConnection.IsActive(249);}
 			}
             #endregion

@@ -328,7 +328,7 @@ namespace AISCConnectionDesign.Connections
             switch (ID)
             {
                 case 3: return Bolted == ConnectionTypes.Bolted;
-                // Casting to int accepts the enum value 0 along with the three listed codes; for
+                // The test for 0 accepts the enum value 0 along with the three listed codes; for
                 // other codes this flag is inactive and EqualData and AcquireData skip it.
                 case 5: return MatchesShape(SupportSection, SectionShapes.I) && (DesignCode == 0 || DesignCode == AISCDesignCode.AISC_05_LRFD || DesignCode == AISCDesignCode.AISC_10_ASD || DesignCode == AISCDesignCode.AISC_10_LRFD);
                 case 10: return MatchesShape(BeamSection, SectionShapes.I);
@@ -533,8 +533,7 @@ namespace AISCConnectionDesign.Connections
             if (IsActive(28)) DistTopEdge = Quantity.FromSample(localJoint.DistTopEdge, DistTopEdge);
             if (IsActive(29) && localJoint.WeldBeam != null) EndPlateWeldsWeld = localJoint.WeldBeam.Name;
             if (IsActive(30)) EndPlateWeldsWeldD = localJoint.BeamWeldD;
-            // ID 31 activity comes from the base class; this cast assumes the joint's connection
-            // type uses matching enum values.
+            // ID 31 activity comes from the base class.
             if (IsActive(31)) Bolted = localJoint.SupportConnectionType;
             if (IsActive(32) && localJoint.BoltsSupport != null) Bolt = localJoint.BoltsSupport.Name;
             if (IsActive(33)) Nrow = localJoint.EndPlateSupportNrow;

@@ -24,8 +24,8 @@ namespace AISCConnectionDesign.Connections
             IModelJointCVR mdlJoint = ModelJoint as IModelJointCVR;
             IModelJointDesignGussetAISC mdlDesignParametersAISC = ModelDesignParameters as IModelJointDesignGussetAISC;
 
-            // The design code and the braced frame type arrive as model values and are cast
-            // straight to this library's enums. This only holds while the two enum layouts match.
+            // The design code and the braced frame type arrive as model values of this library's
+            // enums.
             DesignCode = mdlDesignParametersAISC.DesignCode;
             SeismicProvisions = mdlDesignParametersAISC.ConsiderSeismicProvisions;
             BracedFrameSystem = mdlDesignParametersAISC.BracedFrameType;

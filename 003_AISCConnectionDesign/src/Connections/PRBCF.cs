@@ -1737,7 +1737,6 @@ namespace AISCConnectionDesign.Connections
             Data.Write(nameof(PRBeamPlateBoltsBoltHT), (int)PRBeamPlateBoltsBoltHT);
             Data.Write(nameof(PRBeamPlateBoltsBoltVertSlot), (int)PRBeamPlateBoltsBoltVertSlot);
             Data.Write(nameof(Weldbeam), Weldbeam);
-            // WeldbeamD is already an int. The cast does not change the stored value.
             Data.Write(nameof(WeldbeamD), WeldbeamD);
             Data.Write(nameof(Arrange), (int)Arrange);
             General.Core.QuantityRepositoryTools.Write(Data, nameof(WeldSetBack), WeldSetBack);

@@ -538,9 +538,8 @@ namespace ENConnectionDesign.Builders
 
             EN1993_05_DesignObjects designObjects = new EN1993_05_DesignObjects(configuration, cursor, designParameters);
             ConnectionDesigner designer = designObjects.Designer;
-            // The joint is cast to SupportBeamJointDeprecated to read the support section and
-            // material. The cast throws InvalidCastException if the joint does not derive from
-            // that type. The support member is always treated as not rotated.
+            // The support section and material are read from the joint. The support member is
+            // always treated as not rotated.
             MemberHSSInfo memberInfo = new MemberHSSInfo(joint.SupportSection, joint.SupportMaterial, SteelFrameConnectionElements.Rotation.Angle0);
 
             EN1993_05.Design.CapPlate.PlateDesignInfo plateInfo = new EN1993_05.Design.CapPlate.PlateDesignInfo(joint.CapPlateMaterial, joint.DistBoltsFlange,

@@ -106,7 +106,7 @@ namespace ENConnectionDesign.Connections
             this.BotFPlateL = Quantity.ParsePersistenceString("225 mm");
             this.B = Quantity.ParsePersistenceString("190 mm");
             this.TopFPlateBoltsBolted = ConnectionTypes.Bolted;
-            this.TopFPlateBoltsNrow = Convert.ToInt32(3);
+            this.TopFPlateBoltsNrow = 3;
             this.TopFPlateBoltsSpaH = Quantity.ParsePersistenceString("75 mm");
             this.TopFPlateBoltsSpaV = Quantity.ParsePersistenceString("75 mm");
             this.TopFPlateLev = Quantity.ParsePersistenceString("60 mm");
@@ -115,7 +115,7 @@ namespace ENConnectionDesign.Connections
             this.TopFPlateBoltsBoltHT = HoleTypes.Standard;
             this.TopFPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             this.BotFPlateBoltsBolted = ConnectionTypes.Bolted;
-            this.BotFPlateBoltsNrow = Convert.ToInt32(3);
+            this.BotFPlateBoltsNrow = 3;
             this.BotFPlateBoltsSpaH = Quantity.ParsePersistenceString("75 mm");
             this.BotFPlateBoltsSpaV = Quantity.ParsePersistenceString("75 mm");
             this.BotFPlateLev = Quantity.ParsePersistenceString("60 mm");
@@ -755,8 +755,8 @@ namespace ENConnectionDesign.Connections
             joint.BottomColumnConnectionType = BotFPlateBoltsBolted;
             joint.TopColumnSection = this.mDatabase.Sections[TopColumnSection];
             joint.BottomColumnSection = this.mDatabase.Sections[BotColumnSection];
-            joint.BottomColumnPlateNCol = Convert.ToInt32(2);
-            joint.TopColumnPlateNCol = Convert.ToInt32(2);
+            joint.BottomColumnPlateNCol = 2;
+            joint.TopColumnPlateNCol = 2;
             joint.TopColumnMaterial = this.mDatabase.Materials[TopColumnPlateMaterial];
             joint.BottomColumnMaterial = this.mDatabase.Materials[BotColumnPlateMaterial];
             joint.Setback = Setback.ToDouble();

@@ -1151,8 +1151,8 @@ namespace ENConnectionDesign.Connections
 			var casted__ = Joint as BSShearPlateJoint;
 			var parameters = DesignParameters as DesignParametersEN;
 			casted__.SymmetricalConnection = SymmetricalConnection;
-			// An indexer lookup with a name missing from the database yields null here through the
-			// as cast. HasError codes 1 catch such names before design.
+			// An indexer lookup with a name missing from the database yields null here. HasError
+			// codes 1 catch such names before design.
 			casted__.LeftBeamSection = mDatabase.Sections[LMemberSection];
 			casted__.RightBeamSection = mDatabase.Sections[RMemberSection];
 			casted__.LeftBeamConnectionType = SteelFrameConnectionElements.ConnectionTypes.Splice;

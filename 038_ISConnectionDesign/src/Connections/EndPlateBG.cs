@@ -431,7 +431,6 @@ namespace ISConnectionDesign.Connections
         public EndPlateBG(Guid ID, IConnectionDatabase Database)
             : base(ID, Database)
         {
-            // The cast only restates the parameter type and cannot fail.
             this.mDatabase = Database;
             AssignDefaultVariablesValue();
             Loads = new LoadsV2AxOpV2("Loads");

@@ -298,8 +298,7 @@ namespace AISCConnectionDesign.AISC341.DesignCode
         }
 
         /// <summary>
-        /// The cast to the base type picks that type's Description member, so the text shown is the
-        /// specification's own.
+        /// The text shown is the seismic specification's own Description.
         /// </summary>
         public override string Description => m_seismicSpecifications.Description;
         public string SeismicPrequalificationDescription
@@ -389,9 +388,8 @@ namespace AISCConnectionDesign.AISC341.DesignCode
             double RequiredMoment, double Lev, bool IsColumnEnd, EPSeismicBoltConfiguration BoltConfiguration,
             double ColumnStiffenerThickness)
         {
-            // The cast makes the call go to the general specification's end plate column flange
-            // method through the seismic specification object. Only the bolt configuration enum is
-            // converted.
+            // The call goes to the general specification's end plate column flange method on the
+            // seismic specification object. Only the bolt configuration enum is converted.
             return m_seismicSpecifications.GetEEPColumnFlangeThickness(MaterialFy, SupportSectionBf, BeamSectionTf, SpaH, SpaV,
                 Pfo, Pfi, h0, h1, h2, h3, h4, RequiredMoment, Lev, IsColumnEnd, GetConvertedEEPSeismicBoltConfiguration(BoltConfiguration), ColumnStiffenerThickness);
         }
@@ -417,8 +415,8 @@ namespace AISCConnectionDesign.AISC341.DesignCode
         /// <returns></returns>
         public override double GetEEPColumnFlexuralYielding(double Mn)
         {
-            // Uses the cast to reach the general specification's method on the seismic
-            // specification object, as the end plate overrides above do.
+            // Calls the general specification's method on the seismic specification object, as the
+            // end plate overrides above do.
             return m_seismicSpecifications.GetEEPColumnFlexuralYielding(Mn);
         }
 
@@ -1080,15 +1078,15 @@ namespace AISCConnectionDesign.AISC341.DesignCode
 
         public double GetSCBFRequiredCompressiveStrength(double MaterialFy, double MaterialE, double MaterialRy, double GrossArea, double K, double L, double r)
         {
-            // The cast calls the base specification's compressive strength method on the seismic
-            // specification object.
+            // Calls the base specification's compressive strength method on the seismic specification
+            // object.
             return m_seismicSpecifications.GetSCBFRequiredCompressiveStrength(MaterialFy, MaterialE, MaterialRy, GrossArea, K, L, r);
         }
 
         public override double GetCVRCompressiveForceAtBrace(ConnectionDesignFramework.Database.Material Material, double GrossArea, double K, double L, double r)
         {
-            // The cast calls the base specification's method. Ry is not passed, so the expected
-            // yield factor does not enter this force.
+            // Calls the base specification's method. Ry is not passed, so the expected yield factor
+            // does not enter this force.
             return m_seismicSpecifications.GetCVRCompressiveForceAtBrace(Material.Fy, Material.E, GrossArea, K, L, r);
         }
 

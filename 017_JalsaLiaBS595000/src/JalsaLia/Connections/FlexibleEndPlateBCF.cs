@@ -38,9 +38,8 @@ namespace JalsaLia.Connections
         /// <param name="Target">Target to fulfill with source data.</param>
         private void CopySpreadsheetsTo(IFlexibleEndPlateBCF Target)
         {
-            // The Loads property is always created as LoadsV2AxMmaxMLT in the constructor, so this
-            // cast holds for any instance built there. The target's Loads must already exist to
-            // receive the copy.
+            // The Loads property is always created as LoadsV2AxMmaxMLT in the constructor. The
+            // target's Loads must already exist to receive the copy.
             LoadsV2AxMmaxMLT loads = Loads;
             loads.CopyDataTo(Target.Loads);
         }

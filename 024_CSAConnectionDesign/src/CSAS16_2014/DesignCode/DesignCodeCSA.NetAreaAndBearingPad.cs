@@ -440,8 +440,8 @@ namespace CSAConnectionDesign.CSAS16_2014.DesignCode
       double a1 = EqEndPlateCSA1Prying.Calc(ae, boltDiameter);
       double b1 = EqEndPlateCSB1PryingFourSides.Calc(b, boltDiameter);
       double rho = EqRhoPrying.Calc(b1, a1);
-      // The tributary length per bolt comes from the plate width and the number of columns. nc is
-      // cast so the equation works in doubles.
+      // The tributary length per bolt comes from the plate width and the number of columns; the
+      // equation takes nc as a double.
       double delta1 = EqEndPlateCSFourSidesTributaryLength.Calc(plateWidth, nc);
       // For four-sided bolting, delta uses the tributary length in place of the pitch.
       double delta = EqEndPlateCSDeltaFactor.Calc(effectiveHoleDiameter, delta1);

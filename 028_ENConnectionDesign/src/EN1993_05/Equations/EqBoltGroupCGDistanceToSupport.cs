@@ -71,7 +71,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
         public static double Calc(double z_p, int n_2, double p_2)
         {
             // A single row (n_2 = 1) gives exactly z_p. n_2 = 0 is not rejected and gives z_p -
-            // p_2 / 2. The subtraction n_2 - 1 is done in integer arithmetic before the cast.
+            // p_2 / 2. The subtraction n_2 - 1 is done in integer arithmetic before it is multiplied by p_2.
             double Result = z_p + (((n_2 - 1) * p_2) / 2);
             if (IsLogginActive())
             {

@@ -46,8 +46,8 @@ namespace ENConnectionDesign.EN1993_05.Equations
 		/// <returns> The calculated factor </returns>
 		public static double Calc(double TimesFactor, int n_1, double p_1, double d_0, double b, double t_2)
 		{
-			// The casts to double matter because n_1 is an int. Without them, n_1/2 would use
-			// integer division, so for n_1 = 3 it would give 1 instead of 1.5. Example: n_1 = 3,
+			// The double literals matter because n_1 is an int. With n_1/2, integer division
+			// would give 1 instead of 1.5 for n_1 = 3. Example: n_1 = 3,
 			// p_1 = 60, d_0 = 22, b = 200 and t_2 = 20 give (2*60 - 1.5*22)/140 = 87/140 = 0.621.
 			// With n_1 = 0 or 1 the numerator is zero or negative for positive sizes. A b at or
 			// below 3*t_2 gives an infinite or negative result.
@@ -70,7 +70,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
 		/// <returns> The calculated factor </returns>
 		public static double Calc(int n_1, double p_1, double d_0, double b, double t_2)
 		{
-			// Unscaled overload. It keeps the same double casts, so half the count of n_1 stays
+			// Unscaled overload. It keeps the same double literals, so half the count of n_1 stays
 			// fractional. The log receives 1.0 as the factor. The integer n_1 is written to the
 			// report with Convert.ToString rather than through a unit conversion, because it is a
 			// plain count.

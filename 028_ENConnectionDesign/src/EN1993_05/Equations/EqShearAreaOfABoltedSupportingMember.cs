@@ -33,7 +33,7 @@ namespace ENConnectionDesign.EN1993_05.Equations
         
         static public double Calc(double TimesFactor, double t_2, double e_t, int n_1, double p_1, double e_b)
         {
-            // n_1 is cast to double before subtracting 1. With t_2 10, e_t 40, e_b 40, p_1 70 and
+            // n_1 - 1.0 is worked out in doubles. With t_2 10, e_t 40, e_b 40, p_1 70 and
             // n_1 3 the area is 10 * (40 + 140 + 40) = 2200. An n_1 of 1 leaves only the two edge
             // distances, and 0 subtracts one pitch.
             double Result = TimesFactor * (t_2  * (e_t + ((n_1 - 1.0) * p_1) + e_b));

@@ -133,8 +133,6 @@ namespace ConnectionDesignFramework.Joint
          Dxf.Translate( coord.x , this.GetContinuousEccentricity( ConnectorPosition ) );
          Dxf.Rotate( this.GetConnectorRotationAngleAboutZ( ConnectorPosition ) );
 
-         // The cast throws if the clip angle at this position is not a
-         // TClipAngleGussetConnectorDXF.
          TClipAngleGussetConnectorDXF clipAngle = this.GetClipAngle( ConnectorPosition );
          // Applied after the rotation, so this shift runs along the rotated axes: half the leg
          // width across and the clip angle's own vertical eccentricity.

@@ -549,7 +549,6 @@ namespace SteelFrameConnectionElements.Connector
 
         private string GetBeamMaterialName()
         {
-            // The material must also be an Article, or this cast throws.
             return BeamPlate.Material.Name;
         }
 

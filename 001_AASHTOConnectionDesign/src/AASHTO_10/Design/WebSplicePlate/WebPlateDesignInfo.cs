@@ -105,7 +105,6 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.WebSplicePlate
     {
       get
       {
-        // The Material must also be an Article; otherwise the cast throws InvalidCastException.
         return m_material.Name;
       }
     }

@@ -1474,7 +1474,7 @@ namespace AISCTrussConnectionDesign.AISC360.DesignCode
         public AISCFactors Factors { set => m_specifications.Factors = value; get => m_specifications.Factors; }
 
         /// <summary>
-        /// The cast throws if the specification does not derive from SpecificationBase.
+        /// The specification's Description.
         /// </summary>
         public string Description => m_specifications.Description;
 
