@@ -447,8 +447,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         private double GetBearingPlateLength()
         {
-            double columnLength = Math.Max(GetTopColumnSection().d, GetBottomColumnSection().d);
-            return columnLength;
+            return Math.Max(GetTopColumnSection().d, GetBottomColumnSection().d);
         }
 
         /// <summary>

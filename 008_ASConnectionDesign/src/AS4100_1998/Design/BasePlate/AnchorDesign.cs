@@ -484,8 +484,7 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
       CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out edgesCount, out leftLimit, out rightLimit, out topLimit, out botLimit, out cmax, fastenerIndex);
       double hef = m_designCode.FastenerSingleCorrectedEffectiveDepth(edgesCount > 2, cmax, m_fasteners.EffectiveDepth);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double characteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fc, hef);
-      return characteristicResistance;
+      return m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fc, hef);
     }
 
     private int GetCriticalFastenerIndexForConcreteConeFailure()
@@ -544,16 +543,15 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
       double compressionToTension = Ced / Ned;
       if (MathEx.IsLessThan(compressionToTension, 0.8))
         return false;
-      double leverArmRatio = z / hef;
-      return !MathEx.IsGreaterOrEqualThan(leverArmRatio, 0.8);
+      double leverArmToDepth = z / hef;
+      return !MathEx.IsGreaterOrEqualThan(leverArmToDepth, 0.8);
     }
 
     private double GetFastenerGroupConcreteConeCharacteristicResistanceForSplittingFailure(int groupIndex)
     {
       double limitingDistance = GetFastenerGroupsForConcreteConeFailure().LimitingDistance(groupIndex);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double characteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fc, limitingDistance);
-      return characteristicResistance;
+      return m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fc, limitingDistance);
     }
 
     private int GetCriticalGroupIndexForConcreteConeFailure()
@@ -688,24 +686,24 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
     /// </summary>
     private double? GetFastenerSingleBlowOutCharacteristicFailureResistance(int fastenerIndex)
     {
-      double edgeDistance = Math.Min(GetTopEdgeDistance(fastenerIndex), GetBottomEdgeDistance(fastenerIndex));
-      if (!GetBlowOutFailureApply(edgeDistance))
+      double minEdgeDistance = Math.Min(GetTopEdgeDistance(fastenerIndex), GetBottomEdgeDistance(fastenerIndex));
+      if (!GetBlowOutFailureApply(minEdgeDistance))
         return new double?();
-      double referenceProjectedArea = m_designCode.FastenerBlowOutReferenceProjectedArea(edgeDistance);
+      double referenceProjectedArea = m_designCode.FastenerBlowOutReferenceProjectedArea(minEdgeDistance);
       double c1Top;
       double c1Bot;
       double c2Left;
       double c2Right;
-      CalculateEdgeDistancesSingleFastenerForBlowOutFailure(fastenerIndex, edgeDistance, m_concreteBase.Thickness, m_fasteners.EffectiveDepth, out c1Top, out c1Bot, out c2Left, out c2Right);
+      CalculateEdgeDistancesSingleFastenerForBlowOutFailure(fastenerIndex, minEdgeDistance, m_concreteBase.Thickness, m_fasteners.EffectiveDepth, out c1Top, out c1Bot, out c2Left, out c2Right);
       double projectedArea = m_designCode.FastenerBlowOutActualArea(c1Top, c1Bot, c2Left, c2Right);
       double blowOutDistance = Math.Min(c2Left, c2Right);
-      double distributionFactor = m_designCode.FastenerBlowOutStressDistributionFactor(blowOutDistance, edgeDistance);
+      double distributionFactor = m_designCode.FastenerBlowOutStressDistributionFactor(blowOutDistance, minEdgeDistance);
       // For a single fastener the group factor and the eccentricity factor are both 1.0.
       double longitudinalFactor = 1.0;
       double shellSpailingFactor = 1.0;
       double factor = m_designCode.FastenerBlowOutFailureFactor();
-      double minimumSpacing = m_designCode.FastenerSingleBlowOutCharacteristicResistance(factor, edgeDistance, GetFastenerAh(), m_concreteBase.fc);
-      return m_designCode.FastenerBlowOutCharacteristicResistance(minimumSpacing, projectedArea, referenceProjectedArea, distributionFactor, longitudinalFactor, shellSpailingFactor);
+      double blowOutResistance = m_designCode.FastenerSingleBlowOutCharacteristicResistance(factor, minEdgeDistance, GetFastenerAh(), m_concreteBase.fc);
+      return m_designCode.FastenerBlowOutCharacteristicResistance(blowOutResistance, projectedArea, referenceProjectedArea, distributionFactor, longitudinalFactor, shellSpailingFactor);
     }
 
     private int GetCriticalFastenerIndexForBlowOutFailure()
@@ -740,8 +738,8 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
       CalculateFastenerGroupEccentricitiesForBlowOutResistance(groupIndex, out groupLoadEccentricityFactor1, out groupLoadEccentricityFactor2);
       double loadEccentricityFactor = m_designCode.FastenerBlowOutLoadEccentricityFactor(groupLoadEccentricityFactor1, c1);
       double factor = m_designCode.FastenerBlowOutFailureFactor();
-      double minimumSpacing = m_designCode.FastenerSingleBlowOutCharacteristicResistance(factor, c1, GetFastenerAh(), m_concreteBase.fc);
-      return m_designCode.FastenerBlowOutCharacteristicResistance(minimumSpacing, forGroup, referenceProjectedArea, stressDistributionfactor, forFastenerGroup, loadEccentricityFactor);
+      double blowOutResistance = m_designCode.FastenerSingleBlowOutCharacteristicResistance(factor, c1, GetFastenerAh(), m_concreteBase.fc);
+      return m_designCode.FastenerBlowOutCharacteristicResistance(blowOutResistance, forGroup, referenceProjectedArea, stressDistributionfactor, forFastenerGroup, loadEccentricityFactor);
     }
 
     private int GetCriticalGroupIndexForBlowOutFailure()
@@ -843,22 +841,22 @@ namespace ASConnectionDesign.AS4100_1998.Design.BasePlate
       double depth;
       int fastenersCount;
       CalculateFastenerSingleConcreteEdgeProjectionLimits(shearDistance, m_concreteBase.Thickness, out fastenersCount, out camax, out leftLimit, out rightLimit, out depth, fastenerIndex);
-      double hef = m_designCode.FastenerSingleCorrectedEdgeDistance(fastenersCount > 2, shearDistance, camax, m_concreteBase.Thickness);
-      if (Math.Abs(shearDistance - hef) > MathEx.ZERO)
-        CalculateFastenerSingleConcreteEdgeProjectionLimits(hef, m_concreteBase.Thickness, out fastenersCount, out camax, out leftLimit, out rightLimit, out depth, fastenerIndex);
+      double correctedEdgeDistance = m_designCode.FastenerSingleCorrectedEdgeDistance(fastenersCount > 2, shearDistance, camax, m_concreteBase.Thickness);
+      if (Math.Abs(shearDistance - correctedEdgeDistance) > MathEx.ZERO)
+        CalculateFastenerSingleConcreteEdgeProjectionLimits(correctedEdgeDistance, m_concreteBase.Thickness, out fastenersCount, out camax, out leftLimit, out rightLimit, out depth, fastenerIndex);
       double projectedArea1 = leftLimit + rightLimit;
-      double projectedArea2 = m_designCode.FastenerConcreteEdgeActualProjectedArea(projectedArea1, m_concreteBase.Thickness, hef);
-      double referenceProjectedArea = m_designCode.FastenerConcreteEdgeReferenceProjectedArea(hef);
+      double projectedArea2 = m_designCode.FastenerConcreteEdgeActualProjectedArea(projectedArea1, m_concreteBase.Thickness, correctedEdgeDistance);
+      double referenceProjectedArea = m_designCode.FastenerConcreteEdgeReferenceProjectedArea(correctedEdgeDistance);
       double minimumEdgeDistance = Math.Min(leftLimit, rightLimit);
-      double distributionFactor = m_designCode.FastenerShearStressDistributionFactor(hef, minimumEdgeDistance);
-      double resisatanceReductionFactor = m_designCode.FastenerShearResistanceReductionFactor(hef, m_concreteBase.Thickness);
+      double distributionFactor = m_designCode.FastenerShearStressDistributionFactor(correctedEdgeDistance, minimumEdgeDistance);
+      double resisatanceReductionFactor = m_designCode.FastenerShearResistanceReductionFactor(correctedEdgeDistance, m_concreteBase.Thickness);
       double groupEffectFactor = 1.0;
       double shearAngleFactor = 1.0;
       double shearReinforcementFactor = m_designCode.FastenerShearEdgeReinforcementFactor(m_reinforcement.HasShearReinforcement);
       double factor = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistanceFactor();
-      double alphaFactor = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistanceAlphaFactor(hef, m_fasteners.EffectiveDepth);
-      double betaFactor = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistanceBetaFactor(hef, m_fasteners.Diameter);
-      double concreteEdgeCharacteristicResistance = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistance(factor, m_fasteners.Diameter, alphaFactor, m_fasteners.EffectiveDepth, betaFactor, m_concreteBase.fc, hef);
+      double alphaFactor = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistanceAlphaFactor(correctedEdgeDistance, m_fasteners.EffectiveDepth);
+      double betaFactor = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistanceBetaFactor(correctedEdgeDistance, m_fasteners.Diameter);
+      double concreteEdgeCharacteristicResistance = m_designCode.FastenerSingleConcreteEdgeCharacteristicResistance(factor, m_fasteners.Diameter, alphaFactor, m_fasteners.EffectiveDepth, betaFactor, m_concreteBase.fc, correctedEdgeDistance);
       double edgeCharacteristicResistance = m_designCode.FastenerConcreteEdgeCharacteristicResistance(concreteEdgeCharacteristicResistance, projectedArea2, referenceProjectedArea, distributionFactor, resisatanceReductionFactor, groupEffectFactor, shearAngleFactor, shearReinforcementFactor);
       return edgeCharacteristicResistance;
     }

@@ -473,8 +473,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
       CalculateFastenerSingleConcreteConeProjectionLimits(m_fasteners.EffectiveDepth, out edgesCount, out leftLimit, out rightLimit, out topLimit, out botLimit, out cmax, fastenerIndex);
       double hef = m_designCode.FastenerSingleCorrectedEffectiveDepth(edgesCount > 2, cmax, m_fasteners.EffectiveDepth);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double coneCharacteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, hef);
-      return coneCharacteristicResistance;
+      return m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, hef);
     }
 
     private int GetCriticalFastenerIndexForConcreteConeFailure()
@@ -541,8 +540,7 @@ namespace ENConnectionDesign.EN1993_05.Design.BasePlate
     {
       double limitingDistance = GetFastenerGroupsForConcreteConeFailure().LimitingDistance(groupIndex);
       double factor = m_designCode.FastenerConcreteConeFailureFactor();
-      double coneCharacteristicResistance = m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, limitingDistance);
-      return coneCharacteristicResistance;
+      return m_designCode.FastenerSingleConcreteConeCharacteristicResistance(factor, m_concreteBase.fck, limitingDistance);
     }
 
     private int GetCriticalGroupIndexForConcreteConeFailure()

@@ -691,8 +691,8 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
       double longitudinalFactor = 1.0;
       double shellSpailingFactor = 1.0;
       double factor = m_designCode.FastenerBlowOutFailureFactor();
-      double minimumSpacing = m_designCode.FastenerSingleBlowOutCharacteristicResistance(factor, minEdgeDistance, GetFastenerAh(), m_concreteBase.fck);
-      return m_designCode.FastenerBlowOutCharacteristicResistance(minimumSpacing, projectedArea, referenceProjectedArea, distributionFactor, longitudinalFactor, shellSpailingFactor);
+      double blowOutResistance = m_designCode.FastenerSingleBlowOutCharacteristicResistance(factor, minEdgeDistance, GetFastenerAh(), m_concreteBase.fck);
+      return m_designCode.FastenerBlowOutCharacteristicResistance(blowOutResistance, projectedArea, referenceProjectedArea, distributionFactor, longitudinalFactor, shellSpailingFactor);
     }
 
     private int GetCriticalFastenerIndexForBlowOutFailure()
@@ -727,8 +727,8 @@ namespace ISConnectionDesign.IS800_07.Design.BasePlate
       CalculateFastenerGroupEccentricitiesForBlowOutResistance(groupIndex, out groupLoadEccentricityFactor1, out groupLoadEccentricityFactor2);
       double loadEccentricityFactor = m_designCode.FastenerBlowOutLoadEccentricityFactor(groupLoadEccentricityFactor1, c1);
       double factor = m_designCode.FastenerBlowOutFailureFactor();
-      double minimumSpacing = m_designCode.FastenerSingleBlowOutCharacteristicResistance(factor, c1, GetFastenerAh(), m_concreteBase.fck);
-      return m_designCode.FastenerBlowOutCharacteristicResistance(minimumSpacing, forGroup, referenceProjectedArea, stressDistributionfactor, forFastenerGroup, loadEccentricityFactor);
+      double blowOutResistance = m_designCode.FastenerSingleBlowOutCharacteristicResistance(factor, c1, GetFastenerAh(), m_concreteBase.fck);
+      return m_designCode.FastenerBlowOutCharacteristicResistance(blowOutResistance, forGroup, referenceProjectedArea, stressDistributionfactor, forFastenerGroup, loadEccentricityFactor);
     }
 
     private int GetCriticalGroupIndexForBlowOutFailure()
