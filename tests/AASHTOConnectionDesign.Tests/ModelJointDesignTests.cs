@@ -160,6 +160,34 @@ namespace AASHTOConnectionDesign.Tests
         }
 
         [Fact]
+        public void OptimizedBottomSplicePlatesMeetTheMinimumPlateThickness()
+        {
+            // Under a light dead load, W12X26 flanges, 6.49 in wide, take a 6.49 in outer plate and
+            // two 5 in inner ones (the defaults): the inner plates are 0.649 times as thick as the
+            // outer one, so the bottom search, started at 5/16 in, goes on until they reach 5/16 in too.
+            Framework.AASHTOConnectionDesign component;
+            ISteelFrameConnectionElements elements;
+            CDF cdf = NewCdf(out component, out elements);
+            IModelJointBeamSplice joint = NewJoint(elements, component, beam =>
+            {
+                beam.LoadType[0] = (int)DesignLoadType.Design; beam.Eta[0] = 1;
+                beam.MinFactorDC1[0] = 0.9; beam.MaxFactorDC1[0] = 1.25; beam.V2DC1[0] = 10e3; beam.M33DC1[0] = 10e6;
+            }, DesignLoadType.CalculatedLoads);
+            joint.IsFixed = true;
+            joint.LeftBeam.Section = joint.RightBeam.Section = "W12X26";
+            IConnections connections = cdf.Factory.CreateConnectionsList();
+            Guid id = connections.New("Bentley.AASHTO.FlangeSplicePlate");
+            var plate = (IFlangeSplicePlate)connections[id];
+            plate.IsTubGirder = false;
+            plate.BottomFlangeOutsidePlateThickness = Quantity.FromL(0.3125, LengthUnit.Inch);
+            Assert.Null(connections.AssignModelJoint(id, joint));
+
+            connections.Optimize(id);
+
+            Assert.True(plate.BottomFlangeInsidePlateThickness.ToDouble() >= Quantity.FromL(0.3125, LengthUnit.Inch).ToDouble(), plate.BottomFlangeInsidePlateThickness.ToString());
+        }
+
+        [Fact]
         public void TheDefaultDeckRebarAreaDesignsAsTwentyFourSquareInches()
         {
             // The composite web splice's default rebar area is 24 in2, so naming it changes nothing.

@@ -250,10 +250,10 @@ namespace AASHTOConnectionDesign.AASHTO_10.Design.FlangeSplicePlate
             CapacityInfo info = new CapacityInfo();
             info.Reset();
 
-            m_LeftDesign.AddChecksForTopPlateThicknessOptimization(info);
+            m_LeftDesign.AddChecksForBottomPlateThicknessOptimization(info);
             m_LeftDesign.AddCapacitiesForBottomPlateThicknesOptimization(info);
 
-            m_rightDesign.AddChecksForTopPlateThicknessOptimization(info);
+            m_rightDesign.AddChecksForBottomPlateThicknessOptimization(info);
             m_rightDesign.AddCapacitiesForBottomPlateThicknesOptimization(info);
 
             // The bottom plates use the same lower bound rule as the top plates: the larger of the
