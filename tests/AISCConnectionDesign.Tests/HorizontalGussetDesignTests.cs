@@ -89,5 +89,24 @@ namespace AISCConnectionDesign.Tests
             Assert.Contains("RearRightBrace436:", output);
             Assert.DoesNotContain("RearRightBrace437:", output);
         }
+
+        /// <summary>
+        /// A W12X26 brace bolted to the plate through its flange by two columns of three bolts: in
+        /// tension each half of the flange, one column either side of the web, tears out as a block
+        /// (check 34).
+        /// </summary>
+        [Fact]
+        public void StartDesignsTheHorizontalGussetOfAWideFlangeBraceWithTheBlockShearOfItsFlange()
+        {
+            string model = Path.Combine(Path.GetTempPath(), "hcbb-wide-flange-brace.txt");
+            File.WriteAllText(model, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples",
+                "aisc-horizontal-gusset-cbb.txt")) + "FrontRightBraceSection=W12X26\nFrontRightBraceNcols=2\n");
+            string output = RunStart(model);
+            File.Delete(model);
+
+            Assert.Matches(@"Joint 1: Bentley\.AISC\.HorizontalGussetCBB: OK, critical ratio [0-9.]+ \(load 0\)", output);
+            Assert.Equal(40000, Demand(output, "FrontRightBrace34"), 1);
+            Assert.True(Capacity(output, "FrontRightBrace34") > 40000);
+        }
     }
 }

@@ -86,15 +86,16 @@ namespace AISCConnectionDesign.AISC360.Design.HorizontalBraces
         }
 
         /// <summary>
-        /// Tees split an even column count evenly about the web, so one block sees half the
-        /// columns. With an odd count this returns 1, but the block shear check at the brace skips
-        /// odd tee counts before reaching this. Any other shape, RolledI included, throws.
+        /// RolledI and tees split an even column count evenly about the web, so one block sees
+        /// half the columns. With an odd count this returns 1, but the block shear check at the
+        /// brace skips odd counts before reaching this. Any other shape throws.
         /// </summary>
         int GetBraceBlockShearBoltColumns()
         {
             switch (this.m_braceInfo.Shape)
             {
                 case SectionShapes.L: return this.BoltsNcols;
+                case SectionShapes.I:
                 case SectionShapes.T:
                 case SectionShapes.WT:
                     if (!IsEvenNumberOfBoltsColumns())
