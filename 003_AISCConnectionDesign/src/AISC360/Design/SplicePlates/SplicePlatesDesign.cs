@@ -88,14 +88,14 @@ namespace AISCConnectionDesign.AISC360.Design.SplicePlates
         }
 
         /// <summary>
-        /// WT counts as one flange and angles as none for web depth purposes; any other shape
+        /// WT counts as one flange and W as two for web depth purposes; any other shape
         /// throws, so callers must restrict brace shapes to these two.
         /// </summary>
         private bool BraceMemberWithJustOneFlange()
         {
             switch (m_brace.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.L:
+                case ConnectionDesignFramework.Database.SectionShapes.I:
                     return false;
                 case ConnectionDesignFramework.Database.SectionShapes.T:
                     return true;
@@ -526,7 +526,7 @@ namespace AISCConnectionDesign.AISC360.Design.SplicePlates
         {
             switch (m_brace.Shape)
             {
-                case ConnectionDesignFramework.Database.SectionShapes.L:
+                case ConnectionDesignFramework.Database.SectionShapes.I:
                 case ConnectionDesignFramework.Database.SectionShapes.T:
                     // Issues a warning code when the plate is wider than the clear web depth; null
                     // means no warning.
