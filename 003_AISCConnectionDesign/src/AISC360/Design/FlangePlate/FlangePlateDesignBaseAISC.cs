@@ -1489,7 +1489,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
             
             var capacities = new ConnectionDesignFramework.Design.CapacityInfo();
 
-            if (m_supportBottomWeldInfo.WeldType == SteelFrameConnectionElements.WeldTypeDraw.Fillet)
+            if (m_supportTopWeldInfo.WeldType == SteelFrameConnectionElements.WeldTypeDraw.Fillet)
             {
                 capacities.Reset();
                 capacities.AddCapacity(ReportTopFlangePlateWeldCapacity);
@@ -1504,7 +1504,7 @@ namespace AISCConnectionDesign.AISC360.Design.FlangePlate
         {
             var capacities = new ConnectionDesignFramework.Design.CapacityInfo();
 
-            if (m_supportTopWeldInfo.WeldType == SteelFrameConnectionElements.WeldTypeDraw.Fillet)
+            if (m_supportBottomWeldInfo.WeldType == SteelFrameConnectionElements.WeldTypeDraw.Fillet)
             {
                 capacities.Reset();
                 capacities.AddCapacity(ReportBottomFlangePlateWeldCapacity);
