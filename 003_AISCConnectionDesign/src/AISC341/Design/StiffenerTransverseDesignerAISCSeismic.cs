@@ -48,7 +48,7 @@ namespace AISCConnectionDesign.AISC341.Design
         private readonly DesignParametersAISC m_designParameters;
 
         /// <summary>
-        /// Never assigned in this class, so it stays 0 unless set elsewhere; at 0 the Min in
+        /// Set by AssignConnectorInfo; while it or the opposite thickness is 0, the Min in
         /// GetMinTransverseStiffenerThickness gives 0 and the base minimum governs.
         /// </summary>
         double m_connectorThickness;
@@ -135,6 +135,16 @@ namespace AISCConnectionDesign.AISC341.Design
         {
             m_oppositeConnectorThickness = OppositeConnectorThickness;
             base.AssignOppositeConnectorData(OppositeConnectorThickness, IsFlangeForcesCoincide);
+        }
+
+        /// <summary>
+        /// Stores the connector thickness before the base call so this class holds it for the
+        /// minimum thickness check.
+        /// </summary>
+        public override void AssignConnectorInfo(double Thickness, double Width, MomentConnectorTypes momentConnectorType)
+        {
+            m_connectorThickness = Thickness;
+            base.AssignConnectorInfo(Thickness, Width, momentConnectorType);
         }
 
         public override void ReportGeometryTransverseStiffener()

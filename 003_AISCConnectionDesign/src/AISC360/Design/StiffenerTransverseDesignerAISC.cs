@@ -513,7 +513,7 @@ namespace AISCConnectionDesign.AISC360.Design
             m_transverseStiffenerInfo = transverseStiffenerInfo;
         }
 
-        public void AssignConnectorInfo(double Thickness, double Width, SteelFrameConnectionElements.MomentConnectorTypes momentConnectorType)
+        public virtual void AssignConnectorInfo(double Thickness, double Width, SteelFrameConnectionElements.MomentConnectorTypes momentConnectorType)
         {
             m_momentConnectorType = momentConnectorType;            
             m_connectorThickness = Thickness;
