@@ -220,7 +220,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 
 		/// <summary>
 		/// X joints take the flange width or the B dimension; other joints take the depth or the A
-		/// dimension. Round supports throw.
+		/// dimension. Round supports take the diameter.
 		/// </summary>
 		double GetSupportWidth()
 		{
@@ -232,6 +232,7 @@ namespace AISCConnectionDesign.AISC360.Design.DirectlyWelded
 				case SectionShapes.HSSSquare:
 					if (m_jointType != JointType.BeamToColumnFlange) return m_supportDesignInfo.HSSRectA;
 					else return m_supportDesignInfo.HSSRectB;
+				case SectionShapes.Circular: return m_supportDesignInfo.HSSCirDiameter;
 			}
 			throw new ArgumentException("Invalid support width for the current support section shape");
 		}
