@@ -43,5 +43,20 @@ namespace AISCConnectionDesign.Tests
             string girderJoint = output.Substring(output.LastIndexOf("\n    48: capacity"));
             Assert.Equal(0.75 * 450 * web / ag * an, MomentEndPlateSampleTests.Capacity(girderJoint, "48"), 1.0);
         }
+
+        [Fact]
+        public void The_seat_angle_bolted_to_the_column_flange_bears_on_the_flange_thickness()
+        {
+            string model = Path.Combine(Path.GetTempPath(), "useat-bcf-bolted-support.txt");
+            File.WriteAllText(model, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples",
+                "aisc-unstiffened-seat.txt")).Replace("template USF Bentley.AISC.USeatBCF\n",
+                "template USF Bentley.AISC.USeatBCF\nSeatPlateBoltsBolted=1\nSeatPlateBoltVertSlot=0\nSupportPlateBoltVertSlot=0\n"));
+            string output;
+            BasePlateSampleTests.RunStart(out output, model);
+            File.Delete(model);
+            // Two A325-3/4 bolts bearing on the W14X90 flange (tf 18.03), not its web (tw 11.18):
+            // 0.75 x 2.4 d t Fu a bolt.
+            Assert.Equal(0.75 * 2.4 * 19.05 * 18.03 * 450 * 2, MomentEndPlateSampleTests.Capacity(output, "237"), 1.0);
+        }
     }
 }

@@ -933,7 +933,7 @@ namespace AISCConnectionDesign.Connections
 			joint.TopAngleSupportConnectionType = TopPlateBoltsBolted;
 			joint.TopAngleShortSideOnBeam = TopShortSideOnBeam;
 			joint.ShortSideonBeam = SeatShortSideOnBeam;
-			joint.SupportPositionType = JointType.BeamToColumnWeb;
+			joint.SupportPositionType = JointType.BeamToColumnFlange;
 			joint.TopAngleBeamNrow = 1;
 			joint.TopAngleSupportNrow = 1;
 			joint.SeatAngleBeamNrow = 1;
