@@ -72,8 +72,7 @@ namespace AISCConnectionDesign.Builders
 		}
 
 		/// <summary>
-		/// The non-tapered left case uses BeamSection, not LeftBeamSection, so it matches the right
-		/// beam's section, while CreateLeftBeamMemberDesignInfo uses LeftBeamSection.
+		/// The non-tapered left case uses LeftBeamSection, as CreateLeftBeamMemberDesignInfo does.
 		/// </summary>
 		private SectionIInfo CreateLeftBeamSectionInfo()
 		{
@@ -87,7 +86,7 @@ namespace AISCConnectionDesign.Builders
 			else
 			{
 				return new SectionIInfo(
-					m_joint.BeamSection,
+					m_joint.LeftBeamSection,
 					m_joint.LeftBeamFlangePosition);
 			}
 		}
