@@ -645,10 +645,10 @@ namespace AISCConnectionDesign.Connections
                 case 29:
                     // The angle length input is active only when both legs are welded.
                     return BeamPlateBoltsBolted == ConnectionTypes.Welded && SupportPlateBoltsBolted == ConnectionTypes.Welded;
-                // Active only when the connection is placed in the middle. DistTopEdge_Visible
-                // uses the opposite condition for its picture.
+                // Active only when the connection is placed at the top, the one position whose
+                // design reads it. DistTopEdge_Visible keeps its own condition for its picture.
                 case 31:
-                    return PosC == ConnectionPosition.CenterLocated;
+                    return PosC == ConnectionPosition.TopLocated;
                 case 33:
                     return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 34:

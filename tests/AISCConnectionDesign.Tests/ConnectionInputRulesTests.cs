@@ -1,0 +1,25 @@
+using System;
+using AISCConnectionDesign.Connections;
+using Bentley.Structural.Units;
+using Xunit;
+
+namespace AISCConnectionDesign.Tests
+{
+    /// <summary>
+    /// The connections' rules for their inputs: which apply (compared, read back from the joint)
+    /// under the current settings.
+    /// </summary>
+    public class ConnectionInputRulesTests
+    {
+        [Fact]
+        public void A_top_located_girder_clip_angle_compares_its_distance_to_the_top_edge()
+        {
+            var database = TrussGussetTests.CatalogueDatabase();
+            var connection = new CAngleBG(Guid.NewGuid(), database);
+            var other = new CAngleBG(Guid.NewGuid(), database);
+            other.DistTopEdge = Quantity.ParsePersistenceString("5 in");
+
+            Assert.False(connection.EqualData(other));
+        }
+    }
+}
