@@ -21,5 +21,17 @@ namespace AISCConnectionDesign.Tests
 
             Assert.False(connection.EqualData(other));
         }
+
+        [Fact]
+        public void A_bolted_flange_plated_splice_on_a_section_not_in_the_catalogue_compares_without_throwing()
+        {
+            var database = TrussGussetTests.CatalogueDatabase();
+            var connection = new FPlatedBS(Guid.NewGuid(), database);
+            var other = new FPlatedBS(Guid.NewGuid(), database);
+            connection.Section = "W99X999";
+            other.Section = "W99X999";
+
+            Assert.True(connection.EqualData(other));
+        }
     }
 }

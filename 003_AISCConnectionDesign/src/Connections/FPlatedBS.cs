@@ -50,7 +50,7 @@ namespace AISCConnectionDesign.Connections
     /// <summary>
     /// Checks whether the beam section is a wide-flange I shape.
     /// </summary>
-    private bool IsValidSectionForColumnNumber(string beamSection) => this.mDatabase.Sections[beamSection].Shape == SectionShapes.I;
+    private bool IsValidSectionForColumnNumber(string beamSection) => this.mDatabase.Sections[beamSection]?.Shape == SectionShapes.I;
 
     /// <summary>
     /// Copies the spreadsheets of this connection to designated target
