@@ -439,7 +439,7 @@ namespace AISCConnectionDesign.Connections
         /// <summary>
         /// Bolt fields (3, 13 to 22) are active only for bolted brackets. Tee length and weld
         /// fields (10, 23 to 25) are active only for welded ones. Slot directions (19, 21) also
-        /// need a short or oversized hole. Every other ID, including the connection type itself, is
+        /// need a short or long slotted hole. Every other ID, including the connection type itself, is
         /// left to the base class.
         /// </summary>
         public override bool IsActive(int ID)
@@ -480,7 +480,7 @@ namespace AISCConnectionDesign.Connections
                     }
                 case 19:
                     {
-                        return Bolted == ConnectionTypes.Bolted && (BPlateBoltHT == HoleTypes.ShortSlot || BPlateBoltHT == HoleTypes.Oversize);
+                        return Bolted == ConnectionTypes.Bolted && (BPlateBoltHT == HoleTypes.ShortSlot || BPlateBoltHT == HoleTypes.LongSlot);
                     }
                 case 20:
                     {
@@ -488,7 +488,7 @@ namespace AISCConnectionDesign.Connections
                     }
                 case 21:
                     {
-                        return Bolted == ConnectionTypes.Bolted && (SupportPlateBoltHT == HoleTypes.ShortSlot || SupportPlateBoltHT == HoleTypes.Oversize);
+                        return Bolted == ConnectionTypes.Bolted && (SupportPlateBoltHT == HoleTypes.ShortSlot || SupportPlateBoltHT == HoleTypes.LongSlot);
                     }
                 case 22:
                     {

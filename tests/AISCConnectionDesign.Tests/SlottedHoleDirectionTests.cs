@@ -1,0 +1,30 @@
+using System;
+using AISCConnectionDesign.Connections;
+using ConnectionDesignFramework.Joint;
+using SteelFrameConnectionElements;
+using Xunit;
+
+namespace AISCConnectionDesign.Tests
+{
+    /// <summary>
+    /// A slotted hole's direction is an input of the connection: it goes to the joint and comes
+    /// back from it, as every active input does.
+    /// </summary>
+    public class SlottedHoleDirectionTests
+    {
+        [Fact]
+        public void A_tee_bracket_with_long_slotted_bracket_holes_takes_their_slot_direction_back_from_the_joint()
+        {
+            var database = TrussGussetTests.CatalogueDatabase();
+            var bracket = new TeeBracket(Guid.NewGuid(), database);
+            bracket.BPlateBoltHT = HoleTypes.LongSlot;
+            bracket.BplateBoltVertSlot = SlotDirection.Horizontal;
+            var joint = new BracketJoint();
+            bracket.AssingData(joint, new DesignParametersAISC());
+
+            var back = new TeeBracket(Guid.NewGuid(), database);
+            back.AcquireData(joint, new DesignParametersAISC());
+            Assert.Equal(SlotDirection.Horizontal, back.BplateBoltVertSlot);
+        }
+    }
+}
