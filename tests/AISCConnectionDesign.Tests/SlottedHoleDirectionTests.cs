@@ -26,5 +26,20 @@ namespace AISCConnectionDesign.Tests
             back.AcquireData(joint, new DesignParametersAISC());
             Assert.Equal(SlotDirection.Horizontal, back.BplateBoltVertSlot);
         }
+
+        [Fact]
+        public void A_shear_tee_with_long_slotted_beam_holes_takes_their_slot_direction_back_from_the_joint()
+        {
+            var database = TrussGussetTests.CatalogueDatabase();
+            var tee = new TeeBCF(Guid.NewGuid(), database);
+            tee.BeamPlateBoltsBoltHT = HoleTypes.LongSlot;
+            tee.BeamPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
+            var joint = new StandardTeeJoint();
+            tee.AssingData(joint, new DesignParametersAISC());
+
+            var back = new TeeBCF(Guid.NewGuid(), database);
+            back.AcquireData(joint, new DesignParametersAISC());
+            Assert.Equal(SlotDirection.Horizontal, back.BeamPlateBoltsBoltVertSlot);
+        }
     }
 }

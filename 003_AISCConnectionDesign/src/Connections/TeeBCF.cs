@@ -381,13 +381,13 @@ namespace AISCConnectionDesign.Connections
                 case 32: return BeamPlateBoltsBolted == ConnectionTypes.Bolted ? true : false; 
                 case 33: return BeamPlateBoltsBolted == ConnectionTypes.Bolted ? true : false; 
                 case 34: return BeamPlateBoltsBolted == ConnectionTypes.Bolted; 
-                // The slot direction applies only to short-slotted or oversized holes. The same
+                // The slot direction applies only to short- or long-slotted holes. The same
                 // pattern is used for IDs 37, 48 and 50.
                 case 35: return BeamPlateBoltsBolted == ConnectionTypes.Bolted && 
-				    ( BeamPlateBoltsBoltHT == HoleTypes.WSTB || BeamPlateBoltsBoltHT == HoleTypes.Oversize); 
+				    ( BeamPlateBoltsBoltHT == HoleTypes.ShortSlot || BeamPlateBoltsBoltHT == HoleTypes.LongSlot); 
                 case 36: return BeamPlateBoltsBolted == ConnectionTypes.Bolted;
                 case 37: return BeamPlateBoltsBolted == ConnectionTypes.Bolted &&
-				    ( BeamSidePlateBoltHT == HoleTypes.WSTB || BeamSidePlateBoltHT == HoleTypes.Oversize); 
+				    ( BeamSidePlateBoltHT == HoleTypes.ShortSlot || BeamSidePlateBoltHT == HoleTypes.LongSlot); 
                 case 38: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
                 case 39: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
                 case 40: return BeamPlateBoltsBolted == ConnectionTypes.Welded;
@@ -398,9 +398,9 @@ namespace AISCConnectionDesign.Connections
                 case 45: return SupportPlateBoltsBolted == ConnectionTypes.Bolted; 
                 case 46: return SupportPlateBoltsBolted == ConnectionTypes.Bolted; 
                 case 47: return SupportPlateBoltsBolted == ConnectionTypes.Bolted; 
-                case 48: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && ( SupportPlateBoltsBoltHT == HoleTypes.WSTB || SupportPlateBoltsBoltHT == HoleTypes.Oversize); 
+                case 48: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && ( SupportPlateBoltsBoltHT == HoleTypes.ShortSlot || SupportPlateBoltsBoltHT == HoleTypes.LongSlot); 
                 case 49: return SupportPlateBoltsBolted == ConnectionTypes.Bolted; 
-                case 50: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && ( SupSidePlateBoltHT == HoleTypes.WSTB || SupSidePlateBoltHT == HoleTypes.Oversize); 
+                case 50: return SupportPlateBoltsBolted == ConnectionTypes.Bolted && ( SupSidePlateBoltHT == HoleTypes.ShortSlot || SupSidePlateBoltHT == HoleTypes.LongSlot); 
                 case 51: return SupportPlateBoltsBolted == ConnectionTypes.Welded; 
                 case 52: return SupportPlateBoltsBolted == ConnectionTypes.Welded;
                 default: return base.IsActive(ID);
