@@ -41,5 +41,20 @@ namespace AISCConnectionDesign.Tests
             back.AcquireData(joint, new DesignParametersAISC());
             Assert.Equal(SlotDirection.Horizontal, back.BeamPlateBoltsBoltVertSlot);
         }
+
+        [Fact]
+        public void A_through_plate_on_a_column_flange_with_long_slotted_plate_holes_takes_their_slot_direction_back_from_the_joint()
+        {
+            var database = TrussGussetTests.CatalogueDatabase();
+            var plate = new ThroughPlateBCF(Guid.NewGuid(), database);
+            plate.PlateBoltsHT = HoleTypes.LongSlot;
+            plate.PlateBoltsVertSlot = SlotDirection.Horizontal;
+            var joint = new ThroughPlateJoint();
+            plate.AssingData(joint, new DesignParametersAISC());
+
+            var back = new ThroughPlateBCF(Guid.NewGuid(), database);
+            back.AcquireData(joint, new DesignParametersAISC());
+            Assert.Equal(SlotDirection.Horizontal, back.PlateBoltsVertSlot);
+        }
     }
 }

@@ -459,11 +459,11 @@ namespace AISCConnectionDesign.Connections
           // HSS column.
           return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.CalcBcf && MatchesShape(SupportSection, SectionShapes.HSS_RECT, SectionShapes.HSS_CIRC);
         case 33:
-          // Slot direction applies only to oversized or short-slotted holes. Standard holes have
-          // no direction.
-          return PlateBoltsHT == HoleTypes.Oversize || PlateBoltsHT == HoleTypes.ShortSlot;
+          // Slot direction applies only to short- or long-slotted holes. Standard and oversized
+          // holes have no direction.
+          return PlateBoltsHT == HoleTypes.ShortSlot || PlateBoltsHT == HoleTypes.LongSlot;
         case 35:
-          return BeamPlateBoltsHT == HoleTypes.Oversize || BeamPlateBoltsHT == HoleTypes.ShortSlot;
+          return BeamPlateBoltsHT == HoleTypes.ShortSlot || BeamPlateBoltsHT == HoleTypes.LongSlot;
         default:
           return base.IsActive(ID);
       }
