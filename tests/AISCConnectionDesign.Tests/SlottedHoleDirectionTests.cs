@@ -56,5 +56,20 @@ namespace AISCConnectionDesign.Tests
             back.AcquireData(joint, new DesignParametersAISC());
             Assert.Equal(SlotDirection.Horizontal, back.PlateBoltsVertSlot);
         }
+
+        [Fact]
+        public void A_through_plate_on_a_column_web_with_short_slotted_plate_holes_takes_their_slot_direction_back_from_the_joint()
+        {
+            var database = TrussGussetTests.CatalogueDatabase();
+            var plate = new ThroughPlateBCW(Guid.NewGuid(), database);
+            plate.PlateBoltsHT = HoleTypes.ShortSlot;
+            plate.PlateBoltsVertSlot = SlotDirection.Horizontal;
+            var joint = new ThroughPlateJoint();
+            plate.AssingData(joint, new DesignParametersAISC());
+
+            var back = new ThroughPlateBCW(Guid.NewGuid(), database);
+            back.AcquireData(joint, new DesignParametersAISC());
+            Assert.Equal(SlotDirection.Horizontal, back.PlateBoltsVertSlot);
+        }
     }
 }

@@ -328,10 +328,10 @@ namespace AISCConnectionDesign.Connections {
 				case 31:
 					return CalcBoltsEccW == SinglePlateEccentricityCalcMethod.DistanceFromWeld && MatchesShape(SupportSection,SectionShapes.HSS_RECT,SectionShapes.HSS_CIRC);
 				case 33:
-					// Slot direction applies only to oversized or slotted holes.
-					return PlateBoltsHT == HoleTypes.Oversize || PlateBoltsHT == HoleTypes.Slotted;
+					// Slot direction applies only to short- or long-slotted holes.
+					return PlateBoltsHT == HoleTypes.ShortSlot || PlateBoltsHT == HoleTypes.LongSlot;
 				case 35:
-					return BeamPlateBoltsHT == HoleTypes.Oversize || BeamPlateBoltsHT== HoleTypes.Slotted;
+					return BeamPlateBoltsHT == HoleTypes.ShortSlot || BeamPlateBoltsHT== HoleTypes.LongSlot;
 				default :
 					return base.IsActive(ID);
 			}
