@@ -201,7 +201,7 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 				mSeismicDesignValues.GravityPlasticHingeShear);
 
 			//we assume Supp_type = eC_MomentConnectorType.mcBackingBar or mcNoBar here
-			return GetDesignCodeAISC().SeismicMf(Mpr, Vp, m_supportInfo.D, mSeismicDesignValues.HingeLocationDistance, MomentConnectorTypes.PrefabricatedBeam);
+			return GetDesignCodeAISC().SeismicMf(Mpr, Vp, m_supportInfo.D, mSeismicDesignValues.HingeLocationDistance, MomentConnectorTypes.FlangePlate);
 		}
 
 		#endregion
