@@ -504,13 +504,11 @@ namespace AISCConnectionDesign.SeismicPrequalifiedFEMA
 		}
 
 		/// <summary>
-		/// Prequalification applies only to non-W supports in OMF or SMF frames.
+		/// Prequalification applies only to W supports in OMF or SMF frames.
 		/// </summary>
 		protected override bool CheckPrequalificationAvailable()
 		{
-			// This differs from the bottom weld length, which still adds extra length for
-			// W-section supports.
-			return !(m_supportInfo.Shape == SectionShapes.I) &&
+			return m_supportInfo.Shape == SectionShapes.I &&
 				(new ArrayList() { MomentFrameType.OMF, MomentFrameType.SMF }).Contains(mDesignParameters.FramingSystem);
 		}
 
