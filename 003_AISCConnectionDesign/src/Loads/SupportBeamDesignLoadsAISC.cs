@@ -250,11 +250,7 @@ namespace AISCConnectionDesign.Loads
 
         public double PufBottomTension() => GetTension(PufBottom());
 
-        /// <summary>
-        /// Reads the stored value directly, so unlike the other flange getters an amplified seismic
-        /// case still returns its tension here.
-        /// </summary>
-        public double PufTopTension() => Math.Max(mLoads[mLoadsCursor.Current].PufTop, 0);
+        public double PufTopTension() => GetTension(PufTop());
 
         public double MaxPufLeft() => Math.Max(Math.Abs(PufTopLeft()), Math.Abs(PufBottomLeft()));
 
