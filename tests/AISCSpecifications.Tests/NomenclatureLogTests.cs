@@ -75,5 +75,23 @@ namespace AISCSpecifications.Tests
                 EquationNomenclatureAISC360.ClearUsed();
             }
         }
+
+        [Fact]
+        public void LoggedValuesShowTheUnitsOfTheirQuantity()
+        {
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                ReferencesStorage.Clear();
+                // DG1 3.1.1: A_1 = 400 kip / 2 ksi = 200 in^2, shown as an area: 0.129 m2.
+                EqBasePlateRequiredArea.Calc(400.0, 2.0);
+                Assert.EndsWith("~*B~0.129~Unit1~[m2]~Unit1~~*B~", ReferencesStorage.GetCurrent().DesignLog.Equations.Last().Equation);
+            }
+            finally
+            {
+                ReferencesStorage.Enabled = false;
+                EquationNomenclatureAISC360.ClearUsed();
+            }
+        }
     }
 }

@@ -30,7 +30,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_c),
                         P.ToSmartString(DataType.NORM_FORCE1, "{2}[", "]{2}"),
                         f_pmax.ToSmartString(DataType.NORM_STRESS_CONCRETE, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.NORM_STRESS, "{2}[", "]{2}")
+                        Result.ToSmartString(DataType.AREA, "{2}[", "]{2}")
                     }
                     ,
                     "DG1 Sec 3.1.1", EQuationPriority.Medium);
@@ -49,7 +49,7 @@ namespace AISCSpecifications.AISC360._2005.Equations
                         EquationNomenclatureAISC360.DisplayName(EquationNomenclatureAISC360.Symbol.f_c),
                         P.ToSmartString(DataType.NORM_FORCE1, "{2}[", "]{2}"),
                         f_pmax.ToSmartString(DataType.NORM_STRESS_CONCRETE, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.NORM_STRESS, "{2}[", "]{2}")
+                        Result.ToSmartString(DataType.AREA, "{2}[", "]{2}")
                     }
                     ,
                     "DG1 Sec 3.1.1", EQuationPriority.Medium);
