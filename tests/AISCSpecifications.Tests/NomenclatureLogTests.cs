@@ -86,6 +86,9 @@ namespace AISCSpecifications.Tests
                 // DG1 3.1.1: A_1 = 400 kip / 2 ksi = 200 in^2, shown as an area: 0.129 m2.
                 EqBasePlateRequiredArea.Calc(400.0, 2.0);
                 Assert.EndsWith("~*B~0.129~Unit1~[m2]~Unit1~~*B~", ReferencesStorage.GetCurrent().DesignLog.Equations.Last().Equation);
+                // F11-1: M_p = min(50*10, 1.6*50*8) = 500 kip-in, shown as a moment: 5760.62 kg*m.
+                AISC360._2016.Equations.EqBothFlangesLTBMp.Calc(50.0, 10.0, 8.0);
+                Assert.EndsWith("~*B~5760.62~Unit1~[kg*m]~Unit1~~*B~", ReferencesStorage.GetCurrent().DesignLog.Equations.Last().Equation);
             }
             finally
             {
