@@ -89,6 +89,9 @@ namespace AISCSpecifications.Tests
                 // F11-1: M_p = min(50*10, 1.6*50*8) = 500 kip-in, shown as a moment: 5760.62 kg*m.
                 AISC360._2016.Equations.EqBothFlangesLTBMp.Calc(50.0, 10.0, 8.0);
                 Assert.EndsWith("~*B~5760.62~Unit1~[kg*m]~Unit1~~*B~", ReferencesStorage.GetCurrent().DesignLog.Equations.Last().Equation);
+                // K1-17 with a multiplier of 2: the chord width B = 8 in is shown as a length, 0.203 m.
+                AISC360._2016.Equations.EqHSSRectangularChordParameterQf.Calc(2.0, 0.5, 4.0, 8.0);
+                Assert.Contains("/0.203~Unit1~[m]~Unit1~)", ReferencesStorage.GetCurrent().DesignLog.Equations.Last().Equation);
             }
             finally
             {

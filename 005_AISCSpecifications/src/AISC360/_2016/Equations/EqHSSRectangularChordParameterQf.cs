@@ -37,7 +37,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         EquationNomenclatureAISC360.DisplayName(56),    // B Width of chord
                         U.ToSmartString(DataType.Unitless),             // U
                         B_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),     // B_b
-                        B.ToSmartString(DataType.Force, "{2}[", "]{2}"),        // B
+                        B.ToSmartString(DataType.Length, "{2}[", "]{2}"),       // B
                         Result.ToSmartString(DataType.Unitless)         // Result
                         },
                     "Eq. K1-17", EQuationPriority.Medium);
@@ -61,7 +61,7 @@ namespace AISCSpecifications.AISC360._2016.Equations
                         EquationNomenclatureAISC360.DisplayName(56),    // B Width of chord
                         U.ToSmartString(DataType.Unitless),             // U
                         B_b.ToSmartString(DataType.Length, "{2}[", "]{2}"),     // B_b
-                        B.ToSmartString(DataType.Force, "{2}[", "]{2}"),        // B
+                        B.ToSmartString(DataType.Length, "{2}[", "]{2}"),       // B
                         Result.ToSmartString(DataType.Unitless)         // Result
                         },
                     "Eq. K1-17", EQuationPriority.Medium);
