@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using AISCTrussConnectionDesign.Connections;
 using AISCTrussConnectionDesign.LanguageStrings;
 using AISCTrussConnectionDesignVM.Connections;
@@ -11,6 +12,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignHost;
+using General.ControlsBuilder.Worksheet;
 using General.Core;
 using General.DesktopControls.RegionZonesControl;
 using SteelFrameConnectionElements;
@@ -78,6 +80,24 @@ namespace AISCTrussConnectionDesignVM.Tests
             Assert.Equal(1, loads.Count);
             Assert.Equal("D+L", loads[0].Description);
             Assert.Equal(1, changes);
+        }
+
+        [Fact]
+        public void LoadGridShowsEveryHeldValueInItsColumnsUnits()
+        {
+            IConnections connections = NewConnections();
+            Guid id = connections.New("Bentley.AISC.TubularChordBranches");
+            LoadsChordBranches loads = ((TubularChordBranches)connections[id]).Loads;
+            loads.Data = new ILoadsChordBranchesRecord[] { new LoadsChordBranchesRecord { RightChordMoment = Quantity.FromF_L(5, ForceUnit.KiloNewton, LengthUnit.Meter) } };
+            LoadsChordBranchesRecord_VM[] rows = new LoadsChordBranches_VM(loads).Records;
+
+            // The grid shows, copies and reads each cell in the units of its column's example value.
+            foreach (var column in new WorksheetStructureConstructor().CreateFromCollectionType(rows).Columns.OfType<QuantityColumnData>())
+            {
+                Quantity held = column.LinkedData.GetValue(rows[0]);
+                Assert.Equal(held.ToDouble(), held.TransformedTo(column.QuantityData.ExampleValue).ToDouble(), 6);
+            }
+            Assert.Equal(5e6, rows[0].RightChordMoment.ToDouble(), 6);
         }
 
         [Fact]

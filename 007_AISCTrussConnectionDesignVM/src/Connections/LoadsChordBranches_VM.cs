@@ -77,31 +77,31 @@ namespace AISCTrussConnectionDesignVM.Connections
         public LoadsChordBranchesRecord_VM()
         {
             mRightChordAxial = 0.0.FromDataType(DataType.ForceMagnitude);
-            // Moments are created as ForcePerLengthMagnitude, matching the QuantitySpecifications
+            // Moments are created as Moment, matching the QuantitySpecifications
             // on the moment properties below. Keep the two in step.
-            mRightChordMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
+            mRightChordMoment = 0.0.FromDataType(DataType.Moment);
             mRightChordShear = 0.0.FromDataType(DataType.ForceMagnitude);
             mLeftChordAxial = 0.0.FromDataType(DataType.ForceMagnitude);
-            mLeftChordMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
+            mLeftChordMoment = 0.0.FromDataType(DataType.Moment);
             mLeftChordShear = 0.0.FromDataType(DataType.ForceMagnitude);
             mBranch1Axial = 0.0.FromDataType(DataType.ForceMagnitude);
-            mBranch1InPlaneMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
-            mBranch1OutOfPlaneMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
+            mBranch1InPlaneMoment = 0.0.FromDataType(DataType.Moment);
+            mBranch1OutOfPlaneMoment = 0.0.FromDataType(DataType.Moment);
             mBranch2Axial = 0.0.FromDataType(DataType.ForceMagnitude);
-            mBranch2InPlaneMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
-            mBranch2OutOfPlaneMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
+            mBranch2InPlaneMoment = 0.0.FromDataType(DataType.Moment);
+            mBranch2OutOfPlaneMoment = 0.0.FromDataType(DataType.Moment);
             mBranch3Axial = 0.0.FromDataType(DataType.ForceMagnitude);
-            mBranch3InPlaneMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
-            mBranch3OutOfPlaneMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
+            mBranch3InPlaneMoment = 0.0.FromDataType(DataType.Moment);
+            mBranch3OutOfPlaneMoment = 0.0.FromDataType(DataType.Moment);
             mBranch4Axial = 0.0.FromDataType(DataType.ForceMagnitude);
-            mBranch4InPlaneMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
-            mBranch4OutOfPlaneMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
+            mBranch4InPlaneMoment = 0.0.FromDataType(DataType.Moment);
+            mBranch4OutOfPlaneMoment = 0.0.FromDataType(DataType.Moment);
             mBranch5Axial = 0.0.FromDataType(DataType.ForceMagnitude);
-            mBranch5InPlaneMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
-            mBranch5OutOfPlaneMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
+            mBranch5InPlaneMoment = 0.0.FromDataType(DataType.Moment);
+            mBranch5OutOfPlaneMoment = 0.0.FromDataType(DataType.Moment);
             mBranch6Axial = 0.0.FromDataType(DataType.ForceMagnitude);
-            mBranch6InPlaneMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
-            mBranch6OutOfPlaneMoment = 0.0.FromDataType(DataType.ForcePerLengthMagnitude);
+            mBranch6InPlaneMoment = 0.0.FromDataType(DataType.Moment);
+            mBranch6OutOfPlaneMoment = 0.0.FromDataType(DataType.Moment);
             mPointLoadVert = 0.0.FromDataType(DataType.ForceMagnitude);
             mPointLoadHorz = 0.0.FromDataType(DataType.ForceMagnitude);
         }
@@ -142,7 +142,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(2)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004A), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity RightChordMoment { get { return mRightChordMoment; } set { if (mRightChordMoment.Equals(value)) return; mRightChordMoment = value; } }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(5)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004A), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity LeftChordMoment { get { return mLeftChordMoment; } set { if (mLeftChordMoment.Equals(value)) return; mLeftChordMoment = value; } }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(8)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004A), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity Branch1InPlaneMoment { get { return mBranch1InPlaneMoment; } set { if (mBranch1InPlaneMoment.Equals(value)) return; mBranch1InPlaneMoment = value; } }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(9)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004C), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity Branch1OutOfPlaneMoment { get { return mBranch1OutOfPlaneMoment; } set { if (mBranch1OutOfPlaneMoment.Equals(value)) return; mBranch1OutOfPlaneMoment = value; } }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(11)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004A), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity Branch2InPlaneMoment { get { return mBranch2InPlaneMoment; } set { if (mBranch2InPlaneMoment.Equals(value)) return; mBranch2InPlaneMoment = value; } }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(12)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004C), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity Branch2OutOfPlaneMoment { get { return mBranch2OutOfPlaneMoment; } set { if (mBranch2OutOfPlaneMoment.Equals(value)) return; mBranch2OutOfPlaneMoment = value; } }
 
         /// <summary>
@@ -238,7 +238,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(14)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004A), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity Branch3InPlaneMoment { get { return mBranch3InPlaneMoment; } set { if (mBranch3InPlaneMoment.Equals(value)) return; mBranch3InPlaneMoment = value; } }
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(15)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004C), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity Branch3OutOfPlaneMoment { get { return mBranch3OutOfPlaneMoment; } set { if (mBranch3OutOfPlaneMoment.Equals(value)) return; mBranch3OutOfPlaneMoment = value; } }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(17)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004A), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity Branch4InPlaneMoment { get { return mBranch4InPlaneMoment; } set { if (mBranch4InPlaneMoment.Equals(value)) return; mBranch4InPlaneMoment = value; } }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(18)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004C), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity Branch4OutOfPlaneMoment { get { return mBranch4OutOfPlaneMoment; } set { if (mBranch4OutOfPlaneMoment.Equals(value)) return; mBranch4OutOfPlaneMoment = value; } }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(20)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004A), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity Branch5InPlaneMoment { get { return mBranch5InPlaneMoment; } set { if (mBranch5InPlaneMoment.Equals(value)) return; mBranch5InPlaneMoment = value; } }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(21)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004C), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity Branch5OutOfPlaneMoment { get { return mBranch5OutOfPlaneMoment; } set { if (mBranch5OutOfPlaneMoment.Equals(value)) return; mBranch5OutOfPlaneMoment = value; } }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(23)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004A), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity Branch6InPlaneMoment { get { return mBranch6InPlaneMoment; } set { if (mBranch6InPlaneMoment.Equals(value)) return; mBranch6InPlaneMoment = value; } }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         /// </summary>
         [Indexing(24)]
         [ControlsBuilder.Annotations.Column(nameof(AISCTrussStrings.LABEL_SER_0000004C), typeof(AISCTrussStrings), Width = 50.0)]
-        [QuantitySpecifications(DataType.ForcePerLengthMagnitude, false)]
+        [QuantitySpecifications(DataType.Moment, false)]
         public Quantity Branch6OutOfPlaneMoment { get { return mBranch6OutOfPlaneMoment; } set { if (mBranch6OutOfPlaneMoment.Equals(value)) return; mBranch6OutOfPlaneMoment = value; } }
 
 
