@@ -169,9 +169,9 @@ namespace ASConnectionDesign.AS4100_1998.Design
             if (IsBeamDoubleCoped())
                 return m_designCode.CopedBeamWebDepth(true,m_beam.Depth, m_beam.TopCopeDepth, m_beam.BottomCopeDepth,0);
             else if (BeamHasTopCopeOnly())
-                return m_designCode.CopedBeamWebDepth(false, m_beam.Depth, m_beam.TopCopeDepth, 0, m_beam.tfTop);
+                return m_designCode.CopedBeamWebDepth(false, m_beam.Depth, m_beam.TopCopeDepth, 0, m_beam.tfBottom);
             else if (BeamHasBottomCopeOnly())
-                return m_designCode.CopedBeamWebDepth(false, m_beam.Depth, m_beam.BottomCopeDepth,0, m_beam.tfBottom);
+                return m_designCode.CopedBeamWebDepth(false, m_beam.Depth, m_beam.BottomCopeDepth,0, m_beam.tfTop);
             else
                 return m_beam.Depth;
         }
@@ -195,9 +195,9 @@ namespace ASConnectionDesign.AS4100_1998.Design
             if (IsBeamDoubleCoped())
               return m_designCode.DoubleWebCopedBeam_Ix(GetCopedBeamWebDepth(), m_beam.tw);
             else if (BeamHasTopCopeOnly())
-                return m_designCode.SingleWebCopedBeam_Ix(m_beam.bfTop, m_beam.tfTop, GetBeamYc(), m_beam.rbTop, m_beam.tw, GetCopedBeamWebDepth());
-            else if (BeamHasBottomCopeOnly())
                 return m_designCode.SingleWebCopedBeam_Ix(m_beam.bfBottom, m_beam.tfBottom, GetBeamYc(), m_beam.rbBottom, m_beam.tw, GetCopedBeamWebDepth());
+            else if (BeamHasBottomCopeOnly())
+                return m_designCode.SingleWebCopedBeam_Ix(m_beam.bfTop, m_beam.tfTop, GetBeamYc(), m_beam.rbTop, m_beam.tw, GetCopedBeamWebDepth());
             else return m_beam.Ixx;
         }
 
@@ -381,14 +381,14 @@ namespace ASConnectionDesign.AS4100_1998.Design
             double ks = m_designCode.SingleWebCopedBeamPlatebucklingCoefficient(
                                                        m_beam.TopCopeLength,
                                                        GetCopedBeamWebDepth(),
-                                                       m_beam.tfTop);
+                                                       m_beam.tfBottom);
 
             double sigwb = m_designCode.SingleWebCopedBeamBucklingStress(m_beam.E, GetBeamFy(),
-                                                     m_beam.tw, GetCopedBeamWebDepth(), m_beam.tfTop,
+                                                     m_beam.tw, GetCopedBeamWebDepth(), m_beam.tfBottom,
                                                      alpha, ks);
 
             double Zs = m_designCode.SingleWebCopedBeam_Zs(GetBeamIx(), GetCopedBeamWebDepth(),
-                                                       m_beam.tfTop, GetBeamYc());
+                                                       m_beam.tfBottom, GetBeamYc());
 
             double Mss = m_designCode.SingleWebCopedBeamMssLocalBuckling(sigwb, Zs);
 
