@@ -88,5 +88,13 @@ namespace ASConnectionDesign.Tests
             Assert.Equal(1500.0 / 1740, m_code.AxialTensionShearLagCapacity(400, 10, 100, 100, 50, 1)
                 / m_code.AxialTensionShearLagCapacity(400, 10, 120, 100, 50, 1), 9);
         }
+
+        [Fact]
+        public void TwoIdenticalPlatesBuckleAtTwiceTheCapacityOfOne()
+        {
+            // The radius of gyration of two plates side by side is that of one, t/sqrt(12).
+            Assert.Equal(2 * m_code.DesignPlateCompressiveStrength(100, 12, 250, 500, 1, 1, 1, false),
+                m_code.DesignPlateCompressiveStrength(100, 12, 250, 500, 1, 1, 2, false), 6);
+        }
     }
 }

@@ -98,9 +98,8 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             var phiUnsNs = DesignCompressiveStrength(kf, An, fy);
             // Radius of gyration about the thin axis. For one plate, i = t / sqrt(12). Example: b
             // = 100, t = 12 gives I = 14400 and An = 1200, so i is about 3.46. For counts above 1,
-            // An grows but the b*t^3/12 term is for one plate, so i falls by
-            // sqrt(connectorNumber).
-            var i = System.Math.Sqrt(b * System.Math.Pow(t, 3) / 12 / An);
+            // I and An both grow with connectorNumber, so i stays that of one plate.
+            var i = System.Math.Sqrt(connectorNumber * b * System.Math.Pow(t, 3) / 12 / An);
             var le = EqMemberEffectiveLength.Calc(ke, Length);
             var lambdanf = EqMemberCompressiveModifiedSlenderness.Calc(le, i, kf, fy);
             var alphaa = EqCompressiveMemberFactorAlphaA.Calc(lambdanf);
