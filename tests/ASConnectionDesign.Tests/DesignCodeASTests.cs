@@ -4,6 +4,7 @@ using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
+using SteelFrameConnectionElements;
 using Xunit;
 
 namespace ASConnectionDesign.Tests
@@ -95,6 +96,15 @@ namespace ASConnectionDesign.Tests
             // The radius of gyration of two plates side by side is that of one, t/sqrt(12).
             Assert.Equal(2 * m_code.DesignPlateCompressiveStrength(100, 12, 250, 500, 1, 1, 1, false),
                 m_code.DesignPlateCompressiveStrength(100, 12, 250, 500, 1, 1, 2, false), 6);
+        }
+
+        [Fact]
+        public void MetricBarAreaIsThatOfItsOwnSize()
+        {
+            // pi/4 d^2 rounded: 10 mm 78.5, 20 mm 314, 36 mm 1020 mm2.
+            Assert.Equal(78.5, m_code.ReinforcementAs(ReinforcementBarSize.No_10mm), 6);
+            Assert.Equal(314, m_code.ReinforcementAs(ReinforcementBarSize.No_20mm), 6);
+            Assert.Equal(1020, m_code.ReinforcementAs(ReinforcementBarSize.No_36mm), 6);
         }
     }
 }
