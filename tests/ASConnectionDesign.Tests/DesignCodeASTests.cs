@@ -106,5 +106,13 @@ namespace ASConnectionDesign.Tests
             Assert.Equal(314, m_code.ReinforcementAs(ReinforcementBarSize.No_20mm), 6);
             Assert.Equal(1020, m_code.ReinforcementAs(ReinforcementBarSize.No_36mm), 6);
         }
+
+        [Fact]
+        public void BasePlateBarSizesHaveAnAreaAndADiameter()
+        {
+            // The base plate offers M10 to M36 bars, M16 by default.
+            Assert.Equal(201, m_code.ReinforcementAs(ReinforcementBarSize.M16), 6);
+            Assert.Equal(16, m_code.ReinforcemenDiameter(ReinforcementBarSize.M16), 6);
+        }
     }
 }

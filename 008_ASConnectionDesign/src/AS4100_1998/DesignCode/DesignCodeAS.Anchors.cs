@@ -793,22 +793,36 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                     return 8 * GlobalUnitSystem.Length.mm;
 
                 case ReinforcementBarSize.No_10mm:
+                case ReinforcementBarSize.M10:
                     return 10 * GlobalUnitSystem.Length.mm;
 
                 case ReinforcementBarSize.No_12mm:
+                case ReinforcementBarSize.M12:
                     return 12 * GlobalUnitSystem.Length.mm;
 
                 case ReinforcementBarSize.No_16mm:
+                case ReinforcementBarSize.M16:
                     return 16 * GlobalUnitSystem.Length.mm;
 
                 case ReinforcementBarSize.No_20mm:
+                case ReinforcementBarSize.M20:
                     return 20 * GlobalUnitSystem.Length.mm;
+
+                case ReinforcementBarSize.M24:
+                    return 24 * GlobalUnitSystem.Length.mm;
 
                 case ReinforcementBarSize.No_25mm:
                     return 25 * GlobalUnitSystem.Length.mm;
 
+                case ReinforcementBarSize.M28:
+                    return 28 * GlobalUnitSystem.Length.mm;
+
                 case ReinforcementBarSize.No_32mm:
+                case ReinforcementBarSize.M32:
                     return 32 * GlobalUnitSystem.Length.mm;
+
+                case ReinforcementBarSize.M36:
+                    return 36 * GlobalUnitSystem.Length.mm;
 
                 case ReinforcementBarSize.No_40mm:
                     return 40 * GlobalUnitSystem.Length.mm;

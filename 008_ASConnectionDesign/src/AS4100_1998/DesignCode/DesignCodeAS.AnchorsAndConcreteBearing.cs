@@ -391,9 +391,9 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
         }
         /// <summary>
         /// Returns the bar's nominal area in the internal unit system. The No_ sizes are given in
-        /// square inches and the No_..mm sizes in square millimetres, and each is scaled by its own
-        /// unit constant, so the two families can be mixed freely by callers. For example, No_20mm
-        /// gives 314 mm2 and No_5 gives 0.31 in2, both in the same internal units.
+        /// square inches and the millimetre sizes (No_..mm and M..) in square millimetres, and each
+        /// is scaled by its own unit constant, so the two families can be mixed freely by callers.
+        /// For example, M20 gives 314 mm2 and No_5 gives 0.31 in2, both in the same internal units.
         /// </summary>
         public double ReinforcementAs(ReinforcementBarSize BarSize)
         {
@@ -422,20 +422,28 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
                 case ReinforcementBarSize.No_18:
                     return 4.00 * Bentley.Structural.Units.GlobalUnitSystem.Length.In2;
                 case ReinforcementBarSize.No_10mm:
+                case ReinforcementBarSize.M10:
                     return 78.5 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
                 case ReinforcementBarSize.No_12mm:
+                case ReinforcementBarSize.M12:
                     return 113* Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
                 case ReinforcementBarSize.No_16mm:
+                case ReinforcementBarSize.M16:
                     return 201* Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
                 case ReinforcementBarSize.No_20mm:
+                case ReinforcementBarSize.M20:
                     return 314* Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
                 case ReinforcementBarSize.No_24mm:
+                case ReinforcementBarSize.M24:
                     return 452 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
                 case ReinforcementBarSize.No_28mm:
+                case ReinforcementBarSize.M28:
                     return 616 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
                 case ReinforcementBarSize.No_32mm:
+                case ReinforcementBarSize.M32:
                     return 804 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
                 case ReinforcementBarSize.No_36mm:
+                case ReinforcementBarSize.M36:
                     return 1020 * Bentley.Structural.Units.GlobalUnitSystem.Length.mm2;
                 // Any bar size not listed here yields an area of zero rather than an error. A
                 // reinforcement strength built from it is then zero too, so a new enum member must
