@@ -114,5 +114,13 @@ namespace ASConnectionDesign.Tests
             Assert.Equal(201, m_code.ReinforcementAs(ReinforcementBarSize.M16), 6);
             Assert.Equal(16, m_code.ReinforcemenDiameter(ReinforcementBarSize.M16), 6);
         }
+
+        [Fact]
+        public void SlipFactorIsLowerForLongSlotsThanForShortSlots()
+        {
+            // AS 4100 9.3.3.2: k_h = 0.85 for short slotted holes, 0.70 for long slotted holes.
+            Assert.Equal(0.85, m_code.ShearSlipFrictionKh(HoleTypes.ShortSlot, true), 9);
+            Assert.Equal(0.7, m_code.ShearSlipFrictionKh(HoleTypes.LongSlot, true), 9);
+        }
     }
 }

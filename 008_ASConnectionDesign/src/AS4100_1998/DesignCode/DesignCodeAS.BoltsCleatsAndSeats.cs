@@ -97,11 +97,11 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             switch (holeType)
             {
                 case HoleTypes.LongSlot:
-                    return slotParallelToForce ? 0.85 : 1.0;
+                    return slotParallelToForce ? 0.7 : 1.0;
                 case HoleTypes.Oversize:
                     return 0.85;
                 case HoleTypes.ShortSlot:
-                    return slotParallelToForce ? 0.7 : 1.0;
+                    return slotParallelToForce ? 0.85 : 1.0;
                 case HoleTypes.Standard:
                     return 1.0;
                 // Any hole type without a friction factor, including one added to the enum later,
