@@ -122,5 +122,14 @@ namespace ASConnectionDesign.Tests
             Assert.Equal(0.85, m_code.ShearSlipFrictionKh(HoleTypes.ShortSlot, true), 9);
             Assert.Equal(0.7, m_code.ShearSlipFrictionKh(HoleTypes.LongSlot, true), 9);
         }
+
+        [Fact]
+        public void RoundBranchWeldStressTakesTheInPlaneBendingFactor()
+        {
+            // With N = 0 the stress is proportional to K_b: at 30 degrees (3 + 2)/2 = 2.5 in plane,
+            // (1 + 6)/4 = 1.75 out of plane.
+            Assert.Equal(2.5 / 1.75, m_code.RoundSectionNominalAxialBendingWeldStress(200, 8, 4800, 200000, 30, 5.6, 0, 1e7, 8, true)
+                / m_code.RoundSectionNominalAxialBendingWeldStress(200, 8, 4800, 200000, 30, 5.6, 0, 1e7, 8, false), 9);
+        }
     }
 }

@@ -33,7 +33,7 @@ namespace ASConnectionDesign.AS4100_1998.DesignCode
             // Ka and Kb depend only on the branch angle theta, so theta must be in the same
             // angular unit that the equation classes expect.
             double Ka = EqParameterAxialLoad_Ka.Calc(theta);
-            double Kb = inPlaneBending ? EqParameterOutOfPlaneBending_Kb.Calc(theta) : EqParameterOutOfPlaneBending_Kb.Calc(theta);
+            double Kb = inPlaneBending ? EqParameterInPlaneBending_Kb.Calc(theta) : EqParameterOutOfPlaneBending_Kb.Calc(theta);
             // rm is the branch mean radius, built from the diameter and wall thickness. rw is
             // built from the diameter and the weld size. Both feed the final stress, so a zero
             // weld size changes rw but does not remove the weld term.
