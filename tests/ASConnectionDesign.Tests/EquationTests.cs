@@ -97,5 +97,13 @@ namespace ASConnectionDesign.Tests
             // A thicker angle, (16 + 12 - 10)*2 = 36, lifts Bs to the floor.
             Assert.Equal(36, EqSCUnstiffenedBearingLengthBs.Calc(100000, 2000, 20, 100, 10, 16, 12), 9);
         }
+
+        [Fact]
+        public void SquareHollowSectionBasePlateKxHasNoUnits()
+        {
+            // 1.65*sqrt(d_i*b_i)/b_c: 1.65*400/100 = 6.6, the same in any length unit.
+            Assert.Equal(6.6, EqBasePlateYieldingkxForSHS.Calc(400, 400, 100), 9);
+            Assert.Equal(13.2, EqBasePlateYieldingkxForSHS.Calc(2, 400, 400, 100), 9);
+        }
     }
 }

@@ -18,7 +18,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             {
                 // The result is printed with plain ToSmartString and no length unit, like the
                 // other kx equations.
-                AddEquationToLog("{6} = {7} * (1.65*({8}*{9}/{10}){1}1/2{1}) = {7} * (1.65*({11}*{12}/{13}){1}1/2{1}) = {5}{14}{5}",
+                AddEquationToLog("{6} = {7} * (1.65*({8}*{9}){1}1/2{1}/{10}) = {7} * (1.65*({11}*{12}){1}1/2{1}/{13}) = {5}{14}{5}",
                                  new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~","~*I~", "~*B~",
                                               NomenclatureBasePlate.DisplayName(60),
                                               TimesFactor.ToSmartString(), NomenclatureBasePlate.DisplayName(45), NomenclatureBasePlate.DisplayName(33), NomenclatureBasePlate.DisplayName(23),
@@ -27,7 +27,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
             }
             else
             {
-                AddEquationToLog("{6} = 1.65*({7}*{8}/{9}){1}1/2{1} = 1.65*({10}*{11}/{12}){1}1/2{1} = {5}{13}{5}",
+                AddEquationToLog("{6} = 1.65*({7}*{8}){1}1/2{1}/{9} = 1.65*({10}*{11}){1}1/2{1}/{12} = {5}{13}{5}",
                                  new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~","~*I~", "~*B~",
                                               NomenclatureBasePlate.DisplayName(60),
                                               NomenclatureBasePlate.DisplayName(45), NomenclatureBasePlate.DisplayName(33), NomenclatureBasePlate.DisplayName(23),
@@ -38,11 +38,11 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         
         public static double Calc(double TimesFactor, double d_i, double b_i, double b_c)
         {
-            // Only b_c divides under the root, not a product of two column dimensions as in the I,
-            // PFC and RHS forms. Example: d_i = b_i = 400 and b_c = 100 give 1.65*sqrt(1600) = 66.
+            // b_c divides outside the root, which is the RHS form's sqrt(d_c * b_c) for a square
+            // section. Example: d_i = b_i = 400 and b_c = 100 give 1.65*400/100 = 6.6.
             // A b_c of 0 gives Infinity or NaN, and a negative quotient gives NaN, without
             // throwing.
-            double result = TimesFactor * (1.65 * Math.Sqrt(d_i * b_i / b_c));
+            double result = TimesFactor * (1.65 * Math.Sqrt(d_i * b_i) / b_c);
 
             if (IsLogginActive())
             {
@@ -54,7 +54,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
         
         public static double Calc(double d_i, double b_i, double b_c)
         {
-            double result = 1.65 * Math.Sqrt(d_i * b_i / b_c);
+            double result = 1.65 * Math.Sqrt(d_i * b_i) / b_c;
 
             if (IsLogginActive())
             {
