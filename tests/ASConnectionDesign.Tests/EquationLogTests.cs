@@ -102,5 +102,17 @@ namespace ASConnectionDesign.Tests
             Assert.Contains("/(1 + (6*", equations[0].Equation);
             Assert.Equal("DG6,  Design check 6", equations[0].Reference);
         }
+
+        [Fact]
+        public void BoltEdgeToColumnFaceDistanceIsLoggedUnderTheDistanceSymbol()
+        {
+            // s_po - d_b/2 + t_o = 60 - 12 + 6 = 54, logged as NomC2alt like the bolt hole edge form.
+            double result = 0;
+            IEquation[] equations = Logged(() => result = EqBasePlateYieldingAtTensionDistanceFromBoltEdgeToColumnFace.Calc(60, 24, 6));
+
+            Assert.Equal(54, result, 9);
+            Assert.Single(equations);
+            Assert.StartsWith("NomC2alt = ", equations[0].Equation);
+        }
     }
 }

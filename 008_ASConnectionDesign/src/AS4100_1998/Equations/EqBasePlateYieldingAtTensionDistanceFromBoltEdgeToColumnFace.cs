@@ -84,7 +84,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} * ({8} - 0.5*{9} + {10}) = " +
                                     "{7} * ({11} - 0.5*{12} + {13}) = {5}{14}{5}",
                                  new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Variables.NomLengthOfSlotOverlength),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Variables.NomC2alt),
                                      TimesFactor.ToSmartString(DataType.None),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Variables.NomEdgeDistanceFlangeToCenter),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Variables.NomDbEdge),
@@ -99,7 +99,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                 AddEquationToLog("{6} = {7} - 0.5*{8} + {9} = "+
                         "{10} - 0.5*{11} + {12} = {5}{13}{5}",
                                  new string[]{"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
-                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Variables.NomLengthOfSlotOverlength),
+                    NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Variables.NomC2alt),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Variables.NomEdgeDistanceFlangeToCenter),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Variables.NomDbEdge),
                     NomenclatureBasePlate.DisplayName(NomenclatureBasePlate.Variables.Nomt_oEdge),
