@@ -18,13 +18,12 @@ namespace AISCConnectionDesignVM.Connections
     {
         #region Constructor
         /// <summary>
-        /// Both coordinates start at zero in the SectTogWeight type, so a new row has units before
-        /// any input.
+        /// Both coordinates start at zero length, so a new row has units before any input.
         /// </summary>
         public heBoltsCoordinatesRecord_VM ()
         {
-            mXCoord = 0.0.FromDataType ( DataType.SectTogWeight );
-            mYCoord = 0.0.FromDataType ( DataType.SectTogWeight );
+            mXCoord = 0.0.FromDataType ( DataType.Distance );
+            mYCoord = 0.0.FromDataType ( DataType.Distance );
 
         }
         #endregion
@@ -33,7 +32,7 @@ namespace AISCConnectionDesignVM.Connections
         [Indexing ( 0 )]
         [Column ( nameof ( AISCStrings.LABEL_GON_00000001 ),
           typeof ( AISCStrings ), Width = 60 )]
-        [QuantitySpecifications ( DataType.SectTogWeight)]
+        [QuantitySpecifications ( DataType.Distance)]
         public Quantity XCoord
         {
             get
@@ -52,7 +51,7 @@ namespace AISCConnectionDesignVM.Connections
         [Indexing ( 1 )]
         [Column ( nameof ( AISCStrings.LABEL_GON_00000002 ),
           typeof ( AISCStrings ), Width = 60 )]
-        [QuantitySpecifications ( DataType.SectTogWeight)]
+        [QuantitySpecifications ( DataType.Distance)]
         public Quantity YCoord
         {
             get

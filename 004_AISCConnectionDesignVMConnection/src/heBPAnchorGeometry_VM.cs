@@ -19,12 +19,12 @@ namespace AISCConnectionDesignVM.Connections
     {
         #region Constructor
         /// <summary>
-        /// Coordinates start at zero in the SectTogWeight type, so a blank row already has units.
+        /// Coordinates start at zero length, so a blank row already has units.
         /// </summary>
         public heBPAnchorGeometryRecord_VM ()
         {
-            mXCoord = 0.0.FromDataType ( DataType.SectTogWeight );
-            mYCoord = 0.0.FromDataType ( DataType.SectTogWeight );
+            mXCoord = 0.0.FromDataType ( DataType.Distance );
+            mYCoord = 0.0.FromDataType ( DataType.Distance );
 
         }
         #endregion
@@ -33,7 +33,7 @@ namespace AISCConnectionDesignVM.Connections
         [Indexing ( 0 )]
         [Column ( nameof ( AISCStrings.LABEL_SCR_00000251 ),
           typeof ( AISCStrings ) )]
-        [QuantitySpecifications ( DataType.SectTogWeight)]
+        [QuantitySpecifications ( DataType.Distance)]
         public Quantity XCoord
         {
             get
@@ -52,7 +52,7 @@ namespace AISCConnectionDesignVM.Connections
         [Indexing ( 1 )]
         [Column ( nameof ( AISCStrings.LABEL_SCR_00000013 ),
           typeof ( AISCStrings ) )]
-        [QuantitySpecifications ( DataType.SectTogWeight)]
+        [QuantitySpecifications ( DataType.Distance)]
         public Quantity YCoord
         {
             get
