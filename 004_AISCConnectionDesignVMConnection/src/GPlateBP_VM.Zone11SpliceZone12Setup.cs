@@ -366,12 +366,11 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryULColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryULColCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryULColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
-                // This section list admits both AISC angles and AISC MC shapes; every other shape
-                // is left out.
+                // This section list admits angles only; every other shape is left out.
                 mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
                     SectionShapes shape = mDatabase.Sections[Item].Shape;
-                    return shape == SectionShapes.AISCAngle || shape == SectionShapes.MC;
+                    return shape == SectionShapes.L;
                 });
                 // This uses the same steel-only rule as the material list above, but a separate
                 // factory instance is kept for this property.
