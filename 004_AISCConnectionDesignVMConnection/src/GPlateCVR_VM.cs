@@ -39,11 +39,10 @@ namespace AISCConnectionDesignVM.Connections
                 mConnection = Connection;
                 mDatabase = Database;
 
-                // Only angle sections are offered for the beam, even though the label and help
-                // refer to beam sections; the factory asks the filter for each database key, so
-                // the lookup runs once per listed item.
+                // Only I sections are offered for the beam; the factory asks the filter for each
+                // database key, so the lookup runs once per listed item.
                 mArticleFactoryBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    new IsActiveArticleItemDelegate(Item => mDatabase.Sections[Item].Shape == SectionShapes.Angle));
+                    new IsActiveArticleItemDelegate(Item => mDatabase.Sections[Item].Shape == SectionShapes.I));
                 // The material list is limited to steel; the same filter is used for the brace
                 // materials in Zone3.
                 mArticleFactoryBeam_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
@@ -99,7 +98,7 @@ namespace AISCConnectionDesignVM.Connections
 
             [Property(17, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 0, Html = "StandardBeamSections", IsLeading = true)]
             /// <summary>
-            /// Sets and gets which angle section will be used in the connection.
+            /// Sets and gets which beam section will be used in the connection.
             /// </summary>
             public string Beam_Section
             {
