@@ -330,9 +330,8 @@ namespace AISCConnectionDesignVM.Connections
                 this.mArticleFactoryULBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials,(Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 this.mArticleFactoryULBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials,(Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 this.mArticleFactoryULBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
-                // Claw angles accept both L and WT shapes. The section is looked up once for each
-                // shape test.
-                this.mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections,(Item) => { return this.mDatabase.Sections[Item].Shape == SectionShapes.L || this.mDatabase.Sections[Item].Shape == SectionShapes.T; });
+                // Claw angles accept L shapes only.
+                this.mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections,(Item) => { return this.mDatabase.Sections[Item].Shape == SectionShapes.L; });
                 this.mArticleFactoryULBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials,(Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 this.mArticleFactoryULBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);
                 this.mArticleFactoryULBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials,(Item) => { return this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });

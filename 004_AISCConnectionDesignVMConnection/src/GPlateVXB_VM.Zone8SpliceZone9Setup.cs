@@ -269,12 +269,11 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryLRBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds,
                     null);
 
-                // Claw members accept both angles and C channels. Any other section shape is
-                // excluded from this list.
+                // Claw members accept angles only. Any other section shape is excluded from this
+                // list.
                 mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(
                     mDatabase.Sections,
-                    item => mDatabase.Sections[item].Shape == SectionShapes.L ||
-                            mDatabase.Sections[item].Shape == SectionShapes.ChannelC);
+                    item => mDatabase.Sections[item].Shape == SectionShapes.L);
 
                 mArticleFactoryLRBrace_Claw_Material =
                     new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
