@@ -114,5 +114,17 @@ namespace ASConnectionDesign.Tests
             Assert.Single(equations);
             Assert.StartsWith("NomC2alt = ", equations[0].Equation);
         }
+
+        [Fact]
+        public void PlateBlockShearAreasAreLoggedAsAreas()
+        {
+            // t*((n_p - 1)*(s_p - d_h) - 0.5*d_h + a_e6) = 10*(1*48 - 11 + 35) = 720 mm2, twice 1440 mm2,
+            // a net area that the log shows as one (in m2), not as a force.
+            double result = 0;
+            IEquation[] equations = Logged(() => result = EqPlateBlockShearAntTensionCaseII.Calc(2, 10, 2, 70, 22, 35));
+
+            Assert.Equal(1440, result, 9);
+            Assert.EndsWith(" = ~*B~0.00144~Unit1~[m2]~Unit1~~*B~", equations[0].Equation);
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          s_p.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 15
                          d_h.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 16
                          a_e6.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 17
-                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 18
+                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}") // 18
                     },
                     "", EQuationPriority.High); // TEQUATION
             }
@@ -47,7 +47,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          s_p.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 14
                          d_h.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 15
                          a_e6.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 16
-                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 17
+                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}") // 17
                     },
                     "", EQuationPriority.High); // TEQUATION
             }
