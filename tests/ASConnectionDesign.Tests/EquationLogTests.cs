@@ -125,6 +125,8 @@ namespace ASConnectionDesign.Tests
 
             Assert.Equal(1440, result, 9);
             Assert.EndsWith(" = ~*B~0.00144~Unit1~[m2]~Unit1~~*B~", equations[0].Equation);
+            // t*(n_p - 1)*(s_p - d_h) = 10*48 = 480 mm2.
+            Assert.EndsWith(" = ~*B~0.00048~Unit1~[m2]~Unit1~~*B~", Logged(() => EqPlateBlockShearAntTensionCaseI.Calc(10, 2, 70, 22))[0].Equation);
         }
     }
 }

@@ -30,7 +30,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          n_p.ToSmartString(), // 13
                          s_p.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 14
                          d_h.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 15
-                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 16
+                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}") // 16
                     },
                     "", EQuationPriority.High); // TEQUATION
             }
@@ -47,7 +47,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          n_p.ToSmartString(), // 12
                          s_p.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 13
                          d_h.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 14
-                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 15
+                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}") // 15
                     },
                     "", EQuationPriority.High); // TEQUATION
             }
