@@ -127,6 +127,8 @@ namespace ASConnectionDesign.Tests
             Assert.EndsWith(" = ~*B~0.00144~Unit1~[m2]~Unit1~~*B~", equations[0].Equation);
             // t*(n_p - 1)*(s_p - d_h) = 10*48 = 480 mm2.
             Assert.EndsWith(" = ~*B~0.00048~Unit1~[m2]~Unit1~~*B~", Logged(() => EqPlateBlockShearAntTensionCaseI.Calc(10, 2, 70, 22))[0].Equation);
+            // 2*t*(a_e7 + s_g2*(n_c - 1)) = 2*10*(35 + 70) = 2100 mm2.
+            Assert.EndsWith(" = ~*B~0.0021~Unit1~[m2]~Unit1~~*B~", Logged(() => EqPlateBlockShearAgvTensionCaseI.Calc(10, 35, 70, 2))[0].Equation);
         }
     }
 }
