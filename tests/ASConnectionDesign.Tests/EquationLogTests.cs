@@ -129,6 +129,8 @@ namespace ASConnectionDesign.Tests
             Assert.EndsWith(" = ~*B~0.00048~Unit1~[m2]~Unit1~~*B~", Logged(() => EqPlateBlockShearAntTensionCaseI.Calc(10, 2, 70, 22))[0].Equation);
             // 2*t*(a_e7 + s_g2*(n_c - 1)) = 2*10*(35 + 70) = 2100 mm2.
             Assert.EndsWith(" = ~*B~0.0021~Unit1~[m2]~Unit1~~*B~", Logged(() => EqPlateBlockShearAgvTensionCaseI.Calc(10, 35, 70, 2))[0].Equation);
+            // t*(a_e7 + s_g2*(n_c - 1)) = 10*(35 + 70) = 1050 mm2.
+            Assert.EndsWith(" = ~*B~0.00105~Unit1~[m2]~Unit1~~*B~", Logged(() => EqPlateBlockShearAgvTensionCaseII.Calc(10, 35, 70, 2))[0].Equation);
         }
     }
 }

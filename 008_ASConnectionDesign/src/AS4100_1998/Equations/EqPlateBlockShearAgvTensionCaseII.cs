@@ -26,7 +26,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          a_e7.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 13
                          s_g2.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 14
                          n_c.ToSmartString(), // 15
-                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 16
+                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}") // 16
                     },
                     "", EQuationPriority.High); // TEQUATION
             }
@@ -43,7 +43,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
                          a_e7.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 12
                          s_g2.ToSmartString(DataType.Lenght, "{2}[", "]{2}"), // 13
                          n_c.ToSmartString(), // 14
-                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}") // 15
+                         Result.ToSmartString(DataType.Area, "{2}[", "]{2}") // 15
                     },
                     "", EQuationPriority.High); // TEQUATION
 
