@@ -90,6 +90,24 @@ namespace ASConnectionDesign.Tests
         }
 
         [Fact]
+        public void WebSidePlateBCW_TakesSkewAndSlopeOnIBeamsAlone()
+        {
+            // The default I beam is valid square, and with a skew or slope of any size; a channel
+            // is valid square but in error (42) once skewed or sloped by 1 degree or more.
+            var plate = new WebSidePlateBCW(Guid.NewGuid(), Database);
+            Assert.True(plate.IsDataValid());
+            plate.SkewAngle = plate.slopeAngle = 0.5;
+            Assert.True(plate.IsDataValid());
+            plate.SkewAngle = plate.slopeAngle = 30;
+            Assert.True(plate.IsDataValid());
+            plate.BeamSection = "C8X11.5";
+            plate.SkewAngle = plate.slopeAngle = 0;
+            Assert.True(plate.IsDataValid());
+            plate.SkewAngle = 30;
+            Assert.False(plate.IsDataValid());
+        }
+
+        [Fact]
         public void AngleCleatBG_BoltInputsApplyToTheBoltedSideOnly()
         {
             // Beam-side bolt rows (32) and weld size (44) follow the beam side's connection type;
