@@ -108,6 +108,28 @@ namespace ASConnectionDesign.Tests
         }
 
         [Fact]
+        public void WeldedBeamColumnBCF_AsksTheColumnFlangePositionOfAnUnequalFlangedColumn()
+        {
+            // The start's catalogue with a welded I of unequal flanges (250x16 top, 300x20 bottom);
+            // the column flange position (19) is an input when the column has such flanges, not
+            // when the beam has them.
+            string catalogue = Path.GetTempFileName();
+            File.WriteAllText(catalogue, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt")).Replace("\n[SectionL]",
+                "4 WI600 13600 8.0e8 4.5e7 2.6e6 3.3e5 3.0e6 5.1e5 57.5 600 10 250 16 300 20 26 30 20 534\n\n[SectionL]"));
+            var cdf = new CDF();
+            new Catalogue(catalogue).PushInto(cdf.Database);
+            File.Delete(catalogue);
+
+            var welded = new WeldedBeamColumnBCF(Guid.NewGuid(), (IConnectionDatabase)cdf.Database);
+            welded.BeamSection = "W12X26";
+            welded.SupportSection = "WI600";
+            Assert.True(welded.IsActive(19));
+            welded.BeamSection = "WI600";
+            welded.SupportSection = "W14X90";
+            Assert.False(welded.IsActive(19));
+        }
+
+        [Fact]
         public void AngleCleatBG_BoltInputsApplyToTheBoltedSideOnly()
         {
             // Beam-side bolt rows (32) and weld size (44) follow the beam side's connection type;

@@ -737,9 +737,9 @@ namespace ASConnectionDesign.Connections
 				return ColumnEnd;
 				
 			case 19:
-				// Column flange position is shown only for a BuiltUp beam whose built-up section
+				// Column flange position is shown only for a BuiltUp column whose built-up section
 				// is not symmetric.
-				return MatchesShape(BeamSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(BeamSection);
+				return MatchesShape(SupportSection, SectionShapes.I) && !IsBuiltUpSectionSymmetric(SupportSection);
 				
 			case 21:
 				// A FlangeWeldHole weld type needs no weld name or size, so those inputs appear
