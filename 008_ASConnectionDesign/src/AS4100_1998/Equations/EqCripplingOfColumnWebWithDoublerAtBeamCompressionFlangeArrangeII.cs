@@ -93,7 +93,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 
 
       // Example: phi 0.9, t_wcd 10 mm, b_sc 100 mm, d_c 300 mm, t_fc 15 mm, f_ycw 300 MPa gives 36
-      // mm² × 1.544 × 300 MPa ≈ 16.7 kN. The 200 N/mm² is built from GlobalUnitSystem so it is in
+      // mm² × 1.544 × 9487 MPa ≈ 527 kN. The 200 kN/mm² is built from GlobalUnitSystem so it is in
       // the same units as f_ycw.
       double result = TimesFactor * (phi * 0.4d * Math.Pow(t_wcd, 2) 
         * (1 + 3 * (b_sc / d_c) * Math.Pow(t_wcd / t_fc, 1.5))
