@@ -91,7 +91,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
 
 
       // Example with the same inputs as Arrangement II: 4·100/300 − 0.2 = 1.133, and 1 + 1.133 ×
-      // 0.544 = 1.617, so 36 × 1.617 × 300 ≈ 17.5 kN. When b_sc/d_c is below 0.05 the bracket
+      // 0.544 = 1.617, so 36 × 1.617 × 9487 ≈ 552 kN. When b_sc/d_c is below 0.05 the bracket
       // turns negative and lowers the capacity.
       double result = TimesFactor * (phi * 0.4d * Math.Pow(t_wcd, 2) * 
         (1 + (4 * b_sc / d_c - 0.2) * Math.Pow(t_wcd / t_fc, 1.5))
@@ -121,7 +121,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
       double t_fc, double f_ycw)
     {
 
-      // Zero t_wcd or t_fc gives NaN and zero d_c gives infinity. The 200 N/mm² comes from
+      // Zero t_wcd or t_fc gives NaN and zero d_c gives infinity. The 200 kN/mm² comes from
       // GlobalUnitSystem so the root stays in the internal pressure unit.
       double result = phi * 0.4d * Math.Pow(t_wcd, 2) * (1 + (4 * b_sc / d_c - 0.2) * 
         Math.Pow(t_wcd / t_fc, 1.5))
