@@ -132,5 +132,13 @@ namespace ASConnectionDesign.Tests
             // t*(a_e7 + s_g2*(n_c - 1)) = 10*(35 + 70) = 1050 mm2.
             Assert.EndsWith(" = ~*B~0.00105~Unit1~[m2]~Unit1~~*B~", Logged(() => EqPlateBlockShearAgvTensionCaseII.Calc(10, 35, 70, 2))[0].Equation);
         }
+
+        [Fact]
+        public void WebCripplingWithADoublerLogsTheModulusItTakes()
+        {
+            // The code takes E = 200 kN/mm2 (200 GPa); the log shows that modulus in both arrangements.
+            Assert.Contains("200 ~Unit1~[GPa]~Unit1~", Logged(() => EqCripplingOfColumnWebWithDoublerAtBeamCompressionFlangeArrangeII.Calc(0.9, 10, 100, 300, 15, 300))[0].Equation);
+            Assert.Contains("200 ~Unit1~[GPa]~Unit1~", Logged(() => EqCripplingOfColumnWebWithDoublerAtBeamCompressionFlangeArrangeIII.Calc(0.9, 10, 100, 300, 15, 300))[0].Equation);
+        }
     }
 }

@@ -27,7 +27,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
       if (MustApplyTimesFactor(TimesFactor))
       {
 
-        ConnectionDesignFramework.Design.EqEquation.AddEquationToLog("{6} = {7} * ({8}*0.4*{9}{1}2{1}*(1 + ((4.0*{10})/{11} - 0.2)*({9}/{12}){1}1.5{1})*((200 {2}[MPa]{2}*{13}*{12})/{9}){1}1/2{1}) = {7} * ({14}*0.4*{15}{1}2{1}*(1 + ((4.0*{16})/{17} - 0.2)*({15}/{18}){1}1.5{1})*((200 {2}[MPa]{2}*{19}*{18})/{15}){1}1/2{1}) = {5}{20}{5}",
+        ConnectionDesignFramework.Design.EqEquation.AddEquationToLog("{6} = {7} * ({8}*0.4*{9}{1}2{1}*(1 + ((4.0*{10})/{11} - 0.2)*({9}/{12}){1}1.5{1})*((200 {2}[GPa]{2}*{13}*{12})/{9}){1}1/2{1}) = {7} * ({14}*0.4*{15}{1}2{1}*(1 + ((4.0*{16})/{17} - 0.2)*({15}/{18}){1}1.5{1})*((200 {2}[GPa]{2}*{19}*{18})/{15}){1}1/2{1}) = {5}{20}{5}",
           new string[] {
 						"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
             Nomenclature.DisplayName(BaseNomenclature.SUFFIX_PHI_INDEX),
@@ -53,7 +53,7 @@ namespace ASConnectionDesign.AS4100_1998.Equations
       else
       {
 
-        ConnectionDesignFramework.Design.EqEquation.AddEquationToLog("{6} = {7}*0.4*{8}{1}2{1}*(1 + ((4.0*{9})/{10} - 0.2)*({8}/{11}){1}1.5{1})*((200 {2}[MPa]{2}*{12}*{11})/{8}){1}1/2{1} = {13}*0.4*{14}{1}2{1}*(1 + ((4.0*{15})/{16} - 0.2)*({14}/{17}){1}1.5{1})*((200 {2}[MPa]{2}*{18}*{17})/{14}){1}1/2{1} = {5}{19}{5}",
+        ConnectionDesignFramework.Design.EqEquation.AddEquationToLog("{6} = {7}*0.4*{8}{1}2{1}*(1 + ((4.0*{9})/{10} - 0.2)*({8}/{11}){1}1.5{1})*((200 {2}[GPa]{2}*{12}*{11})/{8}){1}1/2{1} = {13}*0.4*{14}{1}2{1}*(1 + ((4.0*{15})/{16} - 0.2)*({14}/{17}){1}1.5{1})*((200 {2}[GPa]{2}*{18}*{17})/{14}){1}1/2{1} = {5}{19}{5}",
           new string[] {
 						"~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
             Nomenclature.DisplayName(BaseNomenclature.SUFFIX_PHI_INDEX),
