@@ -1183,7 +1183,7 @@ namespace MathExtensions.XYZ
             {
                 for (int j = 0; j <= 3; j++)
                 {
-                    Rectangle[j] = new xyz(Math.Min(Rectangle[j].x, PolygonXY[k].x), Math.Min(Rectangle[j].y, PolygonXY[k].y));
+                    Rectangle[j] = new xyz(j == 1 || j == 2 ? Math.Max(Rectangle[j].x, PolygonXY[k].x) : Math.Min(Rectangle[j].x, PolygonXY[k].x), j >= 2 ? Math.Max(Rectangle[j].y, PolygonXY[k].y) : Math.Min(Rectangle[j].y, PolygonXY[k].y));
                 }
             }
             for (int j = 0; j <= 3; j++)

@@ -136,6 +136,17 @@ namespace MathExtensions.Tests
         }
 
         [Fact]
+        public void CircumscribedRectangleOfPolygon()
+        {
+            // The L-shape fits in (0,0)-(4,3); corners counter-clockwise from the lowest.
+            MathXYZ.CircumscriptionCuboid(LShape, out xyz[] R);
+            AssertPoint(0, 0, 0, R[0]);
+            AssertPoint(4, 0, 0, R[1]);
+            AssertPoint(4, 3, 0, R[2]);
+            AssertPoint(0, 3, 0, R[3]);
+        }
+
+        [Fact]
         public void Rotations()
         {
             AssertPoint(0, 1, 0, MathXYZ.RotateAboutZ(90, new xyz(1, 0, 0)));
