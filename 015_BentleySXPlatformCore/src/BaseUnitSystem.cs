@@ -201,15 +201,13 @@ namespace General.Core
         /// </summary>
         public static void Set(string owner, UnitSystems unitsSystem, UnitSystemSpec config)
             {
-            // The converter is replaced before the owner check, so a rejected call still leaves
-            // m_converter switched while GlobalUnitSystem and the samples stay as they were.
-            m_converter = new UnitSystemConverter(unitsSystem);
             var unitSystem = new UnitSystem(config);
 
             if (!string.IsNullOrEmpty(GlobalUnitSystem.Owner) && GlobalUnitSystem.Owner.Equals(owner) == false)
                 throw new System.InvalidOperationException($"The system of units was already established by the application '{GlobalUnitSystem.Owner}'.");
 
             GlobalUnitSystem.Set(unitSystem, owner);
+            m_converter = new UnitSystemConverter(unitsSystem);
 
             // Must run after the converter changes so samples pick up the new units; per-type
             // overrides from SetDataType are converted to the new system too.

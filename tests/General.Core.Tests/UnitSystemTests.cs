@@ -42,6 +42,7 @@ namespace General.Core.Tests
         {
             BaseUnitSystem.Set(OWNER, UnitSystems.SI);
             Assert.Throws<InvalidOperationException>(() => BaseUnitSystem.Set("another application", UnitSystems.English));
+            Assert.Equal(UnitSystems.SI, BaseUnitSystem.UnitSystem);
         }
 
         [Fact]
