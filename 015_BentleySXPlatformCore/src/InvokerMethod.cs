@@ -35,6 +35,14 @@ namespace General.Core
       }
 
       /// <summary>
+      /// Method with some inputs, one array item for each
+      /// </summary>
+      public object Get(object instance, object[] parameters)
+      {
+         return (m_method != null) ? m_method.Invoke(instance, parameters) : null;
+      }
+
+      /// <summary>
       /// 'instance' == NULL for static methods or properties
       /// </summary>
       /// <typeparam name="T"> Expected type for the return value </typeparam>

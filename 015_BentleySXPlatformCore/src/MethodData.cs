@@ -16,7 +16,7 @@ namespace General.Core
 
       public object Invoke(object obj, object[] parameters)
       {
-         // The whole array goes to Get as a single argument, not as the argument list.
+         // Each array item goes to the method as one argument; null means no arguments.
          return m_invoker.Get(obj, parameters);
       }
 
