@@ -240,6 +240,30 @@ namespace JalsaLia.Tests
         }
 
         [Fact]
+        public void WeldedBeamWebWeldLengthLeavesOutBothWeldAccessHoles()
+        {
+            ISteelFrameConnectionElements elements;
+            IJalsaLia component;
+            IConnections connections = NewCdf(out elements, out component).Factory.CreateConnectionsList();
+            Guid id = connections.New("Bentley.BS.FullyWeldedBSBCF");
+            IModelJointBeamColumnFlange joint = NewJoint(elements, component, DesignLoadType.ManualLoads);
+            joint.IsFixed = true;
+            joint.Beam.Forces.Vt[0] = 600e3;
+            joint.Beam.Forces.Mr[0] = 60e6;
+            Assert.Null(connections.AssignModelJoint(id, joint));
+            var connection = (FullyWeldedBSBCF)connections[id];
+            connection.BeamWebWeldType = WeldTypeDraw.Fillet;
+
+            connections.Optimize(id);
+
+            // The IPE300's web weld runs down both sides between the weld access holes, each
+            // 25.4 + 10.7 = 36.1 deep: 2*(300 - 2*36.1) = 455.6 mm. The E70XX on S355 gives
+            // p_w = min(0.5*482.6, 0.55*490) = 241.3: a 6 mm fillet takes 241.3*4.2*455.6 = 462 kN,
+            // short of the 600 kN shear; 8 mm takes 616 kN.
+            Assert.Equal(8, connection.BeamWebWeldSize.ToDouble(), 9);
+        }
+
+        [Fact]
         public void DoublerLengthTakesTheOppositeConnectorAndHalfTheColumnDepth()
         {
             ISteelFrameConnectionElements elements;

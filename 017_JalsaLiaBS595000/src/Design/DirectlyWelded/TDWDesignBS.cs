@@ -543,7 +543,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
                         weakerMaterial.Fu,
                         m_weldDesignInfo.BeamFlangeWeld.Fexx,
                         BeamWebWeldSize,
-                        2 * (m_beamMember.Depth - (m_beamMember.TopNotch - m_beamMember.BottomNotch)));
+                        2 * (m_beamMember.Depth - (m_beamMember.TopNotch + m_beamMember.BottomNotch)));
                     break;
                 case WeldTypeDraw.PartialPenetration:
                     result = m_designCode.WeldPartialPenetrationCapacity(
@@ -551,7 +551,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
                         weakerMaterial.Fu,
                         m_weldDesignInfo.BeamFlangeWeld.Fexx,
                         BeamWebWeldSize,
-                        2 * (m_beamMember.Depth - (m_beamMember.TopNotch - m_beamMember.BottomNotch)));
+                        2 * (m_beamMember.Depth - (m_beamMember.TopNotch + m_beamMember.BottomNotch)));
                     break;
             }
             return result;
