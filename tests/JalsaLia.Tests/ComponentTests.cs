@@ -240,6 +240,36 @@ namespace JalsaLia.Tests
         }
 
         [Fact]
+        public void ColumnFlangeCoverSpliceChecksEachColumnWithItsOwnMaterial()
+        {
+            ISteelFrameConnectionElements elements;
+            IJalsaLia component;
+            IConnections connections = NewCdf(out elements, out component).Factory.CreateConnectionsList();
+            IModelJointDesignLoadsInformation loadsData = elements.ModelJointFactory.CreateDesignLoadsInformation(1);
+            loadsData.Assign(0, "Load 0", DesignLoadType.ManualLoads);
+            IModelJointColumnSplice joint = elements.ModelJointFactory.CreateModelJointColumnSplice(1, loadsData);
+            joint.IsFixed = true;
+            joint.TopColumn.Section = "W14X90";
+            joint.TopColumn.Material = "S355";
+            joint.BottomColumn.Section = "W14X90";
+            joint.BottomColumn.Material = "A992";
+            foreach (IColumn column in new[] { joint.TopColumn, joint.BottomColumn })
+                column.Forces.Ps[0] = 500e3;
+            joint.DesignParameters = component.ModelJointFactory.CreateModelJointDesignSupportBeamBS(1);
+            Guid id = connections.New("Bentley.BS.FlangeCoverPlateCS");
+
+            Assert.Null(connections.AssignModelJoint(id, joint));
+            connections.Design(id);
+            var report = new Report();
+            connections.DesignReport(id, report);
+
+            // Each half checks its column's flange, 368.3 wide and 18.03 thick, as a plate: p_y*T*B with the
+            // S355 top at p_y = 345 gives 2 290 955 N, the A992 bottom at p_y = 325 gives 2 158 146 N.
+            Assert.Equal(2290954.905, report.Capacities["TopBeamSpliceFlangeCompression"].Value, 3);
+            Assert.Equal(2158145.925, report.Capacities["BottomBeamSpliceFlangeCompression"].Value, 3);
+        }
+
+        [Fact]
         public void WeldedBeamWebWeldLengthLeavesOutBothWeldAccessHoles()
         {
             ISteelFrameConnectionElements elements;

@@ -95,7 +95,7 @@ namespace JalsaLia.Builders
                                     joint.BottomColumnConnectionType,
                                     joint.PlateMaterial,
                                     joint.BottomLongDistToEdge,
-                                    joint.TopColumnMaterial,
+                                    joint.BottomColumnMaterial,
                                     joint.BottomPlateLeH,
                                     joint.BottomColumnPlateSpaV,
                                     0,
