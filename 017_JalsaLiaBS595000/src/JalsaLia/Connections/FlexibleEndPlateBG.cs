@@ -348,8 +348,8 @@ namespace JalsaLia.Connections
                 // The distance to the top of the girder only applies when the beam is placed
                 // eccentrically.
                 case 14: return centered == GirderBeamAlignment.Custom;//DistTopGirder
-                // DistTopEdge is only an input when the connection position is Centered. For other
-                // positions it is not offered.
+                // DistTopEdge is only an input when the connection is placed from the top edge. For
+                // other positions it is not offered.
                 case 24: return PosC == ConnectionPosition.TopLocated;//DistTopEdge
                 // Slot direction only means something for slotted hole types, so it is offered
                 // only for obround and mill holes.
