@@ -48,7 +48,7 @@ namespace JalsaLia.Tests
             public void DataTableTypified(string Name, IDataTable Data, EDataTableType TableType) { Lines.Add(Name); }
         }
 
-        static CDF NewCdf(out ISteelFrameConnectionElements Elements, out IJalsaLia Component)
+        static CDF NewCdf(out ISteelFrameConnectionElements Elements, out IJalsaLia Component, string CatalogueFile = null)
         {
             var cdf = new CDF();
             cdf.Configuration.Units = EUnits.N_mm;
@@ -59,7 +59,7 @@ namespace JalsaLia.Tests
             });
             cdf.Configuration.Culture = "en-US";
             cdf.Configuration.ReportImagesFolderPath = Path.GetTempPath();
-            new Catalogue(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt")).PushInto(cdf.Database);
+            new Catalogue(CatalogueFile ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt")).PushInto(cdf.Database);
             Elements = (ISteelFrameConnectionElements)cdf.LoadStructuralType(typeof(ISteelFrameConnectionElements).Assembly.Location, "SteelFrameConnectionElements.Framework.SteelFrameConnectionElements");
             Component = (IJalsaLia)cdf.LoadComponent(typeof(Framework.JalsaLia).Assembly.Location, "JalsaLia.Framework.JalsaLia");
             return cdf;
@@ -291,6 +291,37 @@ namespace JalsaLia.Tests
             // p_w = min(0.5*482.6, 0.55*490) = 241.3: a 6 mm fillet takes 241.3*4.2*455.6 = 462 kN,
             // short of the 600 kN shear; 8 mm takes 616 kN.
             Assert.Equal(8, connection.BeamWebWeldSize.ToDouble(), 9);
+        }
+
+        [Fact]
+        public void WeldedBeamWebWeldTakesItsOwnElectrode()
+        {
+            // The catalogue with an E35 electrode (440 N/mm2) beside the E70XX.
+            string catalogue = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            File.WriteAllText(catalogue, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.txt"))
+                .Replace("1 E70XX 482.6", "1 E70XX 482.6\n2 E35 440"));
+            ISteelFrameConnectionElements elements;
+            IJalsaLia component;
+            IConnections connections;
+            try { connections = NewCdf(out elements, out component, catalogue).Factory.CreateConnectionsList(); }
+            finally { File.Delete(catalogue); }
+            Guid id = connections.New("Bentley.BS.FullyWeldedBSBCF");
+            IModelJointBeamColumnFlange joint = NewJoint(elements, component, DesignLoadType.ManualLoads);
+            joint.IsFixed = true;
+            joint.Beam.Forces.Vt[0] = 600e3;
+            joint.Beam.Forces.Mr[0] = 60e6;
+            Assert.Null(connections.AssignModelJoint(id, joint));
+            var connection = (FullyWeldedBSBCF)connections[id];
+            connection.BeamWebWeldType = WeldTypeDraw.Fillet;
+            connection.FlangeWeld = "E70XX";
+            connection.WebShearWeld = "E35";
+
+            connections.Optimize(id);
+
+            // The web weld's E35 on S355 gives p_w = 220 (the flange weld's E70XX would give 241.3):
+            // on the 455.6 mm of weld 8 mm takes 220*5.6*455.6 = 561 kN, short of the 600 kN shear;
+            // 10 mm takes 701 kN.
+            Assert.Equal(10, connection.BeamWebWeldSize.ToDouble(), 9);
         }
 
         [Fact]

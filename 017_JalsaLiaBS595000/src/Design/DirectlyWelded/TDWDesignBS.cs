@@ -541,7 +541,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
                     result = m_designCode.WeldFilletCapacity(
                         weakerMaterial.Fy,
                         weakerMaterial.Fu,
-                        m_weldDesignInfo.BeamFlangeWeld.Fexx,
+                        m_weldDesignInfo.BeamWebWeld.Fexx,
                         BeamWebWeldSize,
                         2 * (m_beamMember.Depth - (m_beamMember.TopNotch + m_beamMember.BottomNotch)));
                     break;
@@ -549,7 +549,7 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
                     result = m_designCode.WeldPartialPenetrationCapacity(
                         weakerMaterial.Fy,
                         weakerMaterial.Fu,
-                        m_weldDesignInfo.BeamFlangeWeld.Fexx,
+                        m_weldDesignInfo.BeamWebWeld.Fexx,
                         BeamWebWeldSize,
                         2 * (m_beamMember.Depth - (m_beamMember.TopNotch + m_beamMember.BottomNotch)));
                     break;
