@@ -270,6 +270,31 @@ namespace JalsaLia.Tests
         }
 
         [Fact]
+        public void WeldedBeamToColumnFlangeChecksItsFilletWebWeld()
+        {
+            ISteelFrameConnectionElements elements;
+            IJalsaLia component;
+            IConnections connections = NewCdf(out elements, out component).Factory.CreateConnectionsList();
+            Guid id = connections.New("Bentley.BS.FullyWeldedBSBCF");
+            IModelJointBeamColumnFlange joint = NewJoint(elements, component, DesignLoadType.ManualLoads);
+            joint.IsFixed = true;
+            joint.Beam.Forces.Vt[0] = 600e3;
+            joint.Beam.Forces.Mr[0] = 60e6;
+            Assert.Null(connections.AssignModelJoint(id, joint));
+            ((FullyWeldedBSBCF)connections[id]).BeamWebWeldType = WeldTypeDraw.Fillet;
+
+            IDesignResults results = connections.Design(id);
+            var report = new Report();
+            connections.DesignReport(id, report);
+
+            // A 6 mm E70XX fillet down both sides of the IPE300's web between the weld access holes:
+            // 241.3*4.2*455.6 = 461 732 N against the 600 kN shear, so the design does not pass.
+            Assert.Equal(461732.376, report.Capacities["BeamWebWeld"].Value, 3);
+            Assert.Equal(600e3, report.Capacities["BeamWebWeld"].Solicitation, 6);
+            Assert.Equal(StatusType.NoGood, results.Status);
+        }
+
+        [Fact]
         public void WeldedBeamWebWeldLengthLeavesOutBothWeldAccessHoles()
         {
             ISteelFrameConnectionElements elements;

@@ -728,10 +728,10 @@ namespace JalsaLia.BS5950_00.Design.DirectlyWelded
         private void ReportVerticalShearZoneCapacities()
         {
             // No vertical shear section is reported unless there is a non-full-strength web weld
-            // of known type and a vertical stiffener.
+            // of known type and, for a web joint, a vertical stiffener.
             if (m_weldDesignInfo.BeamWebWeldType == WeldTypeDraw.None || 
                 IsWebWeldFullStrength() || 
-                !m_verticalStiffenerDesignInfo.HasVerticalStiffener
+                (m_supportingMember.JointType == JointType.BeamToColumnWeb && !m_verticalStiffenerDesignInfo.HasVerticalStiffener)
                 )
                 return;
             m_designer.ReportBegin(EParagraphType.DesignCapacity, LanguageReport.VerticalShearZone);
