@@ -241,5 +241,27 @@ namespace ConnectionDesignFramework.Tests
             Assert.Contains("Beam", unknownClass.Message);
             Assert.Throws<ConnectionDoesNotExistException>(() => list.IsValid(Guid.NewGuid()));
         }
+
+        [Fact]
+        public void A_design_log_takes_the_references_of_the_highest_priority_after_a_low_first_one()
+        {
+            ReferencesStorage.Enabled = true;
+            ReferencesStorage.Push();
+            try
+            {
+                ReferencesStorage.AddEquation("a", "[1]", PriorityType.Low);
+                ReferencesStorage.AddEquation("b", "[2]", PriorityType.High);
+                ReferencesStorage.AddEquation("c", "[3]", PriorityType.Medium);
+                ReferencesStorage.AddEquation("d", "[4]", PriorityType.Low);
+
+                // Medium outranks High, and Low gives way to either.
+                Assert.Equal("[3]", ReferencesStorage.DesignLog.References);
+            }
+            finally
+            {
+                ReferencesStorage.Pop(false);
+                ReferencesStorage.Enabled = false;
+            }
+        }
     }
 }

@@ -31,10 +31,10 @@ namespace ConnectionDesignFramework.Design
 				// Assume that low is not a valid value for comparison; if any of the argumente has low priority, the other argument has
 				// a greater priority
 				if (PriorityA == PriorityType.Low)
-					return MAJOR;
+					return MINOR;
 				else
 				if (PriorityB == PriorityType.Low)
-					return MINOR;
+					return MAJOR;
 				else
 				{
 					// Medium is greater than High
