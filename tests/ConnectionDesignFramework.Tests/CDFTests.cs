@@ -263,5 +263,17 @@ namespace ConnectionDesignFramework.Tests
                 ReferencesStorage.Enabled = false;
             }
         }
+
+        [Fact]
+        public void A_reference_list_takes_the_references_of_the_highest_priority_after_a_low_first_one()
+        {
+            var list = new TReferenceList();
+            list.Add("a", "[1]", PriorityType.Low);
+            list.Add("b", "[2]", PriorityType.High);
+            list.Add("c", "[3]", PriorityType.Medium);
+            list.Add("d", "[4]", PriorityType.Low);
+
+            Assert.Equal("[3]", list.DesignLog.References);
+        }
     }
 }

@@ -54,10 +54,10 @@ namespace ConnectionDesignFramework.Design
 			// Asume que Low no es un valor valido para hacer comparacion.
 			// Por tal razon, si A o B tiene valor low, este va a ser superado por el otro.
 			if (PriorityA == PriorityType.Low)
-				return MAJOR;
+				return MINOR;
 			else
 			if (PriorityB == PriorityType.Low)
-				return MINOR;
+				return MAJOR;
 			else
 			{
 				// Medium es mayor a High.
