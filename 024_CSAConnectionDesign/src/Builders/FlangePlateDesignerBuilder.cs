@@ -212,8 +212,8 @@ namespace CSAConnectionDesign.Builders
             else
                 design.AssignWeldedInfo(BeamFilletsWeldsInfo());
 
-            // Panel-zone checks are attached only when the beam frames into a column web.
-            if (m_joint.SupportPositionType == JointType.BeamToColumnWeb)
+            // Panel-zone checks are attached only when the beam frames into a column flange.
+            if (m_joint.SupportPositionType == JointType.BeamToColumnFlange)
                 design.ColumnPanelZoneDesigner = CreateColumnPanelZoneDesigner();
 
             // Runs after the optimizer finishes and overwrites the joint's sizes with the
