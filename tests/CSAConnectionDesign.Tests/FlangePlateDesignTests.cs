@@ -66,10 +66,12 @@ namespace CSAConnectionDesign.Tests
             var design = (FlangePlateDesign)new CSAS16_14_Builder().DesignFlangePlateBCF(
                 new DesignConfiguration(false, false, null, results), connection.Loads, joint, parameters);
 
-            // A beam on a column flange loads the column's web panel, so its checks are attached.
+            // A beam on a column flange loads the column's web panel, so its checks are attached and reported.
             Assert.NotNull(design.ColumnPanelZoneDesigner);
             design.Report();
             Assert.True(results.CriticalCapacity.Ratio > 0);
+            // Its web panel shear (276) is checked too.
+            Assert.Contains("276", results.Capacities().Select(c => c.Name));
         }
     }
 }

@@ -1344,8 +1344,8 @@ namespace CSAConnectionDesign.CSAS16_2014.Design.FlangePlate
                 ReportBeamCapacities();
             }
 
-            // Column panel zone and stiffener checks are reported only for interior joints.
-            if (m_jointType == JointType.Interior) // Interior column: report column panel zone calcs.
+            // Column panel zone and stiffener checks are reported only for column-flange joints.
+            if (m_jointType == JointType.BeamToColumnFlange) // Column flange: report column panel zone calcs.
             {
                 ReportColumnPanelZoneCapacities();
                 ReportTransverseStiffenerCapacities();
