@@ -231,9 +231,8 @@ namespace ASConnectionDesign.Connections
                     if (string.IsNullOrWhiteSpace(BeamSection)) { return 0; }
                     if (mDatabase.Sections[BeamSection] == null) { return 1; }
                     if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.C)) { return 41; }
-                    if ((!(Math.Abs(SkewAngle) > MathEx.ZERO & MatchesShape(BeamSection, SectionShapes.I)) &&
-                      !(Math.Abs(SkewAngle) < 1)) | (!(Math.Abs(slopeAngle) > MathEx.ZERO &
-                      MatchesShape(BeamSection, SectionShapes.I)) && !(Math.Abs(slopeAngle) < 1))) { return 42; }
+                    if ((!((Math.Abs(SkewAngle) > MathEx.ZERO) && MatchesShape(BeamSection, SectionShapes.I)) && (Math.Abs(SkewAngle) >= 1)) ||
+                      (!((Math.Abs(slopeAngle) > MathEx.ZERO) && MatchesShape(BeamSection, SectionShapes.I)) && (Math.Abs(slopeAngle) >= 1))) { return 42; }
                     break;
                 case 10:
 
