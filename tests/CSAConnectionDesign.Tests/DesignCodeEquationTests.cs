@@ -27,6 +27,29 @@ namespace CSAConnectionDesign.Tests
             }, "CSAConnectionDesign.Tests");
         }
 
+        static string LoggedEquation(Func<double> calc)
+        {
+            ReferencesStorage.Enabled = true;
+            try
+            {
+                ReferencesStorage.Clear();
+                calc();
+                return ReferencesStorage.GetCurrent().DesignLog.Equations.Last().Equation;
+            }
+            finally
+            {
+                ReferencesStorage.Enabled = false;
+            }
+        }
+
+        [Fact]
+        public void ColumnFlangeFlexuralResistanceLogsAMoment()
+        {
+            // phi_d*F_yc*Y_c*t_c^2, with t_c squared, in the order the values are written.
+            string logged = LoggedEquation(() => EqFlexuralColumnResistance.Calc(2, 0.9, 350.0, 1000.0, 20.0));
+            Assert.StartsWith("eM_r = 2 * (ephi_d*eF_yc*eY_c*et_c~*S~2~*S~) = 2 * (0.9*35~Unit1~[kN/cm2]", logged);
+        }
+
         [Fact]
         public void FilletWeldResistanceGrowsWithTheLoadAngle()
         {
