@@ -51,6 +51,14 @@ namespace CSAConnectionDesign.Tests
         }
 
         [Fact]
+        public void UnstiffenedColumnFlangeResistanceLogsAMoment()
+        {
+            // 0.9 * 350 * 200 * 20^2 = 25,200,000 N*mm = 25,200 N*m = 2569.68 kg*m.
+            string logged = LoggedEquation(() => EqBEPUnstiffenedColumnFlangeFlexuralResistance.Calc(0.9, 350.0, 200.0, 20.0));
+            Assert.EndsWith("2569.68~Unit1~[kg*m]~Unit1~~*B~", logged);
+        }
+
+        [Fact]
         public void FilletWeldResistanceGrowsWithTheLoadAngle()
         {
             // By hand: 0.67 * 0.67 * 100 mm2 * 490 MPa * (1 + 0.5 * sin(90°)^1.5) * 1 = 32,994.15 N;
