@@ -48,6 +48,8 @@ namespace CSAConnectionDesign.Tests
             // phi_d*F_yc*Y_c*t_c^2, with t_c squared, in the order the values are written.
             string logged = LoggedEquation(() => EqFlexuralColumnResistance.Calc(2, 0.9, 350.0, 1000.0, 20.0));
             Assert.StartsWith("eM_r = 2 * (ephi_d*eF_yc*eY_c*et_c~*S~2~*S~) = 2 * (0.9*35~Unit1~[kN/cm2]", logged);
+            // 2 * 0.9 * 350 * 1000 * 20^2 = 252,000,000 N*mm = 25,696.85 kg*m.
+            Assert.EndsWith("25696.85~Unit1~[kg*m]~Unit1~~*B~", logged);
         }
 
         [Fact]

@@ -45,7 +45,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 F_yc.ToSmartString(DataType.MegapascalStress, "{2}[", "]{2}"),
                                 Y_c.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 t_c.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
-                                Result.ToSmartString(DataType.KilonewtonsPerMetre, "{2}[", "]{2}"),
+                                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
                     "MCSA Eq. 6.15", EQuationPriority.High);
             }
@@ -70,7 +70,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                 F_yc.ToSmartString(DataType.MegapascalStress, "{2}[", "]{2}"),
                                 Y_c.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
                                 t_c.ToSmartString(DataType.Millimetres, "{2}[", "]{2}"),
-                                Result.ToSmartString(DataType.KilonewtonsPerMetre, "{2}[", "]{2}"),
+                                Result.ToSmartString(DataType.Moment, "{2}[", "]{2}"),
                     },
                     "MCSA Eq. 6.15", EQuationPriority.High);
             }
