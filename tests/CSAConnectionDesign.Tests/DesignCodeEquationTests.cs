@@ -61,6 +61,13 @@ namespace CSAConnectionDesign.Tests
         }
 
         [Fact]
+        public void KneeWeldSecondMomentsLogALengthCubed()
+        {
+            // (pi/4) * 100^2 * (100 + 3*80) * (1 + 0.2*0.5^2) = 2,803,871.5 mm^3 = 2803.87 cm^3.
+            Assert.EndsWith("2803.87~Unit1~[cm3]~Unit1~~*B~", LoggedEquation(() => EqWeldGroupSecondInertiaCHS.Calc(100.0, 80.0, 0.2, 0.5)));
+        }
+
+        [Fact]
         public void FilletWeldResistanceGrowsWithTheLoadAngle()
         {
             // By hand: 0.67 * 0.67 * 100 mm2 * 490 MPa * (1 + 0.5 * sin(90°)^1.5) * 1 = 32,994.15 N;

@@ -37,7 +37,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             K_2.ToSmartString(),
                             R.ToSmartString(),
-                            Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
+                            Result.ToSmartString(DataType.LengthCubed, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
                         EQuationPriority.Low);
@@ -61,7 +61,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             r_min.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             K_2.ToSmartString(),
                             R.ToSmartString(),
-                            Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
+                            Result.ToSmartString(DataType.LengthCubed, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
                         EQuationPriority.Low);
