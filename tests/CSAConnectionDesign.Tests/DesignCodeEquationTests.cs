@@ -65,6 +65,8 @@ namespace CSAConnectionDesign.Tests
         {
             // (pi/4) * 100^2 * (100 + 3*80) * (1 + 0.2*0.5^2) = 2,803,871.5 mm^3 = 2803.87 cm^3.
             Assert.EndsWith("2803.87~Unit1~[cm3]~Unit1~~*B~", LoggedEquation(() => EqWeldGroupSecondInertiaCHS.Calc(100.0, 80.0, 0.2, 0.5)));
+            // 200^3/6 + 100*200^2/2 = 3,333,333 mm^3 = 3333.33 cm^3.
+            Assert.EndsWith("3333.33~Unit1~[cm3]~Unit1~~*B~", LoggedEquation(() => EqWeldGroupSecondInertiaRHS.Calc(200.0, 100.0)));
         }
 
         [Fact]

@@ -30,7 +30,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.b),
                             d_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
+                            Result.ToSmartString(DataType.LengthCubed, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
                         EQuationPriority.Low);
@@ -50,7 +50,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                             EquationNomenclatureHSSMitredKnee.DisplayName(EquationNomenclatureHSSMitredKnee.Symbol.b),
                             d_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             b.ToSmartString(DataType.Length, "{2}[", "]{2}"),
-                            Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
+                            Result.ToSmartString(DataType.LengthCubed, "{2}[", "]{2}")
                         },
                         "ASI DG25 Sec. 3.11.5",
                         EQuationPriority.Low);
