@@ -70,6 +70,13 @@ namespace CSAConnectionDesign.Tests
         }
 
         [Fact]
+        public void FlangeStiffenerDemandLogsTheMomentAsAMoment()
+        {
+            // 300 kN*m / 500 mm - 200 kN = 400 kN; 300 kN*m = 30,591.49 kg*m.
+            Assert.Contains("(30591.49~Unit1~[kg*m]~Unit1~/0.5~Unit1~[m]~Unit1~)", LoggedEquation(() => EqFlangeStiffenerDemand.Calc(300e6, 500.0, 200e3)));
+        }
+
+        [Fact]
         public void FilletWeldResistanceGrowsWithTheLoadAngle()
         {
             // By hand: 0.67 * 0.67 * 100 mm2 * 490 MPa * (1 + 0.5 * sin(90°)^1.5) * 1 = 32,994.15 N;

@@ -23,17 +23,17 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
         #region Static methods
 
         /// <summary>
-        /// All three printed values are formatted as loads. If the expression in Calc changes, the
-        /// template text has to change with it.
+        /// The moment is formatted as a moment, the axial demand and the result as loads. If the
+        /// expression in Calc changes, the template text has to change with it.
         /// </summary>
         private static void WriteToLog(double TimesFactor, double M_f, double d_b, double B_r, double Result)
         {
             if (MustApplyTimesFactor(TimesFactor))
                 AddEquationToLog("{6} = {7} * (({8}/{9}) - {10}) = {7} * (({11}/{12}) - {13}) = {5}{14}{5}",
-                    new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(16), TimesFactor.ToSmartString(DataType.Factor), NomenclatureStiffeners.DisplayName(27), NomenclatureStiffeners.DisplayName(11), NomenclatureStiffeners.DisplayName(5), M_f.ToSmartString(DataType.Load, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), B_r.ToSmartString(DataType.Load, "{2}[", "]{2}"), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") }, "Cl. 21.3", EQuationPriority.Medium);
+                    new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(16), TimesFactor.ToSmartString(DataType.Factor), NomenclatureStiffeners.DisplayName(27), NomenclatureStiffeners.DisplayName(11), NomenclatureStiffeners.DisplayName(5), M_f.ToSmartString(DataType.Moment, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), B_r.ToSmartString(DataType.Load, "{2}[", "]{2}"), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") }, "Cl. 21.3", EQuationPriority.Medium);
             else
                 AddEquationToLog("{6} = ({7}/{8}) - {9} = ({10}/{11}) - {12} = {5}{13}{5}",
-                    new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(16), NomenclatureStiffeners.DisplayName(27), NomenclatureStiffeners.DisplayName(11), NomenclatureStiffeners.DisplayName(5), M_f.ToSmartString(DataType.Load, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), B_r.ToSmartString(DataType.Load, "{2}[", "]{2}"), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") }, "Cl. 21.3", EQuationPriority.Medium);
+                    new String[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureStiffeners.DisplayName(16), NomenclatureStiffeners.DisplayName(27), NomenclatureStiffeners.DisplayName(11), NomenclatureStiffeners.DisplayName(5), M_f.ToSmartString(DataType.Moment, "{2}[", "]{2}"), d_b.ToSmartString(DataType.Length, "{2}[", "]{2}"), B_r.ToSmartString(DataType.Load, "{2}[", "]{2}"), Result.ToSmartString(DataType.Load, "{2}[", "]{2}") }, "Cl. 21.3", EQuationPriority.Medium);
         }
 
         /// <summary> 
