@@ -77,6 +77,13 @@ namespace CSAConnectionDesign.Tests
         }
 
         [Fact]
+        public void BoltedPlatePlasticSectionModulusLogsALengthCubed()
+        {
+            // 10/4 * (300^2 - 75^2 * 4 * (4^2 - 1) * 22/300) = 163,125 mm^3 = 163.13 cm^3.
+            Assert.EndsWith("163.13~Unit1~[cm3]~Unit1~~*B~", LoggedEquation(() => EqBoltedPlatePlasticSectionMod.Calc(10.0, 300.0, 75.0, 4, 22.0)));
+        }
+
+        [Fact]
         public void FilletWeldResistanceGrowsWithTheLoadAngle()
         {
             // By hand: 0.67 * 0.67 * 100 mm2 * 490 MPa * (1 + 0.5 * sin(90°)^1.5) * 1 = 32,994.15 N;
