@@ -84,6 +84,13 @@ namespace CSAConnectionDesign.Tests
         }
 
         [Fact]
+        public void SlipResistanceLogsAForce()
+        {
+            // 1 * 0.53 * 0.82 * 0.30 * 1 * 4 * 314 mm2 * 825 MPa = 135,099.8 N = 13,776.34 kg.
+            Assert.EndsWith("13776.34~Unit1~[kg]~Unit1~~*B~", LoggedEquation(() => EqBoltShearSlipCritical.Calc(1.0, 0.82, 0.30, 1, 4, 314.0, 825.0)));
+        }
+
+        [Fact]
         public void FilletWeldResistanceGrowsWithTheLoadAngle()
         {
             // By hand: 0.67 * 0.67 * 100 mm2 * 490 MPa * (1 + 0.5 * sin(90°)^1.5) * 1 = 32,994.15 N;

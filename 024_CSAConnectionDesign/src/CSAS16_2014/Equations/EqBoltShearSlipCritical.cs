@@ -52,7 +52,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.n_b),
                                      NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_b),
                                      NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_ub),
-                                     f_r.ToSmartString(DataType.Unitless), c_1.ToSmartString(DataType.Unitless), k_s.ToSmartString(DataType.Unitless), m.ToSmartString(DataType.Unitless), n_b.ToSmartString(DataType.Unitless), A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"), F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless)
+                                     f_r.ToSmartString(DataType.Unitless), c_1.ToSmartString(DataType.Unitless), k_s.ToSmartString(DataType.Unitless), m.ToSmartString(DataType.Unitless), n_b.ToSmartString(DataType.Unitless), A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"), F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                  }, "Cl. 13.12.2.2", EQuationPriority.High);
             }
             else
@@ -76,7 +76,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
                                      NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.n_b),
                                      NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.A_b),
                                      NomenclatureBolts.DisplayName(NomenclatureBolts.Symbol.F_ub),
-                                     f_r.ToSmartString(DataType.Unitless), c_1.ToSmartString(DataType.Unitless), k_s.ToSmartString(DataType.Unitless), m.ToSmartString(DataType.Unitless), n_b.ToSmartString(DataType.Unitless), A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"), F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Unitless)
+                                     f_r.ToSmartString(DataType.Unitless), c_1.ToSmartString(DataType.Unitless), k_s.ToSmartString(DataType.Unitless), m.ToSmartString(DataType.Unitless), n_b.ToSmartString(DataType.Unitless), A_b.ToSmartString(DataType.Area, "{2}[", "]{2}"), F_ub.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                                  }, "Cl. 13.12.2.2", EQuationPriority.High);
             }
         }
