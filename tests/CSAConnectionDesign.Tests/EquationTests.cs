@@ -51,6 +51,13 @@ namespace CSAConnectionDesign.Tests
         }
 
         [Fact]
+        public void ElasticCriticalWebBucklingStressUsesTheCoefficient180000MPa()
+        {
+            // By hand: 180000 MPa * 5.34 / 60^2 = 267 MPa.
+            Assert.Equal(267.0, EqElasticCriticalPlateBucklingStress.Calc(5.34, 600.0, 10.0), 6);
+        }
+
+        [Fact]
         public void CorrectedEffectiveDepthBranchesOnThreeEdges()
         {
             // By hand: close to three edges h'ef = c_amax / 1.5 = 300 / 1.5 = 200; otherwise h_ef itself.

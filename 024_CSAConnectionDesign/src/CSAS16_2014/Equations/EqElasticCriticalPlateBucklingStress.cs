@@ -8,7 +8,7 @@ using Bentley.Structural.Units;
 namespace CSAConnectionDesign.CSAS16_2014.Equations
 {
 	/// <summary>
-	/// Elastic critical plate buckling stress, 18000 MPa * k_v/(h/w)², optionally scaled. h and w
+	/// Elastic critical plate buckling stress, 180000 MPa * k_v/(h/w)², optionally scaled. h and w
 	/// must be in the same unit, since only their ratio enters.
 	/// </summary>
 	public class EqElasticCriticalPlateBucklingStress : EqEquation
@@ -23,7 +23,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				string _w = w.ToSmartString(DataType.BigLength, "{2}[", "]{2}");
 				string _Result = Result.ToSmartString(DataType.Stress, "{2}[", "]{2}");
 
-				AddEquationToLog("{6} = {7} * (((18000 {2}[MPa]{2})*{8})/({9}/{10}){1}2{1}) = {7} * (((18000 {2}[MPa]{2})*{11})/({12}/{13}){1}2{1}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.F_cre), _TimesFactor,
+				AddEquationToLog("{6} = {7} * (((180000 {2}[MPa]{2})*{8})/({9}/{10}){1}2{1}) = {7} * (((180000 {2}[MPa]{2})*{11})/({12}/{13}){1}2{1}) = {5}{14}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.F_cre), _TimesFactor,
 					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.k_v), 
 					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.h), NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.w),
 					_k_v, _h, _w, _Result }, "Cl. 13.4.1.1", EQuationPriority.High);
@@ -35,7 +35,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 				string _w = w.ToSmartString(DataType.BigLength, "{2}[", "]{2}");
 				string _Result = Result.ToSmartString(DataType.Stress, "{2}[", "]{2}");
 
-				AddEquationToLog("{6} = ((18000 {2}[MPa]{2})*{7})/({8}/{9}){1}2{1} = ((18000 {2}[MPa]{2})*{10})/({11}/{12}){1}2{1} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.F_cre),
+				AddEquationToLog("{6} = ((180000 {2}[MPa]{2})*{7})/({8}/{9}){1}2{1} = ((180000 {2}[MPa]{2})*{10})/({11}/{12}){1}2{1} = {5}{13}{5}", new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.F_cre),
 					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.k_v),
 					NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.h), NomenclatureColumnPanel.DisplayName(NomenclatureColumnPanel.Symbol.w),
 					_k_v, _h, _w, _Result }, "Cl. 13.4.1.1", EQuationPriority.High);
@@ -44,11 +44,11 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 
 		static public double Calc(double TimesFactor, double k_v, double h, double w)
 		{
-			// The constant is built as 18000 N/mm² from GlobalUnitSystem, so the result lands in
-			// the internal stress unit. The report prints it as a fixed 18000 MPa. Example: k_v =
-			// 5.34 and h/w = 60 give 18000*5.34/3600 = 26.7 MPa. w = 0 gives 0, and h = 0 gives
+			// The constant is built as 180000 N/mm² from GlobalUnitSystem, so the result lands in
+			// the internal stress unit. The report prints it as a fixed 180000 MPa. Example: k_v =
+			// 5.34 and h/w = 60 give 180000*5.34/3600 = 267 MPa. w = 0 gives 0, and h = 0 gives
 			// infinity.
-			double Result = TimesFactor * (18000 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm * k_v / Math.Pow(h / w, 2));
+			double Result = TimesFactor * (180000 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm * k_v / Math.Pow(h / w, 2));
 
 			if (IsLogginActive())
 			{
@@ -63,7 +63,7 @@ namespace CSAConnectionDesign.CSAS16_2014.Equations
 		/// </summary>
 		static public double Calc(double k_v, double h, double w)
 		{
-			double Result = 18000 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm * k_v / Math.Pow(h / w, 2);
+			double Result = 180000 * GlobalUnitSystem.Force.N / GlobalUnitSystem.Length.mm / GlobalUnitSystem.Length.mm * k_v / Math.Pow(h / w, 2);
 
 			if (IsLogginActive())
 			{
