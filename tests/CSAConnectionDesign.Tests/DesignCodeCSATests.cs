@@ -96,6 +96,15 @@ namespace CSAConnectionDesign.Tests
         }
 
         [Fact]
+        public void UnstiffenedEightBoltColumnFlangeYieldLineAddsHalfTheGage()
+        {
+            // b_c 200, h_1..h_4 = 400, 300, 250, 150, s 50, g 100, c 20, p_b 80 by hand:
+            // 100*(8 + 3) + 2/100*(52160 + 13500 + 12500 + 7500) + 100/2 = 2863.2.
+            Assert.Equal(2863.2, m_code.BEPUnstiffenedColumn4BoltsYieldPattern(BEPBoltConfiguration.Unstiffened8Extended,
+                200.0, 0.0, 400.0, 300.0, 250.0, 150.0, 50.0, 100.0, 20.0, 80.0), 6);
+        }
+
+        [Fact]
         public void FourRowRuptureWithPryingPairsTheInnerPryingWithTheInnerRows()
         {
             // P_t = 40, Q_maxo = 35, Q_maxi = 0, T_b = 20, d_0 = 100, d_1 = 500: inner rows pried and
