@@ -96,11 +96,11 @@ namespace CSAConnectionDesign.Tests
         }
 
         [Fact]
-        public void UnstiffenedEightBoltColumnFlangeYieldLineAddsHalfTheGage()
+        public void UnstiffenedEightBoltColumnFlangeYieldLineTakesHalfOfCAndAddsHalfTheGage()
         {
             // b_c 200, h_1..h_4 = 400, 300, 250, 150, s 50, g 100, c 20, p_b 80 by hand:
-            // 100*(8 + 3) + 2/100*(52160 + 13500 + 12500 + 7500) + 100/2 = 2863.2.
-            Assert.Equal(2863.2, m_code.BEPUnstiffenedColumn4BoltsYieldPattern(BEPBoltConfiguration.Unstiffened8Extended,
+            // 100*(8 + 3) + 2/100*(400*(80 + 20/2 + 50) + 13500 + 12500 + 7500) + 100/2 = 2940.
+            Assert.Equal(2940.0, m_code.BEPUnstiffenedColumn4BoltsYieldPattern(BEPBoltConfiguration.Unstiffened8Extended,
                 200.0, 0.0, 400.0, 300.0, 250.0, 150.0, 50.0, 100.0, 20.0, 80.0), 6);
         }
 
