@@ -1,4 +1,6 @@
 using System;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
 using ConnectionDesignFramework.Database;
 using CSAConnectionDesign.Connections;
 using SteelFrameConnectionElements;
@@ -12,6 +14,20 @@ namespace CSAConnectionDesign.Tests
     /// </summary>
     public class ConnectionsTests
     {
+        public ConnectionsTests()
+        {
+            GlobalUnitSystem.Set(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Newton,
+                Length = LengthUnit.Millimeter,
+                Mass = MassUnit.Kilogram,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Second,
+            }, "CSAConnectionDesign.Tests");
+        }
+
         static ConnectionDatabase NewDatabase()
         {
             var database = new ConnectionDatabase();
@@ -81,6 +97,19 @@ namespace CSAConnectionDesign.Tests
 
             cap.Ns = CapPlateStiffeners.TwoStiffener;
             Assert.True(cap.IsActive(25));
+        }
+
+        [Fact]
+        public void SinglePlateTakesAChannelBeamThatIsNeitherSkewedNorSloped()
+        {
+            var database = NewDatabase();
+            int sections = database.AddDataBase("CSA channels", "", DataBaseElementType.Section);
+            database.AddSection(sections, database.AddTable(sections, "C", "", DataBaseElementType.Section), 1, "C200X17", SectionShapes.C);
+            var plate = new SinglePlateBG(Guid.NewGuid(), database) { BeamSection = "C200X17" };
+            Assert.True(plate.IsDataValid());
+
+            plate.SkewAngle = 10;
+            Assert.False(plate.IsDataValid());
         }
     }
 }

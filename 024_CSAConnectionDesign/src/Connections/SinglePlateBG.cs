@@ -421,10 +421,10 @@ namespace CSAConnectionDesign.Connections
 						return ConnectionErrors.ObjectMustBeAssigned;
 					if (mDatabase.Sections[BeamSection] == null)
 						return ConnectionErrors.ObjectDoesNotExist;
-					if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.T))
+					if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.C))
 						return ConnectionErrors.MustBeIorCSection;
-					if ((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.T)) || (Math.Abs(SkewAngle) < 1 && MatchesShape(BeamSection, SectionShapes.T)) ||
-						(Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.T)) || (Math.Abs(slopeAngle) < 1 && MatchesShape(BeamSection, SectionShapes.T)))
+					if ((Math.Abs(SkewAngle) >= 1 && MatchesShape(BeamSection, SectionShapes.C)) ||
+						(Math.Abs(slopeAngle) >= 1 && MatchesShape(BeamSection, SectionShapes.C)))
 						return ConnectionErrors.MustBeIShapedBeamToAllowAngles;
 					
 					break;
@@ -709,7 +709,7 @@ namespace CSAConnectionDesign.Connections
 					// from the joint or offered for editing.
 					return false;
 				case 18: //Section Rotation Angle
-					return MatchesShape(BeamSection, SectionShapes.T);
+					return MatchesShape(BeamSection, SectionShapes.C);
 
 				//-----------------------------------
 				case 25: //Girder Flange Alignment
