@@ -111,5 +111,16 @@ namespace CSAConnectionDesign.Tests
             plate.SkewAngle = 10;
             Assert.False(plate.IsDataValid());
         }
+
+        [Fact]
+        public void GussetShowsTheSplicePlatesOfAnIBraceThatTakesThem()
+        {
+            var database = NewDatabase();
+            int sections = database.AddDataBase("CSA braces", "", DataBaseElementType.Section);
+            database.AddSection(sections, database.AddTable(sections, "L", "", DataBaseElementType.Section), 1, "L102X102X9.5", SectionShapes.L);
+            database.AddSection(sections, database.AddTable(sections, "WT", "", DataBaseElementType.Section), 2, "WT155X19.5", SectionShapes.T);
+            var gusset = new GPlateCBB(Guid.NewGuid(), database) { HasURBrace = true, URBrace_Section = "W310X39", URBrace_WithPlates = true };
+            Assert.True(gusset.UpperRightBraceSplicePlatesDescription_Visible());
+        }
     }
 }

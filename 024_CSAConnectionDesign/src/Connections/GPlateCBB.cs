@@ -374,11 +374,11 @@ namespace CSAConnectionDesign.Connections
 
             Section section = GetSection(sectionName);
 
-            // Unknown shapes are treated as needing claw angles or splice plates. A WT tee needs
-            // them exactly when it is not at a ninety degree rotation.
+            // An I brace always needs claw angles or splice plates. A WT tee needs them exactly
+            // when it is not at a ninety degree rotation.
             switch (section.Shape)
             {
-                case SectionShapes.Unclassified:
+                case SectionShapes.I:
                     return true;
 
                 case SectionShapes.WT:
@@ -388,7 +388,7 @@ namespace CSAConnectionDesign.Connections
                 case SectionShapes.L_2_3:
                 case SectionShapes.L_3_2:
                 case SectionShapes.ROUND_BAR:
-                case SectionShapes.I:
+                case SectionShapes.Unclassified:
                 case SectionShapes.HSS:
                 case SectionShapes.TieRod:
                     return false;
