@@ -9,8 +9,8 @@ using Xunit;
 namespace CSAConnectionDesign.Tests
 {
     /// <summary>
-    /// Which input fields the CSA weld group and bolt group connections offer, over a database that
-    /// holds only the defaults their constructors read.
+    /// Which input fields and member sections the CSA connections offer and take, over a database
+    /// that holds only the defaults their constructors read.
     /// </summary>
     public class ConnectionsTests
     {
@@ -109,6 +109,20 @@ namespace CSAConnectionDesign.Tests
             Assert.True(plate.IsDataValid());
 
             plate.SkewAngle = 10;
+            Assert.False(plate.IsDataValid());
+        }
+
+        [Fact]
+        public void ColumnWebSinglePlateTakesAChannelBeamButNotATee()
+        {
+            var database = NewDatabase();
+            int sections = database.AddDataBase("CSA beams", "", DataBaseElementType.Section);
+            database.AddSection(sections, database.AddTable(sections, "C", "", DataBaseElementType.Section), 1, "C200X17", SectionShapes.C);
+            database.AddSection(sections, database.AddTable(sections, "WT", "", DataBaseElementType.Section), 2, "WT155X19.5", SectionShapes.T);
+            var plate = new SinglePlateBCW(Guid.NewGuid(), database) { BeamSection = "C200X17" };
+            Assert.True(plate.IsDataValid());
+
+            plate.BeamSection = "WT155X19.5";
             Assert.False(plate.IsDataValid());
         }
 

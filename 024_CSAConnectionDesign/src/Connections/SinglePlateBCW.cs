@@ -217,7 +217,7 @@ namespace CSAConnectionDesign.Connections
                 case 7: // BeamSection
                     if (string.IsNullOrWhiteSpace(BeamSection)) return 0;
                     if (mDatabase.Sections[BeamSection] == null) return 1;
-                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.T)) return 48;
+                    if (!MatchesShape(BeamSection, SectionShapes.I, SectionShapes.C)) return 48;
                     if (!((Math.Abs(SkewAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I) || Math.Abs(SkewAngle) < 1) &&
                         (Math.Abs(slopeAngle) > MathEx.ZERO && MatchesShape(BeamSection, SectionShapes.I) || Math.Abs(slopeAngle) < 1))) return 49;
                     break;
@@ -421,7 +421,7 @@ namespace CSAConnectionDesign.Connections
                 case 15: // BeamFlangePosition 
                     return false;
                 case 16: // Rotation
-                    return MatchesShape(BeamSection, SectionShapes.T);
+                    return MatchesShape(BeamSection, SectionShapes.C);
                 case 23: // ColumnEnd
                     return MatchesShape(SupportSection, SectionShapes.I);
                 case 24: // SupportFlangePosition 
