@@ -39,9 +39,9 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryURColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryURColCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryURColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
-                // Besides true angles, tee-stem sections are also offered for this item. Both are
-                // looked up by name in the section table.
-                mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => (mDatabase.Sections[Item].Shape == SectionShapes.L) || (mDatabase.Sections[Item].Shape == SectionShapes.T));
+                // Only angle (L) sections are offered for this item, looked up by name in the
+                // section table.
+                mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => (mDatabase.Sections[Item].Shape == SectionShapes.L));
                 // This uses the same steel-only rule as the shear plate material, but in a
                 // separate factory, so the two lists can be given different criteria.
                 mArticleFactoryURColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
