@@ -380,14 +380,14 @@ namespace CSAConnectionDesignVM.Connections
 
                 #region left column connection
                 #region connection angle
-                // Only equal- and unequal-leg angle sections are offered. The predicate receives a
+                // Only angle (L) sections are offered. The predicate receives a
                 // section name and looks it up in mDatabase.Sections, so the name must be a key of
                 // that table.
                 mArticleFactoryLColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(
                     mDatabase.Sections,
                     (string Item) =>
                     {
-                        return (mDatabase.Sections[Item].Shape == SectionShapes.LEqual || mDatabase.Sections[Item].Shape == SectionShapes.LUnequal);
+                        return (mDatabase.Sections[Item].Shape == SectionShapes.L);
                     });
                 #endregion
 
